@@ -1,0 +1,29 @@
+namespace QBFC13Lib
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Values mirror the QuickBooks type library numbering, so reordering or renumbering members
+    /// would send the wrong account type across COM.
+    /// </summary>
+    [TypeIdentifier("0cb030a6-7b72-42ce-b92a-849b4a4a2cfb", "QBFC13Lib.ENAccountType")]
+    public enum ENAccountType
+    {
+        atAccountsPayable = 0,
+        atAccountsReceivable = 1,
+        atBank = 2,
+        atCostOfGoodsSold = 3,
+        atCreditCard = 4,
+        atEquity = 5,
+        atExpense = 6,
+        atFixedAsset = 7,
+        atIncome = 8,
+        atLongTermLiability = 9,
+        atNonPosting = 10,
+        atOtherAsset = 11,
+        atOtherCurrentAsset = 12,
+        atOtherCurrentLiability = 13,
+        atOtherExpense = 14,
+        atOtherIncome = 15
+    }
+}
