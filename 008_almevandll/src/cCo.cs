@@ -146,12 +146,12 @@ namespace almevan.dll
         public void ChangeLicAccepted(int CID, int CompanyID, OleDbConnection cnn, ref string err)
         {
             string SQL = "UPDATE tblCompany SET LicAccepted = 1 WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
         }
         public bool CheckDupEmail(int CompanyID, string Email, OleDbConnection cnn, ref string err)
         {
             string SQL = "SELECT * FROM tblCompany WHERE Email = '" + (Email ?? "").Replace("'", "''") + "' AND NOT CompanyID = " + CompanyID;
-            return pub.melrator_sql.CheckSQLTrue(SQL, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQL, cnn, true, ref err);
         }
         public bool CheckDupShopID(int CompanyID, string ShopID, OleDbConnection cnn, ref string err)
         {
@@ -161,17 +161,17 @@ namespace almevan.dll
                 return false;
             }
             string SQL = "SELECT * FROM tblCompany WHERE ShopID = " + shopNo + " AND NOT CompanyID = " + CompanyID;
-            return pub.melrator_sql.CheckSQLTrue(SQL, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQL, cnn, true, ref err);
         }
         public bool CheckDupUsername(int CompanyID, string Username, OleDbConnection cnn, ref string err)
         {
             string SQL = "SELECT * FROM tblCompany WHERE Username = '" + (Username ?? "").Replace("'", "''") + "' AND NOT CompanyID = " + CompanyID;
-            return pub.melrator_sql.CheckSQLTrue(SQL, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQL, cnn, true, ref err);
         }
         public bool CheckCorpExistsInCompany(int CID, OleDbConnection cnn, ref string err)
         {
             string SQL = "SELECT * FROM tblCompany WHERE CID = " + CID;
-            return pub.melrator_sql.CheckSQLTrue(SQL, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQL, cnn, true, ref err);
         }
         public bool CheckValidLogon(string Username, string Password, ref Company co, OleDbConnection cnn, ref string err)
         {
@@ -180,7 +180,7 @@ namespace almevan.dll
             string SQL = "SELECT * FROM tblCompany WHERE UserName = ? AND (Pass = ? OR AdminPass = ?)";
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref Opened, true);
+                pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
                 cmd.CommandTimeout = 1000;
                 cmd.Parameters.AddWithValue("@UserName", (object)Username ?? DBNull.Value);
@@ -193,7 +193,7 @@ namespace almevan.dll
                     ReturnValue = true;
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -201,7 +201,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref Opened, true);
+                pub.sdr_sql.CloseCnn(cnn, ref Opened, true);
             }
             return ReturnValue;
         }
@@ -209,25 +209,25 @@ namespace almevan.dll
         public void DeleteCompany(int CID, int CompanyID, string CoFolder, OleDbConnection cnn, ref string err)
         {
             string SQL = "DELETE FROM tblCoupon WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblTech WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblTireCoMan WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblInspectBody WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblInspectBrake WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblInspectFluid WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblInspectQst WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblInspectTire WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblInspect WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblCompany WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             System.IO.Directory.Delete(CoFolder, true);
         }
         public Company GetCompany(int CID, int ID, bool UseShopID, 
@@ -246,7 +246,7 @@ namespace almevan.dll
             }
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref Opened, true);
+                pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -255,7 +255,7 @@ namespace almevan.dll
                     GetCompanyDataSet(ref co, dr);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -263,7 +263,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref Opened, true);
+                pub.sdr_sql.CloseCnn(cnn, ref Opened, true);
             }
             return co;
         }
@@ -273,10 +273,10 @@ namespace almevan.dll
             bool Opened = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref Opened, true);
+                pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
 
                 string SQL = GetCompanyCountSQL(CID);
-                int Total = pub.melrator_sql.GetCount(SQL, cnn, true, ref err);
+                int Total = pub.sdr_sql.GetCount(SQL, cnn, true, ref err);
                 if (Total != 0)
                 {
                     co = new Company[Total];
@@ -290,7 +290,7 @@ namespace almevan.dll
                         GetCompanyDataSet(ref co[Total], dr);
                         Total++;
                     }
-                    pub.melrator_sql.CloseRead(cmd, dr);
+                    pub.sdr_sql.CloseRead(cmd, dr);
                 }
             }
             catch (Exception e)
@@ -299,7 +299,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref Opened, true);
+                pub.sdr_sql.CloseCnn(cnn, ref Opened, true);
             }
             return co;
         }
@@ -310,7 +310,7 @@ namespace almevan.dll
             string SQL = "SELECT * FROM tblCompany WHERE Email = ?";
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref Opened, true);
+                pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
                 cmd.CommandTimeout = 1000;
                 cmd.Parameters.AddWithValue("@Email", (object)Email ?? DBNull.Value);
@@ -320,7 +320,7 @@ namespace almevan.dll
                     GetCompanyDataSet(ref co, dr);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -328,7 +328,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref Opened, true);
+                pub.sdr_sql.CloseCnn(cnn, ref Opened, true);
             }
             return co;
         }
@@ -394,17 +394,17 @@ namespace almevan.dll
         public void PopCompanyGridView(int CID, string Sort, GridView gv, OleDbConnection cnn, ref string err)
         {
             string SQL = GetCompanySQL(CID, Sort);
-            pub.melrator_sql.PopGV(SQL, gv, cnn, ref err);
+            pub.sdr_sql.PopGV(SQL, gv, cnn, ref err);
         }
         public bool SaveCompany(int CID, ref Company co, OleDbConnection cnn, ref string err)
         {
             bool Opened = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref Opened, true);
+                pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 if (co.CompanyID == 0)
                 {
-                    co.CompanyID = pub.melrator_sql.GetMaxID(CID, true, DB_TABLE,
+                    co.CompanyID = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE,
                         "CompanyID", 0, 0, cnn, true, ref err) + 1;
                 }
                 string SQL = "SELECT * FROM tblCompany WHERE CID = " + CID +
@@ -415,7 +415,7 @@ namespace almevan.dll
                 da.Fill(ds, DB_TABLE);
                 PopCompanyDataSet(ref ds, co);
                 da.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(da, cb, ds);
+                pub.sdr_sql.CloseSave(da, cb, ds);
                 return true;
             }
             catch (Exception e)
@@ -424,7 +424,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref Opened, true);
+                pub.sdr_sql.CloseCnn(cnn, ref Opened, true);
             }
             return false;
         }

@@ -77,7 +77,7 @@ namespace almevan.dll
         public void DeleteComment(int CID, int CommentID, OleDbConnection cnn, ref string err)
         {
             string SQL = "DELETE FROM tblComment WHERE CID = " + CID + " AND CommentID = " + CommentID;
-            melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
         }
         /// <summary>
         /// UseTemplate picks whether ID is matched against TemplateID or QuestionID. Returns null
@@ -94,7 +94,7 @@ namespace almevan.dll
             Sort = Regex.Replace(Sort ?? "", @"[^\w\s,\.\[\]]", "");
             try
             {
-                melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 if (UseTemplate)
                 {
                     SQL = "SELECT COUNT(CommentID) AS Total FROM tblComment WHERE CID = " + CID + " AND TemplateID = " + ID;
@@ -105,7 +105,7 @@ namespace almevan.dll
                 }
                 // The count sizes the array before the rows are read; if rows are added between
                 // the two queries, indexing past the end throws and ends up in err.
-                int intTotal = melrator_sql.GetCount(SQL, cnn, true, ref err);
+                int intTotal = sdr_sql.GetCount(SQL, cnn, true, ref err);
                 if (intTotal != 0)
                 {
                     arrComments = new Comments[intTotal];
@@ -129,7 +129,7 @@ namespace almevan.dll
                         GetCommentDataSet(ref arrComments[intTotal], dr);
                         intTotal += 1;
                     }
-                    melrator_sql.CloseRead(cmd, dr);
+                    sdr_sql.CloseRead(cmd, dr);
                 }
             }
             catch (Exception e)
@@ -140,7 +140,7 @@ namespace almevan.dll
             {
                 // Closes the connection only when this method opened it, so a caller's open
                 // connection stays open.
-                melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return arrComments;
         }
@@ -153,13 +153,13 @@ namespace almevan.dll
             bool blnOpenHere = false;
             try
             {
-                melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 if (comment.CommentID == 0)
                 {
                     // Max plus 1 is read apart from the insert, so two saves running at once for
                     // the same CID can get the same ID.
-                    comment.CommentID = melrator_sql.GetMaxID (CID, true, DB_TABLE, "CommentID", 0, 0, cnn, true, ref err) + 1;
-                    comment.Pos = melrator_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
+                    comment.CommentID = sdr_sql.GetMaxID (CID, true, DB_TABLE, "CommentID", 0, 0, cnn, true, ref err) + 1;
+                    comment.Pos = sdr_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
                 }
                 // Loads the existing row or nothing; the command builder then produces an UPDATE
                 // or an INSERT for Update.
@@ -170,7 +170,7 @@ namespace almevan.dll
                 adp.Fill(ds, DB_TABLE);
                 PopCommentDataSet(ref ds, comment);
                 adp.Update(ds, DB_TABLE);
-                melrator_sql.CloseSave(adp, bld, ds);
+                sdr_sql.CloseSave(adp, bld, ds);
                 return true;
             }
             catch (Exception e)
@@ -179,7 +179,7 @@ namespace almevan.dll
             }
             finally
             {
-                melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return false;
         }

@@ -77,7 +77,7 @@ namespace almevan.dll
         public bool CheckDupCorp(int CID, string Title, OleDbConnection cnn, ref string err)
         {
             string SQL = "SELECT * FROM tblCorp WHERE Title = '" + (Title ?? "").Replace("'", "''") + "' AND NOT CID = " + CID;
-            return pub.melrator_sql.CheckSQLTrue(SQL, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQL, cnn, true, ref err);
         }
         /// <summary>
         /// The folder is deleted recursively even if the row delete failed, because err is not
@@ -86,7 +86,7 @@ namespace almevan.dll
         public void DeleteCorp(int CID, string CorpFolder, OleDbConnection cnn, ref string err)
         {
             string SQL = "DELETE FROM tblCorp WHERE CID = " + CID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
 
             if (Directory.Exists(CorpFolder))
             {
@@ -103,7 +103,7 @@ namespace almevan.dll
             string SQL = "SELECT * FROM tblCorp WHERE CID = " + CID;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn)
                 {
                     CommandTimeout = 1000
@@ -115,7 +115,7 @@ namespace almevan.dll
                     GetCorpDataSet(ref corp, dr);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -123,7 +123,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
 
             return corp;
@@ -134,11 +134,11 @@ namespace almevan.dll
             bool blnOpenHere = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 string SQL = GetCorpCountSQL();
                 // Same count-then-read sizing as the comment list; returns null when the table is
                 // empty.
-                int intTotal = pub.melrator_sql.GetCount(SQL, cnn, true, ref err);
+                int intTotal = pub.sdr_sql.GetCount(SQL, cnn, true, ref err);
                 if (intTotal != 0)
                 {
                     arrCorp = new Corporation[intTotal];
@@ -154,7 +154,7 @@ namespace almevan.dll
                         GetCorpDataSet(ref arrCorp[intTotal], dr);
                         intTotal += 1;
                     }
-                    pub.melrator_sql.CloseRead(cmd, dr);
+                    pub.sdr_sql.CloseRead(cmd, dr);
                 }
             }
             catch (Exception e)
@@ -163,7 +163,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return arrCorp;
         }
@@ -179,7 +179,7 @@ namespace almevan.dll
         public void PopCorpGridView(GridView gv, OleDbConnection cnn, ref string err)
         {
             string SQL = GetCorpSQL();
-            pub.melrator_sql.PopGV(SQL, gv, cnn, ref err);
+            pub.sdr_sql.PopGV(SQL, gv, cnn, ref err);
         }
         /// <summary>
         /// A CID of -2 marks a new company; any other value updates that CID or inserts it when
@@ -190,10 +190,10 @@ namespace almevan.dll
             bool blnOpenHere = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 if (corp.CID == -2)
                 {
-                    corp.CID = pub.melrator_sql.GetMaxID("tblCorp", "CID", 0, 0, cnn, true, ref err) + 1;
+                    corp.CID = pub.sdr_sql.GetMaxID("tblCorp", "CID", 0, 0, cnn, true, ref err) + 1;
                 }
                 string SQL = "SELECT * FROM tblCorp WHERE CID = " + corp.CID;
                 OleDbDataAdapter adp = new OleDbDataAdapter(SQL, cnn);
@@ -202,7 +202,7 @@ namespace almevan.dll
                 adp.Fill(ds, "tblCorp");
                 PopCorpDataSet(ref ds, corp);
                 adp.Update(ds, "tblCorp");
-                pub.melrator_sql.CloseSave(adp, bld, ds);
+                pub.sdr_sql.CloseSave(adp, bld, ds);
                 return true;
             }
             catch (Exception e)
@@ -211,7 +211,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return false;
         }

@@ -56,7 +56,7 @@ namespace almevan.dll
         public bool DeleteCoupon (int CID, int CouponID, OleDbConnection cnn, ref string err)
         {
             string SQL = "DELETE FROM tblCoupon WHERE CID = " + CID + " AND CouponID = " + CouponID;
-            pub.melrator_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             if (err != null)
             {
                 return false;
@@ -75,7 +75,7 @@ namespace almevan.dll
             string SQL = "SELECT * FROM tblCoupon WHERE CID = " + CID + " AND CouponID = " + CouponID;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
                 cmd.CommandTimeout = 1000;
@@ -85,7 +85,7 @@ namespace almevan.dll
                     GetCouponDataSet(ref coup, dr);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
             }
             catch (Exception e)
@@ -94,7 +94,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
 
             return coup;
@@ -109,9 +109,9 @@ namespace almevan.dll
             bool blnOpenHere = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 string SQL = "SELECT COUNT(CouponID) AS Total FROM tblCoupon WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-                int intTotal = pub.melrator_sql.GetCount(SQL, cnn, true, ref err);
+                int intTotal = pub.sdr_sql.GetCount(SQL, cnn, true, ref err);
                 if (intTotal != 0)
                 {
                     arrCoupon = new Coupon[intTotal];
@@ -125,7 +125,7 @@ namespace almevan.dll
                         GetCouponDataSet(ref arrCoupon[intTotal], dr);
                         intTotal += 1;
                     }
-                    pub.melrator_sql.CloseRead(cmd, dr);
+                    pub.sdr_sql.CloseRead(cmd, dr);
                 }
 
             }
@@ -135,7 +135,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return arrCoupon;
         }
@@ -147,10 +147,10 @@ namespace almevan.dll
             bool blnOpenHere = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 if (coup.CouponID == 0)
                 {
-                    coup.CouponID = pub.melrator_sql.GetMaxID(CID, true, DB_TABLE, "CouponID", 0, 0, cnn, true, ref err) + 1;
+                    coup.CouponID = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "CouponID", 0, 0, cnn, true, ref err) + 1;
                 }
                 // Looks the row up by CouponID alone, not by CID, so IDs that repeat under
                 // different CIDs would hit another owner's row.
@@ -161,7 +161,7 @@ namespace almevan.dll
                 adp.Fill(ds, DB_TABLE);
                 PopCouponDataSet(ref ds, coup);
                 adp.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(adp, bld, ds);
+                pub.sdr_sql.CloseSave(adp, bld, ds);
                 return true;
             }
             catch (Exception e)
@@ -170,7 +170,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return false;
         }

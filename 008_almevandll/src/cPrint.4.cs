@@ -6,7 +6,7 @@ using System.Drawing;
 using pub;
 using cFinish;
 using cTemplate;
-using melrator_sql;
+using sdr_sql;
 
 namespace almevan.dll
 {

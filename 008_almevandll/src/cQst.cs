@@ -84,7 +84,7 @@ namespace almevan.dll
         {
             string SQLstring = "SELECT * FROM tblQuestions WHERE CID = " + CID + " AND CategoryID = " + CategoryID;
 
-            return pub.melrator_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
         }
 
         public bool CheckDupQuestion(int CID, int TemplateID, string Title, int QuestionID,
@@ -93,7 +93,7 @@ namespace almevan.dll
             string SQLstring = "SELECT * FROM tblQuestions WHERE CID = " + CID + " AND TemplateID = " + TemplateID +
                                " AND Title = '" + (Title ?? "").Replace("'", "''") + "' AND NOT QuestionID = " + QuestionID;
 
-            return pub.melrator_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
         }
 
 
@@ -101,11 +101,11 @@ namespace almevan.dll
         {
             string SQLstring = "DELETE FROM tblComment WHERE CID = " + CID + " AND QuestionID = " + QuestionID;
 
-            pub.melrator_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
 
             SQLstring = "DELETE FROM tblQuestions WHERE CID = " + CID + " AND QuestionID = " + QuestionID;
 
-            pub.melrator_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
         }
 
         public string[] GetOpt1Array(int CID, string Sort, OleDbConnection cnn, ref string err)
@@ -115,11 +115,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string orderBy = CheckSort(Sort);
                 string SQLstring = "SELECT COUNT(DISTINCT Opt1) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -139,7 +139,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -148,7 +148,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -162,11 +162,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string orderBy = CheckSort(Sort);
                 string SQLstring = "SELECT COUNT(DISTINCT Opt2) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -186,7 +186,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -195,7 +195,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -208,11 +208,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string orderBy = CheckSort(Sort);
                 string SQLstring = "SELECT COUNT(DISTINCT Opt3) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -232,7 +232,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -255,7 +255,7 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
                 qryRead.CommandTimeout = 1000;
@@ -271,7 +271,7 @@ namespace almevan.dll
                     break;
                 }
 
-                pub.melrator_sql.CloseRead(qryRead, dr);
+                pub.sdr_sql.CloseRead(qryRead, dr);
             }
             catch (Exception ex)
             {
@@ -279,7 +279,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return question;
@@ -293,10 +293,10 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string SQLstring = GetQuestionCountSQL(CID, TemplateID);
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -319,7 +319,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -328,7 +328,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return q;
@@ -342,11 +342,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string SQLstring = "SELECT COUNT(QuestionID) AS TOTAL FROM tblQuestions WHERE CID = " + CID +
                                    " AND TemplateID = " + TemplateID + " AND CategoryID = " + CatID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -369,7 +369,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -378,7 +378,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return q;
@@ -390,7 +390,7 @@ namespace almevan.dll
             string SQLstring = "SELECT Count(QuestionID) AS Total FROM tblQuestions " +
                                "WHERE CID = " + CID + " AND TemplateID = " + TemplateID;
 
-            return pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+            return pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
         }
 
         public string[] GetQuestionDistinctLinkArray(int CID, OleDbConnection cnn, ref string err)
@@ -400,10 +400,10 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string SQLstring = "SELECT COUNT(DISTINCT Link) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -423,7 +423,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -432,7 +432,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -503,7 +503,7 @@ namespace almevan.dll
                                        " WHERE CID = " + CID + " AND TemplateID = " + TemplateID + 
                                        " AND CategoryID = " + CatID + " AND QuestionID = " + q[i].QuestionID;
 
-                    pub.melrator_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
+                    pub.sdr_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
                 }
 
                 isGood = true;
@@ -520,7 +520,7 @@ namespace almevan.dll
         {
             string SQLstring = GetQuestionSQL(TemplateCID, TemplateID);
 
-            pub.melrator_sql.PopGV(SQLstring, gv, cnn, ref err);
+            pub.sdr_sql.PopGV(SQLstring, gv, cnn, ref err);
         }
 
         public bool SaveQuestion(int CID, ref Questions question,
@@ -530,12 +530,12 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 if (question.QuestionID == 0)
                 {
-                    question.QuestionID = pub.melrator_sql.GetMaxID(CID, true, DB_TABLE, "QuestionID", 0, 0, cnn, true, ref err) + 1;
-                    question.Pos = pub.melrator_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
+                    question.QuestionID = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "QuestionID", 0, 0, cnn, true, ref err) + 1;
+                    question.Pos = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
                     question.CatPos = pub.cCat.GetCategoryPos(CID, question.temp.TemplateID, question.cat.CategoryID, cnn, ref err);
                 }
 
@@ -550,7 +550,7 @@ namespace almevan.dll
                 PopQuestionDataSet(ref ds, question);
 
                 qryAdapter.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(qryAdapter, cmdBuilder, ds);
+                pub.sdr_sql.CloseSave(qryAdapter, cmdBuilder, ds);
 
                 return true;
             }
@@ -560,7 +560,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return false;

@@ -1,14 +1,14 @@
 namespace almevan.dll
 {
-    using melrator.dll;
-    using melrator_sql.dll;
+    using sdr.dll;
+    using sdr_sql.dll;
     using bririlia.dll;
 
     public struct pub
     {
-        public static cMELRATOR sr = new cMELRATOR(true);
-        public static cMELRATORSql melrator_sql = new cMELRATORSql(true);
-        public static cBririLia print = new cBririLia(default(cMELRATOR.Application), false);
+        public static cSDR sr = new cSDR(true);
+        public static cSDRSql sdr_sql = new cSDRSql(true);
+        public static cBririLia print = new cBririLia(default(cSDR.Application), false);
 
         public static cComment cComment = new cComment();
         public static cCategory cCat = new cCategory();

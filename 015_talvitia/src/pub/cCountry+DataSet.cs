@@ -4,7 +4,7 @@ using System.Web.UI.WebControls;
 using System.Data;
 using System.Data.OleDb;
 
-namespace pub 
+namespace talvitia.dll
 {
     public partial class cCountry
     {

@@ -4,7 +4,7 @@ using System.Web.UI.WebControls;
 using System.Data;
 using System.Data.OleDb;
 
-namespace pub 
+namespace talvitia.dll
 {
     public partial class cCountry
     {
@@ -17,21 +17,21 @@ namespace pub
         {
             string req = "SELECT * FROM tblCountry WHERE Country = '" + SqlText(Country) + "'";
 
-            return pub.melrator_sql.CheckSQLTrue(req, cnn, Web, ref err);
+            return pub.sdr_sql.CheckSQLTrue(req, cnn, Web, ref err);
         }
 
         public bool CheckDupCountryCode(string Code, OleDbConnection cnn, bool Web, ref string err)
         {
             string req = "SELECT * FROM tblCountry WHERE CountryCode = '" + SqlText(Code) + "'";
 
-            return pub.melrator_sql.CheckSQLTrue(req, cnn, Web, ref err);
+            return pub.sdr_sql.CheckSQLTrue(req, cnn, Web, ref err);
         }
 
         public bool DeleteCountry(int CountryID, OleDbConnection cnn, bool Web, ref string err)
         {
             string req = "DELETE FROM tblCountry WHERE CountryID = " + CountryID;
             // Always returns true. Errors from the delete are reported only through err.
-            pub.melrator_sql.ExecuteQuery(req, cnn, false, Web, ref err);
+            pub.sdr_sql.ExecuteQuery(req, cnn, false, Web, ref err);
 
             return true;
         }
@@ -48,7 +48,7 @@ namespace pub
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(req, cnn);
                 cmd.CommandTimeout = 1000;
@@ -60,7 +60,7 @@ namespace pub
                     GetCountryDataSet(ref country, dr);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -68,7 +68,7 @@ namespace pub
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CloseCnn, Web);
             }
             return country;
         }
@@ -81,7 +81,7 @@ namespace pub
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strCmd, cnn);
                 cmd.CommandTimeout = 1000;
@@ -89,7 +89,7 @@ namespace pub
                 // Counting consumes the reader, so the command is executed a second time to read
                 // the rows. Rows added between the two reads could overrun the array sized by the
                 // first count.
-                int x = melrator_sql.GetDataReaderCount(dr);
+                int x = pub.sdr_sql.GetDataReaderCount(dr);
 
                 // An empty table leaves the result null, not a zero-length array, so callers must
                 // check for null.
@@ -105,7 +105,7 @@ namespace pub
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -113,7 +113,7 @@ namespace pub
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CloseCnn, Web);
             }
 
             return arrCountry;
@@ -128,12 +128,12 @@ namespace pub
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strCmd, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int x = melrator_sql.GetDataReaderCount(dr);
+                int x = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (x != 0)
                 {
@@ -156,7 +156,7 @@ namespace pub
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 // Counts one finished table on the overall bar. A table with no rows is counted as
                 // well.
                 pub.fDBExporter.pbTotal.Value += 1;
@@ -168,7 +168,7 @@ namespace pub
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CloseCnn, Web);
             }
 
             return arrCountry;
@@ -178,7 +178,7 @@ namespace pub
         {
             string req = "SELECT CountryID, Country, CountryCode FROM tblCountry";
 
-            return pub.melrator_sql.PopDGV(req, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(req, ref ds, ref dv, cnn);
         }
 
         public bool SaveCountry(ref Countries country, OleDbConnection cnn, bool Web, ref string err)
@@ -188,12 +188,12 @@ namespace pub
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 // A CountryID of 0 means insert, using the max plus one, the same scheme as the
                 // VIN decode save. Duplicate names or codes are not checked here.
                 if (country.CountryID == 0)
-                    country.CountryID = pub.melrator_sql.GetMaxID(DB_TABLE, "CountryID", 0, 0, cnn, Web, ref err) + 1;
+                    country.CountryID = pub.sdr_sql.GetMaxID(DB_TABLE, "CountryID", 0, 0, cnn, Web, ref err) + 1;
                 req = "SELECT * FROM tblCountry WHERE CountryID = " + country.CountryID;
                 OleDbDataAdapter adapter = new OleDbDataAdapter(req, cnn);
                 OleDbCommandBuilder bldr = new OleDbCommandBuilder(adapter);
@@ -201,7 +201,7 @@ namespace pub
                 adapter.Fill(ds, DB_TABLE);
                 PopCountryDataSet(ref ds, country);
                 adapter.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(adapter, bldr, ds);
+                pub.sdr_sql.CloseSave(adapter, bldr, ds);
 
                 return true;
             }
@@ -211,7 +211,7 @@ namespace pub
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CloseCnn, Web);
             }
             return false;
         }

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-namespace pub
+namespace talvitia.dll
 {
     public class cDBEditor
     {
@@ -27,7 +27,7 @@ namespace pub
             // part can make the whole expression null for that row.
             req = "SELECT DISTINCT ID, tblModelYear.YearID, tblMake.Make, tblModel.Model, tblSubmodel.Submodel, ([Doors]+'D '+[Body]) AS Body, ([Liters]+'L, '+[Block]+[Cylinders]+' '+[Aspiration]+' ('+[EngVin]+')') AS Engine, VINCode1, VINCode2, VinCodeSR FROM tblAspiration INNER JOIN (tblEngine INNER JOIN (tblBody INNER JOIN (tblSubmodel INNER JOIN ((tblMake INNER JOIN (tblModelYear INNER JOIN (tblModel INNER JOIN tblBaseVehicle ON tblModel.ModelID = tblBaseVehicle.ModelID) ON tblModelYear.YearID = tblBaseVehicle.YearID) ON tblMake.MakeID = tblBaseVehicle.MakeID) INNER JOIN tblVeh ON tblBaseVehicle.BaseVehicleID = tblVeh.BaseVehicleID) ON tblSubmodel.SubmodelID = tblVeh.SubmodelID) ON tblBody.BodyID = tblVeh.BodyID) ON tblEngine.EngineID = tblVeh.EngineID) ON tblAspiration.AspirationID = tblEngine.AspirationID WHERE tblModelYear.YearID = " + Year + " AND Make = '" + SqlText(Make) + "'" + req + " ORDER BY tblModel.Model, tblSubmodel.Submodel";
 
-            return pub.melrator_sql.PopDGV(req, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(req, ref ds, ref dv, cnn);
         }
 
         public bool GetSRVeh45DGV(string Year, string Make, string Model, string Submodel, ref DataSet ds, ref DataView dv, OleDbConnection cnn)
@@ -42,7 +42,7 @@ namespace pub
             // come back null.
             req = "SELECT DISTINCT ID, tblModelYear.YearID, tblMake.Make, tblModel.Model, tblSubmodel.Submodel, ([Doors]+'D '+[Body]) AS Body, ([Liters]+'L, '+[Block]+[Cylinders]+' '+[Aspiration]+' ('+[EngVin]+')') AS Engine, VINCode1, VINCode2, VinCodeSR, VINCode3, VINCode4, VINCode5 FROM tblVIN RIGHT JOIN (tblSubmodel INNER JOIN ((tblAspiration INNER JOIN tblEngine ON tblAspiration.AspirationID = tblEngine.AspirationID) INNER JOIN (tblBody INNER JOIN ((tblModelYear INNER JOIN (tblModel INNER JOIN (tblMake INNER JOIN tblBaseVehicle ON tblMake.MakeID = tblBaseVehicle.MakeID) ON tblModel.ModelID = tblBaseVehicle.ModelID) ON tblModelYear.YearID = tblBaseVehicle.YearID) INNER JOIN tblVehicle ON tblBaseVehicle.BaseVehicleID = tblVehicle.BaseVehicleID) ON tblBody.BodyID = tblVehicle.BodyID) ON tblEngine.EngineID = tblVehicle.EngineID) ON tblSubmodel.SubmodelID = tblVehicle.SubmodelID) ON tblVIN.AAIAVehID = tblVehicle.VehicleID WHERE tblModelYear.YearID = " + Year + " AND Make = '" + SqlText(Make) + "'" + req + " ORDER BY tblModel.Model, tblSubmodel.Submodel";
 
-            return pub.melrator_sql.PopDGV(req, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(req, ref ds, ref dv, cnn);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace pub
             // included, is dropped. Rows are also ordered by the computed Body and Engine aliases.
             req = "SELECT DISTINCT VINID, tblModelYear.YearID, tblMake.Make, tblModel.Model, tblSubmodel.Submodel, ([Doors]+'D '+[Body]) AS Body, ([Liters]+'L, '+[Block]+[Cylinders]+' '+[Aspiration]+' '+[Fuel]+' ('+[EngVin]+')') AS Engine, VinCode1, VinCode2, VinCode3, VinCode4, VinCode5, VinCode6, VinCode7, VinCode8, VinCodeSR, tblVIN.Pattern, tblBaseVehicle.BaseVehicleID, tblModel.ModelID, tblSubmodel.SubmodelID, tblBody.BodyID, tblEngine.EngineID, AAIAVehID FROM tblVIN INNER JOIN tblBaseVehicle ON tblVIN.BaseVehicleID = tblBaseVehicle.BaseVehicleID INNER JOIN tblModel ON tblBaseVehicle.ModelID = tblModel.ModelID INNER JOIN tblModelYear ON tblBaseVehicle.YearID = tblModelYear.YearID INNER JOIN tblMake ON tblBaseVehicle.MakeID = tblMake.MakeID INNER JOIN tblVehicleType ON tblModel.VehicleTypeID = tblVehicleType.VehicleTypeID INNER JOIN tblBody ON tblVIN.BodyID = tblBody.BodyID INNER JOIN tblSubmodel ON tblVIN.SubmodelID = tblSubmodel.SubmodelID INNER JOIN tblEngine ON tblVIN.EngineID = tblEngine.EngineID INNER JOIN tblFuel ON tblEngine.FuelID = tblFuel.FuelID INNER JOIN tblAspiration ON tblEngine.AspirationID = tblAspiration.AspirationID WHERE tblModelYear.YearID = " + Year + " AND Make = '" + SqlText(Make) + "'" + req + " ORDER BY tblModel.Model, tblSubmodel.Submodel, Body, Engine";
 
-            return pub.melrator_sql.PopDGV(req, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(req, ref ds, ref dv, cnn);
         }
 
         public bool GetVeh7DGV(string Year, string Make, string Model, string Submodel, ref DataSet ds, ref DataView dv, OleDbConnection cnn)
@@ -74,7 +74,7 @@ namespace pub
             // more than one table shares must be qualified.
             req = "SELECT ID, ModelYear.YearID, Make.Make, Model.Model, Submodel.Submodel, Body.Body, ([Liters]+'L, '+[Block]+[Cylinders]+' '+[Aspiration]+' ('+[EngVin]+')') AS Engine, VINCode1, VINCode2, VinCodeSR FROM Aspiration INNER JOIN (Engine INNER JOIN (Submodel INNER JOIN (Body INNER JOIN ((ModelYear INNER JOIN (Model INNER JOIN (Make INNER JOIN BaseVehicle ON Make.MakeID = BaseVehicle.MakeID) ON Model.ModelID = BaseVehicle.ModelID) ON ModelYear.YearID = BaseVehicle.YearID) INNER JOIN Veh ON BaseVehicle.BaseVehicleID = Veh.BaseVehicleID) ON Body.BodyID = Veh.BodyID) ON Submodel.SubmodelID = Veh.SubmodelID) ON Engine.EngineID = Veh.EngineID) ON Aspiration.AspirationID = Engine.AspirationID WHERE ModelYear.YearID = " + Year + " AND Make.Make = '" + SqlText(Make) + "'" + req + " ORDER BY Model.Model, Submodel.Submodel";
 
-            return pub.melrator_sql.PopDGV(req, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(req, ref ds, ref dv, cnn);
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace pub
             // join on both MakeID and EngineID.
             req = "SELECT VehicleID, Years.ModelYear, Makes.Make, Models.Model, Submodels.Submodel, Bodies.Body, Engines.Engine, VINCodeK, VINCodeN, VinCodeSR FROM Years INNER JOIN (Submodels INNER JOIN (Models INNER JOIN ((Makes INNER JOIN Engines ON Makes.MakeID = Engines.MakeID) INNER JOIN (Bodies INNER JOIN Vehicles ON Bodies.BodyID = Vehicles.BodyID) ON (Makes.MakeID = Vehicles.MakeID) AND (Engines.EngineID = Vehicles.EngineID)) ON Models.ModelID = Vehicles.ModelID) ON Submodels.SubmodelID = Vehicles.SubmodelID) ON Years.YearID = Vehicles.YearID WHERE Years.ModelYear = " + Year + " AND Makes.Make = '" + SqlText(Make) + "'" + req + " ORDER BY Models.Model, Submodels.Submodel";
 
-            return pub.melrator_sql.PopDGV(req, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(req, ref ds, ref dv, cnn);
         }
         #endregion
 

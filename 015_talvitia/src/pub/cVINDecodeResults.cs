@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-namespace pub
+namespace talvitia.dll
 {
     /// <summary>
     /// Maps one row of tblVINDecodeResults to and from a VINDecodeResults value and saves it
@@ -65,14 +65,14 @@ namespace pub
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 if (vin.VINDecodeResultsID == 0)
                 {
                     // The new ID is the current maximum plus one. With IDs 7 and 12 present the
                     // record gets 13. A max lookup followed by an insert is not atomic, so two
                     // savers can pick the same ID.
-                    vin.VINDecodeResultsID = pub.melrator_sql.GetMaxID(DB_TABLE, "VINDecodeResultsID", 0, 0, cnn, Web, ref err) + 1;
+                    vin.VINDecodeResultsID = pub.sdr_sql.GetMaxID(DB_TABLE, "VINDecodeResultsID", 0, 0, cnn, Web, ref err) + 1;
                 }
                 req = "SELECT * FROM " + DB_TABLE + " WHERE VINDecodeResultsID = " + vin.VINDecodeResultsID;
                 OleDbDataAdapter adapter = new OleDbDataAdapter(req, cnn);
@@ -83,7 +83,7 @@ namespace pub
                 adapter.Fill(ds, DB_TABLE);
                 PopVINDecodeDataSet(ref ds, vin);
                 adapter.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(adapter, bldr, ds);
+                pub.sdr_sql.CloseSave(adapter, bldr, ds);
 
                 return true;
             }
@@ -95,7 +95,7 @@ namespace pub
             {
                 // Runs on success and failure alike; CloseCnn tells it whether this call opened
                 // the connection.
-                pub.melrator_sql.CloseCnn(cnn, ref CloseCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CloseCnn, Web);
             }
             return false;
         }

@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using melrator.dll;
-using melrator_sql.dll;
+using sdr.dll;
+using sdr_sql.dll;
 
 namespace talvitia.dll {
     /// <summary>
@@ -46,9 +46,9 @@ namespace talvitia.dll {
             // while they are constructed.
             pub.debug = Debug;
 
-            pub.sr = new cMELRATOR( 
+            pub.sr = new cSDR( 
                 Debug);
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(
                 Debug);
             pub.partners = new jalrivo.dll.cJalriVo(
                 Debug);
@@ -56,9 +56,9 @@ namespace talvitia.dll {
                 Debug);
             pub.reg = new valvorio.dll.cValvoRio(
                 Debug);
-            pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(
+            pub.sdr_sql = new sdr_sql.dll.cSDRSql(
                 Debug);
-            pub.melrator_web = new melrator_web.dll.cMELRATORWeb(
+            pub.sdr_web = new sdr_web.dll.cSDRWeb(
                 Debug);
             pub.cCarFax = new jalrivo.dll.cCarFax(
                 Debug);
@@ -69,17 +69,17 @@ namespace talvitia.dll {
         }
 
         public cMELRATORVehicle(
-            cMELRATOR.Application App,
+            cSDR.Application App,
             bool Debug) {
-            // App must be stored before cMELRATOR is built, because that constructor is handed
+            // App must be stored before cSDR is built, because that constructor is handed
             // pub.app.
             pub.app = App;
             pub.debug = Debug;
 
-            pub.sr = new cMELRATOR(
+            pub.sr = new cSDR(
                 pub.app,
                 pub.debug);
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(
                 Debug);
             pub.partners = new jalrivo.dll.cJalriVo(
                 Debug);
@@ -87,9 +87,9 @@ namespace talvitia.dll {
                 Debug);
             pub.reg = new valvorio.dll.cValvoRio(
                 Debug);
-            pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(
+            pub.sdr_sql = new sdr_sql.dll.cSDRSql(
                 Debug);
-            pub.melrator_web = new melrator_web.dll.cMELRATORWeb(
+            pub.sdr_web = new sdr_web.dll.cSDRWeb(
                 Debug);
             pub.cCarFax = new jalrivo.dll.cCarFax(
                 Debug);
@@ -105,20 +105,20 @@ namespace talvitia.dll {
         /// <param name="Debug"></param>
         /// <param name="srCnn"></param>
         public cMELRATORVehicle(
-            cMELRATOR.Application App,
+            cSDR.Application App,
             bool UpperCaseVehicle,
             bool Debug,
-            melrator_sql.dll.cMELRATORSql.Connection srCnn) {
+            sdr_sql.dll.cSDRSql.Connection srCnn) {
             pub.app = App;
             // The web caller supplies its own connection wrapper, which replaces the default
             // pub.vehCnn for every later database call.
             pub.vehCnn = srCnn;
             pub.debug = Debug;
 
-            pub.sr = new cMELRATOR(
+            pub.sr = new cSDR(
                 pub.app,
                 pub.debug);
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(
                 Debug);
             pub.partners = new jalrivo.dll.cJalriVo(
                 Debug);
@@ -126,9 +126,9 @@ namespace talvitia.dll {
                 Debug);
             pub.reg = new valvorio.dll.cValvoRio(
                 Debug);
-            pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(
+            pub.sdr_sql = new sdr_sql.dll.cSDRSql(
                 Debug);
-            pub.melrator_web = new melrator_web.dll.cMELRATORWeb(
+            pub.sdr_web = new sdr_web.dll.cSDRWeb(
                 Debug);
             pub.cCarFax = new jalrivo.dll.cCarFax(
                 Debug);
@@ -166,7 +166,7 @@ namespace talvitia.dll {
                 "ORDER BY Block, Cylinders";
 
             try {
-                pub.melrator_sql.OpenCnn(
+                pub.sdr_sql.OpenCnn(
                     cnn,
                     ref _blnOpen,
                     Web);
@@ -177,7 +177,7 @@ namespace talvitia.dll {
                 // Counting reads the rows once, so the command is run a second time below to fill
                 // the array. If rows are added between the two runs, the index goes past the array
                 // length and the error is trapped, which returns a partly filled array.
-                int i = pub.melrator_sql.GetDataReaderCount(rdr);
+                int i = pub.sdr_sql.GetDataReaderCount(rdr);
 
                 if (i != 0) {
                     str = new string[i];
@@ -200,7 +200,7 @@ namespace talvitia.dll {
 
                 // Runs on both the empty and non-empty paths; on the non-empty path the reader was
                 // already closed above.
-                pub.melrator_sql.CloseRead(
+                pub.sdr_sql.CloseRead(
                     cmd,
                     rdr);
 
@@ -215,7 +215,7 @@ namespace talvitia.dll {
             } finally {
                 // Runs in finally so the connection is put back in the state OpenCnn recorded in
                 // _blnOpen, even when the query throws.
-                pub.melrator_sql.CloseCnn(
+                pub.sdr_sql.CloseCnn(
                     cnn,
                     ref _blnOpen,
                     Web);
@@ -339,12 +339,12 @@ namespace talvitia.dll {
 
         public void ShowVINCoverage(
             Form Owner,
-            cMELRATOR.Application app,
+            cSDR.Application app,
             OleDbConnection cnn) 
         {
-            // cMELRATOR is built from pub.app before app is replaced on the next line, so it gets
+            // cSDR is built from pub.app before app is replaced on the next line, so it gets
             // the previously stored application rather than the one passed in.
-            pub.sr = new cMELRATOR(
+            pub.sr = new cSDR(
                 pub.app, 
                 pub.debug);
             pub.app = app;
@@ -394,7 +394,7 @@ namespace talvitia.dll {
                 "FROM tblVer";
 
             try {
-                pub.melrator_sql.OpenCnn(
+                pub.sdr_sql.OpenCnn(
                     cnn,
                     ref _blnOpen,
                     Web);
@@ -412,7 +412,7 @@ namespace talvitia.dll {
                     break;
                 }
 
-                pub.melrator_sql.CloseRead(
+                pub.sdr_sql.CloseRead(
                     cmd,
                     rdr);
 
@@ -425,7 +425,7 @@ namespace talvitia.dll {
                     Web,
                     ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(
+                pub.sdr_sql.CloseCnn(
                     cnn,
                     ref _blnOpen,
                     Web);
@@ -444,7 +444,7 @@ namespace talvitia.dll {
             string SQL = null;
 
             try {
-                pub.melrator_sql.OpenCnn(
+                pub.sdr_sql.OpenCnn(
                     cnn,
                     ref _blnOpen,
                     Web);
@@ -473,7 +473,7 @@ namespace talvitia.dll {
                     ds,
                     "tblVer");
 
-                pub.melrator_sql.CloseSave(
+                pub.sdr_sql.CloseSave(
                     da,
                     cb,
                     ds);
@@ -489,7 +489,7 @@ namespace talvitia.dll {
                     Web,
                     ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(
+                pub.sdr_sql.CloseCnn(
                     cnn,
                     ref _blnOpen,
                     Web);

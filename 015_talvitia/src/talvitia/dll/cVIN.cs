@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
-using pub;
+using static talvitia.dll.pub;
 using jalrivo.dll;
 using talvitia.dll.Properties;
 using cAAIA = jalrivo.dll.cAAIA;
@@ -104,7 +104,7 @@ namespace talvitia.dll {
             bool CnnOpen = false;
             var strSQL = "SELECT * FROM tblVIN WHERE VINID = " + VINID;
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 var cmd = new OleDbCommand(strSQL, cnn);
                 var dr = cmd.ExecuteReader();
                 while (dr.Read()) {
@@ -112,13 +112,13 @@ namespace talvitia.dll {
                     // VINID selects a single row, so only the first row read is used.
                     break; // Only one item
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex) {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return returnVIN;
         }
@@ -135,12 +135,12 @@ namespace talvitia.dll {
                         "INNER JOIN tblModelYear ON tblBaseVehicle.YearID = tblModelYear.YearID " + "WHERE tblBaseVehicle.YearID = " + YearID +
                         " AND tblBaseVehicle.MakeID = " + MakeID + " " + "ORDER BY VINID";
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 var cmd = new OleDbCommand(strSQL, cnn);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The first execution is used only to count the rows. The command is run a second
                 // time to fill an array of exactly that size.
-                var countFlag = pub.melrator_sql.GetDataReaderCount(dr);
+                var countFlag = pub.sdr_sql.GetDataReaderCount(dr);
                 if (countFlag != 0) {
                     array = new VIN[countFlag];
                     countFlag = 0;
@@ -165,13 +165,13 @@ namespace talvitia.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex) {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return array;
         }
@@ -188,7 +188,7 @@ namespace talvitia.dll {
             String strSQL = null;
             var CnnOpen = false;
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 strSQL = "SELECT * FROM tblVIN WHERE VINID = " + vin.VINID;
                 adp = new OleDbDataAdapter(strSQL, cnn);
                 cmd = new OleDbCommandBuilder(adp);
@@ -196,14 +196,14 @@ namespace talvitia.dll {
                 adp.Fill(ds, DB_TABLE);
                 PopVINDataSet(ref ds, vin);
                 adp.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(adp, cmd, ds);
+                pub.sdr_sql.CloseSave(adp, cmd, ds);
                 return true;
             }
             catch (Exception ex) {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return false;
         }
@@ -218,7 +218,7 @@ namespace talvitia.dll {
                             "VINCode6, " + "VINCode7, " + "VINCode8, " + "VinCodeSR, " + "Pattern " + "FROM tblVIN WHERE VINID = " + VINID;
             var CnnOpen = false;
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 adp = new OleDbDataAdapter(strSQL, cnn);
                 cmd = new OleDbCommandBuilder(adp);
                 ds = new DataSet();
@@ -237,14 +237,14 @@ namespace talvitia.dll {
                 ds.Tables[DB_TABLE].Rows[0]["VinCodeSR"] = sr.EmptyToDBNull(VinCodeSR);
                 ds.Tables[DB_TABLE].Rows[0]["Pattern"] = sr.EmptyToDBNull(Pattern);
                 adp.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(adp, cmd, ds);
+                pub.sdr_sql.CloseSave(adp, cmd, ds);
                 return true;
             }
             catch (Exception ex) {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return false;
         }
@@ -259,10 +259,10 @@ namespace talvitia.dll {
             var CnnOpen = false;
             var strSQL = "SELECT * FROM tblVIN ORDER BY VINID";
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 var cmd = new OleDbCommand(strSQL, cnn);
                 OleDbDataReader dr = cmd.ExecuteReader();
-                var countFlag = pub.melrator_sql.GetDataReaderCount(dr);
+                var countFlag = pub.sdr_sql.GetDataReaderCount(dr);
                 if (countFlag != 0) {
                     array = new VIN[countFlag];
                     fDBExporter.pbCurrent.Maximum = array.Length;
@@ -291,7 +291,7 @@ namespace talvitia.dll {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return array;
         }
@@ -309,7 +309,7 @@ namespace talvitia.dll {
             var CnnOpen = false;
             var strSQL = "SELECT * FROM tblVIN";
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 adp = new OleDbDataAdapter(strSQL, cnn);
                 cmd = new OleDbCommandBuilder(adp);
                 ds = new DataSet();
@@ -328,14 +328,14 @@ namespace talvitia.dll {
                 adp.Update(ds, DB_TABLE);
                 fDBExporter.pbTotal.Value += 1;
                 Application.DoEvents();
-                pub.melrator_sql.CloseSave(adp, cmd, ds);
+                pub.sdr_sql.CloseSave(adp, cmd, ds);
                 returnFlag = true;
             }
             catch (Exception ex) {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return returnFlag;
         }
@@ -601,7 +601,7 @@ namespace talvitia.dll {
             cMake.Makes[] makes = null;
             var vehOut = new cMELRATORVehicle.MELRATORVehicle();
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 vehOut.aaiaVeh.vehicle.baseVeh.year.YearID = pub.cYear.GetYearFromCode(VIN);
                 // OLE DB binds "?" parameters by position, not by name. That is why each command
                 // here has exactly one AddWithValue, in the same order as its placeholder.
@@ -729,7 +729,7 @@ namespace talvitia.dll {
                             }
                             break;
                         }
-                        pub.melrator_sql.CloseSave(adpMake, null, dsMake);
+                        pub.sdr_sql.CloseSave(adpMake, null, dsMake);
                     }
                 }
             }
@@ -737,7 +737,7 @@ namespace talvitia.dll {
                 sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref CnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
             return found;
         }
@@ -885,7 +885,7 @@ namespace talvitia.dll {
         /// </summary>
         public void GetVINDecodeReturn(string VIN, string Company, ref cAAIA.AAIAVehicle[] arrAAIAVeh, ref string err) {
             var inXML = sr.EncodeBase64String(CreateVINDecodeRequest(VIN, Company));
-            var outXML = sr.DecodeBase64String(pub.melrator_web.HttpPost("http://svc.vinservice.example/vin.veh", inXML, true, ref err));
+            var outXML = sr.DecodeBase64String(pub.sdr_web.HttpPost("http://svc.vinservice.example/vin.veh", inXML, true, ref err));
             arrAAIAVeh = DecodeVINDecodeResponse(outXML, ref err);
         }
     }

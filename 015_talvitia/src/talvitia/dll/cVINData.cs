@@ -227,13 +227,13 @@ namespace talvitia.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(SQL, cnn);
 				dc.CommandTimeout = 1000;
 				OleDbDataReader dr = dc.ExecuteReader();
 				// Counting consumes the reader, so the command is run a second time to read the
 				// rows; the array size assumes the row count has not changed between the two runs.
-				int counter = pub.melrator_sql.GetDataReaderCount(dr);
+				int counter = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if(counter != 0)
 				{
@@ -253,7 +253,7 @@ namespace talvitia.dll
 					}
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(dc, dr);
+				pub.sdr_sql.CloseRead(dc, dr);
 			}
 			#region Error
 			catch(Exception ex)
@@ -263,7 +263,7 @@ namespace talvitia.dll
 			#endregion
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref OpenConn, Web);
 			}
 			return vd;
 		}
@@ -295,7 +295,7 @@ namespace talvitia.dll
 
 			// Make is always required as an exact match; a null Make is treated as empty.
 			string SQL = "SELECT ID, ModelYear, Make, Model, Submodel, Body, Engine, WMI, Vin5, VIN, Validated FROM tblVINData WHERE Make = '" + (Make ?? "").Replace("'", "''") + "'" + sql + " ORDER BY VIN5, Model, Submodel";
-			bool bSuccess = pub.melrator_sql.PopDGV(SQL, ref ds, ref dv, cnn);
+			bool bSuccess = pub.sdr_sql.PopDGV(SQL, ref ds, ref dv, cnn);
 
 			return bSuccess;
 		}
@@ -320,7 +320,7 @@ namespace talvitia.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(_SQL, cnn);
 				dc.CommandTimeout = 1000;
 				OleDbDataReader dr = dc.ExecuteReader();
@@ -354,7 +354,7 @@ namespace talvitia.dll
 						}
 					}
 				}
-				pub.melrator_sql.CloseRead(dc, dr);
+				pub.sdr_sql.CloseRead(dc, dr);
 			}
 			#region Error
 			catch(Exception ex)
@@ -364,7 +364,7 @@ namespace talvitia.dll
 			#endregion
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref OpenConn, Web);
 			}
 			return v5;
 		}
@@ -383,7 +383,7 @@ namespace talvitia.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(SQL, cnn);
 				dc.CommandTimeout = 1000;
 				OleDbDataReader dr = dc.ExecuteReader();
@@ -414,7 +414,7 @@ namespace talvitia.dll
 						}
 					}
 				}
-				pub.melrator_sql.CloseRead(dc, dr);
+				pub.sdr_sql.CloseRead(dc, dr);
 			}
 			#region Error
 			catch(Exception ex)
@@ -424,7 +424,7 @@ namespace talvitia.dll
 			#endregion
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref OpenConn, Web);
 			}
 			return vd;
 		}
@@ -441,10 +441,10 @@ namespace talvitia.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(SQL, cnn);
 				OleDbDataReader dr = dc.ExecuteReader();
-				int counter = pub.melrator_sql.GetDataReaderCount(dr);
+				int counter = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if(counter != 0)
 				{
@@ -467,7 +467,7 @@ namespace talvitia.dll
 
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(dc, dr);
+				pub.sdr_sql.CloseRead(dc, dr);
 				pub.fDBExporter.pbTotal.Value++;
 				Application.DoEvents();
 			}
@@ -479,7 +479,7 @@ namespace talvitia.dll
 			#endregion
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref OpenConn, Web);
 			}
 			return vd;
 		}
@@ -492,7 +492,7 @@ namespace talvitia.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
 				OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
 				DataSet ds = new DataSet();
@@ -524,7 +524,7 @@ namespace talvitia.dll
 				pub.fDBExporter.pbTotal.Value++;
 				Application.DoEvents();
 
-				pub.melrator_sql.CloseSave(da, cb, ds);
+				pub.sdr_sql.CloseSave(da, cb, ds);
 				return true;
 			}
 			#region Error
@@ -535,7 +535,7 @@ namespace talvitia.dll
 			#endregion
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref OpenConn, Web);
 			}
 			return ReturnVal;
 		}
@@ -555,7 +555,7 @@ namespace talvitia.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
 				OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
 				DataSet ds = new DataSet();
@@ -568,7 +568,7 @@ namespace talvitia.dll
 					ds.Tables[DB_TABLE].Rows.Add(dr);
 
 					//This only occurs for a new record.
-					int ID = pub.melrator_sql.GetMaxID(DB_TABLE, "ID", 0, 0, cnn, false, ref pub.err) + 1;
+					int ID = pub.sdr_sql.GetMaxID(DB_TABLE, "ID", 0, 0, cnn, false, ref pub.err) + 1;
 					ds.Tables[DB_TABLE].Rows[0]["ID"] = ID;
 				}
 				else
@@ -619,7 +619,7 @@ namespace talvitia.dll
 					ds.Tables[DB_TABLE].Rows[0]["Validated"] = 0;
 					da.Update(ds, DB_TABLE);
 				}
-				pub.melrator_sql.CloseSave(da, cb, ds);
+				pub.sdr_sql.CloseSave(da, cb, ds);
 				return true;
 			}
 			#region Error
@@ -630,7 +630,7 @@ namespace talvitia.dll
 			#endregion
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref OpenConn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref OpenConn, Web);
 			}
 			return false;
 		}

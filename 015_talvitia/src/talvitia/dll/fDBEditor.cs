@@ -5,11 +5,10 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using melrator;
-using melrator.dll;
-using melrator_forms;
+using sdr.dll;
+using sdr_forms;
 using jalrivo.dll;
-using melrator_sql.dll;
+using sdr_sql.dll;
 using talvitia.dll;
 using talvitia.dll.Properties;
 
@@ -61,9 +60,9 @@ namespace talvitia.dll
         private DataView dv;
 
         /// <summary>
-        /// The CNN labor from melrator_sql
+        /// The CNN labor from sdr_sql
         /// </summary>
-        private cMELRATORSql.Connection cnnLabor;
+        private cSDRSql.Connection cnnLabor;
 
         /// <summary>
         /// The vehicle maintenance
@@ -560,7 +559,7 @@ namespace talvitia.dll
             {
                 // Closed is passed by ref to OpenCnn here and to CloseCnn in finally, so both
                 // calls work from the same flag even when a row throws.
-                pub.melrator_sql.OpenCnn(pub.vehCnn.cnn, ref Closed, false);
+                pub.sdr_sql.OpenCnn(pub.vehCnn.cnn, ref Closed, false);
 
                 if (this.dgv.Rows.Count != 0)
                 {
@@ -599,7 +598,7 @@ namespace talvitia.dll
                                     this.dgv.Rows[i].Cells["VIN5"].Style.ForeColor = Color.Red;
                                     fail += 1;
                                     String strSQL = "UPDATE tblVINData SET Validated = 0 WHERE ID = " + this.dgv.Rows[i].Cells["ID"].Value;
-                                    pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                                    pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                                 }
                                 else
                                 {
@@ -620,7 +619,7 @@ namespace talvitia.dll
                                     // Validated stores how many vehicles the VIN matched.
                                     // GetPercent treats any value above 0 as a pass.
                                     String strSQL = "UPDATE tblVINData SET Validated = " + arrAAIAVehicle.Length + " WHERE ID = " + this.dgv.Rows[i].Cells["ID"].Value;
-                                    pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                                    pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                                     pass += 1;
                                 }
                                 count += 1;
@@ -658,7 +657,7 @@ namespace talvitia.dll
                     if (this.cbModel.SelectedIndex == -1)
                     {
                         String strSQL = "UPDATE tblMake SET yr" + intYear + "p = " + (s * (float)100).ToString("f") + " WHERE MakeID = " + MakeID;
-                        pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                        pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                     }
 
                     MessageBox.Show(this, strShowMessage);
@@ -670,7 +669,7 @@ namespace talvitia.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(pub.vehCnn.cnn, ref Closed, false);
+                pub.sdr_sql.CloseCnn(pub.vehCnn.cnn, ref Closed, false);
             }
         }
 
@@ -711,12 +710,12 @@ namespace talvitia.dll
                             if (pub.cVIN.DecodeVIN(arrVINData[i].VIN, ref arrAAIAVehicle, pub.vehCnn.cnn, false, ref pub.err) == false)
                             {
                                 String strSQL = "UPDATE tblVINData SET Validated = 0 WHERE ID = " + arrVINData[i].ID;
-                                pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                                pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                             }
                             else
                             {
                                 String strSQL = "UPDATE tblVINData SET Validated = " + arrAAIAVehicle.Length + " WHERE ID = " + arrVINData[i].ID;
-                                pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                                pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                                 pass += 1;
                             }
                             // This check sits in the decode branch, so it runs only after a row
@@ -729,7 +728,7 @@ namespace talvitia.dll
                                 {
                                     Single s = (Single)pass / count;
                                     String strSQL = "UPDATE tblMake SET yr" + arrVINData[i].YearID + "p = " + (s * (float)100).ToString("f") + " WHERE MakeID = " + MakeID;
-                                    pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                                    pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                                 }
                                 if (i != arrVINData.Length - 1)
                                 {
@@ -955,7 +954,7 @@ namespace talvitia.dll
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void btWMICoverage_Click(object sender, EventArgs e)
         {
-            melrator.dll.cMELRATOR.Application a = default(melrator.dll.cMELRATOR.Application);
+            sdr.dll.cSDR.Application a = default(sdr.dll.cSDR.Application);
             a.Title = "WMIs";
             a.ExePath = Assembly.GetExecutingAssembly().Location;
 
@@ -1301,7 +1300,7 @@ namespace talvitia.dll
             Int32 YearID = Convert.ToInt32(this.cbYear.Text);
             Int32 MakeID = pub.cMake.GetMakeFromName(this.arrMake, this.cbMake.Text).MakeID;
             String strSQL = "UPDATE tblWMI SET yr" + YearID + " = 1 WHERE MakeID = " + MakeID + " AND WMI = '" + this.lbWMI.SelectedItem.ToString().Substring(0, 3).Replace("'", "''") + "'";
-            pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+            pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
             // Reloading refreshes arrWMI, so the item is no longer drawn red.
             this.GetWMIs();
         }
@@ -1481,7 +1480,7 @@ namespace talvitia.dll
                 for (Int32 i = 0; i <= this.dgv.SelectedRows.Count - 1; i++)
                 {
                     String strSQL = "UPDATE tblVINData SET Validated = -1 WHERE ID = " + this.dgv.Rows[this.dgv.SelectedRows[i].Index].Cells["ID"].Value;
-                    pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                    pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                 }
                 // Save is called for its GetData reload, which recolours the list. It also writes
                 // the right grid.
@@ -1502,7 +1501,7 @@ namespace talvitia.dll
                 {
                     // Restoring to 0 shows the row red until it is decoded again.
                     String strSQL = "UPDATE tblVINData SET Validated = 0 WHERE ID = " + this.dgv.Rows[this.dgv.SelectedRows[i].Index].Cells["ID"].Value;
-                    pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                    pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                 }
                 this.btSave_Click(sender, null);
             }
@@ -1600,7 +1599,7 @@ namespace talvitia.dll
         {
             // dgv here is the parameter, not the field. The visibility tests therefore read the
             // grid being formatted.
-            pub.melrator_forms.GetDataGridViewStyle(dgv, 7);
+            pub.sdr_forms.GetDataGridViewStyle(dgv, 7);
             dgv.Columns["VINID"].Visible = false;
             dgv.Columns["SubmodelID"].Visible = false;
             dgv.Columns["BodyID"].Visible = false;
@@ -1618,8 +1617,8 @@ namespace talvitia.dll
             }
 
             Int32 intWidth = 0;
-            pub.melrator_forms.SetDGVColumn(dgv, "YearID", "Year", true, true, false, 50, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "Make", "Make", true, true, false, 110, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "YearID", "Year", true, true, false, 50, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Make", "Make", true, true, false, 110, 0, null);
             if (!dgv.Visible)
             {
                 intWidth = 130;
@@ -1628,7 +1627,7 @@ namespace talvitia.dll
             {
                 intWidth = 80;
             }
-            pub.melrator_forms.SetDGVColumn(dgv, "Model", "Model", true, true, true, intWidth, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Model", "Model", true, true, true, intWidth, 0, null);
             if (!dgv.Visible)
             {
                 intWidth = 130;
@@ -1637,7 +1636,7 @@ namespace talvitia.dll
             {
                 intWidth = 70;
             }
-            pub.melrator_forms.SetDGVColumn(dgv, "Submodel", "Submodel", true, true, true, intWidth, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Submodel", "Submodel", true, true, true, intWidth, 0, null);
             if (!dgv.Visible)
             {
                 intWidth = 140;
@@ -1646,18 +1645,18 @@ namespace talvitia.dll
             {
                 intWidth = 90;
             }
-            pub.melrator_forms.SetDGVColumn(dgv, "Body", "Body", true, true, true, intWidth, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "Engine", "Engine", true, true, true, 225, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "Engine", "Engine", true, true, true, 225, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode1", "VIN #1", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode2", "VIN #2", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode3", "VIN #3", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode4", "VIN #4", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode5", "VIN #5", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode6", "VIN #6", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode7", "VIN #7", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VINCode8", "VIN #8", false, true, false, 60, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "VinCodeSR", "VinCodeSR", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Body", "Body", true, true, true, intWidth, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Engine", "Engine", true, true, true, 225, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Engine", "Engine", true, true, true, 225, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode1", "VIN #1", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode2", "VIN #2", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode3", "VIN #3", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode4", "VIN #4", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode5", "VIN #5", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode6", "VIN #6", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode7", "VIN #7", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VINCode8", "VIN #8", false, true, false, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "VinCodeSR", "VinCodeSR", false, true, false, 60, 0, null);
             // SetGridFormat always colours dgvTalviTia, whichever grid was passed in.
             this.SetGridFormat();
         }
@@ -1668,16 +1667,16 @@ namespace talvitia.dll
         private void FormatGridVINData()
         {
             // Year and make are hidden because they are fixed by the combos for every row.
-            pub.melrator_forms.GetDataGridViewStyle(this.dgv, 7);
+            pub.sdr_forms.GetDataGridViewStyle(this.dgv, 7);
             this.dgv.Columns["ID"].Visible = false;
             this.dgv.Columns["ModelYear"].Visible = false;
             this.dgv.Columns["Make"].Visible = false;
-            pub.melrator_forms.SetDGVColumn(this.dgv, "Model", "Model", true, true, true, 110, 0, null);
-            pub.melrator_forms.SetDGVColumn(this.dgv, "Submodel", "Submodel", true, true, true, 120, 0, null);
-            pub.melrator_forms.SetDGVColumn(this.dgv, "Body", "Body", true, true, true, 120, 0, null);
-            pub.melrator_forms.SetDGVColumn(this.dgv, "Engine", "Engine", true, true, true, 130, 0, null);
-            pub.melrator_forms.SetDGVColumn(this.dgv, "WMI", "WMI", true, true, true, 40, 0, null);
-            pub.melrator_forms.SetDGVColumn(this.dgv, "Vin5", "Vin5", true, true, true, 60, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Model", "Model", true, true, true, 110, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Submodel", "Submodel", true, true, true, 120, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Body", "Body", true, true, true, 120, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Engine", "Engine", true, true, true, 130, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "WMI", "WMI", true, true, true, 40, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Vin5", "Vin5", true, true, true, 60, 0, null);
             this.SetGridFormatVINData();
         }
 
@@ -2250,7 +2249,7 @@ namespace talvitia.dll
             Int32 count = 0;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref Closed, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref Closed, Web);
 
                 var cmd = new OleDbCommand(strSQL, cnn);
                 // The timeout of 1000 seconds allows for reading the whole table.
@@ -2271,7 +2270,7 @@ namespace talvitia.dll
                     if (intYear2 != intYear || intYear2.ToString() != YearID)
                     {
                         strSQL = "Update tblVINData SET YearID = " + intYear2 + ", ModelYear = '" + intYear2 + "', Validated = 0 WHERE ID = " + intID;
-                        pub.melrator_sql.ExecuteQuery(strSQL, cnn, false, false, ref pub.err);
+                        pub.sdr_sql.ExecuteQuery(strSQL, cnn, false, false, ref pub.err);
                     }
                     count += 1;
                     Text = count.ToString();
@@ -2279,7 +2278,7 @@ namespace talvitia.dll
                     // lets the form handle other clicks mid-loop.
                     Application.DoEvents();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -2287,7 +2286,7 @@ namespace talvitia.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref Closed, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref Closed, Web);
             }
         }
 
@@ -2299,7 +2298,7 @@ namespace talvitia.dll
         {
             #region "LegacyVehicle Connection"
 
-            cMELRATORSql.Connection cnnLegacy = default;
+            cSDRSql.Connection cnnLegacy = default;
 
             cnnLegacy.provider = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=";
             cnnLegacy.db = @"S:\_dev5\_data\_raw_data\talvitiaicle\_Last Legacy AAIA\AAIA VCdb2009 Access97 20121228.MDB";
@@ -2351,7 +2350,7 @@ namespace talvitia.dll
                         Int32 EngineID = this.GetEngineFromAttr(this.arrEngine, Liter.ToString(), EngType, FuelID).EngineID;
                         Int32 BaseVehicleID = this.GetBaseVehicleFromAttr(arrBaseVehicle, YearID, MakeID, ModelID).BaseVehicleID;
                         strSQL = "UPDATE tblVIN SET AAIANo = " + Convert.ToInt32(drLegacy["LegacyVehicleID"].ToString().Trim()) + " WHERE BaseVehicleID = " + BaseVehicleID + " AND SubmodelID = " + SubmodelID + " AND EngineID = " + EngineID;
-                        pub.melrator_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                        pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                     }
                     catch
                     {

@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
-using melrator.dll;
-using melrator_forms.dll;
+using sdr.dll;
+using sdr_forms.dll;
 
 namespace talvitia.dll
 {
@@ -34,7 +34,7 @@ namespace talvitia.dll
     } // btAddVeh_Click
     private void btCountry_Click(object sender, EventArgs e)
     {
-      melrator.dll.cMELRATOR.Application melratorApp = default(melrator.dll.cMELRATOR.Application);
+      sdr.dll.cSDR.Application melratorApp = default(sdr.dll.cSDR.Application);
       melratorApp.Title = "Country";
       melratorApp.ExePath = Assembly.GetExecutingAssembly().Location;
 
@@ -44,7 +44,7 @@ namespace talvitia.dll
       pub.regCnn.pass = "Integrated Security=SSPI";
       pub.regCnn.cnnStr = pub.regCnn.provider + pub.regCnn.db + pub.regCnn.user + pub.regCnn.pass;
       pub.regCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.regCnn.cnnStr);
-      fCountrySel fCountry = new fCountrySel();
+      valvorio.dll.fCountrySel fCountry = new valvorio.dll.fCountrySel();
       fCountry.ShowDialog(this);
       // A form shown with ShowDialog is not disposed when it closes, so it is released here.
       fCountry.Dispose();
@@ -116,7 +116,7 @@ namespace talvitia.dll
     } // btVINCoverage_Click
     private void btWMI_Click(object sender, EventArgs e)
     {
-      melrator.dll.cMELRATOR.Application melratorApp = default(melrator.dll.cMELRATOR.Application);
+      sdr.dll.cSDR.Application melratorApp = default(sdr.dll.cSDR.Application);
       melratorApp.Title = "WMIs";
       melratorApp.ExePath = Assembly.GetExecutingAssembly().Location;
       pub.fWMISel = new fWMISel(0);
@@ -162,7 +162,7 @@ namespace talvitia.dll
     {
       if (!tbVer.ReadOnly)
       {
-        pub.melrator_forms.BeepOnInvalidNumber(e);
+        pub.sdr_forms.BeepOnInvalidNumber(e);
       }
     }
     private void tbVer_Leave(object sender, EventArgs e)

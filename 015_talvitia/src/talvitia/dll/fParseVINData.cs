@@ -453,7 +453,7 @@ namespace talvitia.dll
 		/// Civic and submodel "EX". The year runs from the first digit to the next space. With no
 		/// space after the make, only the year is set.
 		/// </summary>
-		private void ParseDesc(string desc, ref cSDRVehicle.SDRVehicle talviTia)
+		private void ParseDesc(string desc, ref cMELRATORVehicle.MELRATORVehicle talviTia)
 		{
 			desc = desc.Replace("New", "");
 			desc = desc.Replace("Used", "");

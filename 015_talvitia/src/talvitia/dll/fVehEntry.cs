@@ -256,7 +256,7 @@ namespace talvitia.dll
 
         private void cbBed_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbBed_Leave(object sender, EventArgs e)
@@ -327,7 +327,7 @@ namespace talvitia.dll
 
         private void cbBody_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbBody_Leave(object sender, EventArgs e)
@@ -376,7 +376,7 @@ namespace talvitia.dll
 
         private void cbBrakeABS_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbBrakeABS_Leave(object sender, EventArgs e)
@@ -436,7 +436,7 @@ namespace talvitia.dll
 
         private void cbBrakeFront_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbBrakeFront_Leave(object sender, EventArgs e)
@@ -494,7 +494,7 @@ namespace talvitia.dll
 
         private void cbBrakeRear_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbBrakeRear_Leave(object sender, EventArgs e)
@@ -552,7 +552,7 @@ namespace talvitia.dll
 
         private void cbBrakeSystem_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbBrakeSystem_Leave(object sender, EventArgs e)
@@ -610,7 +610,7 @@ namespace talvitia.dll
 
         private void cbDriveType_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbDriveType_Leave(object sender, EventArgs e)
@@ -673,7 +673,7 @@ namespace talvitia.dll
 
         private void cbEngine_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbEngine_Leave(object sender, EventArgs e)
@@ -744,7 +744,7 @@ namespace talvitia.dll
 
         private void cbMake_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbMake_Leave(object sender, EventArgs e)
@@ -781,7 +781,7 @@ namespace talvitia.dll
 
         private void cbMfr_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbMfr_Leave(object sender, EventArgs e)
@@ -842,7 +842,7 @@ namespace talvitia.dll
 
         private void cbMfrBodyCode_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbMfrBodyCode_Leave(object sender, EventArgs e)
@@ -900,7 +900,7 @@ namespace talvitia.dll
 
         private void cbMfrCode_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbMfrCode_Leave(object sender, EventArgs e)
@@ -972,7 +972,7 @@ namespace talvitia.dll
 
         private void cbModel_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbModel_Leave(object sender, EventArgs e)
@@ -1045,7 +1045,7 @@ namespace talvitia.dll
 
         private void cbSOC_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbSOC_Leave(object sender, EventArgs e)
@@ -1078,7 +1078,7 @@ namespace talvitia.dll
 
         private void cbSpringFront_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbSpringFront_Leave(object sender, EventArgs e)
@@ -1136,7 +1136,7 @@ namespace talvitia.dll
 
         private void cbSpringRear_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbSpringRear_Leave(object sender, EventArgs e)
@@ -1193,7 +1193,7 @@ namespace talvitia.dll
 
         private void cbSteeringSystem_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbSteeringSystem_Leave(object sender, EventArgs e)
@@ -1251,7 +1251,7 @@ namespace talvitia.dll
 
         private void cbSteeringType_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbSteeringType_Leave(object sender, EventArgs e)
@@ -1312,7 +1312,7 @@ namespace talvitia.dll
 
         private void cbSubmodel_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbSubmodel_Leave(object sender, EventArgs e)
@@ -1349,7 +1349,7 @@ namespace talvitia.dll
 
         private void cbTransSpeed_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbTransSpeed_Leave(object sender, EventArgs e)
@@ -1408,7 +1408,7 @@ namespace talvitia.dll
 
         private void cbTransType_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbTransType_Leave(object sender, EventArgs e)
@@ -1467,7 +1467,7 @@ namespace talvitia.dll
 
         private void cbWheelBase_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbWheelBase_Leave(object sender, EventArgs e)
@@ -1524,7 +1524,7 @@ namespace talvitia.dll
 
         private void cbYear_KeyDown(object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.ComboKeyDown((ComboBox)sender, e);
+            pub.sdr_forms.ComboKeyDown((ComboBox)sender, e);
         }
 
         private void cbYear_Leave(object sender, EventArgs e)
@@ -1875,7 +1875,7 @@ namespace talvitia.dll
             tt.SetToolTip(btOK, Properties.Resources.ttVehOK);
             tt.SetToolTip(btClose, Properties.Resources.ttVehClose);
             tt.SetToolTip(cbProgType, Properties.Resources.ttVehProgType);
-            tt.SetToolTip(rbMELRATOR, Properties.Resources.ttVehMELRATOR);
+            tt.SetToolTip(rbMELRATOR, Properties.Resources.ttVehSDR);
             tt.SetToolTip(rbCarFax, Properties.Resources.ttVehCarFax);
             tt.SetToolTip(rbCarQuest, Properties.Resources.ttVehCarQuest);
             tt.SetToolTip(tbLegacy, Properties.Resources.ttVehLegacyAAIA);

@@ -24,7 +24,7 @@ namespace talvitia.dll
 
         private void fVehImport_Load(object sender, System.EventArgs e)
         {
-            pub.melrator_sql.PopDBCombo(this.cbDB);
+            pub.sdr_sql.PopDBCombo(this.cbDB);
             tbData.Focus();
         }
 
@@ -148,7 +148,7 @@ namespace talvitia.dll
         private void llInfo_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             string DBVersion = null;
-            pub.melrator_sql.GetRWDBInfo(tbData.Text, cbDB.Text, ref DBVersion, ref CoName, false, ref pub.err);
+            pub.sdr_sql.GetRWDBInfo(tbData.Text, cbDB.Text, ref DBVersion, ref CoName, false, ref pub.err);
             MessageBox.Show(talvitia.dll.Properties.Resources.sVersionCS + DBVersion + " - " + CoName);
         }
 

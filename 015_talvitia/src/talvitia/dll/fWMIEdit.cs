@@ -3,9 +3,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using pf = pub.melrator_forms;
 using sp = jalrivo.dll;
-using cnt = pub.cCountry;
 using talvitia.dll.Properties;
 
 namespace talvitia.dll
@@ -277,20 +275,20 @@ namespace talvitia.dll
 
         private void cbCountry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            pf.ComboKeyDown(cbCountry, e);
+            pub.sdr_forms.ComboKeyDown(cbCountry, e);
         }
 
         private void cbCountry_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The ID is found by matching the shown text against arrCountry, so this must not run
             // before Load has filled it.
-            wmi.CountryID = cnt.GetCountryFromName(this.arrCountry, cbCountry.Text).CountryID;
+            wmi.CountryID = pub.cCountry.GetCountryFromName(this.arrCountry, cbCountry.Text).CountryID;
             btSave.Enabled = true;
         }
 
         private void cbMake_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            pf.ComboKeyDown(cbMake, e);
+            pub.sdr_forms.ComboKeyDown(cbMake, e);
         }
 
         private void cbMake_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -315,7 +313,7 @@ namespace talvitia.dll
             // discards. Cancel, or any other answer, keeps it open.
             if (this.btSave.Enabled)
             {
-                switch (pf.avMessageBox(this, 
+                switch (pub.sdr_forms.avMessageBox(this, 
                             Resources.msgSave,
                             Resources.msgSaveCap, 
                             MessageBoxButtons.YesNoCancel, 
@@ -375,7 +373,7 @@ namespace talvitia.dll
         {
             if (tbWMI.Text.Trim().Length == 0)
             {
-                pf.avMessageBox(this, Resources.msgWMIReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+                pub.sdr_forms.avMessageBox(this, Resources.msgWMIReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 // Otherwise the Save button's DialogResult would close a modal dialog despite the
                 // failure.
                 this.DialogResult = DialogResult.None;
@@ -384,14 +382,14 @@ namespace talvitia.dll
             }
             else if (!(tbWMI.Text.IndexOf("'") == -1))
             {
-                pf.avMessageBox(this, Resources.msgWMIQuote, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+                pub.sdr_forms.avMessageBox(this, Resources.msgWMIQuote, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 this.DialogResult = DialogResult.None;
                 tbWMI.Focus();
                 return false;
             }
             else if ((wmi.WMIID == 0) && (pub.cWMI.CheckDupWMI(wmi.WMI, wmi.MakeID, pub.vehCnn.cnn, false, ref pub.err)))
             {
-                pf.avMessageBox(this, Resources.msgWMIMakeDup, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+                pub.sdr_forms.avMessageBox(this, Resources.msgWMIMakeDup, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 this.DialogResult = DialogResult.None;
                 tbWMI.Focus();
                 return false;
@@ -399,7 +397,7 @@ namespace talvitia.dll
             else if ((wmi.WMIID == 0) && (pub.cWMI.CheckDupWMI(wmi.WMI, pub.vehCnn.cnn, false, ref pub.err)))
             {
                 // Yes falls through to the make check below; it does not return true here.
-                if (pf.avMessageBox(this, Resources.msgWMIDup, Resources.msgInvalidData, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, true) == DialogResult.No)
+                if (pub.sdr_forms.avMessageBox(this, Resources.msgWMIDup, Resources.msgInvalidData, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, true) == DialogResult.No)
                 {
                     this.DialogResult = DialogResult.None;
                     tbWMI.Focus();
@@ -409,7 +407,7 @@ namespace talvitia.dll
 
             if (cbMake.SelectedIndex == -1)
             {
-                pf.avMessageBox(this, Resources.msgMakeReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+                pub.sdr_forms.avMessageBox(this, Resources.msgMakeReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 this.DialogResult = DialogResult.None;
                 cbMake.Focus();
                 return false;
@@ -454,7 +452,7 @@ namespace talvitia.dll
 
             // Looked up by ID in the arrays from Load, so this must follow them.
             this.cbMake.Text    = pub.cMake.GetMakeFromID(this.arrMake, this.wmi.MakeID).Make;
-            this.cbCountry.Text = cnt.GetCountryFromID(this.arrCountry, this.wmi.CountryID).Country;
+            this.cbCountry.Text = pub.cCountry.GetCountryFromID(this.arrCountry, this.wmi.CountryID).Country;
             this.chkCar.Checked = this.wmi.Car;
             this.chkTruck.Checked = this.wmi.Truck;
 

@@ -1,5 +1,5 @@
-using melrator.dll;
-using melrator_forms.dll;
+using sdr.dll;
+using sdr_forms.dll;
 using jalrivo.dll;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -17,35 +17,35 @@ namespace talvitia.dll {
         /// These helpers stay null until a cMELRATORVehicle constructor runs, so members that use
         /// them need an instance created first.
         /// </summary>
-        public static cMELRATOR sr = null;
-        public static cMELRATOR.Application app = new cMELRATOR.Application();
+        public static cSDR sr = null;
+        public static cSDR.Application app = new cSDR.Application();
 
         #endregion
 
-        #region melrator_sql
+        #region sdr_sql
 
-        public static melrator_sql.dll.cMELRATORSql melrator_sql = null;
+        public static sdr_sql.dll.cSDRSql sdr_sql = null;
 
         /// <summary>
         /// The connection wrappers are created up front so that ShowVehEntry and ShowVINCoverage
         /// can set .cnn without a null check. The web constructor replaces vehCnn as a whole.
         /// </summary>
-        public static melrator_sql.dll.cMELRATORSql.Connection vehCnn =
-            new melrator_sql.dll.cMELRATORSql.Connection();
-        public static melrator_sql.dll.cMELRATORSql.Connection regCnn =
-            new melrator_sql.dll.cMELRATORSql.Connection();
+        public static sdr_sql.dll.cSDRSql.Connection vehCnn =
+            new sdr_sql.dll.cSDRSql.Connection();
+        public static sdr_sql.dll.cSDRSql.Connection regCnn =
+            new sdr_sql.dll.cSDRSql.Connection();
 
         #endregion
 
-        #region melrator_forms
+        #region sdr_forms
 
-        public static cMELRATORForms melrator_forms = null;
+        public static cSDRForms sdr_forms = null;
 
         #endregion
 
-        #region melrator_web
+        #region sdr_web
 
-        public static melrator_web.dll.cMELRATORWeb melrator_web = null;
+        public static sdr_web.dll.cSDRWeb sdr_web = null;
         
         #endregion
 
