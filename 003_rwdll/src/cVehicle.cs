@@ -18,7 +18,7 @@ namespace rw.dll
             public int CompanyID;
             public cCust.Customer cust;
             public VehicleDetail vehDet;
-            public talvitia.dll.cSDRVehicle.SDRVehicle talviTia;
+            public talvitia.dll.cMELRATORVehicle.MELRATORVehicle talviTia;
             public int Mileage;
             public string Color;
             public string LSD;

@@ -39,7 +39,7 @@ namespace rw.dll
         /// </summary>
         public static bririlia.dll.cBririLia print = new bririlia.dll.cBririLia(default(sdr.dll.cSDR.Application), true);
         public static sdr_sql.dll.cSDRSql sdr_sql = null;
-        public static talvitia.dll.cSDRVehicle cSDRVehicle = null;
+        public static talvitia.dll.cMELRATORVehicle cSDRVehicle = null;
         public static jalrivo.dll.cCarQuest cCarQuest = null;
         public static jalrivo.dll.cDST cDST = null;
         public static jalrivo.dll.cEOrder cEOrder = new jalrivo.dll.cEOrder();

@@ -251,7 +251,7 @@ namespace rw5
 				// their fields.
 				GetLocalSettings();
 
-				pub.cSDRVehicle = new talvitia.dll.cSDRVehicle(pub.app, pub.set.def.VehicleUp, pub.debug, pub.vehCnn);
+				pub.cSDRVehicle = new talvitia.dll.cMELRATORVehicle(pub.app, pub.set.def.VehicleUp, pub.debug, pub.vehCnn);
 
 				// The accounting keys come from the code, not the database, so they are reset on
 				// every load.

@@ -343,7 +343,7 @@ namespace rw5
                 pub.label = new belnedex.dll.cBelneDex(pub.app, pub.debug);
                 pub.print = new bririlia.dll.cBririLia(pub.app, pub.debug);
                 pub.reg = new valvorio.dll.cValvoRio(pub.app, pub.debug);
-                pub.cSDRVehicle = new talvitia.dll.cSDRVehicle(pub.app, pub.debug);
+                pub.cSDRVehicle = new talvitia.dll.cMELRATORVehicle(pub.app, pub.debug);
                 pub.sdr_forms = new sdr_forms.dll.cSDRForms(pub.debug);
                 pub.sdr_sql = new sdr_sql.dll.cSDRSql(pub.debug);
                 pub.cJalriVo = new jalrivo.dll.cJalriVo(pub.debug);

@@ -72,7 +72,7 @@ namespace rw5
 		public static sdr_msg.dll.cContacts cContacts = new sdr_msg.dll.cContacts();
 		public static sdr_msg.dll.cTwilio twilio = new sdr_msg.dll.cTwilio();
 		public static bririlia.dll.cBririLia print;
-		public static talvitia.dll.cSDRVehicle cSDRVehicle;
+		public static talvitia.dll.cMELRATORVehicle cSDRVehicle;
 		public static talvitia.dll.cVIN cVIN = new talvitia.dll.cVIN();
 		public static valvorio.dll.cValvoRio reg;
 		public static valvorio.dll.cAreaCode cAreaCode = new valvorio.dll.cAreaCode();
