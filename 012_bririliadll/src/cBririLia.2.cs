@@ -13,11 +13,62 @@ namespace bririlia.dll
     public partial class cBririLia
     {
         bool PrintError;
-        public System.Drawing.Font FONTMS_6;
-        public System.Drawing.Font FONTMS_7;
-        public System.Drawing.Font FONTMS_7_BOLD;
-        public System.Drawing.Font FONTMS_9_BOLD;
+        public System.Drawing.Font FONTMS_6 = new System.Drawing.Font("Microsoft Sans Serif", 6);
+        public System.Drawing.Font FONTMS_7 = new System.Drawing.Font("Microsoft Sans Serif", 7);
+        public System.Drawing.Font FONTMS_7_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 7, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_9_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 9, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_8 = new System.Drawing.Font("Microsoft Sans Serif", 8);
+        public System.Drawing.Font FONTMS_8_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 8, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_975_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_10 = new System.Drawing.Font("Microsoft Sans Serif", 10);
+        public System.Drawing.Font FONTMS_10_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 10, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_10_BOLD_ITAL = new System.Drawing.Font("Microsoft Sans Serif", 10, FontStyle.Bold | FontStyle.Italic);
+        public System.Drawing.Font FONTMS_11 = new System.Drawing.Font("Microsoft Sans Serif", 11);
+        public System.Drawing.Font FONTMS_11_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 11, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_11_BOLD_ITAL = new System.Drawing.Font("Microsoft Sans Serif", 11, FontStyle.Bold | FontStyle.Italic);
+        public System.Drawing.Font FONTMS_11_BOLD_STRIKE = new System.Drawing.Font("Microsoft Sans Serif", 11, FontStyle.Bold | FontStyle.Strikeout);
+        public System.Drawing.Font FONTMS_12 = new System.Drawing.Font("Microsoft Sans Serif", 12);
+        public System.Drawing.Font FONTMS_12_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 12, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_12_BOLD_STRIKE = new System.Drawing.Font("Microsoft Sans Serif", 12, FontStyle.Bold | FontStyle.Strikeout);
+        public System.Drawing.Font FONTMS_14_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 14, FontStyle.Bold);
+        public System.Drawing.Font FONTMS_16_BOLD = new System.Drawing.Font("Microsoft Sans Serif", 16, FontStyle.Bold);
+        public System.Drawing.Font FONTCS_975_BOLD = new System.Drawing.Font("Comic Sans MS", 9.75F, FontStyle.Bold);
+        public System.Drawing.Font FONT_6 = new System.Drawing.Font("Arial", 6);
+        public System.Drawing.Font FONT_6_BOLD = new System.Drawing.Font("Arial", 6, FontStyle.Bold);
+        public System.Drawing.Font FONT_7 = new System.Drawing.Font("Arial", 7);
+        public System.Drawing.Font FONT_7_BOLD = new System.Drawing.Font("Arial", 7, FontStyle.Bold);
+        public System.Drawing.Font FONT_8 = new System.Drawing.Font("Arial", 8);
+        public System.Drawing.Font FONT_8_BOLD = new System.Drawing.Font("Arial", 8, FontStyle.Bold);
+        public System.Drawing.Font FONT_9 = new System.Drawing.Font("Arial", 9);
+        public System.Drawing.Font FONT_9_BOLD = new System.Drawing.Font("Arial", 9, FontStyle.Bold);
+        public System.Drawing.Font FONT_10 = new System.Drawing.Font("Arial", 10);
+        public System.Drawing.Font FONT_10_BOLD = new System.Drawing.Font("Arial", 10, FontStyle.Bold);
+        public System.Drawing.Font FONT_10_ITAL = new System.Drawing.Font("Arial", 10, FontStyle.Italic);
+        public System.Drawing.Font FONT_10_UNDER = new System.Drawing.Font("Arial", 10, FontStyle.Underline);
+        public System.Drawing.Font FONT_10_STRIKE = new System.Drawing.Font("Arial", 10, FontStyle.Strikeout);
+        public System.Drawing.Font FONT_10_BOLD_UNDER = new System.Drawing.Font("Arial", 10, FontStyle.Bold | FontStyle.Underline);
+        public System.Drawing.Font FONT_12 = new System.Drawing.Font("Arial", 12);
+        public System.Drawing.Font FONT_12_BOLD = new System.Drawing.Font("Arial", 12, FontStyle.Bold);
+        public System.Drawing.Font FONT_12_UNDER = new System.Drawing.Font("Arial", 12, FontStyle.Underline);
+        public System.Drawing.Font FONT_12_BOLD_UNDER = new System.Drawing.Font("Arial", 12, FontStyle.Bold | FontStyle.Underline);
+        public System.Drawing.Font FONT_14 = new System.Drawing.Font("Arial", 14);
+        public System.Drawing.Font FONT_14_BOLD = new System.Drawing.Font("Arial", 14, FontStyle.Bold);
+        public System.Drawing.Font FONT_16_BOLD = new System.Drawing.Font("Arial", 16, FontStyle.Bold);
+        public System.Drawing.Font FONT_18 = new System.Drawing.Font("Arial", 18);
+        public System.Drawing.Font FONT_18_BOLD = new System.Drawing.Font("Arial", 18, FontStyle.Bold);
+        public Brush BB = new SolidBrush(Color.Black);
+        public Brush BGray = new SolidBrush(Color.Gray);
+        public System.Drawing.Pen DrawPen = new System.Drawing.Pen(Color.Black, 1);
+        public System.Drawing.Pen DrawPen2 = new System.Drawing.Pen(Color.Black, 2);
         
+        public cBririLia()
+        {
+        }
+        public cBririLia(bool Debug)
+        {
+            PrintJobState.debug = Debug;
+            PrintJobState.SdrEngine = new cSDR(PrintJobState.debug);
+        }
         public cBririLia(cSDR.Application App, bool Debug)
         {
             PrintJobState.app = App;
@@ -1016,10 +1067,17 @@ namespace bririlia.dll
             return pageCount;
         }
         /// <summary>
+        /// Without a ratio, the PDF scale is 7, the 0.7 that DrawStringL applies to x.
+        /// </summary>
+        public int pdf(int i, bool pdf)
+        {
+            return this.pdf(i, pdf, 7);
+        }
+        /// <summary>
         /// For PDF output, multiplies i by ratio / 10 and truncates. For example, i = 100 with
         /// ratio 7 gives 70. Otherwise i is returned unchanged.
         /// </summary>
-        public int ScaleForPdf(int i, bool pdf, int ratio)
+        public int pdf(int i, bool pdf, int ratio)
         {
             if (pdf)
             {
@@ -1036,7 +1094,7 @@ namespace bririlia.dll
         /// The float overload works the same way. A ratio of 7.5 turns 100 into 75. A NaN or
         /// infinite ratio makes Convert.ToDecimal throw.
         /// </summary>
-        public int ScaleForPdf(int i, bool pdf, float ratio)
+        public int pdf(int i, bool pdf, float ratio)
         {
             if (pdf)
             {

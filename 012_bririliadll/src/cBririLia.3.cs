@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;    // For PrintDocument class
 using System.Threading;
-using melrator.dll;
+using sdr.dll;
 
 namespace bririlia.dll
 {

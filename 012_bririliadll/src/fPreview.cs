@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using melrator.dll;
+using sdr.dll;
 
 namespace bririlia.dll
 {
@@ -17,7 +17,7 @@ namespace bririlia.dll
 	{
 		#region Declarations
 		private	const	string		HELP_FILE = "print_preview.aspx?web=false";
-        public melrator.dll.cMELRATOR sr = null;
+        public sdr.dll.cSDR sr = null;
 		private System.Windows.Forms.PrintPreviewControl ppc;
 		private System.Windows.Forms.Panel pnlTop;
 		private System.Windows.Forms.Panel pnlOptions;
@@ -66,7 +66,7 @@ namespace bririlia.dll
             tt.IsBalloon = true;
             tt.ShowAlways = true;
 
-            sr = new cMELRATOR(PrintJobState.app, PrintJobState.debug);
+            sr = new cSDR(PrintJobState.app, PrintJobState.debug);
 
             if (HidePDF) { btPdf.Visible = false; }
             if (HideEmail) { btEmail.Visible = false; }
@@ -88,7 +88,7 @@ namespace bririlia.dll
                     //-----------------------------------------------------------
                     string URL = "http://svc.helpdesk.example/help/print_preview.aspx?web=false";
                     try { Process.Start(URL); }
-                    catch (Exception ex) { PrintJobState.MelratorEngine.TrapError(ex, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, false, ref PrintJobState.err); }
+                    catch (Exception ex) { PrintJobState.SdrEngine.TrapError(ex, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, false, ref PrintJobState.err); }
                     //-----------------------------------------------------------					
                     return true;
                 default:
@@ -253,7 +253,7 @@ namespace bririlia.dll
         {
             string URL = "http://svc.helpdesk.example/help/print_preview.aspx?web=false";
             try { Process.Start(URL); }
-            catch (Exception ex) { PrintJobState.MelratorEngine.TrapError(ex, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, false, ref PrintJobState.err); }					
+            catch (Exception ex) { PrintJobState.SdrEngine.TrapError(ex, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, false, ref PrintJobState.err); }					
         }
         #endregion
  		#region nudCopies_ValueChanged
