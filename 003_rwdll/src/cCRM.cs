@@ -3,9 +3,9 @@ using System.Reflection;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using pub;
 
 namespace rw.dll {
+	using static pub;
 	public class cCRM {
 		private const string DB_TABLE = "tbl_CRM";
 

@@ -4,11 +4,11 @@ using System.Data;
 using System.Data.OleDb;
 using System.Drawing;
 
-using pub;
 
 
 namespace rw.dll
 {
+	using static pub;
     public class cColors
     {
 

@@ -8,7 +8,7 @@ using System.Reflection;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using pub;
+using static rw.dll.pub;
 using rw.dll.Properties;
 using Image = System.Drawing.Image;
 using ListItem = System.Web.UI.WebControls.ListItem;

@@ -3,8 +3,8 @@ using System.Reflection;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using pub;
 namespace rw.dll { 
+	using static pub;
 	/// <summary>
 	/// Reads and writes the single company row in tbl_Corp keyed by CID. Failures are reported
 	/// through TrapError and the err string, not thrown.

@@ -3,10 +3,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Reflection;
 using System.Web;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
 
 public class cDefaults {
 

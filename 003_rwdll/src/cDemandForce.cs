@@ -142,7 +142,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        pub.melrator_forms.avMessageBox(pub.app.Owner, Properties.Resources.dfNoUploader, Properties.Resources.dfNoUploaderCap, MessageBoxButtons.OK, MessageBoxIcon.Information, false);
+                        pub.sdr_forms.avMessageBox(pub.app.Owner, Properties.Resources.dfNoUploader, Properties.Resources.dfNoUploaderCap, MessageBoxButtons.OK, MessageBoxIcon.Information, false);
                     }
                 }
                 else //request came from web
@@ -217,7 +217,7 @@ namespace rw.dll
             bool WasOpen = false;
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref WasOpen, false);
+                pub.sdr_sql.OpenCnn(cnn, ref WasOpen, false);
 
                 result.arrCustVeh = GetDFCustVehicleArray(CID, CompanyID, cnn, Web, ref err);
 
@@ -265,7 +265,7 @@ namespace rw.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref WasOpen, false);
+                pub.sdr_sql.CloseCnn(cnn, ref WasOpen, false);
             }
 
             return result;
@@ -295,7 +295,7 @@ namespace rw.dll
             {
                 theCommand = new OleDbCommand(strSQL, cnn);
                 dr = theCommand.ExecuteReader();
-                int count = pub.melrator_sql.GetDataReaderCount(dr);
+                int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
                 {
                     theArray = new cVehicle.Vehicle[count];
@@ -364,7 +364,7 @@ namespace rw.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(theCommand, dr);
+                pub.sdr_sql.CloseRead(theCommand, dr);
 
 
             }
@@ -401,7 +401,7 @@ namespace rw.dll
             {
                 theCommand = new OleDbCommand(strSQL, cnn);
                 dr = theCommand.ExecuteReader();
-                int count = pub.melrator_sql.GetDataReaderCount(dr);
+                int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
                 {
                     theArray = new cDemandforce.DFRO[count];
@@ -444,7 +444,7 @@ namespace rw.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(theCommand, dr);
+                pub.sdr_sql.CloseRead(theCommand, dr);
 
 
             }
@@ -467,11 +467,11 @@ namespace rw.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref WasOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
                 OleDbCommand theCommand = new OleDbCommand(strSQL, cnn);
                 theCommand.CommandTimeout = 120;
                 OleDbDataReader dr = theCommand.ExecuteReader();
-                int count = pub.melrator_sql.GetDataReaderCount(dr);
+                int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
                 {
                     theArray = new cROLine.ROLine[count];
@@ -485,7 +485,7 @@ namespace rw.dll
                         count += 1;
                     }
                 }
-                pub.melrator_sql.CloseRead(theCommand, dr);
+                pub.sdr_sql.CloseRead(theCommand, dr);
 
             }
             catch (Exception ex)
@@ -494,7 +494,7 @@ namespace rw.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref WasOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref WasOpen, Web);
             }
 
             return theArray;
@@ -522,7 +522,7 @@ namespace rw.dll
             {
                 theCommand = new OleDbCommand(strSQL, cnn);
                 dr = theCommand.ExecuteReader();
-                int count = pub.melrator_sql.GetDataReaderCount(dr);
+                int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
                 {
                     theArray = new cServRemLabor.ServiceReminderLabor[count];
@@ -555,7 +555,7 @@ namespace rw.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(theCommand, dr);
+                pub.sdr_sql.CloseRead(theCommand, dr);
 
             }
             catch (Exception ex)
@@ -589,7 +589,7 @@ namespace rw.dll
             {
                 theCommand = new OleDbCommand(strSQL, cnn);
                 dr = theCommand.ExecuteReader();
-                int count = pub.melrator_sql.GetDataReaderCount(dr);
+                int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
                 {
                     theArray = new cSchedule.Schedule[count];
@@ -621,7 +621,7 @@ namespace rw.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(theCommand, dr);
+                pub.sdr_sql.CloseRead(theCommand, dr);
 
             }
             catch (Exception ex)

@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Data.OleDb;
 using System.IO;
 using System.Drawing.Imaging;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
     /// <summary>
     /// Data access for scanned images: one tblImaging row per image, keyed by CID, CompanyID and
     /// ImagingID, with the picture itself kept as a file in an image folder.

@@ -5,10 +5,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using static rw.dll.pub;
 
 namespace rw.dll
 {
+	using static pub;
     public class cLabor
     {
         public int Record = 0;

@@ -1,12 +1,12 @@
 using System;
 using System.Reflection;
-using pub;
 using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
 
 namespace rw.dll
 {
+	using static pub;
 	public class cLinks
 	{
 		public struct Links 

@@ -38,7 +38,7 @@ namespace rw.dll
 				}
 				else
 				{
-					pub.melrator_forms.avMessageBox(pub.app.Owner, Properties.Resources.mechNetNoData, Properties.Resources.mechNetNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, false);
+					pub.sdr_forms.avMessageBox(pub.app.Owner, Properties.Resources.mechNetNoData, Properties.Resources.mechNetNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, false);
 					return false;
 				}
 			}
@@ -1134,7 +1134,7 @@ namespace rw.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref OpenedConn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref OpenedConn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // OleDb binds by position, not by name, so these two must stay in this order to
@@ -1144,7 +1144,7 @@ namespace rw.dll
                 cmd.CommandTimeout = 120;
                 OleDbDataReader reader = cmd.ExecuteReader();
 
-                int cnt = pub.melrator_sql.GetDataReaderCount(reader);
+                int cnt = pub.sdr_sql.GetDataReaderCount(reader);
 
                 if (cnt != 0)
                 {
@@ -1213,7 +1213,7 @@ namespace rw.dll
 
                 // CloseRead is reached only when the try block finishes. The finally block still
                 // closes the connection, and only if OpenCnn opened it here.
-                pub.melrator_sql.CloseRead(cmd, reader);
+                pub.sdr_sql.CloseRead(cmd, reader);
             }
             catch (Exception ex)
             {
@@ -1221,7 +1221,7 @@ namespace rw.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref OpenedConn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref OpenedConn, Web);
             }
 
             return arrMechNet;
@@ -1250,7 +1250,7 @@ namespace rw.dll
 
                 reader = cmd.ExecuteReader();
 
-                int arr_cnt = pub.melrator_sql.GetDataReaderCount(reader);
+                int arr_cnt = pub.sdr_sql.GetDataReaderCount(reader);
 
                 if (arr_cnt != 0)
                 {
@@ -1271,7 +1271,7 @@ namespace rw.dll
                     reader.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, reader);
+                pub.sdr_sql.CloseRead(cmd, reader);
             }
             catch (Exception ex)
             {

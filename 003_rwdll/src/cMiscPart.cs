@@ -4,10 +4,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using C1.C1Pdf;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
     public class cMiscPart
     {
 

@@ -3,8 +3,7 @@ using System.Data.OleDb;
 using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using static pub.sdr_sql;
-using pub;
+using static rw.dll.pub;
 using System.Reflection;
 using rw.dll.Properties;
 
@@ -116,7 +115,7 @@ namespace rw.dll
                 " AND MsgID = " + MsgID;
             // The result of ExecuteQuery is not checked. This method always returns true, even
             // when nothing was deleted or an error was written to err.
-            ExecuteQuery(CID, strSQL, cnn, false, Web, ref err);
+            pub.sdr_sql.ExecuteQuery(CID, strSQL, cnn, false, Web, ref err);
             return true;
         }
 
@@ -131,7 +130,7 @@ namespace rw.dll
             string strSQL = "DELETE FROM tblMsg WHERE CID = " + CID +
                 " AND ((EmpIDTo = " + ID1 + " AND EmpIDFrom = " + ID2 + ")" +
                 " OR (EmpIDTo = " + ID2 + " AND EmpIDFrom = " + ID1 + "))";
-            ExecuteQuery(CID, strSQL, cnn, false, Web, ref err);
+            pub.sdr_sql.ExecuteQuery(CID, strSQL, cnn, false, Web, ref err);
             return true;
         }
 
@@ -162,7 +161,7 @@ namespace rw.dll
             try
             {
                 // open the connection
-                OpenCnn(cnn, ref cnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 
                 // set up the OleDB Command object
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
@@ -179,7 +178,7 @@ namespace rw.dll
                     break;
                 }
                 // close the datareader
-                CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
             }
             catch (Exception eR)
@@ -191,7 +190,7 @@ namespace rw.dll
             finally
             {
                 // close the connection
-                CloseCnn(cnn, ref cnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref cnnOpen, Web);
             }
             return msg;// return it
         }
@@ -231,7 +230,7 @@ namespace rw.dll
             try
             {
                 // open the connection
-                OpenCnn(cnn, ref cnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 
                 // set up the Oledb command object
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
@@ -241,7 +240,7 @@ namespace rw.dll
 
 
                 // get the count
-                int i = GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 // if there's data
                 if (i != 0)
                 {
@@ -261,7 +260,7 @@ namespace rw.dll
                     dr.Close();
                 }
                 // close the datareader
-                CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
             }
             catch (Exception eR)
@@ -273,7 +272,7 @@ namespace rw.dll
             finally
             {
                 // close the connection
-                CloseCnn(cnn, ref cnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref cnnOpen, Web);
             }
             // Null is returned both when there are no rows and when the query fails. Check err to
             // tell the two apart.
@@ -297,7 +296,7 @@ namespace rw.dll
                 " WHERE CID = " + CID +
                 " AND ((EmpIDTo = " + EmpIDTo + " AND EmpIDFrom = " + EmpIDFrom + ")" +
                 " OR (EmpIDTo = " + EmpIDFrom + " AND EmpIDFrom = " + EmpIDTo + "))";
-            return GetCount(CID, strSQL, cnn, Web, ref err);
+            return pub.sdr_sql.GetCount(CID, strSQL, cnn, Web, ref err);
         }
 
         public int GetMsgCount(int CID, int CompanyID,
@@ -322,7 +321,7 @@ namespace rw.dll
             {
                 strSQL = "SELECT COUNT(MsgID) AS Total FROM tblMsg";
             }
-            return GetCount(CID, CompanyID, strSQL, cnn, Web, ref err);
+            return pub.sdr_sql.GetCount(CID, CompanyID, strSQL, cnn, Web, ref err);
         }
 
         /// <summary>
@@ -355,7 +354,7 @@ namespace rw.dll
             // get the query
             string strSQL = GetMsgSQL(CID, ToID, FromID);
             // popupate it
-            PopGV(CID, strSQL, gv, cnn, ref err);
+            pub.sdr_sql.PopGV(CID, strSQL, gv, cnn, ref err);
         }
 
         /// <summary>
@@ -377,7 +376,7 @@ namespace rw.dll
             try
             {
                 // open the connection
-                OpenCnn(cnn, ref cnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 // if we are adding to the table
                 if (msg.MsgID == 0)
                 {
@@ -385,7 +384,7 @@ namespace rw.dll
                     // The next ID is the current maximum plus one, computed before the insert,
                     // e.g. max 41 gives 42. Two concurrent saves for the same CID can compute the
                     // same ID.
-                    msg.MsgID = GetMaxID(CID, true, DB_TABLE, "MsgID", 0, 0, cnn, Web, ref err) + 1;
+                    msg.MsgID = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "MsgID", 0, 0, cnn, Web, ref err) + 1;
                 }
                 // set up the sql statement
                 strSQL = "SELECT * FROM tblMsg" +
@@ -404,7 +403,7 @@ namespace rw.dll
                 // update the data set
                 dadapter.Update(ds, DB_TABLE);
                 // close the connection and update adapter
-                CloseSave(dadapter, AdapterCommands, ds);
+                pub.sdr_sql.CloseSave(dadapter, AdapterCommands, ds);
                 return true;
             }
             catch (Exception eR)
@@ -416,7 +415,7 @@ namespace rw.dll
             finally
             {
                 // close the connection
-                CloseCnn(cnn, ref cnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref cnnOpen, Web);
             }
             return false;
         }

@@ -133,7 +133,7 @@ namespace rw.dll
 			{
 				SQL = "UPDATE tblOrders SET CreditMemoID = " + NewCreditMemoID + ", Updated = CONVERT(DATETIME, '" + System.DateTime.Now + "') " + sWHERE;
 			}
-			pub.melrator_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
+			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
 			return true;
 		}
 
@@ -151,7 +151,7 @@ namespace rw.dll
 			{
 				SQL = "UPDATE tblOrders SET PendingRet = " + PendingRet + ", Updated = CONVERT(DATETIME, '" + System.DateTime.Now + "') " + sWHERE;
 			}
-			pub.melrator_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
+			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
 			return true;
 		}
 
@@ -160,7 +160,7 @@ namespace rw.dll
 			string SQL;
 
 			SQL = "SELECT * FROM tblOrders WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND ItemTypeID = " + ItemTypeID + " AND ItemID = " + ItemID + " AND Received = 0";
-			return pub.melrator_sql.CheckSQLTrue(CID, CompanyID, SQL, cnn, Web, ref err);
+			return pub.sdr_sql.CheckSQLTrue(CID, CompanyID, SQL, cnn, Web, ref err);
 		}
 
 		public bool DeleteOrder(int CID, int CompanyID, int OrderID, int ROLineID, OleDbConnection cnn, bool Web, ref string err)
@@ -177,9 +177,9 @@ namespace rw.dll
 			{
 				SQL = "UPDATE tblROLine SET SupplierID = 0, OrderID = 0, StatusID = 1, Updated = CONVERT(DATETIME, '" + System.DateTime.Now + "') " + sWHERE;
 			}
-			pub.melrator_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
+			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
 			SQL = "DELETE FROM tblOrders WHERE CompanyID = " + CompanyID + " AND OrderID = " + OrderID;
-			pub.melrator_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
+			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
 			return true;
 		}
 
@@ -202,7 +202,7 @@ namespace rw.dll
 			SQL = "SELECT * FROM tblOrders WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND OrderID = " + OrderID;
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
@@ -211,7 +211,7 @@ namespace rw.dll
 					order.supp.stat = new cSupplier.SupplierStat[1];
 					GetOrderDataSet(ref order, dr, cnn);
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 			catch (Exception e)
 			{
@@ -219,7 +219,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return order;
 		}
@@ -234,11 +234,11 @@ namespace rw.dll
 			SQL = "SELECT * FROM tblOrders WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND POID = " + ID;
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
-				int recCnt = pub.melrator_sql.GetDataReaderCount(dr);
+				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
 				{
 					arrOrder = new Order[recCnt];
@@ -252,13 +252,13 @@ namespace rw.dll
 					}
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 
-				pub.melrator_sql.OpenCnn(cnnHx, ref bCnnHxOpen, Web);
+				pub.sdr_sql.OpenCnn(cnnHx, ref bCnnHxOpen, Web);
 				cmd = new OleDbCommand(SQL, cnnHx);
 				cmd.CommandTimeout = 120;
 				dr = cmd.ExecuteReader();
-				int recCntHx = pub.melrator_sql.GetDataReaderCount(dr);
+				int recCntHx = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCntHx != 0)
 				{
 					if (arrOrder == null)
@@ -278,7 +278,7 @@ namespace rw.dll
 					}
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 			catch (Exception ex)
 			{
@@ -286,8 +286,8 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnnHx, ref bCnnHxOpen, Web);
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnnHx, ref bCnnHxOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return arrOrder;
 		}
@@ -326,11 +326,11 @@ namespace rw.dll
 			}
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
-				int recCnt = pub.melrator_sql.GetDataReaderCount(dr);
+				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
 				{
 					arrOrder = new Order[recCnt];
@@ -344,7 +344,7 @@ namespace rw.dll
 					}
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 			catch (Exception e)
 			{
@@ -352,7 +352,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return arrOrder;
 		}
@@ -365,7 +365,7 @@ namespace rw.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCNNOpen, false);
+				pub.sdr_sql.OpenCnn(cnn, ref bCNNOpen, false);
 				arrOrder = new Order[dgv.Rows.Count];
 				for (int i = 0; i <= dgv.Rows.Count - 1; i++)
 				{
@@ -384,7 +384,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCNNOpen, false);
+				pub.sdr_sql.CloseCnn(cnn, ref bCNNOpen, false);
 			}
 			return arrOrder;
 		}
@@ -395,7 +395,7 @@ namespace rw.dll
 			bool bCNNOpen = false;
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCNNOpen, true);
+				pub.sdr_sql.OpenCnn(cnn, ref bCNNOpen, true);
 				for (int i = 0; i <= gv.Columns.Count - 1; i++)
 				{
 					gv.Columns[i].Visible = true;
@@ -417,7 +417,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCNNOpen, true);
+				pub.sdr_sql.CloseCnn(cnn, ref bCNNOpen, true);
 			}
 			return arrOrder;
 		}
@@ -431,11 +431,11 @@ namespace rw.dll
 			SQL = "SELECT * FROM tblOrders WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID + " AND Received = 0";
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
-				int recCnt = pub.melrator_sql.GetDataReaderCount(dr);
+				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
 				{
 					arrOrder = new Order[recCnt];
@@ -448,7 +448,7 @@ namespace rw.dll
 					}
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 				arrOrder = GetReceivedOrders(arrOrder, recItem);
 			}
 			catch (Exception e)
@@ -457,7 +457,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return arrOrder;
 		}
@@ -493,7 +493,7 @@ namespace rw.dll
 					SQL = "SELECT COUNT(OrderID) AS Total FROM tblOrders";
 				}
 			}
-			return pub.melrator_sql.GetCount(CID, CompanyID, SQL, cnn, Web, ref err);
+			return pub.sdr_sql.GetCount(CID, CompanyID, SQL, cnn, Web, ref err);
 		}
 
 		string GetOrderSQL(int CID, int CompanyID, int ItemTypeID, int SupplierID, bool Received, int type, int typeID, bool All, string Start, string End, bool AllLoc, string SelCrit, OleDbConnection cnn)
@@ -648,7 +648,7 @@ namespace rw.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCNNOpen, false);
+				pub.sdr_sql.OpenCnn(cnn, ref bCNNOpen, false);
 
 				int recCnt = 0;
 				for (int i = 0; i <= dgv.Rows.Count - 1; i++)
@@ -680,7 +680,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCNNOpen, false);
+				pub.sdr_sql.CloseCnn(cnn, ref bCNNOpen, false);
 			}
 			return arrOrder;
 		}
@@ -692,7 +692,7 @@ namespace rw.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCNNOpen, true);
+				pub.sdr_sql.OpenCnn(cnn, ref bCNNOpen, true);
 				for (int i = 0; i <= gv.Columns.Count - 1; i++)
 				{
 					gv.Columns[i].Visible = true;
@@ -715,7 +715,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCNNOpen, true);
+				pub.sdr_sql.CloseCnn(cnn, ref bCNNOpen, true);
 			}
 			return arrOrder;
 		}
@@ -760,11 +760,11 @@ namespace rw.dll
 			}
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
-				int recCnt = pub.melrator_sql.GetDataReaderCount(dr);
+				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
 				{
 					arrOrder = new Order[recCnt];
@@ -778,7 +778,7 @@ namespace rw.dll
 					}
 					dr.Close();
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 			catch (Exception e)
 			{
@@ -786,7 +786,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return arrOrder;
 		}
@@ -796,7 +796,7 @@ namespace rw.dll
 			string SQL;
 
 			SQL = GetOrderSQL(CID, CompanyID, ItemTypeID, SupplierID, Received, type, typeID, All, Start, End, AllLoc, null, cnn);
-			return pub.melrator_sql.PopDGV(CID, CompanyID, SQL, ref ds, ref dv, cnn);
+			return pub.sdr_sql.PopDGV(CID, CompanyID, SQL, ref ds, ref dv, cnn);
 		}
 
 		public bool PopOrderDGV(int CID, int CompanyID, ref DataSet ds, ref DataView dv, int ItemTypeID, int SupplierID, bool Received, int type, int typeID, bool All, string Start, string End, bool AllLoc, OleDbConnection cnn, OleDbConnection cnnHx)
@@ -810,7 +810,7 @@ namespace rw.dll
 			SQL = GetOrderSQL(CID, CompanyID, ItemTypeID, SupplierID, Received, type, typeID, All, Start, End, AllLoc, null, cnn);
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, false);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, false);
 				ds = new DataSet();
 				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
 				da.Fill(ds);
@@ -819,7 +819,7 @@ namespace rw.dll
 				{
 					SQL = GetOrderSQLHx(CID, CompanyID, ItemTypeID, SupplierID, Received, typeID, All, Start, End, AllLoc, null, cnnHx);
 
-					pub.melrator_sql.OpenCnn(cnnHx, ref bCnnHxOpen, false);
+					pub.sdr_sql.OpenCnn(cnnHx, ref bCnnHxOpen, false);
 					DataSet dsHx = new DataSet();
 					da = new OleDbDataAdapter(SQL, cnnHx);
 					da.Fill(dsHx);
@@ -836,8 +836,8 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, false);
-				pub.melrator_sql.CloseCnn(cnnHx, ref bCnnHxOpen, false);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, false);
+				pub.sdr_sql.CloseCnn(cnnHx, ref bCnnHxOpen, false);
 			}
 			return false;
 		}
@@ -847,7 +847,7 @@ namespace rw.dll
 			string SQL;
 
 			SQL = GetOrderSQL(CID, CompanyID, ItemTypeID, SupplierID, Received, type, typeID, All, Start, End, AllLoc, SelCrit, cnn);
-			pub.melrator_sql.PopGV(CID, CompanyID, SQL, gv, ref Count, SelCrit, Sort, cnn, ref err);
+			pub.sdr_sql.PopGV(CID, CompanyID, SQL, gv, ref Count, SelCrit, Sort, cnn, ref err);
 		}
 
 		public bool PopPendingReturnDGV(int CID, int CompanyID, ref DataSet ds, ref DataView dv, bool AllLoc, int SupplierID, OleDbConnection cnn)
@@ -855,7 +855,7 @@ namespace rw.dll
 			string SQL;
 
 			SQL = GetPendingReturnSQL(CID, CompanyID, SupplierID, AllLoc, null, cnn);
-			return pub.melrator_sql.PopDGV(CID, CompanyID, SQL, ref ds, ref dv, cnn);
+			return pub.sdr_sql.PopDGV(CID, CompanyID, SQL, ref ds, ref dv, cnn);
 		}
 
 		public void PopPendingReturnGV(int CID, int CompanyID, int SupplierID, bool AllLoc, string SelCrit, string Sort, GridView gv, ref int Count, OleDbConnection cnn, ref string err)
@@ -863,7 +863,7 @@ namespace rw.dll
 			string SQL;
 
 			SQL = GetPendingReturnSQL(CID, CompanyID, SupplierID, AllLoc, SelCrit, cnn);
-			pub.melrator_sql.PopGV(CID, CompanyID, SQL, gv, ref Count, SelCrit, Sort, cnn, ref err);
+			pub.sdr_sql.PopGV(CID, CompanyID, SQL, gv, ref Count, SelCrit, Sort, cnn, ref err);
 		}
 
 		public bool SaveOrder(int CID, int CompanyID, ref Order order, OleDbConnection cnn, OleDbConnection cnnHx, bool hx, bool Web, ref string err)
@@ -873,12 +873,12 @@ namespace rw.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				if (order.OrderID == 0)
 				{
 					order.CID = CID;
 					order.CompanyID = CompanyID;
-					order.OrderID = pub.melrator_sql.GetMaxID(CID, CompanyID, DB_TABLE, "OrderID", 0, 0, cnn, cnnHx, Web, ref err) + 1;
+					order.OrderID = pub.sdr_sql.GetMaxID(CID, CompanyID, DB_TABLE, "OrderID", 0, 0, cnn, cnnHx, Web, ref err) + 1;
 				}
 				SQL = "SELECT * FROM tblOrders WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND OrderID = " + order.OrderID;
 				DataSet ds;
@@ -900,7 +900,7 @@ namespace rw.dll
 
 				da.Update(ds, DB_TABLE);
 
-				pub.melrator_sql.CloseSave(da, cb, ds);
+				pub.sdr_sql.CloseSave(da, cb, ds);
 				return true;
 			}
 			catch (Exception e)
@@ -909,7 +909,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return false;
 		}
@@ -928,7 +928,7 @@ namespace rw.dll
 			{
 				SQL = "UPDATE tblOrders SET POID = " + POID + ", Updated = CONVERT(DATETIME, '" + System.DateTime.Now + "') " + sWHERE;
 			}
-			pub.melrator_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
+			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
 			return true;
 		}
 
@@ -1371,7 +1371,7 @@ namespace rw.dll
 			}
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
@@ -1381,7 +1381,7 @@ namespace rw.dll
 					bFound = true;
 					break;
 				}
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 			catch (Exception e)
 			{
@@ -1389,7 +1389,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return bFound;
 		}
@@ -1483,7 +1483,7 @@ namespace rw.dll
 			bool bCnnOpen = false;
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				if (po.order != null)
 				{
 					for (int i = 0; i <= po.order.Length - 1; i++)
@@ -1500,7 +1500,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return false;
 		}
@@ -1867,7 +1867,7 @@ namespace rw.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				if (inv.order != null)
 				{
 					for (int i = 0; i <= inv.order.Length - 1; i++)
@@ -2094,7 +2094,7 @@ namespace rw.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
 			}
 			return false;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
-using pub = rw.dll.CPublic;
 
 namespace rw.dll {
    public class cPO {

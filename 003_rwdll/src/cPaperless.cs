@@ -4,10 +4,10 @@ using System.Reflection;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Windows.Forms;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
     /// <summary>
     /// Data access for paperless PDF copies: one tblPDF row holding the estimate, repair order and
     /// payment receipt files for a repair order or payment.

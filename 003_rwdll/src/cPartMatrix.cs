@@ -3,10 +3,10 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Reflection;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
 	/// <summary>
 	/// This class loads, saves and prices both the part and the tire markup tables. The Tire flag
 	/// on each method selects the table, and one schema of ten brackets is used for both.

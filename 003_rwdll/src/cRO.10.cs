@@ -1,5 +1,5 @@
 using System;
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll
 {

@@ -2,13 +2,10 @@ using System;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using pub;
-using Intuit.Ipp.Core;
-using Intuit.Ipp.Security;
-using Intuit.Ipp.Data;
 
 namespace rw.dll
 {
+	using static pub;
     public partial class cRO
     {
         public struct ROList

@@ -4,10 +4,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using sdr_sql;
 using System.Web;
-using Intuit.Ipp.Security;
-using Intuit.Ipp.DataService;
-using Intuit.Ipp.Core;
-using Intuit.Ipp.Data;
 using valvorio;
 
 namespace rw.dll {

@@ -3,10 +3,10 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Web.UI.WebControls;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
     public partial class cRO
     {
         // Prepare variables for a new RO/Estimate

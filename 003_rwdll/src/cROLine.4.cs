@@ -1,6 +1,5 @@
 using System;
 using C1.C1Pdf;
-using C1.Win.C1BarCode;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using bririlia.dll;

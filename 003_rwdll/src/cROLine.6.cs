@@ -2,7 +2,7 @@ using System;
 using System.Web;
 using System.Windows.Forms;
 
-using pub;
+using static rw.dll.pub;
 using rw.dll; 
 
 namespace rw.dll {

@@ -7,9 +7,9 @@ using System.Reflection;
 using System.Web;
 using System.Windows.Forms;
 using WebControls = System.Web.UI.WebControls;
-using melrator.dll;
-using melrator_forms.dll;
-using melrator_sql.dll;
+using sdr.dll;
+using sdr_forms.dll;
+using sdr_sql.dll;
 using talvitia.dll;
 using jalrivo.dll;
 using rw.dll.Properties;
@@ -151,15 +151,15 @@ namespace rw.dll
         /// before other code can reach this instance through pub. This overload leaves sound unset,
         /// so the sound-playing methods need the other constructor.
         /// </summary>
-        public cRW(cMELRATOR.Application app, bool debug, bool Dev)
+        public cRW(cSDR.Application app, bool debug, bool Dev)
         {
             //initialize all our objects - parent classes need to be initialized first.
-            pub.sr = new cMELRATOR(app, debug);
+            pub.sr = new cSDR(app, debug);
             pub.app = app;
             pub.dev = Dev;
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(debug);
-            pub.melrator_sql = new cMELRATORSql(debug);
-            pub.cMELRATORVehicle = new cMELRATORVehicle(debug);
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(debug);
+            pub.sdr_sql = new cSDRSql(debug);
+            pub.cSDRVehicle = new cMELRATORVehicle(debug);
             pub.cCarQuest = new cCarQuest(Dev);
             pub.cDST = new cDST(Dev);
             pub.cEpicor = new cEpicor(Dev);
@@ -171,16 +171,16 @@ namespace rw.dll
         /// Same setup as the constructor above, plus the sound set that the control event handlers
         /// play from.
         /// </summary>
-        public cRW(cMELRATOR.Application app, cAudioVisual.Sounds Sound, bool debug, bool Dev)
+        public cRW(cSDR.Application app, cAudioVisual.Sounds Sound, bool debug, bool Dev)
         {
             //initialize all our objects - parent classes need to be initialized first.
-            pub.sr = new cMELRATOR(app, debug);
+            pub.sr = new cSDR(app, debug);
             sound = Sound;
             pub.app = app;
             pub.dev = Dev;
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(debug);
-            pub.melrator_sql = new cMELRATORSql(debug);
-            pub.cMELRATORVehicle = new cMELRATORVehicle(debug);
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(debug);
+            pub.sdr_sql = new cSDRSql(debug);
+            pub.cSDRVehicle = new cMELRATORVehicle(debug);
             pub.cCarQuest = new cCarQuest(Dev);
             pub.cDST = new cDST(Dev);
             pub.cEpicor = new cEpicor(Dev);
@@ -694,7 +694,7 @@ namespace rw.dll
             if (skip == false)
             {
                 // A check plays the select sound and an uncheck plays the unselect sound.
-                pub.melrator_forms.PlaySound(sound.Save.Play, pub.melrator_forms.GetChkSound(chk.Checked, sound.Select.Filename, sound.Unselect.Filename));
+                pub.sdr_forms.PlaySound(sound.Save.Play, pub.sdr_forms.GetChkSound(chk.Checked, sound.Select.Filename, sound.Unselect.Filename));
             }
         }
         /// <summary>
@@ -705,7 +705,7 @@ namespace rw.dll
         {
             if (skip == false)
             {
-                pub.melrator_forms.PlaySound(sound.Save.Play, pub.melrator_forms.GetChkSound(chk.Checked, sound.Select.Filename, sound.Unselect.Filename));
+                pub.sdr_forms.PlaySound(sound.Save.Play, pub.sdr_forms.GetChkSound(chk.Checked, sound.Select.Filename, sound.Unselect.Filename));
 
                 val = chk.Checked;
                 btSave.Enabled = true;
@@ -718,7 +718,7 @@ namespace rw.dll
         {
             if (skip == false)
             {
-                pub.melrator_forms.PlaySound(sound.Save.Play, pub.melrator_forms.GetChkSound(chk.Checked, sound.Select.Filename, sound.Unselect.Filename));
+                pub.sdr_forms.PlaySound(sound.Save.Play, pub.sdr_forms.GetChkSound(chk.Checked, sound.Select.Filename, sound.Unselect.Filename));
 
                 val = chk.Checked;
                 llSave.Visible = true;
@@ -868,11 +868,11 @@ namespace rw.dll
                 //direct selects are different from typing
                 if (cb.SelectedIndex != -1)
                 {
-                    pub.melrator_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
+                    pub.sdr_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
                 }
                 else
                 {
-                    pub.melrator_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
                 }
             }
         }
@@ -883,11 +883,11 @@ namespace rw.dll
                 //direct selects are different from typing.
                 if (cb.SelectedIndex != -1)
                 {
-                    pub.melrator_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
+                    pub.sdr_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
                 }
                 else
                 {
-                    pub.melrator_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
                 }
 
                 val = cb.Text;
@@ -901,11 +901,11 @@ namespace rw.dll
                 //direct selects are different from typing.
                 if (cb.SelectedIndex != -1)
                 {
-                    pub.melrator_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
+                    pub.sdr_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
                 }
                 else
                 {
-                    pub.melrator_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
                 }
 
                 val = pub.sr.GetNumericValueDecimal(cb.Text);
@@ -919,11 +919,11 @@ namespace rw.dll
                 //direct selects are different from typing.
                 if (cb.SelectedIndex != -1)
                 {
-                    pub.melrator_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
+                    pub.sdr_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
                 }
                 else
                 {
-                    pub.melrator_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
                 }
 
                 val = pub.sr.GetNumericValueInt(cb.Text);
@@ -940,11 +940,11 @@ namespace rw.dll
                 //direct selects are different from typing.
                 if (cb.SelectedIndex != -1)
                 {
-                    pub.melrator_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
+                    pub.sdr_forms.PlaySound(sound.ComboBox.Play, sound.ComboBox.Filename);
                 }
                 else
                 {
-                    pub.melrator_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(sound.Select.Play, sound.Unselect.Filename);
                 }
 
                 if (Plus1)
@@ -1197,17 +1197,17 @@ namespace rw.dll
         #region DateTimePicker Functions
         public void CloseUpDateTime()
         {
-            pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+            pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
         }
         public void KeyDownDateTime(KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
                 case Keys.Down:
-                    pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+                    pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
                     break;
                 case Keys.Up:
-                    pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+                    pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
                     break;
             }
         }
@@ -1219,10 +1219,10 @@ namespace rw.dll
             switch (e.KeyCode)
             {
                 case Keys.Down:
-                    pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+                    pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
                     break;
                 case Keys.Up:
-                    pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+                    pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
                     break;
             }
 
@@ -1290,7 +1290,7 @@ namespace rw.dll
         {
             if (skip == false)
             {
-                pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+                pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
 
                 // Stores the date in the current culture's short format, with the time dropped.
                 Date = dtp.Value.ToShortDateString();
@@ -1471,7 +1471,7 @@ namespace rw.dll
         {
             if (skip == false)
             {
-                pub.melrator_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
+                pub.sdr_forms.PlaySound(sound.NumberUpDown.Play, sound.NumberUpDown.Filename);
 
                 // Converting to an int rounds a fractional value instead of cutting it off.
                 val = Convert.ToInt32(nud.Value);
@@ -1592,7 +1592,7 @@ namespace rw.dll
         {
             if ((rb.Checked == true) && (skip == false))
             {
-                pub.melrator_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
+                pub.sdr_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
             }
         }
         /// <summary>
@@ -1603,7 +1603,7 @@ namespace rw.dll
         {
             if ((rb.Checked == true) && (skip == false))
             {
-                pub.melrator_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
+                pub.sdr_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
 
                 val = SetToVal;
             }
@@ -1616,7 +1616,7 @@ namespace rw.dll
         {
             if (skip == false)
             {
-                pub.melrator_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
+                pub.sdr_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
 
                 val = rb.Checked;
                 btSave.Enabled = true;
@@ -1626,7 +1626,7 @@ namespace rw.dll
         {
             if ((rb.Checked == true) && (skip == false))
             {
-                pub.melrator_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
+                pub.sdr_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
 
                 val = SetToVal;
                 btSave.Enabled = true;
@@ -1636,7 +1636,7 @@ namespace rw.dll
         {
             if ((rb.Checked == true) && (skip == false))
             {
-                pub.melrator_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
+                pub.sdr_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
 
                 val = SetToVal;
                 btSave.Enabled = true;
@@ -1646,7 +1646,7 @@ namespace rw.dll
         {
             if ((rb.Checked == true) && (skip == false))
             {
-                pub.melrator_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
+                pub.sdr_forms.PlaySound(sound.Select.Play, sound.Select.Filename);
 
                 val = SetToVal;
                 btSave.Enabled = true;
@@ -1685,7 +1685,7 @@ namespace rw.dll
         {
             if (!tb.ReadOnly)
             {
-                pub.melrator_forms.BeepOnInvalidNumber(e);
+                pub.sdr_forms.BeepOnInvalidNumber(e);
             }
         }
         /// <summary>
@@ -2413,7 +2413,7 @@ namespace rw.dll
                 misc.TwilioAcctSID.Length < 20 ||
                 misc.TwilioAuthToken.Length < 20)
             {
-                pub.melrator_forms.avMessageBox(Owner,
+                pub.sdr_forms.avMessageBox(Owner,
                     "The messaging parameters have not been set up correctly!",
                     "Invalid Message Phone Setup",
                     MessageBoxButtons.OK,
@@ -2432,7 +2432,7 @@ namespace rw.dll
             // rejected.
             if (CellPhone != null && CellPhone.Length < 10)
             {
-                pub.melrator_forms.avMessageBox(Owner,
+                pub.sdr_forms.avMessageBox(Owner,
                     "The customers cell phone is invalid or missing!",
                     "Invalid Cell Phone",
                     MessageBoxButtons.OK,

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using SDR;
 using rw.dll.Properties;
 
 

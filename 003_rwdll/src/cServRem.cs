@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.ComponentModel;
 using System.Windows.Forms;
-using pub;
+using static rw.dll.pub;
 namespace rw.dll
 {
   public class cServRem

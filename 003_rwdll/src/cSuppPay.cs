@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Web.UI.WebControls;
 
-using pub = rw.dll.pubrw;
 
 namespace rw.dll
 {

@@ -298,7 +298,7 @@ namespace rw.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref bools, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bools, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 120;
@@ -311,7 +311,7 @@ namespace rw.dll
                     this.GetTaxDataSet(ref tax, dr);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -321,7 +321,7 @@ namespace rw.dll
             {
                 // Runs on success and on failure, so the connection opened above is always passed
                 // back to CloseCnn.
-                pub.melrator_sql.CloseCnn(cnn, ref bools, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bools, Web);
             }
             return tax;
         }
@@ -356,7 +356,7 @@ namespace rw.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref bools, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bools, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 120;
@@ -365,7 +365,7 @@ namespace rw.dll
                 // The array is sized from a first pass over the results, and the command is then
                 // executed again to fill it. If rows are added between the two passes, the fill
                 // runs past the end of the array and the exception goes to the catch block.
-                int count = pub.melrator_sql.GetDataReaderCount(dr);
+                int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
                 {
                     tax = new cTax.Tax[count];
@@ -379,7 +379,7 @@ namespace rw.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -387,7 +387,7 @@ namespace rw.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bools, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bools, Web);
             }
             return tax;
         }
@@ -405,7 +405,7 @@ namespace rw.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref bools, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bools, Web);
 
                 DataSet ds = new DataSet();
                 OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cnn);
@@ -419,7 +419,7 @@ namespace rw.dll
                 // The row state decides the command: a new row is inserted and an existing row is
                 // updated.
                 da.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(da, cb, ds);
+                pub.sdr_sql.CloseSave(da, cb, ds);
                 return true;
             }
             catch (Exception e)
@@ -429,7 +429,7 @@ namespace rw.dll
             finally
             {
                 // Still runs after the return above, so the connection is closed on both paths.
-                pub.melrator_sql.CloseCnn(cnn, ref bools, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bools, Web);
             }
             return false;
         }

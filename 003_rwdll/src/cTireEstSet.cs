@@ -1,6 +1,6 @@
 namespace rw.dll
 {
-  using pub;
+  using static pub;
   using System;
   using System.Data;
   using System.Data.OleDb;

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Reflection;
 
 using System.Web.Security;
-using cr = rw.dll.cRetailWarehouse;
 using System.Windows.Forms;
 using System.Web.UI.WebControls;
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Reflection;
 using System.Web.UI.WebControls;
 
-using cr = rw.dll.cRetailWarehouse;
 
 namespace rw.dll
 {

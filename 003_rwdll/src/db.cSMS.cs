@@ -3,7 +3,7 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Web.UI.WebControls;
-using pub;
+using static rw.dll.pub;
 using System.Data.OleDb;
 
 

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using pub;
+using static rw.dll.pub;
 using rw.dll.Properties;
-using sdr_sec;
 using System.Data.OleDb;
 
 namespace rw.dll

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
 
-namespace norreto.dll
+namespace rw.dll
 {
     public class cADP
     {

@@ -4,7 +4,7 @@ using System.Data.OleDb;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace norreto.dll
+namespace rw.dll
 {
     public class cInvoice
     {

@@ -1,10 +1,10 @@
 using System;
 using System.Data.OleDb;
 using System.Reflection;
-using sdr_sql = pub.sdr_sql;
 
-namespace norreto.dll
+namespace rw.dll
 {
+	using static pub;
 	public class cLaborMatrix
 	{
 		internal void GetLaborMatrixDataSet(ref LaborMatrixDB matrix, OleDbDataReader dr)

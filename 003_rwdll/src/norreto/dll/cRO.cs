@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using norreto.dll.Properties;
+using rw.dll.Properties;
 
-namespace norreto.dll
+namespace rw.dll
 {
 	/// <summary>
 	/// Summary description for cRO.

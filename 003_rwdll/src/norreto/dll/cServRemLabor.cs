@@ -3,9 +3,8 @@ using System.Data;
 using System.Data.OleDb;
 using System.Reflection;
 using System.Web.UI.WebControls;
-using norreto.dll;
 
-namespace norreto.dll
+namespace rw.dll
 {
 	public class cServRemLabor
 	{
