@@ -6,6 +6,8 @@ namespace rw.dll
 {
 	public class cEmp
 	{
+		// tbl_Emp.AccessLevelID, 0 (none) to 5 (all); the set passwords give these levels
+		public enum AccessLevel { User = 1, Manager = 3, Master = 4, Backdoor = 5 }
 		public struct ServiceWriter
 		{
 			public cEmp.Employee emp;

@@ -56,6 +56,7 @@ namespace rw.dll
 
         // Table
         const string DB_TABLE = "tblFluid";
+        public const int FluidType = 4;   // tblROLine.ItemTypeID of a fluid/equipment line
         const string DB_TABLE_STAT = "tblFluidStat";
 
         // Read Data

@@ -11,6 +11,7 @@ namespace rw.dll
 	using static pub;
     public class cLabor
     {
+        public const int LaborType = 1;   // tblROLine.ItemTypeID of a labor line
         public int Record = 0;
         public int RecCount = 0;
 

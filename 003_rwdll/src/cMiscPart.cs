@@ -14,6 +14,7 @@ namespace rw.dll
         #region Structures
 
         private const string DB_TABLE = "tblMiscPart";
+        public const int MiscPartType = 5;    // tblROLine.ItemTypeID of a miscellaneous part line
 
         public int Record = 0;
         public int RecCount = 0;

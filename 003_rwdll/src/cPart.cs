@@ -16,6 +16,8 @@ namespace rw.dll
     public class cPart
     {
         private const string DB_TABLE = "tblPart";
+        public const int PartType = 2;    // tblROLine.ItemTypeID of a part line
+        public enum Type { PART = PartType }
         private const string DB_TABLE_STAT = "tblPartStat";
 
         public int Record = 0;
@@ -1836,13 +1838,13 @@ namespace rw.dll
             stat.CompanyID = Convert.ToInt32(dgv.Rows[i].Cells["CompanyID"].Value);
             switch (ItemTypeID)
             {
-                case (int) pub.cCat.Type.Part:
+                case (int) cCat.Type.Part:
                     stat.PartID = Convert.ToInt32(dgv.Rows[i].Cells["PartID"].Value);
                     break;
-                case (int) pub.cCat.Type.Fluid:
+                case (int) cCat.Type.Fluid:
                     stat.FluidID = Convert.ToInt32(dgv.Rows[i].Cells["FluidID"].Value);
                     break;
-                case (int) pub.cCat.Type.Tire:
+                case (int) cCat.Type.Tire:
                     stat.TireID = Convert.ToInt32(dgv.Rows[i].Cells["TireID"].Value);
                     break;
             }
@@ -1859,7 +1861,7 @@ namespace rw.dll
             stat.Location = dgv.Rows[i].Cells["Location"].Value.ToString();
             stat.LastSold = dgv.Rows[i].Cells["LastSold"].Value.ToString();
             stat.InvCost = Convert.ToDecimal(dgv.Rows[i].Cells["InvCost"].Value);
-            if (ItemTypeID != (int) pub.cCat.Type.Fluid)
+            if (ItemTypeID != (int) cCat.Type.Fluid)
             {
                 stat.CommSW = Convert.ToDecimal(dgv.Rows[i].Cells["CommSW"].Value);
                 stat.CommTech = Convert.ToDecimal(dgv.Rows[i].Cells["CommTech"].Value);

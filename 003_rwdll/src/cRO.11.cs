@@ -13,14 +13,14 @@ namespace rw.dll
             public int CID;
             public int CompanyID;
             public int ROListID;
-            public pub.cCust.Customer cust;
-            public pub.cCust.Customer custOG;
+            public cCust.Customer cust;
+            public cCust.Customer custOG;
             public int EstID;
             public int ROID;
             public int CTID;
-            public pub.cVehicle.Vehicle veh;
-            public pub.cSchedule.Schedule sched;
-            public pub.cHistoryList.HistoryList hxList;
+            public cVehicle.Vehicle veh;
+            public cSchedule.Schedule sched;
+            public cHistoryList.HistoryList hxList;
             public int StatusID;
             public string Status;
             public string DateIn;
@@ -143,10 +143,10 @@ namespace rw.dll
             public int CID;
             public int CompanyID;
             public int ROListID;
-            public pub.cROLine.ROLine[] roLine;
-            public pub.cRevise.Revision[] rev;
-            public pub.cPayment.Payment[] arrPay;
-            public pub.cMarket.ROMarketing roMarketing;
+            public cROLine.ROLine[] roLine;
+            public cRevise.Revision[] rev;
+            public cPayment.Payment[] arrPay;
+            public cMarket.ROMarketing roMarketing;
             public bool MarketScan;
             public int MileageIn;
             public int MileageOut;
@@ -194,7 +194,7 @@ namespace rw.dll
             public string ProblemNoted;
             public bool Web;
 
-            public pub.cLabor.AttachedLabors labors;
+            public cLabor.AttachedLabors labors;
             public int fluidCount;
             public int laborCount;
             public int mpCount;
@@ -237,8 +237,8 @@ namespace rw.dll
             public bool PrintDateMileageInOut;
             public bool Preview;
             public bool ForcePDF;
-            public pub.cOptions.Options opt;
-            public pub.cVariables.Variables var;
+            public cOptions.Options opt;
+            public cVariables.Variables var;
             public string TireVarCap;
             public int CCCo;
         }
@@ -268,7 +268,7 @@ namespace rw.dll
         public struct SalesHistoryReport
         {            
             public cRO.ROList[] roList;
-            public pub.cVariables.Variables var;
+            public cVariables.Variables var;
             public string TireVarCap; 
             public bool TireProg;
             public int ROComplete;
@@ -402,8 +402,8 @@ namespace rw.dll
         public struct SalesTaxReport
         {
             public cRO.SalesTaxReportDetails[] det;
-            public pub.cTax.Tax tax;
-            public pub.cVariables.Variables var;
+            public cTax.Tax tax;
+            public cVariables.Variables var;
             public bool TireProg;
             public string TireVarCap;
             public bool Summ;
@@ -418,8 +418,8 @@ namespace rw.dll
         public struct SalesTaxReportDetails
         {            
             public cRO.ROList roList;
-            public pub.cROLine.ROLine[] arrROLine;
-            public pub.cROLine.ROLine roLine;
+            public cROLine.ROLine[] arrROLine;
+            public cROLine.ROLine roLine;
         }
 
         public struct SalesTaxReportROTaxDetails
@@ -553,7 +553,7 @@ namespace rw.dll
         /// totals are added to and never reset, so the caller has to zero them first or the amounts
         /// from an earlier call will stay in. A null roLine still adds the order-level charges.
         /// </summary>
-        public void CalcTaxNoTax(cRO.ROList roList, pub.cROLine.ROLine[] roLine, ref decimal NoTax, ref decimal Tax)
+        public void CalcTaxNoTax(cRO.ROList roList, cROLine.ROLine[] roLine, ref decimal NoTax, ref decimal Tax)
         {
             // Tracks whether any misc line was seen, so that roList.MiscPartsR is added only when
             // no line has already covered misc parts.

@@ -56,20 +56,20 @@ namespace rw.dll
 					// sets both flags.
 					switch (roStat[i].roList.discount.DiscountType)
 					{
-						case cDiscount.DiscountTypeEnum.NoDiscount:
+						case (int)cDiscount.DiscountTypeEnum.NoDiscount:
 
 							roStat[i].roList.discount.NoTaxPercent = true;
 							roStat[i].roList.discount.TaxPercent = true;
 
 							break;
 
-						case cDiscount.DiscountTypeEnum.NoTaxDiscount:
+						case (int)cDiscount.DiscountTypeEnum.NoTaxDiscount:
 
 							roStat[i].roList.discount.NoTaxPercent = true;
 
 							break;
 
-						case cDiscount.DiscountTypeEnum.TaxDiscount:
+						case (int)cDiscount.DiscountTypeEnum.TaxDiscount:
 
 							roStat[i].roList.discount.TaxPercent = true;
 

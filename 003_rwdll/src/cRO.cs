@@ -9,6 +9,8 @@ namespace rw.dll
     public partial class cRO
     {
         private const string DB_TABLE = "tblROList";
+        // tblROLine.StatusID, as GetStatusFromID names them: 0 stock, 1 new, 2 on order, 3 received, ...
+        public enum enumROLineStatus { New = 1, PO = 2 }
         private const string DB_TABLE_DET = "tblROListDet";
 
         /// <summary>

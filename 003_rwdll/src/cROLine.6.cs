@@ -10,6 +10,7 @@ namespace rw.dll {
     #region Structures
 
     public struct ROLine {
+      public enum ItemTypes { LABOR = cLabor.LaborType, PART = cPart.PartType, SUBLET = cSublet.SubletType, FLUIDS_EQUIP = cFluid.FluidType, MISC = cMiscPart.MiscPartType, TIRE = cTire.TireType }
       public int CID;
       public int CompanyID;
       public int ROLineID;

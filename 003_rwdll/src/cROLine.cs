@@ -10,6 +10,9 @@ namespace rw.dll
     public partial class cROLine
     {
         const string DB_TABLE = "tblROLine";
+        public enum ItemTypeEnum { Labor = cLabor.LaborType }
+        // tblROList.StatusID: 0 estimate, 1 to 5 and 8, 9, 11 open, 6 done, 10 closed
+        public enum StatusEnum { Estimate = 0, Active = 1, Finished = 6, Posted = 10 }
 
         public int Record;
         public int RecCount;

@@ -23,13 +23,15 @@ namespace rw.dll
 {
     public class cRW
     {
+        // cROLine.ROLineDiscount.DiscountType: 0 a percent of Retail, else a flat amount
+        public enum DiscountTypes { PERCENT = 0, DOLLAR = 1 }
         #region Structures
         public struct Settings
         {
             public cAcctSet.AccountSettings acct;
             public cAreaCode.AreaCode[] areacode;
             public cAudioVisual.AudioVisual av;
-            public cCountry.Country[] country;
+            public valvorio.dll.cCountry.Country[] country;
             public cCRM.CRMSettings crm;
             public cDefaults.Defaults def;
             public cHoliday.Holidays[] holiday;

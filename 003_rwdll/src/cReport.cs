@@ -15,6 +15,9 @@ namespace rw.dll
     {
         const string DB_TABLE = "tbl_Reports";
         const string DB_TABLE_CAT = "tbl_ReportCat";
+        public enum enumInvReportType { SortedByName, SortedbyDate }
+        public enum enumPartReportType { SortedByPartNo, SortedByDescription, SortedbyDate }
+        public enum enumTireReportType { SortedByArtNo, SortedBySize, SortedByType, SortedbyDate }
 
         public struct ReportCategory
         {

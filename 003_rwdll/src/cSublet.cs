@@ -10,6 +10,7 @@ namespace rw.dll
 	public class cSublet
 	{
 		private const string DB_TABLE = "tblSublet";
+		public const int SubletType = 3;   // tblROLine.ItemTypeID of a sublet line
 		private const string DB_TABLE_STAT = "tblSubletStat";
 
 		public struct Sublet

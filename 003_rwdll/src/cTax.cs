@@ -14,6 +14,8 @@ namespace rw.dll
     public class cTax
     {
         private const string DB_TABLE = "tbl_Tax";
+        // cCust.Customer.Taxable: 0 exempt, 1 the first rates, 2 the second (S*) rates
+        public enum enumTaxStatus { Ep = 1, EpNo = 2 }
 
         /// <summary>
         /// A value type, so each copy is independent. The ref parameters below let the loaders fill

@@ -13,6 +13,7 @@ namespace rw.dll
         public int Record = 0;
         public int RecCount = 0;
         private const string DB_TABLE = "tblTire";
+        public const int TireType = 6;    // tblROLine.ItemTypeID of a tire line
         private const string DB_TABLE_STAT = "tblTireStat";
 
         public struct Tire
@@ -1292,7 +1293,7 @@ namespace rw.dll
         {
             if (PriceLevelID == 0)  // tire is pricecode exempt
             {
-                PriceLevelID = (int)pub.cVar.PriceCode.Retail;
+                PriceLevelID = (int)cVariables.PriceCode.Retail;
             }
             //
             if (price.UseTireMatrix == true)
@@ -1304,7 +1305,7 @@ namespace rw.dll
                 // which price level has been given the primary retail price (retail1) slot
                 switch (PriceLevelID)
                 {
-                    case ((int)pub.cVar.PriceCode.Level1):
+                    case ((int)cVariables.PriceCode.Level1):
                         tire.stat[0].Level2 = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireLevel2, price.UseMargins);
                         tire.stat[0].Level3 = pub.cRW.CalcRetail(
@@ -1314,7 +1315,7 @@ namespace rw.dll
                         tire.stat[0].List = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireList, price.UseMargins);
                         break;
-                    case ((int)pub.cVar.PriceCode.Level2):
+                    case ((int)cVariables.PriceCode.Level2):
                         tire.stat[0].Level1 = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireLevel1, price.UseMargins);
                         tire.stat[0].Level3 = pub.cRW.CalcRetail(
@@ -1324,7 +1325,7 @@ namespace rw.dll
                         tire.stat[0].List = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireList, price.UseMargins);
                         break;
-                    case ((int)pub.cVar.PriceCode.Level3):
+                    case ((int)cVariables.PriceCode.Level3):
                         tire.stat[0].Level1 = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireLevel1, price.UseMargins);
                         tire.stat[0].Level2 = pub.cRW.CalcRetail(
@@ -1334,7 +1335,7 @@ namespace rw.dll
                         tire.stat[0].List = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireList, price.UseMargins);
                         break;
-                    case ((int)pub.cVar.PriceCode.Retail):
+                    case ((int)cVariables.PriceCode.Retail):
                         tire.stat[0].Level1 = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireLevel1, price.UseMargins);
                         tire.stat[0].Level2 = pub.cRW.CalcRetail(
@@ -1344,7 +1345,7 @@ namespace rw.dll
                         tire.stat[0].List = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireList, price.UseMargins);
                         break;
-                    case ((int)pub.cVar.PriceCode.List):
+                    case ((int)cVariables.PriceCode.List):
                         tire.stat[0].Level1 = pub.cRW.CalcRetail(
                             tire.stat[0].Cost, price.markup.TireLevel1, price.UseMargins);
                         tire.stat[0].Level2 = pub.cRW.CalcRetail(

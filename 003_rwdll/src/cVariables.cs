@@ -56,6 +56,7 @@ namespace rw.dll
 
         // Variables DATABASE TABLE
         private const string DB_TABLE = "tbl_Var";
+        public enum PriceCode { Level1 = 1, Level2 = 2, Level3 = 3, Retail = 4, List = 5 }
         
         /// <summary>
         /// Copies the reader's current row into var. A NULL amount, maximum or flag column throws
