@@ -73,7 +73,7 @@ namespace rw_updater
 				// Get path
 				//
 				exePath = Assembly.GetExecutingAssembly().Location;
-				exePath = exePath.Substring(0, exePath.LastIndexOf("\\")+1);
+				exePath = exePath.Substring(0, exePath.LastIndexOf(Path.DirectorySeparatorChar)+1);
 
 				//
 				// Development path change

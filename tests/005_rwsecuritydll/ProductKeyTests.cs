@@ -6,23 +6,21 @@ namespace Tests
 	public class ProductKeyTests
 	{
 		[Fact]
-		public void DemoKeyIsAcceptedAsDemo()
+		public void DemoKeyOpensTheDemoModules()
 		{
 			var sec = new cRWSecurity();
 			var modules = new cRWSecurity.Modules();
-			string key = cRWSecurity.DEMO_AUTO.Replace("-", "");
-			Assert.True(sec.ValidateProductKey(cRWSecurity.DEMO_AUTO, ref modules));
+			Assert.True(sec.ValidateProductKey(cRWSecurity.DEMO_TIRE, ref modules));
 			Assert.True(modules.Demo);
-			Assert.True(modules.Auto);
+			Assert.True(modules.TireProgram);
+			Assert.Equal(0, modules.users);
 		}
 
 		[Fact]
-		public void KeyWithWrongCheckDigitsFailsStructure()
+		public void MadeUpKeyFailsItsCheckDigits()
 		{
 			var sec = new cRWSecurity();
-			string key = "AB1CDEFGHJKLMNPQRSTUVWXYZ234";
-			string good = key.Substring(0, key.Length - 3) + "ZZZ";
-			Assert.False(sec.ValidateKeyStructure(good, 0));
+			Assert.False(sec.ValidateKeyStructure("ABCDEFGHJKLMNPQRSTUVWXYZ23", 0));
 		}
 	}
 }
