@@ -1,4 +1,4 @@
-using pub;
+using static rw.dll.pub;
 using System;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -56,7 +56,7 @@ namespace rw.dll
                     // this store's bar. The monthly goal is pro-rated the same way as last year,
                     // so the colour judges progress to date rather than against the full-month
                     // target.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].HoursCount, goals[a].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].HoursCount, goals[a].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                     // The label is the resource prefix followed by the store's CompanyID.
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
@@ -92,7 +92,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeDev[a].HrsPerRO);
                     // The goal is not pro-rated here, because a per-order average does not grow
                     // with the days that have passed.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].HrsPerRO, goals[a].HrsPerRO, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].HrsPerRO, goals[a].HrsPerRO, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -129,7 +129,7 @@ namespace rw.dll
                     // The Single casts make the division use floating point. A goal of 45 over a
                     // 30-day month with 10 days finished becomes 45 / 30 * 10 = 15, not a value
                     // cut down by integer division.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].SpiffsCount, (Single)goals[a].SpiffsCount / (Single)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].SpiffsCount, (Single)goals[a].SpiffsCount / (Single)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -164,7 +164,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeDev[a].ELR);
                     // The goal is compared as it stands, because a rate does not build up over the
                     // month.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].ELR, goals[a].ELR, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].ELR, goals[a].ELR, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel =Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -197,7 +197,7 @@ namespace rw.dll
                     chart.Series["seriesLastYear"].Points.AddXY(0, coStatsLastYear.storeDev[a].ATR);
                     chart.Series["seriesData"].Font = print.FONT_9_BOLD;
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeDev[a].ATR);
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].ATR, goals[a].ATR, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].ATR, goals[a].ATR, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -236,7 +236,7 @@ namespace rw.dll
                     // points, so the actual is multiplied by 100 before comparing. For example,
                     // 0.35 becomes 35 and is checked against a goal of 35. Dropping the * 100
                     // would colour every store as far below goal.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].LP * 100, goals[a].LP, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].LP * 100, goals[a].LP, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -270,7 +270,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeDev[a].NetGP);
                     // The * 100 puts the actual on the same whole-percent scale as the goal before
                     // GetColor compares them.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].NetGP * 100, goals[a].NetGP, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].NetGP * 100, goals[a].NetGP, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -304,7 +304,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeDev[a].GPLabor);
                     // The actual is raised to whole percent to match the goal's scale, as in the
                     // other profit charts.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].GPLabor * 100, goals[a].GPLabor, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].GPLabor * 100, goals[a].GPLabor, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }
@@ -338,7 +338,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeDev[a].GPParts);
                     // The actual is multiplied by 100 so that it and the goal are both in whole
                     // percent when GetColor compares them.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = cStats.GetColor(coStats.storeStats[a].GPParts * 100, goals[a].GPParts, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[a].GPParts * 100, goals[a].GPParts, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[a].co.CompanyID;
                 }
             }

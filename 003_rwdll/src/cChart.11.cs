@@ -1,7 +1,7 @@
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using rw.dll.Properties;
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
@@ -60,7 +60,7 @@ namespace rw.dll
 					// becomes 42 against a goal of 40. Only the colour uses the current ratio; the
 					// bar height is the deviation from storeDev.
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = 
-						cStats.GetColor(coStats.storeStats[i].GPSublet * 100, goals[i].GPSublet, coStats.misc);					
+						pub.cStats.GetColor(coStats.storeStats[i].GPSublet * 100, goals[i].GPSublet, coStats.misc);					
 
 					// Only the current-year point carries the store label, and the last-year point
 					// shares its X position.
@@ -107,7 +107,7 @@ namespace rw.dll
 					// Same scaling as the sublet chart: the fluids ratio times 100 is compared
 					// with a goal held in whole percent.
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = 
-						cStats.GetColor(coStats.storeStats[i].GPFluids * 100, goals[i].GPFluids, coStats.misc);					
+						pub.cStats.GetColor(coStats.storeStats[i].GPFluids * 100, goals[i].GPFluids, coStats.misc);					
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -152,7 +152,7 @@ namespace rw.dll
 					// Tires follow the same rule: the ratio times 100 is set against a percent
 					// goal.
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = 
-						cStats.GetColor(coStats.storeStats[i].GPTires * 100, goals[i].GPTires, coStats.misc);					
+						pub.cStats.GetColor(coStats.storeStats[i].GPTires * 100, goals[i].GPTires, coStats.misc);					
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -200,7 +200,7 @@ namespace rw.dll
 					// discount are costs, so keep this order if GetColor should rate them the
 					// other way round.
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = 
-						cStats.GetColor(goals[i].MiscPartsPercent, coStats.storeStats[i].MiscPartsPercent * 100, coStats.misc);					
+						pub.cStats.GetColor(goals[i].MiscPartsPercent, coStats.storeStats[i].MiscPartsPercent * 100, coStats.misc);					
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -242,7 +242,7 @@ namespace rw.dll
 					// Same reversed order as misc parts (goal first, actual second). Swapping it
 					// back would colour this cost figure the same way as the profit figures.
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = 
-						cStats.GetColor(goals[i].HazWastePercent, coStats.storeStats[i].HazWastePercent * 100, coStats.misc);					
+						pub.cStats.GetColor(goals[i].HazWastePercent, coStats.storeStats[i].HazWastePercent * 100, coStats.misc);					
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -284,7 +284,7 @@ namespace rw.dll
 					// Discounts are also passed goal first and actual second, unlike the gross
 					// profit charts above.
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = 
-						cStats.GetColor(goals[i].DiscountPercent, coStats.storeStats[i].DiscountPercent * 100, coStats.misc);					
+						pub.cStats.GetColor(goals[i].DiscountPercent, coStats.storeStats[i].DiscountPercent * 100, coStats.misc);					
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -333,7 +333,7 @@ namespace rw.dll
 					chart.Series["seriesData"].Font = print.FONT_9_BOLD;
 					chart.Series["seriesData"].Points.AddXY(0, coStats.storeDevPercent[i].Sales);
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-						cStats.GetColor(coStats.storeStats[i].Sales, goals[i].Sales / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+						pub.cStats.GetColor(coStats.storeStats[i].Sales, goals[i].Sales / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -375,7 +375,7 @@ namespace rw.dll
 					chart.Series["seriesData"].Font = print.FONT_9_BOLD;
 					chart.Series["seriesData"].Points.AddXY(0, coStats.storeDevPercent[i].CarCount);
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-						cStats.GetColor(coStats.storeStats[i].CarCount, (float)goals[i].CarCount / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+						pub.cStats.GetColor(coStats.storeStats[i].CarCount, (float)goals[i].CarCount / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}
@@ -417,7 +417,7 @@ namespace rw.dll
 					chart.Series["seriesData"].Font = print.FONT_9_BOLD;
 					chart.Series["seriesData"].Points.AddXY(0, coStats.storeDevPercent[i].AvgTicket);
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-						cStats.GetColor(coStats.storeStats[i].AvgTicket, goals[i].AvgTicket, coStats.misc);
+						pub.cStats.GetColor(coStats.storeStats[i].AvgTicket, goals[i].AvgTicket, coStats.misc);
 
 					chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Resources.sNum + coStats.storeStats[i].co.CompanyID;
 				}

@@ -11,7 +11,7 @@ namespace rw.dll
     /// given and never clears existing ones, so calling one twice on the same chart throws because
     /// the series names are already taken.
     /// </summary>
-    public class cChart
+    public partial class cChart
     {
         /// <summary>
         /// coStats, coStatsLastYear and goals are read with the same index x, so all three arrays

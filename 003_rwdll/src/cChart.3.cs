@@ -2,7 +2,7 @@ using System;
 
 namespace rw.dll
 {
-    public class cChart
+    public partial class cChart
     {
         /// <summary>
         /// Fills a chart that must already have at least one chart area, because ChartAreas[0] is

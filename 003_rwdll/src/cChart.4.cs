@@ -4,14 +4,12 @@ using System.Web;
 using System.Drawing;
 using System.Web.UI;
 
-using pub = sdr_sql.db;
-using forms = sdr_forms.forms;
 
 using System.Web.UI.DataVisualization.Charting;
 
 namespace rw.dll
 {
-    public class cChart
+    public partial class cChart
     {
         /// <summary>
         /// Fills a Windows Forms chart with one column series for the current month and one for

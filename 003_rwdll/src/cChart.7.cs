@@ -1,9 +1,6 @@
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Windows.Forms;
-using pub.Charts;
-using pub;
-using pub.rw;
 
 namespace rw.dll
 {
@@ -78,7 +75,7 @@ namespace rw.dll
                     // Each series gets exactly one point per store on every pass. So Count - 1 is
                     // the point for this store, and the colour and label land on the right bar.
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].HoursCount,
+                        pub.cStats.GetColor(coStats.storeStats[i].HoursCount,
                         goals[i].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo,
                         coStats.misc);
 
@@ -133,7 +130,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].HrsPerRO);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].HrsPerRO, goals[i].HrsPerRO, coStats.misc);
+                        pub.cStats.GetColor(coStats.storeStats[i].HrsPerRO, goals[i].HrsPerRO, coStats.misc);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = rw.dll.Properties.Resources.sNum + coStats.storeStats[i].co.CompanyID;
                 }
@@ -188,7 +185,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].SpiffsCount);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].SpiffsCount,
+                        pub.cStats.GetColor(coStats.storeStats[i].SpiffsCount,
                         goals[i].SpiffsCount / coStats.DaysInMo * coStats.DaysFinishedInMo,
                         coStats.misc);
 
@@ -241,7 +238,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].ELR);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].ELR,
+                        pub.cStats.GetColor(coStats.storeStats[i].ELR,
                         goals[i].ELR,
                         coStats.misc);
 
@@ -294,7 +291,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].ATR);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].ATR,
+                        pub.cStats.GetColor(coStats.storeStats[i].ATR,
                         goals[i].ATR,
                         coStats.misc);
 
@@ -351,7 +348,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].LP);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].LP * 100,
+                        pub.cStats.GetColor(coStats.storeStats[i].LP * 100,
                         goals[i].LP,
                         coStats.misc);
 
@@ -406,7 +403,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].NetGP);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].NetGP * 100,
+                        pub.cStats.GetColor(coStats.storeStats[i].NetGP * 100,
                         goals[i].NetGP,
                         coStats.misc);
 
@@ -460,7 +457,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].GPLabor);
 
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color =
-                        cStats.GetColor(coStats.storeStats[i].GPLabor * 100,
+                        pub.cStats.GetColor(coStats.storeStats[i].GPLabor * 100,
                         goals[i].GPLabor,
                         coStats.misc);
 

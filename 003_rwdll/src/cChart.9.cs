@@ -1,9 +1,9 @@
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Windows.Forms;
-using pub;
-using static pub.cStats;
-using static pub.cGoals;
+
+using static rw.dll.cStats;
+using static rw.dll.cGoals;
 
 
 namespace rw.dll

@@ -8,7 +8,7 @@ using rw.dll;
 
 namespace rw.dll
 {
-    public class cChart
+    public partial class cChart
     {
         /// <summary>
         /// Plots a straight-line hourly rate for each of the five price levels on a desktop chart:

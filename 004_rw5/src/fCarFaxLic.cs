@@ -44,7 +44,7 @@ namespace rw5
                 {
                     // The disclaimer defaults to No. Only Yes saves the setting and closes the
                     // form; No leaves the dialog open.
-                    if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.carFaxSDRDisclaimer, rw.dll.Properties.Resources.carFaxSDRDisclaimerCap, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2, false) == DialogResult.Yes)
+                    if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.carFaxMELRATORDisclaimer, rw.dll.Properties.Resources.carFaxMELRATORDisclaimerCap, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2, false) == DialogResult.Yes)
                     {
                         pub.set.misc.CarFax = true;
                         pub.set.misc.CarFaxLastSent = System.DateTime.Now.ToShortDateString();

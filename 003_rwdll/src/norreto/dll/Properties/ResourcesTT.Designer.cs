@@ -1,4 +1,4 @@
-namespace norreto.dll.Properties {
+namespace rw.dll.Properties {
     public partial class ResourcesTT {
         
         public static string ttCashAll {
