@@ -1,0 +1,183 @@
+-- talvitiaicle.dat: vehicle content (years, makes, models, engines, configurations, VIN patterns), a small sample.
+-- SQLite schema built into the blank databases by data.targets. Text is COLLATE NOCASE, Yes/No columns are BIT
+-- (0/1, a NULL becomes 0 as in Jet), money and rates DECIMAL, dates DATETIME stored as ISO text.
+
+CREATE TABLE tblAspiration (AspirationID INT, Aspiration TEXT COLLATE NOCASE, PRIMARY KEY (AspirationID));
+CREATE TABLE tblBaseVehicle (BaseVehicleID INT, YearID INT DEFAULT 0, MakeID INT DEFAULT 0, ModelID INT DEFAULT 0,
+  PRIMARY KEY (BaseVehicleID));
+CREATE TABLE tblBedConfig (BedConfigID INT, BedLength TEXT COLLATE NOCASE, BedLengthMetric TEXT COLLATE NOCASE,
+  BedType TEXT COLLATE NOCASE, PRIMARY KEY (BedConfigID));
+CREATE TABLE tblBody (BodyID INT, Body TEXT COLLATE NOCASE, Doors TEXT COLLATE NOCASE, PRIMARY KEY (BodyID));
+CREATE TABLE tblBrakeConfig (BrakeConfigID INT, FrontBrakeType TEXT COLLATE NOCASE, RearBrakeType TEXT COLLATE NOCASE,
+  BrakeSystem TEXT COLLATE NOCASE, ABS TEXT COLLATE NOCASE, PRIMARY KEY (BrakeConfigID));
+CREATE TABLE tblComponentR (ComponentID INT, Component TEXT COLLATE NOCASE, PRIMARY KEY (ComponentID));
+CREATE TABLE tblCountry (CountryID INT, Country TEXT COLLATE NOCASE, CountryCode TEXT COLLATE NOCASE,
+  PRIMARY KEY (CountryID));
+CREATE TABLE tblDriveType (DriveTypeID INT, DriveType TEXT COLLATE NOCASE, PRIMARY KEY (DriveTypeID));
+CREATE TABLE tblEngine (EngineID INT, Liters TEXT COLLATE NOCASE, CC TEXT COLLATE NOCASE, CID TEXT COLLATE NOCASE,
+  Cylinders TEXT COLLATE NOCASE, Block TEXT COLLATE NOCASE, AspirationID INT DEFAULT 0, EngDesg TEXT COLLATE NOCASE,
+  EngVIN TEXT COLLATE NOCASE, FuelDel TEXT COLLATE NOCASE, FuelDelSub TEXT COLLATE NOCASE, IgnitionID INT DEFAULT 0,
+  FuelID INT DEFAULT 0, MfrID INT DEFAULT 0, PRIMARY KEY (EngineID));
+CREATE TABLE tblFuel (FuelID INT, Fuel TEXT COLLATE NOCASE, PRIMARY KEY (FuelID));
+CREATE TABLE tblIgnition (IgnitionID INT, Ignition TEXT COLLATE NOCASE, PRIMARY KEY (IgnitionID));
+CREATE TABLE tblInfluencedBy (InfluencedByID INT, InfluencedBy TEXT COLLATE NOCASE, PRIMARY KEY (InfluencedByID));
+CREATE TABLE tblMake (MakeID INT, Make TEXT COLLATE NOCASE, VINDecode BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+  Auto BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, Moto BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+  Boat BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, yr1985 INT DEFAULT 0, yr1985p DECIMAL DEFAULT 0,
+  yr1986 INT DEFAULT 0, yr1986p DECIMAL DEFAULT 0, yr1987 INT DEFAULT 0, yr1987p DECIMAL DEFAULT 0,
+  yr1988 INT DEFAULT 0, yr1988p DECIMAL DEFAULT 0, yr1989 INT DEFAULT 0, yr1989p DECIMAL DEFAULT 0,
+  yr1990 INT DEFAULT 0, yr1990p DECIMAL DEFAULT 0, yr1991 INT DEFAULT 0, yr1991p DECIMAL DEFAULT 0,
+  yr1992 INT DEFAULT 0, yr1992p DECIMAL DEFAULT 0, yr1993 INT DEFAULT 0, yr1993p DECIMAL DEFAULT 0,
+  yr1994 INT DEFAULT 0, yr1994p DECIMAL DEFAULT 0, yr1995 INT DEFAULT 0, yr1995p DECIMAL DEFAULT 0,
+  yr1996 INT DEFAULT 0, yr1996p DECIMAL DEFAULT 0, yr1997 INT DEFAULT 0, yr1997p DECIMAL DEFAULT 0,
+  yr1998 INT DEFAULT 0, yr1998p DECIMAL DEFAULT 0, yr1999 INT DEFAULT 0, yr1999p DECIMAL DEFAULT 0,
+  yr2000 INT DEFAULT 0, yr2000p DECIMAL DEFAULT 0, yr2001 INT DEFAULT 0, yr2001p DECIMAL DEFAULT 0,
+  yr2002 INT DEFAULT 0, yr2002p DECIMAL DEFAULT 0, yr2003 INT DEFAULT 0, yr2003p DECIMAL DEFAULT 0,
+  yr2004 INT DEFAULT 0, yr2004p DECIMAL DEFAULT 0, yr2005 INT DEFAULT 0, yr2005p DECIMAL DEFAULT 0,
+  yr2006 INT DEFAULT 0, yr2006p DECIMAL DEFAULT 0, yr2007 INT DEFAULT 0, yr2007p DECIMAL DEFAULT 0,
+  yr2008 INT DEFAULT 0, yr2008p DECIMAL DEFAULT 0, yr2009 INT DEFAULT 0, yr2009p DECIMAL DEFAULT 0,
+  yr2010 INT DEFAULT 0, yr2010p DECIMAL DEFAULT 0, yr2011 INT DEFAULT 0, yr2011p DECIMAL DEFAULT 0,
+  yr2012 INT DEFAULT 0, yr2012p DECIMAL DEFAULT 0, yr2013 INT DEFAULT 0, yr2013p DECIMAL DEFAULT 0,
+  yr2014 INT DEFAULT 0, yr2014p DECIMAL DEFAULT 0, yr2015 INT DEFAULT 0, yr2015p DECIMAL DEFAULT 0,
+  yr2016 INT DEFAULT 0, yr2016p DECIMAL DEFAULT 0, yr2017 INT DEFAULT 0, yr2017p DECIMAL DEFAULT 0,
+  yr2018 INT DEFAULT 0, yr2018p DECIMAL DEFAULT 0, yr2019 INT DEFAULT 0, yr2019p DECIMAL DEFAULT 0,
+  yr2020 INT DEFAULT 0, yr2020p DECIMAL DEFAULT 0, yr2021 INT DEFAULT 0, yr2021p DECIMAL DEFAULT 0,
+  yr2022 INT DEFAULT 0, yr2022p DECIMAL DEFAULT 0, yr2023 INT DEFAULT 0, yr2023p DECIMAL DEFAULT 0,
+  yr2024 INT DEFAULT 0, yr2024p DECIMAL DEFAULT 0, PRIMARY KEY (MakeID));
+CREATE TABLE tblManResponsible (ManResponsibleID INT, ManResponsible TEXT COLLATE NOCASE,
+  PRIMARY KEY (ManResponsibleID));
+CREATE TABLE tblManufacturer (ManufacturerID INT, Manufacturer TEXT COLLATE NOCASE, PRIMARY KEY (ManufacturerID));
+CREATE TABLE tblMfr (MfrID INT, Mfr TEXT COLLATE NOCASE, PRIMARY KEY (MfrID));
+CREATE TABLE tblMfrBodyCode (MfrBodyCodeID INT, MfrBodyCode TEXT COLLATE NOCASE, PRIMARY KEY (MfrBodyCodeID));
+CREATE TABLE tblModel (ModelID INT, Model TEXT COLLATE NOCASE, VehicleTypeID INT DEFAULT 0, PRIMARY KEY (ModelID));
+CREATE TABLE tblModelYear (YearID INT, VINCode TEXT COLLATE NOCASE, PRIMARY KEY (YearID));
+CREATE TABLE tblRecall (RecallID INT, RecordID INT DEFAULT 0, YearID INT DEFAULT 0, MakeID INT DEFAULT 0,
+  Make TEXT COLLATE NOCASE, ModelID INT DEFAULT 0, Model TEXT COLLATE NOCASE, ComponentID INT DEFAULT 0,
+  InfluencedByID INT DEFAULT 0, ManResponsibleID INT DEFAULT 0, ManufacturerID INT DEFAULT 0,
+  AffectedNo INT DEFAULT 0, BegManDate DATETIME, EndManDate DATETIME, DateAdded DATETIME, DateNotified DATETIME,
+  RecallDate DATETIME, Consequence TEXT COLLATE NOCASE, CorrectiveAction TEXT COLLATE NOCASE,
+  Defect TEXT COLLATE NOCASE, FMVSS TEXT COLLATE NOCASE, ManCampNo TEXT COLLATE NOCASE,
+  NHTSACampNo TEXT COLLATE NOCASE, PartNo TEXT COLLATE NOCASE, RecallType TEXT COLLATE NOCASE,
+  PRIMARY KEY (RecallID));
+CREATE TABLE tblSteeringConfig (SteeringConfigID INT, SteeringType TEXT COLLATE NOCASE,
+  SteeringSystem TEXT COLLATE NOCASE, PRIMARY KEY (SteeringConfigID));
+CREATE TABLE tblSubmodel (SubmodelID INT, Submodel TEXT COLLATE NOCASE, PRIMARY KEY (SubmodelID));
+CREATE TABLE tblTransmission (TransmissionID INT, TransmissionBaseID INT DEFAULT 0, TransMfrCode TEXT COLLATE NOCASE,
+  TransMfrID INT DEFAULT 0, TransElecControlled BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+  PRIMARY KEY (TransmissionID));
+CREATE TABLE tblTransmissionBase (TransmissionBaseID INT, TransType TEXT COLLATE NOCASE,
+  TransSpeeds TEXT COLLATE NOCASE, TransControlType TEXT COLLATE NOCASE, PRIMARY KEY (TransmissionBaseID));
+CREATE TABLE tblVehicle (ID INT, VehicleID INT DEFAULT 0, BaseVehicleID INT DEFAULT 0, SubmodelID INT DEFAULT 0,
+  BodyID INT DEFAULT 0, EngineID INT DEFAULT 0, RegionID INT DEFAULT 0, PRIMARY KEY (ID));
+CREATE TABLE tblVehicleConfig (VehicleConfigID INT, VehicleID INT DEFAULT 0, BodyStyleConfigID INT DEFAULT 0,
+  EngineConfigID INT DEFAULT 0, BedConfigID INT DEFAULT 0, BrakeConfigID INT DEFAULT 0, DriveTypeID INT DEFAULT 0,
+  MfrBodyCodeID INT DEFAULT 0, SpringTypeConfigID INT DEFAULT 0, SteeringConfigID INT DEFAULT 0,
+  TransmissionID INT DEFAULT 0, WheelBaseID INT DEFAULT 0, PRIMARY KEY (VehicleConfigID));
+CREATE TABLE tblVehicleType (VehicleTypeID INT, VehicleType TEXT COLLATE NOCASE, PRIMARY KEY (VehicleTypeID));
+CREATE TABLE tblVehMaintenance (VINID INT, VehicleID INT DEFAULT 0, Battery TEXT COLLATE NOCASE,
+  Belt TEXT COLLATE NOCASE, BeltInfo TEXT COLLATE NOCASE, AirFilter TEXT COLLATE NOCASE,
+  CabinAirFilter TEXT COLLATE NOCASE, FuelFilter TEXT COLLATE NOCASE, OilFilter TEXT COLLATE NOCASE,
+  Oil TEXT COLLATE NOCASE, OilQty TEXT COLLATE NOCASE, TransFluid TEXT COLLATE NOCASE, TransQty TEXT COLLATE NOCASE,
+  BrakeFluid TEXT COLLATE NOCASE, BrakeQty TEXT COLLATE NOCASE, Coolant TEXT COLLATE NOCASE,
+  CoolantQty TEXT COLLATE NOCASE, ACRefrigerant TEXT COLLATE NOCASE, ACQty TEXT COLLATE NOCASE,
+  PowerSteeringFluid TEXT COLLATE NOCASE, PowerSteeringQty TEXT COLLATE NOCASE, DifferentialFluid TEXT COLLATE NOCASE,
+  DifferentialQty TEXT COLLATE NOCASE, TransferCaseFluid TEXT COLLATE NOCASE, TransferCaseQty TEXT COLLATE NOCASE,
+  FrontTire TEXT COLLATE NOCASE, RearTire TEXT COLLATE NOCASE, ESCReset TEXT COLLATE NOCASE,
+  TPMSReset TEXT COLLATE NOCASE, FrontPSI INT DEFAULT 0, RearPSI INT DEFAULT 0,
+  AGM BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, ESC BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+  Serpentine BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, TPMS BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+  PRIMARY KEY (VINID));
+CREATE TABLE tblVer (Ver TEXT COLLATE NOCASE, PRIMARY KEY (Ver));
+CREATE TABLE tblVIN (VINID INT, BaseVehicleID INT DEFAULT 0, SubmodelID INT DEFAULT 0, BodyID INT DEFAULT 0,
+  EngineID INT DEFAULT 0, RegionID INT DEFAULT 0, AAIANo INT DEFAULT 0, AAIAVehID INT DEFAULT 0,
+  VINCode1 TEXT COLLATE NOCASE, VINCode2 TEXT COLLATE NOCASE, VINCode3 TEXT COLLATE NOCASE,
+  VINCode4 TEXT COLLATE NOCASE, VINCode5 TEXT COLLATE NOCASE, VINCode6 TEXT COLLATE NOCASE,
+  VINCode7 TEXT COLLATE NOCASE, VINCode8 TEXT COLLATE NOCASE, VINCodeAll TEXT COLLATE NOCASE,
+  VINCodeSR TEXT COLLATE NOCASE, Pattern TEXT COLLATE NOCASE, PRIMARY KEY (VINID));
+CREATE TABLE tblVINData (ID INT, VehicleID INT DEFAULT 0, YearID INT DEFAULT 0, MakeID INT DEFAULT 0,
+  ModelID INT DEFAULT 0, SubmodelID INT DEFAULT 0, BodyID INT DEFAULT 0, EngineID INT DEFAULT 0,
+  VehicleConfigID INT DEFAULT 0, AAIANo INT DEFAULT 0, AAIAVehID INT DEFAULT 0, ModelYear INT DEFAULT 0,
+  WMIID INT DEFAULT 0, Validated INT DEFAULT 0, VIN TEXT COLLATE NOCASE, WMI TEXT COLLATE NOCASE,
+  Vin5 TEXT COLLATE NOCASE, Make TEXT COLLATE NOCASE, Model TEXT COLLATE NOCASE, Submodel TEXT COLLATE NOCASE,
+  Body TEXT COLLATE NOCASE, Engine TEXT COLLATE NOCASE, ProdDate TEXT COLLATE NOCASE, PRIMARY KEY (ID));
+CREATE TABLE tblWheelBase (WheelBaseID INT, WheelBase TEXT COLLATE NOCASE, WheelBaseMetric TEXT COLLATE NOCASE,
+  PRIMARY KEY (WheelBaseID));
+CREATE TABLE tblWMI (WMIID INT, WMI TEXT COLLATE NOCASE, MakeID INT DEFAULT 0, CountryID INT DEFAULT 0,
+  Car BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, Truck BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+  yr1985 INT DEFAULT 0, yr1986 INT DEFAULT 0, yr1987 INT DEFAULT 0, yr1988 INT DEFAULT 0, yr1989 INT DEFAULT 0,
+  yr1990 INT DEFAULT 0, yr1991 INT DEFAULT 0, yr1992 INT DEFAULT 0, yr1993 INT DEFAULT 0, yr1994 INT DEFAULT 0,
+  yr1995 INT DEFAULT 0, yr1996 INT DEFAULT 0, yr1997 INT DEFAULT 0, yr1998 INT DEFAULT 0, yr1999 INT DEFAULT 0,
+  yr2000 INT DEFAULT 0, yr2001 INT DEFAULT 0, yr2002 INT DEFAULT 0, yr2003 INT DEFAULT 0, yr2004 INT DEFAULT 0,
+  yr2005 INT DEFAULT 0, yr2006 INT DEFAULT 0, yr2007 INT DEFAULT 0, yr2008 INT DEFAULT 0, yr2009 INT DEFAULT 0,
+  yr2010 INT DEFAULT 0, yr2011 INT DEFAULT 0, yr2012 INT DEFAULT 0, yr2013 INT DEFAULT 0, yr2014 INT DEFAULT 0,
+  yr2015 INT DEFAULT 0, yr2016 INT DEFAULT 0, yr2017 INT DEFAULT 0, yr2018 INT DEFAULT 0, yr2019 INT DEFAULT 0,
+  yr2020 INT DEFAULT 0, yr2021 INT DEFAULT 0, yr2022 INT DEFAULT 0, yr2023 INT DEFAULT 0, yr2024 INT DEFAULT 0,
+  PRIMARY KEY (WMIID));
+
+INSERT INTO tblVer (Ver) VALUES ('1.0.0.0');
+INSERT INTO tblModelYear (YearID, VINCode) VALUES (2003, '3'), (2011, 'B'), (2012, 'C');
+INSERT INTO tblVehicleType (VehicleTypeID, VehicleType) VALUES (5, 'Car'), (6, 'Truck');
+INSERT INTO tblMake (MakeID, Make, VINDecode, Auto, Moto, Boat, yr2003, yr2011, yr2012) VALUES
+  (1, 'Ford', 1, 1, 0, 0, 0, 1, 1),
+  (2, 'Honda', 1, 1, 0, 0, 1, 0, 1),
+  (3, 'Toyota', 1, 1, 0, 0, 0, 0, 1);
+INSERT INTO tblModel (ModelID, Model, VehicleTypeID) VALUES (1, 'Focus', 5), (2, 'F-150', 6), (3, 'Accord', 5),
+  (4, 'Civic', 5), (5, 'Camry', 5);
+INSERT INTO tblSubmodel (SubmodelID, Submodel) VALUES (1, 'SE'), (2, 'XLT'), (3, 'EX'), (4, 'LX'), (5, 'LE');
+INSERT INTO tblBody (BodyID, Body, Doors) VALUES (1, 'Sedan', '4'), (2, 'Crew Cab Pickup', '4');
+INSERT INTO tblAspiration (AspirationID, Aspiration) VALUES (1, 'N/A'), (2, 'Turbocharged');
+INSERT INTO tblFuel (FuelID, Fuel) VALUES (1, 'GAS'), (2, 'DIESEL'), (3, 'FLEX');
+INSERT INTO tblIgnition (IgnitionID, Ignition) VALUES (1, 'Distributorless');
+INSERT INTO tblMfr (MfrID, Mfr) VALUES (1, 'Ford'), (2, 'Honda'), (3, 'Toyota');
+INSERT INTO tblEngine (EngineID, Liters, CC, CID, Cylinders, Block, AspirationID, EngDesg, EngVIN, FuelDel, FuelDelSub,
+  IgnitionID, FuelID, MfrID) VALUES (1, '2.0', '1999', '122', '4', 'L', 1, NULL, '2', 'FI', 'DIRECT', 1, 1, 1),
+  (2, '5.0', '4951', '302', '8', 'V', 1, NULL, 'F', 'FI', 'SEQUENTIAL', 1, 3, 1),
+  (3, '3.0', '2997', '183', '6', 'V', 1, 'J30A4', '', 'FI', 'SEQUENTIAL', 1, 1, 2),
+  (4, '2.4', '2354', '144', '4', 'L', 1, 'K24A4', '', 'FI', 'SEQUENTIAL', 1, 1, 2),
+  (5, '1.8', '1799', '110', '4', 'L', 1, 'R18Z1', '', 'FI', 'SEQUENTIAL', 1, 1, 2),
+  (6, '2.5', '2494', '152', '4', 'L', 1, '2AR-FE', '', 'FI', 'SEQUENTIAL', 1, 1, 3);
+INSERT INTO tblBaseVehicle (BaseVehicleID, YearID, MakeID, ModelID) VALUES (1, 2012, 1, 1), (2, 2012, 1, 2), (3, 2011, 1, 2),
+  (4, 2003, 2, 3), (5, 2012, 2, 4), (6, 2012, 3, 5);
+INSERT INTO tblVehicle (ID, VehicleID, BaseVehicleID, SubmodelID, BodyID, EngineID, RegionID) VALUES
+  (1, 1, 1, 1, 1, 1, 1), (2, 2, 2, 2, 2, 2, 1), (3, 3, 3, 2, 2, 2, 1), (4, 4, 4, 3, 1, 3, 1), (5, 5, 4, 4, 1, 4, 1), (6, 6, 5, 4, 1, 5, 1), (7, 7, 6, 5, 1, 6, 1);
+INSERT INTO tblDriveType (DriveTypeID, DriveType) VALUES (1, 'FWD'), (2, 'RWD'), (3, '4WD');
+INSERT INTO tblBrakeConfig (BrakeConfigID, FrontBrakeType, RearBrakeType, BrakeSystem, ABS) VALUES
+  (1, 'Disc', 'Disc', 'Power', '4-Wheel'), (2, 'Disc', 'Drum', 'Power', '4-Wheel');
+INSERT INTO tblSteeringConfig (SteeringConfigID, SteeringType, SteeringSystem) VALUES (1, 'Rack and Pinion', 'Power');
+INSERT INTO tblBedConfig (BedConfigID, BedLength, BedLengthMetric, BedType) VALUES (1, '67.0', '170.2', 'Fleetside');
+INSERT INTO tblWheelBase (WheelBaseID, WheelBase, WheelBaseMetric) VALUES (1, '104.3', '264.9'), (2, '144.5', '367.0'),
+  (3, '107.9', '274.1'), (4, '105.1', '267.0'), (5, '109.3', '277.6');
+INSERT INTO tblTransmissionBase (TransmissionBaseID, TransType, TransSpeeds, TransControlType) VALUES
+  (1, 'Automatic', '6', 'Electronic'), (2, 'Automatic', '5', 'Electronic');
+INSERT INTO tblTransmission (TransmissionID, TransmissionBaseID, TransMfrCode, TransMfrID, TransElecControlled) VALUES
+  (1, 1, 'DPS6', 1, 1), (2, 1, '6R80', 1, 1), (3, 2, NULL, 2, 1), (4, 1, 'U760E', 3, 1);
+INSERT INTO tblVehicleConfig (VehicleConfigID, VehicleID, BodyStyleConfigID, EngineConfigID, BedConfigID, BrakeConfigID,
+  DriveTypeID, SteeringConfigID, TransmissionID, WheelBaseID, MfrBodyCodeID, SpringTypeConfigID) VALUES
+  (1, 1, 1, 1, 0, 2, 1, 1, 1, 1, 0, 0),
+  (2, 2, 2, 2, 1, 1, 3, 1, 2, 2, 0, 0),
+  (3, 3, 2, 2, 1, 1, 3, 1, 2, 2, 0, 0),
+  (4, 4, 1, 3, 0, 1, 1, 1, 3, 3, 0, 0),
+  (5, 5, 1, 4, 0, 1, 1, 1, 3, 3, 0, 0),
+  (6, 6, 1, 5, 0, 2, 1, 1, 3, 4, 0, 0),
+  (7, 7, 1, 6, 0, 1, 1, 1, 4, 5, 0, 0);
+INSERT INTO tblCountry (CountryID, Country, CountryCode) VALUES (1, 'United States', '1'), (2, 'Canada', '2'), (3, 'Mexico', '3'),
+  (4, 'United States', '4'), (5, 'United States', '5'), (6, 'Japan', 'J');
+INSERT INTO tblWMI (WMIID, WMI, MakeID, CountryID, Car, Truck, yr2003, yr2011, yr2012) VALUES
+  (1, '1FA', 1, 1, 1, 0, 0, 1, 1),
+  (2, '1FT', 1, 1, 0, 1, 0, 1, 1),
+  (3, '1HG', 2, 1, 1, 0, 1, 0, 1),
+  (4, '19X', 2, 1, 1, 0, 0, 0, 1),
+  (5, '2HG', 2, 2, 1, 0, 0, 0, 1),
+  (6, '4T1', 3, 4, 1, 0, 0, 0, 1);
+-- VIN patterns match characters 4 to 8 of the VIN (cVIN.DecodeVIN), e.g. 1HGCM82633A004352 is a 2003 Accord EX V6.
+INSERT INTO tblVIN (VINID, BaseVehicleID, SubmodelID, BodyID, EngineID, RegionID, AAIANo, AAIAVehID, VINCode1) VALUES
+  (1, 1, 1, 1, 1, 1, 0, 0, '_P3F2'),
+  (2, 2, 2, 2, 2, 1, 0, 0, 'FW1EF'),
+  (3, 3, 2, 2, 2, 1, 0, 0, 'FW1EF'),
+  (4, 4, 3, 1, 3, 1, 0, 0, 'CM82_'),
+  (5, 4, 4, 1, 4, 1, 0, 0, 'CM56_'),
+  (6, 5, 4, 1, 5, 1, 0, 0, 'FB2F5'),
+  (7, 6, 5, 1, 6, 1, 0, 0, 'BF1FK');
+INSERT INTO tblVehMaintenance (VINID, VehicleID, Oil, OilQty, TransFluid, Coolant, BrakeFluid, FrontTire, RearTire,
+  FrontPSI, RearPSI, TPMS) VALUES (1, 1, '5W-20', '4.5 qt', 'Dual Clutch Fluid', 'Orange', 'DOT 3', '205/55R16',
+  '205/55R16', 32, 32, 1), (4, 4, '5W-20', '4.5 qt', 'ATF-Z1', 'Type 2', 'DOT 3', '205/60R16', '205/60R16', 30, 30, 0);
