@@ -110,7 +110,7 @@ namespace jalrivo.dll
             }
 
             string posting = GetQuickVINRequest(SOC, License, VIN, PROD_ID_SERV_QUICK_VIN, LocationID, pub.app.DebugPath);
-            string response = pub.melrator_web.HttpPost(POSTING_URL_QUICK_VIN, posting, false, ref pub.err);
+            string response = pub.sdr_web.HttpPost(POSTING_URL_QUICK_VIN, posting, false, ref pub.err);
             
             // Matching on the response text, so a change in the service's wording changes this
             // branch.
@@ -125,7 +125,7 @@ namespace jalrivo.dll
                 {
                     License = null;
                     posting = GetQuickVINRequest(SOC, License, VIN, PROD_ID_SERV_QUICK_VIN, LocationID, pub.app.DebugPath);
-                    response = pub.melrator_web.HttpPost(POSTING_URL_QUICK_VIN, posting, false, ref pub.err);
+                    response = pub.sdr_web.HttpPost(POSTING_URL_QUICK_VIN, posting, false, ref pub.err);
                 }
 
                 aaiaVeh = DecodeCarFaxData(response, ref VIN, LogPath, Web, ref err);

@@ -65,7 +65,7 @@ namespace jalrivo.dll
             try
             {
                 //Make sure the connection is open
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
@@ -82,7 +82,7 @@ namespace jalrivo.dll
                 }
 
                 //Close the reader
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
 
             // On error the message goes into err and a default or partly filled body is returned,
@@ -108,7 +108,7 @@ namespace jalrivo.dll
             try
             {
                 //Make sure the connection is open
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
@@ -116,7 +116,7 @@ namespace jalrivo.dll
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Returns null, not an empty array, when no rows match or an error is trapped.
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -137,7 +137,7 @@ namespace jalrivo.dll
                 }
 
                 //Close the reader
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -145,7 +145,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
 
             return arr;
@@ -190,7 +190,7 @@ namespace jalrivo.dll
                     strSQL = strSQL + " ORDER BY Body";
                 }
                 //Make sure the connection is open
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
@@ -207,7 +207,7 @@ namespace jalrivo.dll
                 }
 
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -225,7 +225,7 @@ namespace jalrivo.dll
                 }
 
                 //Close the reader
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -233,7 +233,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
             return arr;
         }
@@ -248,14 +248,14 @@ namespace jalrivo.dll
             try
             {
                 //Make sure the connection is open
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
                 cmd.CommandTimeout = 1000;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -286,7 +286,7 @@ namespace jalrivo.dll
                 }
 
                 //Close the reader
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
@@ -298,7 +298,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
 
             return arr;
@@ -315,7 +315,7 @@ namespace jalrivo.dll
             try
             {
                 //Make sure the connection are opened
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 // Only the target connection is opened here; cnnAAIA must already be open when
                 // this is called.
@@ -324,7 +324,7 @@ namespace jalrivo.dll
                 OleDbDataReader drAAIA = cmdAAIA.ExecuteReader();
                 // Counting consumes this reader, so the loop below runs the query again to read
                 // the rows.
-                int i = pub.melrator_sql.GetDataReaderCount(drAAIA);
+                int i = pub.sdr_sql.GetDataReaderCount(drAAIA);
 
                 if (i != 0)
                 {
@@ -358,7 +358,7 @@ namespace jalrivo.dll
                         da.Update(ds, DB_TABLE);
                         // The adapter, builder and dataset are made again for every imported row,
                         // so each row is a separate round trip to the database.
-                        pub.melrator_sql.CloseSave(da, cb, ds);
+                        pub.sdr_sql.CloseSave(da, cb, ds);
 
                         i++;
                         // Value is increased by one against a Maximum equal to the first count, so
@@ -375,7 +375,7 @@ namespace jalrivo.dll
                 }
 
                 //Close the reader
-                pub.melrator_sql.CloseRead(cmdAAIA, drAAIA);
+                pub.sdr_sql.CloseRead(cmdAAIA, drAAIA);
                 // Success is reported even when the source has no rows; false is returned only
                 // after an error is trapped.
                 return true;
@@ -386,7 +386,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
             return false;
         }
@@ -402,7 +402,7 @@ namespace jalrivo.dll
             try
             {
                 //Make sure the connection is open
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 //Get the record from the database to save
                 strSQL = "SELECT * FROM " + DB_TABLE + " WHERE BodyID = " + body.BodyID;
@@ -416,7 +416,7 @@ namespace jalrivo.dll
 
                 //Save the records to the database
                 da.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(da, cb, ds);
+                pub.sdr_sql.CloseSave(da, cb, ds);
 
                 return true;
             }
@@ -426,7 +426,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
             return false;
         }
@@ -732,7 +732,7 @@ namespace jalrivo.dll
         {
             // The request is sent Base64 encoded and the reply is Base64 decoded before parsing.
             string request = pub.sr.EncodeBase64String(CreateBodyArrayRequest(Year, Make, Model, Submodel));
-            string responsexml = pub.sr.DecodeBase64String(pub.melrator_web.HttpPost("http://svc.example/body.veh", request, true, ref err));
+            string responsexml = pub.sr.DecodeBase64String(pub.sdr_web.HttpPost("http://svc.example/body.veh", request, true, ref err));
             // If the post fails, err is set and the reply decoding then decides what arrives here;
             // parse errors overwrite err.
             Bodies[] arrBody = DecodeBodyArrayResponse(responsexml, ref err);
@@ -770,7 +770,7 @@ namespace jalrivo.dll
                 }
 
                 //Make sure the connection is open
-                pub.melrator_sql.OpenCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
@@ -780,7 +780,7 @@ namespace jalrivo.dll
                     cmd.Parameters.AddWithValue("@Model", model ?? "");
                 }
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -798,7 +798,7 @@ namespace jalrivo.dll
                 }
 
                 //Close the reader
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -806,7 +806,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bCnnOpen, Web);
             }
             return arr;
         }

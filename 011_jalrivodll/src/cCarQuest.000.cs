@@ -6,12 +6,11 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-using Microsoft.Http;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Security;
 using Microsoft.Web.Services3.Security.Tokens;
 
-using static pub;
+using static jalrivo.dll.pub;
 
 
 namespace jalrivo.dll
@@ -596,7 +595,7 @@ namespace jalrivo.dll
             {
                 XmlElement eVeh = doc.CreateElement("part", "vehicle", nsPartSvc.ToString());
                 eSvc.AppendChild(eVeh);
-                cCarQuestVeh.CreateVehicleXML(ref doc, ref eVeh, aaiaVeh);
+                pub.cCarQuestVeh.CreateVehicleXML(ref doc, ref eVeh, aaiaVeh);
             }
 
             // Add CatID
@@ -744,7 +743,7 @@ namespace jalrivo.dll
 
             XmlElement eVeh = doc.CreateElement("part", "vehicle", nsPartSvc.ToString());
             eSvc.AppendChild(eVeh);
-            cCarQuestVeh.CreateVehicleXML(ref doc, ref eVeh, aaiaVeh);
+            pub.cCarQuestVeh.CreateVehicleXML(ref doc, ref eVeh, aaiaVeh);
 
             // Add ItemRequest - needed so that it returns a part object.
             XmlElement eItem = doc.CreateElement("part", "ItemRequest", nsPartSvc.ToString());
@@ -1949,7 +1948,7 @@ namespace jalrivo.dll
             
             try
             {
-                string strRes = cEOrder.HttpPost(OrderHTTPPort, strReq, Web, ref err);
+                string strRes = pub.cEOrder.HttpPost(OrderHTTPPort, strReq, Web, ref err);
 
                 // Get error code, if applicable
                 if (strRes.IndexOf("<faultstring>") != -1)
@@ -2070,7 +2069,7 @@ namespace jalrivo.dll
                     // append the vehicle information...
                     XmlElement eVeh = doc.CreateElement("ordVeh", "acesVehicle", nsOrderType.ToString());
                     eOrdNum.AppendChild(eVeh);
-                    cCarQuestVeh.CreateVehicleXML(ref doc, ref eVeh, aaiaVeh);
+                    pub.cCarQuestVeh.CreateVehicleXML(ref doc, ref eVeh, aaiaVeh);
 
 
                     // append the line and part...
@@ -2134,8 +2133,8 @@ namespace jalrivo.dll
                             arrEOrderLineOut[arrEOrderLineOut.Length - 1] =
                                 pub.cEOrder.GetOGEOrderLine(arrEOrderLineIn, (string)id.Element(nsPartType + "number"), (string)id.Element(nsPartType + "line"));
 
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].PartNo = cEOrder.TrimReturn((string)id.Element(nsPartType + "number"), 25);
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Man = cEOrder.TrimReturn((string)id.Element(nsPartType + "line"), 30);
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].PartNo = pub.cEOrder.TrimReturn((string)id.Element(nsPartType + "number"), 25);
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Man = pub.cEOrder.TrimReturn((string)id.Element(nsPartType + "line"), 30);
                         }
 
                         foreach (XElement cost in cat.Elements(nsOrderType + "buyPrice"))

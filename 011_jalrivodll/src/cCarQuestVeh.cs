@@ -20,7 +20,7 @@ namespace jalrivo.dll
             // The request is saved under LogPath before it is posted, so the log file exists even
             // when the post fails.
             string x = pub.cCarQuestVeh.CreateFindVehiclesByVINRequest(Username, Password, VIN, LogPath);
-            string xml = pub.melrator_web.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
+            string xml = pub.sdr_web.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             aaiaVeh = pub.cCarQuestVeh.ReadFindVehiclesByVINResponse(xml, LogPath);
             if (aaiaVeh != null)
             {

@@ -3,11 +3,8 @@ using System.IO;
 using System.Net;
 using System.Text;
 using jalrivo.dll.Properties;
-using jalrivo.dll.dsRecDTableAdapters;
-using jalrivo.dll.dsROTableAdapters;
 using System.Windows.Forms;
 using System.Reflection;
-using pub = sdr.lib.pub;
 
 namespace jalrivo.dll
 {

@@ -1,6 +1,6 @@
 namespace jalrivo.dll
 {
-    using cEOrder;
+    using static cEOrder;
     using System;
     using System.IO;
     using System.Reflection;

@@ -95,7 +95,7 @@ namespace jalrivo.dll {
             string sSQL = "SELECT * FROM tblEngine WHERE EngineID = " + EngineID;
 
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 // CommandTimeout is in seconds, so large joins may run for about 16 minutes before
                 // failing.
@@ -108,13 +108,13 @@ namespace jalrivo.dll {
                     r.EngineString = GetEngineString(r);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return r;
         }
@@ -125,12 +125,12 @@ namespace jalrivo.dll {
             string sSQL = "SELECT * FROM tblEngine ORDER BY EngineID";
 
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     arr = new Engines[i];
                     i = 0;
@@ -145,11 +145,11 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return arr;
         }
@@ -229,14 +229,14 @@ namespace jalrivo.dll {
                         " ORDER BY Liters";
                 }
 
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The count is taken before the array is sized. The reader is then run again so
                 // the rows can be copied from the first one. The array length and the number of
                 // rows read rely on the two executions returning the same row set.
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     arr = new Engines[i];
                     i = 0;
@@ -288,13 +288,13 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return arr;
         }
@@ -305,12 +305,12 @@ namespace jalrivo.dll {
             string sSQL = "SELECT * FROM tblEngine ORDER BY EngineID";
 
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     arr = new Engines[i];
 
@@ -334,7 +334,7 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
@@ -342,7 +342,7 @@ namespace jalrivo.dll {
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return arr;
         }
@@ -361,7 +361,7 @@ namespace jalrivo.dll {
                         "WHERE tblModelYear.YearID = " + YearID + " AND tblMake.MakeID = " + MakeID + " AND tblModel.ModelID = " + ModelID + "";
 
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -382,13 +382,13 @@ namespace jalrivo.dll {
                     }
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return i;
         }
@@ -416,13 +416,13 @@ namespace jalrivo.dll {
             try {
                 // Only cnn is opened and closed here. The source query runs on cnnAAIA, which the
                 // caller must already have open.
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 // The column aliases (EngineID, Liters, Block and so on) are chosen to match
                 // tblEngine column names. The row copy below indexes both sides by the same name.
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnnAAIA);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     pub.fImportAAIA.pbCurrent.Value = 0;
                     pub.fImportAAIA.pbCurrent.Maximum = i;
@@ -457,7 +457,7 @@ namespace jalrivo.dll {
                         ds.Tables[DB_TABLE].Rows[0]["FuelID"] = dr["FuelID"];
                         ds.Tables[DB_TABLE].Rows[0]["MfrID"] = dr["MfrID"];
                         da.Update(ds, DB_TABLE);
-                        pub.melrator_sql.CloseSave(da, ocb, ds);
+                        pub.sdr_sql.CloseSave(da, ocb, ds);
 
                         i++;
                         // The progress form pub.fImportAAIA must already exist. Its Maximum was
@@ -470,12 +470,12 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 return true;
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return false;
         }
@@ -485,7 +485,7 @@ namespace jalrivo.dll {
             bool bOpenedCnn = false;
 
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
 
                 sSQL = "SELECT * FROM tblEngine WHERE EngineID = " + enigne.EngineID;
                 OleDbDataAdapter da = new OleDbDataAdapter(sSQL, cnn);
@@ -497,12 +497,12 @@ namespace jalrivo.dll {
 
                 PopEngineDataSet(ref ds, enigne);
                 da.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(da, ocb, ds);
+                pub.sdr_sql.CloseSave(da, ocb, ds);
                 return true;
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return false;
         }
@@ -831,7 +831,7 @@ namespace jalrivo.dll {
             // The request and the response are both Base64-wrapped XML. The service must encode
             // its reply the same way for decoding to work.
             string sIn = pub.sr.EncodeBase64String(CreateEngineArrayRequest(Year, Make, Model, Submodel, Body));
-            string sOut = pub.sr.DecodeBase64String(pub.melrator_web.HttpPost("http://svc.example/engine.veh", sIn, true, ref err));
+            string sOut = pub.sr.DecodeBase64String(pub.sdr_web.HttpPost("http://svc.example/engine.veh", sIn, true, ref err));
             Engines[] arrEngine = DecodeEngineArrayResponse(sOut, ref err);
             // The list uses the server-built EngineString, so the label format is set by the
             // service.
@@ -862,7 +862,7 @@ namespace jalrivo.dll {
                         "tblAspiration ON tblEngine.AspirationID = tblAspiration.AspirationID " +
                         "WHERE Make = '" + EscapeSql(make) + "' AND Model = '" + EscapeSql(model) + "' AND RegionID = " + RegionID +
                         " ORDER BY Engine";
-            return pub.melrator_sql.PopDGV(sSQL, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(sSQL, ref ds, ref dv, cnn);
         }
 
         /// <summary>
@@ -900,11 +900,11 @@ namespace jalrivo.dll {
                         "WHERE Make = '" + EscapeSql(make) + "' AND Model = '" + EscapeSql(model) + "' AND RegionID = " + RegionID + " ORDER BY Liters";
                 }
 
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     arr = new Engines[i];
                     i = 0;
@@ -921,13 +921,13 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return arr;
         }
@@ -965,11 +965,11 @@ namespace jalrivo.dll {
                         "WHERE Make = '" + EscapeSql(make) + "' AND Model = '" + EscapeSql(model) + "' AND RegionID = " + RegionID + " ORDER BY EngineID DESC";
                 }
 
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     arr = new Engines[i];
                     i = 0;
@@ -987,13 +987,13 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             }
             finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return arr;
         }
@@ -1004,12 +1004,12 @@ namespace jalrivo.dll {
             string sSQL = "SELECT DISTINCT Block, Cylinders FROM tblEngine ORDER BY Block, Cylinders";
 
             try {
-                pub.melrator_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
                     arr = new string[i];
                     i = 0;
@@ -1024,11 +1024,11 @@ namespace jalrivo.dll {
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bOpenedCnn, Web);
             }
             return arr;
         }

@@ -4,11 +4,9 @@ using System.Data;
 using System.Xml;
 using System.Windows.Forms;
 using System.IO;
-using pub_web = melrator_web.pub;
 using System.Xml.Linq;
 using Microsoft.SqlServer.Server;
 using System.Net;
-using melrator_web;
 using System.Web;
 namespace jalrivo.dll
 {

@@ -4,7 +4,7 @@ using System.Data.OleDb;
 using System.Data;
 using System.Reflection;
 using System.Web.UI.WebControls;
-using pub;
+using static jalrivo.dll.pub;
 using jalrivo.dll.Properties;
 
 namespace jalrivo.dll
@@ -56,14 +56,14 @@ namespace jalrivo.dll
             // not count as its own duplicate.
             string strSQL = "SELECT * FROM tblFuel WHERE Fuel = '" + (Fuel ?? "").Replace("'", "''") + "' AND NOT FuelID = " + FuelID;
 
-            return sdr_sql.CheckSQLTrue(strSQL, cnn, Web, ref err);
+            return pub.sdr_sql.CheckSQLTrue(strSQL, cnn, Web, ref err);
         }
 
         public bool CheckDupFuelID(int FuelID, OleDbConnection cnn, bool Web, ref string err)
         {
             string strSQL = "SELECT * FROM tblFuel WHERE FuelID = " + FuelID;
 
-            return sdr_sql.CheckSQLTrue(strSQL, cnn, Web, ref err);
+            return pub.sdr_sql.CheckSQLTrue(strSQL, cnn, Web, ref err);
         }
 
         public bool DeleteFuel(int FuelID, OleDbConnection cnn, bool Web, ref string err)
@@ -72,7 +72,7 @@ namespace jalrivo.dll
 
             // The result is true whether or not the delete ran; any failure is reported only
             // through err.
-            sdr_sql.ExecuteQuery(strSQL, cnn, false, Web, ref err);
+            pub.sdr_sql.ExecuteQuery(strSQL, cnn, false, Web, ref err);
 
             return true;
         }
@@ -85,7 +85,7 @@ namespace jalrivo.dll
 
             try
             {
-                sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
@@ -101,7 +101,7 @@ namespace jalrivo.dll
                     break;
                 }
 
-                sdr_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -111,7 +111,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
             }
 
             return fuel;
@@ -126,14 +126,14 @@ namespace jalrivo.dll
 
             try
             {
-                sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
                 cmd.CommandTimeout = 1000;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int iNum = sdr_sql.GetDataReaderCount(dr);
+                int iNum = pub.sdr_sql.GetDataReaderCount(dr);
                 if (iNum != 0)
                 {
                     fuel = new FuelType[iNum];
@@ -150,7 +150,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                sdr_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -158,7 +158,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
             }
 
             // Null means either no rows or a failure; check err to tell them apart.
@@ -174,14 +174,14 @@ namespace jalrivo.dll
 
             try
             {
-                sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
                 cmd.CommandTimeout = 1000;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int iNum = sdr_sql.GetDataReaderCount(dr);
+                int iNum = pub.sdr_sql.GetDataReaderCount(dr);
                 if (iNum != 0)
                 {
                     fuel = new FuelType[iNum];
@@ -209,7 +209,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                sdr_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
                 pub.fAAIAReadStat = null;
@@ -220,7 +220,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
             }
 
             return fuel;
@@ -230,7 +230,7 @@ namespace jalrivo.dll
         {
             string strSQL = "SELECT FuelID, Fuel FROM " + DB_TABLE;
 
-            return sdr_sql.PopDGV(strSQL, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(strSQL, ref ds, ref dv, cnn);
         }
 
         public bool SaveFuel(ref FuelType fuel, OleDbConnection cnn, bool Web, ref string err)
@@ -240,7 +240,7 @@ namespace jalrivo.dll
 
             try
             {
-                sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
 
                 strSQL = "SELECT * FROM tblFuel WHERE FuelID = " + fuel.FuelID;
                 OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cnn);
@@ -255,7 +255,7 @@ namespace jalrivo.dll
                 // must return the key column for Update to work.
                 da.Update(ds, DB_TABLE);
 
-                sdr_sql.CloseSave(da, cb, ds);
+                pub.sdr_sql.CloseSave(da, cb, ds);
 
                 // The finally block still closes the connection after this return.
                 return true;
@@ -266,7 +266,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
             }
 
             return false;
@@ -284,14 +284,14 @@ namespace jalrivo.dll
 
             try
             {
-                sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
                 cmd.CommandTimeout = 1000;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int iNum = sdr_sql.GetDataReaderCount(dr);
+                int iNum = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (iNum != 0)
                 {
@@ -308,7 +308,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                sdr_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -316,7 +316,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
             }
 
             return arrFuelDel;
@@ -351,14 +351,14 @@ namespace jalrivo.dll
 
             try
             {
-                sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bLocalGen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
                 cmd.CommandTimeout = 1000;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int iNum = sdr_sql.GetDataReaderCount(dr);
+                int iNum = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (iNum != 0)
                 {
@@ -375,7 +375,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                sdr_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -383,7 +383,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bLocalGen, Web);
             }
 
             return arrFuelDelSub;

@@ -49,19 +49,19 @@ namespace jalrivo.dll
         pub.debug = Debug;
 
         // melrator_dll
-        pub.sr = new melrator.dll.cMELRATOR(pub.debug);
+        pub.sr = new sdr.dll.cSDR(pub.debug);
 
         // melrator_forms_dll
-        pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(pub.debug);
+        pub.sdr_forms = new sdr_forms.dll.cSDRForms(pub.debug);
 
         // bririlia_dll
         pub.print = new bririlia.dll.cBririLia(pub.debug);
 
         // melrator_sql_dll
-        pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(pub.debug);
+        pub.sdr_sql = new sdr_sql.dll.cSDRSql(pub.debug);
             
         // melrator_web_dll
-        pub.melrator_web = new melrator_web.dll.cMELRATORWeb(pub.debug);
+        pub.sdr_web = new sdr_web.dll.cSDRWeb(pub.debug);
 
         // jalrivo dll
         pub.cDST = new cDST(pub.debug);
@@ -83,26 +83,26 @@ namespace jalrivo.dll
         /// <summary>
         /// The full setup path: stores the application before any library that is built from it.
         /// </summary>
-        public cJalriVo(melrator.dll.cMELRATOR.Application App, bool Debug)
+        public cJalriVo(sdr.dll.cSDR.Application App, bool Debug)
         {
             // local
             pub.app = App;
             pub.debug = Debug;
 
             // melrator_dll
-            pub.sr = new melrator.dll.cMELRATOR(pub.app, pub.debug);
+            pub.sr = new sdr.dll.cSDR(pub.app, pub.debug);
 
             // melrator_forms_dll
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(pub.debug);
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(pub.debug);
                         
             // bririlia
             pub.print = new bririlia.dll.cBririLia(pub.app, pub.debug);
 
             // melrator_sql_dll
-            pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(pub.debug);
+            pub.sdr_sql = new sdr_sql.dll.cSDRSql(pub.debug);
             
             // melrator_web_dll
-            pub.melrator_web = new melrator_web.dll.cMELRATORWeb(pub.debug);
+            pub.sdr_web = new sdr_web.dll.cSDRWeb(pub.debug);
             
             // jalrivo dll
             pub.cDST = new cDST(pub.debug);
@@ -124,25 +124,25 @@ namespace jalrivo.dll
         /// <summary>
         /// Leaves pub.debug and the tooltip untouched, and does not set HelpURLRoot.
         /// </summary>
-        public cJalriVo(melrator.dll.cMELRATOR.Application App, melrator_sql.dll.cMELRATORSql.Connection vehCnn)
+        public cJalriVo(sdr.dll.cSDR.Application App, sdr_sql.dll.cSDRSql.Connection vehCnn)
         {
             pub.app = App;
             pub.vehCnn = vehCnn;
 
             // melrator_dll
-            pub.sr = new melrator.dll.cMELRATOR(pub.app, pub.debug);
+            pub.sr = new sdr.dll.cSDR(pub.app, pub.debug);
 
             // melrator_forms_dll
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(pub.debug);
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(pub.debug);
 
             // bririlia_dll
             pub.print = new bririlia.dll.cBririLia(pub.app, pub.debug);
 
             // melrator_sql_dll
-            pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(pub.debug);
+            pub.sdr_sql = new sdr_sql.dll.cSDRSql(pub.debug);
 
             // melrator_web_dll
-            pub.melrator_web = new melrator_web.dll.cMELRATORWeb(pub.debug);
+            pub.sdr_web = new sdr_web.dll.cSDRWeb(pub.debug);
 
             // jalrivo dll
             pub.cDST = new cDST(pub.debug);
@@ -157,26 +157,26 @@ namespace jalrivo.dll
         /// ExportForm is never read, and pub.app is not set here, so the libraries get whatever
         /// pub.app already holds.
         /// </summary>
-        public cJalriVo(Form ExportForm, melrator_sql.dll.cMELRATORSql.Connection srCnn, bool Debug)
+        public cJalriVo(Form ExportForm, sdr_sql.dll.cSDRSql.Connection srCnn, bool Debug)
         {
             // local
             pub.debug = Debug;
             pub.vehCnn = srCnn;
 
             // melrator_dll
-            pub.sr = new melrator.dll.cMELRATOR(pub.app, pub.debug);
+            pub.sr = new sdr.dll.cSDR(pub.app, pub.debug);
 
             // melrator_forms_dll
-            pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(pub.debug);
+            pub.sdr_forms = new sdr_forms.dll.cSDRForms(pub.debug);
 
             // bririlia
             pub.print = new bririlia.dll.cBririLia(pub.app, pub.debug);
 
             // melrator_sql_dll
-            pub.melrator_sql = new melrator_sql.dll.cMELRATORSql(pub.debug);
+            pub.sdr_sql = new sdr_sql.dll.cSDRSql(pub.debug);
 
             // melrator_web_dll
-            pub.melrator_web = new melrator_web.dll.cMELRATORWeb(pub.debug);
+            pub.sdr_web = new sdr_web.dll.cSDRWeb(pub.debug);
 
             // jalrivo dll
             pub.cDST = new cDST(pub.debug);

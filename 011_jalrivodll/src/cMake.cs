@@ -8,7 +8,6 @@ using System.IO;
 using System.Reflection;
 using System.Web.UI;
 using System.Windows.Forms;
-using melrator_web;
 
 namespace jalrivo.dll
 {
@@ -418,7 +417,7 @@ namespace jalrivo.dll
 				"WHERE Make = '" + (Make ?? "").Replace("'", "''") + "' " +
 				"AND NOT MakeID = " + MakeID;
 
-			return pub.melrator_sql.CheckSQLTrue(sql, cnn, Web, ref err);
+			return pub.sdr_sql.CheckSQLTrue(sql, cnn, Web, ref err);
 		}
 
 
@@ -429,7 +428,7 @@ namespace jalrivo.dll
 		{
 			string sql = "SELECT * FROM tblMake WHERE MakeID = " + MakeID;
 
-			return pub.melrator_sql.CheckSQLTrue(sql, cnn, Web, ref err);
+			return pub.sdr_sql.CheckSQLTrue(sql, cnn, Web, ref err);
 		}
 
 
@@ -442,7 +441,7 @@ namespace jalrivo.dll
 			string sql = "DELETE FROM tblMake WHERE MakeID = " + MakeID;
 
 			// Execute SQL query
-			pub.melrator_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
+			pub.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
 			// This always returns true. Callers learn of a failure only through err.
 			return true;
 		}
@@ -464,7 +463,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref opened, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // OLE DB command timeouts are in seconds, so 1000 allows a little under 17
@@ -480,7 +479,7 @@ namespace jalrivo.dll
 					break;
 				}
 
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 
 			catch (Exception ex)
@@ -491,7 +490,7 @@ namespace jalrivo.dll
 
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref opened, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref opened, Web);
 			}
 
 			// Exceptions are caught above, so a failed read still returns a record: the default,
@@ -517,7 +516,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref opened, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 1000;
@@ -526,7 +525,7 @@ namespace jalrivo.dll
 				// Counting reads through the rows, so the command runs a second time to fill the
 				// array, which is sized from the count. With no rows the result is null, not an
 				// empty array.
-				int count = pub.melrator_sql.GetDataReaderCount(dr);
+				int count = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (count != 0)
 				{
@@ -544,7 +543,7 @@ namespace jalrivo.dll
 					dr.Close();
 				}
 
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 
 			catch (Exception ex)
@@ -555,7 +554,7 @@ namespace jalrivo.dll
 
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref opened, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref opened, Web);
 			}
 
 			return arrMake;
@@ -670,13 +669,13 @@ namespace jalrivo.dll
 					sql = "SELECT * FROM tblMake " + con + " ORDER BY Make";
 				}
 
-				pub.melrator_sql.OpenCnn(cnn, ref opened, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 1000;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
-				int count = pub.melrator_sql.GetDataReaderCount(dr);
+				int count = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (count != 0)
 				{
@@ -694,7 +693,7 @@ namespace jalrivo.dll
 					dr.Close();
 				}
 
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 
 			catch (Exception ex)
@@ -705,7 +704,7 @@ namespace jalrivo.dll
 
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref opened, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref opened, Web);
 			}
 
 			return arrMake;
@@ -728,13 +727,13 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref opened, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 1000;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
-				int count = pub.melrator_sql.GetDataReaderCount(dr);
+				int count = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (count != 0)
 				{
@@ -762,7 +761,7 @@ namespace jalrivo.dll
 					dr.Close();
 				}
 
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 				pub.fAAIAReadStat.Close();
 				pub.fAAIAReadStat.Dispose();
 				pub.fAAIAReadStat = null;
@@ -777,7 +776,7 @@ namespace jalrivo.dll
 
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref opened, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref opened, Web);
 			}
 
 			return arrMake;
@@ -795,7 +794,7 @@ namespace jalrivo.dll
 
 			// The filter uses the same VINDecode flag as the other queries. The column name is
 			// written here in a different case.
-			return pub.melrator_sql.PopDGV(sql, ref ds, ref dv, cnn);
+			return pub.sdr_sql.PopDGV(sql, ref ds, ref dv, cnn);
 		}
 
 
@@ -822,7 +821,7 @@ namespace jalrivo.dll
 				sql = "SELECT * FROM tblMake";
 			}
 
-			return pub.melrator_sql.PopDGV(sql, ref ds, ref dv, cnn);
+			return pub.sdr_sql.PopDGV(sql, ref ds, ref dv, cnn);
 		}
 
 
@@ -838,7 +837,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref opened, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				sql = "SELECT * FROM tblMake WHERE MakeID = " + make.MakeID;
 				// The command builder generates the insert and update commands from this
@@ -853,7 +852,7 @@ namespace jalrivo.dll
 				// left behind.
 				da.Update(ds, DB_TABLE);
 
-				pub.melrator_sql.CloseSave(da, cb, ds);
+				pub.sdr_sql.CloseSave(da, cb, ds);
 
 				// Returning from inside try still runs finally, so the connection is closed on
 				// success as well.
@@ -867,7 +866,7 @@ namespace jalrivo.dll
 
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref opened, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref opened, Web);
 			}
 
 			return false;
@@ -1274,7 +1273,7 @@ namespace jalrivo.dll
 			string encoded = pub.sr.EncodeBase64String(CreateMakeArrayRequest(Year));
 
 			// Post request to Web Services
-			string posted = pub.melrator_web.HttpPost("http://svc.vehicle-services.example/make.veh", encoded, true, ref err);
+			string posted = pub.sdr_web.HttpPost("http://svc.vehicle-services.example/make.veh", encoded, true, ref err);
 
 			// Decode posted response
 			string decoded = pub.sr.DecodeBase64String(posted);
@@ -1330,13 +1329,13 @@ namespace jalrivo.dll
 				sql = "SELECT * FROM tblMake " + con + " ORDER BY Make";
 				
 
-				pub.melrator_sql.OpenCnn(cnn, ref opened, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 1000;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
-				int count = pub.melrator_sql.GetDataReaderCount(dr);
+				int count = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (count != 0)
 				{
@@ -1356,7 +1355,7 @@ namespace jalrivo.dll
 					dr.Close();
 				}
 
-				pub.melrator_sql.CloseRead(cmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 			}
 
 			catch (Exception ex)
@@ -1367,7 +1366,7 @@ namespace jalrivo.dll
 
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref opened, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref opened, Web);
 			}
 
 			return arrMake;

@@ -61,7 +61,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
@@ -76,7 +76,7 @@ namespace jalrivo.dll
                     break;
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -84,7 +84,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return model;
@@ -103,7 +103,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
@@ -112,7 +112,7 @@ namespace jalrivo.dll
 
                 // Nothing found gives null, not an empty array. Callers and the Pop and
                 // GetModelFrom helpers check for null.
-                int recs = pub.melrator_sql.GetDataReaderCount(dr);
+                int recs = pub.sdr_sql.GetDataReaderCount(dr);
                 if (recs == 0)
                 {
                     //no records
@@ -140,7 +140,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -148,7 +148,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return arr;
@@ -216,7 +216,7 @@ namespace jalrivo.dll
                         " ORDER BY Model";
                 }
 
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
@@ -227,7 +227,7 @@ namespace jalrivo.dll
                     cmd.Parameters.AddWithValue("?", make ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int recs = pub.melrator_sql.GetDataReaderCount(dr);
+                int recs = pub.sdr_sql.GetDataReaderCount(dr);
                 if (recs == 0)
                 {
                     //no records
@@ -250,7 +250,7 @@ namespace jalrivo.dll
 
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -258,7 +258,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return arr;
@@ -277,14 +277,14 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int recs = pub.melrator_sql.GetDataReaderCount(dr);
+                int recs = pub.sdr_sql.GetDataReaderCount(dr);
                 if (recs == 0)
                 {
                     //no records
@@ -318,7 +318,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
                 pub.fAAIAReadStat = null;
@@ -329,7 +329,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return arr;
@@ -348,14 +348,14 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnnAAIA);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int recs = pub.melrator_sql.GetDataReaderCount(dr);
+                int recs = pub.sdr_sql.GetDataReaderCount(dr);
 
                 // recs holds the source row count, which becomes the progress bar maximum. It is
                 // then reset so it can count imported rows for the status text.
@@ -393,7 +393,7 @@ namespace jalrivo.dll
                         ds.Tables[DB_TABLE].Rows[0]["VehicleTypeID"] = dr["VehicleTypeID"];
 
                         da.Update(ds, DB_TABLE);
-                        pub.melrator_sql.CloseSave(da, cmdb, ds);
+                        pub.sdr_sql.CloseSave(da, cmdb, ds);
 
                         recs++;
                         // The bar steps up by one per row from 0, so after the last row it reaches
@@ -407,7 +407,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 // True is returned only after every source row has been written. An exception on
                 // any row goes to TrapError, and the method returns false, with the rows already
                 // saved left in place.
@@ -419,7 +419,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return false;
@@ -435,7 +435,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 strSQL = "SELECT * FROM " + DB_TABLE + " WHERE ModelID = " + model.ModelID;
@@ -448,7 +448,7 @@ namespace jalrivo.dll
                 PopModelDataSet(ref ds, model);
 
                 da.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(da, cmdb, ds);
+                pub.sdr_sql.CloseSave(da, cmdb, ds);
 
                 return true;
             }
@@ -458,7 +458,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return false;
@@ -726,7 +726,7 @@ namespace jalrivo.dll
             // so it is decoded before parsing.
             string reqxml = pub.sr.EncodeBase64String(CreateModelArrayRequest(Year, Make));
 
-            string respencxml = pub.melrator_web.HttpPost("http://svc.vehicledata.example/model.veh", reqxml, true, ref err);
+            string respencxml = pub.sdr_web.HttpPost("http://svc.vehicledata.example/model.veh", reqxml, true, ref err);
 
             string respxml = pub.sr.DecodeBase64String(respencxml);
 
@@ -790,7 +790,7 @@ namespace jalrivo.dll
                     strSQL = "SELECT DISTINCT Model, tblModel.ModelID, tblVehicleType.VehicleTypeID FROM tblVehicleType INNER JOIN tblModel ON tblVehicleType.VehicleTypeID = tblModel.VehicleTypeID INNER JOIN tblBaseVehicle ON tblModel.ModelID = tblBaseVehicle.ModelID INNER JOIN tblMake ON tblBaseVehicle.MakeID = tblMake.MakeID WHERE Make = ? " + strExtra + " ORDER BY Model";
                 }
 
-                pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
                 System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
@@ -799,7 +799,7 @@ namespace jalrivo.dll
                 cmd.Parameters.AddWithValue("?", make ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int recs = pub.melrator_sql.GetDataReaderCount(dr);
+                int recs = pub.sdr_sql.GetDataReaderCount(dr);
                 if (recs == 0)
                 {
                     //no records
@@ -822,7 +822,7 @@ namespace jalrivo.dll
 
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception e)
             {
@@ -830,7 +830,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref connopen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref connopen, Web);
             }
 
             return arr;

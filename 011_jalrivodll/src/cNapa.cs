@@ -270,9 +270,9 @@ namespace jalrivo.dll
                 {
                     string NAPARequest = CreateNAPAOrderRequest(EData1, EData2, eOrder);
 
-                    // The order goes out through pub.melrator_web.HttpPost, while the stock check
+                    // The order goes out through pub.sdr_web.HttpPost, while the stock check
                     // uses pub.cEOrder.HttpPost.
-                    string result = pub.melrator_web.HttpPost(URL, NAPARequest, Web, ref err);
+                    string result = pub.sdr_web.HttpPost(URL, NAPARequest, Web, ref err);
 
                     // Success is recognised only by the literal text StatusCode="0"> in the
                     // response, so a change in attribute order or spacing counts as a failure.

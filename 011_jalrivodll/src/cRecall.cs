@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.IO;
-using melrator.dll;
+using sdr.dll;
 
 namespace jalrivo.dll
 {
@@ -30,7 +30,7 @@ namespace jalrivo.dll
 
         public cRecall()
 		{
-			pub.sr = new cMELRATOR(pub.app, pub.debug);
+			pub.sr = new cSDR(pub.app, pub.debug);
 			pub.cRecall = this;
 		}
 
@@ -217,7 +217,7 @@ namespace jalrivo.dll
             ds.Tables["tblRecall"].Rows[0]["CorrectiveAction"] = pub.sr.EmptyToDBNull(recall.CorrectiveAction);
         }
 
-        public void ShowRecall(Form Owner, cMELRATOR.Application app, OleDbConnection cnn, string Year, string Make, string Model)
+        public void ShowRecall(Form Owner, cSDR.Application app, OleDbConnection cnn, string Year, string Make, string Model)
         {
             pub.app = app;
             pub.vehCnn.cnn = cnn;
@@ -245,7 +245,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 // OleDb binds "?" placeholders by position, not by name. These Add calls must stay
@@ -256,7 +256,7 @@ namespace jalrivo.dll
                 // The count helper consumes the first reader, so the command runs a second time to
                 // fill the array. If rows changed between the two runs, the array size and the row
                 // count would not match.
-                int cnt = pub.melrator_sql.GetDataReaderCount(dr);
+                int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
                 {
                     arr = new Recalls[cnt];
@@ -297,7 +297,7 @@ namespace jalrivo.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -305,7 +305,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -321,7 +321,7 @@ namespace jalrivo.dll
             string sSQL = "SELECT Count(RecallID) AS Total FROM tblRecall WHERE YearID = " + pub.sr.GetNumericValueInt(year).ToString() + " AND Make = ? AND Model = ?";
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 cmd.Parameters.AddWithValue("@Make", (object)make ?? DBNull.Value);
@@ -333,7 +333,7 @@ namespace jalrivo.dll
                     i = Convert.ToInt32(dr["Total"]);
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -341,7 +341,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return i;
         }
@@ -358,7 +358,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -375,7 +375,7 @@ namespace jalrivo.dll
                     arr[arr.Length - 1].MakeID = Convert.ToInt32(dr["MakeID"]);
                     arr[arr.Length - 1].Make = dr["Make"].ToString();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -383,7 +383,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -400,7 +400,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 cmd.Parameters.AddWithValue("@Make", (object)Make ?? DBNull.Value);
@@ -418,7 +418,7 @@ namespace jalrivo.dll
                     arr[arr.Length - 1].ModelID = Convert.ToInt32(dr["ModelID"]);
                     arr[arr.Length - 1].Model = dr["Model"].ToString();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -426,7 +426,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -443,7 +443,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -459,7 +459,7 @@ namespace jalrivo.dll
                     }
                     arr[arr.Length - 1].YearID = Convert.ToInt32(dr["YearID"]);
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -467,7 +467,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -582,20 +582,20 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg1, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg1, Web);
                 arrMake = pub.cMake.GetMakeArray(cnn, Web, ref err);
                 arrModel = pub.cModel.GetModelArray(cnn, Web, ref err);
                 string sSQL;
                 sSQL = "DELETE FROM tblRecall";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 sSQL = "DELETE FROM tblComponentR";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 sSQL = "DELETE FROM tblManResponsible";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 sSQL = "DELETE FROM tblManufacturer";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 sSQL = "DELETE FROM tblInfluencedBy";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
 
                 StreamReader sr = new StreamReader(Data);
                 while ((sLine = sr.ReadLine()) != null)
@@ -702,7 +702,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg1, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg1, Web);
             }
         }
 
@@ -745,9 +745,9 @@ namespace jalrivo.dll
             recall.man.MfrID = GetManID(recall.man.Mfr);
             if (recall.man.MfrID == 0)
             {
-                recall.man.MfrID = pub.melrator_sql.GetMaxID("tblManufacturer", "ManufacturerID", 0, 0, cnn, Web, ref err) + 1;
+                recall.man.MfrID = pub.sdr_sql.GetMaxID("tblManufacturer", "ManufacturerID", 0, 0, cnn, Web, ref err) + 1;
                 sSQL = "INSERT INTO tblManufacturer (ManufacturerID, Manufacturer) VALUES (" + recall.man.MfrID + ",'" + recall.man.Mfr + "')";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 if (arrMan == null)
                 {
                     arrMan = new cMfr.Manufacturer[1];
@@ -768,9 +768,9 @@ namespace jalrivo.dll
             recall.manResp.MfrID = GetManRespID(recall.manResp.Mfr);
             if (recall.manResp.MfrID == 0)
             {
-                recall.manResp.MfrID = pub.melrator_sql.GetMaxID("tblManResponsible", "ManResponsibleID", 0, 0, cnn, Web, ref err) + 1;
+                recall.manResp.MfrID = pub.sdr_sql.GetMaxID("tblManResponsible", "ManResponsibleID", 0, 0, cnn, Web, ref err) + 1;
                 sSQL = "INSERT INTO tblManResponsible (ManResponsibleID, ManResponsible) VALUES (" + recall.manResp.MfrID + ",'" + recall.manResp.Mfr + "')";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 if (arrManResp == null)
                 {
                     arrManResp = new cMfr.Manufacturer[1];
@@ -791,9 +791,9 @@ namespace jalrivo.dll
             recall.CompID = GetComponentID(arrComp, recall.Comp);
             if (recall.CompID == 0)
             {
-                recall.CompID = pub.melrator_sql.GetMaxID("tblComponentR", "ComponentID", 0, 0, cnn, Web, ref err) + 1;
+                recall.CompID = pub.sdr_sql.GetMaxID("tblComponentR", "ComponentID", 0, 0, cnn, Web, ref err) + 1;
                 sSQL = "INSERT INTO tblComponentR (ComponentID, Component) VALUES (" + recall.CompID + ",'" + recall.Comp + "')";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 if (arrComp == null)
                 {
                     arrComp = new Components[1];
@@ -813,9 +813,9 @@ namespace jalrivo.dll
             recall.InfluencedByID = GetInfluencedByID(arrInfluencedBy, recall.InfluencedBy);
             if (recall.InfluencedByID == 0)
             {
-                recall.InfluencedByID = pub.melrator_sql.GetMaxID("tblInfluencedBy", "InfluencedByID", 0, 0, cnn, Web, ref err) + 1;
+                recall.InfluencedByID = pub.sdr_sql.GetMaxID("tblInfluencedBy", "InfluencedByID", 0, 0, cnn, Web, ref err) + 1;
                 sSQL = "INSERT INTO tblInfluencedBy (InfluencedByID, InfluencedBy) VALUES (" + recall.InfluencedByID + ",'" + recall.InfluencedBy + "')";
-                pub.melrator_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 if (arrInfluencedBy == null)
                 {
                     arrInfluencedBy = new InfluencedBys[1];
@@ -843,7 +843,7 @@ namespace jalrivo.dll
                 // influenced-by, not their names.
                 PopRecallDataSet(ref ds, recall);
                 da.Update(ds, "tblRecall");
-                pub.melrator_sql.CloseSave(da, bld, ds);
+                pub.sdr_sql.CloseSave(da, bld, ds);
                 return true;
             }
             catch (Exception ex)
@@ -866,11 +866,11 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int cnt = pub.melrator_sql.GetDataReaderCount(dr);
+                int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
                 {
                     arr = new Components[cnt];
@@ -889,7 +889,7 @@ namespace jalrivo.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 // This is reached only when the table has rows, because the form is created only
                 // inside the count branch above.
                 pub.fAAIAReadStat.Close();
@@ -902,7 +902,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -919,11 +919,11 @@ namespace jalrivo.dll
          
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int cnt = pub.melrator_sql.GetDataReaderCount(dr);
+                int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
                 {
                     arr = new InfluencedBys[cnt];
@@ -942,7 +942,7 @@ namespace jalrivo.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
                 pub.fAAIAReadStat = null;
@@ -953,7 +953,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -969,11 +969,11 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int cnt = pub.melrator_sql.GetDataReaderCount(dr);
+                int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
                 {
                     arr = new cMfr.Manufacturer[cnt];
@@ -992,7 +992,7 @@ namespace jalrivo.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
                 pub.fAAIAReadStat = null;
@@ -1003,7 +1003,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -1019,11 +1019,11 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int cnt = pub.melrator_sql.GetDataReaderCount(dr);
+                int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
                 {
                     arr = new cMfr.Manufacturer[cnt];
@@ -1042,7 +1042,7 @@ namespace jalrivo.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
                 pub.fAAIAReadStat = null;
@@ -1053,7 +1053,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -1070,11 +1070,11 @@ namespace jalrivo.dll
             
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
-                int cnt = pub.melrator_sql.GetDataReaderCount(dr);
+                int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
                 {
                     arr = new Recalls[cnt];
@@ -1093,7 +1093,7 @@ namespace jalrivo.dll
                     }
                     dr.Close();
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
                 pub.fAAIAReadStat = null;
@@ -1104,7 +1104,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
             return arr;
         }
@@ -1120,7 +1120,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 sSQL = "SELECT * FROM tblComponentR WHERE ComponentID = " + comp.ComponentID;
                 OleDbDataAdapter da = new OleDbDataAdapter(sSQL, cnn);
                 OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
@@ -1128,7 +1128,7 @@ namespace jalrivo.dll
                 da.Fill(ds, "tblComponentR");
                 PopComponentRDataSet(ref ds, comp);
                 da.Update(ds, "tblComponentR");
-                pub.melrator_sql.CloseSave(da, bld, ds);
+                pub.sdr_sql.CloseSave(da, bld, ds);
                 return true;
             }
             catch (Exception ex)
@@ -1138,7 +1138,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
         }
 
@@ -1152,7 +1152,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 sSQL = "SELECT * FROM tblInfluencedBy WHERE InfluencedByID = " + influencedBy.InfluencedByID;
                 OleDbDataAdapter da = new OleDbDataAdapter(sSQL, cnn);
                 OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
@@ -1160,7 +1160,7 @@ namespace jalrivo.dll
                 da.Fill(ds, "tblInfluencedBy");
                 PopInfluencedByDataSet(ref ds, influencedBy);
                 da.Update(ds, "tblInfluencedBy");
-                pub.melrator_sql.CloseSave(da, bld, ds);
+                pub.sdr_sql.CloseSave(da, bld, ds);
                 return true;
             }
             catch (Exception ex)
@@ -1170,7 +1170,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
         }
 
@@ -1184,7 +1184,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 sSQL = "SELECT * FROM tblManufacturer WHERE ManufacturerID = " + man.MfrID;
                 OleDbDataAdapter da = new OleDbDataAdapter(sSQL, cnn);
                 OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
@@ -1192,7 +1192,7 @@ namespace jalrivo.dll
                 da.Fill(ds, "tblManufacturer");
                 PopManufacturerDataSet(ref ds, man);
                 da.Update(ds, "tblManufacturer");
-                pub.melrator_sql.CloseSave(da, bld, ds);
+                pub.sdr_sql.CloseSave(da, bld, ds);
                 return true;
             }
             catch (Exception ex)
@@ -1202,7 +1202,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
         }
 
@@ -1216,7 +1216,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 sSQL = "SELECT * FROM tblManResponsible WHERE ManResponsibleID = " + manResp.MfrID;
                 OleDbDataAdapter da = new OleDbDataAdapter(sSQL, cnn);
                 OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
@@ -1224,7 +1224,7 @@ namespace jalrivo.dll
                 da.Fill(ds, "tblManResponsible");
                 PopManResponsibleDataSet(ref ds, manResp);
                 da.Update(ds, "tblManResponsible");
-                pub.melrator_sql.CloseSave(da, bld, ds);
+                pub.sdr_sql.CloseSave(da, bld, ds);
                 return true;
             }
             catch (Exception ex)
@@ -1234,7 +1234,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
         }
 
@@ -1249,7 +1249,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref flg, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 sSQL = "SELECT * FROM tblRecall WHERE RecallID = " + recall.RecallID;
                 OleDbDataAdapter da = new OleDbDataAdapter(sSQL, cnn);
                 OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
@@ -1257,7 +1257,7 @@ namespace jalrivo.dll
                 da.Fill(ds, "tblRecall");
                 PopRecallDataSet(ref ds, recall);
                 da.Update(ds, "tblRecall");
-                pub.melrator_sql.CloseSave(da, bld, ds);
+                pub.sdr_sql.CloseSave(da, bld, ds);
                 return true;
             }
             catch (Exception ex)
@@ -1267,7 +1267,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref flg, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref flg, Web);
             }
         }
 

@@ -69,13 +69,13 @@ namespace jalrivo.dll
             // Finds another row with the same system and type; excluding the record's own ID lets
             // an edited record keep its values without counting as a duplicate.
             sql = "SELECT * FROM tblSteeringConfig WHERE SteeringSystem = '" + EscapeSql(SteeringSystem) + "' AND SteeringType = '" + EscapeSql(Type) + "' AND NOT SteeringConfigID = " + SteeringConfigID;
-            return pub.melrator_sql.CheckSQLTrue(sql, cnn, Web, ref err);
+            return pub.sdr_sql.CheckSQLTrue(sql, cnn, Web, ref err);
         }
 
         public Boolean CheckDupSteeringConfigID(int SteeringConfigID, OleDbConnection cnn, Boolean Web, ref string err)
         {
             string sql = "SELECT * FROM tblSteeringConfig WHERE SteeringConfigID = " + SteeringConfigID;
-            return pub.melrator_sql.CheckSQLTrue(sql, cnn, Web, ref err);
+            return pub.sdr_sql.CheckSQLTrue(sql, cnn, Web, ref err);
         }
 
         #endregion Check SteeringConfig
@@ -88,7 +88,7 @@ namespace jalrivo.dll
             sql = "DELETE FROM tblSteeringConfig WHERE SteeringConfigID = " + SteeringConfigID;
             // The result of the delete and any error text in err are not looked at; this always
             // returns true.
-            pub.melrator_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
+            pub.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
             return true;
         }
 
@@ -106,7 +106,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // The timeout is in seconds, so this waits about 16.7 minutes.
@@ -121,7 +121,7 @@ namespace jalrivo.dll
                     break;
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
 
             catch (Exception exc)
@@ -131,7 +131,7 @@ namespace jalrivo.dll
 
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
             }
 
             return SteeringConfig;
@@ -151,7 +151,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 1000;
@@ -159,7 +159,7 @@ namespace jalrivo.dll
 
                 // Zero rows leaves the array null, so callers get null rather than an empty array
                 // when nothing matches.
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -179,7 +179,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
 
             catch (Exception exc)
@@ -189,7 +189,7 @@ namespace jalrivo.dll
 
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
             }
 
             return arrSteeringConfig;
@@ -205,13 +205,13 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                int i = pub.melrator_sql.GetDataReaderCount(dr);
+                int i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -238,7 +238,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
                 // The progress window is only created when rows exist, so with an empty table this
                 // line runs on whatever pub.fAAIAReadStat already holds.
@@ -254,7 +254,7 @@ namespace jalrivo.dll
 
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
             }
 
             return arrSteering;
@@ -266,7 +266,7 @@ namespace jalrivo.dll
         public Boolean PopSteeringConfigDGV(ref DataSet ds, ref DataView dv, OleDbConnection cnn)
         {
             string sql = "SELECT SteeringConfigID, SteeringType, SteeringSystem FROM tblSteeringConfig";
-            return pub.melrator_sql.PopDGV(sql, ref ds, ref dv, cnn);
+            return pub.sdr_sql.PopDGV(sql, ref ds, ref dv, cnn);
         }
 
         #endregion Populate SteeringConfig DGV
@@ -279,7 +279,7 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 // Selecting by the ID decides insert or update: no row for this ID means a new
                 // record.
@@ -297,7 +297,7 @@ namespace jalrivo.dll
 
                 adp.Update(ds, DB_TABLE);
 
-                pub.melrator_sql.CloseSave(adp, cmdBuilder, ds);
+                pub.sdr_sql.CloseSave(adp, cmdBuilder, ds);
                 // Returns true only when fill and update both finish; any failure falls to the
                 // error trap and returns false.
                 return true;
@@ -310,7 +310,7 @@ namespace jalrivo.dll
 
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref blnCnnOpen, Web);
             }
 
             return false;

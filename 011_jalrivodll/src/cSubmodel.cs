@@ -50,7 +50,7 @@ namespace jalrivo.dll
 			string strSQL = "SELECT * FROM " + DB_TABLE + " WHERE SubmodelID = " + SubmodelID;
 
 			try {
-				pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
 				OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 				cmd.CommandTimeout = 1000;
 				OleDbDataReader dr = cmd.ExecuteReader();
@@ -60,11 +60,11 @@ namespace jalrivo.dll
                     // keeps ID 0 and a null name.
                     break;
                 }
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             } catch (Exception ex) {
 				pub.sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
 			} finally {
-				pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
 			}
 
 			return submodel;
@@ -80,14 +80,14 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Rows are counted before any are read so the array can be sized exactly; a count
                 // of zero leaves the result null rather than an empty array.
-                i = pub.melrator_sql.GetDataReaderCount(dr);
+                i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -105,7 +105,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             }
             catch (Exception ex)
             {
@@ -113,7 +113,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
             }
 
 			return arrSubmodel;
@@ -142,7 +142,7 @@ namespace jalrivo.dll
 				// their order in the SQL.
 				strSQL = "SELECT DISTINCT Submodel, " + DB_TABLE + ".SubmodelID FROM " + DB_TABLE + " INNER JOIN ((tblMake INNER JOIN (tblModelYear INNER JOIN (tblModel INNER JOIN tblBaseVehicle ON tblModel.ModelID = tblBaseVehicle.ModelID) ON tblModelYear.YearID = tblBaseVehicle.YearID) ON tblMake.MakeID = tblBaseVehicle.MakeID) INNER JOIN tblVehicle ON tblBaseVehicle.BaseVehicleID = tblVehicle.BaseVehicleID) ON " + DB_TABLE + ".SubmodelID = tblVehicle.SubModelID WHERE tblModelYear.YearID = " + y + " AND Make = ? AND Model = ? ORDER BY Submodel";
 								
-                pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 // OleDb parameters are matched by position, not name; a null make or model is sent
@@ -151,7 +151,7 @@ namespace jalrivo.dll
                 cmd.Parameters.AddWithValue("Model", model ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                i = pub.melrator_sql.GetDataReaderCount(dr);
+                i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0) {
                     arrSubmodel = new Submodels[i];
@@ -167,11 +167,11 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             } catch (Exception ex) {
 				pub.sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
 			} finally {
-				pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
 			}
 
 			return arrSubmodel;
@@ -187,12 +187,12 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                i = pub.melrator_sql.GetDataReaderCount(dr);
+                i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -220,7 +220,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
                 pub.fAAIAReadStat.Close();
                 pub.fAAIAReadStat.Dispose();
@@ -232,7 +232,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
             }
 
 			return arrSubmodel;
@@ -249,12 +249,12 @@ namespace jalrivo.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnnAAIA);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                i = pub.melrator_sql.GetDataReaderCount(dr);
+                i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0)
                 {
@@ -286,7 +286,7 @@ namespace jalrivo.dll
                         ds.Tables[DB_TABLE].Rows[0]["Submodel"] = dr["Submodel"];
 
                         da.Update(ds, DB_TABLE);
-                        pub.melrator_sql.CloseSave(da, cb, ds);
+                        pub.sdr_sql.CloseSave(da, cb, ds);
                         i++;
 
                         // The bar advances by one per row from zero, so it reaches the Maximum set
@@ -300,7 +300,7 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
 
                 return true;
             }
@@ -310,7 +310,7 @@ namespace jalrivo.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
             }
 
             return false;
@@ -324,7 +324,7 @@ namespace jalrivo.dll
 			bool bNew = false;
 
 			try {
-				pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
 
 				strSQL = "SELECT * FROM " + DB_TABLE + " WHERE SubmodelID = " + submodel.SubmodelID;
 				OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cnn);
@@ -337,13 +337,13 @@ namespace jalrivo.dll
 				PopSubmodelDataSet(ref ds, submodel);
 
 				da.Update(ds, DB_TABLE);
-				pub.melrator_sql.CloseSave(da, cb, ds);
+				pub.sdr_sql.CloseSave(da, cb, ds);
 
 				return true;
 			} catch (Exception ex) {
 				pub.sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
 			} finally {
-				pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
 			}
 
 			return false;
@@ -588,7 +588,7 @@ namespace jalrivo.dll
             req = pub.sr.EncodeBase64String(CreateSubmodelArrayRequest(Year, Submodel, Model));
             // The request and reply are both Base64 wrapped around the XML; an error from the post
             // comes back through err.
-            res = pub.sr.DecodeBase64String(pub.melrator_web.HttpPost("http://vehicles.example/submodel.veh", req, true, ref err));
+            res = pub.sr.DecodeBase64String(pub.sdr_web.HttpPost("http://vehicles.example/submodel.veh", req, true, ref err));
             arrSubmodel = DecodeSubmodelArrayResponse(res, ref err);
             PopSubmodelDropDown(ddl, arrSubmodel);
         }
@@ -616,7 +616,7 @@ namespace jalrivo.dll
                     strSQL = "SELECT DISTINCT Submodel, tblSubmodel.SubmodelID FROM tblBaseVehicle INNER JOIN tblMake ON tblBaseVehicle.MakeID = tblMake.MakeID INNER JOIN tblModel ON tblBaseVehicle.ModelID = tblModel.ModelID INNER JOIN tblVehicle ON tblBaseVehicle.BaseVehicleID = tblVehicle.BaseVehicleID INNER JOIN tblSubmodel ON tblVehicle.SubmodelID = tblSubmodel.SubmodelID WHERE Make = ? AND Model = ? ORDER BY Submodel";
                 }
                     
-                pub.melrator_sql.OpenCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 cmd.Parameters.AddWithValue("Make", make ?? "");
@@ -626,7 +626,7 @@ namespace jalrivo.dll
                 }
                 OleDbDataReader dr = cmd.ExecuteReader();
 
-                i = pub.melrator_sql.GetDataReaderCount(dr);
+                i = pub.sdr_sql.GetDataReaderCount(dr);
 
                 if (i != 0) {
                     arrSubmodel = new Submodels[i];
@@ -640,11 +640,11 @@ namespace jalrivo.dll
                     dr.Close();
                 }
 
-                pub.melrator_sql.CloseRead(cmd, dr);
+                pub.sdr_sql.CloseRead(cmd, dr);
             } catch (Exception ex) {
                 pub.sr.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
             } finally {
-                pub.melrator_sql.CloseCnn(cnn, ref bNew, Web);
+                pub.sdr_sql.CloseCnn(cnn, ref bNew, Web);
             }
 
             return arrSubmodel;

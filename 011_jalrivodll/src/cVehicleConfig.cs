@@ -105,12 +105,12 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 				OleDbCommand cmdGet = new OleDbCommand(sql, cnn);
 				OleDbDataReader dr =  cmdGet.ExecuteReader();
 				// Counting the rows uses up the reader, so the command is run again below to fill
 				// the array.
-				int I = pub.melrator_sql.GetDataReaderCount(dr);
+				int I = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (I != 0)
 				{
@@ -134,7 +134,7 @@ namespace jalrivo.dll
 					dr.Close();			
 				} //If
 
-				pub.melrator_sql.CloseRead(cmdGet, dr);
+				pub.sdr_sql.CloseRead(cmdGet, dr);
 			}
 			catch (Exception ex)
 			{
@@ -142,7 +142,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}	
 
 			return arrV;
@@ -285,7 +285,7 @@ namespace jalrivo.dll
 
 				try
 				{
-					pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+					pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 					OleDbCommand cmdGet = new OleDbCommand(sql, cnn);
 					// Timeout is in seconds. The joins span most of the vehicle tables, so this
 					// query can run long.
@@ -300,7 +300,7 @@ namespace jalrivo.dll
 					// Counting the rows uses up the reader, so the command is run a second time to
 					// fill the array. The array is sized from the first run, which assumes both
 					// runs return the same number of rows.
-					int iCnt = pub.melrator_sql.GetDataReaderCount(dr);
+					int iCnt = pub.sdr_sql.GetDataReaderCount(dr);
 
 					if (iCnt != 0)
 					{
@@ -339,7 +339,7 @@ namespace jalrivo.dll
 					}
 
 
-					pub.melrator_sql.CloseRead(cmdGet, dr);
+					pub.sdr_sql.CloseRead(cmdGet, dr);
 				}
 				catch (Exception ex)
 				{
@@ -347,7 +347,7 @@ namespace jalrivo.dll
 				}
 				finally
 				{
-					pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+					pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 				}
 
 				break;
@@ -369,11 +369,11 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 				OleDbCommand cmdGet = new OleDbCommand(sql, cnn);
 				cmdGet.CommandTimeout = 1000;
 				OleDbDataReader dr =  cmdGet.ExecuteReader();
-				int I = pub.melrator_sql.GetDataReaderCount(dr);
+				int I = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (I != 0)
 				{
@@ -398,7 +398,7 @@ namespace jalrivo.dll
 					dr.Close();			
 				} //If
 
-				pub.melrator_sql.CloseRead(cmdGet, dr);
+				pub.sdr_sql.CloseRead(cmdGet, dr);
 				// These lines are skipped if an exception is thrown above, so the progress form is
 				// closed only on the success path.
 				pub.fAAIAReadStat.Close();
@@ -411,7 +411,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}	
 
 			return arrV;
@@ -431,7 +431,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 				OleDbCommand cmdGet = new OleDbCommand(sql, cnn);
 				OleDbDataReader dr = cmdGet.ExecuteReader();
 
@@ -442,7 +442,7 @@ namespace jalrivo.dll
 					break;
 				}
 
-				pub.melrator_sql.CloseRead(cmdGet, dr);
+				pub.sdr_sql.CloseRead(cmdGet, dr);
 			}
 			catch (Exception ex)
 			{
@@ -450,7 +450,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}	
 
 			return vehConfigID;
@@ -483,7 +483,7 @@ namespace jalrivo.dll
 			try
 			{
 				// The connection is opened once here so the many lookups below share it.
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
 				arrBedConfig = pub.cBedConfig.GetBedConfigArray(aaiaVeh.vehicle.VehicleID, aaiaVeh.vehicle.body.BodyID, aaiaVeh.vehicle.engine.EngineID, cnn, Web, ref err);
 				pub.cBedConfig.PopBedConfigCombo(cbBed, arrBedConfig);
@@ -820,7 +820,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}	
 		}
 
@@ -845,7 +845,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
 				arrBedConfig = pub.cBedConfig.GetBedConfigArray(aaiaVeh.vehicle.VehicleID, aaiaVeh.vehicle.body.BodyID, aaiaVeh.vehicle.engine.EngineID, cnn, Web, ref err);
 				pub.cBedConfig.PopBedConfigDropDown(ddlBed, arrBedConfig);
@@ -1172,7 +1172,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}	
 		}
 
@@ -1189,11 +1189,11 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 				OleDbCommand cmdGet = new OleDbCommand(sql, cnnAAIA);
 				cmdGet.CommandTimeout = 1000;
 				OleDbDataReader dr = cmdGet.ExecuteReader();
-				int I = pub.melrator_sql.GetDataReaderCount(dr);
+				int I = pub.sdr_sql.GetDataReaderCount(dr);
 
 				if (I != 0)
 				{
@@ -1230,7 +1230,7 @@ namespace jalrivo.dll
 					
 						da.Update(ds, DB_TABLE);
 
-						pub.melrator_sql.CloseSave(da, cb, ds);
+						pub.sdr_sql.CloseSave(da, cb, ds);
 
 						I++;
 						pub.fImportAAIA.pbCurrent.Value += 1;
@@ -1242,7 +1242,7 @@ namespace jalrivo.dll
 					dr.Close();
 				} //If
 
-				pub.melrator_sql.CloseRead(cmdGet, dr);
+				pub.sdr_sql.CloseRead(cmdGet, dr);
 
 				return true;
 			}
@@ -1252,7 +1252,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}
 
 			return false;
@@ -1270,7 +1270,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref  CloseCnn, Web);
 
 				sql = "SELECT * FROM tblVehicleConfig WHERE VehicleConfigID = " + vehConfig.VehicleConfigID;
 				OleDbDataAdapter da = new OleDbDataAdapter(sql, cnn);
@@ -1282,7 +1282,7 @@ namespace jalrivo.dll
 						
 				da.Update(ds, DB_TABLE);
 
-				pub.melrator_sql.CloseSave(da, cb, ds);
+				pub.sdr_sql.CloseSave(da, cb, ds);
 
 				return true;
 			}
@@ -1292,7 +1292,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}
 
 			return false;
@@ -1309,7 +1309,7 @@ namespace jalrivo.dll
 
 			try
 			{
-				pub.melrator_sql.OpenCnn(cnn, ref CloseCnn, Web);
+				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
 				aaiaVeh.vehicle = pub.cVehicle.GetVehicle(aaiaVeh.vehicle.VehicleID,  cnn, Web,  ref  err);
 
@@ -1343,7 +1343,7 @@ namespace jalrivo.dll
 			}
 			finally
 			{
-				pub.melrator_sql.CloseCnn(cnn, ref  CloseCnn, Web);
+				pub.sdr_sql.CloseCnn(cnn, ref  CloseCnn, Web);
 			}	
 		}
 	}

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
-using melrator_web.dll;
+using sdr_web.dll;
 
 namespace jalrivo.dll
 {

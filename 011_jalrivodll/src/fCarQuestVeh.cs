@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Net.NetworkInformation;
-using melrator_web.dll;
+using sdr_web.dll;
 using bririlia.dll;
-using melrator_sql.dll;
+using sdr_sql.dll;
 
 namespace jalrivo.dll
 {

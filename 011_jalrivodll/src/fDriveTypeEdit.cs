@@ -73,7 +73,7 @@ namespace jalrivo.dll
 
                 // Yes saves, and a failed save keeps the form open. No discards the changes.
                 // Cancel, or any other result, keeps the form open.
-                switch (pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgSave, jalrivo.dll.Properties.Resources.msgSaveCap, 
+                switch (pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgSave, jalrivo.dll.Properties.Resources.msgSaveCap, 
                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, true))
                 {
                     case DialogResult.Yes:
@@ -110,7 +110,7 @@ namespace jalrivo.dll
 
             if (tbID.Text.Trim().Length == 0)
             {
-                pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReq, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReq, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 DialogResult = DialogResult.None;
                 tbID.Focus();
@@ -118,7 +118,7 @@ namespace jalrivo.dll
             }
             if (!pub.sr.IsNumeric(tbID.Text))
             {
-                pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReqNo, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReqNo, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 DialogResult = DialogResult.None;
                 tbID.Focus();
@@ -128,7 +128,7 @@ namespace jalrivo.dll
             // non-numeric text.
             if (Convert.ToInt32(tbID.Text) < 1)
             {
-                pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReqNoZero, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReqNoZero, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 DialogResult = DialogResult.None;
                 tbID.Focus();
@@ -139,7 +139,7 @@ namespace jalrivo.dll
             {
                 if (pub.cDriveType.CheckDupDriveTypeID(Convert.ToInt32(tbID.Text), pub.vehCnn.cnn, false, ref pub.err))
                 {
-                    pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDDup, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                    pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDDup, jalrivo.dll.Properties.Resources.msgInvalidData, 
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                     DialogResult = DialogResult.None;
                     tbID.Focus();
@@ -149,7 +149,7 @@ namespace jalrivo.dll
 
             if (tbDriveType.Text.Trim().Length == 0)
             {
-                pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDriveTypeReq, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDriveTypeReq, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 DialogResult = DialogResult.None;
                 tbDriveType.Focus();
@@ -157,7 +157,7 @@ namespace jalrivo.dll
             }
             if ((tbDriveType.Text.IndexOf("'") != -1))
             {
-                pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDriveTypeQuote, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDriveTypeQuote, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 DialogResult = DialogResult.None;
                 tbDriveType.Focus();
@@ -167,7 +167,7 @@ namespace jalrivo.dll
             // box text. The entry's own ID is passed along with it.
             if (pub.cDriveType.CheckDupDriveType(driveType.DriveTypeID, driveType.Type, pub.vehCnn.cnn, false, ref pub.err))
             {
-                pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDriveTypeDup, jalrivo.dll.Properties.Resources.msgInvalidData, 
+                pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDriveTypeDup, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
                 DialogResult = DialogResult.None;
                 tbDriveType.Focus();
@@ -230,7 +230,7 @@ namespace jalrivo.dll
             // Invalid keys beep only while the ID can still be typed.
             if (!tbID.ReadOnly)
             {
-                pub.melrator_forms.BeepOnInvalidNumber(e);
+                pub.sdr_forms.BeepOnInvalidNumber(e);
             }
 
         }

@@ -136,7 +136,7 @@ namespace jalrivo.dll
             pub.cDriveType.driveType.DriveTypeID = Convert.ToInt32(dgv.Rows[dgv.SelectedRows[0].Index].Cells["DriveTypeID"].Value);
             pub.cDriveType.driveType = pub.cDriveType.GetDriveType(pub.cDriveType.driveType.DriveTypeID, pub.vehCnn.cnn, false, ref pub.err);
             // No (Button2) is the default answer, so pressing Enter does not delete.
-            if (pub.melrator_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDelete + pub.cDriveType.driveType.Type.ToUpper() + "'?", jalrivo.dll.Properties.Resources.msgDeleteCap, 
+            if (pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgDelete + pub.cDriveType.driveType.Type.ToUpper() + "'?", jalrivo.dll.Properties.Resources.msgDeleteCap, 
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, true) == DialogResult.Yes)
             {
                 pub.cDriveType.DeleteDriveType(pub.cDriveType.driveType.DriveTypeID, pub.vehCnn.cnn, false, ref pub.err);
@@ -174,7 +174,7 @@ namespace jalrivo.dll
             if (RowIndex > -1)
             {
                 dgv.Rows[RowIndex].Selected = true;
-                dgv.FirstDisplayedScrollingRowIndex = pub.melrator_forms.HighlightPosition(dgv.Rows.Count, RowIndex);
+                dgv.FirstDisplayedScrollingRowIndex = pub.sdr_forms.HighlightPosition(dgv.Rows.Count, RowIndex);
                 SetButtons(true);
             }
             else
@@ -186,9 +186,9 @@ namespace jalrivo.dll
 
         private void FormatGrid()
         {
-            pub.melrator_forms.GetDataGridViewStyle(dgv, 10);
-            pub.melrator_forms.SetDGVColumn(dgv, "DriveTypeID", jalrivo.dll.Properties.Resources.sDriveTypeID, true, true, false, 100, 0, null);
-            pub.melrator_forms.SetDGVColumn(dgv, "DriveType", jalrivo.dll.Properties.Resources.sDriveType, true, true, false, 120, 0, null);
+            pub.sdr_forms.GetDataGridViewStyle(dgv, 10);
+            pub.sdr_forms.SetDGVColumn(dgv, "DriveTypeID", jalrivo.dll.Properties.Resources.sDriveTypeID, true, true, false, 100, 0, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "DriveType", jalrivo.dll.Properties.Resources.sDriveType, true, true, false, 120, 0, null);
         }
 
         private void PopGrid()
@@ -226,7 +226,7 @@ namespace jalrivo.dll
 
         private void tbSearch_KeyDown(Object sender, KeyEventArgs e)
         {
-            pub.melrator_forms.TextBoxSearchKeyDown(e, ref Del);
+            pub.sdr_forms.TextBoxSearchKeyDown(e, ref Del);
         }
 
         private void tbSearch_TextChanged(Object sender, EventArgs e)
@@ -234,7 +234,7 @@ namespace jalrivo.dll
             // Search may change skip through ref, so its earlier value decides whether to sync the
             // selection.
             Boolean lastSkip = skip;
-            Int32 RowIndex = pub.melrator_forms.Search(ds, dv, dgv, tbSearch, ref iLen, ref Del, ref skip);
+            Int32 RowIndex = pub.sdr_forms.Search(ds, dv, dgv, tbSearch, ref iLen, ref Del, ref skip);
             if (lastSkip == false)
             {
 

@@ -3,9 +3,9 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Net.NetworkInformation;
-using melrator_web.dll;
+using sdr_web.dll;
 using bririlia.dll;
-using melrator_sql.dll;
+using sdr_sql.dll;
 
 namespace jalrivo.dll
 {
@@ -19,7 +19,7 @@ namespace jalrivo.dll
         //-----------------------------------------------------
         // VARIABLES
         //-----------------------------------------------------
-        private cMELRATORSql.Connection aaia = new cMELRATORSql.Connection();
+        private cSDRSql.Connection aaia = new cSDRSql.Connection();
 
         //-----------------------------------------------------
         // CONTROLS/COMPONENTS

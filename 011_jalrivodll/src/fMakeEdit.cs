@@ -1,4 +1,4 @@
-using static pub;
+using static jalrivo.dll.pub;
 using jalrivo.dll.Properties;
 using System;
 using System.ComponentModel;
@@ -97,7 +97,7 @@ namespace jalrivo.dll
 			// saves, staying open if the save fails.
 			if (btSave.Enabled)
 			{
-				switch (sdr_forms.avMessageBox(this, Resources.msgSave, Resources.msgSaveCap, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, true))
+				switch (pub.sdr_forms.avMessageBox(this, Resources.msgSave, Resources.msgSaveCap, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, true))
 				{
 				case DialogResult.Cancel:
 					e.Cancel = true;
@@ -126,7 +126,7 @@ namespace jalrivo.dll
 		{
 			if (tbID.Text.Trim().Length == 0)
 			{
-				sdr_forms.avMessageBox(this, Resources.msgIDReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgIDReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				// Save's own DialogResult would end a modal dialog. Resetting it to None keeps the
 				// form open so the user can correct the field that gets focus.
 				base.DialogResult = DialogResult.None;
@@ -135,45 +135,45 @@ namespace jalrivo.dll
 			}
 			if (!sr.IsNumeric(tbID.Text))
 			{
-				sdr_forms.avMessageBox(this, Resources.msgIDReqNo, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgIDReqNo, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;
 				tbID.Focus();
 				return false;
 			}
 			if (Convert.ToInt32(tbID.Text) < 1)
 			{
-				sdr_forms.avMessageBox(this, Resources.msgIDReqNoZero, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgIDReqNoZero, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;
 				tbID.Focus();
 				return false;
 			}
 			// The duplicate-ID check applies only to new records, since an existing ID cannot be
 			// edited.
-			if (make.MakeID == 0 && cMake.CheckDupMakeID(Convert.ToInt32(tbID.Text), vehCnn.cnn, false, ref err))
+			if (make.MakeID == 0 && pub.cMake.CheckDupMakeID(Convert.ToInt32(tbID.Text), vehCnn.cnn, false, ref err))
 			{
-				sdr_forms.avMessageBox(this, Resources.msgIDDup, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgIDDup, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;
 				tbID.Focus();
 				return false;
 			}
 			if (tbMake.Text.Trim().Length == 0)
 			{
-				sdr_forms.avMessageBox(this, Resources.msgMakeReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgMakeReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;
 				tbMake.Focus();
 				return false;
 			}
 			if (tbMake.Text.IndexOf("'") != -1)
 			{
-				sdr_forms.avMessageBox(this, Resources.msgMakeQuote, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgMakeQuote, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;
 				tbMake.Focus();
 				return false;
 			}
 			// This checks make.Make, which tbMake_TextChanged keeps in step with the box.
-			if (cMake.CheckDupMake(make.MakeID, make.Make, vehCnn.cnn, false, ref err))
+			if (pub.cMake.CheckDupMake(make.MakeID, make.Make, vehCnn.cnn, false, ref err))
 			{
-				sdr_forms.avMessageBox(this, Resources.msgMakeDup, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
+				pub.sdr_forms.avMessageBox(this, Resources.msgMakeDup, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;
 				tbMake.Focus();
 				return false;
@@ -209,10 +209,10 @@ namespace jalrivo.dll
 				{
 					make.MakeID = Convert.ToInt32(tbID.Text);
 				}
-				if (cMake.SaveMake(ref make, vehCnn.cnn, false, ref err))
+				if (pub.cMake.SaveMake(ref make, vehCnn.cnn, false, ref err))
 				{
 					// The saved record is published to cMake.make for callers.
-					cMake.make = make;
+					pub.cMake.make = make;
 					return true;
 				}
 			}
@@ -229,7 +229,7 @@ namespace jalrivo.dll
 		{
 			if (!tbID.ReadOnly)
 			{
-				sdr_forms.BeepOnInvalidNumber(e);
+				pub.sdr_forms.BeepOnInvalidNumber(e);
 			}
 		}
 

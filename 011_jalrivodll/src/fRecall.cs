@@ -171,7 +171,7 @@ namespace jalrivo.dll {
     }
 
     private void cbMake_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
-      pub.melrator_forms.ComboKeyDown(cbMake, e);
+      pub.sdr_forms.ComboKeyDown(cbMake, e);
     }
 
     private void cbMake_Leave(object sender, System.EventArgs e) {
@@ -210,7 +210,7 @@ namespace jalrivo.dll {
     }
 
     private void cbModel_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
-      pub.melrator_forms.ComboKeyDown(cbModel, e);
+      pub.sdr_forms.ComboKeyDown(cbModel, e);
     }
 
     private void cbModel_Leave(object sender, System.EventArgs e) {
@@ -239,7 +239,7 @@ namespace jalrivo.dll {
     }
 
     private void cbYear_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
-      pub.melrator_forms.ComboKeyDown(cbYear, e);
+      pub.sdr_forms.ComboKeyDown(cbYear, e);
     }
 
     private void cbYear_Leave(object sender, System.EventArgs e) {

@@ -14,31 +14,31 @@ namespace jalrivo.dll
         public static bool debug = false;
         
         // melrator_dll
-        public static melrator.dll.cMELRATOR sr = null;
+        public static sdr.dll.cSDR sr = null;
         /// <summary>
         /// Left unset by the constructor that takes only a debug flag, yet that constructor writes
         /// HelpURLRoot through it.
         /// </summary>
-        public static melrator.dll.cMELRATOR.Application app;
+        public static sdr.dll.cSDR.Application app;
 
         // melrator_sql_dll
-        public static melrator_sql.dll.cMELRATORSql melrator_sql = null;
+        public static sdr_sql.dll.cSDRSql sdr_sql = null;
 
         /// <summary>
         /// Set only by the constructors that receive a connection; the others leave whatever a
         /// previous construction stored.
         /// </summary>
-        public static melrator_sql.dll.cMELRATORSql.Connection vehCnn;
-        public static melrator_sql.dll.cMELRATORSql.Connection regCnn;
+        public static sdr_sql.dll.cSDRSql.Connection vehCnn;
+        public static sdr_sql.dll.cSDRSql.Connection regCnn;
    
         // bririlia_dll
         public static bririlia.dll.cBririLia print = null;
 
         // melrator_web_dll
-        public static melrator_web.dll.cMELRATORWeb melrator_web = null;
+        public static sdr_web.dll.cSDRWeb sdr_web = null;
 
         // melrator_forms_dll
-        public static melrator_forms.dll.cMELRATORForms melrator_forms = null;
+        public static sdr_forms.dll.cSDRForms sdr_forms = null;
 
         // jalrivo core class
         public static cJalriVo partners = null;
