@@ -188,7 +188,7 @@ namespace rw.dll
                 while (dr.Read())
                 {
                     GetMiscPartDataSet(ref mp, dr);
-                    mp.Markup = cRW.CalcMarkup(mp.Cost, mp.Retail, UseMargins);
+                    mp.Markup = pub.cRW.CalcMarkup(mp.Cost, mp.Retail, UseMargins);
                     break;
                 }
                 sdr_sql.CloseRead(cmd, dr);

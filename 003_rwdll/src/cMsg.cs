@@ -445,7 +445,7 @@ namespace rw.dll
             // The new-message flag is written through cnn, while the message row itself goes
             // through cnnMsg. Errors from this call go to pub.err, not to the caller's err. The
             // save result is not checked, so the flag is set even if the save failed.
-            cEmp.ChangeEmpNewMsg(CID, msg.empTo, msg.empFrom.EmpID, cnn, false, ref pub.err);
+            pub.cEmp.ChangeEmpNewMsg(CID, msg.empTo, msg.empFrom.EmpID, cnn, false, ref pub.err);
             // MsgID is reset so that the same struct can be sent again and will insert a new row
             // instead of updating the one just saved.
             msg.MsgID = 0;

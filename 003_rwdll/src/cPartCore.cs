@@ -500,7 +500,7 @@ namespace rw.dll
 		public bool ReturnPartCore(int CID, int CompanyID, PartCore core, cCredit.CreditMemo credit, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
 		{
 			//  Post amount of core to credits
-			credit.Amount = credit.Amount + (core.roLine.Qty * core.roLine.Core);
+			credit.Amount = credit.Amount + ((decimal)core.roLine.Qty * core.roLine.Core);
 			credit.Comments += rw.dll.Properties.Resources.sCoreReturn + core.roLine.Desc1 + " / " + core.roLine.Desc2;
 			credit.ItemTypeID = 2;
 			credit.supp = core.roLine.order.supp;
@@ -589,7 +589,7 @@ namespace rw.dll
 			for (int i = 0; i <= arrPartCore.Length - 1; i++)
 			{
 				arrPartCore[i].roLine.order.supp = pub.cSupp.GetSupplierFromID(arrSupp, arrPartCore[i].roLine.order.supp.SupplierID);
-				pcr.Total += pub.sr.Round2(arrPartCore[i].roLine.Core * arrPartCore[i].roLine.Qty);
+				pcr.Total += pub.sr.Round2(arrPartCore[i].roLine.Core * (decimal)arrPartCore[i].roLine.Qty);
 			}
 			return pcr;
 		}

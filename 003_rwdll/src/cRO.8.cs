@@ -115,9 +115,9 @@ namespace rw.dll
                 if (roList.sched.ScheduleID != 0)
                 {
                     roList.sched.ROListID = roList.ROListID;
-                    roList.sched.Customer = cCust.GetCustString(roList.sched.cust, opt.FirstLast);
-                    roList.sched.Vehicle = cVehicle.GetVehicleString(roList.sched.veh, true);
-                    cSchedule.SaveSchedule(CID, CompanyID, ref roList.sched, cnn, Web, ref err);
+                    roList.sched.Customer = pub.cCust.GetCustString(roList.sched.cust, opt.FirstLast);
+                    roList.sched.Vehicle = pub.cVehicle.GetVehicleString(roList.sched.veh, true);
+                    pub.cSchedule.SaveSchedule(CID, CompanyID, ref roList.sched, cnn, Web, ref err);
                 }
 
                 // Check to see if customer entered a service concern or problem on the estimate/RO
@@ -130,12 +130,12 @@ namespace rw.dll
                         cLabor.Labor nLine = new cLabor.Labor();
                         nLine.Title = rw.dll.Properties.Resources.sProbConcern;
                         nLine.Desc = roDet.ProblemNoted;
-                        nLine.RateRetail = cLabor.GetLaborRateDefault(price, roList.cust.PriceLevelID, roList.cust.LaborRate);
+                        nLine.RateRetail = pub.cLabor.GetLaborRateDefault(price, roList.cust.PriceLevelID, roList.cust.LaborRate);
                         cROLine.ROTech techer = new cROLine.ROTech();
-                        techer.Tech1 = cEmp.GetEmpFromCode(arrEmp, roList.DefTech);
+                        techer.Tech1 = pub.cEmp.GetEmpFromCode(arrEmp, roList.DefTech);
                         techer.TechRate1 = techer.Tech1.HrRate;
                         int foundRate = 0;
-                        cROLine.ChargeLabor(CID, CompanyID, nLine, ref roList, 0, techer, 0, ref foundRate,
+                        pub.cROLine.ChargeLabor(CID, CompanyID, nLine, ref roList, 0, techer, 0, ref foundRate,
                             new cMarket.Marketing(), roList.cust.PriceLevelID, 0, ML,
                             price.tax, cnn, cnnHx, Web, ref err);
                     }
@@ -144,10 +144,10 @@ namespace rw.dll
                 // Link the vehicle service history to the RO
                 if (roList.veh.VehicleID != 0)
                 {
-                    if (cRevise.AttachRevisions(CID, CompanyID, roList.ROListID, roList.veh.VehicleID,
+                    if (pub.cRevise.AttachRevisions(CID, CompanyID, roList.ROListID, roList.veh.VehicleID,
                         roList.cust.CompanyID, cnn, cnnHx, Web, ref err))
                     {
-                        roDet.rev = cRevise.GetRORevArray(CID, roList.cust.CompanyID, roList.veh.VehicleID, true, 0, cnnHx, Web, ref err);
+                        roDet.rev = pub.cRevise.GetRORevArray(CID, roList.cust.CompanyID, roList.veh.VehicleID, true, 0, cnnHx, Web, ref err);
                     }
                 }
             }
@@ -190,10 +190,10 @@ namespace rw.dll
                 SaveRODetail(CID, CompanyID, ref roDet, cnn, Web, ref err);
 
                 // Link the vehicle service history to the RO
-                if (cRevise.AttachRevisions(CID, CompanyID, roList.ROListID, roList.veh.VehicleID, 
+                if (pub.cRevise.AttachRevisions(CID, CompanyID, roList.ROListID, roList.veh.VehicleID, 
                     roList.cust.CompanyID, cnn, cnnHx, Web, ref err))
                 {
-                    roDet.rev = cRevise.GetRORevArray(CID, roList.cust.CompanyID, roList.veh.VehicleID, true, 0, cnn, Web, ref err);
+                    roDet.rev = pub.cRevise.GetRORevArray(CID, roList.cust.CompanyID, roList.veh.VehicleID, true, 0, cnn, Web, ref err);
                 }
             }
             catch (Exception ex)
@@ -287,7 +287,7 @@ namespace rw.dll
                 rowTotal[1] = roList.TiresR.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.TiresC.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.TiresR - roList.TiresC).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.TiresC, roList.TiresR).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.TiresC, roList.TiresR).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
             }
@@ -296,7 +296,7 @@ namespace rw.dll
             rowTotal[1] = roList.LaborR.ToString("f");
             if (ShowCost) { rowTotal[2] = roList.LaborC.ToString("f"); }
             if (ShowGPDollar) { rowTotal[3] = (roList.LaborR - roList.LaborC).ToString("f"); }
-            rowTotal[4] = cRW.CalcGrossProfit(roList.LaborC, roList.LaborR).ToString("0.0") + " %";
+            rowTotal[4] = pub.cRW.CalcGrossProfit(roList.LaborC, roList.LaborR).ToString("0.0") + " %";
             rows = dgv.Rows;
             rows.Add(rowTotal);
 
@@ -304,7 +304,7 @@ namespace rw.dll
             rowTotal[1] = roList.PartsR.ToString("f");
             if (ShowCost) { rowTotal[2] = roList.PartsC.ToString("f"); }
             if (ShowGPDollar) { rowTotal[3] = (roList.PartsR - roList.PartsC).ToString("f"); }
-            rowTotal[4] = cRW.CalcGrossProfit(roList.PartsC, roList.PartsR).ToString("0.0") + " %";
+            rowTotal[4] = pub.cRW.CalcGrossProfit(roList.PartsC, roList.PartsR).ToString("0.0") + " %";
             rows = dgv.Rows;
             rows.Add(rowTotal);
 
@@ -312,7 +312,7 @@ namespace rw.dll
             rowTotal[1] = roList.SubletR.ToString("f");
             if (ShowCost) { rowTotal[2] = roList.SubletC.ToString("f"); }
             if (ShowGPDollar) { rowTotal[3] = (roList.SubletR - roList.SubletC).ToString("f"); }
-            rowTotal[4] = cRW.CalcGrossProfit(roList.SubletC, roList.SubletR).ToString("0.0") + " %";
+            rowTotal[4] = pub.cRW.CalcGrossProfit(roList.SubletC, roList.SubletR).ToString("0.0") + " %";
             rows = dgv.Rows;
             rows.Add(rowTotal);
 
@@ -320,7 +320,7 @@ namespace rw.dll
             rowTotal[1] = roList.FluidsR.ToString("f");
             if (ShowCost) { rowTotal[2] = roList.FluidsC.ToString("f"); }
             if (ShowGPDollar) { rowTotal[3] = (roList.FluidsR - roList.FluidsC).ToString("f"); }
-            rowTotal[4] = cRW.CalcGrossProfit(roList.FluidsC, roList.FluidsR).ToString("0.0") + " %";
+            rowTotal[4] = pub.cRW.CalcGrossProfit(roList.FluidsC, roList.FluidsR).ToString("0.0") + " %";
             rows = dgv.Rows;
             rows.Add(rowTotal);
 
@@ -328,7 +328,7 @@ namespace rw.dll
             rowTotal[1] = roList.MiscPartsR.ToString("f");
             if (ShowCost) { rowTotal[2] = roList.MiscPartsC.ToString("f"); }
             if (ShowGPDollar) { rowTotal[3] = (roList.MiscPartsR - roList.MiscPartsC).ToString("f"); }
-            rowTotal[4] = cRW.CalcGrossProfit(roList.MiscPartsC, roList.MiscPartsR).ToString("0.0") + " %";
+            rowTotal[4] = pub.cRW.CalcGrossProfit(roList.MiscPartsC, roList.MiscPartsR).ToString("0.0") + " %";
             rows = dgv.Rows;
             rows.Add(rowTotal);
 
@@ -336,7 +336,7 @@ namespace rw.dll
             rowTotal[1] = roList.HazWasteR.ToString("f");
             if (ShowCost) { rowTotal[2] = roList.HazWasteC.ToString("f"); }
             if (ShowGPDollar) { rowTotal[3] = (roList.HazWasteR - roList.HazWasteC).ToString("f"); }
-            rowTotal[4] = cRW.CalcGrossProfit(roList.HazWasteC, roList.HazWasteR).ToString("0.0") + " %";
+            rowTotal[4] = pub.cRW.CalcGrossProfit(roList.HazWasteC, roList.HazWasteR).ToString("0.0") + " %";
             rows = dgv.Rows;
             rows.Add(rowTotal);
 
@@ -346,7 +346,7 @@ namespace rw.dll
                 rowTotal[1] = roList.RdHazR.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.RdHazC.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.RdHazR - roList.RdHazC).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.RdHazC, roList.RdHazR).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.RdHazC, roList.RdHazR).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
 
@@ -354,7 +354,7 @@ namespace rw.dll
                 rowTotal[1] = roList.StDispR.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.StDispC.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.StDispR - roList.StDispC).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.StDispC, roList.StDispR).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.StDispC, roList.StDispR).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
 
@@ -362,7 +362,7 @@ namespace rw.dll
                 rowTotal[1] = roList.DispFeeR.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.DispFeeC.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.DispFeeR - roList.DispFeeC).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.DispFeeC, roList.DispFeeR).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.DispFeeC, roList.DispFeeR).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
 
@@ -370,7 +370,7 @@ namespace rw.dll
                 rowTotal[1] = roList.FETR.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.FETC.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.FETR - roList.FETC).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.FETC, roList.FETR).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.FETC, roList.FETR).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
 
@@ -380,7 +380,7 @@ namespace rw.dll
                     rowTotal[1] = roList.TireVarR.ToString("f");
                     if (ShowCost) { rowTotal[2] = roList.TireVarC.ToString("f"); }
                     if (ShowGPDollar) { rowTotal[3] = (roList.TireVarR - roList.TireVarC).ToString("f"); }
-                    rowTotal[4] = cRW.CalcGrossProfit(roList.TireVarC, roList.TireVarR).ToString("0.0") + " %";
+                    rowTotal[4] = pub.cRW.CalcGrossProfit(roList.TireVarC, roList.TireVarR).ToString("0.0") + " %";
                     rows = dgv.Rows;
                     rows.Add(rowTotal);
                 }
@@ -392,7 +392,7 @@ namespace rw.dll
                 rowTotal[1] = roList.Var1R.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.Var1C.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.Var1R - roList.Var1C).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.Var1C, roList.Var1R).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.Var1C, roList.Var1R).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
             }
@@ -402,7 +402,7 @@ namespace rw.dll
                 rowTotal[1] = roList.Var2R.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.Var2C.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.Var2R - roList.Var2C).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.Var2C, roList.Var2R).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.Var2C, roList.Var2R).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
             }
@@ -412,7 +412,7 @@ namespace rw.dll
                 rowTotal[1] = roList.Var3R.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.Var3C.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.Var3R - roList.Var3C).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.Var3C, roList.Var3R).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.Var3C, roList.Var3R).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
             }
@@ -423,7 +423,7 @@ namespace rw.dll
                 rowTotal[1] = roList.Var4R.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.Var4C.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.Var4R - roList.Var4C).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.Var4C, roList.Var4R).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.Var4C, roList.Var4R).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
             }
@@ -434,7 +434,7 @@ namespace rw.dll
                 rowTotal[1] = roList.Var5R.ToString("f");
                 if (ShowCost) { rowTotal[2] = roList.Var5C.ToString("f"); }
                 if (ShowGPDollar) { rowTotal[3] = (roList.Var5R - roList.Var5C).ToString("f"); }
-                rowTotal[4] = cRW.CalcGrossProfit(roList.Var5C, roList.Var5R).ToString("0.0") + " %";
+                rowTotal[4] = pub.cRW.CalcGrossProfit(roList.Var5C, roList.Var5R).ToString("0.0") + " %";
                 rows = dgv.Rows;
                 rows.Add(rowTotal);
             }
@@ -515,13 +515,13 @@ namespace rw.dll
             {
                 for (int arr = 0; arr <= roLine.Length - 1; arr++)
                 {
-                    if (cROLine.CheckValidQOHUpdate(StatusID, roLine[arr], roLine[arr].StatusID, 0, false))
+                    if (pub.cROLine.CheckValidQOHUpdate(StatusID, roLine[arr], roLine[arr].StatusID, 0, false))
                     {
                         switch (roLine[arr].ItemTypeID)
                         {
-                            case 2: cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 4: cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 6: cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case 2: pub.cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case 4: pub.cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case 6: pub.cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
                         }
                     }
                 }
@@ -534,13 +534,13 @@ namespace rw.dll
             {
                 for (int arr = 0; arr <= roLine.Length - 1; arr++)
                 {
-                    if (cROLine.CheckValidQOHUpdate(StatusID, roLine[arr], roLine[arr].StatusID, roLine[arr].SaveQty, false))
+                    if (pub.cROLine.CheckValidQOHUpdate(StatusID, roLine[arr], roLine[arr].StatusID, roLine[arr].SaveQty, false))
                     {
                         switch (roLine[arr].ItemTypeID)
                         {
-                            case 2: cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 4: cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 6: cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case 2: pub.cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case 4: pub.cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case 6: pub.cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
                         }
                     }
                 }
@@ -570,7 +570,7 @@ namespace rw.dll
 
         public void GetARReportROSQL(int CompanyID, ref string where, ref string order, string Start, string End, string ROComplete, bool AllLoc, int[] AllLocCoIDs, OleDbConnection cnn)
         {
-            if (AllLocCoIDs != null) { where = " WHERE tblROList.CompanyID >= 0 " + cReport.GetMLReportCompany(AllLocCoIDs, DB_TABLE, false); }
+            if (AllLocCoIDs != null) { where = " WHERE tblROList.CompanyID >= 0 " + pub.cReport.GetMLReportCompany(AllLocCoIDs, DB_TABLE, false); }
             else if (AllLoc) { where = " WHERE tblROList.CompanyID >= 0 "; }
             else { where = " WHERE (tblROList.CompanyID = " + CompanyID + " OR tblROList.CompanyID = 0)"; }
 
@@ -588,7 +588,7 @@ namespace rw.dll
 
         public void GetCustReferralReportSQL(int CID, int CompanyID, ref string where, ref string order, string Start, string End, string ROComplete, bool AllLoc, int[] AllLocCoIDs, OleDbConnection cnn)
         {
-            if (AllLocCoIDs != null) { where = " WHERE tblROList.CID = " + CID + " AND tblROList.CompanyID >= 0 " + cReport.GetMLReportCompany(AllLocCoIDs, DB_TABLE, false); }
+            if (AllLocCoIDs != null) { where = " WHERE tblROList.CID = " + CID + " AND tblROList.CompanyID >= 0 " + pub.cReport.GetMLReportCompany(AllLocCoIDs, DB_TABLE, false); }
             else if (AllLoc) { where = " WHERE tblROList.CID = " + CID + " AND tblROList.CompanyID >= 0 "; }
             else { where = " WHERE tblROList.CID = " + CID + " AND tblROList.CompanyID = " + CompanyID + " "; }
 

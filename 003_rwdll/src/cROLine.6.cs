@@ -277,7 +277,7 @@ namespace rw.dll {
     /// </summary>
     public cROLine.ROTech SetROTechFromDefTech(cLabor.Labor labor, cEmp.Employee[] arrEmp, string EmpCode) {
       cROLine.ROTech rt = new cROLine.ROTech();
-      rt.Tech1 = cEmp.GetEmpFromCode(arrEmp, EmpCode);
+      rt.Tech1 = pub.cEmp.GetEmpFromCode(arrEmp, EmpCode);
       rt.TechAmount1 = labor.HrsBilled;
       rt.TechRate1 = rt.Tech1.HrRate;
       return rt;
@@ -625,16 +625,16 @@ namespace rw.dll {
                   // HrRate before costing. Because arrROLine is an array, the filled rate stays on
                   // the caller's lines.
                   if (arrROLine[i].roTech.Tech1.Rate == 0) {
-                    arrROLine[i].roTech.Tech1.Rate = cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech1.EmpCode).HrRate;
+                    arrROLine[i].roTech.Tech1.Rate = pub.cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech1.EmpCode).HrRate;
                   }
                   if (arrROLine[i].roTech.Tech2.Rate == 0) {
-                    arrROLine[i].roTech.Tech2.Rate = cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech2.EmpCode).HrRate;
+                    arrROLine[i].roTech.Tech2.Rate = pub.cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech2.EmpCode).HrRate;
                   }
                   if (arrROLine[i].roTech.Tech3.Rate == 0) {
-                    arrROLine[i].roTech.Tech3.Rate = cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech3.EmpCode).HrRate;
+                    arrROLine[i].roTech.Tech3.Rate = pub.cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech3.EmpCode).HrRate;
                   }
                   if (arrROLine[i].roTech.Tech4.Rate == 0) {
-                    arrROLine[i].roTech.Tech4.Rate = cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech4.EmpCode).HrRate;
+                    arrROLine[i].roTech.Tech4.Rate = pub.cEmp.GetEmpFromCode(arrEmp, arrROLine[i].roTech.Tech4.EmpCode).HrRate;
                   }
                   // Based on tech
                   roList.LaborC += arrROLine[i].roTech.Tech1.Rate * (decimal)arrROLine[i].roTech.TechAmount1;

@@ -1,6 +1,5 @@
 namespace rw.dll
 {
-    using sdr.dll.Financial;
     using System.Data.OleDb;
     using System.Windows.Forms;
     using System.Web;

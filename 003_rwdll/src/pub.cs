@@ -18,6 +18,11 @@ namespace rw.dll
         /// </summary>
         public const int COMMAND_TIMEOUT = 120;
 
+        // Report choices of the stock reports (cPart.GetPartReportSQL): the order, numbered as the fluid and tire
+        // reports number theirs, and the stocked filter (fStocked: 0 stocked, 1 not stocked, 2 both).
+        public enum enumReportOrder { partNo = 0, desc = 1, mfg = 3, loc = 4, group = 5, reorder = 6, reorderBelow = 7, noSales = 8 }
+        public enum ReportStockType { Stocked = 0, NotStocked = 1 }
+
         //sdr objects
         public static sdr.dll.cSDR sr = null;
         /// <summary>

@@ -693,6 +693,14 @@ namespace rw.dll.Properties
             }
         }
 
+        public static string sCTNos
+        {
+            get
+            {
+                return ResourceManager.GetString("sCTNos", resourceCulture);
+            }
+        }
+
         public static string sCTNum
         {
             get
@@ -1378,6 +1386,14 @@ namespace rw.dll.Properties
             get
             {
                 return ResourceManager.GetString("sEstNo", resourceCulture);
+            }
+        }
+
+        public static string sEstNos
+        {
+            get
+            {
+                return ResourceManager.GetString("sEstNos", resourceCulture);
             }
         }
 
@@ -2914,6 +2930,14 @@ namespace rw.dll.Properties
             get
             {
                 return ResourceManager.GetString("sRONo", resourceCulture);
+            }
+        }
+
+        public static string sRONos
+        {
+            get
+            {
+                return ResourceManager.GetString("sRONos", resourceCulture);
             }
         }
 
