@@ -1316,7 +1316,7 @@ namespace rw.dll
                     {
                         GetPartStatDataSet(ref stat[RecCount], dr);
                         stat[RecCount].CompanyID = NewCoID;
-                        SavePartStat(CID, CompanyID, ref stat[RecCount], false, cnn, Web, ref err);
+                        SavePartStat(CID, NewCoID, ref stat[RecCount], false, cnn, Web, ref err);
                         RecCount++;
                         if (!Web)
                         {

@@ -901,7 +901,7 @@ namespace rw.dll
                     {
                         GetTireStatDataSet(ref stat[RecCount], dr);
                         stat[RecCount].CompanyID = NewCoID;
-                        SaveTireStat(CID, CompanyID, ref stat[RecCount], false, cnn, Web, ref err);
+                        SaveTireStat(CID, NewCoID, ref stat[RecCount], false, cnn, Web, ref err);
                         RecCount++;
                         if (Web == false)
                         {
