@@ -11,6 +11,8 @@ namespace rw.dll
         private const string DB_TABLE = "tblROList";
         // tblROLine.StatusID, as GetStatusFromID names them: 0 stock, 1 new, 2 on order, 3 received, ...
         public enum enumROLineStatus { New = 1, PO = 2 }
+        // The lists of fROList, numbered as GetROListSQL's Index: 0 estimates, 1 open orders
+        public enum ListTypeEnum { Est = 0, RO = 1 }
         private const string DB_TABLE_DET = "tblROListDet";
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Windows.Forms;
 
 namespace rw.dll
 {
@@ -291,6 +292,77 @@ namespace rw.dll
             roLine.Retail = pkPart.mp.Retail;
             roLine.Cost = pkPart.mp.Cost;
             return SaveChargedLine(CID, CompanyID, ref roLine, roList, ROReviseID, PartKitID, ROLaborLineID, ROTireLineID, market, cnn, cnnHx, Web, ref err);
+        }
+
+        /// <summary>
+        /// The labor of the store's posted repair orders from Start to End for the service
+        /// history export, one item a labor line, with the shop's address and the vehicle's VIN,
+        /// plate and decoded vehicle; a vehicle with a VIN counts as decoded. Null when there is
+        /// none.
+        /// </summary>
+        public jalrivo.dll.cCarFax.CarFaxVehicleHistoryItem[] GetCarFaxVehHxItems(Form Owner, int CID, cCompany.Company co, string Start, string End,
+            OleDbConnection cnn, bool Web, ref string err)
+        {
+            System.Collections.Generic.List<jalrivo.dll.cCarFax.CarFaxVehicleHistoryItem> items = new System.Collections.Generic.List<jalrivo.dll.cCarFax.CarFaxVehicleHistoryItem>();
+            System.Collections.Generic.Dictionary<int, cVehicle.Vehicle> vehicles = new System.Collections.Generic.Dictionary<int, cVehicle.Vehicle>();
+            bool cnnOpen = false;
+            string strSQL = "SELECT tblROList.ROID, tblROList.DatePosted, tblROList.VehicleID, MileageOut, tblROLine.ItemCatID, tblROLine.Desc2, tblROLine.Description " +
+                "FROM (tblROList INNER JOIN tblROListDet ON (tblROList.ROListID = tblROListDet.ROListID) AND (tblROList.CompanyID = tblROListDet.CompanyID) AND (tblROList.CID = tblROListDet.CID)) " +
+                "INNER JOIN tblROLine ON (tblROList.ROListID = tblROLine.ROListID) AND (tblROList.CompanyID = tblROLine.CompanyID) AND (tblROList.CID = tblROLine.CID) " +
+                "WHERE tblROList.CID = ? AND tblROList.CompanyID = ? AND tblROLine.ItemTypeID = ? AND tblROLine.ROReviseID = 0 AND tblROList.Void = 0 " +
+                "AND tblROList.ROID <> 0 AND tblROList.VehicleID <> 0 AND tblROList.DatePosted >= ? AND tblROList.DatePosted <= ? ORDER BY tblROList.DatePosted, tblROList.ROID";
+            try
+            {
+                pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
+                cmd.CommandTimeout = 120;
+                cmd.Parameters.AddWithValue("?", CID);
+                cmd.Parameters.AddWithValue("?", co.CompanyID);
+                cmd.Parameters.AddWithValue("?", cLabor.LaborType);
+                cmd.Parameters.Add("?", OleDbType.Date).Value = Convert.ToDateTime(Start);
+                cmd.Parameters.Add("?", OleDbType.Date).Value = Convert.ToDateTime(End).Date.AddDays(1).AddSeconds(-1);
+                OleDbDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    int VehicleID = Convert.ToInt32(dr["VehicleID"]);
+                    if (!vehicles.ContainsKey(VehicleID))
+                    {
+                        vehicles[VehicleID] = pub.cVehicle.GetVehicle(CID, co.CompanyID, VehicleID, true, cnn, Web, ref err);
+                    }
+                    cVehicle.Vehicle veh = vehicles[VehicleID];
+                    jalrivo.dll.cCarFax.CarFaxVehicleHistoryItem item = new jalrivo.dll.cCarFax.CarFaxVehicleHistoryItem();
+                    item.CarFaxDecoded = !string.IsNullOrEmpty(veh.talviTia.VIN);
+                    item.CoName = co.CoName;
+                    item.Add1 = co.Add1;
+                    item.Add2 = co.Add2;
+                    item.City = co.City;
+                    item.State = co.State;
+                    item.Zip = co.Zip;
+                    item.aaiaVeh = veh.talviTia.aaiaVeh;
+                    item.VIN = veh.talviTia.VIN;
+                    item.SOC = veh.talviTia.SOC;
+                    item.License = veh.talviTia.License;
+                    item.Trans = veh.vehDet.Trans.ToString();
+                    item.Date = dr["DatePosted"].ToString();
+                    item.Mileage = dr["MileageOut"].ToString();
+                    item.ROID = Convert.ToInt32(dr["ROID"]);
+                    item.ItemCatID = Convert.ToInt32(dr["ItemCatID"]);
+                    item.LaborTitle = dr["Desc2"].ToString();
+                    item.LaborDesc = dr["Description"].ToString();
+                    item.AppTitle = pub.app.Title;
+                    items.Add(item);
+                }
+                pub.sdr_sql.CloseRead(cmd, dr);
+            }
+            catch (Exception ex)
+            {
+                pub.sr.TrapError(ex, CID, co.CompanyID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
+            }
+            finally
+            {
+                pub.sdr_sql.CloseCnn(cnn, ref cnnOpen, Web);
+            }
+            return items.Count == 0 ? null : items.ToArray();
         }
     }
 }

@@ -5,6 +5,8 @@ namespace rw.dll
 
 	public class cSig
 	{
+		// What a signature belongs to, as GetSig's Type takes it
+		public enum SigType { Est = 0, RO = 1, Payment = 2, Revise = 3 }
 		public struct Signature
 		{
 			public int CID;
