@@ -270,10 +270,10 @@ namespace rw5 {
       private void FormatLaborGrid() {
          pub.melrator_forms.GetDataGridViewStyle(dgvL);
          dgvL.Columns["AddOn"].Visible = false;
-         pub.melrator_forms.SetDGVColumn(dgvL, "Title", rw.dll.Properties.Resources.sTitle, true, false, false, 460, Alignment.Left);
-         pub.melrator_forms.SetDGVColumn(dgvL, "SkillLevel", rw.dll.Properties.Resources.alldataSkillLevel, true, false, false, 65, Alignment.Left);
-         pub.melrator_forms.SetDGVColumn(dgvL, "Warranty", rw.dll.Properties.Resources.sWarranty, true, false, false, 60, Alignment.Right, "f");
-         pub.melrator_forms.SetDGVColumn(dgvL, "HrsBilled", rw.dll.Properties.Resources.sHours, true, false, false, 55, Alignment.Right, "f");
+         pub.melrator_forms.SetDGVColumn(dgvL, "Title", rw.dll.Properties.Resources.sTitle, true, false, false, 460, sdr_forms.ColAlign.Left);
+         pub.melrator_forms.SetDGVColumn(dgvL, "SkillLevel", rw.dll.Properties.Resources.alldataSkillLevel, true, false, false, 65, sdr_forms.ColAlign.Left);
+         pub.melrator_forms.SetDGVColumn(dgvL, "Warranty", rw.dll.Properties.Resources.sWarranty, true, false, false, 60, sdr_forms.ColAlign.Right, "f");
+         pub.melrator_forms.SetDGVColumn(dgvL, "HrsBilled", rw.dll.Properties.Resources.sHours, true, false, false, 55, sdr_forms.ColAlign.Right, "f");
 
          SetLaborGridFormat();
       }
@@ -282,11 +282,11 @@ namespace rw5 {
       /// </summary>
       private void FormatPartGrid() {
          pub.melrator_forms.GetDataGridViewStyle(dgvP);
-         pub.melrator_forms.SetDGVColumn(dgvP, "PartNo", rw.dll.Properties.Resources.sPartNo, true, false, false, 160, Alignment.Left);
-         pub.melrator_forms.SetDGVColumn(dgvP, "Description", rw.dll.Properties.Resources.sDesc, true, false, false, 280, Alignment.Left);
-         pub.melrator_forms.SetDGVColumn(dgvP, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, Alignment.Right, "f");
-         pub.melrator_forms.SetDGVColumn(dgvP, "Qty", rw.dll.Properties.Resources.sQty, true, false, false, 60, Alignment.Center);
-         pub.melrator_forms.SetDGVColumn(dgvP, "Retail", rw.dll.Properties.Resources.sRetailD, true, false, false, 70, Alignment.Right, "f");
+         pub.melrator_forms.SetDGVColumn(dgvP, "PartNo", rw.dll.Properties.Resources.sPartNo, true, false, false, 160, sdr_forms.ColAlign.Left);
+         pub.melrator_forms.SetDGVColumn(dgvP, "Description", rw.dll.Properties.Resources.sDesc, true, false, false, 280, sdr_forms.ColAlign.Left);
+         pub.melrator_forms.SetDGVColumn(dgvP, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+         pub.melrator_forms.SetDGVColumn(dgvP, "Qty", rw.dll.Properties.Resources.sQty, true, false, false, 60, sdr_forms.ColAlign.Center);
+         pub.melrator_forms.SetDGVColumn(dgvP, "Retail", rw.dll.Properties.Resources.sRetailD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
 
          SetPartGridFormat();
       }

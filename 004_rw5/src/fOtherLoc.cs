@@ -87,7 +87,7 @@ namespace rw5
             pub.sdr_forms.GetDataGridViewStyle(this.dgv);
             this.dgv.Columns["CompanyID"].Visible = false;
 
-            pub.sdr_forms.SetDGVColumn(dgv, "Company", rw.dll.Properties.Resources.sLoc, true, false, false, 140, (int)pub.sdr_forms.ColumnAlignment.Left);
+            pub.sdr_forms.SetDGVColumn(dgv, "Company", rw.dll.Properties.Resources.sLoc, true, false, false, 140, sdr_forms.ColAlign.Left);
 
             String numFormat = null;
             if (this.bFluid)
@@ -95,11 +95,11 @@ namespace rw5
                 numFormat = "0.000";
             }
 
-            pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, false, false, 80, (int)pub.sdr_forms.ColumnAlignment.Right, numFormat);
+            pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, false, false, 80, sdr_forms.ColAlign.Right, numFormat);
 
-            pub.sdr_forms.SetDGVColumn(dgv, "QtyOnOrder", rw.dll.Properties.Resources.sQtyOnOrder, true, false, false, 80, (int)pub.sdr_forms.ColumnAlignment.Right, numFormat);
+            pub.sdr_forms.SetDGVColumn(dgv, "QtyOnOrder", rw.dll.Properties.Resources.sQtyOnOrder, true, false, false, 80, sdr_forms.ColAlign.Right, numFormat);
 
-            pub.sdr_forms.SetDGVColumn(dgv, "LastSold", rw.dll.Properties.Resources.sLastSold, true, false, false, 100, (int)pub.sdr_forms.ColumnAlignment.Right);
+            pub.sdr_forms.SetDGVColumn(dgv, "LastSold", rw.dll.Properties.Resources.sLastSold, true, false, false, 100, sdr_forms.ColAlign.Right);
         }
 
         private void PopFields()

@@ -11,7 +11,7 @@ namespace sdr_forms.dll
 {
     public struct SharedState
     {
-        public static SdrEngine Engine = null;
+        public static cSDR Engine = null;
         public static bririlia.dll.cBririLia print = null;
         public static String err = null;
     }
@@ -26,7 +26,7 @@ namespace sdr_forms.dll
         /// </summary>
         public cSDRForms(bool debug)
         {
-            SharedState.Engine = new SdrEngine(debug);
+            SharedState.Engine = new cSDR(debug);
             SharedState.print = new bririlia.dll.cBririLia(debug);
         }
         #endregion
@@ -184,7 +184,7 @@ namespace sdr_forms.dll
         }
 
         public void SetDGVColumn(DataGridView dgv, String Column, String Header,
-            bool ReadOnly, bool Sortable, bool Resizable, int Width, int Align, String Format)
+            bool ReadOnly, bool Sortable, bool Resizable, int Width, int Align = -1, String Format = null)
         {
             dgv.Columns[Column].HeaderText = Header;
             dgv.Columns[Column].ReadOnly = ReadOnly;
@@ -204,8 +204,8 @@ namespace sdr_forms.dll
                 dgv.Columns[Column].DefaultCellStyle.Format = Format;
             }
 
-            // Align 0, 1 and 2 mean left, centre and right; any other value keeps the column's
-            // current alignment.
+            // Align 0, 1 and 2 (ColAlign) mean left, centre and right; any other value, as when
+            // Align is left out, keeps the column's current alignment.
             switch (Align)
             {
                 case 0: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft; break;
@@ -696,5 +696,18 @@ namespace sdr_forms.dll
         }
 
         #endregion
+    }
+}
+
+namespace sdr_forms
+{
+    /// <summary>
+    /// The Align values SetDGVColumn takes.
+    /// </summary>
+    public static class ColAlign
+    {
+        public const int Left = 0;
+        public const int Center = 1;
+        public const int Right = 2;
     }
 }
