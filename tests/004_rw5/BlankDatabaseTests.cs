@@ -1,42 +1,51 @@
 using System;
-using System.Data;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Tests
 {
 	public class BlankDatabaseTests
 	{
+		// The settings tables cMain.GetSettings reads one row from for the store.
 		static readonly string[] SettingsTables = { "tbl_Account", "tbl_AudioVisual", "tbl_Colors", "tbl_CRM", "tbl_Defaults",
 			"tbl_Links", "tbl_Misc", "tbl_OilSticker", "tbl_Options", "tbl_OptionsRO", "tbl_OptionsSI", "tbl_Markup",
 			"tbl_PartMatrix", "tbl_TireMatrix", "tbl_Pricing", "tbl_Tax", "tbl_Printing", "tbl_TireEstSet", "tbl_Var", "tbl_WebSet" };
 
-		static DataRow Row(SqliteConnection cnn, string sql)
+		// One row read as the data classes read it: a command, a reader, the first row only.
+		static T ReadRow<T>(OleDbConnection cnn, string sql, Func<OleDbDataReader, T> read)
 		{
-			var dt = new DataTable();
-			new SqliteDataAdapter(sql, cnn).Fill(dt);
-			Assert.Equal(1, dt.Rows.Count);
-			return dt.Rows[0];
+			var cmd = new OleDbCommand(sql, cnn);
+			cmd.CommandTimeout = 120;
+			OleDbDataReader dr = cmd.ExecuteReader();
+			Assert.True(dr.Read(), sql);
+			T value = read(dr);
+			Assert.False(dr.Read(), sql);
+			dr.Close();
+			return value;
 		}
 
 		[Fact]
 		public void BlankDatabaseHoldsTheRowsTheStartReads()
 		{
-			string data = TestData.NewDataFolder();
-			using (var cnn = new SqliteConnection("Data Source=" + data + "rw5.mdb"))
-			{
-				cnn.Open();
-				DataRow corp = Row(cnn, "SELECT * FROM tbl_Corp WHERE CID = 1000");
-				Assert.Equal("", corp["ProdKey"].ToString());
-				Assert.False(Convert.ToBoolean(corp["UseCorp"]));
-				DataRow co = Row(cnn, "SELECT * FROM tbl_Company WHERE CID = 1000 AND CompanyID = 1");
-				Assert.False(Convert.ToBoolean(co["UsePasswords"]));
-				Assert.Equal(0, Convert.ToByte(co["LogoAlign"]));
-				foreach (string t in SettingsTables)
-					Row(cnn, "SELECT * FROM " + t + " WHERE CID = 1000 AND CompanyID = 1");
-				Assert.Equal("255|255|192", Row(cnn, "SELECT * FROM tbl_Colors WHERE CID = 1000")["ControlFocusRGB"]);
-				Assert.True(Convert.ToBoolean(Row(cnn, "SELECT * FROM tbl_Emp WHERE CID = 1000 AND NOT Active = 0")["Tech"]));
-			}
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.NewDataFolder() + "rw5.mdb"));
+			cnn.Open();
+			// cCorp.GetCorporate: no product key, so the licence and key dialogs come up.
+			Assert.Equal("", ReadRow(cnn, "SELECT * FROM tbl_Corp WHERE CID = 1000", dr => dr["ProdKey"].ToString()));
+			Assert.False(ReadRow(cnn, "SELECT * FROM tbl_Corp WHERE CID = 1000", dr => Convert.ToBoolean(dr["UseCorp"])));
+			// cCompany.GetCompanyDataSet: store 1, no passwords, logo alignment as a byte.
+			var co = ReadRow(cnn, "SELECT * FROM tbl_Company WHERE CID = 1000 AND CompanyID = 1", dr => new {
+				UsePasswords = Convert.ToBoolean(dr["UsePasswords"]), LogoAlign = Convert.ToByte(dr["LogoAlign"]), CoName = dr["CoName"].ToString() });
+			Assert.False(co.UsePasswords);
+			Assert.Equal(0, co.LogoAlign);
+			Assert.Equal("My Shop", co.CoName);
+			foreach (string t in SettingsTables)
+				ReadRow(cnn, "SELECT * FROM " + t + " WHERE CID = 1000 AND CompanyID = 1", dr => Convert.ToInt32(dr["CompanyID"]));
+			// cColors.SetColors splits each colour as R|G|B; cMisc reads the date mask as text.
+			Assert.Equal(new[] { "255", "255", "192" }, ReadRow(cnn, "SELECT * FROM tbl_Colors WHERE CID = 1000",
+				dr => dr["ControlFocusRGB"].ToString().Split('|')));
+			Assert.Equal("00/00/0000", ReadRow(cnn, "SELECT * FROM tbl_Misc WHERE CID = 1000", dr => dr["DateFormat"].ToString()));
+			// cEmp.GetEmpArray: one active employee to log in as.
+			Assert.Equal("MGR", ReadRow(cnn, "SELECT * FROM tbl_Emp WHERE CID = 1000 AND NOT Active = 0", dr => dr["EmpCode"].ToString()));
+			cnn.Close();
 		}
 	}
 }
