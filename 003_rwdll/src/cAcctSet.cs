@@ -1,10 +1,11 @@
+using System.Data.OleDb;
+
 namespace rw.dll
 {
     using sdr.dll.Financial;
     using System;
     using System.Data;
     using System.Data.Common;
-    using System.Data.OleDb;
     using System.Windows.Forms;
     using System.Web.UI.WebControls;
     using System.Web;
@@ -90,7 +91,7 @@ namespace rw.dll
 
         #region PUBLIC METHODS
         /// <summary> Get Account single result</summary>
-        public cAcctSet.AccountSettings GetAccount(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cAcctSet.AccountSettings GetAccount(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err)
         {
             // Tracks whether OpenCnn had to open the connection, so CloseCnn only closes a
             // connection this method opened.
@@ -102,10 +103,10 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref CNNWasClosed, Web);
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+                OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // Timeout is in seconds.
                 cmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+                OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
                     this.GetAccountDataSet(ref returnVal, dr);
@@ -132,7 +133,7 @@ namespace rw.dll
         /// IF CID = 0 then all accounts will be returned.
         /// IF CompanyID = 0 then all Companies of the CID will be returned.
         /// </summary>
-        public cAcctSet.AccountSettings[] GetAccountArray(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cAcctSet.AccountSettings[] GetAccountArray(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err)
         {
             // Stays null when no rows match or an error is trapped; callers must handle null, not
             // an empty array.
@@ -159,9 +160,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref CNNWasClosed, Web);
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+                OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 cmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+                OleDbDataReader dr = cmd.ExecuteReader();
                 // get the record count
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -193,7 +194,7 @@ namespace rw.dll
         }
 
         /// <summary> Save Account Settings</summary>
-        public bool SaveAccount(int CID, int CompanyID, ref cAcctSet.AccountSettings acct, bool All, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool SaveAccount(int CID, int CompanyID, ref cAcctSet.AccountSettings acct, bool All, OleDbConnection cnn, bool Web, ref string err)
         {
             bool CNNWasClosed = false;
             string sql = null;
@@ -213,10 +214,10 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref CNNWasClosed, Web);
                 System.Data.DataSet ds = new System.Data.DataSet();
-                System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(sql, cnn);
+                OleDbDataAdapter da = new OleDbDataAdapter(sql, cnn);
                 // Never referenced directly, but it must exist before da.Update so the adapter has
                 // generated commands.
-                System.Data.OleDb.OleDbCommandBuilder cb = new System.Data.OleDb.OleDbCommandBuilder(da);
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
                 da.Fill(ds, DB_TABLE);
                 PopAccountDataSet(ref ds, acct, Web);
                 da.Update(ds, DB_TABLE);

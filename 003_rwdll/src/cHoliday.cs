@@ -79,7 +79,7 @@ namespace rw.dll
 
         /************************************************************************/
 
-        public bool CheckDupHoliday(int CID, int HolidayID, string Holiday, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool CheckDupHoliday(int CID, int HolidayID, string Holiday, OleDbConnection cnn, bool Web, ref string err)
         {
             string sSQL = "SELECT * FROM tbl_Holiday WHERE CID = " + CID + " AND Holiday = '" + (Holiday ?? "").Replace("'", "''") + "' AND NOT HolidayID = " + HolidayID;
 
@@ -89,7 +89,7 @@ namespace rw.dll
         /// <summary>
         /// Uses the same rules as CheckDupHoliday, applied to ShortName.
         /// </summary>
-        public bool CheckDupShortName(int CID, int HolidayID, string ShortName, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool CheckDupShortName(int CID, int HolidayID, string ShortName, OleDbConnection cnn, bool Web, ref string err)
         {
             string sSQL = "SELECT * FROM tbl_Holiday WHERE CID = " + CID + " AND ShortName = '" + (ShortName ?? "").Replace("'", "''") + "' AND NOT HolidayID = " + HolidayID;
 
@@ -99,7 +99,7 @@ namespace rw.dll
         /// <summary>
         /// Always returns true. Any failure is reported only through err.
         /// </summary>
-        public bool DeleteHoliday(int CID, int HolidayID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool DeleteHoliday(int CID, int HolidayID, OleDbConnection cnn, bool Web, ref string err)
         {
             string sSQL = "DELETE FROM tbl_Holiday WHERE CID = " + CID + " AND HolidayID = " + HolidayID;
 
@@ -112,7 +112,7 @@ namespace rw.dll
         /// Returns a default struct, with HolidayID 0 and null strings, when no row matches or the
         /// read fails. Only the first row is used.
         /// </summary>
-        public Holidays GetHoliday(int CID, int HolidayID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public Holidays GetHoliday(int CID, int HolidayID, OleDbConnection cnn, bool Web, ref string err)
         {
             Holidays holiday = new Holidays();
 

@@ -22,7 +22,7 @@ namespace rw.dll {
   //-----------------------------
   //     DATA SET
   //-----------------------------
-  private void GetItemCatDataSet(ref ItemCategory itemCat, System.Data.OleDb.OleDbDataReader dr) {
+  private void GetItemCatDataSet(ref ItemCategory itemCat, OleDbDataReader dr) {
    itemCat.CID = Convert.ToInt32(dr["CID"]);
    itemCat.ItemCatID = Convert.ToInt32(dr["ItemCatID"]);
    itemCat.Title = dr["Title"].ToString();
@@ -53,7 +53,7 @@ namespace rw.dll {
   //-----------------------------
   //      DOES EXIST
   //-----------------------------
-  public bool CheckDupItemCat(int CID, int ItemCatID, string Title, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public bool CheckDupItemCat(int CID, int ItemCatID, string Title, OleDbConnection cnn, bool Web, ref string err) {
    // The title is quoted by doubling single quotes, so a title like O'Ring still matches. The
    // current ItemCatID is excluded, so a record never counts as a duplicate of itself. Pass 0 for
    // a new record.
@@ -64,7 +64,7 @@ namespace rw.dll {
   //------------------------------------------
   //               DELETE
   //------------------------------------------
-  public bool DeleteItemCat(int CID, int ItemCatID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public bool DeleteItemCat(int CID, int ItemCatID, OleDbConnection cnn, bool Web, ref string err) {
    // The method returns true whatever ExecuteQuery reports. Callers have to read err to learn
    // whether the delete failed.
    string strSQL = "DELETE FROM tbl_ItemCat WHERE CID = " + CID + " AND ItemCatID = " + ItemCatID;
@@ -75,7 +75,7 @@ namespace rw.dll {
   //-------------------------------
   // Get ItemCat
   //-------------------------------
-  public ItemCategory GetItemCat(int CID, int ItemCatID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public ItemCategory GetItemCat(int CID, int ItemCatID, OleDbConnection cnn, bool Web, ref string err) {
     // When no row matches, or the read fails, a default struct is returned with ItemCatID 0 and
     // Title null. Callers tell "not found" apart by ItemCatID == 0.
     ItemCategory itemCat = new ItemCategory();
@@ -85,9 +85,9 @@ namespace rw.dll {
       // FromMethod records whether this call opened the connection. CloseCnn in finally then
       // closes only a connection it opened, so a caller's open connection survives.
       pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
-      System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+      OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
       cmd.CommandTimeout = 120;
-      System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+      OleDbDataReader dr = cmd.ExecuteReader();
       while (dr.Read()) {
        GetItemCatDataSet(ref itemCat, dr);
        // Only the first matching row is read. CID plus ItemCatID is expected to be unique.
@@ -105,7 +105,7 @@ namespace rw.dll {
   //-------------------------------
   // Get ItemCat Array
   //-------------------------------
-  public ItemCategory[] GetItemCatArray(int CID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public ItemCategory[] GetItemCatArray(int CID, OleDbConnection cnn, bool Web, ref string err) {
     ItemCategory[] itemCat = null;
     bool FromMethod = false;
     string strSQL = null;
@@ -117,9 +117,9 @@ namespace rw.dll {
     }
     try {
       pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
-      System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+      OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
       cmd.CommandTimeout = 120;
-      System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+      OleDbDataReader dr = cmd.ExecuteReader();
       // GetDataReaderCount consumes the first reader to size the array. The command is executed
       // again below to read the rows. If rows are inserted between the two runs, the index would
       // go past the array.
@@ -145,7 +145,7 @@ namespace rw.dll {
   }//GetItemCatArray
 
   //DATAGRIDVIEW
-  public ItemCategory[] GetItemCatArray(int CID, System.Windows.Forms.DataGridView dgv, System.Data.OleDb.OleDbConnection cnn) {
+  public ItemCategory[] GetItemCatArray(int CID, System.Windows.Forms.DataGridView dgv, OleDbConnection cnn) {
    ItemCategory[] itemCat = null;
    bool FromMethod = false;
    string err = null;
@@ -168,7 +168,7 @@ namespace rw.dll {
   }//GetItemCatArray
 
   //GRIDVIEW
-  public ItemCategory[] GetItemCatArray(int CID, System.Web.UI.WebControls.GridView gv, System.Data.OleDb.OleDbConnection cnn, ref string err) {
+  public ItemCategory[] GetItemCatArray(int CID, System.Web.UI.WebControls.GridView gv, OleDbConnection cnn, ref string err) {
    ItemCategory[] itemCat = null;
    System.Web.UI.WebControls.LinkButton lb;
    bool FromMethod = false;
@@ -200,7 +200,7 @@ namespace rw.dll {
   //-----------------------------------
   // Populate ItemCat DataGridView
   //-----------------------------------
-  public bool PopItemCatDGV(int CID, ref System.Data.DataSet ds, ref System.Data.DataView dv, System.Data.OleDb.OleDbConnection cnn) {
+  public bool PopItemCatDGV(int CID, ref System.Data.DataSet ds, ref System.Data.DataView dv, OleDbConnection cnn) {
     string strSQL = GetItemCatSQL(CID);
     return pub.sdr_sql.PopDGV(strSQL, ref ds, ref dv, cnn);
   }//PopItemCatDGV
@@ -208,7 +208,7 @@ namespace rw.dll {
   //-------------------------------
   // Populate ItemCat GridView
   //-------------------------------
-  public void PopItemCatGV(int CID, System.Web.UI.WebControls.GridView gv, System.Data.OleDb.OleDbConnection cnn, ref string err) {
+  public void PopItemCatGV(int CID, System.Web.UI.WebControls.GridView gv, OleDbConnection cnn, ref string err) {
    string strSQL = GetItemCatSQL(CID);
    pub.sdr_sql.PopGV(CID, strSQL, gv, cnn, ref err);
   }//PopItemCatGV
@@ -216,7 +216,7 @@ namespace rw.dll {
   //--------------------------------------------
   //             SAVE
   //--------------------------------------------
-  public bool SaveItemCat(int CID, ref ItemCategory itemCat, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public bool SaveItemCat(int CID, ref ItemCategory itemCat, OleDbConnection cnn, bool Web, ref string err) {
    bool FromMethod = false;
    string strSQL = null;
    try {
@@ -230,8 +230,8 @@ namespace rw.dll {
     }
     strSQL = "SELECT * FROM tbl_ItemCat WHERE CID = " + CID + " AND ItemCatID = " + itemCat.ItemCatID;
     System.Data.DataSet ds = new System.Data.DataSet();
-    System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn);
-    System.Data.OleDb.OleDbCommandBuilder cmd = new System.Data.OleDb.OleDbCommandBuilder(da);
+    OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cnn);
+    OleDbCommandBuilder cmd = new OleDbCommandBuilder(da);
     // The adapter fills at most the one row for this key. The command builder then produces an
     // INSERT or UPDATE from that row's state.
     da.Fill(ds, DB_TABLE);

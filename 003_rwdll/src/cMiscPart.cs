@@ -285,7 +285,7 @@ namespace rw.dll
             return MP;
         }
 
-        public MiscPart[] GetMiscPartArray(int CID, System.Web.UI.WebControls.GridView gv, bool UseMargins, System.Data.OleDb.OleDbConnection cnn, ref string err)
+        public MiscPart[] GetMiscPartArray(int CID, System.Web.UI.WebControls.GridView gv, bool UseMargins, OleDbConnection cnn, ref string err)
         {
             MiscPart[] MP = null;
             Boolean Open = false;

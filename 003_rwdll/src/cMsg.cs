@@ -46,7 +46,7 @@ namespace rw.dll
         /// <param name="dr"></param>
         public void GetMsgDataSet(
             ref cMsg.Message msg,
-            System.Data.OleDb.OleDbDataReader dr)
+            OleDbDataReader dr)
         {
             msg.CID = Convert.ToInt32(dr["CID"]);
             msg.MsgID = Convert.ToInt32(dr["MsgID"]);

@@ -41,7 +41,7 @@ namespace rw.dll {
   //--------------------
   //     DATA SET
   //--------------------
-  private void GetOilStickerDataSet(ref OilSticker oil, System.Data.OleDb.OleDbDataReader dr) {
+  private void GetOilStickerDataSet(ref OilSticker oil, OleDbDataReader dr) {
    oil.CID = Convert.ToInt32(dr["CID"]);
    oil.CompanyID = Convert.ToInt32(dr["CompanyID"]);
    // The values are read through decimal and then narrowed to float, so very precise stored
@@ -88,16 +88,16 @@ namespace rw.dll {
   //----------------------------
   //     Get OilSticker
   //----------------------------
-  public OilSticker GetOilSticker(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public OilSticker GetOilSticker(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err) {
    OilSticker oil = new OilSticker();
    bool FromMethod = false;
    // A missing row returns a default struct with zero margins and sizes.
    string strSQL = "SELECT * FROM tbl_OilSticker WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
    try {
     pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
-    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+    OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
     cmd.CommandTimeout = 120;
-    System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+    OleDbDataReader dr = cmd.ExecuteReader();
     while (dr.Read()) {
       GetOilStickerDataSet(ref oil, dr);
       break;
@@ -114,7 +114,7 @@ namespace rw.dll {
   //--------------------------------------------
   //          OilSticker Array
   //--------------------------------------------
-  public OilSticker[] GetOilStickerArray(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+  public OilSticker[] GetOilStickerArray(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err) {
     OilSticker[] oil = null;
     bool FromMethod = false;
     string strSQL = null;
@@ -130,9 +130,9 @@ namespace rw.dll {
     }
     try {
       pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
-      System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+      OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
       cmd.CommandTimeout = 120;
-      System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+      OleDbDataReader dr = cmd.ExecuteReader();
       int Count = pub.sdr_sql.GetDataReaderCount(dr);
       if (Count != 0) {
         oil = new OilSticker[Count];
@@ -158,7 +158,7 @@ namespace rw.dll {
     //--------------------------------------------
     //                  SAVE
     //--------------------------------------------
-    public bool SaveOilSticker(int CID, int CompanyID, ref OilSticker oil, bool All, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+    public bool SaveOilSticker(int CID, int CompanyID, ref OilSticker oil, bool All, OleDbConnection cnn, bool Web, ref string err) {
     bool FromMethod = false;
     string strSQL = null;
     if (All) {
@@ -169,8 +169,8 @@ namespace rw.dll {
     try {
      pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
      System.Data.DataSet ds = new System.Data.DataSet();
-     System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn);
-     System.Data.OleDb.OleDbCommandBuilder cmd = new System.Data.OleDb.OleDbCommandBuilder(da);
+     OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cnn);
+     OleDbCommandBuilder cmd = new OleDbCommandBuilder(da);
      da.Fill(ds, DB_TABLE);
      PopOilStickerDataSet(ref ds, oil, Web);
      da.Update(ds, DB_TABLE);

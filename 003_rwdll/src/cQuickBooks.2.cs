@@ -1,3 +1,5 @@
+using System.Data.OleDb;
+
 namespace rw.dll
 {
     using Intuit.Ipp.Core;
@@ -6,7 +8,6 @@ namespace rw.dll
     using QBFC13Lib;
     using System;
     using System.Data;
-    using System.Data.OleDb;
     using System.Linq;
     using System.Reflection;
     using System.Windows.Forms;

@@ -99,7 +99,7 @@ namespace rw.dll
         /// lists passed in. Returns false when the connection fails or when any step throws, and
         /// err then carries the message.
         /// </summary>
-        public bool CreatePaymentDetailOnline(int CID, cQuickBooks.QBPaymentMethods[] payMethods, cQuickBooks.QBAccounts[] accts, cPayment.Payment pay, ref Intuit.Ipp.DataService.DataService service, cAcctExport.AccountExportSettings acctExpSet, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool CreatePaymentDetailOnline(int CID, cQuickBooks.QBPaymentMethods[] payMethods, cQuickBooks.QBAccounts[] accts, cPayment.Payment pay, ref Intuit.Ipp.DataService.DataService service, cAcctExport.AccountExportSettings acctExpSet, OleDbConnection cnn, bool Web, ref string err)
         {
             var isNewSession = false;
 

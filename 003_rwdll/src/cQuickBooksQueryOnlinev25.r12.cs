@@ -6,7 +6,7 @@ namespace rw.dll
         public bool CreateCustDesktop(int CID, int CompanyID, ref cCust.Customer cust, 
             ref QBFC13Lib.QBSessionManager sessionManager,
             cAcctExport.AccountExportSettings acctExpSet,
-            System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+            OleDbConnection cnn, bool Web, ref string err)
         {
             bool ConnectToQB = false;
             bool blResult;
@@ -151,7 +151,7 @@ namespace rw.dll
         public bool CreateCustOnline(int CID, int CompanyID, ref cCust.Customer cust, bool Update,
             ref Intuit.Ipp.Data.Customer result, ref Intuit.Ipp.DataService.DataService service,
            cAcctExport.AccountExportSettings acctExpSet,
-            System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+            OleDbConnection cnn, bool Web, ref string err)
         {
             bool ConnectToQB = false;
             bool blResult = false;
@@ -269,7 +269,7 @@ namespace rw.dll
 
         public bool UpdateCustDesktop(int CID, int CompanyID, ref cCust.Customer cust, ref QBFC13Lib.QBSessionManager sessionManager,
            cAcctExport.AccountExportSettings acctExpSet,
-            System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+            OleDbConnection cnn, bool Web, ref string err)
         {
             bool ConnectToQB = false;
             bool blResult;
@@ -390,7 +390,7 @@ namespace rw.dll
 
         // SUPPLIERS ***********************************************************
         public bool CreateSuppDesktop(int CID, int CompanyID, cSupplier.Supplier supp, ref QBFC13Lib.QBSessionManager sessionManager,
-            System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+            OleDbConnection cnn, bool Web, ref string err)
         {
             bool ConnectToQB = false;
             bool blResult;
@@ -476,7 +476,7 @@ namespace rw.dll
             bool Update, ref Intuit.Ipp.Data.Vendor result,
             ref Intuit.Ipp.DataService.DataService service,
             cAcctExport.AccountExportSettings acctExpSet,
-            System.Data.OleDb.OleDbConnection cnn,
+            OleDbConnection cnn,
             bool Web, ref string err)
         {
             bool ConnectToQB = false;
@@ -557,7 +557,7 @@ namespace rw.dll
         }
 
         public bool UpdateSuppDesktop(int CID, int CompanyID, cSupplier.Supplier supp, ref QBFC13Lib.QBSessionManager sessionManager,
-            System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+            OleDbConnection cnn, bool Web, ref string err)
         {
             bool ConnectToQB = false;
             bool blResult;

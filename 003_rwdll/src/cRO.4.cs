@@ -233,7 +233,7 @@ namespace rw.dll
         /// <param name="FirstLast">First/last name</param>
         /// <param name="cnn">Database connection</param>
         /// <returns>SQL query</returns>
-        private string GetReminderListSQL(int CID, int CompanyID, bool All, string Start, string End, string SelCrit, bool FirstLast, System.Data.OleDb.OleDbConnection cnn)
+        private string GetReminderListSQL(int CID, int CompanyID, bool All, string Start, string End, string SelCrit, bool FirstLast, OleDbConnection cnn)
         {
             string strQuery = null;
             string strWhere = null;

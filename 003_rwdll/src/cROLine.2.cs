@@ -1,15 +1,15 @@
 namespace rw.dll {
 	public partial class cROLine {
 		#region public methods
-		public cROLine.ROLine GetROLine(int CID, int CompanyID, int ROLineID, bool Supp, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err) {
+		public cROLine.ROLine GetROLine(int CID, int CompanyID, int ROLineID, bool Supp, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err) {
 			cROLine.ROLine roLine = new cROLine.ROLine();
 			bool bOpened = false;
 			string sql = "SELECT * FROM tblROLine WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND ROLineID = " + ROLineID;
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				while (oDR.Read()) {
 					GetROLineDataSet(ref roLine, oDR);
 					ParseTireInfo(ref roLine);
@@ -39,17 +39,17 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine GetROLine(int CID, int CompanyID, string SuppOrderCode, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine GetROLine(int CID, int CompanyID, string SuppOrderCode, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine roLine = new cROLine.ROLine();
 			bool bOpened = false;
 			string sql = "SELECT * FROM tblROLine WHERE CID = " + CID + " AND CompanyID = " + CompanyID +
 				" AND SuppOrderCode = ? AND InvoiceID = 0";
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.Parameters.AddWithValue("@SuppOrderCode", SuppOrderCode ?? "");
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				while (oDR.Read()) {
 					GetROLineDataSet(ref roLine, oDR);
 					break;
@@ -63,7 +63,7 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine[] GetROLineArray(int CID, int CompanyID, int ROListID, int ROReviseID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine[] GetROLineArray(int CID, int CompanyID, int ROListID, int ROReviseID, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine[] roLine = null;
 			bool bOpened = false;
 			string sql = "SELECT * FROM tblROLine WHERE CID = " + CID + " AND CompanyID = " + CompanyID +
@@ -71,9 +71,9 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					roLine = new cROLine.ROLine[i];
@@ -93,7 +93,7 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine[] GetROLineArray(int CID, int CompanyID, int ROListID, int RevID, int ItemTypeID, bool Print, bool Supp, cSupplier.Supplier[] arrSupp, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine[] GetROLineArray(int CID, int CompanyID, int ROListID, int RevID, int ItemTypeID, bool Print, bool Supp, cSupplier.Supplier[] arrSupp, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine[] roLine = null;
 			string stritem = null;
 			bool bOpened = false;
@@ -111,9 +111,9 @@ namespace rw.dll {
 
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					roLine = new cROLine.ROLine[i];
@@ -137,7 +137,7 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine[] GetROLineArrayPKTire(int CID, int CompanyID, int ROListID, int ID, bool PartKit, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine[] GetROLineArrayPKTire(int CID, int CompanyID, int ROListID, int ID, bool PartKit, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine[] roLine = null;
 			bool bOpened = false;
 			string sql = null;
@@ -151,9 +151,9 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					roLine = new cROLine.ROLine[i];
@@ -173,7 +173,7 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine[] GetROLineArraySalesHxSumm(int CID, string where, int type, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine[] GetROLineArraySalesHxSumm(int CID, string where, int type, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine[] roLine = null;
 			bool bOpened = false;
 			string sql = null;
@@ -184,9 +184,9 @@ namespace rw.dll {
 			}
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					roLine = new cROLine.ROLine[i];
@@ -222,15 +222,15 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine[] GetROLineArraySalesTaxReport(int CID, string where, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine[] GetROLineArraySalesTaxReport(int CID, string where, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine[] roLine = null;
 			bool bOpened = false;
 			string sql = "SELECT tblROLine.* FROM tblROList INNER JOIN tblROLine ON tblROList.CID = tblROLine.CID AND tblROList.CompanyID = tblROLine.CompanyID AND tblROList.ROListID = tblROLine.ROListID " + where + " AND CreditMemoID = 0 AND ROReviseID = 0 ORDER BY ItemTypeID";
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					roLine = new cROLine.ROLine[i];
@@ -250,15 +250,15 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public cROLine.ROLine[] GetROLineArrayStats(int CID, string where, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.ROLine[] GetROLineArrayStats(int CID, string where, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.ROLine[] roLine = null;
 			bool bOpened = false;
 			string sql = "SELECT tblROLine.CompanyID, ROLineID, tblROLine.ROListID, ItemTypeID, ItemCatID, InvQty, Qty, CommSW, Tech1, TechAmount1, TechRate1, Tech2, TechAmount2, TechRate2, Tech3, TechAmount3, TechRate3, Tech4, TechAmount4, TechRate4 FROM tblROList INNER JOIN tblROLine ON tblROList.CID = tblROLine.CID AND tblROList.CompanyID = tblROLine.CompanyID AND tblROList.ROListID = tblROLine.ROListID " + where + " AND (ItemTypeID = 1 OR ItemTypeID = 2 OR ItemTypeID = 6) AND CreditMemoID = 0 AND ROReviseID = 0";
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					roLine = new cROLine.ROLine[i];
@@ -298,7 +298,7 @@ namespace rw.dll {
 			return roLine;
 		}
 
-		public int GetROLineCount(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public int GetROLineCount(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err) {
 			string sql = null;
 			if (CID != 0) {
 				if (CompanyID != 0) {
@@ -432,15 +432,15 @@ namespace rw.dll {
 			return roLinex;
 		}
 
-		public cROLine.WarrantyItem[] GetWarrantyReportArray(int CID, int CompanyID, string where, string order, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+		public cROLine.WarrantyItem[] GetWarrantyReportArray(int CID, int CompanyID, string where, string order, OleDbConnection cnn, bool Web, ref string err) {
 			cROLine.WarrantyItem[] warItem = null;
 			bool bOpened = false;
 			string sql = "SELECT * FROM (tblROList INNER JOIN tblROLine ON (tblROList.ROListID = tblROLine.ROListID) AND (tblROList.CompanyID = tblROLine.CompanyID) AND (tblROList.CID = tblROLine.CID)) INNER JOIN tblROListDet ON (tblROList.ROListID = tblROListDet.ROListID) AND (tblROList.CompanyID = tblROListDet.CompanyID) AND (tblROList.CID = tblROListDet.CID) " + where + order;
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				System.Data.OleDb.OleDbCommand oCmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader oDR = oCmd.ExecuteReader();
+				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
 					warItem = new cROLine.WarrantyItem[i];

@@ -810,7 +810,7 @@ namespace rw.dll {
     /// Sets the line's Pos and Updated time, matching CID, CompanyID and ROLineID. Errors come back
     /// through err from the shared query helper.
     /// </summary>
-    public void UpdateROLinePosition(int CID, int CompanyID, int ROLineID, int Pos, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err) {
+    public void UpdateROLinePosition(int CID, int CompanyID, int ROLineID, int Pos, OleDbConnection cnn, bool Web, ref string err) {
       string sWhere = " WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND ROLineID = " + ROLineID;
 
       string sUpdated = null;

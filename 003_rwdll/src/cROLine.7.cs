@@ -1,7 +1,8 @@
+using System.Data.OleDb;
+
 namespace rw.dll
 {
     using sdr.dll.Financial;
-    using System.Data.OleDb;
     using System.Windows.Forms;
     using System.Web;
     using rw.dll.Properties;

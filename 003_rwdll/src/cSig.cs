@@ -20,7 +20,7 @@ namespace rw.dll
 
 		private const string DB_TABLE = "tblSig";
 
-		public void GetSigDataSet(ref cSig.Signature sig, System.Data.OleDb.OleDbDataReader dr)
+		public void GetSigDataSet(ref cSig.Signature sig, OleDbDataReader dr)
 		{
 			sig.CID = Convert.ToInt32(dr["CID"]);
 			sig.CompanyID = Convert.ToInt32(dr["CompanyID"]);
@@ -63,7 +63,7 @@ namespace rw.dll
 			ds.Tables[DB_TABLE].Rows[0]["Updated"] = (object)pub.sr.EmptyToDBNull(sig.Updated);
 		}
 
-		public cSig.Signature GetSig(int CID, int CompanyID, int SigID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cSig.Signature GetSig(int CID, int CompanyID, int SigID, OleDbConnection cnn, bool Web, ref string err)
 		{			
 			cSig.Signature sig = new cSig.Signature();
 			Boolean dbopened = false;
@@ -73,9 +73,9 @@ namespace rw.dll
 			try
 			{						
 				pub.sdr_sql.OpenCnn(cnn, ref dbopened, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(SQL, cnn);
+				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first matching row is used; with no match the caller gets a default
 				// Signature whose SigID is 0.
 				while (dr.Read())
@@ -96,7 +96,7 @@ namespace rw.dll
 			return sig;			
 		}
 
-		public cSig.Signature GetSig(int CID, int CompanyID, int Type, int ID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cSig.Signature GetSig(int CID, int CompanyID, int Type, int ID, OleDbConnection cnn, bool Web, ref string err)
 		{			
 			cSig.Signature sig  = new cSig.Signature();
 			Boolean dbopened = false;
@@ -125,9 +125,9 @@ namespace rw.dll
 			try
 			{						
 				pub.sdr_sql.OpenCnn(cnn, ref dbopened, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(SQL, cnn);
+				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
 					GetSigDataSet(ref sig, dr);
@@ -146,7 +146,7 @@ namespace rw.dll
 			return sig;			
 		}
 
-		public cSig.Signature[] GetSigArray(int CID, int CompanyID, int VehicleID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cSig.Signature[] GetSigArray(int CID, int CompanyID, int VehicleID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			cSig.Signature[] sig = null;
 			Boolean dbopened = false;
@@ -180,9 +180,9 @@ namespace rw.dll
 			try
 			{						
 				pub.sdr_sql.OpenCnn(cnn, ref dbopened, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(SQL, cnn);
+				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				// The reader is counted first to size the array, then the query runs a second time
 				// to fill it. Rows added between the two runs can push cnt past the array's
 				// length.
@@ -213,7 +213,7 @@ namespace rw.dll
 			return sig;			
 		}
 
-		public int GetSigCount(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public int GetSigCount(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err)
 		{	
 			string SQL = null;
 			// The zero-means-all filtering follows the same rules as GetSigArray when VehicleID is
@@ -236,7 +236,7 @@ namespace rw.dll
 			return pub.sdr_sql.GetCount(CID, CompanyID, SQL, cnn, Web, ref err);
 		}		
 
-		public bool SaveSig(int CID, int CompanyID, ref cSig.Signature sig, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public bool SaveSig(int CID, int CompanyID, ref cSig.Signature sig, OleDbConnection cnn, bool Web, ref string err)
 		{			
 			bool dbopened = false;
 			string SQL = null;
@@ -257,8 +257,8 @@ namespace rw.dll
 				// case PopSigDataSet adds a new row. The command builder produces the INSERT or
 				// UPDATE from this SELECT.
 				SQL = "SELECT * FROM tblSig WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SigID = " + sig.SigID;
-				System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(SQL, cnn);
-				System.Data.OleDb.OleDbCommandBuilder cb = new System.Data.OleDb.OleDbCommandBuilder(da);
+				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
+				OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
 				System.Data.DataSet ds = new System.Data.DataSet();
 				(da).Fill(ds, DB_TABLE);
 				PopSigDataSet(ref ds, sig);
@@ -278,7 +278,7 @@ namespace rw.dll
 			return false;
 		}
 
-		public bool SaveSig(int CID, int CompanyID, ref cSig.Signature sig, int Type, int ID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public bool SaveSig(int CID, int CompanyID, ref cSig.Signature sig, int Type, int ID, OleDbConnection cnn, bool Web, ref string err)
 		{			
 			bool dbopened = false;
 			string SQL = null;
@@ -312,8 +312,8 @@ namespace rw.dll
 						break;
 				}
 
-				System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(SQL, cnn);
-				System.Data.OleDb.OleDbCommandBuilder cb = new System.Data.OleDb.OleDbCommandBuilder(da);
+				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
+				OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
 				System.Data.DataSet ds = new System.Data.DataSet();
 				(da).Fill(ds, DB_TABLE);
 				PopSigDataSet(ref ds, sig);

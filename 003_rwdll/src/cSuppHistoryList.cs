@@ -418,7 +418,7 @@ namespace rw.dll
 			return pub.sdr_sql.PopDGV(CID, CompanyID, sqlStr, ref ds, ref dv, cnn);
 		}
 
-		public void PopSuppHistoryListGV(int CID, int CompanyID, int SupplierID, bool All, string Start, string End, bool AllLoc, GridView gv, ref int Count, System.Data.OleDb.OleDbConnection cnn, ref string err)
+		public void PopSuppHistoryListGV(int CID, int CompanyID, int SupplierID, bool All, string Start, string End, bool AllLoc, GridView gv, ref int Count, OleDbConnection cnn, ref string err)
 		{
 			string sqlStr = GetSuppHistoryListSQL(CID, CompanyID, SupplierID, All, Start, End, AllLoc, cnn);
 			pub.sdr_sql.PopGV(CID, CompanyID, sqlStr, gv, ref Count, null, null, cnn, ref err);

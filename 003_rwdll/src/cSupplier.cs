@@ -95,7 +95,7 @@ namespace rw.dll
         public int RecCount = 0;
 
         #region GET VALUES FROM DATASET
-        public void GetSupplierDataSet(ref cSupplier.Supplier supp, System.Data.OleDb.OleDbDataReader dr)
+        public void GetSupplierDataSet(ref cSupplier.Supplier supp, OleDbDataReader dr)
         {
             supp.CID = Convert.ToInt32(dr["CID"]);
             supp.SupplierID = Convert.ToInt32(dr["SupplierID"]);
@@ -106,7 +106,7 @@ namespace rw.dll
             supp.Updated = dr["Updated"].ToString();
         }
 
-        public void GetSupplierDataSetReport(ref cSupplier.Supplier supp, System.Data.OleDb.OleDbDataReader dr)
+        public void GetSupplierDataSetReport(ref cSupplier.Supplier supp, OleDbDataReader dr)
         {
             supp.CoName = dr["CoName"].ToString();
             supp.Dealer = Convert.ToBoolean(dr["Dealer"]);
@@ -131,7 +131,7 @@ namespace rw.dll
             supp.stat[0].AcctCode = dr["AcctCode"].ToString();
         }
 
-        public void GetSupplierStatDataSet(ref cSupplier.SupplierStat stat, System.Data.OleDb.OleDbDataReader dr)
+        public void GetSupplierStatDataSet(ref cSupplier.SupplierStat stat, OleDbDataReader dr)
         {
             stat.CID = Convert.ToInt32(dr["CID"]);
             stat.CompanyID = Convert.ToInt32(dr["CompanyID"]);
@@ -257,13 +257,13 @@ namespace rw.dll
         #endregion
 
         #region CHECK SUPPLIER FUNCTIONS
-        public bool CheckDupSupplier(int CID, int SupplierID, string CoName, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool CheckDupSupplier(int CID, int SupplierID, string CoName, OleDbConnection cnn, bool Web, ref string err)
         {
             string strSQL = "SELECT * FROM tblSupplier WHERE CID = " + CID + " AND CoName = '" + (CoName ?? "").Replace("'", "''") + "' AND NOT SupplierID = " + SupplierID;
             return pub.sdr_sql.CheckSQLTrue(CID, strSQL, cnn, Web, ref err);
         }
 
-        public bool CheckSupplierIsDealer(int CID, int SupplierID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool CheckSupplierIsDealer(int CID, int SupplierID, OleDbConnection cnn, bool Web, ref string err)
         {
             bool chk = false;
             bool cnnOpen = false;
@@ -271,9 +271,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 while (objDR.Read())
                 {
                     chk = Convert.ToBoolean(objDR["Dealer"]);
@@ -294,7 +294,7 @@ namespace rw.dll
         #endregion
 
         #region DELETE SUPPLIER FUNCTIONS
-        public bool DeleteSupplier(int CID, int SupplierID, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public bool DeleteSupplier(int CID, int SupplierID, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             string strSQL = "DELETE FROM tblSuppStat WHERE CID = " + CID + " AND SupplierID = " + SupplierID;
             pub.sdr_sql.ExecuteQuery(CID, strSQL, cnn, false, Web, ref err);
@@ -308,7 +308,7 @@ namespace rw.dll
         #endregion
 
         #region GET SUPPLIER FUNCTIONS
-        public cSupplier.Supplier GetSupplier(int CID, int CompanyID, int SupplierID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cSupplier.Supplier GetSupplier(int CID, int CompanyID, int SupplierID, OleDbConnection cnn, bool Web, ref string err)
         {
             cSupplier.Supplier supp = new cSupplier.Supplier();
             bool cnnOpen = false;
@@ -316,9 +316,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 while (objDR.Read())
                 {
                     GetSupplierDataSet(ref supp, objDR);
@@ -338,7 +338,7 @@ namespace rw.dll
             return supp;
         }
 
-        public cSupplier.Supplier[] GetSupplierAcctExportArray(int CID, int CompanyID, int SingleSupplierID, bool All, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cSupplier.Supplier[] GetSupplierAcctExportArray(int CID, int CompanyID, int SingleSupplierID, bool All, OleDbConnection cnn, bool Web, ref string err)
         {
             cSupplier.Supplier[] arrSupp = null;
             bool cnnOpen = false;
@@ -353,9 +353,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
                 {
@@ -383,7 +383,7 @@ namespace rw.dll
             return arrSupp;
         }
 
-        public cSupplier.Supplier[] GetSupplierArray(int CID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cSupplier.Supplier[] GetSupplierArray(int CID, OleDbConnection cnn, bool Web, ref string err)
         {
             cSupplier.Supplier[] arrSupp = null;
             bool cnnOpen = false;
@@ -391,9 +391,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
                 {
@@ -447,7 +447,7 @@ namespace rw.dll
             return arrSupp;
         }
 
-        public cSupplier.Supplier[] GetSupplierArray(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cSupplier.Supplier[] GetSupplierArray(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err)
         {
             cSupplier.Supplier[] arrSupp = null;
             bool cnnOpen = false;
@@ -455,9 +455,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
                 {
@@ -486,7 +486,7 @@ namespace rw.dll
             return arrSupp;
         }
 
-        public cSupplier.Supplier[] GetSupplierArrayReport(int CID, string where, string order, bool AllLoc, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cSupplier.Supplier[] GetSupplierArrayReport(int CID, string where, string order, bool AllLoc, OleDbConnection cnn, bool Web, ref string err)
         {
             cSupplier.Supplier[] arrSupp = null;
             bool cnnOpen = false;
@@ -495,9 +495,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
                 {
@@ -553,7 +553,7 @@ namespace rw.dll
             return arrSupp;
         }
 
-        public cSupplier.Supplier[] GetSupplierArray(int CID, System.Windows.Forms.DataGridView dgv, System.Data.OleDb.OleDbConnection cnn)
+        public cSupplier.Supplier[] GetSupplierArray(int CID, System.Windows.Forms.DataGridView dgv, OleDbConnection cnn)
         {
             cSupplier.Supplier[] arrSupp = null;
             bool cnnOpen = false;
@@ -579,7 +579,7 @@ namespace rw.dll
             return arrSupp;
         }
 
-        public cSupplier.Supplier[] GetSupplierArray(int CID, int CompanyID, System.Web.UI.WebControls.GridView gv, System.Data.OleDb.OleDbConnection cnn, ref string err)
+        public cSupplier.Supplier[] GetSupplierArray(int CID, int CompanyID, System.Web.UI.WebControls.GridView gv, OleDbConnection cnn, ref string err)
         {
             cSupplier.Supplier[] arrSupp = null;
             bool cnnOpen = false;
@@ -613,7 +613,7 @@ namespace rw.dll
         #endregion
 
         #region GET SUPPLIER COUNT
-        public int GetSupplierCount(int CID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public int GetSupplierCount(int CID, OleDbConnection cnn, bool Web, ref string err)
         {
             string strSQL = null;
             if (CID != 0)
@@ -676,13 +676,13 @@ namespace rw.dll
             return strSQL;
         }
 
-        public bool PopSupplierDGV(int CID, int CompanyID, bool AllLoc, bool Inactive, bool EOrder, ref DataSet ds, ref DataView dv, System.Data.OleDb.OleDbConnection cnn)
+        public bool PopSupplierDGV(int CID, int CompanyID, bool AllLoc, bool Inactive, bool EOrder, ref DataSet ds, ref DataView dv, OleDbConnection cnn)
         {
             string strSQL = GetSupplierSQL(CID, CompanyID, AllLoc, Inactive, EOrder, null);
             return pub.sdr_sql.PopDGV(CID, CompanyID, strSQL, ref ds, ref dv, cnn);
         }
 
-        public void PopSupplierGV(int CID, int CompanyID, bool AllLoc, bool Inactive, bool EOrder, string SelCrit, string Sort, System.Web.UI.WebControls.GridView gv, ref int Count, System.Data.OleDb.OleDbConnection cnn, ref string err)
+        public void PopSupplierGV(int CID, int CompanyID, bool AllLoc, bool Inactive, bool EOrder, string SelCrit, string Sort, System.Web.UI.WebControls.GridView gv, ref int Count, OleDbConnection cnn, ref string err)
         {
             string strSQL = GetSupplierSQL(CID, CompanyID, AllLoc, Inactive, EOrder, SelCrit);
             pub.sdr_sql.PopGV(CID, strSQL, gv, ref Count, SelCrit, Sort, cnn, ref err);
@@ -690,7 +690,7 @@ namespace rw.dll
         #endregion
 
         #region SAVE SUPPLIER FUNCTIONS
-        public bool SaveSupplier(int CID, ref cSupplier.Supplier supp, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public bool SaveSupplier(int CID, ref cSupplier.Supplier supp, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             string strSQL = "SELECT * FROM tblSupplier WHERE CID = " + CID + " AND SupplierID = " + supp.SupplierID;
             bool cnnOpen = false;
@@ -698,8 +698,8 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbDataAdapter adapt = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn);
-                System.Data.OleDb.OleDbCommandBuilder cb = new System.Data.OleDb.OleDbCommandBuilder(adapt);
+                OleDbDataAdapter adapt = new OleDbDataAdapter(strSQL, cnn);
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(adapt);
                 DataSet ds = new DataSet();
                 adapt.Fill(ds, cSupplier.DB_TABLE);
                 PopSupplierDataSet(ref ds, supp, Web);
@@ -707,8 +707,8 @@ namespace rw.dll
                 pub.sdr_sql.CloseSave(adapt, cb, ds);
 
                 pub.sdr_sql.OpenCnn(cnnHx, ref cnnOpenHx, Web);
-                adapt = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnnHx);
-                cb = new System.Data.OleDb.OleDbCommandBuilder(adapt);
+                adapt = new OleDbDataAdapter(strSQL, cnnHx);
+                cb = new OleDbCommandBuilder(adapt);
                 ds = new DataSet();
                 adapt.Fill(ds, cSupplier.DB_TABLE);
                 PopSupplierDataSet(ref ds, supp, Web);
@@ -727,7 +727,7 @@ namespace rw.dll
             }
             return false;
         }
-        public bool SaveSupplier(int CID, int CompanyID, ref cSupplier.Supplier supp, bool AllLoc, cCompany.Company[] arrCo, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public bool SaveSupplier(int CID, int CompanyID, ref cSupplier.Supplier supp, bool AllLoc, cCompany.Company[] arrCo, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             bool cnnOpen = false;
             bool cnnOpenHx = false;
@@ -748,15 +748,15 @@ namespace rw.dll
                 strSQL = "SELECT * FROM tblSupplier WHERE CID = " + CID + " AND SupplierID = " + supp.SupplierID;
 
                 DataSet ds = new DataSet();
-                System.Data.OleDb.OleDbDataAdapter adapt = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn);
-                System.Data.OleDb.OleDbCommandBuilder cb = new System.Data.OleDb.OleDbCommandBuilder(adapt);
+                OleDbDataAdapter adapt = new OleDbDataAdapter(strSQL, cnn);
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(adapt);
                 adapt.Fill(ds, cSupplier.DB_TABLE);
                 PopSupplierDataSet(ref ds, supp, Web);
                 adapt.Update(ds, cSupplier.DB_TABLE);
 
                 ds = new DataSet();
-                adapt = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnnHx);
-                cb = new System.Data.OleDb.OleDbCommandBuilder(adapt);
+                adapt = new OleDbDataAdapter(strSQL, cnnHx);
+                cb = new OleDbCommandBuilder(adapt);
                 adapt.Fill(ds, cSupplier.DB_TABLE);
                 PopSupplierDataSet(ref ds, supp, Web);
                 adapt.Update(ds, cSupplier.DB_TABLE);
@@ -804,7 +804,7 @@ namespace rw.dll
         #endregion
 
         #region SUPPLIER STATISTICS FUNCTIONS
-        public cSupplier.SupplierStat[] CreateSuppStatArray(int CID, int CompanyID, int NewCoID, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public cSupplier.SupplierStat[] CreateSuppStatArray(int CID, int CompanyID, int NewCoID, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             cSupplier.SupplierStat[] arrSuppStat = null;
             bool cnnOpen = false;
@@ -812,9 +812,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
                 {
@@ -860,7 +860,7 @@ namespace rw.dll
             return arrSuppStat;
         }
 
-        public bool DeleteSupplierStat(int CID, int CompanyID, int SupplierID, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public bool DeleteSupplierStat(int CID, int CompanyID, int SupplierID, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             string strSQL = "DELETE FROM tblSuppStat WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID;
             pub.sdr_sql.ExecuteQuery(CID, CompanyID, strSQL, cnn, false, Web, ref err);
@@ -868,7 +868,7 @@ namespace rw.dll
             return true;
         }
 
-        public cSupplier.SupplierStat[] GetSupplierStat(int CID, int CompanyID, int SupplierID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public cSupplier.SupplierStat[] GetSupplierStat(int CID, int CompanyID, int SupplierID, OleDbConnection cnn, bool Web, ref string err)
         {
             cSupplier.SupplierStat[] arrSuppStat = null;
             string strSQL = null;
@@ -880,9 +880,9 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
                 objCmd.CommandTimeout = 120;
-                System.Data.OleDb.OleDbDataReader objDR = objCmd.ExecuteReader();
+                OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
                 {
@@ -912,7 +912,7 @@ namespace rw.dll
         #endregion
 
         #region SUPPLIER STATISTICS COUNT
-        public int GetSuppStatCount(int CID, int CompanyID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public int GetSuppStatCount(int CID, int CompanyID, OleDbConnection cnn, bool Web, ref string err)
         {
             string strSQL = null;
             if (CID != 0)
@@ -934,13 +934,13 @@ namespace rw.dll
         #endregion
 
         #region POP SUPPLIER STATISTICS FUNCTIONS
-        public bool GetSupplierStatDGV(int CID, ref DataSet ds, ref DataView dv, int SupplierID, System.Data.OleDb.OleDbConnection cnn)
+        public bool GetSupplierStatDGV(int CID, ref DataSet ds, ref DataView dv, int SupplierID, OleDbConnection cnn)
         {
             string strSQL = "SELECT * FROM tblSuppStat WHERE CID = " + CID + " AND SupplierID = " + SupplierID + " ORDER BY CompanyID";
             return pub.sdr_sql.PopDGV(CID, false, strSQL, ref ds, ref dv, cnn);
         }
 
-        public void PopSupplierStatGV(int CID, int SupplierID, System.Web.UI.WebControls.GridView gv, System.Data.OleDb.OleDbConnection cnn, ref string err)
+        public void PopSupplierStatGV(int CID, int SupplierID, System.Web.UI.WebControls.GridView gv, OleDbConnection cnn, ref string err)
         {
             string strSQL = "SELECT * FROM tblSuppStat WHERE CID = " + CID + " AND SupplierID = " + SupplierID + " ORDER BY CompanyID";
             pub.sdr_sql.PopGV(CID, strSQL, gv, cnn, ref err);
@@ -948,7 +948,7 @@ namespace rw.dll
         #endregion
 
         #region SAVE SUPPLIER STATISTICS FUNCTIONS
-        public bool SaveSupplierStat(int CID, int CompanyID, ref cSupplier.SupplierStat stat, bool SaveAll, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public bool SaveSupplierStat(int CID, int CompanyID, ref cSupplier.SupplierStat stat, bool SaveAll, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             bool chk = false;
             bool cnnOpen = false;
@@ -957,8 +957,8 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-                System.Data.OleDb.OleDbDataAdapter adapt = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnn);
-                System.Data.OleDb.OleDbCommandBuilder cb = new System.Data.OleDb.OleDbCommandBuilder(adapt);
+                OleDbDataAdapter adapt = new OleDbDataAdapter(strSQL, cnn);
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(adapt);
                 DataSet ds = new DataSet();
                 adapt.Fill(ds, cSupplier.DB_TABLE_STAT);
                 PopSupplierStatDataSet(ref ds, stat, SaveAll, Web);
@@ -966,8 +966,8 @@ namespace rw.dll
                 pub.sdr_sql.CloseSave(adapt, cb, ds);
 
                 pub.sdr_sql.OpenCnn(cnnHx, ref cnnOpenHx, Web);
-                adapt = new System.Data.OleDb.OleDbDataAdapter(strSQL, cnnHx);
-                cb = new System.Data.OleDb.OleDbCommandBuilder(adapt);
+                adapt = new OleDbDataAdapter(strSQL, cnnHx);
+                cb = new OleDbCommandBuilder(adapt);
                 ds = new DataSet();
                 adapt.Fill(ds, cSupplier.DB_TABLE_STAT);
                 PopSupplierStatDataSet(ref ds, stat, SaveAll, Web);
@@ -989,7 +989,7 @@ namespace rw.dll
         #endregion
 
         #region UPDATE SUPPLIER INFO FUNCTIONS
-        public bool UpdateSupplierQBInfo(int CID, int CompanyID, int SupplierID, string QBID, string QBEditToken, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        public bool UpdateSupplierQBInfo(int CID, int CompanyID, int SupplierID, string QBID, string QBEditToken, OleDbConnection cnn, bool Web, ref string err)
         {
             string strSQL = null;
             string where = " WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID;
@@ -1006,7 +1006,7 @@ namespace rw.dll
         #endregion
 
         #region MERGE SUPPLIER FUNCTIONS
-        public bool MergeSupplier(int CID, int CompanyID, int OldSuppID, int NewSuppID, System.Data.OleDb.OleDbConnection cnn, System.Data.OleDb.OleDbConnection cnnHx, bool Web, ref string err)
+        public bool MergeSupplier(int CID, int CompanyID, int OldSuppID, int NewSuppID, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             string strSQL = null;
             bool cnnOpen = false;

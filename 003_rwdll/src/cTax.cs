@@ -1,8 +1,9 @@
+using System.Data.OleDb;
+
 namespace rw.dll
 {
     using System;
     using System.Data;
-    using System.Data.OleDb;
     using System.Reflection;
     using System.Web;
 

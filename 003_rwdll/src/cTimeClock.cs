@@ -1,9 +1,10 @@
+using System.Data.OleDb;
+
 namespace rw.dll {
     using rw.dll.Properties;
     using sdr_msg;
     using System;
     using System.Data;
-    using System.Data.OleDb;
     using System.Reflection;
     using System.Web.UI.WebControls;
     using System.Windows.Forms;

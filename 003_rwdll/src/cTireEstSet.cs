@@ -1,9 +1,10 @@
+using System.Data.OleDb;
+
 namespace rw.dll
 {
   using pub;
   using System;
   using System.Data;
-  using System.Data.OleDb;
   using System.Reflection;
   using System.Windows.Forms;
   using System.Web;

@@ -12,8 +12,8 @@ namespace rw5
         /// </summary>
         private bool ImportCust(cImportRW45Data.ConvertSettings convertSet)
         {
-            System.Data.OleDb.OleDbCommand objSqlCmd = null;
-            System.Data.OleDb.OleDbDataReader objSqlRdr = null;
+            OleDbCommand objSqlCmd = null;
+            OleDbDataReader objSqlRdr = null;
             int dataCount = 0;
             string cSQL = null;
             rw.dll.cCust.Customer uCust;
@@ -51,7 +51,7 @@ namespace rw5
                     // dataCount is reset here so it can be reused as the running count of rows
                     // copied in this table.
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -101,7 +101,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -150,7 +150,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -192,7 +192,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -240,7 +240,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -286,7 +286,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -342,7 +342,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -390,7 +390,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -438,7 +438,7 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                     pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                     dataCount = 0;
-                    objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                    objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                     objSqlRdr = objSqlCmd.ExecuteReader();
                     while (objSqlRdr.Read())
                     {
@@ -562,7 +562,7 @@ namespace rw5
                         pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                         pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                         dataCount = 0;
-                        objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                        objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                         objSqlRdr = objSqlCmd.ExecuteReader();
                         while (objSqlRdr.Read())
                         {
@@ -625,7 +625,7 @@ namespace rw5
                         pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                         pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                         dataCount = 0;
-                        objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                        objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                         objSqlRdr = objSqlCmd.ExecuteReader();
                         while (objSqlRdr.Read())
                         {
@@ -678,7 +678,7 @@ namespace rw5
                         pub.fImportRW45DataStat.pbCurrent.Maximum = dataCount;
                         pub.fImportRW45DataStat.tbTotal.Text = dataCount.ToString();
                         dataCount = 0;
-                        objSqlCmd = new System.Data.OleDb.OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
+                        objSqlCmd = new OleDbCommand(cSQL, convertSet.cnnRWSource.cnn);
                         objSqlRdr = objSqlCmd.ExecuteReader();
                         while (objSqlRdr.Read())
                         {

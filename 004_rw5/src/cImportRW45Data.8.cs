@@ -16,7 +16,7 @@ namespace rw5
         //----------------------------------------------------------------------
         // get ROs sched
         //----------------------------------------------------------------------
-        public void GetScheduleDataSet(ref rw.dll.cSchedule.Schedule sched, System.Data.OleDb.OleDbDataReader dr)
+        public void GetScheduleDataSet(ref rw.dll.cSchedule.Schedule sched, OleDbDataReader dr)
         {
             // Every reader here copies the current row of an open OleDbDataReader into the
             // caller's object. A column name missing from the query throws
@@ -62,7 +62,7 @@ namespace rw5
         //----------------------------------------------------------------------
         // get payment
         //----------------------------------------------------------------------
-        public void GetPaymentDataSet(ref rw.dll.cPayment.Payment pay, System.Data.OleDb.OleDbDataReader dr)
+        public void GetPaymentDataSet(ref rw.dll.cPayment.Payment pay, OleDbDataReader dr)
         {
             pay.CompanyID = Convert.ToInt32(dr["CompanyID"]);
             pay.PaymentID = Convert.ToInt32(dr["PaymentID"]);
@@ -111,7 +111,7 @@ namespace rw5
         //----------------------------------------------------------------------
         // get cash transaction
         //----------------------------------------------------------------------
-        public void GetCashTransDataSet(ref rw.dll.cCashTrans.CashTransaction cash, System.Data.OleDb.OleDbDataReader dr)
+        public void GetCashTransDataSet(ref rw.dll.cCashTrans.CashTransaction cash, OleDbDataReader dr)
         {
             cash.CompanyID = Convert.ToInt32(dr["CompanyID"]);
             cash.CashTransID = Convert.ToInt32(dr["CashTransID"]);
@@ -136,7 +136,7 @@ namespace rw5
 
         #region Inventory
         //----------------------- GROUP ----------------------------------------
-        public void GetGroupDataSet(ref rw.dll.cGroup.Group grp, System.Data.OleDb.OleDbDataReader dr)
+        public void GetGroupDataSet(ref rw.dll.cGroup.Group grp, OleDbDataReader dr)
         {
             grp.GroupID = Convert.ToInt32(dr["GroupID"]);
             grp.Title = dr["Title"].ToString();
@@ -150,7 +150,7 @@ namespace rw5
         }
 
         //---------------------- MISC PART -------------------------------------
-        public void GetMiscPartDataSet(ref rw.dll.cMiscPart.MiscPart mp, System.Data.OleDb.OleDbDataReader dr)
+        public void GetMiscPartDataSet(ref rw.dll.cMiscPart.MiscPart mp, OleDbDataReader dr)
         {
             mp.MiscPartID = Convert.ToInt32(dr["MiscPartID"]);
             mp.Title = dr["Title"].ToString();
@@ -161,7 +161,7 @@ namespace rw5
         }
 
         //---------------------- LABOR -----------------------------------------
-        public void GetLaborDataSet(ref rw.dll.cLabor.Labor labor, System.Data.OleDb.OleDbDataReader dr)
+        public void GetLaborDataSet(ref rw.dll.cLabor.Labor labor, OleDbDataReader dr)
         {
             labor.LaborID = Convert.ToInt32(dr["LaborID"]);
             labor.grp.GroupID = Convert.ToInt32(dr["GroupID"]);
@@ -195,7 +195,7 @@ namespace rw5
         }
 
         //---------------------- SUBLET -----------------------------------
-        public void GetSubletDataSet(ref rw.dll.cSublet.Sublet sublet, System.Data.OleDb.OleDbDataReader dr)
+        public void GetSubletDataSet(ref rw.dll.cSublet.Sublet sublet, OleDbDataReader dr)
         {
             sublet.SubletID = Convert.ToInt32(dr["SubletID"]);
             sublet.Title = dr["Title"].ToString();
@@ -206,7 +206,7 @@ namespace rw5
         }
 
         // ---- SubletStat ------------
-        public void GetSubletStatDataSet(ref rw.dll.cSublet.SubletStat stat, System.Data.OleDb.OleDbDataReader dr)
+        public void GetSubletStatDataSet(ref rw.dll.cSublet.SubletStat stat, OleDbDataReader dr)
         {
             stat.CompanyID = Convert.ToInt32(dr["CompanyID"]);
             stat.SubletID = Convert.ToInt32(dr["SubletID"]);
@@ -219,7 +219,7 @@ namespace rw5
         }
 
         //---------------------- FLUID ------------------------------------
-        public void GetFluidDataSet(ref rw.dll.cFluid.Fluid fluid, System.Data.OleDb.OleDbDataReader dr)
+        public void GetFluidDataSet(ref rw.dll.cFluid.Fluid fluid, OleDbDataReader dr)
         {
             fluid.FluidID = Convert.ToInt32(dr["FluidID"]);
             fluid.Title = dr["Title"].ToString();
@@ -233,7 +233,7 @@ namespace rw5
         }
 
         // ---- FluidStat ------------
-        public void GetFluidStatDataSet(ref rw.dll.cPart.PFTStat stat, System.Data.OleDb.OleDbDataReader dr)
+        public void GetFluidStatDataSet(ref rw.dll.cPart.PFTStat stat, OleDbDataReader dr)
         {
             stat.CompanyID = Convert.ToInt32(dr["CompanyID"]);
             stat.FluidID = Convert.ToInt32(dr["FluidID"]);
@@ -300,7 +300,7 @@ namespace rw5
         }
 
         //---------------------- PART -------------------------------------
-        public void GetPartDataSet(ref rw.dll.cPart.Part part, System.Data.OleDb.OleDbDataReader dr)
+        public void GetPartDataSet(ref rw.dll.cPart.Part part, OleDbDataReader dr)
         {
             part.PartID = Convert.ToInt32(dr["PartID"]);
             part.grp.GroupID = Convert.ToInt32(dr["GroupID"]);
@@ -316,7 +316,7 @@ namespace rw5
         }
 
         //---------------------- PART INTERCHANGE -------------------------
-        public void GetPartInterchangeDataSet(ref rw.dll.cPart.PartInterchange inter, System.Data.OleDb.OleDbDataReader dr)
+        public void GetPartInterchangeDataSet(ref rw.dll.cPart.PartInterchange inter, OleDbDataReader dr)
         {
             inter.PartInterchangeID = Convert.ToInt32(dr["PartInterchangeID"]);
             inter.PartID = Convert.ToInt32(dr["PartID"]);
@@ -332,7 +332,7 @@ namespace rw5
         }
 
         // ---- PartStat ------------
-        public void GetPartStatDataSet(ref rw.dll.cPart.PFTStat stat, System.Data.OleDb.OleDbDataReader dr)
+        public void GetPartStatDataSet(ref rw.dll.cPart.PFTStat stat, OleDbDataReader dr)
         {
             // Part stat pricing has a cost, three price levels, retail, list and a core charge,
             // all kept as decimals.
@@ -405,7 +405,7 @@ namespace rw5
         }
 
         //---------------------- TIRE -------------------------------------
-        public void GetTireDataSet(ref rw.dll.cTire.Tire tire, System.Data.OleDb.OleDbDataReader dr)
+        public void GetTireDataSet(ref rw.dll.cTire.Tire tire, OleDbDataReader dr)
         {
             tire.TireID = Convert.ToInt32(dr["TireID"]);
             tire.grp.GroupID = Convert.ToInt32(dr["GroupID"]);
@@ -427,7 +427,7 @@ namespace rw5
         }
 
         // ---- TireStat ------------
-        public void GetTireStatDataSet(ref rw.dll.cPart.PFTStat stat, System.Data.OleDb.OleDbDataReader dr)
+        public void GetTireStatDataSet(ref rw.dll.cPart.PFTStat stat, OleDbDataReader dr)
         {
             stat.CompanyID = Convert.ToInt32(dr["CompanyID"]);
             stat.TireID = Convert.ToInt32(dr["TireID"]);
@@ -498,7 +498,7 @@ namespace rw5
         }
 
         //---------------------- LABOR KIT --------------------------------
-        public void GetLaborKitDataSet(ref rw.dll.cLaborKit.LaborKit lk, System.Data.OleDb.OleDbDataReader dr)
+        public void GetLaborKitDataSet(ref rw.dll.cLaborKit.LaborKit lk, OleDbDataReader dr)
         {
             lk.LaborKitID = Convert.ToInt32(dr["LaborKitID"]);
             lk.grp.GroupID = Convert.ToInt32(dr["GroupID"]);
@@ -508,7 +508,7 @@ namespace rw5
         }
 
         //---------------------- LABOR KIT LABOR --------------------------
-        public void GetLaborKitLaborDataSet(ref rw.dll.cLabor.KitLabor lkl, System.Data.OleDb.OleDbDataReader dr)
+        public void GetLaborKitLaborDataSet(ref rw.dll.cLabor.KitLabor lkl, OleDbDataReader dr)
         {
             // The source column LaborKitLaborID fills KitLaborID, and LaborKitID fills the generic
             // KitID.
@@ -522,7 +522,7 @@ namespace rw5
         }
 
         //---------------------- PART KIT ---------------------------------
-        public void GetPartKitDataSet(ref rw.dll.cPartKit.PartKit pk, System.Data.OleDb.OleDbDataReader dr)
+        public void GetPartKitDataSet(ref rw.dll.cPartKit.PartKit pk, OleDbDataReader dr)
         {
             // Part kits and labor kits read the same header columns. Only the ID column differs.
             pk.PartKitID = Convert.ToInt32(dr["PartKitID"]);

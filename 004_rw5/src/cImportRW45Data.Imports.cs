@@ -74,8 +74,8 @@ namespace rw5
 		private void GroupGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -101,7 +101,7 @@ namespace rw5
 				// actually read.
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -164,8 +164,8 @@ namespace rw5
 		private void MiscPartGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -185,7 +185,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -237,8 +237,8 @@ namespace rw5
 		private void LaborGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -258,7 +258,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -310,8 +310,8 @@ namespace rw5
 		private void SubletGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -331,7 +331,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -383,8 +383,8 @@ namespace rw5
 		private void SubletStatGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -413,7 +413,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -469,8 +469,8 @@ namespace rw5
 		private void FluidGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -490,7 +490,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -542,8 +542,8 @@ namespace rw5
 		private void FluidStatGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -572,7 +572,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -627,8 +627,8 @@ namespace rw5
 		private void PartGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -648,7 +648,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -700,8 +700,8 @@ namespace rw5
 		private void PartStatGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -729,7 +729,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -783,8 +783,8 @@ namespace rw5
 		private void PartInterchangeGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -806,7 +806,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -861,8 +861,8 @@ namespace rw5
 		private void TireGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -882,7 +882,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -934,8 +934,8 @@ namespace rw5
 		private void TireStatGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -963,7 +963,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -1017,8 +1017,8 @@ namespace rw5
 		private void LaborKitGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -1038,7 +1038,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -1093,8 +1093,8 @@ namespace rw5
 		private void LaborKitLaborGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -1114,7 +1114,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -1166,8 +1166,8 @@ namespace rw5
 		private void PartKitGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -1187,7 +1187,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -1243,8 +1243,8 @@ namespace rw5
 		private void PartKitPartGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -1264,7 +1264,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())
@@ -1316,8 +1316,8 @@ namespace rw5
 		private void PartKitLaborGroups(
 			cImportRW45Data.ConvertSettings convertSet)
 		{
-			System.Data.OleDb.OleDbCommand oleCommand = null;
-			System.Data.OleDb.OleDbDataReader oleDataReader = null;
+			OleDbCommand oleCommand = null;
+			OleDbDataReader oleDataReader = null;
 
 			int iCounter = 0;
 			string strSQL = null;
@@ -1337,7 +1337,7 @@ namespace rw5
 
 				iCounter = 0;
 
-				oleCommand = new System.Data.OleDb.OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
+				oleCommand = new OleDbCommand(strSQL, convertSet.cnnRWSource.cnn);
 
 				oleDataReader = oleCommand.ExecuteReader();
 				while (oleDataReader.Read())

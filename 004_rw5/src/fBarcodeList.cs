@@ -1,10 +1,11 @@
+using System.Data.OleDb;
+
 namespace rw5 {
 	using System;
 
 	#region Directives
 
 	using System.Data;
-	using System.Data.OleDb;
 	using System.Windows.Forms;
 	using rw;
 	using System.ServiceProcess;

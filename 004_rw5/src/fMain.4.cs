@@ -321,7 +321,7 @@ namespace rw5
             f = null;
         }
 
-        private static void CheckForNewIM(int CID, int EmpID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+        private static void CheckForNewIM(int CID, int EmpID, OleDbConnection cnn, bool Web, ref string err)
         {
             // Error details are returned through err, and the icon is updated from the returned
             // flag whatever err holds.

@@ -21,7 +21,7 @@ namespace rw5 {
 		private System.Windows.Forms.Panel pnlNoData;
 		private System.Windows.Forms.Label lblNoData;
 		// ========================================================
-		private System.Data.OleDb.OleDbConnection cnn = new System.Data.OleDb.OleDbConnection();
+		private OleDbConnection cnn = new OleDbConnection();
 		private const string	HELP_FILE	= "lib_pk_check.aspx";
 
 		// command line options

@@ -1,10 +1,11 @@
+using System.Data.OleDb;
+
 namespace rw5 {
     using rw;
     using rw.dll;
     using rw.dll.Properties;
     using System;
     using System.ComponentModel;
-    using System.Data.OleDb;
     using System.Drawing;
     using System.Windows.Forms;
 

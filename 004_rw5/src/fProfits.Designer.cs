@@ -121,7 +121,7 @@ namespace rw5
 
 		#region "Declarations"
 
-		private System.Data.OleDb.OleDbConnection cnn = new System.Data.OleDb.OleDbConnection();
+		private OleDbConnection cnn = new OleDbConnection();
 		private rw.dll.cRO.ROList roList = default(rw.dll.cRO.ROList);
 		private rw.dll.cROLine.ROLine[] roLine = null;
 		private float tcHours = 0;

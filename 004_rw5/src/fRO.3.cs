@@ -1,10 +1,11 @@
+using System.Data.OleDb;
+
 namespace rw5
 {
     using rw.dll;
     using Resources = rw.dll.Properties.Resources;
     using Settings = rw5.Properties.Settings;
     using System;
-    using System.Data.OleDb;
     using System.Windows.Forms;
 
     public partial class fRO : Form

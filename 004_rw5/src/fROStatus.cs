@@ -8,7 +8,7 @@ namespace rw5
 	public class fROStatus : System.Windows.Forms.Form
 	{
 		private const string HELP_FILE = "ro_status.aspx";
-		private System.Data.OleDb.OleDbConnection cnn = new System.Data.OleDb.OleDbConnection();
+		private OleDbConnection cnn = new OleDbConnection();
 		private rw.dll.cRO.ROList roList = new rw.dll.cRO.ROList();
 		private rw.dll.cROLine.ROLine[] arrROLine = null;
 		private bool hx = false;

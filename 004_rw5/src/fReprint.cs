@@ -41,7 +41,7 @@ namespace rw5 {
     /// Required designer variable.
     /// </summary>
     private System.ComponentModel.IContainer components = null;
-    private System.Data.OleDb.OleDbConnection cnn = new System.Data.OleDb.OleDbConnection();
+    private OleDbConnection cnn = new OleDbConnection();
     /// <summary>
     /// True while PopFields sets a radio button in code, so the CheckedChanged handlers don't
     /// re-save the setting, play the select sound or move focus.

@@ -6,7 +6,7 @@ namespace rw5
 {
     public partial class fRevisionTx : Form
     {
-        private System.Data.OleDb.OleDbConnection cnn = new System.Data.OleDb.OleDbConnection();
+        private OleDbConnection cnn = new OleDbConnection();
         private const string HELP_FILE = "ro_rev_tx.aspx";
         private rw.dll.cRevise.Revision[] rev = null;
 

@@ -10,7 +10,7 @@ namespace rw5 {
     /// </summary>
     public class fSchedule : Form {
         private const string HELP_FILE = "cust_sched.aspx";
-        private System.Data.OleDb.OleDbConnection cnn = new System.Data.OleDb.OleDbConnection();
+        private OleDbConnection cnn = new OleDbConnection();
         private int Year = 0;
         private int Month = 0;
         private DateTime Date = new DateTime();

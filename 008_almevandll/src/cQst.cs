@@ -1,8 +1,9 @@
+using System.Data.OleDb;
+
 namespace almevan.dll
 {
     using System;
     using System.Data;
-    using System.Data.OleDb;
     using System.Text.RegularExpressions;
     using System.Web.UI.WebControls;
 

@@ -1,8 +1,9 @@
+using System.Data.OleDb;
+
 namespace jalrivo.dll
 {
     using System;
     using System.Data;
-    using System.Data.OleDb;
     using System.Reflection;
     using System.Web.UI.WebControls;
     using System.Windows.Forms;

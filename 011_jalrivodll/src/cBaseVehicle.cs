@@ -73,7 +73,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref sdrCnnOpen, Web);
 				OleDbCommand		cmd				= new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout					= 1000;
-				System.Data.OleDb.OleDbDataReader	dr	= cmd.ExecuteReader();
+				OleDbDataReader	dr	= cmd.ExecuteReader();
 
 				// Only the first row is used; the break stops after one record.
 				while(dr.Read())
@@ -111,7 +111,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref sdrCnnOpen, Web);
 				OleDbCommand		cmd				= new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout					= 1000;
-				System.Data.OleDb.OleDbDataReader	dr	= cmd.ExecuteReader();
+				OleDbDataReader	dr	= cmd.ExecuteReader();
 
 				// The row count sizes the array. The query is then run a second time so the same
 				// rows can be read into it.
@@ -178,7 +178,7 @@ namespace jalrivo.dll
 
 				OleDbCommand		cmdAAIA			= new OleDbCommand(sql, cnnAAIA);
 				cmdAAIA.CommandTimeout				= 1000;
-				System.Data.OleDb.OleDbDataReader	drAAIA	= cmdAAIA.ExecuteReader();
+				OleDbDataReader	drAAIA	= cmdAAIA.ExecuteReader();
 				
 				int nRow = 0;
 				// The first pass only counts rows to set the progress maximum. The reader is
@@ -308,7 +308,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref sdrCnnOpen, Web);
 				OleDbCommand		cmd				= new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout					= 1000;
-				System.Data.OleDb.OleDbDataReader	dr	= cmd.ExecuteReader();
+				OleDbDataReader	dr	= cmd.ExecuteReader();
 
 				while(dr.Read())
 				{

@@ -73,7 +73,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref sdrCnnOpen, Web);
 				OleDbCommand		cmd				= new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout					= 1000;
-				System.Data.OleDb.OleDbDataReader	dr	= cmd.ExecuteReader();
+				OleDbDataReader	dr	= cmd.ExecuteReader();
 
 				while(dr.Read())
 				{
@@ -113,7 +113,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref sdrCnnOpen, Web);
 				OleDbCommand		cmd				= new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout					= 1000;
-				System.Data.OleDb.OleDbDataReader	dr	= cmd.ExecuteReader();
+				OleDbDataReader	dr	= cmd.ExecuteReader();
 
 				int nRow = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -162,7 +162,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref sdrCnnOpen, Web);
 				OleDbCommand		cmd				= new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout					= 1000;
-				System.Data.OleDb.OleDbDataReader	dr	= cmd.ExecuteReader();
+				OleDbDataReader	dr	= cmd.ExecuteReader();
 
 				int nRow = pub.sdr_sql.GetDataReaderCount(dr);
 

@@ -1,7 +1,8 @@
+using System.Data.OleDb;
+
 namespace jalrivo.dll
 {
     using System;
-    using System.Data.OleDb;
     using System.IO;
     using System.Linq;
     using System.Web.UI;

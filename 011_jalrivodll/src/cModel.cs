@@ -64,7 +64,7 @@ namespace jalrivo.dll
                 pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -106,7 +106,7 @@ namespace jalrivo.dll
                 pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -219,7 +219,7 @@ namespace jalrivo.dll
                 pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 // The "?" marker appears only in the two make queries. The plain table query takes
                 // no parameter, so the parameter is added only when a make is given.
@@ -280,7 +280,7 @@ namespace jalrivo.dll
                 pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -351,7 +351,7 @@ namespace jalrivo.dll
                 pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnnAAIA);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnnAAIA);
                 cmd.CommandTimeout = 1000;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -426,7 +426,7 @@ namespace jalrivo.dll
         }
 
         public bool SaveModel(ref Models model,
-            System.Data.OleDb.OleDbConnection cnn,
+            OleDbConnection cnn,
             bool Web,
             ref string err)
         {
@@ -793,7 +793,7 @@ namespace jalrivo.dll
                 pub.melrator_sql.OpenCnn(cnn, ref connopen, Web);
 
                 //get the dr
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strSQL, cnn);
+                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = 1000;
                 // A null make is sent as "", which matches only a make stored as an empty string.
                 cmd.Parameters.AddWithValue("?", make ?? "");

@@ -53,7 +53,7 @@ namespace jalrivo.dll
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
 			// A fresh connection object replaces the one left by any previous click; it is only
 			// constructed here, not opened.
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			// Title and path are written to pub.app before the dialog is created, so anything it
 			// reads from pub.app during construction already sees this button's values.
@@ -76,7 +76,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Aspiration";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -92,7 +92,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Brake Type Config";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -108,7 +108,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Drive Type";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -124,7 +124,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Fuel";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -140,7 +140,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Ignition";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -156,7 +156,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Make";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -172,7 +172,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Spring Type Config";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -188,7 +188,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Steering Type Config";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -204,7 +204,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Vehicle Type";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
@@ -220,7 +220,7 @@ namespace jalrivo.dll
 			pub.vehCnn.user = "";
 			pub.vehCnn.pass = "Integrated Security=SSPI";
 			pub.vehCnn.cnnStr = pub.vehCnn.provider+pub.vehCnn.db+pub.vehCnn.user+pub.vehCnn.pass;
-			pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+			pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
 			pub.app.Title = "Year";
 			pub.app.ExePath = System.Reflection.Assembly.GetExecutingAssembly().Location;

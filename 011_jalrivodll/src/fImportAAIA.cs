@@ -72,7 +72,7 @@ namespace jalrivo.dll
             aaia.pass = "";
             // The path goes straight after "Data Source=", so tbAAIA must hold a bare file path.
             aaia.cnnStr = aaia.provider + aaia.db + aaia.user + aaia.pass;
-            aaia.cnn = new System.Data.OleDb.OleDbConnection(aaia.cnnStr);
+            aaia.cnn = new OleDbConnection(aaia.cnnStr);
 
             //  Disable some controls.
             gbDB.Enabled = false;

@@ -34,7 +34,7 @@ namespace valvorio.dll {
       regCnn.pass     = @"Integrated Security=SSPI";
 
       regCnn.cnnStr   = regCnn.provider + regCnn.db + regCnn.user + regCnn.pass;
-      regCnn.cnn      = new System.Data.OleDb.OleDbConnection(regCnn.cnnStr); 
+      regCnn.cnn      = new OleDbConnection(regCnn.cnnStr); 
 
       if(AppServices.cImportExport.ImportData(tbUSPS.Text, regCnn.cnn, false, ref AppServices.err)) {
         MessageBox.Show(this, Properties.Resources.msgImportSucccess);

@@ -26,7 +26,7 @@ namespace talvitia.dll
       // Each part ends in ';', so plain concatenation gives a complete string. The user part stays
       // empty because Integrated Security signs in with the current Windows account.
       pub.vehCnn.cnnStr = pub.vehCnn.provider + pub.vehCnn.db + pub.vehCnn.user + pub.vehCnn.pass;
-      pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+      pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
       // The window is modeless, so the menu stays usable. A second click replaces the reference in
       // pub.fAddVehicle with a new window.
       pub.fAddVehicle = new fAddVehicle();
@@ -43,7 +43,7 @@ namespace talvitia.dll
       pub.regCnn.user = "";
       pub.regCnn.pass = "Integrated Security=SSPI";
       pub.regCnn.cnnStr = pub.regCnn.provider + pub.regCnn.db + pub.regCnn.user + pub.regCnn.pass;
-      pub.regCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.regCnn.cnnStr);
+      pub.regCnn.cnn = new OleDbConnection(pub.regCnn.cnnStr);
       fCountrySel fCountry = new fCountrySel();
       fCountry.ShowDialog(this);
       // A form shown with ShowDialog is not disposed when it closes, so it is released here.
@@ -57,7 +57,7 @@ namespace talvitia.dll
       pub.vehCnn.user = "";
       pub.vehCnn.pass = "Integrated Security=SSPI";
       pub.vehCnn.cnnStr = pub.vehCnn.provider + pub.vehCnn.db + pub.vehCnn.user + pub.vehCnn.pass;
-      pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+      pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
       pub.fDBEditor = new fDBEditor ();
       pub.fDBEditor.Show (); 
     } // btEdit_Click
@@ -95,7 +95,7 @@ namespace talvitia.dll
       pub.regCnn.user = "";
       pub.regCnn.pass = "Integrated Security=SSPI";
       pub.regCnn.cnnStr = pub.regCnn.provider + pub.regCnn.db + pub.regCnn.user + pub.regCnn.pass;
-      pub.regCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.regCnn.cnnStr);
+      pub.regCnn.cnn = new OleDbConnection(pub.regCnn.cnnStr);
 
       jalrivo.dll.cJalriVo Partners = new jalrivo.dll.cJalriVo(pub.app, pub.vehCnn);
       fVehEntry fVehEntry = new fVehEntry(default(cMELRATORVehicle.MELRATORVehicle), null, "MELRATOR Software", 0, TmpPath, pub.CarQuestUsername, pub.CarQuestPassword);
