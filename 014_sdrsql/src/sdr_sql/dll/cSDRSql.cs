@@ -28,6 +28,11 @@ namespace sdr_sql.dll
             GlobalState.cSDRSql = this;
         }
 
+        public void CloseCnn(OleDbConnection cnn, ref bool cnnClose)
+        {
+            CloseCnn(cnn, ref cnnClose, false);
+        }
+
         public void CloseCnn(OleDbConnection cnn, ref bool cnnClose, bool Web)
         {
             if (cnnClose && cnn.State == ConnectionState.Open)
@@ -39,6 +44,11 @@ namespace sdr_sql.dll
             {
                 Cursor.Current = Cursors.Default;
             }
+        }
+
+        public void OpenCnn(OleDbConnection cnn, ref bool cnnClose)
+        {
+            OpenCnn(cnn, ref cnnClose, false);
         }
 
         public void OpenCnn(OleDbConnection cnn, ref bool cnnClose, bool Web)
@@ -1581,9 +1591,9 @@ namespace sdr_sql.dll
             try
             {
                 path = null;
-                path = file.Substring(0, file.LastIndexOf(@"\") + 1);
+                path = file.Substring(0, file.LastIndexOfAny(@"\/".ToCharArray()) + 1);
 
-                path = path + "~" + file.Substring(file.LastIndexOf(@"\") + 1, file.Length - path.Length);
+                path = path + "~" + file.Substring(file.LastIndexOfAny(@"\/".ToCharArray()) + 1, file.Length - path.Length);
                 if (File.Exists(path))
                 {
                     File.Delete(path);
