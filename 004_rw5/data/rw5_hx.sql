@@ -341,7 +341,7 @@ CREATE TABLE tblVehPhoto (CID INT, CompanyID INT, VehPhotoID INT, EstID INT DEFA
   PhotoDate DATETIME, Title TEXT COLLATE NOCASE, Updated DATETIME, VehicleID INT DEFAULT 0,
   Web BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, PRIMARY KEY (CID, CompanyID, VehPhotoID));
 
--- First start: company CID 1000 / CompanyID 1: corporate and company rows, as cCopyData writes them to both databases.
+-- First start: the corporate and company rows (CID 1000 / CompanyID 1), which cCopyData writes to both databases.
 INSERT INTO tbl_Corp (CID, CoName, Add1, City, State, Zip, Country, Phone, DBVer, UseCorp, Web) VALUES (1000, 'My Shop',
   '100 Main St', 'Sacramento', 'CA', '95814', 'US', '(916) 555-0100', '1', 0, 0);
 INSERT INTO tbl_Company (CID, CompanyID, CoName, StoreName, Add1, City, State, Zip, Country, Phone, PrintCo, ShowStats,
