@@ -11,6 +11,10 @@ namespace jalrivo.dll
     /// <summary>This class contains methods necessary to process EOrders.</summary>
     public class cEOrder
     {
+        /// <summary>EOrderMethod codes of the web ordering partners (see GetEOrderType).</summary>
+        public enum EOrderMethods { Web = 3, SSFWeb = 7 }
+        /// <summary>ItemTypeID of an order line: 2 is a part.</summary>
+        public enum ItemTypes { Main = 2 }
         /// <summary>This class represents an eorder. An eorder contains all the info we need to submit an e-order to a supplier.</summary>
         public struct EOrder
         {

@@ -331,7 +331,7 @@ namespace jalrivo.dll
 
         public void ShowMenu()
         {
-            fMenu f = new fMenu();
+            fAAIAMenu f = new fAAIAMenu();
             f.Show();
         }
 

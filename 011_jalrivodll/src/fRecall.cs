@@ -184,16 +184,7 @@ namespace jalrivo.dll {
         if (cbMake.SelectedIndex != -1) {
           // The model list is refilled only when a make is actually selected; otherwise it keeps
           // its previous items.
-          cModel.Models[] mod = pub.cModel.GetModelArray(
-                year: year,
-                make: make,
-                historyOnly: true,
-                systemOnly: false,
-                ignoreLevel: false,
-                level: 1,
-                cnn: pub.vehCnn.cnn,
-                silent: false,
-                err: ref pub.err);
+          cModel.Models[] mod = pub.cModel.GetModelArray(year, make, false, false, false, 1, pub.vehCnn.cnn, false, ref pub.err);
           pub.cModel.PopModelCombo(cbModel, mod);
         }
         // Clearing the model under skip keeps cbModel_SelectedIndexChanged from loading recalls
@@ -222,13 +213,7 @@ namespace jalrivo.dll {
         model = cbModel.Text;
         if (cbMake.SelectedIndex != -1) {
           arrRecall =
-          pub.cRecall.GetRecallArray(
-                year: year,
-                make: make,
-                model: model,
-                cnn: pub.vehCnn.cnn,
-                silent: false,
-                err: ref pub.err);
+          pub.cRecall.GetRecallArray(year, make, model, pub.vehCnn.cnn, false, ref pub.err);
           SetUpRecall();
         }
       }
@@ -250,15 +235,7 @@ namespace jalrivo.dll {
       if (skip == false) {
         year = cbYear.Text;
         if (cbYear.SelectedIndex != -1) {
-          cMake.Makes[] mk = pub.cMake.GetMakeArray(
-                year: year,
-                historyOnly: true,
-                systemOnly: false,
-                pickupOnly: false,
-                type5only: false,
-                cnn: pub.vehCnn.cnn,
-                silent: false,
-                err: ref pub.err);
+          cMake.Makes[] mk = pub.cMake.GetMakeArray(year, false, false, false, false, pub.vehCnn.cnn, false, ref pub.err);
           pub.cMake.PopMakeCombo(cbMake, mk);
         }
         // A new year invalidates both the make and the model, so both are cleared without firing
@@ -284,37 +261,14 @@ namespace jalrivo.dll {
       cYear.Years[] yr = pub.cYear.GetYearArray(pub.vehCnn.cnn, false, ref pub.err);
       pub.cYear.PopYearCombo(cbYear, yr);
       cbYear.Text = year;
-      cMake.Makes[] mk = pub.cMake.GetMakeArray(
-            year: year,
-            historyOnly: true,
-            systemOnly: false,
-            pickupOnly: false,
-            type5only: false,
-            cnn: pub.vehCnn.cnn,
-            silent: false,
-            err: ref pub.err);
+      cMake.Makes[] mk = pub.cMake.GetMakeArray(year, false, false, false, false, pub.vehCnn.cnn, false, ref pub.err);
       pub.cMake.PopMakeCombo(cbMake, mk);
       cbMake.Text = make;
-      cModel.Models[] mod = pub.cModel.GetModelArray(
-            year: year,
-            make: make,
-            historyOnly: true,
-            systemOnly: false,
-            ignoreLevel: false,
-            level: 1,
-            cnn: pub.vehCnn.cnn,
-            silent: false,
-            err: ref pub.err);
+      cModel.Models[] mod = pub.cModel.GetModelArray(year, make, false, false, false, 1, pub.vehCnn.cnn, false, ref pub.err);
       pub.cModel.PopModelCombo(cbModel, mod);
       cbModel.Text = model;
       arrRecall =
-      pub.cRecall.GetRecallArray(
-          year: year,
-          make: make,
-          model: model,
-          cnn: pub.vehCnn.cnn,
-          silent: false,
-          err: ref pub.err);
+      pub.cRecall.GetRecallArray(year, make, model, pub.vehCnn.cnn, false, ref pub.err);
       SetUpRecall();
       SetToolTips();
       skip = false;

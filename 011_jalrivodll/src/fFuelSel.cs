@@ -1,0 +1,120 @@
+namespace jalrivo.dll
+{
+    using System;
+    using System.Data;
+    using System.Windows.Forms;
+    using jalrivo.dll.Properties;
+
+    /// <summary>
+    /// Lists the fuel entries for searching and deleting. pub.cFuel.fuel holds the current
+    /// selection.
+    /// </summary>
+    public partial class fFuelSel : Form
+    {
+        private DataSet ds = new DataSet();
+        private DataView dv = new DataView();
+        private bool skip = false;
+        private bool Del = false;
+        private int iLen = 0;
+
+        public fFuelSel()
+        {
+            this.InitializeComponent();
+        }
+
+        private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // A RowIndex of -1 is the column header row, which holds no ID.
+            if (e.RowIndex != -1)
+            {
+                pub.cFuel.fuel.FuelID = Convert.ToInt32(this.dgv.Rows[e.RowIndex].Cells["FuelID"].Value);
+                this.SetButtons(true);
+            }
+        }
+
+        private void fFuelSel_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        private void fFuelSel_Load(object sender, EventArgs e)
+        {
+            if (pub.cFuel.fuel.FuelID != 0)
+            {
+                pub.cFuel.fuel = pub.cFuel.GetFuel(pub.cFuel.fuel.FuelID, pub.vehCnn.cnn, false, ref pub.err);
+            }
+            this.PopGrid();
+            this.dgv.ClearSelection();
+        }
+
+        private void llDelete_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            pub.cFuel.fuel.FuelID = Convert.ToInt32(this.dgv.Rows[this.dgv.SelectedRows[0].Index].Cells["FuelID"].Value);
+            pub.cFuel.fuel = pub.cFuel.GetFuel(pub.cFuel.fuel.FuelID, pub.vehCnn.cnn, false, ref pub.err);
+            string message = Resources.msgDelete + (pub.cFuel.fuel.Fuel).ToUpper() + "'?";
+            if (pub.sdr_forms.avMessageBox(this, message, Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, true) == DialogResult.Yes)
+            {
+                pub.cFuel.DeleteFuel(pub.cFuel.fuel.FuelID, pub.vehCnn.cnn, false, ref pub.err);
+                this.PopGrid();
+                this.dgv.ClearSelection();
+                this.tbSearch.Focus();
+            }
+        }
+
+        private void FormatGrid()
+        {
+            pub.sdr_forms.GetDataGridViewStyle(this.dgv, 10);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "FuelID", Resources.sFuelID, true, true, false, 120, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Fuel", Resources.sFuel, true, true, false, 250, 0, null);
+        }
+
+        private void PopGrid()
+        {
+            pub.cFuel.PopFuelDGV(ref this.ds, ref this.dv, pub.vehCnn.cnn);
+
+            this.dv.Sort = "[FuelID]";
+            this.dgv.DataSource = this.dv;
+            // An empty table disables the grid so it cannot be clicked or searched.
+            this.dgv.Enabled = this.dv.Table.Rows.Count != 0;
+            this.FormatGrid();
+            this.SetButtons(false);
+        }
+
+        private void SetButtons(bool Enable)
+        {
+            this.llDelete.Enabled = Enable;
+        }
+
+        private void tbSearch_Enter(object sender, EventArgs e)
+        {
+            this.skip = false;
+        }
+
+        private void tbSearch_KeyDown(object sender, KeyEventArgs e)
+        {
+            pub.sdr_forms.TextBoxSearchKeyDown(e, ref this.Del);
+        }
+
+        private void tbSearch_TextChanged(object sender, EventArgs e)
+        {
+            bool flag = this.skip;
+            pub.sdr_forms.Search(this.ds, this.dv, this.dgv, this.tbSearch, ref this.iLen, ref this.Del, ref this.skip);
+            if (!flag)
+            {
+                if ((this.dgv.SelectedRows.Count == 0) || (this.tbSearch.Text.Length == 0))
+                {
+                    pub.cFuel.fuel.FuelID = 0;
+                    this.SetButtons(false);
+                    this.dgv.ClearSelection();
+                }
+                else
+                {
+                    this.FormatGrid();
+                    pub.cFuel.fuel.FuelID = Convert.ToInt32(this.dgv.Rows[this.dgv.SelectedRows[0].Index].Cells["FuelID"].Value);
+                    this.SetButtons(true);
+                }
+            }
+        }
+    }
+}
