@@ -7,7 +7,7 @@ namespace jalrivo.dll.PunchoutIntegratorService
     /// returns; its fields travel in ExtensionData.
     /// </summary>
     [DataContract(Name = "VehicleListItem", Namespace = "http://www.napapunchout.com")]
-    public partial class VehicleListItem : IExtensionDataObject
+    public partial class VehicleListItem : IExtensibleDataObject
     {
         public ExtensionDataObject ExtensionData { get; set; }
     }
