@@ -131,7 +131,7 @@ namespace jalrivo.dll
             pub.sdr_forms.GetDataGridViewStyle(this.dgv, 10);
             pub.sdr_forms.SetDGVColumn(this.dgv, "MakeID", Resources.sMakeID, true, true, false, 100, 0, null);
             pub.sdr_forms.SetDGVColumn(this.dgv, "Make", Resources.sMake, true, true, false, 200, 0, null);
-            pub.sdr_forms.SetDGVColumn(this.dgv, "VinDecode", Resources.sVINDecode, true, true, false, 90, 0, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "VINDecode", Resources.sVINDecode, true, true, false, 90, 0, null);
             pub.sdr_forms.SetDGVColumn(this.dgv, "Auto", Resources.sAuto, true, true, false, 90, 0, null);
             pub.sdr_forms.SetDGVColumn(this.dgv, "Moto", Resources.sMoto, true, true, false, 90, 0, null);
             pub.sdr_forms.SetDGVColumn(this.dgv, "Boat", Resources.sBoat, true, true, false, 90, 0, null);

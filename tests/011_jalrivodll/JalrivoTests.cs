@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using jalrivo.dll;
+using Xunit;
+
+namespace Tests
+{
+	public class JalrivoTests
+	{
+		// The program starts jalrivo with its application record; that builds the shared sdr, sql,
+		// forms, print and web objects in jalrivo's pub.
+		static JalrivoTests()
+		{
+			new cJalriVo(new sdr.dll.cSDR.Application(), false);
+		}
+
+		// Vehicle entry fills its year, make, model and engine lists from the vehicle database one
+		// choice at a time.
+		[Fact]
+		public void VehicleListsNarrowFromYearToEngine()
+		{
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			string err = null;
+
+			cYear.Years[] years = pub.cYear.GetYearArray(cnn, false, ref err);
+			Assert.Equal(new[] { 2012, 2011, 2003 }, years.Select(y => y.YearID));
+
+			cMake.Makes[] makes = pub.cMake.GetMakeArray("2011", true, false, false, false, cnn, false, ref err);
+			Assert.Equal(new[] { "Ford" }, makes.Select(m => m.Make));
+
+			cModel.Models[] models = pub.cModel.GetModelArray("2012", "Ford", true, false, false, 1, cnn, false, ref err);
+			Assert.Equal(new[] { "F-150", "Focus" }, models.Select(m => m.Model));
+
+			cEngine.Engines[] engines = pub.cEngine.GetEngineArray("2012", "Ford", "Focus", "SE", "4D Sedan", 1, cnn, false, ref err);
+			Assert.Equal(new[] { 1 }, engines.Select(e => e.EngineID));
+			Assert.StartsWith("2.0L L4", engines[0].EngineString);
+			Assert.Null(err);
+		}
+
+		// The AAIA menu's Make list shows the make table; typing in the search box picks the row of
+		// the sorted column (the ID until a header is clicked).
+		[Fact]
+		public void MakeListSearchSelectsMake()
+		{
+			pub.vehCnn.cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			pub.cMake.make = new cMake.Makes();
+			var f = new fMakeSel();
+			f.Show();
+			var dgv = (System.Windows.Forms.DataGridView)f.Controls.Find("dgv", true)[0];
+			var tbSearch = (System.Windows.Forms.TextBox)f.Controls.Find("tbSearch", true)[0];
+			Assert.Equal(3, dgv.Rows.Count);
+
+			tbSearch.Text = "2";
+
+			Assert.True(dgv.Rows[1].Selected);
+			Assert.Equal("Honda", dgv.Rows[1].Cells["Make"].Value);
+			Assert.Equal(2, pub.cMake.make.MakeID);
+			Assert.True(f.Controls.Find("btOpen", true)[0].Enabled);
+			f.Dispose();
+		}
+
+		// Each item the NAPA site posts back becomes one more line of the e-order, a NAPA part line
+		// for the order's supplier; Order then marks every line to be ordered.
+		[Fact]
+		public void PostedItemsBecomeOrderLines()
+		{
+			string log = Path.GetTempPath();
+			string err = null;
+			pub.eOrder = new cEOrder.EOrder { SupplierID = 7 };
+
+			Assert.True(pub.cNapa.GetNAPAWebData(NapaItem("12345", "Oil filter", "WIX", "4.10", "8.99", "", "2"), log, false, ref err));
+			Assert.True(pub.cNapa.GetNAPAWebData(NapaItem("BR-90", "Brake pads", "NBP", "21.50", "45.00", "5.00", "1"), log, false, ref err));
+			pub.cEOrder.SetAllItemsToOrder(ref pub.eOrder.arrEOrderLine);
+
+			cEOrder.EOrderLine[] lines = pub.eOrder.arrEOrderLine;
+			Assert.Equal(2, lines.Length);
+			Assert.All(lines, l => { Assert.Equal(3, l.EOrderMethod); Assert.Equal(2, l.ItemTypeID); Assert.Equal(7, l.SupplierID); Assert.True(l.Order); });
+			Assert.Equal("napa12345|WIX", lines[0].SuppOrderCode);
+			Assert.Equal(2, lines[0].OrderQty);
+			Assert.Equal(0m, lines[0].Core);
+			Assert.Equal(21.50m, lines[1].Cost);
+			Assert.Equal(5.00m, lines[1].Core);
+			Assert.Equal(3, pub.cEOrder.GetEOrderType(lines[1].SuppOrderCode));
+			Assert.Null(err);
+
+			// A reply without a part number is the supplier's error, not a line.
+			Assert.False(pub.cNapa.GetNAPAWebData("<Item><Error>Session expired</Error></Item>", log, false, ref err));
+			Assert.StartsWith(jalrivo.dll.Properties.Resources.napaError, err);
+		}
+
+		static string NapaItem(string partNo, string desc, string line, string cost, string list, string core, string qty)
+		{
+			return "<Item><PartNumber>" + partNo + "</PartNumber><Description>" + desc + "</Description><LineCode>" + line +
+				"</LineCode><Cost>" + cost + "</Cost><ListPrice>" + list + "</ListPrice><CoreCost>" + core +
+				"</CoreCost><Quantity>" + qty + "</Quantity></Item>";
+		}
+	}
+}
