@@ -1,6 +1,7 @@
+using System.Data.OleDb;
+
 namespace rw.dll
 {
-    using System.Data.OleDb;
     using System.Windows.Forms;
     using System.Web;
     using rw.dll.Properties;
