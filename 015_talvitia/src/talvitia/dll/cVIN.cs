@@ -265,7 +265,7 @@ namespace talvitia.dll {
                 var countFlag = pub.sdr_sql.GetDataReaderCount(dr);
                 if (countFlag != 0) {
                     array = new VIN[countFlag];
-                    fDBExporter.pbCurrent.Maximum = array.Length;
+                    pub.fDBExporter.pbCurrent.Maximum = array.Length;
                     countFlag = 0;
                     dr = cmd.ExecuteReader();
                     while (dr.Read()) {
@@ -273,8 +273,8 @@ namespace talvitia.dll {
                         countFlag++;
                         // The progress value is set after the increment, so it runs from 1 to
                         // Maximum.
-                        fDBExporter.pbCurrent.Value = countFlag;
-                        fDBExporter.tbStatus.Text = "Reading VIN (" + countFlag + " of " + fDBExporter.pbCurrent.Maximum + ")";
+                        pub.fDBExporter.pbCurrent.Value = countFlag;
+                        pub.fDBExporter.tbStatus.Text = "Reading VIN (" + countFlag + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
                     }
                     dr.Close();
@@ -282,7 +282,7 @@ namespace talvitia.dll {
                 dr = null;
                 // pbTotal goes up by one step for this table, whether or not the table had any
                 // rows.
-                fDBExporter.pbTotal.Value += 1;
+                pub.fDBExporter.pbTotal.Value += 1;
                 Application.DoEvents();
                 cmd.Dispose();
                 cmd = null;
@@ -313,20 +313,20 @@ namespace talvitia.dll {
                 adp = new OleDbDataAdapter(strSQL, cnn);
                 cmd = new OleDbCommandBuilder(adp);
                 ds = new DataSet();
-                fDBExporter.pbCurrent.Maximum = vin.Length;
+                pub.fDBExporter.pbCurrent.Maximum = vin.Length;
                 adp.Fill(ds, DB_TABLE);
                 for (var intLoop = 0; intLoop <= vin.Length - 1; intLoop++) {
                     PopVINDataSet(ref ds, vin[intLoop]);
                     // The progress value here is the loop index, so it runs from 0 to Length - 1.
-                    fDBExporter.pbCurrent.Value = intLoop;
-                    fDBExporter.tbStatus.Text = "Exporting VIN (" + intLoop + " of " + fDBExporter.pbCurrent.Maximum + ")";
+                    pub.fDBExporter.pbCurrent.Value = intLoop;
+                    pub.fDBExporter.tbStatus.Text = "Exporting VIN (" + intLoop + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                     Application.DoEvents();
                 }
-                fDBExporter.pbTotal.Value += 1;
-                fDBExporter.tbStatus.Text = "Writing VIN";
+                pub.fDBExporter.pbTotal.Value += 1;
+                pub.fDBExporter.tbStatus.Text = "Writing VIN";
                 Application.DoEvents();
                 adp.Update(ds, DB_TABLE);
-                fDBExporter.pbTotal.Value += 1;
+                pub.fDBExporter.pbTotal.Value += 1;
                 Application.DoEvents();
                 pub.sdr_sql.CloseSave(adp, cmd, ds);
                 returnFlag = true;
