@@ -9,7 +9,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Text.RegularExpressions;
 
-using pub;
 
 using almevan.dll.Properties;
 
@@ -77,7 +76,7 @@ namespace almevan.dll
         public void DeleteComment(int CID, int CommentID, OleDbConnection cnn, ref string err)
         {
             string SQL = "DELETE FROM tblComment WHERE CID = " + CID + " AND CommentID = " + CommentID;
-            sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
         }
         /// <summary>
         /// UseTemplate picks whether ID is matched against TemplateID or QuestionID. Returns null
@@ -94,7 +93,7 @@ namespace almevan.dll
             Sort = Regex.Replace(Sort ?? "", @"[^\w\s,\.\[\]]", "");
             try
             {
-                sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 if (UseTemplate)
                 {
                     SQL = "SELECT COUNT(CommentID) AS Total FROM tblComment WHERE CID = " + CID + " AND TemplateID = " + ID;
@@ -105,7 +104,7 @@ namespace almevan.dll
                 }
                 // The count sizes the array before the rows are read; if rows are added between
                 // the two queries, indexing past the end throws and ends up in err.
-                int intTotal = sdr_sql.GetCount(SQL, cnn, true, ref err);
+                int intTotal = pub.sdr_sql.GetCount(SQL, cnn, true, ref err);
                 if (intTotal != 0)
                 {
                     arrComments = new Comments[intTotal];
@@ -129,7 +128,7 @@ namespace almevan.dll
                         GetCommentDataSet(ref arrComments[intTotal], dr);
                         intTotal += 1;
                     }
-                    sdr_sql.CloseRead(cmd, dr);
+                    pub.sdr_sql.CloseRead(cmd, dr);
                 }
             }
             catch (Exception e)
@@ -140,7 +139,7 @@ namespace almevan.dll
             {
                 // Closes the connection only when this method opened it, so a caller's open
                 // connection stays open.
-                sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return arrComments;
         }
@@ -153,13 +152,13 @@ namespace almevan.dll
             bool blnOpenHere = false;
             try
             {
-                sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 if (comment.CommentID == 0)
                 {
                     // Max plus 1 is read apart from the insert, so two saves running at once for
                     // the same CID can get the same ID.
-                    comment.CommentID = sdr_sql.GetMaxID (CID, true, DB_TABLE, "CommentID", 0, 0, cnn, true, ref err) + 1;
-                    comment.Pos = sdr_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
+                    comment.CommentID = pub.sdr_sql.GetMaxID (CID, true, DB_TABLE, "CommentID", 0, 0, cnn, true, ref err) + 1;
+                    comment.Pos = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
                 }
                 // Loads the existing row or nothing; the command builder then produces an UPDATE
                 // or an INSERT for Update.
@@ -170,7 +169,7 @@ namespace almevan.dll
                 adp.Fill(ds, DB_TABLE);
                 PopCommentDataSet(ref ds, comment);
                 adp.Update(ds, DB_TABLE);
-                sdr_sql.CloseSave(adp, bld, ds);
+                pub.sdr_sql.CloseSave(adp, bld, ds);
                 return true;
             }
             catch (Exception e)
@@ -179,7 +178,7 @@ namespace almevan.dll
             }
             finally
             {
-                sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
+                pub.sdr_sql.CloseCnn(cnn, ref blnOpenHere, true);
             }
             return false;
         }
@@ -224,7 +223,7 @@ namespace almevan.dll
                                 // treated as " (X)": Title drops them and MapResp is the single
                                 // character before the closing bracket. "Worn (A)" gives Title
                                 // "Worn", MapResp "A".
-                                if (cMAP.CheckMapRespComment(v) == true)
+                                if (pub.cMAP.CheckMapRespComment(v) == true)
                                 {
                                     arrComment[arrComment.Length - 1].Title = v.Substring(0, v.Length - 4);
                                     arrComment[arrComment.Length - 1].MapResp = v.Substring(v.Length - 2, 1);
@@ -319,7 +318,7 @@ namespace almevan.dll
                         {
                             Array.Resize(ref arrComment, arrComment.Length + 1);
                         }
-                        if (cMAP.CheckMapRespComment(values[i]) == true)
+                        if (pub.cMAP.CheckMapRespComment(values[i]) == true)
                         {
                             arrComment[arrComment.Length - 1].Title = values[i].Substring(0, values[i].Length - 4);
                             arrComment[arrComment.Length - 1].MapResp = values[i].Substring(values[i].Length - 2, 1);
@@ -486,7 +485,7 @@ namespace almevan.dll
             }
             if (MAP == true)
             {
-                cMAP.AddMapCommentsToDropDown(ddl, Type);
+                pub.cMAP.AddMapCommentsToDropDown(ddl, Type);
             }
         }
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Reflection;
 using System.Xml;
 using System.IO;
-using pub;
+using static almevan.dll.pub;
 using System.Xml.Linq;
 using System.Web.UI.WebControls;
 

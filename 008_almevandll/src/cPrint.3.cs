@@ -1,11 +1,10 @@
 using C1.C1Pdf;
-using pub;
+using static almevan.dll.pub;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Web;
 using static almevan.dll.cInspect;
-using static pub.cTemplate;
 
 namespace almevan.dll
 {
@@ -450,7 +449,7 @@ namespace almevan.dll
             {
                 if (template.MAPCompliant)
                 {
-                    strResponse = cMAP.GetMAPQstResponse(addInfo.qst.inspectQst.Notes);
+                    strResponse = pub.cMAP.GetMAPQstResponse(addInfo.qst.inspectQst.Notes);
                     print.DrawPDFStringL(strResponse, print.FONT_14_BOLD, lm + 32, y - 4, print.BB, ref pdf);
                 }
                 else
@@ -466,7 +465,7 @@ namespace almevan.dll
             {
                 if (template.MAPCompliant)
                 {
-                    strResponse = cMAP.GetMAPQstResponse(addInfo.qst.inspectQst.Notes);
+                    strResponse = pub.cMAP.GetMAPQstResponse(addInfo.qst.inspectQst.Notes);
                     print.DrawPDFStringL(strResponse, print.FONT_14_BOLD, lm + 40, y - 4, print.BB, ref pdf);
                 }
                 else

@@ -1,12 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Web;
-using cSearch;
 using System.Drawing;
-using pub;
-using cFinish;
-using cTemplate;
-using sdr_sql;
 
 namespace almevan.dll
 {
@@ -85,7 +80,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.LFTreadDepth, InspectList.tire.LFWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.LFTreadDepth, InspectList.tire.LFWearPattern);
                     // The code is drawn in a 14-point font, 3 units above the row top, so the
                     // larger text sits within the one-line cell. It starts at +182 to leave a
                     // small inset inside the yellow cell.
@@ -101,7 +96,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.LFTreadDepth, InspectList.tire.LFWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.LFTreadDepth, InspectList.tire.LFWearPattern);
                     // This code starts at +190, the left edge of the red cell, with no inset.
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 190, y - 3, pub.print.BB, ref pdf);
                 }
@@ -179,7 +174,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.RFTreadDepth, InspectList.tire.RFWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.RFTreadDepth, InspectList.tire.RFWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 182, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -192,7 +187,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.RFTreadDepth, InspectList.tire.RFWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.RFTreadDepth, InspectList.tire.RFWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 190, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -269,7 +264,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.LRTreadDepth, InspectList.tire.LRWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.LRTreadDepth, InspectList.tire.LRWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 182, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -282,7 +277,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.LRTreadDepth, InspectList.tire.LRWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.LRTreadDepth, InspectList.tire.LRWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 190, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -351,7 +346,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.RRTreadDepth, InspectList.tire.RRWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.RRTreadDepth, InspectList.tire.RRWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 182, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -364,7 +359,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.RRTreadDepth, InspectList.tire.RRWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.RRTreadDepth, InspectList.tire.RRWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 190, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -441,7 +436,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.SpareTreadDepth, InspectList.tire.SpareWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.SpareTreadDepth, InspectList.tire.SpareWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 182, y - 3, pub.print.BB, ref pdf);
                 }
                 else
@@ -454,7 +449,7 @@ namespace almevan.dll
             {
                 if (t.MAPCompliant)
                 {
-                    s = cMAP.GetMAPTireResponse(InspectList.tire.SpareTreadDepth, InspectList.tire.SpareWearPattern);
+                    s = pub.cMAP.GetMAPTireResponse(InspectList.tire.SpareTreadDepth, InspectList.tire.SpareWearPattern);
                     pub.print.DrawPDFStringL(s, pub.print.FONT_14_BOLD, lm + 190, y - 3, pub.print.BB, ref pdf);
                 }
                 else

@@ -277,5 +277,141 @@ namespace almevan.dll
 
       y = y + LineHeight;
     }
+
+    /// <summary>
+    /// Prints the company's own logo_title.png when it exists, otherwise the company name,
+    /// address, city line and phone as centred text.
+    /// </summary>
+    private void PrintCoHeaderRW(int lm, int rm, ref int y, int LineHeight, ref C1PdfDocument pdf)
+    {
+      cCo.Company co = (cCo.Company)HttpContext.Current.Session["print_co"];
+      string CoPath = (string)HttpContext.Current.Session["print_CoPath"];
+      string sImageFile = CoPath + "logo_title.png";
+      string s = null;
+
+      if (System.IO.File.Exists(sImageFile))
+      {
+        System.Drawing.Image img = System.Drawing.Image.FromFile(sImageFile);
+        int rx = lm + (rm - lm - (int)(img.Width * 0.75)) / 2;
+        pub.print.DrawPDFImage(img, new RectangleF(rx, y, (int)(img.Width * 0.75), (int)(img.Height * 0.75)), ref pdf);
+        y = y + (int)(img.Height * 0.75);
+        img.Dispose();
+      }
+      else
+      {
+        y = y + LineHeight;
+        pub.print.DrawPDFStringC(co.CoName, pub.print.FONT_14_BOLD, lm, rm, y - 3, pub.print.BB, ref pdf);
+        y = y + LineHeight;
+        s = (co.Add2 == null || co.Add2 == "") ? co.Add1 : co.Add1 + " " + co.Add2;
+        pub.print.DrawPDFStringC(s, pub.print.FONT_10_BOLD, lm, rm, y, pub.print.BB, ref pdf);
+        y = y + LineHeight;
+        if (co.City != null && co.City.Length > 0 && co.State != null && co.State.Length > 0)
+        {
+          s = co.City + ", " + co.State + " " + co.Zip;
+          pub.print.DrawPDFStringC(s, pub.print.FONT_10_BOLD, lm, rm, y, pub.print.BB, ref pdf);
+          y = y + LineHeight;
+        }
+        pub.print.DrawPDFStringC(co.Phone, pub.print.FONT_10_BOLD, lm, rm, y, pub.print.BB, ref pdf);
+        y = y + LineHeight;
+      }
+    }
+
+    /// <summary>
+    /// Draws the centred title between asterisks and a right-aligned "page X of Y", then leaves two
+    /// lines below.
+    /// </summary>
+    private void PrintTitleRW(int lm, int rm, ref int y, int LineHeight, ref C1PdfDocument pdf)
+    {
+      cTemplate.Template template = (cTemplate.Template)HttpContext.Current.Session["print_template"];
+      string s = "**** " + template.Title + " ****";
+      pub.print.DrawPDFStringC(s, pub.print.FONT_12_BOLD, lm, rm, y, pub.print.BB, ref pdf);
+      s = almevan.dll.Properties.Resources.pPage + HttpContext.Current.Session["print_PageNo"].ToString() + almevan.dll.Properties.Resources.pOf + HttpContext.Current.Session["print_MaxPage"].ToString();
+      pub.print.DrawPDFStringR(s, pub.print.FONT_10, rm, y, pub.print.BB, ref pdf);
+      y = y + LineHeight * 2;
+    }
+
+    /// <summary>
+    /// Draws the technician's name over a signature line and the inspection's end date over a
+    /// date line.
+    /// </summary>
+    private void PrintTech(int lm, int rm, ref int y, int LineHeight, ref C1PdfDocument pdf)
+    {
+      cInspect.Inspection inspect = (cInspect.Inspection)HttpContext.Current.Session["print_inspect"];
+      pub.print.DrawPDFStringC(inspect.Tech, pub.print.FONT_10_BOLD, lm, lm + 300, y, pub.print.BB, ref pdf);
+      pub.print.DrawPDFStringC(pub.sr.FormatDate(inspect.EndDate), pub.print.FONT_10_BOLD, rm - 150, rm, y, pub.print.BB, ref pdf);
+      y = y + LineHeight;
+      pub.print.DrawPDFLine(pub.print.DrawPen, lm, y, lm + 300, y, ref pdf);
+      pub.print.DrawPDFLine(pub.print.DrawPen, rm - 150, y, rm, y, ref pdf);
+      pub.print.DrawPDFStringC("Technician", pub.print.FONT_8, lm, lm + 300, y, pub.print.BB, ref pdf);
+      pub.print.DrawPDFStringC("Date", pub.print.FONT_8, rm - 150, rm, y, pub.print.BB, ref pdf);
+      y = y + LineHeight;
+    }
+
+    /// <summary>
+    /// Adds the company's shown coupons (session "print_coupons", image files in the company
+    /// folder) on new pages, as many to a page as fit at the page width.
+    /// </summary>
+    private void PrintCoupons(ref string err)
+    {
+      cCoupon.Coupon[] coup = (cCoupon.Coupon[])HttpContext.Current.Session["print_coupons"];
+      string CoPath = (string)HttpContext.Current.Session["print_CoPath"];
+      try
+      {
+        int LineHeight = 12, lm = 25, rm = (int)pdf.PageRectangle.Width - 25, bm = (int)pdf.PageRectangle.Height - 25;
+        int y = bm;
+
+        if (coup == null) return;
+        for (int i = 0; i <= coup.Length - 1; i++)
+        {
+          if (!coup[i].Show || !System.IO.File.Exists(CoPath + coup[i].Filename)) continue;
+          System.Drawing.Image img = System.Drawing.Image.FromFile(CoPath + coup[i].Filename);
+          float Width = rm - lm;
+          float Height = img.Height * Width / img.Width;
+          if (img.Width <= Width) { Width = img.Width; Height = img.Height; }
+          if (y + Height > bm) MakeNewPage(0, lm, rm, ref y, LineHeight, ref pdf);
+          pub.print.DrawPDFImage(img, new RectangleF(lm + (rm - lm - Width) / 2, y, Width, Height), ref pdf);
+          y = y + (int)Height + LineHeight;
+          img.Dispose();
+        }
+      }
+      catch (System.Exception ex)
+      {
+        err = System.Reflection.MethodBase.GetCurrentMethod().Name + ": " + ex.Message;
+      }
+    }
+
+    /// <summary>
+    /// Adds a page listing the inspection's locations (its arrCo companies): name, address, city
+    /// line and phone of each.
+    /// </summary>
+    private void PrintLocations(ref string err)
+    {
+      cInspect.Inspection inspect = (cInspect.Inspection)HttpContext.Current.Session["print_inspect"];
+      try
+      {
+        int LineHeight = 12, lm = 25, rm = (int)pdf.PageRectangle.Width - 25, bm = (int)pdf.PageRectangle.Height - 25;
+        int y = 0;
+
+        if (inspect.arrCo == null) return;
+        MakeNewPage(0, lm, rm, ref y, LineHeight, ref pdf);
+        for (int i = 0; i <= inspect.arrCo.Length - 1; i++)
+        {
+          cCo.Company co = inspect.arrCo[i];
+          if (y + LineHeight * 5 > bm) MakeNewPage(0, lm, rm, ref y, LineHeight, ref pdf);
+          pub.print.DrawPDFStringL(co.CoName, pub.print.FONT_12_BOLD, lm + 5, y, pub.print.BB, ref pdf);
+          y = y + LineHeight;
+          pub.print.DrawPDFStringL((co.Add2 == null || co.Add2 == "") ? co.Add1 : co.Add1 + " " + co.Add2, pub.print.FONT_10, lm + 5, y, pub.print.BB, ref pdf);
+          y = y + LineHeight;
+          pub.print.DrawPDFStringL(co.City + ", " + co.State + " " + co.Zip, pub.print.FONT_10, lm + 5, y, pub.print.BB, ref pdf);
+          y = y + LineHeight;
+          pub.print.DrawPDFStringL(almevan.dll.Properties.Resources.pPhoneCS + co.Phone, pub.print.FONT_10, lm + 5, y, pub.print.BB, ref pdf);
+          y = y + LineHeight * 2;
+        }
+      }
+      catch (System.Exception ex)
+      {
+        err = System.Reflection.MethodBase.GetCurrentMethod().Name + ": " + ex.Message;
+      }
+    }
   }
 }

@@ -4,16 +4,6 @@ using System.Data.SqlClient;
 using System.Web;
 using System.Xml.Linq;
 using C1.C1Pdf;
-using pub;
-using cTemplate;
-using cUtil;
-using cQst;
-using cInspect;
-using cVeh;
-using cCo;
-using cCust;
-using cUser;
-using cXml;
 
 
 namespace almevan.dll {
