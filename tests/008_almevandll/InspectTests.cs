@@ -1,0 +1,96 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using almevan.dll;
+using Xunit;
+
+namespace Tests.Almevan
+{
+    /// <summary>
+    /// almevan's inspections, saved and read back through cInspect and cInspectTire on a
+    /// connection the caller hands in (a temp SQLite file holding the tables they use).
+    /// </summary>
+    public class InspectTests : IDisposable
+    {
+        private readonly string file = Path.Combine(Path.GetTempPath(), "almevan_" + Guid.NewGuid().ToString("N") + ".db");
+        private readonly OleDbConnection cnn;
+
+        public InspectTests()
+        {
+            cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file);
+            cnn.Open();
+            new OleDbCommand("CREATE TABLE tblInspect (CID INTEGER NOT NULL, CompanyID INTEGER NOT NULL, InspectID INTEGER NOT NULL, " +
+                "TemplateCID INTEGER, TemplateID INTEGER, ROListCID INTEGER, ROListCoID INTEGER, ROListID INTEGER, EstID INTEGER, " +
+                "StartDate DATETIME, EndDate DATETIME, Tech TEXT, VIN TEXT, ModelYear TEXT, Make TEXT, Model TEXT, Submodel TEXT, " +
+                "Body TEXT, Engine TEXT, Mileage INTEGER, SOC TEXT, License TEXT, Color TEXT, Complete INTEGER, Customer TEXT, " +
+                "Add1 TEXT, City TEXT, State TEXT, Zip TEXT, Country TEXT, CustEmail TEXT, MsgPhone TEXT, Filename TEXT, " +
+                "Comments TEXT, Options TEXT, Demo INTEGER, PRIMARY KEY (CID, CompanyID, InspectID))", cnn).ExecuteNonQuery();
+            string tire = "CREATE TABLE tblInspectTire (CID INTEGER NOT NULL, InspectID INTEGER NOT NULL, CompanyID INTEGER, " +
+                "FTireSize TEXT, FDim1 TEXT, FDim2 TEXT, FRad TEXT, FSpeed TEXT, FTireLoad TEXT, FPSIOE INTEGER, SameOnRear INTEGER, " +
+                "RTireSize TEXT, RDim1 TEXT, RDim2 TEXT, RRad TEXT, RSpeed TEXT, RTireLoad TEXT, RPSIOE INTEGER";
+            foreach (string w in new[] { "LF", "RF", "RR", "LR", "Spare" })
+                tire += ", " + w + "PSIOE INTEGER, " + w + "PSIIn INTEGER, " + w + "PSIOut INTEGER, " + w + "Tread TEXT, " + w + "Wear TEXT, " + w + "Ret INTEGER";
+            new OleDbCommand(tire + ", PRIMARY KEY (CID, InspectID))", cnn).ExecuteNonQuery();
+            cnn.Close();
+        }
+
+        public void Dispose()
+        {
+            cnn.Dispose();
+            File.Delete(file);
+        }
+
+        private static cInspect.Inspection NewInspection(string vin)
+        {
+            var inspect = new cInspect.Inspection { CID = 1, CompanyID = 2, TemplateID = 5, StartDate = "2024-05-01", Tech = "Lee", Complete = true };
+            inspect.veh.VIN = vin;
+            inspect.veh.Make = "Honda";
+            inspect.veh.Mileage = 61000;
+            return inspect;
+        }
+
+        [Fact]
+        public void InspectionWithTiresIsSavedAndReadBack()
+        {
+            string err = null;
+            var inspect = NewInspection("1HGCM82633A004352");
+            Assert.True(new cInspect().SaveInspection(1, ref inspect, cnn, ref err), err);
+            var tire = new cInspectTire.InspectTire { CID = 1, CompanyID = 2, InspectID = inspect.InspectID, FTireSize = "205/55R16", LFPSIIn = 28, LFTreadDepth = "4/32", LFRet = 2 };
+            Assert.True(pub.cInspectTire.SaveInspectTire(1, ref tire, cnn, ref err), err);
+
+            var back = new cInspect().GetInspection(1, 2, inspect.InspectID, false, cnn, ref err);
+            var backTire = pub.cInspectTire.GetInspectTire(1, inspect.InspectID, cnn, ref err);
+
+            Assert.Null(err);
+            Assert.Equal(1, back.InspectID);
+            Assert.Equal("1HGCM82633A004352", back.veh.VIN);
+            Assert.Equal(61000, back.veh.Mileage);
+            Assert.Equal("Lee", back.Tech);
+            Assert.True(back.Complete);
+            Assert.StartsWith("inspect_", back.Filename);
+            Assert.Equal("205/55R16", backTire.FTireSize);
+            Assert.Equal(28, backTire.LFPSIIn);
+            Assert.Equal("4/32", backTire.LFTreadDepth);
+            Assert.Equal(2, backTire.LFRet);
+        }
+
+        [Fact]
+        public void NewInspectionTakesNextIdAndResaveUpdatesInPlace()
+        {
+            string err = null;
+            var first = NewInspection("1HGCM82633A004352");
+            var second = NewInspection("2T1BR32E15C123456");
+            Assert.True(new cInspect().SaveInspection(1, ref first, cnn, ref err), err);
+            Assert.True(new cInspect().SaveInspection(1, ref second, cnn, ref err), err);
+            first.Tech = "Kim";
+            Assert.True(new cInspect().SaveInspection(1, ref first, cnn, ref err), err);
+
+            Assert.Equal(2, second.InspectID);
+            Assert.Equal("Kim", new cInspect().GetInspection(1, 2, first.InspectID, false, cnn, ref err).Tech);
+            Assert.Equal("2T1BR32E15C123456", new cInspect().GetInspection(1, 2, 2, false, cnn, ref err).veh.VIN);
+            cnn.Open();
+            Assert.Equal(2L, Convert.ToInt64(new OleDbCommand("SELECT COUNT(*) FROM tblInspect", cnn).ExecuteScalar()));
+            cnn.Close();
+        }
+    }
+}
