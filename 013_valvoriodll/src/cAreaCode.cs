@@ -21,7 +21,7 @@ namespace valvorio.dll
 		/// Copies one reader row into the struct; only the country and state IDs are filled, the
 		/// other fields of those nested structs keep their defaults.
 		/// </summary>
-		private void GetAreaCodeDataSet(ref cAreaCode.AreaCode areaCode, System.Data.OleDb.OleDbDataReader dr)
+		private void GetAreaCodeDataSet(ref cAreaCode.AreaCode areaCode, OleDbDataReader dr)
 		{
 			areaCode.AreaCodeID = System.Convert.ToInt32(dr["AreaCodeID"]);
 			areaCode.country.CountryID = System.Convert.ToInt32(dr["CountryID"]);
@@ -53,7 +53,7 @@ namespace valvorio.dll
 		/// Returns true when another row in the same country already uses this code; excluding the
 		/// record's own ID lets an edit keep its code.
 		/// </summary>
-		public bool CheckDupAreaCode(int AreaCodeID, string AreaCode, int CountryID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public bool CheckDupAreaCode(int AreaCodeID, string AreaCode, int CountryID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			string sql = "SELECT * FROM " + DB_TABLE + " WHERE AreaCode = '" + (AreaCode ?? string.Empty).Replace("'", "''") + "' AND CountryID = " + CountryID + " AND NOT AreaCodeID = " + AreaCodeID;
 			return AppServices.sdr_sql.CheckSQLTrue(sql, cnn, Web, ref err);
@@ -62,7 +62,7 @@ namespace valvorio.dll
 		/// <summary>
 		/// Always returns true; any failure is only reported through err.
 		/// </summary>
-		public bool DeleteAreaCode(int AreaCodeID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public bool DeleteAreaCode(int AreaCodeID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			string sql = "DELETE FROM " + DB_TABLE + " WHERE AreaCodeID = " + AreaCodeID;
 			AppServices.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
@@ -73,7 +73,7 @@ namespace valvorio.dll
 		/// When no row matches, or the query fails, the returned struct has AreaCodeID 0, which
 		/// callers can treat as not found.
 		/// </summary>
-		public cAreaCode.AreaCode GetAreaCode(int AreaCodeID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cAreaCode.AreaCode GetAreaCode(int AreaCodeID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			cAreaCode.AreaCode areaCode = new cAreaCode.AreaCode();
 			bool cnnOpen = false;
@@ -81,9 +81,9 @@ namespace valvorio.dll
 			try
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand cmd = new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout = 1000;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first matching row is read; the break makes the loop act as a single
 				// if.
 				while (dr.Read())
@@ -108,7 +108,7 @@ namespace valvorio.dll
 		/// A stat of zero or less returns every status; a null state returns all states, otherwise
 		/// rows are filtered by the state's initials. Returns null when nothing matches.
 		/// </summary>
-		public cAreaCode.AreaCode[] GetAreaCodeArray(int stat, string state, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cAreaCode.AreaCode[] GetAreaCodeArray(int stat, string state, OleDbConnection cnn, bool Web, ref string err)
 		{
 			cAreaCode.AreaCode[] acArr = null;
 			bool cnnOpen = false;
@@ -131,9 +131,9 @@ namespace valvorio.dll
 			try
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand cmd = new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout = 1000;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				// The counting pass consumes the reader, so the command is run a second time to
 				// fill the array sized from that count.
 				int i = AppServices.sdr_sql.GetDataReaderCount(dr);
@@ -166,7 +166,7 @@ namespace valvorio.dll
 		/// Left outer joins keep area codes whose state or country row is missing, with blank names
 		/// in the grid.
 		/// </summary>
-		public bool PopAreaCodeDGV(ref System.Data.DataSet ds, ref System.Data.DataView dv, System.Data.OleDb.OleDbConnection cnn)
+		public bool PopAreaCodeDGV(ref System.Data.DataSet ds, ref System.Data.DataView dv, OleDbConnection cnn)
 		{
 			string sql = "SELECT AreaCodeID, tblState.StateID, State, tblCountry.CountryID, Country, Description, Status FROM tblAreaCode LEFT OUTER JOIN tblState ON tblAreaCode.StateID = tblState.StateID LEFT OUTER JOIN tblCountry ON tblAreaCode.CountryID = tblCountry.CountryID";
 			return AppServices.sdr_sql.PopDGV(sql, ref ds, ref dv, cnn);
@@ -176,10 +176,10 @@ namespace valvorio.dll
 		/// Inserts or updates by ID. An ID of 0 takes the current maximum plus one and writes it
 		/// back through ref, so after a new insert the caller holds the new ID.
 		/// </summary>
-		public bool SaveAreaCode(ref cAreaCode.AreaCode areaCode, System.Data.OleDb.OleDbConnection conn, bool Web, ref string err)
+		public bool SaveAreaCode(ref cAreaCode.AreaCode areaCode, OleDbConnection conn, bool Web, ref string err)
 		{
 			string sql = null;
-			System.Data.OleDb.OleDbConnection cnn = conn;
+			OleDbConnection cnn = conn;
 			bool cnnOpen = false;
 
 			try
@@ -190,8 +190,8 @@ namespace valvorio.dll
 					areaCode.AreaCodeID = AppServices.sdr_sql.GetMaxID(DB_TABLE, "AreaCodeID", 0, 0, cnn, Web, ref err) + 1;
 				}
 				sql = "SELECT * FROM " + DB_TABLE + " WHERE AreaCodeID = " + areaCode.AreaCodeID;
-				System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(sql, cnn);
-				System.Data.OleDb.OleDbCommandBuilder bld = new System.Data.OleDb.OleDbCommandBuilder(da);
+				OleDbDataAdapter da = new OleDbDataAdapter(sql, cnn);
+				OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
 				System.Data.DataSet ds = new System.Data.DataSet();
 				// The command builder derives the insert and update commands from this select, so
 				// the select must stay on this single table and include its key.

@@ -18,7 +18,7 @@ namespace valvorio.dll
 		public cCity.City city = new cCity.City();
 
 		//<cGeneric?>
-		private void GetCityDataSet(ref cCity.City city, System.Data.OleDb.OleDbDataReader dr)
+		private void GetCityDataSet(ref cCity.City city, OleDbDataReader dr)
 		{
 			city.CityID = System.Convert.ToInt32(dr["CityID"]);
 			city.state.StateID = System.Convert.ToInt32(dr["StateID"]);
@@ -46,7 +46,7 @@ namespace valvorio.dll
 		/// True when another city with the same name exists in the same state and country; the
 		/// record's own ID is excluded so an edit is not flagged.
 		/// </summary>
-		public bool CheckDupCity(int CityID, string City, int StateID, int CountryID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public bool CheckDupCity(int CityID, string City, int StateID, int CountryID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			string sql = "SELECT * FROM " + DB_TABLE + " WHERE City = '" + (City ?? string.Empty).Replace("'", "''") + "' AND StateID = " + StateID + " AND CountryID = " + CountryID + " AND NOT CityID = " + CityID;
 			return AppServices.sdr_sql.CheckSQLTrue(sql, cnn, Web, ref err);
@@ -55,7 +55,7 @@ namespace valvorio.dll
 		/// <summary>
 		/// Always returns true; errors reach the caller only through err.
 		/// </summary>
-		public bool DeleteCity(int CityID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public bool DeleteCity(int CityID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			string sql = "DELETE FROM " + DB_TABLE + " WHERE CityID = " + CityID;
 			AppServices.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
@@ -65,7 +65,7 @@ namespace valvorio.dll
 		/// <summary>
 		/// A missing row or a failed query yields a struct with CityID 0.
 		/// </summary>
-		public cCity.City GetCity(int CityID, System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cCity.City GetCity(int CityID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			cCity.City city = new cCity.City();
 			bool cnnOpen = false;
@@ -73,9 +73,9 @@ namespace valvorio.dll
 			try
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand cmd = new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout = 1000;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
 					GetCityDataSet(ref city, dr);
@@ -97,7 +97,7 @@ namespace valvorio.dll
 		/// <summary>
 		/// Returns null, not an empty array, when the table has no rows.
 		/// </summary>
-		public cCity.City[] GetCityArray(System.Data.OleDb.OleDbConnection cnn, bool Web, ref string err)
+		public cCity.City[] GetCityArray(OleDbConnection cnn, bool Web, ref string err)
 		{
 			cCity.City[] cityArr = null;
 			bool cnnOpen = false;
@@ -105,9 +105,9 @@ namespace valvorio.dll
 			try
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
-				System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, cnn);
+				OleDbCommand cmd = new OleDbCommand(sql, cnn);
 				cmd.CommandTimeout = 1000;
-				System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
+				OleDbDataReader dr = cmd.ExecuteReader();
 				// Counting reads the reader to the end, so the query is executed again before
 				// filling the array.
 				int i = AppServices.sdr_sql.GetDataReaderCount(dr);
@@ -139,7 +139,7 @@ namespace valvorio.dll
 		/// <summary>
 		/// Inner joins drop any city whose state or country row is missing from the grid.
 		/// </summary>
-		public bool PopCityDGV(ref System.Data.DataSet ds, ref System.Data.DataView dv, System.Data.OleDb.OleDbConnection cnn)
+		public bool PopCityDGV(ref System.Data.DataSet ds, ref System.Data.DataView dv, OleDbConnection cnn)
 		{
 			string sql = "SELECT CityID, City, tblState.StateID, State, StateInit, tblCountry.CountryID, Country, CountryInit";
 			sql += " FROM tblCity INNER JOIN tblCountry ON tblCity.CountryID = tblCountry.CountryID";
@@ -151,10 +151,10 @@ namespace valvorio.dll
 		/// An ID of 0 assigns the maximum existing ID plus one and writes it back through ref; a
 		/// nonzero ID updates that row or inserts it under that ID.
 		/// </summary>
-		public bool SaveCity(ref cCity.City city, System.Data.OleDb.OleDbConnection conn, bool Web, ref string err)
+		public bool SaveCity(ref cCity.City city, OleDbConnection conn, bool Web, ref string err)
 		{
 			string sql = null;
-			System.Data.OleDb.OleDbConnection cnn = conn;
+			OleDbConnection cnn = conn;
 			bool cnnOpen = false;
 
 			try
@@ -165,8 +165,8 @@ namespace valvorio.dll
 					city.CityID = AppServices.sdr_sql.GetMaxID(DB_TABLE, "CityID", 0, 0, cnn, Web, ref err) + 1;
 				}
 				sql = "SELECT * FROM " + DB_TABLE + " WHERE CityID = " + city.CityID;
-				System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(sql, cnn);
-				System.Data.OleDb.OleDbCommandBuilder bld = new System.Data.OleDb.OleDbCommandBuilder(da);
+				OleDbDataAdapter da = new OleDbDataAdapter(sql, cnn);
+				OleDbCommandBuilder bld = new OleDbCommandBuilder(da);
 				System.Data.DataSet ds = new System.Data.DataSet();
 				da.Fill(ds, DB_TABLE);
 				PopCityDataSet(ref ds, city);

@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using melrator_sql.dll;
+using sdr_sql.dll;
 using valvorio.dll;
 
 namespace valvorio.dll {
   public partial class fImporter : Form {
-    private cMELRATORSql.Connection regCnn = new cMELRATORSql.Connection();
+    private cSDRSql.Connection regCnn = new cSDRSql.Connection();
 
     public fImporter() {
       InitializeComponent();
@@ -34,7 +34,7 @@ namespace valvorio.dll {
       regCnn.pass     = @"Integrated Security=SSPI";
 
       regCnn.cnnStr   = regCnn.provider + regCnn.db + regCnn.user + regCnn.pass;
-      regCnn.cnn      = new System.Data.OleDb.OleDbConnection(regCnn.cnnStr); 
+      regCnn.cnn      = new OleDbConnection(regCnn.cnnStr); 
 
       if(AppServices.cImportExport.ImportData(tbUSPS.Text, regCnn.cnn, false, ref AppServices.err)) {
         MessageBox.Show(this, Properties.Resources.msgImportSucccess);

@@ -64,29 +64,29 @@ namespace valvorio.dll
         }
         private void cbCity_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            sdr_forms.ComboKeyDown(cbCity, e);
+            AppServices.sdr_forms.ComboKeyDown(cbCity, e);
         }
 
         private void cbCity_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // City names are matched within the current state and country IDs.
-            zip.city.CityID = cCity.GetCityFromName(arrCity, cbCity.Text, zip.state.StateID, zip.country.CountryID).CityID;
+            zip.city.CityID = AppServices.cCity.GetCityFromName(arrCity, cbCity.Text, zip.state.StateID, zip.country.CountryID).CityID;
             btSave.Enabled = true;
         }
         private void cbCountry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            sdr_forms.ComboKeyDown(cbCountry, e);
+            AppServices.sdr_forms.ComboKeyDown(cbCountry, e);
         }
 
         private void cbCountry_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            zip.country.CountryID = cCountry.GetCountryFromName(arrCountry, cbCountry.Text).CountryID;
+            zip.country.CountryID = AppServices.cCountry.GetCountryFromName(arrCountry, cbCountry.Text).CountryID;
             btSave.Enabled = true;
         }
 
         private void cbState_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            sdr_forms.ComboKeyDown(cbState, e);
+            AppServices.sdr_forms.ComboKeyDown(cbState, e);
         }
 
         private void cbState_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -94,7 +94,7 @@ namespace valvorio.dll
             // State names are matched only within the current country ID, so changing country
             // afterwards can leave a state ID from the old country until SaveInfo re-reads all
             // three.
-            zip.state.StateID = cState.GetStateFromName(arrState, cbState.Text, zip.country.CountryID).StateID;
+            zip.state.StateID = AppServices.cState.GetStateFromName(arrState, cbState.Text, zip.country.CountryID).StateID;
             btSave.Enabled = true;
         }
         /// <summary>
@@ -106,7 +106,7 @@ namespace valvorio.dll
             // about unsaved changes.
             if (btSave.Enabled)
             {	// ask to save unsaved info
-                switch (sdr_forms.avMessageBox(this, Properties.Resources.msgSave, Properties.Resources.msgSaveCap, 
+                switch (AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgSave, Properties.Resources.msgSaveCap, 
                                 MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, true))
                 {
                     case DialogResult.Yes:  // save zip code and close form
@@ -136,12 +136,12 @@ namespace valvorio.dll
         {	// get country, state, and city arrays
             // All three arrays must be loaded before PopFields, which looks names up in them by
             // ID.
-            arrCountry = cCountry.GetCountryArray(false, AppServices.regCnn.cnn, false, ref err);
-            cCountry.PopCountryCombo(cbCountry, arrCountry, 1);
-            arrState = cState.GetStateArray(false, AppServices.regCnn.cnn, false, ref err);
-            cState.PopStateCombo(cbState, arrState, false);
-            arrCity = cCity.GetCityArray(AppServices.regCnn.cnn, false, ref err);
-            cCity.PopCityCombo(cbCity, arrCity);
+            arrCountry = AppServices.cCountry.GetCountryArray(false, AppServices.regCnn.cnn, false, ref err);
+            AppServices.cCountry.PopCountryCombo(cbCountry, arrCountry, 1);
+            arrState = AppServices.cState.GetStateArray(false, AppServices.regCnn.cnn, false, ref err);
+            AppServices.cState.PopStateCombo(cbState, arrState, false);
+            arrCity = AppServices.cCity.GetCityArray(AppServices.regCnn.cnn, false, ref err);
+            AppServices.cCity.PopCityCombo(cbCity, arrCity);
             // fill fields
             PopFields();
         }
@@ -157,7 +157,7 @@ namespace valvorio.dll
             // A code of only spaces counts as empty.
             if (tbZip.Text.Trim().Length == 0)
             {	// code is required
-                sdr_forms.avMessageBox(this, Properties.Resources.msgZipReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgZipReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 // btSave carries DialogResult.No, so clicking it would otherwise close the modal
                 // dialog even though validation failed. Resetting to None keeps it open.
                 DialogResult = DialogResult.None;
@@ -166,37 +166,37 @@ namespace valvorio.dll
             }
             if (tbZip.Text.IndexOf("'") != -1)
             {	// apostrophe
-                sdr_forms.avMessageBox(this, Properties.Resources.msgZipQuote, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgZipQuote, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;
                 tbZip.Focus();
                 return false;
             }
             // Runs before the combo checks, so it may see city, state or country IDs that are not
             // yet valid. It compares zip.Code untrimmed.
-            if (cZip.CheckDupZip(zip.ZipID, zip.Code, zip.city.CityID, zip.state.StateID, zip.country.CountryID, AppServices.regCnn.cnn, false, ref err))
+            if (AppServices.cZip.CheckDupZip(zip.ZipID, zip.Code, zip.city.CityID, zip.state.StateID, zip.country.CountryID, AppServices.regCnn.cnn, false, ref err))
             {	// duplicate zip
-                sdr_forms.avMessageBox(this, Properties.Resources.msgZipDup, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgZipDup, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;
                 tbZip.Focus();
                 return false;
             }
             if (cbCity.SelectedIndex == -1)
             {	// city is required
-                sdr_forms.avMessageBox(this, Properties.Resources.msgCityReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgCityReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;
                 cbCity.Focus();
                 return false;
             }
             if (cbState.SelectedIndex == -1)
             {	// state is required
-                sdr_forms.avMessageBox(this, Properties.Resources.msgStateReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgStateReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;
                 cbState.Focus();
                 return false;
             }
             if (cbCountry.SelectedIndex == -1)
             {	// country is required
-                sdr_forms.avMessageBox(this, Properties.Resources.msgCountryReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgCountryReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;
                 cbCountry.Focus();
                 return false;
@@ -205,7 +205,7 @@ namespace valvorio.dll
             // arrays.
             if (zip.city.CityID == 0 || zip.state.StateID == 0 || zip.country.CountryID == 0)
             {	// invalid city, state, or country
-                sdr_forms.avMessageBox(this, Properties.Resources.msgCityStateCountryInvalid, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
+                AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgCityStateCountryInvalid, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;
                 cbCountry.Focus();
                 return false;
@@ -219,9 +219,9 @@ namespace valvorio.dll
         {
             // Also fires tbZip_TextChanged, which copies the text back into zip.Code.
             tbZip.Text = zip.Code;
-            cbCity.Text = cCity.GetCityFromID(arrCity, zip.city.CityID, zip.state.StateID, zip.country.CountryID).Name;
-            cbState.Text = cState.GetStateFromID(arrState, zip.state.StateID, zip.country.CountryID).Name;
-            cbCountry.Text = cCountry.GetCountryFromID(arrCountry, zip.country.CountryID).Name;
+            cbCity.Text = AppServices.cCity.GetCityFromID(arrCity, zip.city.CityID, zip.state.StateID, zip.country.CountryID).Name;
+            cbState.Text = AppServices.cState.GetStateFromID(arrState, zip.state.StateID, zip.country.CountryID).Name;
+            cbCountry.Text = AppServices.cCountry.GetCountryFromID(arrCountry, zip.country.CountryID).Name;
             // Setting the field texts above fires TextChanged and SelectedIndexChanged, which
             // enable Save. For an existing zip (ZipID not 0) that is undone so an unedited record
             // reads as clean. A new zip stays enabled.
@@ -234,19 +234,19 @@ namespace valvorio.dll
         private bool SaveInfo()
         {
             // make sure Country, State, and City Combos are populated
-            zip.city.CityID = cCity.GetCityFromName(arrCity, cbCity.Text, zip.state.StateID, zip.country.CountryID).CityID;
+            zip.city.CityID = AppServices.cCity.GetCityFromName(arrCity, cbCity.Text, zip.state.StateID, zip.country.CountryID).CityID;
             // The city lookup just above reads the state and country IDs as they stand, before
             // these two lines refresh them from the combo text.
-            zip.state.StateID = cState.GetStateFromName(arrState, cbState.Text, zip.country.CountryID).StateID;
-            zip.country.CountryID = cCountry.GetCountryFromName(arrCountry, cbCountry.Text).CountryID;
+            zip.state.StateID = AppServices.cState.GetStateFromName(arrState, cbState.Text, zip.country.CountryID).StateID;
+            zip.country.CountryID = AppServices.cCountry.GetCountryFromName(arrCountry, cbCountry.Text).CountryID;
             // check valid data
             if (CheckValidData())
             {	// save the changes
-                if (cZip.SaveZip(ref zip, AppServices.regCnn.cnn, false, ref err))
+                if (AppServices.cZip.SaveZip(ref zip, AppServices.regCnn.cnn, false, ref err))
                 {   // pass values back
                     // Only a successful save publishes the result through cZip.zip. A failed save
                     // leaves it unchanged.
-                    cZip.zip = zip;
+                    AppServices.cZip.zip = zip;
                     return true;
                 }
             }

@@ -475,13 +475,16 @@ namespace valvorio.dll {
   /// of the cValvoRio constructors runs.
   /// </summary>
   public struct AppServices {
-    public static melrator.dll.cMELRATOR MelratorCore = null;
-    public static melrator.dll.cMELRATOR.Application app = default(melrator.dll.cMELRATOR.Application);
-    public static melrator_forms.dll.cMELRATORForms melrator_forms = null;
+    public static sdr.dll.cSDR MelratorCore = null;
+    public static sdr.dll.cSDR.Application app = default(sdr.dll.cSDR.Application);
+    public static global::sdr_forms.dll.cSDRForms melrator_forms = null;
     public static bririlia.dll.cBririLia print = null;
-    public static melrator_sql.dll.cMELRATORSql melrator_sql = null;
-    public static melrator_sql.dll.cMELRATORSql.Connection regCnn = default(melrator_sql.dll.cMELRATORSql.Connection);
-    public static melrator_web.dll.cMELRATORWeb melrator_web = null;
+    public static global::sdr_sql.dll.cSDRSql melrator_sql = null;
+    public static global::sdr_sql.dll.cSDRSql.Connection regCnn = default(global::sdr_sql.dll.cSDRSql.Connection);
+    public static sdr_web.dll.cSDRWeb melrator_web = null;
+    public static sdr.dll.cSDR SdrCore => MelratorCore;
+    public static global::sdr_forms.dll.cSDRForms sdr_forms => melrator_forms;
+    public static global::sdr_sql.dll.cSDRSql sdr_sql => melrator_sql;
 
     public static cValvoRio cValvoRio = null;
     public static cAreaCode cAreaCode = new cAreaCode();
@@ -521,24 +524,24 @@ namespace valvorio.dll {
     public cValvoRio(bool Debug) {
       AppServices.debug = Debug;
 
-      AppServices.MelratorCore = new melrator.dll.cMELRATOR(AppServices.debug);
-      AppServices.melrator_forms = new melrator_forms.dll.cMELRATORForms(AppServices.debug);
+      AppServices.MelratorCore = new sdr.dll.cSDR(AppServices.debug);
+      AppServices.melrator_forms = new sdr_forms.dll.cSDRForms(AppServices.debug);
       AppServices.print = new bririlia.dll.cBririLia(AppServices.debug);
-      AppServices.melrator_sql = new melrator_sql.dll.cMELRATORSql(AppServices.debug);
-      AppServices.melrator_web = new melrator_web.dll.cMELRATORWeb(AppServices.debug);
+      AppServices.melrator_sql = new sdr_sql.dll.cSDRSql(AppServices.debug);
+      AppServices.melrator_web = new sdr_web.dll.cSDRWeb(AppServices.debug);
 
       AppServices.cValvoRio = this;
     }
 
-    public cValvoRio(melrator.dll.cMELRATOR.Application App, bool Debug) {
+    public cValvoRio(sdr.dll.cSDR.Application App, bool Debug) {
       AppServices.app = App;
       AppServices.debug = Debug;
 
-      AppServices.MelratorCore = new melrator.dll.cMELRATOR(AppServices.debug);
-      AppServices.melrator_forms = new melrator_forms.dll.cMELRATORForms(AppServices.debug);
+      AppServices.MelratorCore = new sdr.dll.cSDR(AppServices.debug);
+      AppServices.melrator_forms = new sdr_forms.dll.cSDRForms(AppServices.debug);
       AppServices.print = new bririlia.dll.cBririLia(AppServices.debug);
-      AppServices.melrator_sql = new melrator_sql.dll.cMELRATORSql(AppServices.debug);
-      AppServices.melrator_web = new melrator_web.dll.cMELRATORWeb(AppServices.debug);
+      AppServices.melrator_sql = new sdr_sql.dll.cSDRSql(AppServices.debug);
+      AppServices.melrator_web = new sdr_web.dll.cSDRWeb(AppServices.debug);
 
       AppServices.cValvoRio = this;
     }
@@ -547,15 +550,15 @@ namespace valvorio.dll {
     /// This constructor does not set debug, so the services are created with whatever debug value
     /// is already stored.
     /// </summary>
-    public cValvoRio(melrator.dll.cMELRATOR.Application App, melrator_sql.dll.cMELRATORSql.Connection regCnn) {
+    public cValvoRio(sdr.dll.cSDR.Application App, sdr_sql.dll.cSDRSql.Connection regCnn) {
       AppServices.app = App;
       AppServices.regCnn = regCnn;
 
-      AppServices.MelratorCore = new melrator.dll.cMELRATOR(AppServices.debug);
-      AppServices.melrator_forms = new melrator_forms.dll.cMELRATORForms(AppServices.debug);
+      AppServices.MelratorCore = new sdr.dll.cSDR(AppServices.debug);
+      AppServices.melrator_forms = new sdr_forms.dll.cSDRForms(AppServices.debug);
       AppServices.print = new bririlia.dll.cBririLia(AppServices.debug);
-      AppServices.melrator_sql = new melrator_sql.dll.cMELRATORSql(AppServices.debug);
-      AppServices.melrator_web = new melrator_web.dll.cMELRATORWeb(AppServices.debug);
+      AppServices.melrator_sql = new sdr_sql.dll.cSDRSql(AppServices.debug);
+      AppServices.melrator_web = new sdr_web.dll.cSDRWeb(AppServices.debug);
 
       AppServices.cValvoRio = this;
     }

@@ -1,0 +1,125 @@
+namespace valvorio.dll
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    partial class fAreaCodeSel
+    {
+        private Panel pnlMain;
+        private LinkLabel llDelete;
+        internal DataGridView dgv;
+        private PictureBox pbSearch;
+        internal TextBox tbSearch;
+        private Button btClose;
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager manager = new System.ComponentModel.ComponentResourceManager(typeof(fAreaCodeSel));
+            this.pnlMain = new Panel();
+            this.llDelete = new LinkLabel();
+            this.dgv = new DataGridView();
+            this.pbSearch = new PictureBox();
+            this.tbSearch = new TextBox();
+            this.btClose = new Button();
+            this.pnlMain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize) this.dgv).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) this.pbSearch).BeginInit();
+            base.SuspendLayout();
+            this.pnlMain.BackColor = Color.LightSteelBlue;
+            this.pnlMain.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlMain.Controls.Add(this.llDelete);
+            this.pnlMain.Controls.Add(this.dgv);
+            this.pnlMain.Controls.Add(this.pbSearch);
+            this.pnlMain.Controls.Add(this.tbSearch);
+            this.pnlMain.Location = new Point(0, 0);
+            this.pnlMain.Name = "pnlMain";
+            this.pnlMain.Size = new Size(740, 557);
+            this.pnlMain.TabIndex = 0;
+            this.llDelete.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.llDelete.Image = valvorio.dll.Properties.Resources.delete16;
+            this.llDelete.ImageAlign = ContentAlignment.MiddleLeft;
+            this.llDelete.Location = new Point(20, 537);
+            this.llDelete.Name = "llDelete";
+            this.llDelete.Size = new Size(66, 16);
+            this.llDelete.TabIndex = 2;
+            this.llDelete.TabStop = true;
+            this.llDelete.Text = "Delete";
+            this.llDelete.TextAlign = ContentAlignment.MiddleRight;
+            this.llDelete.LinkClicked += new LinkLabelLinkClickedEventHandler(this.llDelete_LinkClicked);
+            this.dgv.AllowUserToAddRows = false;
+            this.dgv.AllowUserToDeleteRows = false;
+            this.dgv.AllowUserToResizeRows = false;
+            this.dgv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
+            this.dgv.BorderStyle = BorderStyle.Fixed3D;
+            this.dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgv.EditMode = DataGridViewEditMode.EditProgrammatically;
+            this.dgv.Location = new Point(20, 30);
+            this.dgv.Margin = new System.Windows.Forms.Padding(3, 3, 3, 1);
+            this.dgv.MultiSelect = false;
+            this.dgv.Name = "dgv";
+            this.dgv.ReadOnly = true;
+            this.dgv.RowHeadersVisible = false;
+            this.dgv.RowTemplate.Height = 20;
+            this.dgv.RowTemplate.Resizable = DataGridViewTriState.False;
+            this.dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgv.Size = new Size(700, 505);
+            this.dgv.StandardTab = true;
+            this.dgv.TabIndex = 1;
+            this.dgv.CellClick += new DataGridViewCellEventHandler(this.dgv_CellClick);
+            this.dgv.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.dgv_ColumnHeaderMouseClick);
+            this.pbSearch.Image = valvorio.dll.Properties.Resources.search16;
+            this.pbSearch.Location = new Point(2, 9);
+            this.pbSearch.Name = "pbSearch";
+            this.pbSearch.Size = new Size(16, 16);
+            this.pbSearch.TabIndex = 2;
+            this.pbSearch.TabStop = false;
+            this.tbSearch.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.tbSearch.Location = new Point(20, 7);
+            this.tbSearch.Name = "tbSearch";
+            this.tbSearch.Size = new Size(250, 22);
+            this.tbSearch.TabIndex = 0;
+            this.tbSearch.TextChanged += new System.EventHandler(this.tbSearch_TextChanged);
+            this.tbSearch.Enter += new System.EventHandler(this.tbSearch_Enter);
+            this.tbSearch.KeyDown += new KeyEventHandler(this.tbSearch_KeyDown);
+            this.btClose.Cursor = Cursors.Hand;
+            this.btClose.DialogResult = DialogResult.Cancel;
+            this.btClose.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btClose.ImageAlign = ContentAlignment.TopCenter;
+            this.btClose.Location = new Point(745, 5);
+            this.btClose.Name = "btClose";
+            this.btClose.Size = new Size(80, 40);
+            this.btClose.TabIndex = 1;
+            this.btClose.Text = "&Close";
+            base.AutoScaleMode = AutoScaleMode.None;
+            base.CancelButton = this.btClose;
+            base.ClientSize = new Size(830, 557);
+            base.Controls.Add(this.pnlMain);
+            base.Controls.Add(this.btClose);
+            base.FormBorderStyle = FormBorderStyle.Fixed3D;
+            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "fAreaCodeSel";
+            base.ShowInTaskbar = false;
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Area Codes";
+            base.FormClosing += new FormClosingEventHandler(this.fAreaCodeSel_FormClosing);
+            base.Load += new System.EventHandler(this.fAreaCodeSel_Load);
+            this.pnlMain.ResumeLayout(false);
+            this.pnlMain.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize) this.dgv).EndInit();
+            ((System.ComponentModel.ISupportInitialize) this.pbSearch).EndInit();
+            base.ResumeLayout(false);
+        }
+    }
+}
