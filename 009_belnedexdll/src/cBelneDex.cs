@@ -12,7 +12,7 @@ using bririlia.dll;
 using C1.C1Pdf;
 using System.Threading;
 using System.Xml.Linq;
-using melrator.dll;
+using sdr.dll;
 namespace belnedex.dll
 {
     /// <summary>
@@ -80,21 +80,21 @@ namespace belnedex.dll
         public cBelneDex(bool Debug)
         {
             SharedState.debug = Debug;
-            SharedState.Melrator = new cMELRATOR(SharedState.debug);
-            SharedState.melrator_web = new melrator_web.dll.cMELRATORWeb(SharedState.debug);
+            SharedState.Sdr = new cSDR(SharedState.debug);
+            SharedState.sdr_web = new sdr_web.dll.cSDRWeb(SharedState.debug);
             SharedState.cLabel = this;
         }
 
         /// <summary>
-        /// Create new cMELRATOR Label object from application class
+        /// Create new cSDR Label object from application class
         /// </summary>
-        /// <param name="App">Calling library cMELRATOR object - needed for calling application reference in web applications.</param>
-        public cBelneDex(cMELRATOR.Application App, bool Debug)
+        /// <param name="App">Calling library cSDR object - needed for calling application reference in web applications.</param>
+        public cBelneDex(cSDR.Application App, bool Debug)
         {
             SharedState.app = App;
             SharedState.debug = Debug;
-            SharedState.Melrator = new cMELRATOR(SharedState.app, SharedState.debug);
-            SharedState.melrator_web = new melrator_web.dll.cMELRATORWeb(SharedState.debug);
+            SharedState.Sdr = new cSDR(SharedState.app, SharedState.debug);
+            SharedState.sdr_web = new sdr_web.dll.cSDRWeb(SharedState.debug);
             SharedState.cLabel = this;
         }
 
@@ -233,7 +233,7 @@ namespace belnedex.dll
                 }
                 else
                 {
-                    SharedState.Melrator.TrapError(ex, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                    SharedState.Sdr.TrapError(ex, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
                 }
             }
             return true;
@@ -1071,7 +1071,7 @@ namespace belnedex.dll
             catch (Exception ex)
             {
 
-                SharedState.Melrator.TrapError(ex, 0, 0, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                SharedState.Sdr.TrapError(ex, 0, 0, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
             }
             return null;
         }
@@ -1212,7 +1212,7 @@ namespace belnedex.dll
             }
             catch (Exception ex)
             {
-                cMELRATOR sr = new cMELRATOR(SharedState.app, SharedState.debug);
+                cSDR sr = new cSDR(SharedState.app, SharedState.debug);
                 sr = null;
             }
         }
@@ -1272,8 +1272,8 @@ namespace belnedex.dll
         public string DoLabel(string DefLabel, string[] CustomLabels, ref string err)
         {
             LabelDefinition[] CustomLabelDefs = GetLabelDefs(CustomLabels);
-            string compressedxml = SharedState.Melrator.EncodeBase64String(CreateLabelRequest(DefLabel, CustomLabelDefs));
-            string strout = SharedState.melrator_web.HttpPost("http://svc.labelservice.example/labels.label", compressedxml, true, ref err);
+            string compressedxml = SharedState.Sdr.EncodeBase64String(CreateLabelRequest(DefLabel, CustomLabelDefs));
+            string strout = SharedState.sdr_web.HttpPost("http://svc.labelservice.example/labels.label", compressedxml, true, ref err);
             return strout;
         }
 
@@ -1471,7 +1471,7 @@ namespace belnedex.dll
         /// </summary>
         public LabelDefinition GetLabelDefFromReturn(string ReturnQueryString, ref int Row, ref int Column, ref bool FullPage)
         {
-            string sOut = SharedState.Melrator.DecodeBase64String(ReturnQueryString);
+            string sOut = SharedState.Sdr.DecodeBase64String(ReturnQueryString);
             char[] delimiters = "|".ToCharArray();
             string[] strs = sOut.Split(delimiters);
             Row = Convert.ToInt32(strs[9]);
