@@ -110,7 +110,7 @@ namespace talvitia.dll
                         talviTia.aaiaVeh.vehicle.body.BodyString = rows[i]["Body"].ToString();
                         talviTia.aaiaVeh.vehicle.engine.EngineString = rows[i]["Engine"].ToString();
 
-                        if (CheckVINData(talviTia.VIN, Web, ref err)) found++; else isNew++;
+                        if (CheckVINData(talviTia.VIN)) found++; else isNew++;
                         pub.cVINData.SaveVehicle(ref talviTia, talviTia.aaiaVeh.vehicle.VehicleID, arrYear, arrWMI, pub.vehCnn.cnn, Web, ref err);
                     }
                     SetStatus(f == null ? null : f.pbStatVIN, f == null ? null : f.tbCurrentVIN, rows.Count, i + 1);
@@ -166,7 +166,7 @@ namespace talvitia.dll
             return false;
         }
 
-        private bool CheckVINData(string VIN, bool Web, ref string err)
+        private bool CheckVINData(string VIN)
         {
             OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) FROM tblVINData WHERE VIN = ?", pub.vehCnn.cnn);
             cmd.Parameters.AddWithValue("@VIN", VIN);
