@@ -36,7 +36,7 @@ namespace talvitia.dll
             pub.vehCnn.user = "";
             pub.vehCnn.pass = "Integrated Security=SSPI";
             pub.vehCnn.cnnStr = pub.vehCnn.provider + pub.vehCnn.db + pub.vehCnn.user + pub.vehCnn.pass;
-            pub.vehCnn.cnn = new System.Data.OleDb.OleDbConnection(pub.vehCnn.cnnStr);
+            pub.vehCnn.cnn = new OleDbConnection(pub.vehCnn.cnnStr);
 
             btExport.Enabled = false; btClose.Enabled = false; gbData.Enabled = false;
             pbTotal.Value = 0; pbCurrent.Value = 0;
