@@ -159,7 +159,7 @@ namespace rw.dll
             pub.dev = Dev;
             pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(debug);
             pub.melrator_sql = new cMELRATORSql(debug);
-            pub.cMELRATORVehicle = new cMELRATORVehicle(debug);
+            pub.cSDRVehicle = new cMELRATORVehicle(debug);
             pub.cCarQuest = new cCarQuest(Dev);
             pub.cDST = new cDST(Dev);
             pub.cEpicor = new cEpicor(Dev);
@@ -180,7 +180,7 @@ namespace rw.dll
             pub.dev = Dev;
             pub.melrator_forms = new melrator_forms.dll.cMELRATORForms(debug);
             pub.melrator_sql = new cMELRATORSql(debug);
-            pub.cMELRATORVehicle = new cMELRATORVehicle(debug);
+            pub.cSDRVehicle = new cMELRATORVehicle(debug);
             pub.cCarQuest = new cCarQuest(Dev);
             pub.cDST = new cDST(Dev);
             pub.cEpicor = new cEpicor(Dev);

@@ -375,7 +375,7 @@ namespace rw5
       skip = false;
 
       pub.CurrentProgVer = pub.cMain.GetVersionInfo(true);
-      pub.CurrentContentVer = pub.cMELRATORVehicle.GetVersion(pub.vehCnn.cnn, false, ref pub.err);
+      pub.CurrentContentVer = pub.cSDRVehicle.GetVersion(pub.vehCnn.cnn, false, ref pub.err);
 
       tbCurrentProg.Text = pub.CurrentProgVer;
       tbCurrentContent.Text = pub.CurrentContentVer;
