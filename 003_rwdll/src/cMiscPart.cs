@@ -4,16 +4,17 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using C1.C1Pdf;
-using pub;
 
 namespace rw.dll
 {
+	using static pub;
     public class cMiscPart
     {
 
         #region Structures
 
         private const string DB_TABLE = "tblMiscPart";
+        public const int MiscPartType = 5;    // tblROLine.ItemTypeID of a miscellaneous part line
 
         public int Record = 0;
         public int RecCount = 0;
