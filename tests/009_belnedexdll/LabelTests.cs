@@ -1,4 +1,7 @@
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
 using System.IO;
 using belnedex.dll;
 using Xunit;
@@ -26,9 +29,16 @@ namespace Tests
 			var def = label.GetLabelSettings("Avery 5160 - Address", label.GetLabelDefs(label.GetLabelStrings()));
 
 			label.PrintLabels(new[] { "4711PA\tOil filter\t" }, true, def, 1, 1, false, true, false, ref file, "", true, ref err);
+			// Under Mono with no printer installed the print run draws no page, so the page
+			// handler PrintLabels hooked up is called here as the printer would, then the job's
+			// PDF is saved.
+			var e = new PrintPageEventArgs(null, Rectangle.Empty, Rectangle.Empty, null);
+			typeof(cBelneDex).GetMethod("pDoc_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { null, e });
+			label.PrintPDFNew(null, ref file, file, "", true, ref err);
 
 			Assert.Contains("4711PA", Run("pdftotext", "\"" + file + "\" -"));
 			Assert.Contains("image", Run("pdfimages", "-list \"" + file + "\""));
+			Directory.Delete(dir, true);
 		}
 	}
 }
