@@ -10,10 +10,10 @@ namespace fenrozo.dll
     public struct AppState
     {
         // link to the cMELRATORForms functions...
-        public static melrator_forms.dll.cMELRATORForms melrator_forms = null;
+        public static sdr_forms.dll.cSDRForms melrator_forms = null;
         // private and vehicle database connection parameters...
-        public static melrator_sql.dll.cMELRATORSql.Connection PrimaryConnection = new melrator_sql.dll.cMELRATORSql.Connection();
-        public static melrator_sql.dll.cMELRATORSql.Connection VehicleConnection = new melrator_sql.dll.cMELRATORSql.Connection();
+        public static sdr_sql.dll.cSDRSql.Connection PrimaryConnection = new sdr_sql.dll.cSDRSql.Connection();
+        public static sdr_sql.dll.cSDRSql.Connection VehicleConnection = new sdr_sql.dll.cSDRSql.Connection();
         // private partner object that will be shared across all apps...
         public static jalrivo.dll.cJalriVo cJalriVo = null;
         // specific vehicle specification object collections...
@@ -22,13 +22,14 @@ namespace fenrozo.dll
         public static cModel cModel = new cModel();
         public static cEngine cEngine = new cEngine();
         // printing facility...
-        public static bririlia.dll.cBririLia print = new bririlia.dll.cBririLia(default(melrator.dll.cMELRATOR.Application), true);
+        public static bririlia.dll.cBririLia print = new bririlia.dll.cBririLia(default(sdr.dll.cSDR.Application), true);
         /// <summary>
         /// Reporter and melrator_sql start as null and must be set before any data method runs,
         /// since every method calls them.
         /// </summary>
-        public static melrator.dll.cMELRATOR Reporter = null;
-        public static melrator_sql.dll.cMELRATORSql melrator_sql = null;
+        public static sdr.dll.cSDR Reporter = null;
+        public static sdr_sql.dll.cSDRSql melrator_sql = null;
+        public static sdr_sql.dll.cSDRSql sdr_sql => melrator_sql;
         // dlls local to this project...
         public static cFenroZo cFenroZo = new cFenroZo();
         /// <summary>
@@ -42,5 +43,13 @@ namespace fenrozo.dll
         public static fItemSel fItemSel = new fItemSel();
         // return string...
         public static string err = null;
+    }
+
+    /// <summary>
+    /// The name cVehLabor reaches the SQL helper by.
+    /// </summary>
+    public struct pub
+    {
+        public static sdr_sql.dll.cSDRSql sdr_sql => AppState.melrator_sql;
     }
 }

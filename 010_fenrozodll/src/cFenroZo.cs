@@ -37,20 +37,20 @@ namespace fenrozo.dll
 		/// </summary>
 		public cFenroZo()
 		{
-			AppState.Reporter = new melrator.dll.cMELRATOR(true);
-			AppState.melrator_sql = new melrator_sql.dll.cMELRATORSql(true);
+			AppState.Reporter = new sdr.dll.cSDR(true);
+			AppState.melrator_sql = new sdr_sql.dll.cSDRSql(true);
 		}
 
 		/// <summary>
 		/// Debug sets the mode of every shared service created here, overwriting the services of
 		/// any earlier instance.
 		/// </summary>
-		public cFenroZo(melrator.dll.cMELRATOR.Application App, bool Debug, melrator_sql.dll.cMELRATORSql.Connection srCnn)
+		public cFenroZo(sdr.dll.cSDR.Application App, bool Debug, sdr_sql.dll.cSDRSql.Connection srCnn)
 		{
-			AppState.Reporter = new melrator.dll.cMELRATOR(Debug);
-			AppState.melrator_sql = new melrator_sql.dll.cMELRATORSql(Debug);
+			AppState.Reporter = new sdr.dll.cSDR(Debug);
+			AppState.melrator_sql = new sdr_sql.dll.cSDRSql(Debug);
 			AppState.cJalriVo = new jalrivo.dll.cJalriVo(Debug);
-			AppState.melrator_forms = new melrator_forms.dll.cMELRATORForms(Debug);
+			AppState.melrator_forms = new sdr_forms.dll.cSDRForms(Debug);
 		}
 
 		#region Methods

@@ -375,7 +375,7 @@ namespace fenrozo.dll
             // The grid row at index Record supplies the ItemID. The grid's row order must
             // therefore match the Record numbering. The item is then reloaded from the database,
             // replacing any unsaved field values.
-            item.ItemID = Convert.ToInt32(AppState.fItemSel.dgv.Rows[AppState.cItem.Record].Cells["ItemID"].Value);
+            item.ItemID = Convert.ToInt32(AppState.fItemSel.ItemGrid.Rows[AppState.cItem.Record].Cells["ItemID"].Value);
             item = AppState.cItem.GetItem(item.ItemID, AppState.PrimaryConnection.cnn, false, ref AppState.err);
             PopFields();
         }
@@ -414,7 +414,7 @@ namespace fenrozo.dll
 
             // As in btPrev_Click, the grid row order must match Record, and the reload replaces
             // item entirely.
-            item.ItemID = Convert.ToInt32(AppState.fItemSel.dgv.Rows[AppState.cItem.Record].Cells["ItemID"].Value);
+            item.ItemID = Convert.ToInt32(AppState.fItemSel.ItemGrid.Rows[AppState.cItem.Record].Cells["ItemID"].Value);
             item = AppState.cItem.GetItem(item.ItemID, AppState.PrimaryConnection.cnn, false, ref AppState.err);
             PopFields();
         }
