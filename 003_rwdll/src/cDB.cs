@@ -111,7 +111,7 @@ namespace rw.dll
                     if (existing.Count == 0)
                     {
                         sql = GetDDL(t.Create, cnn);
-                        if (!pub.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err)) return false;
+                        ExecuteQuery(sql, cnn, new List<object>());
                         continue;
                     }
                     foreach (KeyValuePair<string, string> col in t.Columns)
@@ -121,7 +121,7 @@ namespace rw.dll
                             sql = "ALTER TABLE " + t.Name + " ADD " + GetDDL(col.Value, cnn);
                         else
                             sql = "ALTER TABLE " + t.Name + " ADD COLUMN " + col.Value;
-                        if (!pub.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err)) return false;
+                        ExecuteQuery(sql, cnn, new List<object>());
                     }
                 }
                 return true;
@@ -351,7 +351,7 @@ namespace rw.dll
                 {
                     if (string.Equals(col["COLUMN_NAME"].ToString(), "Store" + NewCoID, StringComparison.OrdinalIgnoreCase)) exists = true;
                 }
-                if (!exists) pub.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
+                if (!exists) ExecuteQuery(sql, cnn, new List<object>());
                 return true;
             }
             catch (Exception ex)
