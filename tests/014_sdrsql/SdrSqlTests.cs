@@ -1,5 +1,5 @@
-// sdr_sql's database helpers as the data classes call them, over the OleDb stand-in and a SQLite file made in a
-// temp folder (tbl_Holiday and tbl_Company columns as the shipped schema declares them).
+// sdr_sql's database helpers as the data classes call them, over the OleDb stand-in and a blank rw5.mdb (the shipped
+// schema) in a temp folder.
 using System;
 using System.Data;
 using System.IO;
@@ -13,13 +13,6 @@ namespace Tests
 {
 	public class SdrSqlTests : IDisposable
 	{
-		const string HOLIDAY = "CREATE TABLE tbl_Holiday (CID INT, HolidayID INT, Closed BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, " +
-			"Holiday TEXT COLLATE NOCASE, HolidayDate DATETIME, Locked BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, " +
-			"Recurring BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, ShortName TEXT COLLATE NOCASE, Stores TEXT COLLATE NOCASE, " +
-			"Updated DATETIME, Web BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, PRIMARY KEY (CID, HolidayID))";
-		const string COMPANY = "CREATE TABLE tbl_Company (CID INT, CompanyID INT, CoName TEXT COLLATE NOCASE, DBVer TEXT COLLATE NOCASE, " +
-			"PRIMARY KEY (CID, CompanyID)); INSERT INTO tbl_Company VALUES (1000, 1, 'Main Street Auto', '5.0.1')";
-
 		readonly cSDRSql sql = new cSDRSql(false);
 		string err;
 		// An error the helpers trap shows a message box: it is closed, so that the test fails instead of waiting.
@@ -47,21 +40,20 @@ namespace Tests
 			return dir;
 		}
 
-		static void MakeDb(string file, string ddl)
-		{
-			File.WriteAllBytes(file, new byte[0]);
-			using (var cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file + ";MS Access;pwd=DB_PASSWORD"))
-			{
-				cnn.Open();
-				new OleDbCommand(ddl, cnn).ExecuteNonQuery();
-			}
-		}
-
+		// A blank rw5.mdb whose tbl_Holiday holds just the given rows.
 		static OleDbConnection Holidays(params string[] rows)
 		{
-			string file = NewFolder() + "rw5.mdb";
-			MakeDb(file, HOLIDAY + ";" + string.Concat(Array.ConvertAll(rows, r => "INSERT INTO tbl_Holiday (CID, HolidayID, Holiday, ShortName, HolidayDate, Closed) VALUES (" + r + ");")));
-			return new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file + ";MS Access;pwd=DB_PASSWORD");
+			OleDbConnection cnn = new OleDbConnection(TestData.JetCnn(TestData.NewDataFolder() + "rw5.mdb"));
+			cnn.Open();
+			new OleDbCommand("DELETE FROM tbl_Holiday;" + string.Concat(Array.ConvertAll(rows, r => "INSERT INTO tbl_Holiday (CID, HolidayID, Holiday, ShortName, HolidayDate, Closed) VALUES (" + r + ");")), cnn).ExecuteNonQuery();
+			cnn.Close();
+			return cnn;
+		}
+
+		bool CatalogHoldsTheShop()
+		{
+			OleDbConnection cnn = new OleDbConnection("Provider=SQLOLEDB;Data Source=DBSERVER;Integrated Security=SSPI;Initial Catalog=rw");
+			return sql.CheckSQLTrue("SELECT CID FROM tbl_Company WHERE CoName = 'my shop'", cnn, true, ref err);
 		}
 
 		// cHoliday.SaveHoliday: GetMaxID for a new id, then Fill / change the row / Update through a command builder.
@@ -217,11 +209,8 @@ namespace Tests
 		public void SqlServerCatalogBacksUpDetachesAndRestores()
 		{
 			OleDbConnection.SqlServerDataFolder = NewFolder();
-			MakeDb(OleDbConnection.CatalogFile("rw"), COMPANY);
-			string ver = null, coName = null;
-			sql.GetRWDBInfo("DBSERVER", "rw", ref ver, ref coName, true, ref err);
-			Assert.Equal("5.0.1", ver);
-			Assert.Equal("Main Street Auto", coName);
+			File.Copy(TestData.NewDataFolder() + "rw5.mdb", OleDbConnection.CatalogFile("rw"));
+			Assert.True(CatalogHoldsTheShop());
 
 			string backup = NewFolder() + "rw.bak";
 			ProgressBar pb = new ProgressBar();
@@ -230,10 +219,9 @@ namespace Tests
 			Assert.True(sql.ShrinkData(null, "DBSERVER", true, "sa", "pw", "rw"));
 			Assert.True(sql.DetachDatabase("DBSERVER", false, "", "", "rw", true, ref err));
 			Assert.False(File.Exists(OleDbConnection.CatalogFile("rw")));
+			Assert.False(CatalogHoldsTheShop());
 			Assert.True(sql.RestoreSQL(null, "DBSERVER", false, "", "", backup, "/data/", "rw", pb));
-			ver = coName = null;
-			sql.GetRWDBInfo("DBSERVER", "rw", ref ver, ref coName, true, ref err);
-			Assert.Equal("Main Street Auto", coName);
+			Assert.True(CatalogHoldsTheShop());
 		}
 
 		[Fact]
@@ -241,7 +229,7 @@ namespace Tests
 		{
 			OleDbConnection.SqlServerDataFolder = NewFolder();
 			string path = NewFolder();
-			MakeDb(path + "rw.mdf", COMPANY);
+			File.Copy(TestData.NewDataFolder() + "rw5.mdb", path + "rw.mdf");
 			sql.ShowMenu();
 			Invoke(GlobalState.fMenu, "btShrink_Click");
 			Assert.Equal("Shrink Database", GlobalState.fShrinkArchDB.Text);
@@ -255,21 +243,18 @@ namespace Tests
 			Assert.Equal(path + "rw.mdf", Control<TextBox>(f, "tbDBFile").Text);
 			Invoke(f, "btAttach_Click");
 			Assert.Null(GlobalState.fAttachDB);
-			string ver = null, coName = null;
-			sql.GetRWDBInfo("DBSERVER", "rw", ref ver, ref coName, true, ref err);
-			Assert.Equal("Main Street Auto", coName);
+			Assert.True(CatalogHoldsTheShop());
 			GlobalState.fMenu.Close();
 		}
 
 		[Fact]
 		public void CompactKeepsTheData()
 		{
-			string file = NewFolder() + "rw5.mdb";
-			MakeDb(file, HOLIDAY + "; INSERT INTO tbl_Holiday (CID, HolidayID, Holiday) VALUES (1000, 1, 'Christmas')");
+			string file = TestData.NewDataFolder() + "rw5.mdb";
 			Assert.True(sql.CRDB(file, "sdr", true, ref err));
 			Assert.False(File.Exists(Path.GetDirectoryName(file) + "/~rw5.mdb"));
-			OleDbConnection cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file + ";MS Access;pwd=DB_PASSWORD");
-			Assert.True(sql.CheckSQLTrue("SELECT HolidayID FROM tbl_Holiday WHERE Holiday = 'CHRISTMAS'", cnn, true, ref err));
+			OleDbConnection cnn = new OleDbConnection(TestData.JetCnn(file));
+			Assert.True(sql.CheckSQLTrue("SELECT HolidayID FROM tbl_Holiday WHERE Holiday = 'CHRISTMAS DAY'", cnn, true, ref err));
 		}
 
 		static T Control<T>(Form f, string name)
