@@ -61,6 +61,8 @@ CREATE TABLE tblRecall (RecallID INT, RecordID INT DEFAULT 0, YearID INT DEFAULT
   PRIMARY KEY (RecallID));
 CREATE TABLE tblSteeringConfig (SteeringConfigID INT, SteeringType TEXT COLLATE NOCASE,
   SteeringSystem TEXT COLLATE NOCASE, PRIMARY KEY (SteeringConfigID));
+CREATE TABLE tblSpringTypeConfig (SpringTypeConfigID INT, FrontSpringType TEXT COLLATE NOCASE,
+  RearSpringType TEXT COLLATE NOCASE, PRIMARY KEY (SpringTypeConfigID));
 CREATE TABLE tblSubmodel (SubmodelID INT, Submodel TEXT COLLATE NOCASE, PRIMARY KEY (SubmodelID));
 CREATE TABLE tblTransmission (TransmissionID INT, TransmissionBaseID INT DEFAULT 0, TransMfrCode TEXT COLLATE NOCASE,
   TransMfrID INT DEFAULT 0, TransElecControlled BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
