@@ -45,7 +45,7 @@ public sealed class OleDbDataReader : DbDataReader
 	}
 
 	public override object this[int ordinal] { get { return GetValue(ordinal); } }
-	public override object this[string name] { get { return GetValue(r.GetOrdinal(name)); } }
+	public override object this[string name] { get { return GetValue(GetOrdinal(name)); } }
 
 	public override int GetValues(object[] values)
 	{
@@ -58,8 +58,21 @@ public sealed class OleDbDataReader : DbDataReader
 	public override bool Read() { return r.Read(); }
 	public override bool NextResult() { return r.NextResult(); }
 	public override int FieldCount { get { return r.FieldCount; } }
-	public override string GetName(int ordinal) { return r.GetName(ordinal); }
-	public override int GetOrdinal(string name) { return r.GetOrdinal(name); }
+	// SQLite names a column of a nested (parenthesised) join "StateID:1" where the joined tables repeat the
+	// name; Jet names it "StateID".
+	public override string GetName(int ordinal)
+	{
+		string name = r.GetName(ordinal);
+		int c = name.LastIndexOf(':');
+		return c > 0 && int.TryParse(name.Substring(c + 1), out int n) ? name.Substring(0, c) : name;
+	}
+	public override int GetOrdinal(string name)
+	{
+		for (int i = 0; i < r.FieldCount; i++)
+			if (string.Equals(GetName(i), name, StringComparison.OrdinalIgnoreCase))
+				return i;
+		return r.GetOrdinal(name);
+	}
 	public override Type GetFieldType(int ordinal) { return r.GetFieldType(ordinal); }
 	public override string GetDataTypeName(int ordinal) { return r.GetDataTypeName(ordinal); }
 	public override DataTable GetSchemaTable() { return r.GetSchemaTable(); }

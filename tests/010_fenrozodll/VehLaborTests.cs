@@ -1,0 +1,42 @@
+using System.Data;
+using System.IO;
+using fenrozo.dll;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace Tests
+{
+	public class VehLaborTests
+	{
+		[Fact]
+		public void LaborTimeIsKeptForItsVehicle()
+		{
+			// The labor guide lives in the SQL Server catalog 'fenrozo': through the OleDb stand-in a
+			// file fenrozo.db in the folder that stands for the server.
+			string dir = Path.Combine(Path.GetTempPath(), "fenrozo" + Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			OleDbConnection.SqlServerDataFolder = dir;
+			using (var c = new SqliteConnection("Data Source=" + Path.Combine(dir, "fenrozo.db")))
+			{
+				c.Open();
+				new SqliteCommand("CREATE TABLE tblVehLabor (VehLaborID INT PRIMARY KEY, YearID INT, MakeID INT, ModelID INT, SubmodelID INT, BodyID INT, EngineID INT, ROLineID INT, GroupID INT, LaborID INT, Labor TEXT, Description TEXT, HrsBilled NUMERIC, HrsWorked NUMERIC)", c).ExecuteNonQuery();
+			}
+			string err = null;
+			new cFenroZo();
+			AppState.cFenroZo.GetConnectionStrings();
+			var brakes = new cVehLabor.VehicleLabor { YearID = 2015, MakeID = 3, ModelID = 12, Labor = "Front brake pads", HrsBilled = 1.5f, HrsWorked = 1.2f };
+			var otherCar = new cVehLabor.VehicleLabor { YearID = 2015, MakeID = 3, ModelID = 13, Labor = "Front brake pads", HrsBilled = 1.9f };
+
+			Assert.True(AppState.cVehLabor.SaveVehLabor(ref brakes, AppState.PrimaryConnection.cnn, false, ref err));
+			Assert.True(AppState.cVehLabor.SaveVehLabor(ref otherCar, AppState.PrimaryConnection.cnn, false, ref err));
+
+			var ds = new DataSet();
+			var dv = new DataView();
+			AppState.cVehLabor.PopVehLaborDGV(ref ds, ref dv, 2015, 3, 12, AppState.PrimaryConnection.cnn, false, ref err);
+			Assert.Equal(1, dv.Count);
+			Assert.Equal(1.5m, System.Convert.ToDecimal(dv[0]["HrsBilled"]));
+			Assert.Equal(1.2f, AppState.cVehLabor.GetVehLabor(brakes.VehLaborID, AppState.PrimaryConnection.cnn, false, ref err).HrsWorked);
+			Directory.Delete(dir, true);
+		}
+	}
+}

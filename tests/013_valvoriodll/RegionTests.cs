@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+using valvorio.dll;
+using Xunit;
+
+namespace Tests
+{
+	public class RegionTests
+	{
+		static sdr_sql.dll.cSDRSql.Connection RegCnn()
+		{
+			var reg = new sdr_sql.dll.cSDRSql.Connection();
+			reg.cnnStr = TestData.JetCnn(TestData.ContentFile("valvorio.dat"));
+			reg.cnn = new OleDbConnection(reg.cnnStr);
+			return reg;
+		}
+
+		[Fact]
+		public void ZipFillsCityStateAndCountry()
+		{
+			string err = null;
+			var regCnn = RegCnn();
+			var reg = new cValvoRio(default(sdr.dll.cSDR.Application), regCnn);
+			cValvoRio.Region[] region = reg.GetRegionInfoArray(null, regCnn.cnn, false, ref err);
+			var tbCity = new TextBox();
+			var cbState = new ComboBox();
+			var cbCountry = new ComboBox();
+
+			reg.UpdateRegInfo(tbCity, cbState, new TextBox { Text = "95814" }, cbCountry, region, 2);
+
+			Assert.Equal("Sacramento", tbCity.Text);
+			Assert.Equal("CA", cbState.Text);
+			Assert.Equal("US", cbCountry.Text);
+		}
+
+		[Fact]
+		public void CityEditorSavesANewCityInItsState()
+		{
+			string err = null;
+			var regCnn = RegCnn();
+			new cValvoRio(default(sdr.dll.cSDR.Application), regCnn);
+			var f = new fCityEdit(new cCity.City());
+			f.Show();
+			((TextBox)f.Controls.Find("tbCity", true)[0]).Text = "Fresno";
+			((ComboBox)f.Controls.Find("cbCountry", true)[0]).Text = "United States";
+			((ComboBox)f.Controls.Find("cbState", true)[0]).Text = "California";
+			((Button)f.Controls.Find("btSave", true)[0]).PerformClick();
+
+			Assert.Equal(DialogResult.OK, f.DialogResult);
+			cCity.City city = AppServices.cCity.GetCityFromName(AppServices.cCity.GetCityArray(regCnn.cnn, false, ref err), "Fresno", 1, 1);
+			Assert.Equal(6, city.CityID);
+		}
+	}
+}
