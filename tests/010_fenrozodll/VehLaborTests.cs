@@ -1,7 +1,6 @@
 using System.Data;
 using System.IO;
 using fenrozo.dll;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Tests
@@ -16,10 +15,10 @@ namespace Tests
 			string dir = Path.Combine(Path.GetTempPath(), "fenrozo" + Path.GetRandomFileName());
 			Directory.CreateDirectory(dir);
 			OleDbConnection.SqlServerDataFolder = dir;
-			using (var c = new SqliteConnection("Data Source=" + Path.Combine(dir, "fenrozo.db")))
+			using (var c = new OleDbConnection("Provider=SQLOLEDB;Initial Catalog=fenrozo"))
 			{
 				c.Open();
-				new SqliteCommand("CREATE TABLE tblVehLabor (VehLaborID INT PRIMARY KEY, YearID INT, MakeID INT, ModelID INT, SubmodelID INT, BodyID INT, EngineID INT, ROLineID INT, GroupID INT, LaborID INT, Labor TEXT, Description TEXT, HrsBilled NUMERIC, HrsWorked NUMERIC)", c).ExecuteNonQuery();
+				new OleDbCommand("CREATE TABLE tblVehLabor (VehLaborID INT PRIMARY KEY, YearID INT, MakeID INT, ModelID INT, SubmodelID INT, BodyID INT, EngineID INT, ROLineID INT, GroupID INT, LaborID INT, Labor TEXT, Description TEXT, HrsBilled NUMERIC, HrsWorked NUMERIC)", c).ExecuteNonQuery();
 			}
 			string err = null;
 			new cFenroZo();
