@@ -14,7 +14,9 @@ namespace Tests
 			// file fenrozo.db in the folder that stands for the server.
 			string dir = Path.Combine(Path.GetTempPath(), "fenrozo" + Path.GetRandomFileName());
 			Directory.CreateDirectory(dir);
+			string server = OleDbConnection.SqlServerDataFolder;
 			OleDbConnection.SqlServerDataFolder = dir;
+			File.WriteAllBytes(Path.Combine(dir, "fenrozo.db"), new byte[0]);
 			using (var c = new OleDbConnection("Provider=SQLOLEDB;Initial Catalog=fenrozo"))
 			{
 				c.Open();
@@ -35,6 +37,7 @@ namespace Tests
 			Assert.Equal(1, dv.Count);
 			Assert.Equal(1.5m, System.Convert.ToDecimal(dv[0]["HrsBilled"]));
 			Assert.Equal(1.2f, AppState.cVehLabor.GetVehLabor(brakes.VehLaborID, AppState.PrimaryConnection.cnn, false, ref err).HrsWorked);
+			OleDbConnection.SqlServerDataFolder = server;
 			Directory.Delete(dir, true);
 		}
 	}
