@@ -17,7 +17,7 @@ namespace Tests.Almevan
 
         public InspectTests()
         {
-            Mono.Data.Sqlite.SqliteConnection.CreateFile(file);
+            File.WriteAllBytes(file, new byte[0]);
             cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file);
             cnn.Open();
             new OleDbCommand("CREATE TABLE tblInspect (CID INTEGER NOT NULL, CompanyID INTEGER NOT NULL, InspectID INTEGER NOT NULL, " +
