@@ -495,7 +495,7 @@ namespace rw.dll
 
                 pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, x + pub.print.pdf(575, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                s = pub.cLabor.CalcLaborTotal(laborRpt.labor, laborRpt.PriceLevelID).ToString("f");
+                s = pub.cLabor.CalcLaborTotal(laborRpt.labor, laborRpt.PriceLevelID, 0).ToString("f");
                 pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(650, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 xpos = xpos + (inc);
@@ -542,7 +542,7 @@ namespace rw.dll
 
                 s = pub.cLabor.CalcLaborPKTotal(laborRpt.labor,
                     pk,
-                    laborRpt.PriceLevelID).ToString("f");
+                    laborRpt.PriceLevelID, 0, 0).ToString("f");
 
                 pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
@@ -579,7 +579,7 @@ namespace rw.dll
                     0,
                     0,
                     laborRpt.PriceLevelID,
-                    1).ToString("f");
+                    1, 0, 0).ToString("f");
 
                 pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
@@ -647,7 +647,7 @@ namespace rw.dll
                     s = laborRpt.labor.RateLevel1.ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 1).ToString("f");
+                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 1, 0).ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     xpos = xpos + inc;
@@ -655,7 +655,7 @@ namespace rw.dll
                     s = laborRpt.labor.RateLevel2.ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 2).ToString("f");
+                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 2, 0).ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     xpos = xpos + inc;
@@ -663,7 +663,7 @@ namespace rw.dll
                     s = laborRpt.labor.RateLevel3.ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 3).ToString("f");
+                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 3, 0).ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     xpos = xpos + inc;
@@ -671,7 +671,7 @@ namespace rw.dll
                     s = laborRpt.labor.RateRetail.ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 4).ToString("f");
+                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 4, 0).ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     xpos = xpos + inc;
@@ -679,7 +679,7 @@ namespace rw.dll
                     s = laborRpt.labor.RateList.ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 5).ToString("f");
+                    s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 5, 0).ToString("f");
                     pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     // xpos ends below the tier table, not the estimate block. Since the tier table

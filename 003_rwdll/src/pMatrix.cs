@@ -1,12 +1,9 @@
 using System;
 using System.Drawing.Printing;
 using System.Reflection;
-using clDAO;
-using clAS;
-using pPrint;
-using cLaborMatrix;
-using cPartMatrix;
-using cPriceDisc;
+using static rw.dll.pPrint;
+using static rw.dll.cLaborMatrix;
+using static rw.dll.cPartMatrix;
 using rw.dll.Properties;
 
 namespace rw.dll

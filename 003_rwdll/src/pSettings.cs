@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Reflection;
-using pub = sdr.std.pGlobal;
 
 namespace rw.dll
 {

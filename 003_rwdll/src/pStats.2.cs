@@ -9,14 +9,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using C1.C1Pdf;
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
-    public class pStats
+    public partial class pStats
     {
-        private pub.pPrint.PrintDocSettings pDocSet;
-        private cStats.CompanyStats coStats;
         /// <summary>
         /// Handles one PrintPage event, so it runs once per page. Progress between pages lives in
         /// pDocSet.iRec and pDocSet.PageNo, not in locals, and each call resumes at the record
@@ -36,18 +34,18 @@ namespace rw.dll
                 int rLeft = 0, rTop = 0, rRight = 0, rBottom = 0;
                 int SalesWid = 80, SalesBWid = 0;
 
-                pPrint.SetMargins(pDocSet, ref rTop, ref rBottom, ref rLeft, ref rRight, ref h, e);
+                pub.pPrint.SetMargins(pDocSet, ref rTop, ref rBottom, ref rLeft, ref rRight, ref h, e);
                 // Left is used as the running vertical position on the page throughout, not a
                 // horizontal one. It starts at the top margin.
                 Left = rTop;
 
                 // draw 'Cancel Preview' link
-                pPrint.PrintReturnLink(pDocSet.BackURL, rLeft, Left, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, rLeft, Left, e);
 
                 // print header
                 pDocSet.title = rw.dll.Properties.ResourcesPrint.pStatsDaily;
                 // The header call moves Left down by ref past whatever it drew.
-                pPrint.PrintReportHeader(ref pDocSet, rLeft, rRight, ref Left, h, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, rLeft, rRight, ref Left, h, e);
                 // Two rows are skipped because every column title has two lines. The top word goes
                 // at Left - h and the bottom word at Left.
                 Left = Left + h * 2;
@@ -121,7 +119,7 @@ namespace rw.dll
                         sStr = coStats.storeDaily[pDocSet.iRec].Sales.ToString("c");
                         // The brush follows the actual value against its goal and coStats.misc.
                         // The box is filled before the text so the number stays on top of it.
-                        Fill = cStats.GetBrush(coStats.storeDaily[pDocSet.iRec].Sales, coStats.storeDaily[pDocSet.iRec].SalesGoal, coStats.misc);
+                        Fill = pub.cStats.GetBrush(coStats.storeDaily[pDocSet.iRec].Sales, coStats.storeDaily[pDocSet.iRec].SalesGoal, coStats.misc);
                         // The box is SalesBWid wide and ends at the column's right edge, so it
                         // covers the whole 80-unit column.
                         print.FillRectangle(Fill, rRight - print.pdf(560, pDocSet.PDF, 7) - SalesBWid, Left, SalesBWid, h, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -132,7 +130,7 @@ namespace rw.dll
                         print.DrawStringC(sStr, print.FONT_10, rRight - print.pdf(480, pDocSet.PDF, 7), rRight - print.pdf(400, pDocSet.PDF, 7), Left, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The car count is shown as a whole number.
                         sStr = System.Convert.ToInt32(coStats.storeDaily[pDocSet.iRec].CarCount).ToString();
-                        Fill = cStats.GetBrush(coStats.storeDaily[pDocSet.iRec].CarCount, coStats.storeDaily[pDocSet.iRec].CarsGoal, coStats.misc);
+                        Fill = pub.cStats.GetBrush(coStats.storeDaily[pDocSet.iRec].CarCount, coStats.storeDaily[pDocSet.iRec].CarsGoal, coStats.misc);
                         print.FillRectangle(Fill, rRight - print.pdf(320, pDocSet.PDF, 7) - SalesBWid, Left, SalesBWid, h, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         print.DrawStringC(sStr, print.FONT_10, rRight - print.pdf(400, pDocSet.PDF, 7), rRight - print.pdf(320, pDocSet.PDF, 7), Left, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sStr = coStats.storeDaily[pDocSet.iRec].CarsNeeded.ToString();
@@ -140,7 +138,7 @@ namespace rw.dll
                         sStr = coStats.storeDaily[pDocSet.iRec].HoursGoal.ToString("f");
                         print.DrawStringR(sStr, print.FONT_10, rRight - print.pdf(160, pDocSet.PDF, 7), Left, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sStr = coStats.storeDaily[pDocSet.iRec].HoursCount.ToString("f");
-                        Fill = cStats.GetBrush(coStats.storeDaily[pDocSet.iRec].HoursCount, coStats.storeDaily[pDocSet.iRec].HoursGoal, coStats.misc);
+                        Fill = pub.cStats.GetBrush(coStats.storeDaily[pDocSet.iRec].HoursCount, coStats.storeDaily[pDocSet.iRec].HoursGoal, coStats.misc);
                         print.FillRectangle(Fill, rRight - print.pdf(80, pDocSet.PDF, 7) - SalesBWid, Left, SalesBWid, h, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         print.DrawStringR(sStr, print.FONT_10, rRight - print.pdf(80, pDocSet.PDF, 7), Left, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sStr = coStats.storeDaily[pDocSet.iRec].HoursNeeded.ToString("f");
@@ -174,7 +172,7 @@ namespace rw.dll
 
                         // This sets fLastPage by ref, which ends the loop for this page, and moves
                         // Left for the continuation note.
-                        pPrint.PrintContOnNext(ref pDocSet.PageNo, ref fLastPage, rLeft, rRight, ref Left, h, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref fLastPage, rLeft, rRight, ref Left, h, e);
                     }
                     else fLastPage = false;
                     // iRec is also advanced after a page break, so the next page starts with the
@@ -188,7 +186,7 @@ namespace rw.dll
                         // After the last record iRec stays put and fLastPage stays false. The loop
                         // only ends through fCancelMon at the top of the next pass, so it depends
                         // on this call setting it.
-                        pPrint.FinishPrint(ref pDocSet, ref fCancelMon, true, rLeft, rRight, Left, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref fCancelMon, true, rLeft, rRight, Left, e);
 
                         // last line
                         print.DrawLine(print.DrawPen, print.pdf(rLeft, pDocSet.PDF, 7), iTop, print.pdf(rLeft, pDocSet.PDF, 7), Left, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -206,7 +204,7 @@ namespace rw.dll
                 }
                 // fCancelMon tells this call whether the print run is over or another page
                 // follows.
-                pPrint.SetNextPage(ref pDocSet, fCancelMon, e);
+                pub.pPrint.SetNextPage(ref pDocSet, fCancelMon, e);
             }
             catch (Exception exc)
             {

@@ -1,4 +1,4 @@
-using pub;
+using static rw.dll.pub;
 using rw.dll.Properties;
 using System;
 using System.Reflection;
@@ -40,11 +40,11 @@ namespace rw.dll
 
                 // The margins and the row height h are filled in by reference here. Every later
                 // coordinate is measured from these values.
-                pPrint.SetMargins(this.pDocSet, ref xLeft, ref xRight, ref xTop, ref xBot, ref h, e);
+                pub.pPrint.SetMargins(this.pDocSet, ref xLeft, ref xRight, ref xTop, ref xBot, ref h, e);
 
                 rTop = xLeft;
                 // The return link is drawn before the header, at the top margin.
-                pPrint.PrintReturnLink(this.pDocSet.BackURL, xTop, rTop, e);
+                pub.pPrint.PrintReturnLink(this.pDocSet.BackURL, xTop, rTop, e);
 
                 // The report title follows the display mode, so the printed header states whether
                 // the values are amounts or percentages.
@@ -58,7 +58,7 @@ namespace rw.dll
                 }
                 pDocSet.title = cText;
                 // The header advances rTop by reference past whatever it draws.
-                pPrint.PrintReportHeader(ref this.pDocSet, xTop, xBot, ref rTop, h, e);
+                pub.pPrint.PrintReportHeader(ref this.pDocSet, xTop, xBot, ref rTop, h, e);
                 // Two row heights are skipped so the upper line of the two-line column captions,
                 // drawn at rTop - h, falls below the report header.
                 rTop += (h * 2);
@@ -196,7 +196,7 @@ namespace rw.dll
                         // The monthly sales goal is prorated to the days already finished before
                         // it is compared with actual sales. For example, a goal of 31000 over a
                         // 31-day month with 10 days finished gives 31000 / 31 * 10 = 10000.
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].Sales, goals[this.pDocSet.iRec].Sales / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].Sales, goals[this.pDocSet.iRec].Sales / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                         // The cell is shaded before its text is drawn, so the text stays visible
                         // on top of the fill.
                         print.FillRectangle(rtColor, xTop + print.pdf(70, this.pDocSet.PDF, 7), rTop, print.pdf(60, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
@@ -209,7 +209,7 @@ namespace rw.dll
                             // The car count goal is cast to float before dividing, so a small goal
                             // spread over the month is not truncated to zero. For example, 90 cars
                             // over 30 days with 12 days finished gives 90 / 30 * 12 = 36.
-                            rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].CarCount, (goals[this.pDocSet.iRec].CarCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
+                            rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].CarCount, (goals[this.pDocSet.iRec].CarCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
                             print.FillRectangle(rtColor, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                             print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
@@ -218,7 +218,7 @@ namespace rw.dll
                             // In amount mode, car count is a plain integer and is centered in its
                             // cell rather than right-aligned.
                             cText = coStats.storeDev[this.pDocSet.iRec].CarCount.ToString();
-                            rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].CarCount, ((float)goals[this.pDocSet.iRec].CarCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
+                            rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].CarCount, ((float)goals[this.pDocSet.iRec].CarCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
                             print.FillRectangle(rtColor, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                             print.DrawStringC(cText, print.FONT_9, xTop + print.pdf(130, this.pDocSet.PDF, 7), xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
@@ -234,7 +234,7 @@ namespace rw.dll
                         }
                         // Average ticket is a per-order ratio, so its goal is compared unprorated.
                         // The same holds for hours per RO, ELR and ATR.
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].AvgTicket, (goals[this.pDocSet.iRec].AvgTicket), coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].AvgTicket, (goals[this.pDocSet.iRec].AvgTicket), coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.pdf(60, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -249,7 +249,7 @@ namespace rw.dll
                         }
                         // The hours goal is prorated the same way as sales, using the month length
                         // and the days finished.
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].HoursCount, (goals[this.pDocSet.iRec].HoursCount / coStats.DaysInMo) * coStats.DaysFinishedInMo, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].HoursCount, (goals[this.pDocSet.iRec].HoursCount / coStats.DaysInMo) * coStats.DaysFinishedInMo, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -263,7 +263,7 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].HrsPerRO.ToString("f");
                         }
                         // Hours per RO is compared directly with its goal, with no day proration.
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].HrsPerRO, goals[this.pDocSet.iRec].HrsPerRO, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].HrsPerRO, goals[this.pDocSet.iRec].HrsPerRO, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -271,7 +271,7 @@ namespace rw.dll
                         if (DeviationPercent)
                         {
                             cText = coStats.storeDevPercent[this.pDocSet.iRec].SpiffsCount.ToString("p1");
-                            rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].SpiffsCount, ((float)goals[this.pDocSet.iRec].SpiffsCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
+                            rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].SpiffsCount, ((float)goals[this.pDocSet.iRec].SpiffsCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
                             print.FillRectangle(rtColor, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                             print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
@@ -280,7 +280,7 @@ namespace rw.dll
                             // In amount mode, the spiffs count is centered like car count, while
                             // percent mode right-aligns it.
                             cText = coStats.storeDev[this.pDocSet.iRec].SpiffsCount.ToString();
-                            rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].SpiffsCount, ((float)goals[this.pDocSet.iRec].SpiffsCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
+                            rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].SpiffsCount, ((float)goals[this.pDocSet.iRec].SpiffsCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
                             print.FillRectangle(rtColor, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                             print.DrawStringC(cText, print.FONT_9, xTop + print.pdf(340, this.pDocSet.PDF, 7), xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
@@ -294,7 +294,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].ELR.ToString("c");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].ELR, goals[this.pDocSet.iRec].ELR, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].ELR, goals[this.pDocSet.iRec].ELR, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -307,7 +307,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].ATR.ToString("c");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].ATR, goals[this.pDocSet.iRec].ATR, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].ATR, goals[this.pDocSet.iRec].ATR, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -325,7 +325,7 @@ namespace rw.dll
                         // The stored margin is multiplied by 100 so it sits on the same scale as
                         // the goal. For example, a stored 0.42 becomes 42 and is compared with a
                         // goal of 42.
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].LP * 100, goals[this.pDocSet.iRec].LP, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].LP * 100, goals[this.pDocSet.iRec].LP, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -340,7 +340,7 @@ namespace rw.dll
                         }
                         // Net GP follows the same 0-to-1 versus whole-percent scaling as the other
                         // margins.
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].NetGP * 100, goals[this.pDocSet.iRec].NetGP, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].NetGP * 100, goals[this.pDocSet.iRec].NetGP, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -353,7 +353,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].GPLabor.ToString("p1");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPLabor * 100, goals[this.pDocSet.iRec].GPLabor, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPLabor * 100, goals[this.pDocSet.iRec].GPLabor, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -366,7 +366,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].GPParts.ToString("p1");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPParts * 100, goals[this.pDocSet.iRec].GPParts, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPParts * 100, goals[this.pDocSet.iRec].GPParts, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -379,7 +379,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].GPSublet.ToString("p1");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPSublet * 100, goals[this.pDocSet.iRec].GPSublet, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPSublet * 100, goals[this.pDocSet.iRec].GPSublet, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -392,7 +392,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].GPFluids.ToString("p1");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPFluids * 100, goals[this.pDocSet.iRec].GPFluids, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPFluids * 100, goals[this.pDocSet.iRec].GPFluids, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -405,7 +405,7 @@ namespace rw.dll
                         {
                             cText = coStats.storeDev[this.pDocSet.iRec].GPTires.ToString("p1");
                         }
-                        rtColor = cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPTires * 100, goals[this.pDocSet.iRec].GPTires, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPTires * 100, goals[this.pDocSet.iRec].GPTires, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -420,7 +420,7 @@ namespace rw.dll
                         }
                         // Unlike the columns before it, the goal is passed first and the scaled
                         // actual second. The same order is used for hazardous waste and discount.
-                        rtColor = cStats.GetBrush(goals[this.pDocSet.iRec].MiscPartsPercent, coStats.storeStats[this.pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(goals[this.pDocSet.iRec].MiscPartsPercent, coStats.storeStats[this.pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -434,7 +434,7 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].HazWastePercent.ToString("p1");
                         }
                         // Goal first and actual second, matching the shop parts column above.
-                        rtColor = cStats.GetBrush(goals[this.pDocSet.iRec].HazWastePercent, coStats.storeStats[this.pDocSet.iRec].HazWastePercent * 100, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(goals[this.pDocSet.iRec].HazWastePercent, coStats.storeStats[this.pDocSet.iRec].HazWastePercent * 100, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -448,7 +448,7 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].DiscountPercent.ToString("p1");
                         }
                         // Goal first and actual second, matching the two columns above.
-                        rtColor = cStats.GetBrush(goals[this.pDocSet.iRec].DiscountPercent, coStats.storeStats[this.pDocSet.iRec].DiscountPercent * 100, coStats.misc);
+                        rtColor = pub.cStats.GetBrush(goals[this.pDocSet.iRec].DiscountPercent, coStats.storeStats[this.pDocSet.iRec].DiscountPercent * 100, coStats.misc);
                         print.FillRectangle(rtColor, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
@@ -491,7 +491,7 @@ namespace rw.dll
                         print.DrawLine(print.DrawPen, xTop + print.pdf(990, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //reached page end - setup to continue on new page
-                        pPrint.PrintContOnNext(ref this.pDocSet.PageNo, ref blnExit, xTop, xBot, ref rTop, h, e);
+                        pub.pPrint.PrintContOnNext(ref this.pDocSet.PageNo, ref blnExit, xTop, xBot, ref rTop, h, e);
                     }
                     else
                     {
@@ -534,13 +534,13 @@ namespace rw.dll
                         print.DrawLine(print.DrawPen, xTop + print.pdf(990, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         // This sets FinishedPrint. The loop top then breaks on it, and SetNextPage
                         // below receives it.
-                        pPrint.FinishPrint(ref this.pDocSet, ref FinishedPrint, false, xTop, xBot, rTop, e);
+                        pub.pPrint.FinishPrint(ref this.pDocSet, ref FinishedPrint, false, xTop, xBot, rTop, e);
                     }
 
                 }
                 // This runs after every page, whether the loop ended by a page break or by
                 // finishing, so the print job learns whether another PrintPage call is needed.
-                pPrint.SetNextPage(ref this.pDocSet, FinishedPrint, e);
+                pub.pPrint.SetNextPage(ref this.pDocSet, FinishedPrint, e);
             }
             catch (Exception ex)
             {

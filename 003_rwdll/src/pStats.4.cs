@@ -7,14 +7,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Web.UI.WebControls;
 using rw.dll.Properties;
-using pub;
-using day = pub.day;
-using NT = pub.NT;
-using sd = pub.sd;
-using sr = pub.sr;
-using val = pub.val;
+using static rw.dll.pub;
 using C1.C1Pdf;
-using pub.Partners;
 namespace rw.dll
 {
   public partial class pStats
@@ -44,13 +38,13 @@ namespace rw.dll
         int TM = 0;
 
         int BM = 0;
-        pPrint.SetMargins(
+        pub.pPrint.SetMargins(
           pDocSet, ref LM, ref TM, ref RM, ref BM, ref height, e);
 
         xLeft = LM;
-        pPrint.PrintReturnLink(pDocSet.BackURL, RM, xLeft, e);
+        pub.pPrint.PrintReturnLink(pDocSet.BackURL, RM, xLeft, e);
         pDocSet.title = ResourcesPrint.pStatsPace;
-        pPrint.PrintReportHeader(
+        pub.pPrint.PrintReportHeader(
           ref pDocSet, RM, BM, ref xLeft, height, e);
 
         s = ResourcesPrint.pStore;
@@ -132,7 +126,7 @@ namespace rw.dll
               s, print.FONT_10, RM, xLeft, print.BB, pDocSet.PDF, ref e,
               ref pDocSet.pdf);
             s = coStats.storeMoPace[pDocSet.iRec].Sales.ToString("c");
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].Sales,
               goals[pDocSet.iRec].Sales, coStats.misc);
             print.FillRectangle(
@@ -156,7 +150,7 @@ namespace rw.dll
               print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = coStats.storeMoPace[pDocSet.iRec].CarCount.
               ToString("0");
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].CarCount,
               goals[pDocSet.iRec].CarCount, coStats.misc);
             // Car count is centred between the 540 and 480 offsets, so its band fills that whole
@@ -170,7 +164,7 @@ namespace rw.dll
               BM - print.pdf(480, pDocSet.PDF), xLeft, print.BB,
               pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = coStats.storeMoPace[pDocSet.iRec].AvgTicket.ToString("c");
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].AvgTicket,
               goals[pDocSet.iRec].AvgTicket, coStats.misc);
             print.FillRectangle(
@@ -180,7 +174,7 @@ namespace rw.dll
               s, print.FONT_10, BM - print.pdf(400, pDocSet.PDF), xLeft,
               print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = coStats.storeMoPace[pDocSet.iRec].HoursCount.ToString("f");
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].HoursCount,
               goals[pDocSet.iRec].HoursCount, coStats.misc);
             print.FillRectangle(
@@ -190,7 +184,7 @@ namespace rw.dll
               s, print.FONT_10, BM - print.pdf(320, pDocSet.PDF), xLeft,
               print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = coStats.storeMoPace[pDocSet.iRec].HrsPerRO.ToString("f");
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].HrsPerRO,
               goals[pDocSet.iRec].HrsPerRO, coStats.misc);
             print.FillRectangle(
@@ -200,7 +194,7 @@ namespace rw.dll
               s, print.FONT_10, BM - print.pdf(240, pDocSet.PDF), xLeft,
               print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = coStats.storeMoPace[pDocSet.iRec].SpiffsCount.ToString("0");
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].SpiffsCount,
               goals[pDocSet.iRec].SpiffsCount, coStats.misc);
             print.FillRectangle(
@@ -216,7 +210,7 @@ namespace rw.dll
               ToString("p");
             // Scaled by 100 to compare in whole percent against StatsNI. A fraction of 0.125 is
             // passed as 12.5. There is no per-store goal here, unlike the other columns.
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].NetIncomePercent * 100.0f,
               coStats.misc.StatsNI, coStats.misc);
             print.FillRectangle(
@@ -230,7 +224,7 @@ namespace rw.dll
               ToString("c");
             // The dollar cell is coloured by the percent against StatsNI, so both net income cells
             // always share one colour.
-            b = cStats.GetBrush(
+            b = pub.cStats.GetBrush(
               coStats.storeMoPace[pDocSet.iRec].NetIncomePercent * 100.0f,
               coStats.misc.StatsNI, coStats.misc);
             print.FillRectangle(
@@ -302,7 +296,7 @@ namespace rw.dll
               ref pDocSet.pdf);
             // Moves xLeft and PageNo for the continuation and reports the page break through
             // partialPage.
-            pPrint.PrintContOnNext(
+            pub.pPrint.PrintContOnNext(
               ref pDocSet.PageNo, ref partialPage, RM, BM,
               ref xLeft, height, e);
           }
@@ -365,10 +359,10 @@ namespace rw.dll
             print.DrawPen, BM, topLine, BM, xLeft, pDocSet.PDF,
             ref e, ref pDocSet.pdf);
 
-          pPrint.FinishPrint(
+          pub.pPrint.FinishPrint(
             ref pDocSet, ref finished, true, RM, BM, xLeft, e);
         }
-        pPrint.SetNextPage(ref pDocSet, finished, e);
+        pub.pPrint.SetNextPage(ref pDocSet, finished, e);
       }
       catch (Exception ex)
       {

@@ -3,18 +3,7 @@ using System.Web;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using Intuit.Ipp.Core;
-using Intuit.Ipp.Data;
-using Intuit.Ipp.DataService;
-using Intuit.Ipp.Exception;
-using Intuit.Ipp.GlobalTaxService;
-using Intuit.Ipp.QueryFilter;
-using Intuit.Ipp.Security;
-using Intuit.Ipp.ReportService;
-using pub;
-using pub.veh;
-using pub.print;
-using uty;
+using static rw.dll.pub;
 using rw.dll.Properties;
 
 namespace rw.dll {
@@ -45,11 +34,11 @@ namespace rw.dll {
                 int margin_x = 0;
                 int margin_x2 = 0;
                 // SetMargins may change h, so every row height below follows whatever it sets.
-                pPrint.SetMargins(pDocSet, ref margin_x, ref margin_y, ref margin_x2, ref margin_y2, ref h, e);
+                pub.pPrint.SetMargins(pDocSet, ref margin_x, ref margin_y, ref margin_x2, ref margin_y2, ref h, e);
                 // The starting y is taken from margin_x, as returned by SetMargins.
                 y = margin_x;
                 // The return link is drawn before the header, at the top margin.
-                pPrint.PrintReturnLink(pDocSet.BackURL, margin_x2, y, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, margin_x2, y, e);
                 // page header
                 if(ServWri) {
                     header = ResourcesPrint.pStatsSWStats;
@@ -59,7 +48,7 @@ namespace rw.dll {
                 // The title is stored on pDocSet so PrintReportHeader can read it. The header then
                 // advances y by reference.
                 pDocSet.title = header;
-                pPrint.PrintReportHeader(ref pDocSet, margin_x2, margin_y2, ref y, h, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, margin_x2, margin_y2, ref y, h, e);
                 y += h;
                 // draw line at top
                 print.DrawLine(print.DrawPen, print.pdf(margin_x2, pDocSet.PDF, 7), y, margin_y2, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -748,7 +737,7 @@ namespace rw.dll {
                     // notice sits directly under the last rule.
                     if(y >= (margin_y - (h * 6)) && pDocSet.iRec != last) {
                         y -= h;
-                        pPrint.PrintContOnNext(ref pDocSet.PageNo, ref cont, margin_x2, margin_y2, ref y, h, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref cont, margin_x2, margin_y2, ref y, h, e);
                     } else {
                         cont = false;
                     }
@@ -758,12 +747,12 @@ namespace rw.dll {
                     if(pDocSet.iRec != last) {
                         pDocSet.iRec += 1;
                     } else {
-                        pPrint.FinishPrint(ref pDocSet, ref print_done, false, margin_x2, margin_y2, y, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref print_done, false, margin_x2, margin_y2, y, e);
                     }
                 }
                 // Runs once the loop ends, whether the page ended early or the report is done. It
                 // decides from print_done whether another page follows.
-                pPrint.SetNextPage(ref pDocSet, print_done, e);
+                pub.pPrint.SetNextPage(ref pDocSet, print_done, e);
             } catch(Exception ex) {
                 sr.TrapError(ex, ToString(), System.Reflection.MethodInfo.GetCurrentMethod().Name.ToString(), null, pDocSet.Web, ref pDocSet.err);
             }

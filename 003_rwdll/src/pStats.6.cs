@@ -1,8 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using print = pub.print;
-using pPrint = pub.pPrint;
+using static rw.dll.pub;
 namespace rw.dll
 {
 	public partial class pStats
@@ -31,15 +30,15 @@ namespace rw.dll
 			
 			int ux=0,lx=0,rx=0,bx=0;
 			
-			pPrint.SetMargins(pDocSet,ref ux,ref bx,ref lx, ref rx, ref u, e);
+			pub.pPrint.SetMargins(pDocSet,ref ux,ref bx,ref lx, ref rx, ref u, e);
 			
 			// The method runs once per page, so the return link, report header and column titles
 			// are drawn again on every page.
 			y=ux;
-			pPrint.PrintReturnLink(pDocSet.BackURL,lx,y,e);
+			pub.pPrint.PrintReturnLink(pDocSet.BackURL,lx,y,e);
 			
 			pDocSet.title=rw.dll.Properties.ResourcesPrint.pStatsSumm;
-			pPrint.PrintReportHeader(ref pDocSet,lx,rx,ref y,u,e);
+			pub.pPrint.PrintReportHeader(ref pDocSet,lx,rx,ref y,u,e);
 			y += u;	// Skip a line
 
 			
@@ -337,7 +336,7 @@ namespace rw.dll
 					// PrintContOnNext sets NewPage through its ref argument, which ends the loop
 					// after iRec is advanced. The next page therefore starts with the following
 					// record, not the one just drawn.
-					pPrint.PrintContOnNext(ref pDocSet.PageNo,ref NewPage,lx,rx,ref y,u,e);
+					pub.pPrint.PrintContOnNext(ref pDocSet.PageNo,ref NewPage,lx,rx,ref y,u,e);
 				}
 				else
 				{
@@ -372,11 +371,11 @@ namespace rw.dll
 					
 				// FinishPrint sets PrintingFinished, and the check at the top of the loop then
 				// exits.
-				pPrint.FinishPrint(ref pDocSet,ref PrintingFinished,true,lx,rx,y,e);
+				pub.pPrint.FinishPrint(ref pDocSet,ref PrintingFinished,true,lx,rx,y,e);
 				}
 			}
 			// SetNextPage receives PrintingFinished, so it can tell whether more pages follow.
-			pPrint.SetNextPage(ref pDocSet,PrintingFinished,e);
+			pub.pPrint.SetNextPage(ref pDocSet,PrintingFinished,e);
 			}
 			catch (Exception ex)
 			{

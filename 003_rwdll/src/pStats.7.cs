@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Data.SqlClient;
-using pub;
-using cStats;
-using pPrint;
+using static rw.dll.pub;
 
 namespace rw.dll {
 	public partial class pStats {

@@ -9,6 +9,15 @@ namespace rw.dll
 {
     public partial class pStats
     {
+        /// <summary>
+        /// The statistics page to print, as cStats.CompanyStats.Type.
+        /// </summary>
+        public static class DType
+        {
+            public const int Summary = 0, Daily = 1, MoPace = 2, Total = 3, StoreStats = 4, StoreDev = 5,
+                StorePDev = 6, ServWrite = 7, StoreSalesHx = 8;
+        }
+
         public void PrintMonthlyGoals(cGoals.MonthlyGoals[] arr, ref pPrint.PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             // The page handler reads goals and pDocSet from fields, because PrintPage gives it no
@@ -29,7 +38,7 @@ namespace rw.dll
                     p = new PrintDocument();
                     p.DefaultPageSettings.Landscape = true;
                     p.PrintPage += new PrintPageEventHandler(pDocMonthlyGoals_PrintPage);
-                    pPrint.SetUpDocument(p, ref pDocSet, Web);
+                    pub.pPrint.SetUpDocument(p, ref pDocSet, Web);
 
                     if (pDocSet.CountPages)
                     {
@@ -133,7 +142,7 @@ namespace rw.dll
                     // Orientation is applied before SetUpDocument, so the margins it works from
                     // match the chosen layout.
                     p.DefaultPageSettings.Landscape = Landscape;
-                    pPrint.SetUpDocument(p, ref pDocSet, Web);
+                    pub.pPrint.SetUpDocument(p, ref pDocSet, Web);
 
                     if (pDocSet.CountPages)
                     {
@@ -197,10 +206,10 @@ namespace rw.dll
                 pub.pPrint.SetMargins(pDocSet, ref prTop, ref prBot, ref prLeft, ref prRight, ref LineHeight, e);
 
                 y = prTop;
-                pPrint.PrintReturnLink(pDocSet.BackURL, prLeft, y, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, prLeft, y, e);
 
                 pDocSet.title = Properties.ResourcesPrint.pMonthlyGoalsTitle;
-                pPrint.PrintReportHeader(ref pDocSet, prLeft, prRight, ref y, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, prLeft, prRight, ref y, LineHeight, e);
 
                 s = Properties.ResourcesPrint.pStoreCount + goals.Length;
                 print.DrawStringL(s, print.FONT_10, prLeft, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -356,7 +365,7 @@ namespace rw.dll
                     // back to false and the loop keeps drawing on this page.
                     if (y >= prBot - LineHeight * 2 && pDocSet.iRec != MaxRec)
                     {
-                        pPrint.PrintContOnNext(ref pDocSet.PageNo, ref Done, prLeft, prRight, ref y, LineHeight, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref Done, prLeft, prRight, ref y, LineHeight, e);
                     }
                     else
                         Done = false;
@@ -367,12 +376,12 @@ namespace rw.dll
                     if (pDocSet.iRec != MaxRec)
                         pDocSet.iRec += 1;
                     else
-                        pPrint.FinishPrint(ref pDocSet, ref PrintReturnedFromOtherPage, true, prLeft, prRight, y, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref PrintReturnedFromOtherPage, true, prLeft, prRight, y, e);
                 }
 
                 // This runs after every page with the finished flag, whether the loop ended by a
                 // page break or by finishing the last row.
-                pPrint.SetNextPage(ref pDocSet, PrintReturnedFromOtherPage, e);
+                pub.pPrint.SetNextPage(ref pDocSet, PrintReturnedFromOtherPage, e);
 
 
             }

@@ -2,6 +2,7 @@
 // can't be had here): only the members this suite calls. Display writes the message as an .eml
 // file in the temp folder and hands it to the system's default mail program.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -27,6 +28,7 @@ namespace Microsoft.Office.Interop.Outlook
         public string Body = "";
         public string HTMLBody = "";
         public OlBodyFormat BodyFormat = OlBodyFormat.olFormatPlain;
+        public Attachments Attachments = new Attachments();
 
         /// <summary>Saves the message as an .eml file and opens it; returns the file's path.</summary>
         public string Display(object Modal)
@@ -36,12 +38,38 @@ namespace Microsoft.Office.Interop.Outlook
             eml.Append("To: ").Append(To).Append("\r\n");
             eml.Append("Subject: ").Append(Subject).Append("\r\n");
             eml.Append("X-Unsent: 1\r\nMIME-Version: 1.0\r\n");
+            if (Attachments.Files.Count > 0)
+            {
+                eml.Append("Content-Type: multipart/mixed; boundary=\"part\"\r\n\r\n--part\r\n");
+            }
             eml.Append("Content-Type: ").Append(html ? "text/html" : "text/plain").Append("; charset=utf-8\r\n\r\n");
             eml.Append(html ? HTMLBody : Body);
+            foreach (string a in Attachments.Files)
+            {
+                eml.Append("\r\n--part\r\nContent-Type: application/octet-stream; name=\"").Append(Path.GetFileName(a));
+                eml.Append("\"\r\nContent-Transfer-Encoding: base64\r\nContent-Disposition: attachment\r\n\r\n");
+                eml.Append(Convert.ToBase64String(File.ReadAllBytes(a), Base64FormattingOptions.InsertLineBreaks));
+            }
+            if (Attachments.Files.Count > 0)
+            {
+                eml.Append("\r\n--part--\r\n");
+            }
             string file = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N") + ".eml");
             File.WriteAllText(file, eml.ToString(), new UTF8Encoding(false));
             Process.Start(new ProcessStartInfo(file) { UseShellExecute = true });
             return file;
+        }
+    }
+
+    public class Attachments
+    {
+        internal List<string> Files = new List<string>();
+
+        /// <summary>Attaches the file at the path Source.</summary>
+        public object Add(object Source)
+        {
+            Files.Add(Source.ToString());
+            return null;
         }
     }
 }

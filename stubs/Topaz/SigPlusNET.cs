@@ -1,6 +1,7 @@
 // Stand-in for the Topaz signature pad control (Topaz.SigPlusNET, a device that can't be had
 // here): only the members this suite calls. No pad is attached, so nothing is captured; the
 // control keeps the settings and the signature string it is given and hands them back.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Topaz
@@ -8,6 +9,7 @@ namespace Topaz
     public class SigPlusNET : Control
     {
         private string sig = "";
+        private int xSize = 1, ySize = 1;
 
         public void SetSigCompressionMode(int Mode) { }
         public void SetEncryptionMode(int Mode) { }
@@ -15,8 +17,8 @@ namespace Topaz
         public void SetAutoKeyData(string Data) { }
         public void AutoKeyFinish() { }
         public void SetJustifyMode(int Mode) { }
-        public void SetImageXSize(int Size) { }
-        public void SetImageYSize(int Size) { }
+        public void SetImageXSize(int Size) { xSize = Size > 0 ? Size : 1; }
+        public void SetImageYSize(int Size) { ySize = Size > 0 ? Size : 1; }
         public void SetImagePenWidth(int Width) { }
 
         public void SetTabletState(int State) { }
@@ -25,5 +27,8 @@ namespace Topaz
         public string GetSigString() { return sig; }
 
         public void ClearTablet() { sig = ""; }
+
+        /// <summary>The signature as a picture of the set size; with no pad to read the strokes, it is blank.</summary>
+        public Image GetSigImage() { return new Bitmap(xSize, ySize); }
     }
 }
