@@ -153,7 +153,7 @@ namespace rw.dll {
 
         /// <summary>
         /// Readies pDoc for one pass of a report: the run starts again at the first record and
-        /// page, and a PDF pass gets a new, empty PDF document.
+        /// page, and a PDF pass gets a new, empty PDF document turned as pDoc's pages are.
         /// </summary>
         public void SetUpDocument(PrintDocument pDoc, ref PrintDocSettings pDocSet, bool Web)
         {
@@ -163,6 +163,7 @@ namespace rw.dll {
             if (pDocSet.PDF)
             {
                 pDocSet.pdf = new C1PdfDocument();
+                pDocSet.pdf.Landscape = pDoc.DefaultPageSettings.Landscape;
                 pDocSet.pdf.DocumentInfo.Title = pDocSet.title;
             }
             PDF = pDocSet.PDF;

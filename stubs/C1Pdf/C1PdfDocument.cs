@@ -37,9 +37,11 @@ namespace C1.C1Pdf
             Clear();
         }
 
+        public bool Landscape = false;
+
         public RectangleF PageRectangle
         {
-            get { return new RectangleF(0, 0, 612, 792); }
+            get { return Landscape ? new RectangleF(0, 0, 792, 612) : new RectangleF(0, 0, 612, 792); }
         }
 
         public void Clear()
