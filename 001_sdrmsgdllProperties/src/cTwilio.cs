@@ -1,42 +1,47 @@
 using System;
-using System.Text;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using sdr_msg.dll.Properties;
 
 namespace sdr_msg.dll
 {
     /// <summary>
-    /// Helpers for the text-message pages: the shop's time zone as an hour offset and phone
-    /// numbers in the +1XXXXXXXXXX form the texting service expects.
+    /// Time zones and phone numbers as the texting pages take them.
     /// </summary>
     public class cTwilio
     {
-        /// <summary>
-        /// Hours from UTC of each entry of the time zone list, in the fixed order rw.dll's
-        /// cRW.PopTimeZones fills it (UTC-12:00 first, UTC+14:00 last); the id is the index.
-        /// </summary>
-        private static readonly double[] UTC_OFFSETS = {
-            -12, -11, -10, -9.5, -9, -8, -7, -6, -5, -4, -3.5, -3, -2, -1, 0,
-            1, 2, 3, 3.5, 4, 4.5, 5, 5.5, 5.75, 6, 6.5, 7, 8, 8.5, 8.75, 9, 9.5, 10, 10.5, 11, 12, 12.75, 13, 14 };
+        // The time zones in the order of the company's time zone list (cRW.PopTimeZoneCombo), so
+        // a company's TimeZone is an index into it.
+        private static readonly string[] TIME_ZONES = {
+            "timeZoneUTCM12", "timeZoneUTCM11", "timeZoneUTCM10", "timeZoneUTCM93", "timeZoneUTCM9", "timeZoneUTCM8",
+            "timeZoneUTCM7", "timeZoneUTCM6", "timeZoneUTCM5", "timeZoneUTCM4", "timeZoneUTCM33", "timeZoneUTCM3",
+            "timeZoneUTCM2", "timeZoneUTCM1", "timeZoneUTCM0", "timeZoneUTCP1", "timeZoneUTCP2", "timeZoneUTCP3",
+            "timeZoneUTCP33", "timeZoneUTCP4", "timeZoneUTCP43", "timeZoneUTCP5", "timeZoneUTCP53", "timeZoneUTCP545",
+            "timeZoneUTCP6", "timeZoneUTCP63", "timeZoneUTCP7", "timeZoneUTCP8", "timeZoneUTCP83", "timeZoneUTCP845",
+            "timeZoneUTCP9", "timeZoneUTCP93", "timeZoneUTCP10", "timeZoneUTCP103", "timeZoneUTCP11", "timeZoneUTCP12",
+            "timeZoneUTCP1245", "timeZoneUTCP13", "timeZoneUTCP14" };
 
         /// <summary>
-        /// Returns the hours from UTC of the time zone at UTCOffsetID in the time zone list; an id
-        /// outside the list gives 0 (UTC).
+        /// The offset from UTC in hours of a time zone of the list, read from its name, e.g.
+        /// "(UTC-3:30) Newfoundland" gives -3.5. An id outside the list gives 0.
         /// </summary>
         public double GetUTCOffset(int UTCOffsetID)
         {
-            if (UTCOffsetID < 0 || UTCOffsetID >= UTC_OFFSETS.Length)
-            {
-                return 0;
-            }
-            return UTC_OFFSETS[UTCOffsetID];
+            if (UTCOffsetID < 0 || UTCOffsetID >= TIME_ZONES.Length) return 0;
+            string name = Resources.ResourceManager.GetString(TIME_ZONES[UTCOffsetID], Resources.Culture) ?? "";
+            Match m = Regex.Match(name, @"UTC\s*([+-])\s*(\d{1,2}):(\d{2})");
+            if (!m.Success) return 0;
+            double hours = int.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) + int.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture) / 60.0;
+            return m.Groups[1].Value == "-" ? -hours : hours;
         }
 
         /// <summary>
-        /// Adds the daylight saving hour to UTCOffset when the shop keeps daylight saving time
-        /// (dst) and this machine's clock is in daylight saving time now.
+        /// The offset to send: one hour more while daylight saving time is in effect, when the
+        /// company keeps it.
         /// </summary>
-        public double GetServerOffset(double UTCOffset, bool dst)
+        public double GetServerOffset(double UTCOffset, bool DaylightSavings)
         {
-            if (dst && TimeZone.CurrentTimeZone.IsDaylightSavingTime(DateTime.Now))
+            if (DaylightSavings && TimeZone.CurrentTimeZone.IsDaylightSavingTime(DateTime.Now))
             {
                 return UTCOffset + 1;
             }
@@ -44,29 +49,15 @@ namespace sdr_msg.dll
         }
 
         /// <summary>
-        /// Keeps only the digits of PhoneNo and writes them as +1 and the ten digits of a North
-        /// American number; a number that already starts with its country code keeps it. A null
-        /// or empty number gives "".
+        /// A phone number in international form: "(916) 555-0100" gives "+19165550100"; a number
+        /// that already has its country code keeps it. No digits give "".
         /// </summary>
         public string ConvertPhoneNotoTwilioPhoneNo(string PhoneNo)
         {
-            StringBuilder digits = new StringBuilder();
-            foreach (char c in PhoneNo ?? "")
-            {
-                if (char.IsDigit(c))
-                {
-                    digits.Append(c);
-                }
-            }
-            if (digits.Length == 0)
-            {
-                return "";
-            }
-            if (digits.Length == 10)
-            {
-                return "+1" + digits.ToString();
-            }
-            return "+" + digits.ToString();
+            string digits = Regex.Replace(PhoneNo ?? "", @"\D", "");
+            if (digits == "") return "";
+            if (digits.Length == 10) digits = "1" + digits;
+            return "+" + digits;
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Outlook (the user's e-mail program, a host program that
 // can't be had here): only the members this suite calls. Display writes the message as an .eml
-// file in the temp folder and hands it to the system's default mail program.
+// file in the temp folder (attachments as MIME parts) and hands it to the system's default mail
+// program.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -21,6 +22,16 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
+    public class Attachments
+    {
+        internal readonly List<string> Files = new List<string>();
+
+        public void Add(object Source)
+        {
+            Files.Add(Source.ToString());
+        }
+    }
+
     public class MailItem
     {
         public string To = "";
@@ -34,42 +45,34 @@ namespace Microsoft.Office.Interop.Outlook
         public string Display(object Modal)
         {
             bool html = BodyFormat == OlBodyFormat.olFormatHTML;
+            string type = "Content-Type: " + (html ? "text/html" : "text/plain") + "; charset=utf-8\r\n\r\n";
+            string boundary = "part-" + Guid.NewGuid().ToString("N");
             StringBuilder eml = new StringBuilder();
             eml.Append("To: ").Append(To).Append("\r\n");
             eml.Append("Subject: ").Append(Subject).Append("\r\n");
             eml.Append("X-Unsent: 1\r\nMIME-Version: 1.0\r\n");
-            if (Attachments.Files.Count > 0)
+            if (Attachments.Files.Count == 0)
             {
-                eml.Append("Content-Type: multipart/mixed; boundary=\"part\"\r\n\r\n--part\r\n");
+                eml.Append(type).Append(html ? HTMLBody : Body);
             }
-            eml.Append("Content-Type: ").Append(html ? "text/html" : "text/plain").Append("; charset=utf-8\r\n\r\n");
-            eml.Append(html ? HTMLBody : Body);
-            foreach (string a in Attachments.Files)
+            else
             {
-                eml.Append("\r\n--part\r\nContent-Type: application/octet-stream; name=\"").Append(Path.GetFileName(a));
-                eml.Append("\"\r\nContent-Transfer-Encoding: base64\r\nContent-Disposition: attachment\r\n\r\n");
-                eml.Append(Convert.ToBase64String(File.ReadAllBytes(a), Base64FormattingOptions.InsertLineBreaks));
+                eml.Append("Content-Type: multipart/mixed; boundary=\"").Append(boundary).Append("\"\r\n\r\n");
+                eml.Append("--").Append(boundary).Append("\r\n").Append(type).Append(html ? HTMLBody : Body).Append("\r\n");
+                foreach (string file in Attachments.Files)
+                {
+                    eml.Append("--").Append(boundary).Append("\r\n");
+                    eml.Append("Content-Type: application/octet-stream; name=\"").Append(Path.GetFileName(file)).Append("\"\r\n");
+                    eml.Append("Content-Transfer-Encoding: base64\r\n");
+                    eml.Append("Content-Disposition: attachment; filename=\"").Append(Path.GetFileName(file)).Append("\"\r\n\r\n");
+                    eml.Append(Convert.ToBase64String(File.ReadAllBytes(file), Base64FormattingOptions.InsertLineBreaks)).Append("\r\n");
+                }
+                eml.Append("--").Append(boundary).Append("--\r\n");
             }
-            if (Attachments.Files.Count > 0)
-            {
-                eml.Append("\r\n--part--\r\n");
-            }
-            string file = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N") + ".eml");
-            File.WriteAllText(file, eml.ToString(), new UTF8Encoding(false));
-            Process.Start(new ProcessStartInfo(file) { UseShellExecute = true });
-            return file;
-        }
-    }
-
-    public class Attachments
-    {
-        internal List<string> Files = new List<string>();
-
-        /// <summary>Attaches the file at the path Source.</summary>
-        public object Add(object Source)
-        {
-            Files.Add(Source.ToString());
-            return null;
+            string eml_file = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N") + ".eml");
+            File.WriteAllText(eml_file, eml.ToString(), new UTF8Encoding(false));
+            Process.Start(new ProcessStartInfo(eml_file) { UseShellExecute = true });
+            return eml_file;
         }
     }
 }
