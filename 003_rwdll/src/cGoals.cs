@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Reflection;
 using System.Windows.Forms;
-using pub;
 
 namespace rw.dll{
 	/// <summary>
