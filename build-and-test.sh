@@ -4,4 +4,6 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build rw5.sln -nologo -v q
 export MONO_IOMAP=all
+# Mono's JIT aborts on by-value structs of 10 KB and more (the repair order is 43 KB): run in its interpreter.
+export MONO_ENV_OPTIONS=--interpreter
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none
