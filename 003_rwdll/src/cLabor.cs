@@ -5,12 +5,13 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using static rw.dll.pub;
 
 namespace rw.dll
 {
+	using static pub;
     public class cLabor
     {
+        public const int LaborType = 1;   // tblROLine.ItemTypeID of a labor line
         public int Record = 0;
         public int RecCount = 0;
 

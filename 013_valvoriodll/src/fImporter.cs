@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using melrator_sql.dll;
+using sdr_sql.dll;
 using valvorio.dll;
 
 namespace valvorio.dll {
   public partial class fImporter : Form {
-    private cMELRATORSql.Connection regCnn = new cMELRATORSql.Connection();
+    private cSDRSql.Connection regCnn = new cSDRSql.Connection();
 
     public fImporter() {
       InitializeComponent();
