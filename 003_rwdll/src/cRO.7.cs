@@ -4,9 +4,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Intuit.Ipp.Core;
-using Intuit.Ipp.DataService;
-using Intuit.Ipp.Data;
 using C1.C1Pdf;
 using rw_security.dll;
 using System.Globalization;
@@ -59,20 +56,20 @@ namespace rw.dll
 					// sets both flags.
 					switch (roStat[i].roList.discount.DiscountType)
 					{
-						case cDiscount.DiscountTypeEnum.NoDiscount:
+						case (int)cDiscount.DiscountTypeEnum.NoDiscount:
 
 							roStat[i].roList.discount.NoTaxPercent = true;
 							roStat[i].roList.discount.TaxPercent = true;
 
 							break;
 
-						case cDiscount.DiscountTypeEnum.NoTaxDiscount:
+						case (int)cDiscount.DiscountTypeEnum.NoTaxDiscount:
 
 							roStat[i].roList.discount.NoTaxPercent = true;
 
 							break;
 
-						case cDiscount.DiscountTypeEnum.TaxDiscount:
+						case (int)cDiscount.DiscountTypeEnum.TaxDiscount:
 
 							roStat[i].roList.discount.TaxPercent = true;
 

@@ -2,7 +2,7 @@ using System.Data.OleDb;
 
 namespace rw.dll
 {
-  using pub;
+  using static pub;
   using System;
   using System.Data;
   using System.Reflection;

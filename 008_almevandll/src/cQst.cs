@@ -85,7 +85,7 @@ namespace almevan.dll
         {
             string SQLstring = "SELECT * FROM tblQuestions WHERE CID = " + CID + " AND CategoryID = " + CategoryID;
 
-            return pub.melrator_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
         }
 
         public bool CheckDupQuestion(int CID, int TemplateID, string Title, int QuestionID,
@@ -94,7 +94,7 @@ namespace almevan.dll
             string SQLstring = "SELECT * FROM tblQuestions WHERE CID = " + CID + " AND TemplateID = " + TemplateID +
                                " AND Title = '" + (Title ?? "").Replace("'", "''") + "' AND NOT QuestionID = " + QuestionID;
 
-            return pub.melrator_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
+            return pub.sdr_sql.CheckSQLTrue(SQLstring, cnn, true, ref err);
         }
 
 
@@ -102,11 +102,11 @@ namespace almevan.dll
         {
             string SQLstring = "DELETE FROM tblComment WHERE CID = " + CID + " AND QuestionID = " + QuestionID;
 
-            pub.melrator_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
 
             SQLstring = "DELETE FROM tblQuestions WHERE CID = " + CID + " AND QuestionID = " + QuestionID;
 
-            pub.melrator_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
+            pub.sdr_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
         }
 
         public string[] GetOpt1Array(int CID, string Sort, OleDbConnection cnn, ref string err)
@@ -116,11 +116,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string orderBy = CheckSort(Sort);
                 string SQLstring = "SELECT COUNT(DISTINCT Opt1) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -140,7 +140,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -149,7 +149,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -163,11 +163,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string orderBy = CheckSort(Sort);
                 string SQLstring = "SELECT COUNT(DISTINCT Opt2) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -187,7 +187,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -196,7 +196,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -209,11 +209,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string orderBy = CheckSort(Sort);
                 string SQLstring = "SELECT COUNT(DISTINCT Opt3) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -233,7 +233,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -242,7 +242,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -256,7 +256,7 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
                 qryRead.CommandTimeout = 1000;
@@ -272,7 +272,7 @@ namespace almevan.dll
                     break;
                 }
 
-                pub.melrator_sql.CloseRead(qryRead, dr);
+                pub.sdr_sql.CloseRead(qryRead, dr);
             }
             catch (Exception ex)
             {
@@ -280,7 +280,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return question;
@@ -294,10 +294,10 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string SQLstring = GetQuestionCountSQL(CID, TemplateID);
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -320,7 +320,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -329,7 +329,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return q;
@@ -343,11 +343,11 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string SQLstring = "SELECT COUNT(QuestionID) AS TOTAL FROM tblQuestions WHERE CID = " + CID +
                                    " AND TemplateID = " + TemplateID + " AND CategoryID = " + CatID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -370,7 +370,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -379,7 +379,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return q;
@@ -391,7 +391,7 @@ namespace almevan.dll
             string SQLstring = "SELECT Count(QuestionID) AS Total FROM tblQuestions " +
                                "WHERE CID = " + CID + " AND TemplateID = " + TemplateID;
 
-            return pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+            return pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
         }
 
         public string[] GetQuestionDistinctLinkArray(int CID, OleDbConnection cnn, ref string err)
@@ -401,10 +401,10 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 string SQLstring = "SELECT COUNT(DISTINCT Link) AS TOTAL FROM tblQuestions WHERE CID = " + CID;
-                int iTotal = pub.melrator_sql.GetCount(SQLstring, cnn, true, ref err);
+                int iTotal = pub.sdr_sql.GetCount(SQLstring, cnn, true, ref err);
 
                 if (iTotal != 0)
                 {
@@ -424,7 +424,7 @@ namespace almevan.dll
                         iTotal += 1;
                     }
 
-                    pub.melrator_sql.CloseRead(qryRead, dr);
+                    pub.sdr_sql.CloseRead(qryRead, dr);
                 }
             }
             catch (Exception ex)
@@ -433,7 +433,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return s;
@@ -504,7 +504,7 @@ namespace almevan.dll
                                        " WHERE CID = " + CID + " AND TemplateID = " + TemplateID + 
                                        " AND CategoryID = " + CatID + " AND QuestionID = " + q[i].QuestionID;
 
-                    pub.melrator_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
+                    pub.sdr_sql.ExecuteQuery(SQLstring, cnn, false, true, ref err);
                 }
 
                 isGood = true;
@@ -521,7 +521,7 @@ namespace almevan.dll
         {
             string SQLstring = GetQuestionSQL(TemplateCID, TemplateID);
 
-            pub.melrator_sql.PopGV(SQLstring, gv, cnn, ref err);
+            pub.sdr_sql.PopGV(SQLstring, gv, cnn, ref err);
         }
 
         public bool SaveQuestion(int CID, ref Questions question,
@@ -531,12 +531,12 @@ namespace almevan.dll
 
             try
             {
-                pub.melrator_sql.OpenCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 if (question.QuestionID == 0)
                 {
-                    question.QuestionID = pub.melrator_sql.GetMaxID(CID, true, DB_TABLE, "QuestionID", 0, 0, cnn, true, ref err) + 1;
-                    question.Pos = pub.melrator_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
+                    question.QuestionID = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "QuestionID", 0, 0, cnn, true, ref err) + 1;
+                    question.Pos = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "Pos", 0, 0, cnn, true, ref err) + 1;
                     question.CatPos = pub.cCat.GetCategoryPos(CID, question.temp.TemplateID, question.cat.CategoryID, cnn, ref err);
                 }
 
@@ -551,7 +551,7 @@ namespace almevan.dll
                 PopQuestionDataSet(ref ds, question);
 
                 qryAdapter.Update(ds, DB_TABLE);
-                pub.melrator_sql.CloseSave(qryAdapter, cmdBuilder, ds);
+                pub.sdr_sql.CloseSave(qryAdapter, cmdBuilder, ds);
 
                 return true;
             }
@@ -561,7 +561,7 @@ namespace almevan.dll
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref alreadyOpen, true);
+                pub.sdr_sql.CloseCnn(cnn, ref alreadyOpen, true);
             }
 
             return false;
