@@ -1,6 +1,4 @@
 using ATSSecurePostUILib;
-using Intuit.Ipp.Data;
-using Microsoft.SqlServer.Management.Smo;
 using Topaz;
 using System;
 using System.Drawing;
@@ -30,6 +28,58 @@ namespace rw5
 		/// run time and every grid created afterwards picks up the new value.
 		/// </summary>
 		public static Int32 RowHeight = 22;
+		/// <summary>
+		/// tblROLine.ItemTypeID of each line type, as the rw.dll item classes define them.
+		/// </summary>
+		public const int ORD_LABOR = rw.dll.cLabor.LaborType;
+		public const int ORD_PART = rw.dll.cPart.PartType;
+		public const int ORD_SUBL = rw.dll.cSublet.SubletType;
+		public const int ORD_FLUID = rw.dll.cFluid.FluidType;
+		public const int ORD_MISC = rw.dll.cMiscPart.MiscPartType;
+		public const int ORD_TIRE = rw.dll.cTire.TireType;
+
+		#region Global Enums
+		/// <summary>
+		/// tblROList.StatusID values that cRO.GetROListCountByStatus counts (1 counts every open
+		/// status up to done).
+		/// </summary>
+		public enum enumROStatus { Estimate = 0, RepairOrder = 1, SavedEstimate = 7, CounterTicket = 10 }
+		/// <summary>
+		/// tblOrders.ItemTypeID of each kind of order.
+		/// </summary>
+		public enum enumOrderType { OrderedStock = ORD_PART, PendingSublet = ORD_SUBL, OrderedFluid = ORD_FLUID, OrderedTire = ORD_TIRE }
+		/// <summary>
+		/// Report view types of the tires-sold viewer (fView), one per period.
+		/// </summary>
+		public enum rwDD { ddRptTiresSoldDay = 6000, ddRptTiresSold2Day = 6001, ddRptTiresSold3Day = 6002, ddRptTiresSoldWeekly = 6003 }
+		/// <summary>
+		/// Item types of the sold-items reports.
+		/// </summary>
+		public static class rwSys
+		{
+			public const int TireSold = ORD_TIRE;
+		}
+		/// <summary>
+		/// Codes shared by the barcode scanner and the repair order windows.
+		/// </summary>
+		public static class vbGlobalCls
+		{
+			/// <summary>
+			/// What fScanBarcode scans for (its ScanType); from SCAN_ScanStart on, the scan charges a
+			/// screen other than a repair order.
+			/// </summary>
+			public enum BarcodeParts { SCAN_VIN = 0, SCAN_RO = 1, SCAN_Revise = 2, SCAN_QuickEst = 3, SCAN_ScanStart = 4, SCAN_ScanSched = 5, SCAN_ScanQOH = 6, SCAN_ScanPK = 7, SCAN_ScanLK = 8, SCAN_VehServLabor = 9 }
+			/// <summary>
+			/// tblROLine.ItemTypeID of each line type.
+			/// </summary>
+			public enum LineType { TYPE_Labor = ORD_LABOR, TYPE_Parts = ORD_PART, TYPE_Sublet = ORD_SUBL, TYPE_Fluids = ORD_FLUID, TYPE_MiscParts = ORD_MISC, TYPE_Tires = ORD_TIRE }
+			/// <summary>
+			/// The tabs of fRO's tcRO, in tab order.
+			/// </summary>
+			public enum tpRORevList { EstTabIndex, LaborTabIndex, PartTabIndex, SubletTabIndex, FluidTabIndex, MiscPartTabIndex, TireTabIndex, ImportedTabIndex, RevisionTabIndex, RecommendTabIndex, SummaryTabIndex }
+		}
+		#endregion
+
 		#region Define Global Variables
 		/// <summary>
 		/// Created when the type is first touched, so its constructor runs before any form opens; a
@@ -480,7 +530,7 @@ namespace rw5
 		public static fSMSSel fSMSSel = null;
 		public static fStart fStart = null;
 		public static fStats fStats = null;
-		public static fStatus fStatus = null;
+		public static rw.dll.fStatus fStatus = null;
 		public static fStatusBW fStatusBW = null;
 		public static fSubletEdit fSubletEdit = null;
 		public static fSubletSel fSubletSel = null;

@@ -1,0 +1,12 @@
+// Stand-in for the card processor's secure-post UI (ATSSecurePostUILib.ATSSecurePostUI, a COM
+// component of a billing service that can't be had here): only the members this suite calls. No
+// processor is reached, so every credit application is answered as declined.
+namespace ATSSecurePostUILib
+{
+    public class ATSSecurePostUI
+    {
+        public string ShowCreditApplication(string Request) { return "RESULT=DECLINED\r\n"; }
+
+        public string ShowCFNACreditApplication(string Request) { return "RESULT=DECLINED\r\n"; }
+    }
+}
