@@ -2,6 +2,9 @@ namespace rw.dll
 {
     public partial class cAcctExport
     {
+        // The accounting program (acct.Software) an export of suppliers or customers is made for.
+        public class enQuickBooksType { public const int DesktopDependent = 2, OnlineUpdated = 3; }
+
         public struct AcctExportROValues
         {
             public int CompanyID;

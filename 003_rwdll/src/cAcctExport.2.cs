@@ -7,8 +7,6 @@ using QBFC13Lib;
 using Intuit.Ipp.Core;
 using Intuit.Ipp.Data;
 using Intuit.Ipp.DataService;
-using Intuit.Ipp.Exception;
-using Intuit.Ipp.QueryFilter;
 using Intuit.Ipp.Security;
 using System.IO;
 using System.Web;

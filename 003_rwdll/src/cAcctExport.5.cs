@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace rw.dll
 {
-    public class cAcctExport
+    public partial class cAcctExport
     {
         /// <summary>
         /// Builds print records for the credit memo IDs in the grid's CreditMemoID column. Only one

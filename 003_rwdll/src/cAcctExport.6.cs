@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll {
 		public partial class cAcctExport {
@@ -117,7 +117,7 @@ namespace rw.dll {
 										// The order is reloaded from the database so that its
 										// remaining balance and payments are current before the
 										// split check.
-										cRO.ROList roList=cRO.GetROList(CID,arrROList[i].CompanyID,arrROList[i].ROListID,false,cnn,Web,ref err);
+										cRO.ROList roList=pub.cRO.GetROList(CID,arrROList[i].CompanyID,arrROList[i].ROListID,false,cnn,Web,ref err);
                                         // Only the reloaded order goes into roSplit. The daily
                                         // totals below use the values passed in through arrROList.
                                         if (roList.ROListID != 0 && CheckRealAR(roList, cnn)) {
@@ -176,9 +176,9 @@ namespace rw.dll {
 										// The payment, its customer and its repair order are all
 										// reloaded, so that paySplit holds fully populated
 										// records.
-										cPayment.Payment pay=cPayment.GetPayment(CID,arrPay[i].CompanyID,arrPay[i].PaymentID,arrPayMethod,cnn,Web,ref err);
-										pay.cust=cCust.GetCust(CID,pay.cust.CompanyID,pay.cust.CustID,cnn,Web,ref err);
-										pay.roList=cRO.GetROList(CID,pay.CompanyID,pay.roList.ROListID,false,cnn,Web,ref err);
+										cPayment.Payment pay=pub.cPayment.GetPayment(CID,arrPay[i].CompanyID,arrPay[i].PaymentID,arrPayMethod,cnn,Web,ref err);
+										pay.cust=pub.cCust.GetCust(CID,pay.cust.CompanyID,pay.cust.CustID,cnn,Web,ref err);
+										pay.roList=pub.cRO.GetROList(CID,pay.CompanyID,pay.roList.ROListID,false,cnn,Web,ref err);
 										bool split=false;
 										// The dates are compared after formatting, so two strings
 										// that name the same day in different formats are not
@@ -334,7 +334,7 @@ namespace rw.dll {
                         // written in the current culture's format.
                         if ((cnn.ConnectionString.IndexOf("SQLOLEDB") != System.Convert.ToDouble(-1))) q = "UPDATE tblSuppPay SET AcctExport = " + Value + ", AcctBatchNo = " + BatchNo + ", AcctExportDate = CONVERT(DATETIME, '" + DateTime.Now + "'), Updated = CONVERT(DATETIME, '" + DateTime.Now + "')" + whereQ;
                         else q = "UPDATE tblSuppPay SET AcctExport = " + Value + ", AcctBatchNo = " + BatchNo + ", AcctExportDate = #" + DateTime.Now + "#, Updated = #" + DateTime.Now + "#" + whereQ;
-                        sdr_sql.ExecuteQuery(CID, CompanyID, q, cnn, false, Web, ref err);
+                        pub.sdr_sql.ExecuteQuery(CID, CompanyID, q, cnn, false, Web, ref err);
                         // This always returns true. Any failure is reported only through err.
                         return true;
 				}
@@ -395,7 +395,7 @@ namespace rw.dll {
 						String supp=dgv.SelectedRows[0].Cells["CoName"].Value.ToString();
 						for (int i = 0;i<=dgv.SelectedRows.Count-1;i++) {
 								if (supp!=dgv.SelectedRows[i].Cells["CoName"].Value.ToString()) {
-										sdr_forms.avMessageBox(app.Owner,rw.dll.Properties.Resources.msgCantMergDiffSupp,rw.dll.Properties.Resources.msgCantMergDiffSuppCap,MessageBoxButtons.OK,MessageBoxIcon.Warning,false);
+										pub.sdr_forms.avMessageBox(app.Owner,rw.dll.Properties.Resources.msgCantMergDiffSupp,rw.dll.Properties.Resources.msgCantMergDiffSuppCap,MessageBoxButtons.OK,MessageBoxIcon.Warning,false);
 										return false;
 								}
 						}
@@ -412,8 +412,8 @@ namespace rw.dll {
                                 for (int i = 0; i <= dgv.SelectedRows.Count - 1; i++)
                                 {
                                         int CMID = Convert.ToInt32(dgv.SelectedRows[i].Cells["CreditMemoID"].Value);
-                                        cCredit.CreditMemo tmpCM = cCredit.GetCreditMemo(CID, CompanyID, CMID, cnn, false, ref err);
-                                        cInvoice.SupplierInvoice inv = cInvoice.GetInvoice(CID, tmpCM.CompanyID, tmpCM.InvoiceID, cnn, false, ref err);
+                                        cCredit.CreditMemo tmpCM = pub.cCredit.GetCreditMemo(CID, CompanyID, CMID, cnn, false, ref err);
+                                        cInvoice.SupplierInvoice inv = pub.cInvoice.GetInvoice(CID, tmpCM.CompanyID, tmpCM.InvoiceID, cnn, false, ref err);
                                         // The first memo becomes the target, and its comments
                                         // record the merge and its invoice number. Each later memo
                                         // adds its invoice number and its amount.

@@ -10,7 +10,6 @@ namespace rw.dll
 {
     public partial class cAcctExport
     {
-        private Intuit.Ipp.DataService.DataService service;
 
         /// <summary>
         /// Exports one supplier credit memo as a header row plus one summary row per item category.

@@ -6,7 +6,6 @@ using System.IO;
 using Intuit.Ipp.Security;
 using Intuit.Ipp.DataService;
 using Intuit.Ipp.Data;
-using rwCommon;
 
 namespace rw.dll
 {

@@ -2,7 +2,6 @@ using System.Data.OleDb;
 
 namespace rw.dll
 {
-    using sdr.dll.Financial;
     using System;
     using System.Data;
     using System.Data.Common;

@@ -6,7 +6,7 @@ using System.Data.OleDb;
 using QBFC13Lib;
 
 using rw.dll.Properties;
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
@@ -74,7 +74,7 @@ namespace rw.dll
                     if (acctExportInv.PartCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = billAdd.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.PartsC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.PartsC));
                         // The "f" format rounds to two decimals before the value goes back to a
                         // double, so the cost matches the cents shown elsewhere. For example,
                         // 12.3456 is sent as 12.35.
@@ -87,7 +87,7 @@ namespace rw.dll
                     if (acctExportInv.SubletCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = billAdd.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.SubletC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.SubletC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportInv.SubletTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sSublet);
@@ -95,7 +95,7 @@ namespace rw.dll
                     if (acctExportInv.FluidCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = billAdd.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.FluidsC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.FluidsC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportInv.FluidTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sFluids);
@@ -103,7 +103,7 @@ namespace rw.dll
                     if (acctExportInv.MPCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = billAdd.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.MiscPartsC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.MiscPartsC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportInv.MPTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sMiscParts);
@@ -111,7 +111,7 @@ namespace rw.dll
                     if (acctExportInv.TireCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = billAdd.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.TiresC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.TiresC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportInv.TireTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sTires);
@@ -135,7 +135,7 @@ namespace rw.dll
                         supp[0] = acctExportInv.supp;
                         // The supplier is exported as a one-element array. Its result is not
                         // checked; the retry below relies on the export having created the vendor.
-                        cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.DesktopDependent, ref supp, true, acctExpSet, cnn, false, ref err);
+                        pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.DesktopDependent, ref supp, true, acctExpSet, cnn, false, ref err);
 
                         // Resetting clears the failed BillAdd so the next pass appends a fresh one
                         // instead of sending two. The session stays open, so the loop does not
@@ -341,7 +341,7 @@ namespace rw.dll
                     {
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportInv.supp;
-                        cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.OnlineUpdated, ref supp, true, acctExpSet, cnn, false, ref err);
+                        pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.OnlineUpdated, ref supp, true, acctExpSet, cnn, false, ref err);
                         // The supplier is reloaded from the exported array so the next pass sends
                         // the QuickBooks ID that the export assigned.
                         acctExportInv.supp = cSupp.GetSupplierFromID(supp, acctExportInv.supp.SupplierID);
@@ -405,7 +405,7 @@ namespace rw.dll
                     if (acctExportCredit.LaborCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = vendorCredit.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.LaborC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.LaborC));
                         // The amount is rounded to two decimals by "f" before it is sent; for
                         // example, 12.3456 is sent as 12.35.
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportCredit.LaborTotal.ToString("f")));
@@ -415,7 +415,7 @@ namespace rw.dll
                     if (acctExportCredit.PartCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = vendorCredit.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.PartsC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.PartsC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportCredit.PartTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sParts);
@@ -423,7 +423,7 @@ namespace rw.dll
                     if (acctExportCredit.SubletCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = vendorCredit.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.SubletC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.SubletC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportCredit.SubletTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sSublet);
@@ -431,7 +431,7 @@ namespace rw.dll
                     if (acctExportCredit.FluidCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = vendorCredit.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.FluidsC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.FluidsC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportCredit.FluidTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sFluids);
@@ -439,7 +439,7 @@ namespace rw.dll
                     if (acctExportCredit.MPCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = vendorCredit.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.MiscPartsC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.MiscPartsC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportCredit.MPTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sMiscParts);
@@ -447,7 +447,7 @@ namespace rw.dll
                     if (acctExportCredit.TireCount != 0)
                     {
                         IORItemLineAdd orItemLineAdd3 = vendorCredit.ORItemLineAddList.Append();
-                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.TiresC));
+                        orItemLineAdd3.ItemLineAdd.OverrideItemAccountRef.FullName.SetValue(pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.TiresC));
                         orItemLineAdd3.ItemLineAdd.Cost.SetValue(Convert.ToDouble(acctExportCredit.TireTotal.ToString("f")));
                         orItemLineAdd3.ItemLineAdd.Quantity.SetValue(1.0);
                         orItemLineAdd3.ItemLineAdd.Desc.SetValue(Resources.sTires);
@@ -466,7 +466,7 @@ namespace rw.dll
                     {
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportCredit.supp;
-                        cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.DesktopDependent, ref supp, true, acctExpSet, cnn, false, ref err);
+                        pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.DesktopDependent, ref supp, true, acctExpSet, cnn, false, ref err);
 
                         ResetQBMsgSetDesktop(ref sessionManager);
                         continue;
@@ -665,7 +665,7 @@ namespace rw.dll
                     {
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportCredit.supp;
-                        cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.OnlineUpdated, ref supp, true, acctExpSet, cnn, false, ref err);
+                        pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.OnlineUpdated, ref supp, true, acctExpSet, cnn, false, ref err);
                         // The supplier is re-read from the exported array so the retry carries its
                         // new QuickBooks ID.
                         acctExportCredit.supp = cSupp.GetSupplierFromID(supp, acctExportCredit.supp.SupplierID);

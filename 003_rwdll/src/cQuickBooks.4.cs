@@ -17,7 +17,6 @@ using System.Data.SqlClient;
 
 namespace rw.dll {
     public partial class cQuickBooks {
-        private DataService service;
         public bool CreateRODetailOnline(int CID, int CompanyID, QBItems[] items, cRO.ROList roList, int ARType, int QBPaymentID, ref Invoice result, ref DataService service, cAcctExport.AccountExportSettings acctExpSet, OleDbConnection cnn, bool Web, ref string err)
         {
             bool online = false;

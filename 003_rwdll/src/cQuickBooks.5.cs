@@ -12,7 +12,6 @@ namespace rw.dll
 {
     public partial class cQuickBooks
     {
-        private DataService service = null;
         /// <summary>
         /// Builds one journal entry for a repair-order sale and adds it through the data service.
         /// When the caller passes a null service, a connection is opened here and the caller's

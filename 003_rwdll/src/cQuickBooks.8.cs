@@ -3,12 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Reflection;
-using Intuit.Ipp.LinqExtender;
-using Intuit.Ipp.QueryFilter;
 using Intuit.Ipp.Core;
 using Intuit.Ipp.Data;
-using Intuit.Ipp.Exception;
-using Intuit.Ipp.Exception.IdsException;
 using Intuit.Ipp.Security;
 using Intuit.Ipp.DataService;
 using rw.dll;
@@ -30,6 +26,45 @@ namespace rw.dll
 		DataService service = null;
 
 		#region INVOICE REGISTER
+		//=================================================================================================================
+		/// <summary>
+		/// Posts one repair order (ARType Main) or one day's orders (ARType AR) to desktop QuickBooks as
+		/// an invoice built by MakeQBRODetObject, appended to the message set the caller reset. Returns
+		/// true when the response status code is 0; the caller reads responseMsgSet for the error text.
+		/// A customer QuickBooks does not know is exported once and the invoice sent again, as
+		/// CreateRODetailOnline does.
+		/// </summary>
+		public bool CreateRODetailDesktop(int CID, int CompanyID, cRO.ROList roList, int ARType, ref QBSessionManager sessionManager, cAcctExport.AccountExportSettings acctExpSet, OleDbConnection cnn)
+		{
+			string err = null;
+			bool custExported = false;
+			while (true)
+			{
+				try
+				{
+					IInvoiceAdd invAdd = requestMsgSet.AppendInvoiceAddRq();
+					MakeQBRODetObject(roList, ref invAdd, ARType == cGlobalData.arType.AR, acctExpSet);
+					responseMsgSet = sessionManager.DoRequests(requestMsgSet);
+					IResponse response = responseMsgSet.ResponseList.GetAt(0);
+					if (!custExported && response.StatusMessage.IndexOf("invalid reference to QuickBooks Customer") != -1)
+					{
+						cCust.Customer[] customers = new cCust.Customer[] { roList.cust };
+						pub.cAcctExport.ExportCustomers(CID, CompanyID, cAcctExport.enQuickBooksType.DesktopDependent, ref customers, true, acctExpSet, cnn, false, ref err);
+						roList.cust = customers[0];
+						custExported = true;
+						ResetQBMsgSetDesktop(ref sessionManager);
+						continue;
+					}
+					return response.StatusCode == 0;
+				}
+				catch (Exception ex)
+				{
+					pub.sr.TrapError(ex, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
+					return false;
+				}
+			}
+		}
+
 		//=================================================================================================================
 		public void MakeQBRODetObject( cRO.ROList roList, ref IInvoiceAdd invAdd, bool DailyDetail, cAcctExport.AccountExportSettings acctExpSet)
 		{

@@ -12,7 +12,7 @@ namespace rw.dll
     public partial class cQuickBooks
     {
 
-        public bool CreateROJournalDesktop(pub.cAcctExport.AcctExportROValues acctExportValues, ref QBFC13Lib.QBSessionManager sessionManager, pub.cAcctExport.AccountExportSettings acctExpSet, bool Web, ref string err)
+        public bool CreateROJournalDesktop(cAcctExport.AcctExportROValues acctExportValues, ref QBFC13Lib.QBSessionManager sessionManager, cAcctExport.AccountExportSettings acctExpSet, bool Web, ref string err)
         {
             bool lSessionBeginByMe = false;
             bool returnValue = false;

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using RWData;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using sdr_DB.MASDB;
 
 namespace rw.dll
 {

@@ -22,6 +22,10 @@ namespace rw.dll
         // reports number theirs, and the stocked filter (fStocked: 0 stocked, 1 not stocked, 2 both).
         public enum enumReportOrder { partNo = 0, desc = 1, mfg = 3, loc = 4, group = 5, reorder = 6, reorderBelow = 7, noSales = 8 }
         public enum ReportStockType { Stocked = 0, NotStocked = 1 }
+        // Item types of supplier credit memos and their order lines (tblROLine.ItemTypeID), and the accounting
+        // programs of the supplier invoice and credit memo exports (acct.Software: 1 file export, 2 QuickBooks).
+        public class Item { public const int Fees = cLabor.LaborType, Parts = cPart.PartType, Sublet = cSublet.SubletType, Fluids = cFluid.FluidType, Misc = cMiscPart.MiscPartType, Tires = cTire.TireType; }
+        public class Software { public const int NXTAcct_Premise = 1, QuickBooksAPI = 2; }
 
         //sdr objects
         public static sdr.dll.cSDR sr = null;
