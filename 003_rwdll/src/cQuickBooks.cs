@@ -22,7 +22,8 @@ namespace rw.dll
         {
             string errRtn = null;
             // Create the session manager object       
-            Type t = Type.GetTypeFromCLSID(new Guid("22E885D7-FB0B-49E3-B905-CCA6BD526B52"));
+            // (the interop class of CLSID 22E885D7-FB0B-49E3-B905-CCA6BD526B52: Mono activates no COM class by its ID)
+            Type t = typeof(QBSessionManagerClass);
             // The session manager is handed back through the ref parameter even when opening
             // fails, so the caller always receives an instance.
             sessionManager = (QBSessionManager)Activator.CreateInstance(t);

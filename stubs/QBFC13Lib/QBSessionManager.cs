@@ -1,10 +1,10 @@
-// Stand-in for QuickBooks desktop's session manager (QBFC13Lib.QBSessionManager, the COM entry
-// point of a host program that can't be had here). The program creates it by class ID, which
-// fails here as it does on a machine without QuickBooks. QBSessionManagerClass is the session a
-// running QuickBooks would give: it keeps a small company file in memory (accounts, customers,
-// vendors, items, payment methods), answers each request of a message set from it, and keeps
-// every message set it received (Received). Made without a company file name, it is a
-// QuickBooks that is not there: OpenConnection fails with the error a missing QuickBooks gives.
+// Stand-in for QuickBooks desktop's session manager (QBFC13Lib.QBSessionManager and its class,
+// the COM entry point of a host program that can't be had here). QBHost is the QuickBooks program
+// on this machine: there is none (QBHost.Running is null) unless one is started with a company
+// file. A session then connects to it; without it, OpenConnection fails as it does where
+// QuickBooks is missing. The running QuickBooks keeps its company file in memory (accounts,
+// customers, vendors, items, payment methods), answers each request of a message set from it,
+// and keeps every message set it received (Received).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -26,26 +26,11 @@ namespace QBFC13Lib
 
     public enum ENOpenMode { omDontCare }
 
+    [Guid("22E885D7-FB0B-49E3-B905-CCA6BD526B52")]
     public class QBSessionManagerClass : QBSessionManager
     {
-        readonly bool hostRunning;
-        string companyFile;
-        bool connected, sessionBegun;
-        int nextID;
-        readonly List<IAccountRet> accounts = new List<IAccountRet>();
-        readonly List<ICustomerRet> customers = new List<ICustomerRet>();
-        readonly List<IVendorRet> vendors = new List<IVendorRet>();
-        readonly List<IItemOtherChargeRet> items = new List<IItemOtherChargeRet>();
-        readonly List<IPaymentMethodRet> payMethods = new List<IPaymentMethodRet>();
-
-        /// <summary>Every message set handed to DoRequests, in order.</summary>
-        public readonly List<IMsgSetRequest> Received = new List<IMsgSetRequest>();
-
-        /// <summary>No QuickBooks on this machine.</summary>
-        public QBSessionManagerClass() { }
-
-        /// <summary>QuickBooks running with companyFile open (null: running with no company file open).</summary>
-        public QBSessionManagerClass(string companyFile) { hostRunning = true; this.companyFile = companyFile; }
+        QBHost host;
+        bool sessionBegun;
 
         public QBValue<string> ErrorRecoveryID { get; } = new QBValue<string>();
         public bool EnableErrorRecovery { get; set; }
@@ -53,22 +38,22 @@ namespace QBFC13Lib
 
         public void OpenConnection(string appID, string appName)
         {
-            if (!hostRunning) throw new COMException("Could not start QuickBooks.");
-            connected = true;
+            host = QBHost.Running;
+            if (host == null) throw new COMException("Could not start QuickBooks.");
         }
 
         public void BeginSession(string qbFile, ENOpenMode openMode)
         {
-            if (!connected) throw new COMException("OpenConnection has not been called.");
-            if (!string.IsNullOrEmpty(qbFile)) companyFile = qbFile;
-            if (companyFile == null)
+            if (host == null) throw new COMException("OpenConnection has not been called.");
+            if (!string.IsNullOrEmpty(qbFile)) host.CompanyFile = qbFile;
+            if (host.CompanyFile == null)
                 throw new COMException("If the QuickBooks company data file is not open, a call to the \"BeginSession\" method must include the name of the data file.");
             sessionBegun = true;
         }
 
         public void EndSession() { sessionBegun = false; }
 
-        public void CloseConnection() { sessionBegun = false; connected = false; }
+        public void CloseConnection() { sessionBegun = false; host = null; }
 
         public IMsgSetRequest CreateMsgSetRequest(string country, short qbXMLMajorVersion, short qbXMLMinorVersion)
         {
@@ -78,15 +63,36 @@ namespace QBFC13Lib
         public IMsgSetResponse DoRequests(IMsgSetRequest request)
         {
             if (!sessionBegun) throw new COMException("BeginSession has not been called.");
-            Received.Add(request);
+            host.Received.Add(request);
             IMsgSetResponse res = new IMsgSetResponse();
             foreach (object rq in request.Requests)
-                res.ResponseList.Add(Answer(rq));
+                res.ResponseList.Add(host.Answer(rq));
             return res;
         }
+    }
+
+    /// <summary>The QuickBooks program on this machine and its open company file.</summary>
+    public class QBHost
+    {
+        /// <summary>The running QuickBooks; null when there is none.</summary>
+        public static QBHost Running;
+
+        /// <summary>The open company file; null when none is open.</summary>
+        public string CompanyFile;
+        int nextID;
+        readonly List<IAccountRet> accounts = new List<IAccountRet>();
+        readonly List<ICustomerRet> customers = new List<ICustomerRet>();
+        readonly List<IVendorRet> vendors = new List<IVendorRet>();
+        readonly List<IItemOtherChargeRet> items = new List<IItemOtherChargeRet>();
+        readonly List<IPaymentMethodRet> payMethods = new List<IPaymentMethodRet>();
+
+        /// <summary>Every message set the sessions handed to DoRequests, in order.</summary>
+        public readonly List<IMsgSetRequest> Received = new List<IMsgSetRequest>();
+
+        public QBHost(string companyFile) { CompanyFile = companyFile; }
 
         // One request against the company file.
-        IResponse Answer(object rq)
+        internal IResponse Answer(object rq)
         {
             switch (rq)
             {
