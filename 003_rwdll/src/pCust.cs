@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Windows.Forms;
-using rw.forms;
 
 namespace rw.dll {
 public partial class pCust {

@@ -8,11 +8,7 @@ using System.Web.UI.HtmlControls;
 using C1.C1Pdf;
 
 using sdr;
-using pub;
-using sp;
-using cEmp;
-using cTimeClock;
-using pPrint;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
@@ -21,51 +17,8 @@ namespace rw.dll
     /// and header counters are fields, so they carry the position in the report from one page to
     /// the next.
     /// </summary>
-    public class pEmp
+    public partial class pEmp
     {
-        PrintDocSettings pDocSet;
-
-        PayrollRpt prRpt;
-
-        TimeClockReport tcRpt;
-
-        TechnicianReport techRpt;
-
-        ServiceWriterReport servWriRpt;
-
-        SalaryReport salaryRpt;
-
-        /// <summary>
-        /// Set before each call to a shared Print*Detail or Print*Headers routine. It tells that
-        /// routine whether it is printing the summary or the detail of the current section.
-        /// </summary>
-        bool Summ;
-        /// <summary>
-        /// Set when a branch inside the loop has already requested the next page. The code after
-        /// the loop then leaves e.HasMorePages alone and does not open a second PDF page.
-        /// </summary>
-        bool SkipNewPage;
-
-        bool PrintTechDet;
-        bool PrintTechSumm;
-        /// <summary>
-        /// Header state for the section, shared by its summary and its detail. 1 starts a new page
-        /// and ends this call, 2 prints the column headers at the current y, and 0 prints rows.
-        /// </summary>
-        int iPrintTechHeaders;
-
-        bool PrintServWriDet;
-        bool PrintServWriSumm;
-        int iPrintServWriHeaders;
-
-        bool PrintTCDet;
-        bool PrintTCSumm;
-        int iPrintTCHeaders;
-
-        bool PrintSalaryDet;
-        bool PrintSalarySumm;
-        int iPrintSalaryHeaders;
-
         /// <summary>
         /// Handles one page per call. The loop works through the sections in a fixed order: service
         /// writer, technician, time clock, salary, each as a summary and then a detail. It stops

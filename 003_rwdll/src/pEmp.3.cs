@@ -4,8 +4,7 @@ using rw.dll.Properties;
 using System;
 using System.Drawing.Printing;
 using System.Reflection;
-using pub;
-using pubsr = pub.sr;
+using static rw.dll.pub;
 
 #endregion
 
@@ -49,9 +48,9 @@ namespace rw.dll
                 // starts at the value placed in PageLeft. PageRight serves as the x of
                 // left-aligned text, and right-aligned columns are placed at PageBottom minus an
                 // offset.
-                pPrint.SetMargins(pDocSet, ref PageLeft, ref PageTop, ref PageRight, ref PageBottom, ref RecInc, e);
+                pub.pPrint.SetMargins(pDocSet, ref PageLeft, ref PageTop, ref PageRight, ref PageBottom, ref RecInc, e);
                 LineInc = PageLeft;
-                pPrint.PrintReturnLink(pDocSet.BackURL, PageRight, LineInc, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, PageRight, LineInc, e);
 
                 // A daily report puts its own title and description above the standard detail
                 // title and ignores Summ. The other two report kinds pick the detail or summary
@@ -73,7 +72,7 @@ namespace rw.dll
                     Info = !Summ ? ResourcesPrint.pServWriHxDet : ResourcesPrint.pServWriHxSumm;
                 }
                 pDocSet.title = Info;
-                pPrint.PrintReportHeader(ref pDocSet, PageRight, PageBottom, ref LineInc, RecInc, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, PageRight, PageBottom, ref LineInc, RecInc, e);
                 // The count is the number of order records, not employees, and 0 when there is no
                 // array.
                 if (servWriRpt.servWri != null)
@@ -249,7 +248,7 @@ namespace rw.dll
                         // appear.
                         if (!Summ)
                         {
-                            Info = pubsr.FormatDate2(servWriRpt.servWri[pDocSet.iRec].roList.DatePosted);
+                            Info = sr.FormatDate2(servWriRpt.servWri[pDocSet.iRec].roList.DatePosted);
                             print.DrawStringL(Info, print.FONT_10, PageRight, LineInc, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             if (Ital)
                             {
@@ -616,7 +615,7 @@ namespace rw.dll
                                                PageBottom - print.pdf(590, pDocSet.PDF, 7), SectionTop, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             // PageNo and AddPage are passed by ref. The loop exits once AddPage is
                             // true.
-                            pPrint.PrintContOnNext(ref pDocSet.PageNo, ref AddPage, PageRight, PageBottom, ref LineInc, RecInc, e);
+                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref AddPage, PageRight, PageBottom, ref LineInc, RecInc, e);
                         }
                         else
                         {
@@ -726,20 +725,20 @@ namespace rw.dll
                             pDocSet.FirstPage = true;
                             // FinishPrint sets AllDone by ref, and the loop stops at its next
                             // check.
-                            pPrint.FinishPrint(ref pDocSet, ref AllDone, false, PageRight, PageBottom, LineInc, e);
+                            pub.pPrint.FinishPrint(ref pDocSet, ref AllDone, false, PageRight, PageBottom, LineInc, e);
                         }
                     }
 
                     // Every page that has records ends here, whether the loop stopped on a page
                     // break or on completion.
-                    pPrint.SetNextPage(ref pDocSet, AllDone, e);
+                    pub.pPrint.SetNextPage(ref pDocSet, AllDone, e);
                 }
             }
             catch (Exception e1)
             {
                 // Errors go to TrapError with the class and method name. Whatever was drawn before
                 // the failure stays on the page.
-                pubsr.TrapError(e1, ToString(), MethodBase.GetCurrentMethod().Name, null, pDocSet.Web, ref pDocSet.err);
+                sr.TrapError(e1, ToString(), MethodBase.GetCurrentMethod().Name, null, pDocSet.Web, ref pDocSet.err);
             }
         }
     }

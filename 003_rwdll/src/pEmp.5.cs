@@ -1,5 +1,4 @@
 using System.Drawing.Printing;
-using static pub.print;
 using static rw.dll.Properties.ResourcesPrint;
 namespace rw.dll
 {
@@ -45,12 +44,12 @@ namespace rw.dll
 				// does not advance.
 				if (!Summ)
 				{
-					DrawStringL(
+					pub.print.DrawStringL(
 						s,
-						FONT_12_BOLD,
+						pub.print.FONT_12_BOLD,
 						lm,
 						y - (int)(LineHeight * 0.5),
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -58,12 +57,12 @@ namespace rw.dll
 				}
 				else
 				{
-					DrawStringL(
+					pub.print.DrawStringL(
 						s,
-						FONT_10_BOLD,
+						pub.print.FONT_10_BOLD,
 						lm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -87,12 +86,12 @@ namespace rw.dll
 			{
 				s = pub.sr.FormatDate2(servWriRpt.servWri[pDocSet.iRec].
 					roList.DatePosted);
-				DrawStringL(
+				pub.print.DrawStringL(
 						s,
-						FONT_10,
+						pub.print.FONT_10,
 						lm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -105,12 +104,12 @@ namespace rw.dll
 					{
 						s += "*";
 					}
-					DrawStringL(
+					pub.print.DrawStringL(
 						s,
-						FONT_10,
+						pub.print.FONT_10,
 						lm + 50,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -120,12 +119,12 @@ namespace rw.dll
 				if (servWriRpt.servWri[pDocSet.iRec].roList.EstID != 0)
 				{
 					s = servWriRpt.servWri[pDocSet.iRec].roList.EstID.ToString();
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(110, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(110, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -133,12 +132,12 @@ namespace rw.dll
 				if (servWriRpt.servWri[pDocSet.iRec].roList.ROID != 0)
 				{
 					s = servWriRpt.servWri[pDocSet.iRec].roList.ROID.ToString();
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(160, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(160, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -146,12 +145,12 @@ namespace rw.dll
 				if (servWriRpt.servWri[pDocSet.iRec].roList.CTID != 0)
 				{
 					s = servWriRpt.servWri[pDocSet.iRec].roList.CTID.ToString();
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(210, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(210, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -172,22 +171,22 @@ namespace rw.dll
 				if (!Summ)
 				{
 					if (servWriRpt.servWri[pDocSet.iRec].SplitT)
-						DrawStringR(
+						pub.print.DrawStringR(
 							s,
-							FONT_10_ITAL,
-							lm + pdf(280, pDocSet.PDF),
+							pub.print.FONT_10_ITAL,
+							lm + pub.print.pdf(280, pDocSet.PDF),
 							y,
-							BB,
+							pub.print.BB,
 							pDocSet.PDF,
 							ref e,
 							ref pDocSet.pdf);
 					else
-						DrawStringR(
+						pub.print.DrawStringR(
 							s,
-							FONT_10,
-							lm + pdf(280, pDocSet.PDF),
+							pub.print.FONT_10,
+							lm + pub.print.pdf(280, pDocSet.PDF),
 							y,
-							BB,
+							pub.print.BB,
 							pDocSet.PDF,
 							ref e,
 							ref pDocSet.pdf);
@@ -206,22 +205,22 @@ namespace rw.dll
 			if (!Summ)
 			{
 				if (servWriRpt.servWri[pDocSet.iRec].SplitL)
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
-						lm + pdf(330, pDocSet.PDF),
+						pub.print.FONT_10_ITAL,
+						lm + pub.print.pdf(330, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				else
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(330, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(330, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -237,22 +236,22 @@ namespace rw.dll
 			if (!Summ)
 			{
 				if (servWriRpt.servWri[pDocSet.iRec].SplitP)
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
-						lm + pdf(380, pDocSet.PDF),
+						pub.print.FONT_10_ITAL,
+						lm + pub.print.pdf(380, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				else
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(380, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(380, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -268,22 +267,22 @@ namespace rw.dll
 			if (!Summ)
 			{
 				if (servWriRpt.servWri[pDocSet.iRec].SplitS)
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
-						lm + pdf(430, pDocSet.PDF),
+						pub.print.FONT_10_ITAL,
+						lm + pub.print.pdf(430, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				else
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(430, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(430, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -299,22 +298,22 @@ namespace rw.dll
 			if (!Summ)
 			{
 				if (servWriRpt.servWri[pDocSet.iRec].SplitF)
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
-						lm + pdf(480, pDocSet.PDF),
+						pub.print.FONT_10_ITAL,
+						lm + pub.print.pdf(480, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				else
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(480, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(480, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -323,12 +322,12 @@ namespace rw.dll
 				ToString("f");
 			if (!Summ)
 			{
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10,
-					lm + pdf(540, pDocSet.PDF),
+					pub.print.FONT_10,
+					lm + pub.print.pdf(540, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
@@ -340,24 +339,24 @@ namespace rw.dll
 			{
 				if (Italic)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
-						lm + pdf(590, pDocSet.PDF),
+						pub.print.FONT_10_ITAL,
+						lm + pub.print.pdf(590, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(590, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(590, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -368,24 +367,24 @@ namespace rw.dll
 			{
 				if (Italic)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
-						lm + pdf(640, pDocSet.PDF),
+						pub.print.FONT_10_ITAL,
+						lm + pub.print.pdf(640, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(640, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(640, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -394,12 +393,12 @@ namespace rw.dll
 			s = servWriRpt.servWri[pDocSet.iRec].SpiffCount.ToString();
 			if (!Summ)
 			{
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10,
-					rm - pdf(120, pDocSet.PDF),
+					pub.print.FONT_10,
+					rm - pub.print.pdf(120, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
@@ -407,12 +406,12 @@ namespace rw.dll
 			s = servWriRpt.servWri[pDocSet.iRec].SpiffDollar.ToString("f");
 			if (!Summ)
 			{
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10,
-					rm - pdf(70, pDocSet.PDF),
+					pub.print.FONT_10,
+					rm - pub.print.pdf(70, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
@@ -422,24 +421,24 @@ namespace rw.dll
 			{
 				if (Italic)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_ITAL,
+						pub.print.FONT_10_ITAL,
 						rm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
+						pub.print.FONT_10,
 						rm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -460,12 +459,12 @@ namespace rw.dll
 				if (!Summ)
 				{
 					s = pTotalC;
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
+						pub.print.FONT_10_BOLD,
 						lm + 100,
 						y + LineHeight / 2,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -478,12 +477,12 @@ namespace rw.dll
 						// must therefore hold one entry per employee group, in the same order as
 						// the records.
 						s = pGPC + servWriRpt.empTotals[iEmpCount].GPEmp.ToString("p");
-						DrawStringR(
+						pub.print.DrawStringR(
 							s,
-							FONT_10_BOLD,
-							lm + pdf(220, pDocSet.PDF),
+							pub.print.FONT_10_BOLD,
+							lm + pub.print.pdf(220, pDocSet.PDF),
 							y + LineHeight / 2,
-							BB,
+							pub.print.BB,
 							pDocSet.PDF,
 							ref e,
 							ref pDocSet.pdf);
@@ -494,24 +493,24 @@ namespace rw.dll
 					s = servWriRpt.empTotals[iEmpCount].TireRetailEmp.ToString("f");
 					if (!Summ)
 					{
-						DrawStringR(
+						pub.print.DrawStringR(
 							s,
-							FONT_10_BOLD,
-							lm + pdf(280, pDocSet.PDF),
+							pub.print.FONT_10_BOLD,
+							lm + pub.print.pdf(280, pDocSet.PDF),
 							y,
-							BB,
+							pub.print.BB,
 							pDocSet.PDF,
 							ref e,
 							ref pDocSet.pdf);
 					}
 					else
 					{
-						DrawStringR(
+						pub.print.DrawStringR(
 							s,
-							FONT_10,
-							lm + pdf(280, pDocSet.PDF),
+							pub.print.FONT_10,
+							lm + pub.print.pdf(280, pDocSet.PDF),
 							y,
-							BB,
+							pub.print.BB,
 							pDocSet.PDF,
 							ref e,
 							ref pDocSet.pdf);
@@ -523,24 +522,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].LaborRetailEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(330, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(330, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(330, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(330, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -548,24 +547,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].PartRetailEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(380, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(380, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(380, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(380, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -573,24 +572,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].SubletRetailEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(430, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(430, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(430, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(430, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -598,24 +597,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].FluidRetailEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(480, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(480, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(480, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(480, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -623,24 +622,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].DiscountEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(540, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(540, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(540, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(540, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -648,24 +647,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].CommSalesEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(590, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(590, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(590, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(590, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -673,24 +672,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].CommEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(640, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(640, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						lm + pdf(640, pDocSet.PDF),
+						pub.print.FONT_10,
+						lm + pub.print.pdf(640, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -698,24 +697,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].SpiffCountEmp.ToString();
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						rm - pdf(120, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						rm - pub.print.pdf(120, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						rm - pdf(120, pDocSet.PDF),
+						pub.print.FONT_10,
+						rm - pub.print.pdf(120, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -723,24 +722,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].SpiffRetailEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						rm - pdf(70, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						rm - pub.print.pdf(70, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
-						rm - pdf(70, pDocSet.PDF),
+						pub.print.FONT_10,
+						rm - pub.print.pdf(70, pDocSet.PDF),
 						y + LineHeight,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -748,24 +747,24 @@ namespace rw.dll
 				s = servWriRpt.empTotals[iEmpCount].PayrollTotalEmp.ToString("f");
 				if (!Summ)
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
+						pub.print.FONT_10_BOLD,
 						rm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				else
 				{
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10,
+						pub.print.FONT_10,
 						rm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -775,9 +774,9 @@ namespace rw.dll
 				// full-width rule runs two lines below under the staggered totals.
 				if (Summ)
 				{
-					DrawLine(
-						DrawPen,
-						pdf(lm, pDocSet.PDF),
+					pub.print.DrawLine(
+						pub.print.DrawPen,
+						pub.print.pdf(lm, pDocSet.PDF),
 						y,
 						rm,
 						y,
@@ -787,18 +786,18 @@ namespace rw.dll
 				}
 				else
 				{
-					DrawLine(
-						DrawPen,
-						pdf(lm + 225, pDocSet.PDF),
+					pub.print.DrawLine(
+						pub.print.DrawPen,
+						pub.print.pdf(lm + 225, pDocSet.PDF),
 						y,
 						rm,
 						y,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf); ;
-					DrawLine(
-						DrawPen,
-						pdf(lm, pDocSet.PDF),
+					pub.print.DrawLine(
+						pub.print.DrawPen,
+						pub.print.pdf(lm, pDocSet.PDF),
 						y + LineHeight * 2,
 						rm,
 						y + LineHeight * 2,
@@ -845,9 +844,9 @@ namespace rw.dll
 				pDocSet.iRec++;
 			else
 			{
-				DrawLine(
-						DrawPen,
-						pdf(lm, pDocSet.PDF),
+				pub.print.DrawLine(
+						pub.print.DrawPen,
+						pub.print.pdf(lm, pDocSet.PDF),
 						y,
 						rm,
 						y,
@@ -855,24 +854,24 @@ namespace rw.dll
 						ref e,
 						ref pDocSet.pdf);
 				s = pGTotal;
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(100, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(100, pDocSet.PDF),
 					y + LineHeight / 2,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				if (servWriRpt.PrintGP)
 				{
 					s = pGPC + servWriRpt.TotalGP.ToString("p");
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(220, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(220, pDocSet.PDF),
 						y + LineHeight / 2,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -880,113 +879,113 @@ namespace rw.dll
 				if (servWriRpt.TireProgram)
 				{
 					s = servWriRpt.TotalTireRetail.ToString("f");
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						lm + pdf(280, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						lm + pub.print.pdf(280, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 				s = servWriRpt.TotalLaborRetail.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(330, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(330, pDocSet.PDF),
 					y + LineHeight,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalPartRetail.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(380, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(380, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalSubletRetail.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(430, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(430, pDocSet.PDF),
 					y + LineHeight,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalFluidRetail.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(480, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(480, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalDiscount.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(540, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(540, pDocSet.PDF),
 					y + LineHeight,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalCommSales.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(590, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(590, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalComm.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(640, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(640, pDocSet.PDF),
 					y + LineHeight,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalSpiffCount.ToString();
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					rm - pdf(120, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					rm - pub.print.pdf(120, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalSpiffRetail.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					rm - pdf(70, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					rm - pub.print.pdf(70, pDocSet.PDF),
 					y + LineHeight,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = servWriRpt.TotalPayrollTotal.ToString("f");
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
+					pub.print.FONT_10_BOLD,
 					rm,
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
@@ -996,23 +995,23 @@ namespace rw.dll
 				{
 					y += LineHeight * 2;
 					s = sSplitServWri;
-					DrawStringL(
+					pub.print.DrawStringL(
 						s,
-						FONT_8,
+						pub.print.FONT_8,
 						lm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 					y += LineHeight;
 					s = sSplitServWriOG;
-					DrawStringL(
+					pub.print.DrawStringL(
 						s,
-						FONT_8,
+						pub.print.FONT_8,
 						lm,
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
@@ -1076,7 +1075,7 @@ namespace rw.dll
 			{
 				s = pLaborHxCount + techRpt.tech.Length;
 			}
-			DrawStringL(s, FONT_10, lm, y, BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringL(s, pub.print.FONT_10, lm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			if (Payroll)
 			{
 				if (Summ)
@@ -1089,13 +1088,13 @@ namespace rw.dll
 				}
 				// The title is drawn two lines above y, in the space the caller is expected to
 				// have left.
-				DrawStringC(
+				pub.print.DrawStringC(
 					s,
-					FONT_12_BOLD,
+					pub.print.FONT_12_BOLD,
 					lm,
 					rm,
 					y - (LineHeight * 2),
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
@@ -1107,52 +1106,52 @@ namespace rw.dll
 			if (!Summ)
 			{
 				s = pDate;
-				DrawStringL(
+				pub.print.DrawStringL(
 					s,
-					FONT_10_BOLD,
+					pub.print.FONT_10_BOLD,
 					lm,
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = pEstNo;
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(110, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(110, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = pRONo;
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(160, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(160, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = pCTNo;
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					lm + pdf(210, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					lm + pub.print.pdf(210, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 				s = pLaborItem;
-				DrawStringL(
+				pub.print.DrawStringL(
 					s,
-					FONT_10_BOLD,
+					pub.print.FONT_10_BOLD,
 					lm + 225,
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
@@ -1161,103 +1160,103 @@ namespace rw.dll
 				if (techRpt.PrintCost)
 				{
 					s = pRateD;
-					DrawStringR(
+					pub.print.DrawStringR(
 						s,
-						FONT_10_BOLD,
-						rm - pdf(240, pDocSet.PDF),
+						pub.print.FONT_10_BOLD,
+						rm - pub.print.pdf(240, pDocSet.PDF),
 						y,
-						BB,
+						pub.print.BB,
 						pDocSet.PDF,
 						ref e,
 						ref pDocSet.pdf);
 				}
 			}
 			s = pHours;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
-				rm - pdf(180, pDocSet.PDF),
+				pub.print.FONT_10_BOLD,
+				rm - pub.print.pdf(180, pDocSet.PDF),
 				y - LineHeight,
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			s = pBilled;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
-				rm - pdf(180, pDocSet.PDF),
+				pub.print.FONT_10_BOLD,
+				rm - pub.print.pdf(180, pDocSet.PDF),
 				y,
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			if (techRpt.PrintCost)
 			{
 				s = pTotalD;
-				DrawStringR(
+				pub.print.DrawStringR(
 					s,
-					FONT_10_BOLD,
-					rm - pdf(120, pDocSet.PDF),
+					pub.print.FONT_10_BOLD,
+					rm - pub.print.pdf(120, pDocSet.PDF),
 					y,
-					BB,
+					pub.print.BB,
 					pDocSet.PDF,
 					ref e,
 					ref pDocSet.pdf);
 			}
 
 			s = pTotal;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
-				rm - pdf(60, pDocSet.PDF),
+				pub.print.FONT_10_BOLD,
+				rm - pub.print.pdf(60, pDocSet.PDF),
 				y - (LineHeight * 2),
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			s = pHours;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
-				rm - pdf(60, pDocSet.PDF),
+				pub.print.FONT_10_BOLD,
+				rm - pub.print.pdf(60, pDocSet.PDF),
 				y - LineHeight,
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			s = pWorked;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
-				rm - pdf(60, pDocSet.PDF),
+				pub.print.FONT_10_BOLD,
+				rm - pub.print.pdf(60, pDocSet.PDF),
 				y,
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			s = pTech;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
+				pub.print.FONT_10_BOLD,
 				rm,
 				y - LineHeight,
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			s = pAmount;
-			DrawStringR(
+			pub.print.DrawStringR(
 				s,
-				FONT_10_BOLD,
+				pub.print.FONT_10_BOLD,
 				rm,
 				y,
-				BB,
+				pub.print.BB,
 				pDocSet.PDF,
 				ref e,
 				ref pDocSet.pdf);
 			y += LineHeight;
-			DrawLine(DrawPen, pdf(lm, pDocSet.PDF), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(lm, pDocSet.PDF), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			// In payroll detail mode an extra blank line comes before the first technician row.
 			if (!Summ && Payroll)
 			{

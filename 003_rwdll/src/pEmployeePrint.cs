@@ -14,10 +14,22 @@ namespace rw.dll
         cEmp.SalaryReport salaryRpt = new cEmp.SalaryReport();
 
         bool Payroll = false;
+        /// <summary>
+        /// Set before each call to a shared Print*Detail or Print*Headers routine. It tells that
+        /// routine whether it is printing the summary or the detail of the current section.
+        /// </summary>
         bool Summ = false;
+        /// <summary>
+        /// Set when a branch inside the loop has already requested the next page. The code after
+        /// the loop then leaves e.HasMorePages alone and does not open a second PDF page.
+        /// </summary>
         bool SkipNewPage = false;
         bool PrintTechDet = true;
         bool PrintTechSumm = true;
+        /// <summary>
+        /// Header state for the section, shared by its summary and its detail. 1 starts a new page
+        /// and ends this call, 2 prints the column headers at the current y, and 0 prints rows.
+        /// </summary>
         int iPrintTechHeaders = 0;
         bool PrintServWriDet = true;
         bool PrintServWriSumm = true;
@@ -611,6 +623,8 @@ namespace rw.dll
         // value 0 : print both detail & summary; 
         // value 1 : print detail only; 
         // value 2 : prints summary only
+        private enum PayrollSection { ServiceWriterDetail, ServiceWriterSummary, TechnicianDetail, TechnicianSummary,
+                                      TimeClockDetail, TimeClockSummary, SalaryDetail, SalarySummary }
         private bool CheckPrintPayrollSection(int Type)
         {
             //whether to print all details only, all summaries only, or both

@@ -1,16 +1,13 @@
 using System;
-using Utility.Tools;
 using System.Drawing.Printing;
 using System.Drawing;
 using rw.dll.Properties;
 
 namespace rw.dll
 {
-	public class pRO
+	public partial class pRO
 	{
 		
-		private pPrint.PrintDocSettings pDocSet;
-		private cRO.ROReport roRpt;
 
 		private void PrintRevisions(int LineHeight, int lm, int rm, ref int y, PrintPageEventArgs e)
 		{

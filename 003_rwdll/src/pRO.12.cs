@@ -1,18 +1,10 @@
 using System;
 using System.Drawing.Printing;
 using sdr.dll;
-using sdr.dll.Print;
 using pCommon = rw.dll.Properties.ResourcesPrint;
-using cRO = sdr.dll.RO;
-using BC = C1.Win.C1BarCode;
-using pPrint = sdr.dll.Print;
 
 namespace rw.dll {
-	public class pRO {
-		private pPrint.PrintDocSettings pDocSet = null;
-
-		private sdr.dll.RO.SalesHistoryReport salesHxRpt = null;
-		private sdr.dll.RO.ROReport roRpt = null;
+	public partial class pRO {
 		void PrintROTotals(int LineHeight, int lm, int rm, ref int y, PrintPageEventArgs e) {
 			string tMemo = null;
 			decimal cTax = roRpt.roList.Tax;
@@ -101,7 +93,7 @@ namespace rw.dll {
 				// Labels sit 250 units left of the right margin and amounts are right-aligned on
 				// rm, so the whole block hangs off the right edge. The pdf helper receives the
 				// output mode, so the same call serves both paper and PDF.
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				if (roRpt.roDet.MenuPricing == true) {
 					// The "f" format gives fixed-point with two decimals and no currency symbol.
 					// Only the total and the balance due use "c".
@@ -109,67 +101,67 @@ namespace rw.dll {
 				} else {
 					tMemo = roRpt.roList.LaborR.ToString("f");
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.PartsR != 0) {
 				tMemo = pCommon.pTotalParts;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				if (roRpt.roDet.MenuPricing == true) {
 					tMemo = cParts.ToString("f");
 				} else {
 					tMemo = roRpt.roList.PartsR.ToString("f");
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.SubletR != 0) {
 				tMemo = pCommon.pTotalSublet;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				if (roRpt.roDet.MenuPricing == true) {
 					tMemo = cSublet.ToString("f");
 				} else {
 					tMemo = roRpt.roList.SubletR.ToString("f");
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.FluidsR != 0) {
 				tMemo = pCommon.pTotalFluids;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				if (roRpt.roDet.MenuPricing == true) {
 					tMemo = cFluids.ToString("f");
 				} else {
 					tMemo = roRpt.roList.FluidsR.ToString("f");
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.MiscPartsR != 0) {
 				tMemo = pCommon.pTotalMP;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				if (roRpt.roDet.MenuPricing == true) {
 					tMemo = cMp.ToString("f");
 				} else {
 					tMemo = roRpt.roList.MiscPartsR.ToString("f");
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.TiresR != 0) {
 				tMemo = pCommon.pTotalTires;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				if (roRpt.roDet.MenuPricing == true) {
 					tMemo = cTires.ToString("f");
 				} else {
 					tMemo = roRpt.roList.TiresR.ToString("f");
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
@@ -177,41 +169,41 @@ namespace rw.dll {
 			// stored amounts.
 			if (roRpt.roList.HazWasteR != 0) {
 				tMemo = pCommon.pTotalHazWaste;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.HazWasteR.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.RdHazR != 0) {
 				tMemo = pCommon.pTotalRdHaz;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.RdHazR.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.StDispR != 0) {
 				tMemo = pCommon.pTotalStDisp;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.StDispR.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.DispFeeR != 0) {
 				tMemo = pCommon.pTotalDispFee;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.DispFeeR.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.FETR != 0) {
 				tMemo = pCommon.pTotalFET;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.FETR.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
@@ -220,59 +212,59 @@ namespace rw.dll {
 				// caption. The Var1 to Var5 rows below build their labels the same way from
 				// roRpt.var.
 				tMemo = pCommon.pTotalCAP + roRpt.TireVarCap;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				tMemo = roRpt.roList.TireVarR.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.Var1R != 0) {
 				tMemo = pCommon.pTotalCAP + roRpt.var.Var1;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.Var1R.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.Var2R != 0) {
 				tMemo = pCommon.pTotalCAP + roRpt.var.Var2;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.Var2R.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.Var3R != 0) {
 				tMemo = pCommon.pTotalCAP + roRpt.var.Var3;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.Var3R.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.Var4R != 0) {
 				tMemo = pCommon.pTotalCAP + roRpt.var.Var4;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.Var4R.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			if (roRpt.roList.Var5R != 0) {
 				tMemo = pCommon.pTotalCAP + roRpt.var.Var5;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.Var5R.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			// The rule is drawn at the current y, before y advances, so it sits at the top of the
 			// subtotal row.
-			pPrint.print.DrawLine(pPrint.print.DrawPen, rm - pPrint.print.pdf(250, pDocSet.PDF, 7.5f), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawLine(pub.print.DrawPen, rm - pub.print.pdf(250, pDocSet.PDF, 7.5f), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			tMemo = pCommon.pSubtotalCap;
-			pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			// The subtotal follows the same menu-pricing choice as the rows above it, so the tax
 			// removed from tax appears here instead.
 			if (roRpt.roDet.MenuPricing == true) {
@@ -280,46 +272,46 @@ namespace rw.dll {
 			} else {
 				tMemo = roRpt.roList.Subtotal.ToString("f");
 			}
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			y = y + LineHeight;
 
 			// The discount always prints as stored. Menu pricing never adjusts it.
 			if (roRpt.roList.discount.DiscountDollarTotal != 0) {
 				tMemo = pCommon.pDiscountCap;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.discount.DiscountDollarTotal.ToString("f");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
 			// The tax row always prints, even when it is zero, unlike the category and fee rows.
 			tMemo = pCommon.pTaxCap;
-			pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			if (roRpt.roDet.MenuPricing == true) {
 				tMemo = cTax.ToString("f");
 			} else {
 				tMemo = roRpt.roList.Tax.ToString("f");
 			}
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			y = y + LineHeight;
 
-			pPrint.print.DrawLine(pPrint.print.DrawPen, rm - pPrint.print.pdf(250, pDocSet.PDF, 7.5f), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawLine(pub.print.DrawPen, rm - pub.print.pdf(250, pDocSet.PDF, 7.5f), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			tMemo = "** " + pCommon.pTotalCAP + " **";
-			pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10_BOLD, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringL(tMemo, pub.print.FONT_10_BOLD, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			// The total always comes from roList unchanged. Menu pricing only moves amounts
 			// between the rows above, so the figure stays the same.
 			tMemo = roRpt.roList.Total.ToString("c");
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			y = y + LineHeight;
 
 			// The balance due appears only when the report options ask for it. It is formatted as
 			// currency, like the total.
 			if (roRpt.opt.PrintBalDue == true) {
 				tMemo = pCommon.pBalDue;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10, rm - pPrint.print.pdf(250, pDocSet.PDF, 1), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10, rm - pub.print.pdf(250, pDocSet.PDF, 1), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				tMemo = roRpt.roList.RemBal.ToString("c");
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + LineHeight;
 			}
 
@@ -337,22 +329,22 @@ namespace rw.dll {
 
 			if (pDocSet.AllLoc == true) {
 				tMemo = pCommon.pNum;
-				pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10_BOLD, lm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(tMemo, pub.print.FONT_10_BOLD, lm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				// The location number column takes the left edge, and the date is pushed right by
 				// this amount.
-				iMove = pPrint.print.pdf(23, pDocSet.PDF, 7);
+				iMove = pub.print.pdf(23, pDocSet.PDF, 7);
 			}
 			tMemo = pCommon.pDate;
-			pPrint.print.DrawStringL(tMemo, pPrint.print.FONT_10_BOLD, lm + iMove, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringL(tMemo, pub.print.FONT_10_BOLD, lm + iMove, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			tMemo = pCommon.pEstNo;
 			// The estimate, RO and CT number headings sit at fixed offsets from the left margin.
 			// They do not move with iMove.
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, lm + pPrint.print.pdf(110, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, lm + pub.print.pdf(110, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			tMemo = pCommon.pRONo;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, lm + pPrint.print.pdf(160, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, lm + pub.print.pdf(160, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			tMemo = pCommon.pCTNo;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, lm + pPrint.print.pdf(210, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, lm + pub.print.pdf(210, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			// DefX is a running x offset from lm. Each later column is placed relative to the one
 			// before it, so inserting or removing a step shifts every column to its right.
@@ -362,33 +354,33 @@ namespace rw.dll {
 			// reserved. Labour therefore lands at the same x either way.
 			if (salesHxRpt.TireProg == true) {
 				tMemo = pCommon.pTires;
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			}
 			DefX = DefX + 55;
 			tMemo = pCommon.pLabor;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			DefX = DefX + 55;
 			tMemo = pCommon.pParts;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			// From sublet on, the headings use the smaller 9-point bold font, and the columns are
 			// DefWidth apart as supplied by the caller.
 			DefX = DefX + 50;
 			tMemo = pCommon.pSublet;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			DefX = DefX + DefWidth;
 			tMemo = pCommon.pFluids;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			DefX = DefX + DefWidth;
 			tMemo = pCommon.pShop;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			DefX = DefX + DefWidth;
 			tMemo = pCommon.pHaz;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			DefX = DefX + DefWidth;
 			// The road hazard, state disposal, disposal fee, FET and tire fee columns exist only
@@ -396,19 +388,19 @@ namespace rw.dll {
 			// waste column.
 			if (salesHxRpt.TireProg == true) {
 				tMemo = pCommon.pRdHz;
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				DefX = DefX + DefWidth;
 				tMemo = pCommon.pStDsp;
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				DefX = DefX + DefWidth;
 				tMemo = pCommon.pDspFee;
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				DefX = DefX + DefWidth;
 				tMemo = pCommon.pFET;
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				DefX = DefX + DefWidth;
 				// A null or empty custom caption produces no heading and takes no column space, so
@@ -421,7 +413,7 @@ namespace rw.dll {
 					} else {
 						tMemo = salesHxRpt.TireVarCap;
 					}
-					pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					DefX = DefX + DefWidth;
 				}
 			}
@@ -434,7 +426,7 @@ namespace rw.dll {
 				} else {
 					tMemo = salesHxRpt.var.Var1;
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				DefX = DefX + DefWidth;
 			}
 
@@ -444,7 +436,7 @@ namespace rw.dll {
 				} else {
 					tMemo = salesHxRpt.var.Var2;
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				DefX = DefX + DefWidth;
 			}
 
@@ -454,7 +446,7 @@ namespace rw.dll {
 				} else {
 					tMemo = salesHxRpt.var.Var3;
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				DefX = DefX + DefWidth;
 			}
 
@@ -464,7 +456,7 @@ namespace rw.dll {
 				} else {
 					tMemo = salesHxRpt.var.Var4;
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				DefX = DefX + DefWidth;
 			}
 
@@ -474,30 +466,30 @@ namespace rw.dll {
 				} else {
 					tMemo = salesHxRpt.var.Var5;
 				}
-				pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_9_BOLD, lm + pPrint.print.pdf(DefX, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(tMemo, pub.print.FONT_9_BOLD, lm + pub.print.pdf(DefX, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				DefX = DefX + DefWidth;
 			}
 
 			// The subtotal, discount, tax and total headings are anchored to the right margin, not
 			// to DefX. Too many optional columns can therefore run into them.
 			tMemo = pCommon.pSubtotal;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, rm - pPrint.print.pdf(160, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, rm - pub.print.pdf(160, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			tMemo = pCommon.pDiscount;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, rm - pPrint.print.pdf(105, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, rm - pub.print.pdf(105, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			tMemo = pCommon.pTax;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, rm - pPrint.print.pdf(60, pDocSet.PDF, 7), y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, rm - pub.print.pdf(60, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			tMemo = pCommon.pTotal;
-			pPrint.print.DrawStringR(tMemo, pPrint.print.FONT_10_BOLD, rm, y, pPrint.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawStringR(tMemo, pub.print.FONT_10_BOLD, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			DefX = DefX + DefWidth;
 
 			// The underline goes below the headings, after y has moved down one line, so the first
 			// data row starts under the rule.
 			y = y + LineHeight;
-			pPrint.print.DrawLine(pPrint.print.DrawPen, pPrint.print.pdf(lm, pDocSet.PDF, 7), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(lm, pDocSet.PDF, 7), y, rm, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 		}
 	}
 }

@@ -2,28 +2,11 @@ using rw.dll.Properties;
 using sdr.dll;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using static rw.dll.BOReceivables;
 using static rw.dll.cRO;
-using static rw.dll.cVendor;
-using static rw.dll.doApInvoice;
-using static rw.dll.doApInvoiceData;
-using static rw.dll.doCompany;
-using static rw.dll.doContractor;
-using static rw.dll.doCustomer;
-using static rw.dll.doFleet;
-using static rw.dll.doPartner;
-using static rw.dll.doQuickCheckIn;
-using static rw.dll.doRO;
-using static rw.dll.doROData;
-using static rw.dll.doROInterface;
-using static rw.dll.doTM;
-using static rw.dll.doTMData;
-using static rw.dll.doVendor;
-using static rw.dll.sr;
 
 namespace rw.dll
 {
-    public class pRO
+    public partial class pRO
     {
         #region salesHxRpt
 

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Data.OleDb;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Drawing;
 using C1.C1Pdf;
 using rw.dll.Properties;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using sdr.Lib;
 
 namespace rw.dll
 {
@@ -474,15 +473,15 @@ namespace rw.dll
                     // only the line break.
                     switch (roPart[i].ItemTypeID)
                     {
-                        case (int)ROLine.ROLineTypes.PART:
+                        case (int)cROLine.ROLine.ItemTypes.PART:
                             Body += "   (" + roPart[i].Qty + ") - " + Desc + " " + roPart[i].Desc2;
                             break;
-                        case (int)ROLine.ROLineTypes.FLUID:
+                        case (int)cROLine.ROLine.ItemTypes.FLUIDS_EQUIP:
                             // Fluid quantities are fractional, so they are shown to three
                             // decimals, for example 4.500.
                             Body += "   (" + roPart[i].Qty.ToString("0.000") + ") - " + roPart[i].Desc1 + " " + roPart[i].Desc2;
                             break;
-                        case (int)ROLine.ROLineTypes.MISC_PART:
+                        case (int)cROLine.ROLine.ItemTypes.MISC:
                             Body += "   " + roPart[i].Desc1 + " " + roPart[i].Desc2;
                             break;
                     }
@@ -492,13 +491,13 @@ namespace rw.dll
                         Body += pub.pPrint.AddHTMLtoString("<b>", HTML);
                         switch (roPart[i].ItemTypeID)
                         {
-                            case (int)ROLine.ROLineTypes.FLUID:
-                            case (int)ROLine.ROLineTypes.PART:
+                            case (int)cROLine.ROLine.ItemTypes.FLUIDS_EQUIP:
+                            case (int)cROLine.ROLine.ItemTypes.PART:
                                 Body += " - " + (roPart[i].Retail * (decimal)roPart[i].Qty).ToString("c");
                                 break;
                             // A misc part is priced by its retail alone, not multiplied by
                             // quantity.
-                            case (int)ROLine.ROLineTypes.MISC_PART:
+                            case (int)cROLine.ROLine.ItemTypes.MISC:
                                 Body += " - " + (roPart[i].Retail).ToString("c");
                                 break;
                         }

@@ -2,13 +2,7 @@ using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using rw.dll.Properties;
-using melrator;
-using melrator_msg;
-using melrator_forms;
 using r = rw.dll.Properties.ResourcesPrint;
-using pub = melrator.pub.pLib;
-using pBar = melrator_forms.pLib.pBar;
-using pcs = bririlia.pPrint.clsStatus;
 
 namespace rw.dll
 {
@@ -30,6 +24,13 @@ namespace rw.dll
                     RecCountP = 0, iRecP = 0, type = 0,
                     PrintHeaders = 2, TechEntry = 0, SaveDRy = 0, RecCount = 0,
                     SaveCoID = 0, SaveROListID = 0, iROListCount = 0, SaveEstID = 0;
+
+        // The estimate and tech worksheet sections, in the order they print (type 0, 1, 2).
+        private enum PrintTypes { Sublet, Tire, Est }
+        private enum SalesTypeEnum { stRO, stRec, stWar }
+        private enum ROListTypeEnum { toEstimates, toInvoices, toCustomerTickets, toOtherStatus, toAll, toReminder }
+        // tblROList.StatusID values (fROStatus: 0 estimate, 10 counter ticket).
+        private enum ROStatusCode { ST_Estimate = 0, ST_PreviousCT = 10 }
 
         #region Email
 

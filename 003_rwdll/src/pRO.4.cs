@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
@@ -41,10 +41,10 @@ namespace rw.dll
 					posPLineQty = 50;
 				// Set margins and starting Y coordinate
 				int top = 0, bottom = 0, left = 0, right = 0;
-				pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
+				pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
 				y = top;
 				// Display a Return to URL link
-				pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
 				// On the first page of the daily report, printing continues at SaveDRy, below what
 				// was already drawn there. On later pages it starts one row above the top margin.
@@ -57,8 +57,8 @@ namespace rw.dll
 				else
 					y -= ItemHeight;
 
-				pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
-				pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
+				pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
 				if (salesHxRpt.DR)
 				{
@@ -100,7 +100,7 @@ namespace rw.dll
 
 					}
 
-					pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, ItemHeight, e);
+					pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, ItemHeight, e);
 				}
 
 				// Print count
@@ -147,7 +147,7 @@ namespace rw.dll
 						PrintSalesHxDetail(ItemHeight, left, right, bottom, ref y, drawWidth, posPLineQty, ref done, ref pageDone, salesHxRpt.roList, iROEnd, e);
 					}
 					// Decides from pageDone whether another page follows.
-					pPrint.SetNextPage(ref pDocSet, pageDone, e);
+					pub.pPrint.SetNextPage(ref pDocSet, pageDone, e);
 				}
 			}
 			catch (Exception ex)
@@ -186,11 +186,11 @@ namespace rw.dll
 
 				// Set margins and starting Y coordinate
 				int top = 0, bottom = 0, left = 0, right = 0;
-				pPrint.SetMarginsInvoice(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
+				pub.pPrint.SetMarginsInvoice(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
 
 				ROy0 = top;
 				// Display a Return to URL link
-				pPrint.PrintReturnLink(pDocSet.BackURL, left, ROy0, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, ROy0, e);
 
 				if (roRpt.opt.PrintInvoiceNo)
 				{
@@ -396,7 +396,7 @@ namespace rw.dll
 					// Original estimate
 					if (roRpt.roDet.PrintOGEst)
 					{
-						s = rw.dll.Properties.ResourcesPrint.pOrigEstCap + cRO.CalcOrigEst(roRpt.roDet.OrigEst, roRpt.roDet.EstAdj).ToString("f");
+						s = rw.dll.Properties.ResourcesPrint.pOrigEstCap + pub.cRO.CalcOrigEst(roRpt.roDet.OrigEst, roRpt.roDet.EstAdj).ToString("f");
 						print.DrawStringR(s, print.FONT_10_BOLD, right, ROy0, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						ROy0 -= ItemHeight;
 					}
@@ -461,7 +461,7 @@ namespace rw.dll
 						PrintRODetail(ItemHeight, left, right, MinRecY, ref ROy0, ref done, ref pageDone, ref BeginUnderlinePLine, e);
 				}
 				// Set up new page or exit
-				pPrint.SetNextPage(ref pDocSet, pageDone, e);
+				pub.pPrint.SetNextPage(ref pDocSet, pageDone, e);
 			}
 			catch (Exception ex)
 			{
@@ -491,10 +491,10 @@ namespace rw.dll
 				RectangleF r = new RectangleF();
 
 				// Set margins and starting Y coordinate
-				pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
+				pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref ItemHeight, e);
 				y = top;
 				// Display a Return to URL link
-				pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
 				switch (roListRpt.Type)
 				{
@@ -522,7 +522,7 @@ namespace rw.dll
 						break;
 				}
 
-				pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, ItemHeight, e);
+				pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, ItemHeight, e);
 
 				s = rw.dll.Properties.ResourcesPrint.pROCount + roListRpt.roList.Length;
 				print.DrawStringL(s, print.FONT_10, left, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -619,7 +619,7 @@ namespace rw.dll
 					// record never triggers a page break, so the grand total prints on the same
 					// page as it.
 					if (y >= bottom - (ItemHeight * 2) && pDocSet.iRec != iRESend)
-						pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pageDone, left, right, ref y, ItemHeight, e);
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pageDone, left, right, ref y, ItemHeight, e);
 					else
 						pageDone = false;
 
@@ -629,7 +629,7 @@ namespace rw.dll
 						pDocSet.iRec = pDocSet.iRec + 1;
 					else
 					{
-						pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
+						pub.pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
 						// Reminder lists have no money total, so the grand total is skipped for
 						// them.
 						if (roListRpt.Type != (int)ROListTypeEnum.toReminder)
@@ -642,7 +642,7 @@ namespace rw.dll
 					}
 				}
 				// Set up new page or exit
-				pPrint.SetNextPage(ref pDocSet, done, e);
+				pub.pPrint.SetNextPage(ref pDocSet, done, e);
 			}
 			catch (Exception ex)
 			{

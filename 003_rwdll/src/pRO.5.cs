@@ -7,7 +7,6 @@ using System.Web;
 using System.Xml.Serialization;
 using System.Drawing.Printing;
 using System.Security.Policy;
-using sdr.Classes;
 using sdr.dll;
 using System.Data.SqlClient;
 using rw.dll.Properties;

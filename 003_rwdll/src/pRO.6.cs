@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Data.SqlClient;
-using rw.security;
 using sdr;
 
 namespace rw.dll

@@ -2,7 +2,7 @@ using System;
 using System.Web.UI;
 using System.Reflection;
 
-using pub;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
@@ -29,14 +29,14 @@ namespace rw.dll
 				int iTop = 0, iBottom = 0, iLM = 0, iRM = 0;
 				// SetMargins may change iSpacing through its ref parameter, so every spacing below
 				// uses the value it returns.
-				pPrint.SetMargins(pDocSet, ref iTop, ref iBottom, ref iLM, ref iRM, ref iSpacing, e);
+				pub.pPrint.SetMargins(pDocSet, ref iTop, ref iBottom, ref iLM, ref iRM, ref iSpacing, e);
 				// iLeft holds the vertical print position throughout. It starts at the top margin.
 				iLeft = iTop;
 
-				pPrint.PrintReturnLink(pDocSet.BackURL, iLM, iLeft, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, iLM, iLeft, e);
 
 				pDocSet.title = rw.dll.Properties.ResourcesPrint.pTaxDetailTitle;
-				pPrint.PrintReportHeader(ref pDocSet, iLM, iRM, ref iLeft, iSpacing, e);
+				pub.pPrint.PrintReportHeader(ref pDocSet, iLM, iRM, ref iLeft, iSpacing, e);
 
 				stmp = rw.dll.Properties.ResourcesPrint.pROCount + salesTaxRpt.roTaxDet.Length;
 				print.DrawStringL(stmp, print.FONT_10, iLM, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -308,7 +308,7 @@ namespace rw.dll
 					// still fit. No break is forced after the final record.
 					if (iLeft >= iBottom - (iSpacing * 7) && !(pDocSet.iRec == arrLenght))
 					{	// page break
-						pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bFirstPass, iLM, iRM, ref iLeft, iSpacing, e);
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bFirstPass, iLM, iRM, ref iLeft, iSpacing, e);
 					}
 					else
 					{
@@ -329,7 +329,7 @@ namespace rw.dll
 						// The total shown adds the discount tax back onto GTotalTax.
 						stmp = rw.dll.Properties.ResourcesPrint.pTotalTaxDCS + (salesTaxRpt.GTotalTax + salesTaxRpt.GTotalTaxDiscount).ToString("f");
 						print.DrawStringR(stmp, print.FONT_10_BOLD, iRM, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pPrint.FinishPrint(ref pDocSet, ref bMorePages, true, iLM, iRM, iLeft, e);
+						pub.pPrint.FinishPrint(ref pDocSet, ref bMorePages, true, iLM, iRM, iLeft, e);
 						// These are reset so the next print run starts grouping from the first
 						// record, not from where this run ended.
 						SaveCoID = 0;
@@ -339,7 +339,7 @@ namespace rw.dll
 				}
 				// SetNextPage receives bMorePages, so whether another PrintPage call follows
 				// depends on whether FinishPrint was reached.
-				pPrint.SetNextPage(ref pDocSet, bMorePages, e);
+				pub.pPrint.SetNextPage(ref pDocSet, bMorePages, e);
 			}
 			catch (Exception er)
 			{
@@ -358,9 +358,9 @@ namespace rw.dll
 				int iLeft = 0, iSpacing = 17;
 				string stmp;
 				int iTop = 0, iBottom = 0, iLM = 0, iRM = 0;
-				pPrint.SetMargins(pDocSet, ref iTop, ref iBottom, ref iLM, ref iRM, ref iSpacing, e);
+				pub.pPrint.SetMargins(pDocSet, ref iTop, ref iBottom, ref iLM, ref iRM, ref iSpacing, e);
 				iLeft = iTop;
-				pPrint.PrintReturnLink(pDocSet.BackURL, iLM, iLeft, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, iLM, iLeft, e);
 				// The smog form is a single page. The company header, title, customer and vehicle
 				// blocks and the form are all drawn on this one page.
 				pub.pRO.PrintCoHeader(pDocSet, iSpacing, iLM, iRM, ref iLeft, e);
@@ -400,11 +400,11 @@ namespace rw.dll
 				bFirstPass = false;
 				System.Drawing.RectangleF strCont = new System.Drawing.RectangleF();
 				int iTop = 0, iBottom = 0, iLM = 0, iRM = 0;
-				pPrint.SetMargins(pDocSet, ref iTop, ref iBottom, ref iLM, ref iRM, ref iSpacing, e);
+				pub.pPrint.SetMargins(pDocSet, ref iTop, ref iBottom, ref iLM, ref iRM, ref iSpacing, e);
 				iLeft = iTop;
-				pPrint.PrintReturnLink(pDocSet.BackURL, iLM, iLeft, e);			
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, iLM, iLeft, e);			
 				pDocSet.title = rw.dll.Properties.ResourcesPrint.pTechList;
-				pPrint.PrintReportHeader(ref pDocSet, iLM, iRM, ref iLeft, iSpacing, e);				
+				pub.pPrint.PrintReportHeader(ref pDocSet, iLM, iRM, ref iLeft, iSpacing, e);				
 				// The time goes one line above the current position, or two lines above when a
 				// description was printed. This keeps it beside the header and not on the
 				// description line.
@@ -555,7 +555,7 @@ namespace rw.dll
 					// after its last row.
 					if (iLeft >= iBottom - (iSpacing * 2) && !(pDocSet.iRec == arrLenght))
 					{	// page break
-						pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bFirstPass, iLM, iRM, ref iLeft, iSpacing, e);
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bFirstPass, iLM, iRM, ref iLeft, iSpacing, e);
 					}
 					else
 					{
@@ -567,13 +567,13 @@ namespace rw.dll
 					}
 					else
 					{
-						pPrint.FinishPrint(ref pDocSet, ref bMorePages, true, iLM, iRM, iLeft, e);
+						pub.pPrint.FinishPrint(ref pDocSet, ref bMorePages, true, iLM, iRM, iLeft, e);
 						// Clearing SaveEstID lets the next run print the first estimate heading
 						// again.
 						SaveEstID = 0;
 					}
 				}
-				pPrint.SetNextPage(ref pDocSet, bMorePages, e);
+				pub.pPrint.SetNextPage(ref pDocSet, bMorePages, e);
 			}
 			catch (Exception er)
 			{

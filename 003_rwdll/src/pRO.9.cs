@@ -1,7 +1,7 @@
 using System;
 using System.Drawing.Printing;
 using System.Reflection;
-using print = pub.print;
+using static rw.dll.pub;
 
 namespace rw.dll
 {
@@ -100,8 +100,8 @@ namespace rw.dll
 					// after printing.
 					this.roRpt.roList.LaborR = laborTotal;
 					// Only valves count as parts here. For example, 4 valves at 3.50 gives 14.00.
-					this.roRpt.roList.PartsR = tireEstRpt.tireEst.roValve.Retail * tireEstRpt.tireEst.roValve.Qty;
-					this.roRpt.roList.TiresR = tireEstRpt.tireEst.roTire.Retail * tireEstRpt.tireEst.roTire.Qty;
+					this.roRpt.roList.PartsR = tireEstRpt.tireEst.roValve.Retail * (decimal)tireEstRpt.tireEst.roValve.Qty;
+					this.roRpt.roList.TiresR = tireEstRpt.tireEst.roTire.Retail * (decimal)tireEstRpt.tireEst.roTire.Qty;
 
 					PrintMichiganDisclaimer(true, marginL, marginR, ref titleY, e);
 				}

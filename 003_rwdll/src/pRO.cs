@@ -1,10 +1,10 @@
 using System;
 using System.Drawing.Printing;
-using pub;
-using cRO;
-using cROLine;
+using static rw.dll.pub;
+using static rw.dll.cRO;
+using static rw.dll.cROLine;
 using C1.C1Pdf;
-using pPrint;
+using static rw.dll.pPrint;
 
 namespace rw.dll
 {
