@@ -55,7 +55,7 @@ namespace rw.dll
 				// Two rows of gap follow the title line before the customer and vehicle block.
 				pY = pY + rH*2;
 
-				PrintCustVehHeader(inspectRpt.roList, inspectRpt.roDet, inspectRpt.FirstLast, false, rH, lX, rX, ref pY, e);
+				PrintCustVehHeader(inspectRpt.roList, inspectRpt.roDet, false, inspectRpt.FirstLast, rH, lX, rX, ref pY, e);
 
                 y2 = pY;
                 // lX is recomputed so the 750-unit block is centered between the margins. Every

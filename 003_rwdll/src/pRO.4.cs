@@ -303,7 +303,7 @@ namespace rw.dll
 							box.Y = ROy0 - print.pdf(10, pDocSet.PDF, 7.0F);
 							box.Width = print.pdf(200, pDocSet.PDF, 7.0F);
 							box.Height = print.pdf(35, pDocSet.PDF, 7.0F);
-							pPrint.PrintSignature(roRpt.roDet.ROSig, box, pDocSet.PDF, false, ref e, ref pDocSet.pdf);
+							pub.pPrint.PrintSignature(roRpt.roDet.ROSig, box, pDocSet.PDF, false, ref e, ref pDocSet.pdf);
 						}
 						s = req + rw.dll.Properties.ResourcesPrint.pSignature + "________________________________________";
 						print.DrawStringL(s, print.FONT_10, left, ROy0, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
