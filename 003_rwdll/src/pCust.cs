@@ -201,7 +201,7 @@ public partial class pCust {
       while (true) {
         pDoc = new System.Drawing.Printing.PrintDocument();
         // The handler is attached again on each pass, because every pass builds a new document.
-        if (custRpt.Type == ctInvDate1.enCustPrt.EmailList) {
+        if (custRpt.Type == cCust.enCustPrt.EmailList) {
           pDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pDocCustEmailList_PrintPage);
         }
         else {
