@@ -61,14 +61,14 @@ namespace rw.dll
             int h = y - yTop;
             if (pDocSet.co.Logo1 != null)
             {
-                RectangleF box = GetLogoBox(pDocSet.co.Logo1, h);
+                RectangleF box = GetLogoBox(pDocSet.co.Logo1, h, pDocSet.PDF);
                 box.X = pub.print.pdf(lm, pDocSet.PDF, 7);
                 box.Y = yTop;
                 pub.print.DrawImage(pDocSet.co.Logo1, box, pDocSet.PDF, ref e, ref pDocSet.pdf);
             }
             if (pDocSet.co.Logo2 != null)
             {
-                RectangleF box = GetLogoBox(pDocSet.co.Logo2, h);
+                RectangleF box = GetLogoBox(pDocSet.co.Logo2, h, pDocSet.PDF);
                 box.X = rm - box.Width;
                 box.Y = yTop;
                 pub.print.DrawImage(pDocSet.co.Logo2, box, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -76,7 +76,8 @@ namespace rw.dll
             y += LineHeight;
         }
 
-        private RectangleF GetLogoBox(Image logo, int Height)
+        // A PDF box is scaled like the signature boxes.
+        private RectangleF GetLogoBox(Image logo, int Height, bool PDF)
         {
             RectangleF box = new RectangleF();
             box.Height = Height;
@@ -86,6 +87,8 @@ namespace rw.dll
                 box.Height = box.Height * 150 / box.Width;
                 box.Width = 150;
             }
+            box.Width = pub.print.pdf((int)box.Width, PDF, 7);
+            box.Height = pub.print.pdf((int)box.Height, PDF, 7);
             return box;
         }
 
