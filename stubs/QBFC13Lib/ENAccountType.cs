@@ -1,12 +1,9 @@
 namespace QBFC13Lib
 {
-    using System.Runtime.InteropServices;
-
     /// <summary>
     /// Values mirror the QuickBooks type library numbering, so reordering or renumbering members
     /// would send the wrong account type across COM.
     /// </summary>
-    [TypeIdentifier("0cb030a6-7b72-42ce-b92a-849b4a4a2cfb", "QBFC13Lib.ENAccountType")]
     public enum ENAccountType
     {
         atAccountsPayable = 0,
