@@ -115,6 +115,30 @@ namespace rw.dll.Properties {
             }
         }
         
+        public static string pAge0To30 {
+            get {
+                return ResourceManager.GetString("pAge0To30", resourceCulture);
+            }
+        }
+        
+        public static string pAge31To60 {
+            get {
+                return ResourceManager.GetString("pAge31To60", resourceCulture);
+            }
+        }
+        
+        public static string pAge61To90 {
+            get {
+                return ResourceManager.GetString("pAge61To90", resourceCulture);
+            }
+        }
+        
+        public static string pAgeOver90 {
+            get {
+                return ResourceManager.GetString("pAgeOver90", resourceCulture);
+            }
+        }
+        
         public static string pAlign {
             get {
                 return ResourceManager.GetString("pAlign", resourceCulture);
@@ -205,6 +229,12 @@ namespace rw.dll.Properties {
             }
         }
         
+        public static string pARList {
+            get {
+                return ResourceManager.GetString("pARList", resourceCulture);
+            }
+        }
+        
         public static string pArtNo {
             get {
                 return ResourceManager.GetString("pArtNo", resourceCulture);
@@ -277,6 +307,12 @@ namespace rw.dll.Properties {
             }
         }
         
+        public static string pBegBalC {
+            get {
+                return ResourceManager.GetString("pBegBalC", resourceCulture);
+            }
+        }
+        
         public static string pBilled {
             get {
                 return ResourceManager.GetString("pBilled", resourceCulture);
@@ -316,6 +352,12 @@ namespace rw.dll.Properties {
         public static string pCashAndCheckTotal {
             get {
                 return ResourceManager.GetString("pCashAndCheckTotal", resourceCulture);
+            }
+        }
+        
+        public static string pCashierList {
+            get {
+                return ResourceManager.GetString("pCashierList", resourceCulture);
             }
         }
         
@@ -1057,9 +1099,21 @@ namespace rw.dll.Properties {
             }
         }
         
+        public static string pCustEmailList {
+            get {
+                return ResourceManager.GetString("pCustEmailList", resourceCulture);
+            }
+        }
+        
         public static string pCustExport {
             get {
                 return ResourceManager.GetString("pCustExport", resourceCulture);
+            }
+        }
+        
+        public static string pCustList {
+            get {
+                return ResourceManager.GetString("pCustList", resourceCulture);
             }
         }
         
@@ -1078,6 +1132,12 @@ namespace rw.dll.Properties {
         public static string pCustMarketListSumm {
             get {
                 return ResourceManager.GetString("pCustMarketListSumm", resourceCulture);
+            }
+        }
+        
+        public static string pCustPhoneList {
+            get {
+                return ResourceManager.GetString("pCustPhoneList", resourceCulture);
             }
         }
         
@@ -4234,6 +4294,12 @@ namespace rw.dll.Properties {
         public static string pStartTime {
             get {
                 return ResourceManager.GetString("pStartTime", resourceCulture);
+            }
+        }
+        
+        public static string pStatement {
+            get {
+                return ResourceManager.GetString("pStatement", resourceCulture);
             }
         }
         
