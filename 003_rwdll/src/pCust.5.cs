@@ -402,7 +402,7 @@ namespace rw.dll
         {
             string[] cap = { rw.dll.Properties.ResourcesPrint.pDate, rw.dll.Properties.ResourcesPrint.pInvNo, rw.dll.Properties.ResourcesPrint.pCust,
                              rw.dll.Properties.ResourcesPrint.pPayType, rw.dll.Properties.ResourcesPrint.pCheckNo, rw.dll.Properties.ResourcesPrint.pEmp };
-            int[] x = { 0, 90, 160, 380, 500, 620 };
+            int[] x = { 0, 85, 180, 390, 500, 620 };
 
             for (int i = 0; i <= cap.Length - 1; i++)
                 pub.print.DrawStringL(cap[i], pub.print.FONT_10_BOLD, lm + x[i], y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -432,11 +432,11 @@ namespace rw.dll
                 s = p.roList.CTID.ToString();
             else
                 s = "";
-            pub.print.DrawStringL(s, pub.print.FONT_10, lm + 90, y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, lm + 85, y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = pub.cCust.GetCustString(p.cust, FirstLast);
-            pub.print.DrawStringL(s, pub.print.FONT_10, lm + 160, y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, lm + 180, y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = p.payMethod.Title;
-            pub.print.DrawStringL(s, pub.print.FONT_10, lm + 380, y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, lm + 390, y + TopOffSet, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             if (!string.IsNullOrEmpty(p.CheckNo))
                 s = p.CheckNo;
             else if (!string.IsNullOrEmpty(p.CCNo) && p.CCNo.Length >= 4)
