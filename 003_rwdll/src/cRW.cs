@@ -361,7 +361,7 @@ namespace rw.dll
         /// <summary>
         /// The bookmark is added straight after Tab=0, so it must carry its own separator.
         /// </summary>
-        public void ShowHelp(string path, string file, string bookmark)
+        public void ShowHelp(string path, string file, string bookmark = null)
         {
             string Url;
 

@@ -2083,17 +2083,17 @@ namespace rw5
 			// with a fee of 2.50 adds 10.00.
 			if (ROReviseID > 0)
 			{
-				tireEst.EstOther = tireEst.EstOther + (tireEst.RdHaz * tireEst.roTire.Qty);
-				tireEst.EstOther = tireEst.EstOther + (tireEst.StDisp * tireEst.roTire.Qty);
-				tireEst.EstOther = tireEst.EstOther + (tireEst.DispFee * tireEst.roTire.Qty);
-				tireEst.EstOther = tireEst.EstOther + (tireEst.FET * tireEst.roTire.Qty);
-				tireEst.EstOther = tireEst.EstOther + (tireEst.TireVar * tireEst.roTire.Qty);
+				tireEst.EstOther = tireEst.EstOther + (tireEst.RdHaz * (decimal)tireEst.roTire.Qty);
+				tireEst.EstOther = tireEst.EstOther + (tireEst.StDisp * (decimal)tireEst.roTire.Qty);
+				tireEst.EstOther = tireEst.EstOther + (tireEst.DispFee * (decimal)tireEst.roTire.Qty);
+				tireEst.EstOther = tireEst.EstOther + (tireEst.FET * (decimal)tireEst.roTire.Qty);
+				tireEst.EstOther = tireEst.EstOther + (tireEst.TireVar * (decimal)tireEst.roTire.Qty);
 				rw.dll.cRevise.Revision rr = pub.cRevise.GetRORev(pub.CID, pub.co.CompanyID, ROReviseID, cnn, false, ref pub.err);
-				rr.RdHazR = rr.RdHazR + (tireEst.RdHaz * tireEst.roTire.Qty);
-				rr.StDispR = rr.StDispR + (tireEst.StDisp * tireEst.roTire.Qty);
-				rr.DispFeeR = rr.DispFeeR + (tireEst.DispFee * tireEst.roTire.Qty);
-				rr.FETR = rr.FETR + (tireEst.FET * tireEst.roTire.Qty);
-				rr.TireVarR = rr.TireVarR + (tireEst.TireVar * tireEst.roTire.Qty);
+				rr.RdHazR = rr.RdHazR + (tireEst.RdHaz * (decimal)tireEst.roTire.Qty);
+				rr.StDispR = rr.StDispR + (tireEst.StDisp * (decimal)tireEst.roTire.Qty);
+				rr.DispFeeR = rr.DispFeeR + (tireEst.DispFee * (decimal)tireEst.roTire.Qty);
+				rr.FETR = rr.FETR + (tireEst.FET * (decimal)tireEst.roTire.Qty);
+				rr.TireVarR = rr.TireVarR + (tireEst.TireVar * (decimal)tireEst.roTire.Qty);
 				pub.cRevise.SaveRORev(pub.CID, pub.co.CompanyID, ref rr, cnn, cnnHx, false, ref pub.err);
 			}
 
@@ -2288,15 +2288,15 @@ namespace rw5
 				{
 					// Each fee's cost is recomputed from its new running retail, so cost tracks
 					// the accumulated total, not just this estimate.
-					roList.RdHazR = roList.RdHazR + (tireEst.RdHaz * tireEst.roTire.Qty);
+					roList.RdHazR = roList.RdHazR + (tireEst.RdHaz * (decimal)tireEst.roTire.Qty);
 					roList.RdHazC = pub.rw.CalcCost(pub.set.price.markup.RdHaz.Percentage, roList.RdHazR, pub.set.price.UseMargins);
-					roList.StDispR = roList.StDispR + (tireEst.StDisp * tireEst.roTire.Qty);
+					roList.StDispR = roList.StDispR + (tireEst.StDisp * (decimal)tireEst.roTire.Qty);
 					roList.StDispC = pub.rw.CalcCost(pub.set.price.markup.StDisp.Percentage, roList.StDispR, pub.set.price.UseMargins);
-					roList.DispFeeR = roList.DispFeeR + (tireEst.DispFee * tireEst.roTire.Qty);
+					roList.DispFeeR = roList.DispFeeR + (tireEst.DispFee * (decimal)tireEst.roTire.Qty);
 					roList.DispFeeC = pub.rw.CalcCost(pub.set.price.markup.DispFee.Percentage, roList.DispFeeR, pub.set.price.UseMargins);
-					roList.FETR = roList.FETR + (tireEst.FET * tireEst.roTire.Qty);
+					roList.FETR = roList.FETR + (tireEst.FET * (decimal)tireEst.roTire.Qty);
 					roList.FETC = pub.rw.CalcCost(pub.set.price.markup.FET.Percentage, roList.FETR, pub.set.price.UseMargins);
-					roList.TireVarR = roList.TireVarR + (tireEst.TireVar * tireEst.roTire.Qty);
+					roList.TireVarR = roList.TireVarR + (tireEst.TireVar * (decimal)tireEst.roTire.Qty);
 					roList.TireVarC = pub.rw.CalcCost(pub.set.price.markup.TireVar.Percentage, roList.TireVarR, pub.set.price.UseMargins);
 					pub.cRO.UpdateROList(pub.CID, pub.co.CompanyID, roList, cnn, false, ref pub.err);
 				}

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using sd;
-using pub = rw.dll.publics;
 using rw.dll;
 using rw.dll.Properties;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using C = rw.dll.Properties.Resources;
 using CT = rw.dll.Properties.ResourcesTT;
-using sdr.Common;
-using static rw.Globals;
 
 namespace rw5
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using rw;
 using rw.dll;
 using rw.dll.Properties;
-using melrator;
-using melrator_forms;
 
 namespace rw5
 {
@@ -126,7 +124,7 @@ namespace rw5
 			pub.@set.modules.Accounting = chkAccounting.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkAccounting.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkAccounting.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -135,7 +133,7 @@ namespace rw5
 			pub.login.Admin = chkAdmin.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkAdmin.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkAdmin.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -144,7 +142,7 @@ namespace rw5
 			pub.@set.modules.OffsiteBackup = chkBackup.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkBackup.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkBackup.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -153,7 +151,7 @@ namespace rw5
 			pub.@set.modules.CRM = chkCRM.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkCRM.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkCRM.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -162,7 +160,7 @@ namespace rw5
 			pub.@set.modules.Demo = chkDemo.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkDemo.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkDemo.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -171,7 +169,7 @@ namespace rw5
 			pub.@set.modules.EInspect = chkEInspect.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkEInspect.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkEInspect.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -180,7 +178,7 @@ namespace rw5
 			pub.@set.modules.ELibrary = chkELibrary.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkELibrary.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkELibrary.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -189,7 +187,7 @@ namespace rw5
 			pub.@set.modules.EOrder = chkEOrder.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkEOrder.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkEOrder.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -198,7 +196,7 @@ namespace rw5
 			pub.@set.modules.Express = chkExpress.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkExpress.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkExpress.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -207,7 +205,7 @@ namespace rw5
 			pub.@set.modules.Imaging = chkImaging.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkImaging.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkImaging.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -216,7 +214,7 @@ namespace rw5
 			pub.@set.modules.ML = chkML.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkML.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkML.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -225,7 +223,7 @@ namespace rw5
 			pub.@set.modules.Paperless = chkPaperless.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkPaperless.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkPaperless.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
         /// <summary>
@@ -237,7 +235,7 @@ namespace rw5
             pub.co.UsePasswords = chkSecurity.Checked;
             if (!skip)
             {
-                pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkSecurity.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+                pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkSecurity.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
             }
         }
 		/// <summary>
@@ -247,7 +245,7 @@ namespace rw5
 		{
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkStartUp.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkStartUp.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -256,7 +254,7 @@ namespace rw5
 			pub.@set.modules.TireProgram = chkTireProgram.Checked;
 			if(!skip)
 			{
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.melrator_forms.GetChkSound(chkTireProgram.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.sdr_forms.GetChkSound(chkTireProgram.Checked,pub.set.av.sound.Select.Filename,pub.set.av.sound.Unselect.Filename));
 			}
 		}
 
@@ -288,13 +286,13 @@ namespace rw5
 			{
 				if(cbCo.SelectedIndex != -1)
 				{
-					pub.melrator_forms.PlaySound(pub.set.av.sound.ComboBox.Play,pub.set.av.sound.ComboBox.Filename);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play,pub.set.av.sound.ComboBox.Filename);
 				}
 				else
 				{
 					// Clearing the selection plays the unselect sound, gated by the select sound's
 					// Play flag.
-					pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.set.av.sound.Unselect.Filename);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.set.av.sound.Unselect.Filename);
 				}
 			}
 		}
@@ -343,11 +341,11 @@ namespace rw5
 			{
 				if(cbProgType.SelectedIndex != -1)
 				{
-					pub.melrator_forms.PlaySound(pub.set.av.sound.ComboBox.Play,pub.set.av.sound.ComboBox.Filename);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play,pub.set.av.sound.ComboBox.Filename);
 				}
 				else
 				{
-					pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play,pub.set.av.sound.Unselect.Filename);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play,pub.set.av.sound.Unselect.Filename);
 				}
 			}
 		}
@@ -445,7 +443,7 @@ namespace rw5
 
 		private void tbUsers_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			pub.melrator_forms.BeepOnInvalidNumber(e);
+			pub.sdr_forms.BeepOnInvalidNumber(e);
 		}
 
 		private void tbUsers_Leave(object sender, System.EventArgs e)
@@ -466,7 +464,7 @@ namespace rw5
             pub.set.modules.WebClient = chkWebClient.Checked;
             if (!skip)
             {
-                pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkWebClient.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+                pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkWebClient.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
             }
         }
 

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Speech.Synthesis;
 using System.Drawing;
 using System.Windows.Forms;
-using pub = rw.dll.pub;
 using rw.dll;
 using sdr_forms;
 

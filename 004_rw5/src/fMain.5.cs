@@ -1,23 +1,10 @@
 namespace rw5
 {
-    using global::rw.dll.gis;
     using rw.dll;
     using rw.dll.Properties;
-    using rw.msg;
-    using rw.que;
-    using rw.sec;
-	using sdr.gen;
-	using sdr.lbl;
-	using sdr.rep;
-    using sdr.l;
-    using sdr.msg;
-    using sdr.sql;
-    using sdr.veh;
     using System;
     using System.Diagnostics;
     using System.Windows.Forms;
-    using sql = sdr.sql.cSQL;
-    using rw.dll.ui;
 
     public partial class fMain : Form
     {

@@ -12,7 +12,6 @@ using System.ServiceProcess;
 
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Smo.Agent;
 
 namespace rw5 {
 	public partial class fMain : Form {

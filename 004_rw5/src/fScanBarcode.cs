@@ -1,4 +1,3 @@
-using rw.data;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -20,31 +19,31 @@ namespace rw5 {
         /// <summary>
         /// Vehicle under construction
         /// </summary>
-        private rw.dll.cVehicle.Vehicle   veh = null;
+        private rw.dll.cVehicle.Vehicle   veh = default;
         /// <summary>
         /// Repair Order under construction
         /// </summary>
-        private rw.dll.cRO.ROList  roList = null;
+        private rw.dll.cRO.ROList  roList = default;
         /// <summary>
         /// Repair Order details under construction
         /// </summary>
-        private rw.dll.cRO.RODetail   roDet = null;
+        private rw.dll.cRO.RODetail   roDet = default;
         /// <summary>
         /// Schedule under construction
         /// </summary>
-        private rw.dll.cSchedule.Schedule sched = null;
+        private rw.dll.cSchedule.Schedule sched = default;
         /// <summary>
         /// Marketing under construction
         /// </summary>
-        private rw.dll.cMarket.Marketing  market = null;
+        private rw.dll.cMarket.Marketing  market = default;
         /// <summary>
         /// Labor Kit under construction
         /// </summary>
-        private rw.dll.cLaborKit.LaborKit    lk = null;
+        private rw.dll.cLaborKit.LaborKit    lk = default;
         /// <summary>
         /// Parts Kit under construction
         /// </summary>
-        private rw.dll.cPartKit.PartKit      pk = null;
+        private rw.dll.cPartKit.PartKit      pk = default;
         /// <summary>
         /// Revise id under construction
         /// </summary>

@@ -1,4 +1,3 @@
-using rw.data;
 using System;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using rw.dll;
-using rw.ui;
 using rw;
 
 namespace rw5

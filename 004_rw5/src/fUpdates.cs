@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using C1.C1Zip;
 
-using pub = rw.dll.Public;
 
 namespace rw5
 {
@@ -84,7 +83,7 @@ namespace rw5
 
       if (!skip)
       {
-        pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkUpdateContent.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+        pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkUpdateContent.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
       }
     }
 
@@ -101,7 +100,7 @@ namespace rw5
 
       if (!skip)
       {
-        pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkUpdateProg.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+        pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkUpdateProg.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
       }
     }
 
@@ -179,7 +178,7 @@ namespace rw5
         }
       }
 
-      pub.melrator_forms.avMessageBox(pub.app.Owner, rw.dll.Properties.Resources.mdiContentUpdateComplete, rw.dll.Properties.Resources.mdiContentUpdateCompleteCap, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, pub.set.av.EnableSpeech);
+      pub.sdr_forms.avMessageBox(pub.app.Owner, rw.dll.Properties.Resources.mdiContentUpdateComplete, rw.dll.Properties.Resources.mdiContentUpdateCompleteCap, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, pub.set.av.EnableSpeech);
 
       if (chkUpdateProg.Checked)
       {
@@ -339,7 +338,7 @@ namespace rw5
         }
         catch
         {
-          pub.melrator_forms.avMessageBox(this, rw.dll.Properties.Resources.mainNoUpdates, rw.dll.Properties.Resources.mainNoUpdatesCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
+          pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.mainNoUpdates, rw.dll.Properties.Resources.mainNoUpdatesCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
         }
         skip = false;
       }
@@ -375,7 +374,7 @@ namespace rw5
       skip = false;
 
       pub.CurrentProgVer = pub.cMain.GetVersionInfo(true);
-      pub.CurrentContentVer = pub.cMELRATORVehicle.GetVersion(pub.vehCnn.cnn, false, ref pub.err);
+      pub.CurrentContentVer = pub.cSDRVehicle.GetVersion(pub.vehCnn.cnn, false, ref pub.err);
 
       tbCurrentProg.Text = pub.CurrentProgVer;
       tbCurrentContent.Text = pub.CurrentContentVer;

@@ -31,12 +31,12 @@ namespace rw5
 		/// <summary>
 		/// tblROLine.ItemTypeID of each line type, as the rw.dll item classes define them.
 		/// </summary>
-		public const int ORD_LABOR = rw.dll.cLabor.LaborType;
-		public const int ORD_PART = rw.dll.cPart.PartType;
-		public const int ORD_SUBL = rw.dll.cSublet.SubletType;
-		public const int ORD_FLUID = rw.dll.cFluid.FluidType;
-		public const int ORD_MISC = rw.dll.cMiscPart.MiscPartType;
-		public const int ORD_TIRE = rw.dll.cTire.TireType;
+		public const int ORD_LABOR = global::rw.dll.cLabor.LaborType;
+		public const int ORD_PART = global::rw.dll.cPart.PartType;
+		public const int ORD_SUBL = global::rw.dll.cSublet.SubletType;
+		public const int ORD_FLUID = global::rw.dll.cFluid.FluidType;
+		public const int ORD_MISC = global::rw.dll.cMiscPart.MiscPartType;
+		public const int ORD_TIRE = global::rw.dll.cTire.TireType;
 
 		#region Global Enums
 		/// <summary>
