@@ -318,22 +318,23 @@ namespace rw5
                 }
                 else
                 {
-                    // Cuts Location down to its folder with the trailing backslash kept, so the
+                    // Cuts Location down to its folder with the trailing separator kept, so the
                     // relative folder constants can be appended directly. Example: C:\rw5\rw5.exe
                     // becomes C:\rw5\, giving data at C:\rw5\data\ and temp at C:\rw5\data\~tmp\.
-                    pub.app.ExePath = pub.app.ExePath.Substring(0, pub.app.ExePath.LastIndexOf(@"\") + 1);
-                    pub.app.DataPath = pub.app.ExePath + DATA_PATH;
-                    pub.app.SoundPath = pub.app.ExePath + SOUND_PATH;
-                    pub.app.TmpPath = pub.app.DataPath + TMP_PATH;
-                    pub.app.DebugPath = pub.app.DataPath + DEBUG_PATH;
+                    // The constants' backslashes become the platform's separator.
+                    pub.app.ExePath = pub.app.ExePath.Substring(0, pub.app.ExePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                    pub.app.DataPath = pub.app.ExePath + DATA_PATH.Replace('\\', Path.DirectorySeparatorChar);
+                    pub.app.SoundPath = pub.app.ExePath + SOUND_PATH.Replace('\\', Path.DirectorySeparatorChar);
+                    pub.app.TmpPath = pub.app.DataPath + TMP_PATH.Replace('\\', Path.DirectorySeparatorChar);
+                    pub.app.DebugPath = pub.app.DataPath + DEBUG_PATH.Replace('\\', Path.DirectorySeparatorChar);
                 }
 
                 pub.app.HelpURLRoot = HELP_URL_ROOT;
                 // These folders hang off DataPath, so they must be set after the dev/normal branch
                 // has fixed DataPath.
-                pub.VehPhotoPicFolder = pub.app.DataPath + VEH_PHOTO_PIC_FOLDER;
-                pub.PDFFolder = pub.app.DataPath + PDF_FOLDER;
-                pub.ImagingFolder = pub.app.DataPath + IMAGING_FOLDER;
+                pub.VehPhotoPicFolder = pub.app.DataPath + VEH_PHOTO_PIC_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
+                pub.PDFFolder = pub.app.DataPath + PDF_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
+                pub.ImagingFolder = pub.app.DataPath + IMAGING_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
 
                 // Everything from here on is handed pub.app and pub.debug, so the paths and flags
                 // above must be final before these objects are built.
