@@ -90,7 +90,7 @@ namespace rw5
                 rw.dll.Properties.Resources.roListSecNoAccess))
                 if (pub.cMain.CloseOpenForms())
                 {
-                    pub.fROList = new fROList(0);
+                    pub.fROList = new fROList((int)cRO.ListTypeEnum.Est);
                     pub.fROList.MdiParent = pub.app.Owner;
                     pub.fROList.Show();
                 }
@@ -258,7 +258,7 @@ namespace rw5
                 rw.dll.Properties.Resources.roListSecNoAccess))
                 if (pub.cMain.CloseOpenForms())
                 {
-                    pub.fROList = new fROList(1);
+                    pub.fROList = new fROList((int)cRO.ListTypeEnum.RO);
                     pub.fROList.MdiParent = pub.app.Owner;
                     pub.fROList.Show();
                 }
