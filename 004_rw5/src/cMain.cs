@@ -319,6 +319,7 @@ namespace rw5
 				else
 				{
 					pub.corp = pub.cCorp.GetCorporate(pub.CID, pub.rwCnn.cnn, false, ref pub.err);
+					pub.AdminUsers = GetMLUsers(pub.corp.MLUsers);
 					return true;
 				}
 			}
@@ -677,6 +678,15 @@ namespace rw5
 		/// <summary>
 		/// Compares names ignoring case. A null list means no admins.
 		/// </summary>
+		/// <summary>
+		/// The multi-location administrators as fMLUsers keeps them: "|NAME|NAME|".
+		/// </summary>
+		public string[] GetMLUsers(string MLUsers)
+		{
+			if (MLUsers == null) return null;
+			return MLUsers.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
 		public bool GetAdminUsers(string user)
 		{
 			bool Admin = false;
