@@ -1046,7 +1046,7 @@ namespace rw5
         /// Unzips the database from the zip file provided.
         /// </summary>
         /// <remarks></remarks>
-        private void UnzipDB()
+        internal void UnzipDB()
         {
             // Unzip the database
             C1ZipFile myZip = new C1ZipFile();

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 
 namespace rw5 {
 	/// <summary>
-	/// Opens the data: the folder of the local database files, or a SQL Server instance with its
-	/// database (rw, rw_hx, rw_img, rw_msg). Open builds the connections as GetConnectionStrings
+	/// Opens the data: the folder of the local database files (a folder without them gets the
+	/// blank database), or a SQL Server instance with its database (rw, rw_hx, rw_img, rw_msg). Open builds the connections as GetConnectionStrings
 	/// does, tests the main one, and writes the choice to the ini file. Restore asks for a backup
 	/// (fRestore); at startup it is restored here, from the menu fMain restores it after this
 	/// window closes (cRestore.Restore). Repair and Attach open the database tools.
@@ -135,6 +135,11 @@ namespace rw5 {
 		/// </summary>
 		private void btOpen_Click(object sender, EventArgs e) {
 			ApplySettings();
+			// A folder without data gets the blank database, as a first start does.
+			if (!pub.SQLServer && pub.app.DataPath != "" && !File.Exists(pub.app.DataPath + "rw5.mdb")) {
+				Directory.CreateDirectory(pub.app.DataPath);
+				pub.fMain.UnzipDB();
+			}
 			if (!pub.cMain.TestConnection(pub.rwCnn.cnn, 0, true)) return;
 			pub.sr.SetIniSetting(pub.app.IniFileName, "DataPath", pub.app.DataPath);
 			pub.sr.SetIniSetting(pub.app.IniFileName, "SQL", pub.sr.BoolToInt(pub.SQLServer).ToString());
