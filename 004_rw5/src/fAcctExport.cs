@@ -6,26 +6,16 @@ using System.Data;
 using System.Data.OleDb;
 using System.IO;
 using rw.dll;
-using rw.dll.cAcctExport;
-using rw.dll.cCredit;
-using rw.dll.cCust;
-using rw.dll.cEmp;
-using rw.dll.cInvoice;
-using rw.dll.cMisc;
-using rw.dll.cOpt;
-using rw.dll.cPartCat;
-using rw.dll.cPartInv;
-using rw.dll.cPayment;
-using rw.dll.cPrint;
-using rw.dll.cRO;
-using rw.dll.cSet;
-using rw.dll.cStore;
-using rw.dll.cSup;
-using rw.dll.cTaxCode;
-using rw.dll.cVeh;
-using rw.dll.cVehBook;
-using rw.dll.pPrint;
-using sdr.lib;
+using static rw.dll.cAcctExport;
+using static rw.dll.cCredit;
+using static rw.dll.cCust;
+using static rw.dll.cEmp;
+using static rw.dll.cInvoice;
+using static rw.dll.cMisc;
+using static rw.dll.cPayment;
+using static rw.dll.cRO;
+using static rw.dll.pPrint;
+using DGVContentAlign = sdr_forms.ColAlign;
 
 namespace rw5
 {
@@ -109,6 +99,10 @@ namespace rw5
 		/// Null until the first Open; ResetSelection does nothing while it is null.
 		/// </summary>
 		private ExportItem[] exportItem = null;
+		/// <summary>
+		/// acct.Software values, in the order cAcctSet.PopAcctCombo lists them (index + 1).
+		/// </summary>
+		static class AccountingSoftware { public const int SAGE50 = 1, QBD = 2, QBO = 3; }
 		private System.Windows.Forms.LinkLabel llPrintBatchNo;
 		private System.Windows.Forms.LinkLabel llPrintDate;
 		private System.Windows.Forms.LinkLabel llPrintSupp;

@@ -2,8 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using pub = rw.dll.Public;
-using rwL = rw.Local;
 using rw5.Properties;
 
 namespace rw5 {
@@ -40,7 +38,7 @@ namespace rw5 {
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
 			switch (keyData) {
 				case Keys.F1:
-					rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, null);
+					pub.rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, null);
 					return true;
 				default:
 					return false;
@@ -50,9 +48,9 @@ namespace rw5 {
 		private void btOK_Click(object sender, EventArgs e) {
 			// Checked is true for an indeterminate box too, so a partial location selection also
 			// sets AllLocPayroll.
-			fReports.AllLocPayroll = false;
+			pub.fReports.AllLocPayroll = false;
 			if (this.chkAllLoc.Checked) {
-				fReports.AllLocPayroll = true;
+				pub.fReports.AllLocPayroll = true;
 			}
 		}
 
@@ -64,7 +62,7 @@ namespace rw5 {
 			if (this.skip) return;
 			pub.AllLocCoIDs = null;
 			pub.ReportCoString = null;
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(this.chkAllLoc.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(this.chkAllLoc.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		private void chkSalary_CheckedChanged(object sender, EventArgs e) {
@@ -81,7 +79,7 @@ namespace rw5 {
 			// Only the sound is skipped while loading. The setting is still saved, with the same
 			// value it was read from.
 			if (this.skip) return;
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(this.chkSalary.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(this.chkSalary.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		private void chkServWri_CheckedChanged(object sender, EventArgs e) {
@@ -93,7 +91,7 @@ namespace rw5 {
 			Settings.Default.payrollServWri = this.chkServWri.Checked;
 			Settings.Default.Save();
 			if (this.skip) return;
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(this.chkServWri.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(this.chkServWri.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		private void chkTC_CheckedChanged(object sender, EventArgs e) {
@@ -105,7 +103,7 @@ namespace rw5 {
 			Settings.Default.payrollTC = this.chkTC.Checked;
 			Settings.Default.Save();
 			if (this.skip) return;
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(this.chkTC.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(this.chkTC.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		private void chkTech_CheckedChanged(object sender, EventArgs e) {
@@ -117,7 +115,7 @@ namespace rw5 {
 			Settings.Default.payrollTech = this.chkTech.Checked;
 			Settings.Default.Save();
 			if (this.skip) return;
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(this.chkTech.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(this.chkTech.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		private void fPayroll_FormClosing(object sender, FormClosingEventArgs e) {
@@ -158,7 +156,7 @@ namespace rw5 {
 		}
 
 		private void llHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, null);
+			pub.rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, null);
 		}
 
 		/// <summary>
@@ -223,7 +221,7 @@ namespace rw5 {
 			if (!rbBoth.Checked) return;
 			Settings.Default.payrollType = 0;
 			Settings.Default.Save();
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
 		}
 
 		private void rbDet_CheckedChanged(object sender, EventArgs e) {
@@ -231,7 +229,7 @@ namespace rw5 {
 			if (!rbDet.Checked) return;
 			Settings.Default.payrollType = 2;
 			Settings.Default.Save();
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
 		}
 
 		private void rbSumm_CheckedChanged(object sender, EventArgs e) {
@@ -239,7 +237,7 @@ namespace rw5 {
 			if (!rbSumm.Checked) return;
 			Settings.Default.payrollType = 1;
 			Settings.Default.Save();
-			pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
+			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
 		}
 
         #region Windows Form Designer generated code

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using rw.dll;
 using rw.dll.Properties;
 using rw5.Properties;
+using Resources = rw.dll.Properties.Resources;
 using sdr;
 using sdr_forms;
 using jalrivo;

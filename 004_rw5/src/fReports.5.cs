@@ -75,7 +75,7 @@ namespace rw5
                     // where the other reports pass a sort order or XML.
                     rw.dll.pPrint.PrintDocSettings pDocSettings = pub.pPrint.GetPDocSettings(pub.co, iPassword, iMessage, pub.ReportCoString, AllLoc, chkPreview.Checked, iDoc, pub.@set.printSettings.RptPrinter, null, pub.@set.modules.Demo, pub.@set.printSettings);
 
-                    rw.dll.cROLine.ItemsSoldReport itemSoldReport = pub.cROLine.GetItemsSoldRpt(itemSold, pub.arrSupp, type, includeSuppInv, iStock, false, AllLoc);
+                    rw.dll.cROLine.ItemsSoldReport itemSoldReport = pub.cROLine.GetItemsSoldRpt(itemSold, pub.arrSupp, type, includeSuppInv, iStock, false, AllLoc, false);
 
                     // The print settings are passed by ref, because the printer may set Email on
                     // them when the user chose to send the report instead of printing it.
@@ -257,7 +257,7 @@ namespace rw5
                         // Report kind 1 is labor, 2 is parts and 6 is tires in the GetTechRpt
                         // calls here. true marks work in progress. iPay is shared by ref across
                         // sections.
-                        rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 1, Summary, true, ReportType, false, ShowLaborOnlyCost, pub.@set.price.LaborCostCalcFrom);
+                        rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 1, Summary, true, ReportType, false, ShowLaborOnlyCost, pub.@set.price.LaborCostCalcFrom, false);
                         // All three sections write to the same iDoc path. Each print or email
                         // finishes before the next section overwrites that file.
                         pub.pEmp.PrintTechHx(technicianReport, ref pDocSettings, false, ref pub.err);
@@ -316,7 +316,7 @@ namespace rw5
                         Application.DoEvents();
                         /// get the report object
                         rw.dll.pPrint.PrintDocSettings pDocSettings = pub.pPrint.GetPDocSettings(pub.co, iPassword, iEst, pub.ReportCoString, chkAllLoc.Checked, chkPreview.Checked, iDoc, pub.@set.printSettings.RptPrinter, null, pub.@set.modules.Demo, pub.@set.printSettings);
-                        rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 2, Summary, true, ReportType, false, ShowPartCost, pub.@set.price.LaborCostCalcFrom);
+                        rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 2, Summary, true, ReportType, false, ShowPartCost, pub.@set.price.LaborCostCalcFrom, false);
                         pub.pEmp.PrintTechHx(technicianReport, ref pDocSettings, false, ref pub.err);
 
                         if (pDocSettings.Email)
@@ -373,7 +373,7 @@ namespace rw5
                         Application.DoEvents();
                         /// get the report object
                         rw.dll.pPrint.PrintDocSettings pDocSettings = pub.pPrint.GetPDocSettings(pub.co, iPassword, iEst, pub.ReportCoString, chkAllLoc.Checked, chkPreview.Checked, iDoc, pub.@set.printSettings.RptPrinter, null, pub.@set.modules.Demo, pub.@set.printSettings);
-                        rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 6, Summary, true, ReportType, false, ShowTireCost, pub.@set.price.LaborCostCalcFrom);
+                        rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 6, Summary, true, ReportType, false, ShowTireCost, pub.@set.price.LaborCostCalcFrom, false);
                         pub.pEmp.PrintTechHx(technicianReport, ref pDocSettings, false, ref pub.err);
 
                         if (pDocSettings.Email)
@@ -443,7 +443,7 @@ namespace rw5
                             rw.dll.pPrint.PrintDocSettings pDocSettings = pub.pPrint.GetPDocSettings(pub.co, iPassword, iEst, pub.ReportCoString, chkAllLoc.Checked, chkPreview.Checked, iDoc, pub.@set.printSettings.RptPrinter, null, pub.@set.modules.Demo, pub.@set.printSettings);
                             // false marks completed repairs, where the work-in-progress calls pass
                             // true.
-                            rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 1, Summary, false, ReportType, false, ShowLaborOnlyCost, pub.@set.price.LaborCostCalcFrom);
+                            rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 1, Summary, false, ReportType, false, ShowLaborOnlyCost, pub.@set.price.LaborCostCalcFrom, false);
                             pub.pEmp.PrintTechHx(technicianReport, ref pDocSettings, false, ref pub.err);
 
                             if (pDocSettings.Email)
@@ -494,7 +494,7 @@ namespace rw5
                             Application.DoEvents();
                             /// get the report object
                             rw.dll.pPrint.PrintDocSettings pDocSettings = pub.pPrint.GetPDocSettings(pub.co, iPassword, iEst, pub.ReportCoString, chkAllLoc.Checked, chkPreview.Checked, iDoc, pub.@set.printSettings.RptPrinter, null, pub.@set.modules.Demo, pub.@set.printSettings);
-                            rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 2, Summary, false, ReportType, false, ShowPartCost, pub.@set.price.LaborCostCalcFrom);
+                            rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 2, Summary, false, ReportType, false, ShowPartCost, pub.@set.price.LaborCostCalcFrom, false);
                             pub.pEmp.PrintTechHx(technicianReport, ref pDocSettings, false, ref pub.err);
 
                             if (pDocSettings.Email)
@@ -545,7 +545,7 @@ namespace rw5
                             Application.DoEvents();
                             /// get the report object
                             rw.dll.pPrint.PrintDocSettings pDocSettings = pub.pPrint.GetPDocSettings(pub.co, iPassword, iEst, pub.ReportCoString, chkAllLoc.Checked, chkPreview.Checked, iDoc, pub.@set.printSettings.RptPrinter, null, pub.@set.modules.Demo, pub.@set.printSettings);
-                            rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 6, Summary, false, ReportType, false, ShowTireCost, pub.@set.price.LaborCostCalcFrom);
+                            rw.dll.cEmp.TechnicianReport technicianReport = pub.cEmp.GetTechRpt(pub.CID, pub.co.CompanyID, TechList, ref iPay, pub.arrEmpAll, 6, Summary, false, ReportType, false, ShowTireCost, pub.@set.price.LaborCostCalcFrom, false);
                             pub.pEmp.PrintTechHx(technicianReport, ref pDocSettings, false, ref pub.err);
 
                             if (pDocSettings.Email)

@@ -183,7 +183,7 @@ namespace rw5
 			if (f.ShowDialog(this) == DialogResult.OK)
 			{
 				// The disclaimer defaults to No (Button2), so pressing Enter does not send mail.
-				if (pub.melrator_forms.avMessageBox(this, global::rw.dll.Properties.Resources.reportSREmailDisclaimer, global::rw.dll.Properties.Resources.reportSREmailDisclaimerCap, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes)
+				if (pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.reportSREmailDisclaimer, global::rw.dll.Properties.Resources.reportSREmailDisclaimerCap, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes)
 				{
 					Cursor.Current = Cursors.WaitCursor;
 
@@ -196,7 +196,7 @@ namespace rw5
                     rw.dll.cServRem.ServRemRpt sr = pub.cServRem.GetServRemRpt(pub.servRemTemp, arrServRemEmail, pub.set.opt.FirstLast);
                     pub.pServRem.EmailServRem(sr, ref pds, es, false, ref pub.err);
 
-					pub.melrator_forms.avMessageBox(this, global::rw.dll.Properties.Resources.reportSREmailComplete, global::rw.dll.Properties.Resources.reportSREmailCompleteCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
+					pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.reportSREmailComplete, global::rw.dll.Properties.Resources.reportSREmailCompleteCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
 					Cursor.Current = Cursors.Default;
 				}
 			}
@@ -212,7 +212,7 @@ namespace rw5
 			this.View = true;
 			if (!PrintReport())
 			{
-				pub.melrator_forms.avMessageBox(this, global::rw.dll.Properties.Resources.sNoData, global::rw.dll.Properties.Resources.sNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
+				pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.sNoData, global::rw.dll.Properties.Resources.sNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
 			}
 		}
 		/// <summary>
@@ -231,7 +231,7 @@ namespace rw5
 				this.View = false;
 				if (!PrintReport())
 				{
-					pub.melrator_forms.avMessageBox(this, global::rw.dll.Properties.Resources.sNoData, global::rw.dll.Properties.Resources.sNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
+					pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.sNoData, global::rw.dll.Properties.Resources.sNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
 				}
 			}
 		}
@@ -280,7 +280,7 @@ namespace rw5
 				this.Enabled = false;
 				if (!PrintReport())
 				{
-					pub.melrator_forms.avMessageBox(this, global::rw.dll.Properties.Resources.sNoData, global::rw.dll.Properties.Resources.sNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
+					pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.sNoData, global::rw.dll.Properties.Resources.sNoDataCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
 				}
 				this.Enabled = true;
 			}
@@ -355,7 +355,7 @@ namespace rw5
 			{
 				pub.AllLocCoIDs = null;
 				pub.ReportCoString = null;
-				pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkAllLoc.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+				pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkAllLoc.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 			}
 		}
 		/// <summary>
@@ -518,7 +518,7 @@ namespace rw5
 						wav = pub.set.av.sound.Select.Filename;
 						arrServRem[e.RowIndex].Print = true;
 					}
-					pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, wav);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, wav);
 					tbTotalPrint.Text = GetServRemPrintCount().ToString();
 				}
 				else if (e.ColumnIndex == 3)
@@ -533,7 +533,7 @@ namespace rw5
 						wav = pub.set.av.sound.Select.Filename;
 						arrServRem[e.RowIndex].Email = true;
 					}
-					pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, wav);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, wav);
 					tbTotalEmail.Text = GetServRemEmailCount().ToString();
 				}
 				this.dgvServRem.Invalidate();
@@ -552,101 +552,6 @@ namespace rw5
 			btPrint_Click(sender, e);
 		}
 		#endregion
-		// Controls
-		private System.Windows.Forms.Panel pnlBottom;
-		private System.Windows.Forms.LinkLabel llHelp;
-		private System.Windows.Forms.Panel pnlTop;
-		private System.Windows.Forms.LinkLabel llManager;
-		private System.Windows.Forms.Panel pnlRight;
-		private System.Windows.Forms.Button btClose;
-		private System.Windows.Forms.Button btPrint;
-		private System.Windows.Forms.Button btExport;
-		private System.Windows.Forms.Button btLabels;
-		private System.Windows.Forms.Label lblTotalEmail;
-		private System.Windows.Forms.CheckBox chkDRTechTire;
-		private System.Windows.Forms.TextBox tbTotalEmail;
-		private System.Windows.Forms.GroupBox gbWho;
-		private System.Windows.Forms.CheckBox chkNoVeh;
-		private System.Windows.Forms.Panel pnlActive;
-		private System.Windows.Forms.RadioButton rbActInact;
-		private System.Windows.Forms.RadioButton rbInactive;
-		private System.Windows.Forms.RadioButton rbActive;
-		private System.Windows.Forms.RadioButton rbCustFleet;
-		private System.Windows.Forms.RadioButton rbFleet;
-		private System.Windows.Forms.RadioButton rbCust;
-		private System.Windows.Forms.TabPage tpHistory;
-		private System.Windows.Forms.TabPage tpWip;
-		private System.Windows.Forms.Panel pnlRpt;
-		private System.Windows.Forms.LinkLabel llAllLoc;
-		private System.Windows.Forms.CheckBox chkAllLoc;
-		private System.Windows.Forms.GroupBox gbGroup;
-		private System.Windows.Forms.ComboBox cbGroup;
-		private System.Windows.Forms.GroupBox gbAddPhone;
-		private System.Windows.Forms.RadioButton rbPrintPhone;
-		private System.Windows.Forms.RadioButton rbPrintAdd;
-		private System.Windows.Forms.GroupBox gbDR;
-		private System.Windows.Forms.CheckBox chkDRAR;
-		private System.Windows.Forms.LinkLabel llSave;
-		private System.Windows.Forms.CheckBox chkDRCashierList;
-		private System.Windows.Forms.CheckBox chkDRTechPart;
-		private System.Windows.Forms.CheckBox chkDRDrawer;
-		private System.Windows.Forms.DateTimePicker dtDR;
-		private System.Windows.Forms.Button btPrintDR;
-		private System.Windows.Forms.CheckBox chkDRCollect;
-		private System.Windows.Forms.CheckBox chkDRServWri;
-		private System.Windows.Forms.CheckBox chkDRLabor;
-		private System.Windows.Forms.CheckBox chkDRTechLabor;
-		private System.Windows.Forms.CheckBox chkDRSales;
-		private System.Windows.Forms.DataGridView dgvReport;
-		private System.Windows.Forms.GroupBox gbTech;
-		private System.Windows.Forms.CheckBox chkTechTire;
-		private System.Windows.Forms.CheckBox chkTechPart;
-		private System.Windows.Forms.CheckBox chkTechLabor;
-		private System.Windows.Forms.GroupBox gbTechServ;
-		private System.Windows.Forms.ComboBox cbServWriTech;
-		private System.Windows.Forms.CheckBox chkPreview;
-		private System.Windows.Forms.GroupBox gbSelCrit;
-		private System.Windows.Forms.TextBox tbSelCrit;
-		private System.Windows.Forms.TabPage tpServWri;
-		private System.Windows.Forms.TabPage tpMisc;
-		private System.Windows.Forms.TabControl tcReports;
-		private System.Windows.Forms.TabPage tpTech;
-		private System.Windows.Forms.TabPage tpMarketing;
-		private System.Windows.Forms.TabPage tpServRem;
-		private System.Windows.Forms.GroupBox gbBasedOn;
-		private System.Windows.Forms.LinkLabel llAdv;
-		private System.Windows.Forms.CheckBox chkRecOnly;
-		private System.Windows.Forms.CheckBox chkEmail;
-		private System.Windows.Forms.CheckBox chkTracked;
-		private System.Windows.Forms.RadioButton rbNSD;
-		private System.Windows.Forms.RadioButton rbLSD;
-		private System.Windows.Forms.Label lblTotalPrint;
-		private System.Windows.Forms.TextBox tbTotalPrint;
-		private System.Windows.Forms.DataGridView dgvServRem;
-		private System.Windows.Forms.Button btCreate;
-		private System.Windows.Forms.Button btSetup;
-		private System.Windows.Forms.TabPage tpCust;
-		private System.Windows.Forms.TabPage tpFleets;
-		private System.Windows.Forms.TabPage tpLabor;
-		private System.Windows.Forms.TabPage tpParts;
-		private System.Windows.Forms.TabPage tpFluids;
-		private System.Windows.Forms.TabPage tpTires;
-		private System.Windows.Forms.TabPage tpSupp;
-		private System.Windows.Forms.RadioButton rbSelCrit3;
-		private System.Windows.Forms.RadioButton rbSelCrit2;
-		private System.Windows.Forms.RadioButton rbSelCrit1;
-		private System.Windows.Forms.Label lblStartsWith;
-		private System.Windows.Forms.RadioButton rbSelCrit5;
-		private System.Windows.Forms.RadioButton rbSelCrit4;
-		private System.Windows.Forms.RadioButton rbMonthly;
-		private System.Windows.Forms.RadioButton rbDaily;
-		private System.Windows.Forms.Label lblDate;
-		private System.Windows.Forms.Button btEmail;
-		private System.Windows.Forms.Panel panel2;
-		private System.Windows.Forms.Panel panel1;
-		private System.Windows.Forms.RadioButton rbStartsWith;
-		private System.Windows.Forms.RadioButton rbLike;
-		private System.Windows.Forms.CheckBox chkAdv;
 		private System.ComponentModel.IContainer components = null;
 		// Clases
 		OleDbConnection cnn = new OleDbConnection();

@@ -6,12 +6,6 @@ using System.ComponentModel;
 using rw.dll;
 using rw5.Properties;
 
-using sdr.common;
-using sdr.app;
-
-using rw.data;
-using ss = sdr.security.cSec;
-
 namespace rw5 {
   /// <summary>
   /// Summary description for fReprint.
@@ -131,9 +125,9 @@ namespace rw5 {
         }
         // The printed title comes from the record's stored status, not from the radio button
         // chosen.
-        if (pub.roListHx.StatusID == (int)rw.data.cROStatus.roStatus.Estimate) {
+        if (pub.roListHx.StatusID == (int)pub.enumROStatus.Estimate) {
           title = rw.dll.Properties.Resources.sEstimate;
-        } else if (pub.roListHx.StatusID == (int)rw.data.cROStatus.roStatus.CounterTicket) {
+        } else if (pub.roListHx.StatusID == (int)pub.enumROStatus.CounterTicket) {
           title = rw.dll.Properties.Resources.sCounterTicket;
         } else {
           title = rw.dll.Properties.Resources.sWorkOrder;
