@@ -751,7 +751,7 @@ namespace rw.dll
                 chk.Enabled = true;
             }
         }
-        public void SetCheckBox(CheckBox chk, bool val, bool Locked, bool hx, bool EditHxVisible, int AcctExport, bool Admin, int AccessNeeded, int AccessLevel)
+        public void SetCheckBox(CheckBox chk, bool val, bool Locked, bool hx = false, bool EditHxVisible = false, int AcctExport = 0, bool Admin = true, int AccessNeeded = 0, int AccessLevel = 0)
         {
             chk.Checked = val;
 
@@ -1096,7 +1096,7 @@ namespace rw.dll
                 ddl.Enabled = true;
             }
         }
-        public void SetComboBox(ComboBox combo, string val, int ItemID, bool Locked, bool hx, bool EditHxVisible, int AcctExport, bool Admin, int AccessNeededView, int AccessNeededEdit, int AccessLevel)
+        public void SetComboBox(ComboBox combo, string val, int ItemID, bool Locked = false, bool hx = false, bool EditHxVisible = false, int AcctExport = 0, bool Admin = true, int AccessNeededView = 0, int AccessNeededEdit = 0, int AccessLevel = 0)
         {
             // An empty or null value clears the selection instead of setting empty text.
             if ((val == null) || (val == ""))
@@ -1234,7 +1234,7 @@ namespace rw.dll
         /// Shows a date and sets whether it can be edited. The colours tell the user why it is
         /// locked.
         /// </summary>
-        public void SetDateTime(DateTimePicker dt, string val, bool Required, int ItemID, bool Locked, bool hx, bool EditHxVisible, int AcctExport, bool Admin, int AccessNeededView, int AccessNeededEdit, int AccessLevel)
+        public void SetDateTime(DateTimePicker dt, string val, bool Required, int ItemID, bool Locked = false, bool hx = false, bool EditHxVisible = false, int AcctExport = 0, bool Admin = true, int AccessNeededView = 0, int AccessNeededEdit = 0, int AccessLevel = 0)
         {
             // When an existing item needs a higher view level than the user has, the value is not
             // loaded, so the control keeps what it showed before.
@@ -1890,7 +1890,7 @@ namespace rw.dll
         /// Sets a desktop text box's value and edit state. The priority is history, then locked or
         /// exported, then security, then required.
         /// </summary>
-        public void SetTextBox(TextBox tb, string val, bool Required, int ItemID, bool Locked, bool hx, bool EditHxVisible, int AcctExport, bool Admin, int AccessNeededView, int AccessNeededEdit, int AccessLevel)
+        public void SetTextBox(TextBox tb, string val, bool Required, int ItemID, bool Locked = false, bool hx = false, bool EditHxVisible = false, int AcctExport = 0, bool Admin = true, int AccessNeededView = 0, int AccessNeededEdit = 0, int AccessLevel = 0)
         {
             if ((ItemID == 0) || !(AccessNeededView > AccessLevel))
             {

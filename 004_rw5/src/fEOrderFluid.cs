@@ -150,11 +150,11 @@ namespace rw5
 
 			// For any other tax status, the rate stays as it was when the fluid was added to the
 			// line.
-			if (roList.cust.Taxable == (int) Core.TaxStatus.FullyTaxable)
+			if (roList.cust.Taxable == (int) cTax.enumTaxStatus.Ep)
 			{
 				line.TaxRate = pub.set.price.tax.Fluids;
 			}
-			else if (roList.cust.Taxable == (int) Core.TaxStatus.FullyTaxableWSublet)
+			else if (roList.cust.Taxable == (int) cTax.enumTaxStatus.EpNo)
 			{
 				line.TaxRate = pub.set.price.tax.SFluids;
 			}
@@ -164,7 +164,7 @@ namespace rw5
 			#region CheckItemOnROIfViable
 
 			// A returned line with ROLineID 0 means this fluid is not on the order yet.
-			ROLine.ROLine tmpLine = pub.cROLine.CheckItemOnRO(arrROLine, line, (int) Core.Inventory.Fluids, ROReviseID);
+			ROLine.ROLine tmpLine = pub.cROLine.CheckItemOnRO(arrROLine, line, (int)pub.vbGlobalCls.LineType.TYPE_Fluids, ROReviseID);
 			if (tmpLine.ROLineID != 0)
 			{
 				string msg = null;

@@ -4,10 +4,9 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using rw.dll;
-using rw.dll.cFluid;
-using rw.dll.cPart;
-using rw.dll.cTire;
-using sdr.forms;
+using static rw.dll.cFluid;
+using static rw.dll.cPart;
+using static rw.dll.cTire;
 
 namespace rw5
    {

@@ -32,8 +32,8 @@ namespace rw5
                 cROLine.ROLine[] roLine = pub.cROLine.GetROLineArray(pub.CID, pub.co.CompanyID, rev.ROListID, rev.ROReviseID, pub.rwCnn.cnn, false, ref pub.err);
 
                 // confirm whether user wants to charge
-                if (pub.sdr_forms.avMessageBox(this, Properties.Resources.revCharge + rev.Reason.ToUpper() + "'?",
-                    Properties.Resources.revChargeCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
+                if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.revCharge + rev.Reason.ToUpper() + "'?",
+                    rw.dll.Properties.Resources.revChargeCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                     pub.set.av.EnableSpeech) == DialogResult.Yes)
                 {
                     // The confirmation is asked once per selected row. A "No" skips that revision
@@ -61,8 +61,8 @@ namespace rw5
                 // charge gives some feedback.
                 if (pub.set.av.EnableSpeech)
                 {
-                    if (recCountSelected == 1) pub.sdr_forms.Speak(Properties.Resources.revSSChargedSuccess);
-                    else pub.sdr_forms.Speak(Properties.Resources.revsSSChargedSuccess);
+                    if (recCountSelected == 1) pub.sdr_forms.Speak(rw.dll.Properties.Resources.revSSChargedSuccess);
+                    else pub.sdr_forms.Speak(rw.dll.Properties.Resources.revsSSChargedSuccess);
                 }
                 else
                 {
@@ -237,8 +237,8 @@ namespace rw5
                     // instead of 0.00.
                     if (sum == 0)
                     {
-                        tbTotalSel1.Text = Properties.Resources.sNA;
-                        tbTotSelOnly1.Text = Properties.Resources.sNA;
+                        tbTotalSel1.Text = rw.dll.Properties.Resources.sNA;
+                        tbTotSelOnly1.Text = rw.dll.Properties.Resources.sNA;
                     }
                     else
                     {
@@ -292,8 +292,8 @@ namespace rw5
 
                 if (sum == 0)
                 {
-                    tbTotalSel2.Text = Properties.Resources.sNA;
-                    tbTotSelOnly2.Text = Properties.Resources.sNA;
+                    tbTotalSel2.Text = rw.dll.Properties.Resources.sNA;
+                    tbTotSelOnly2.Text = rw.dll.Properties.Resources.sNA;
                 }
                 else
                 {
@@ -362,7 +362,7 @@ namespace rw5
         private void llDeleteRev1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // have security rights?
-            if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roDelRevision", Properties.Resources.roSecDelRevision))
+            if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roDelRevision", rw.dll.Properties.Resources.roSecDelRevision))
             {
                 // delete them
                 int recs = 0;
@@ -380,8 +380,8 @@ namespace rw5
 
                         // The default button is No (Button2), unlike the charge prompt, which
                         // defaults to Yes.
-                        if (pub.sdr_forms.avMessageBox(this, Properties.Resources.msgDelete + rev.Reason.ToUpper() + "'?",
-                            Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                        if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.msgDelete + rev.Reason.ToUpper() + "'?",
+                            rw.dll.Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                             MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes)
                         {
                             // delete lines associated with the revision
@@ -402,8 +402,8 @@ namespace rw5
                         rev.ROReviseID = Convert.ToInt32(dgvRec1.Rows[dgvRec1.SelectedRows[i].Index].Cells["ROReviseID"].Value);
                         rev.Reason = dgvRec1.Rows[dgvRec1.SelectedRows[i].Index].Cells["Reason"].Value.ToString();
 
-                        if (pub.sdr_forms.avMessageBox(this, Properties.Resources.msgDelete + rev.Reason.ToUpper() + "'?",
-                            Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                        if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.msgDelete + rev.Reason.ToUpper() + "'?",
+                            rw.dll.Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                             MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes)
                         {
                             // delete lines associated with the revision
@@ -425,11 +425,11 @@ namespace rw5
                     {
                         if (recs == 1)
                         {
-                            pub.sdr_forms.Speak(Properties.Resources.revSSDel1Success);
+                            pub.sdr_forms.Speak(rw.dll.Properties.Resources.revSSDel1Success);
                         }
                         else
                         {
-                            pub.sdr_forms.Speak(Properties.Resources.revSSDelSuccess);
+                            pub.sdr_forms.Speak(rw.dll.Properties.Resources.revSSDelSuccess);
                         }
                     }
                     else
@@ -452,7 +452,7 @@ namespace rw5
         private void llDeleteRev2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // have security rights?
-            if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roDelRevision", Properties.Resources.roSecDelRevision))
+            if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roDelRevision", rw.dll.Properties.Resources.roSecDelRevision))
             {
                 // delete them
                 int recs = 0;
@@ -465,8 +465,8 @@ namespace rw5
                     rev.ROReviseID = Convert.ToInt32(dgvRec2.Rows[dgvRec2.SelectedRows[i].Index].Cells["ROReviseID"].Value);
                     rev.Reason = dgvRec2.Rows[dgvRec2.SelectedRows[i].Index].Cells["Reason"].Value.ToString();
 
-                    if (pub.sdr_forms.avMessageBox(this, Properties.Resources.msgDelete + rev.Reason.ToUpper() + "'?",
-                        Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                    if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.msgDelete + rev.Reason.ToUpper() + "'?",
+                        rw.dll.Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                         MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes)
                     {
                         // delete lines associated with the revision
@@ -485,11 +485,11 @@ namespace rw5
                     {
                         if (recs == 1)
                         {
-                            pub.sdr_forms.Speak(Properties.Resources.revSSDel1Success);
+                            pub.sdr_forms.Speak(rw.dll.Properties.Resources.revSSDel1Success);
                         }
                         else
                         {
-                            pub.sdr_forms.Speak(Properties.Resources.revSSDelSuccess);
+                            pub.sdr_forms.Speak(rw.dll.Properties.Resources.revSSDelSuccess);
                         }
                     }
                     else
@@ -627,7 +627,7 @@ namespace rw5
                             && (dgvPart.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != null
                             && dgvPart.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != ""))
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferEOrder, Properties.Resources.roCantTransferEOrderCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferEOrder, rw.dll.Properties.Resources.roCantTransferEOrderCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             // This break only leaves the for loop. The outer break then leaves the
@@ -636,7 +636,7 @@ namespace rw5
                         }
                         else if (Convert.ToInt32(dgvPart.SelectedRows[i].Cells["InvoiceID"].Value) != 0)
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferReceived, Properties.Resources.roCantTransferReceivedCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferReceived, rw.dll.Properties.Resources.roCantTransferReceivedCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
@@ -650,14 +650,14 @@ namespace rw5
                             && (dgvSublet.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != null
                             && dgvSublet.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != ""))
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferEOrder, Properties.Resources.roCantTransferEOrderCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferEOrder, rw.dll.Properties.Resources.roCantTransferEOrderCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
                         }
                         else if (Convert.ToInt32(dgvSublet.SelectedRows[i].Cells["InvoiceID"].Value) != 0)
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferReceived, Properties.Resources.roCantTransferReceivedCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferReceived, rw.dll.Properties.Resources.roCantTransferReceivedCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
@@ -671,14 +671,14 @@ namespace rw5
                             && (dgvFluid.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != null
                             && dgvFluid.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != ""))
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferEOrder, Properties.Resources.roCantTransferEOrderCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferEOrder, rw.dll.Properties.Resources.roCantTransferEOrderCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
                         }
                         else if (Convert.ToInt32(dgvFluid.SelectedRows[i].Cells["InvoiceID"].Value) != 0)
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferReceived, Properties.Resources.roCantTransferReceivedCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferReceived, rw.dll.Properties.Resources.roCantTransferReceivedCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
@@ -692,14 +692,14 @@ namespace rw5
                             && (dgvTire.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != null
                             && dgvTire.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != ""))
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferEOrder, Properties.Resources.roCantTransferEOrderCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferEOrder, rw.dll.Properties.Resources.roCantTransferEOrderCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
                         }
                         else if (Convert.ToInt32(dgvTire.SelectedRows[i].Cells["InvoiceID"].Value) != 0)
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferReceived, Properties.Resources.roCantTransferReceivedCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferReceived, rw.dll.Properties.Resources.roCantTransferReceivedCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
@@ -713,14 +713,14 @@ namespace rw5
                             && (dgvDetail.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != null
                             && dgvDetail.SelectedRows[i].Cells["SuppOrderCode"].Value.ToString() != ""))
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferEOrder, Properties.Resources.roCantTransferEOrderCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferEOrder, rw.dll.Properties.Resources.roCantTransferEOrderCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
                         }
                         else if (Convert.ToInt32(dgvDetail.SelectedRows[i].Cells["InvoiceID"].Value) != 0)
                         {
-                            pub.sdr_forms.avMessageBox(this, Properties.Resources.roCantTransferReceived, Properties.Resources.roCantTransferReceivedCap,
+                            pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roCantTransferReceived, rw.dll.Properties.Resources.roCantTransferReceivedCap,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
                             valid = false;
                             break;
@@ -743,10 +743,10 @@ namespace rw5
                 pub.rwCnnHx.cnn, false, ref pub.err);
 
             // have security rights?
-            if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "vehDelServRem", Properties.Resources.vehSecDelServRem))
+            if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "vehDelServRem", rw.dll.Properties.Resources.vehSecDelServRem))
             {
-                if (pub.sdr_forms.avMessageBox(this, Properties.Resources.msgDelete + servRemLabor.labor.Title.ToUpper() + "'?",
-                Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
+                if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.msgDelete + servRemLabor.labor.Title.ToUpper() + "'?",
+                rw.dll.Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
                 pub.set.av.EnableSpeech) == DialogResult.Yes)
                 {
                     if (pub.cServRemLabor.DeleteServRemLabor(pub.CID, servRemLabor.CompanyID, servRemLabor.ServRemLaborID,
@@ -754,7 +754,7 @@ namespace rw5
                     {
                         if (pub.set.av.EnableSpeech)
                         {
-                            pub.sdr_forms.Speak(servRemLabor.labor.Title + Properties.Resources.ssDeleteSuccess);
+                            pub.sdr_forms.Speak(servRemLabor.labor.Title + rw.dll.Properties.Resources.ssDeleteSuccess);
                         }
                         else
                         {

@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using rw.dll;
-using rw.dll.cROLine;
-using rw.dll.cRO;
+using static rw.dll.cROLine;
+using static rw.dll.cRO;
 using System.Speech.Recognition;
-using rw.dll.cPO;
+using static rw.dll.cPO;
 
 namespace rw5 {
 	public partial class fRO : System.Windows.Forms.Form {

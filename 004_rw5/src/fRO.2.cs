@@ -6,11 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using rw.dll;
 using sdr.dll;
-using sdr.label;
-using sdr.msg;
-using sdr.sql;
-using sdr.partners;
-using sdr.region;
 
 namespace rw5
 {

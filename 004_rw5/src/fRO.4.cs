@@ -12,26 +12,13 @@ namespace rw5
     public partial class fRO : Form
     {
         // Globals
-        internal TabControl tcRO;
-        private TextBox tbItemTotal;
-        private LinkLabel llTxToRev;
-        private TextBox tbItemCount;
         private LinkLabel llDeletePart;
         private Button btAddPart, btEditPart;
-        private DataGridView dgvPart;
         private Panel pnlNoDataPart;
         private Button btPartsDown, btPartsUp;
-        internal LinkLabel llEditHx;
-        OleDbConnection cnn = null;
-
-        // Publics
-        public cRO.ROList roList;
-        public cRO.RODetail roDet;
 
         // Locals
         private Boolean WPActivate = false;
-        private string[] stat;
-        private bool skip, fActivate, hx = false;
 
         /// <summary>
         /// Fires when a cell in the Parts grid has been changed/emended.

@@ -1,9 +1,7 @@
 using C1.C1Zip;
-using Intuit.Ipp.Data;
 using Microsoft.SqlServer.Management.Smo;
 using rw.dll;
 using rw5.Properties;
-using SigPlusNET;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -13,8 +11,6 @@ using System.Speech.Synthesis;
 using System.Web;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using string_functions = rw.dll.string_functions;
-using cRpt = rw.dll.cReports;
 using Database = Microsoft.SqlServer.Management.Smo.Database;
 
 namespace rw5

@@ -4,14 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using rw.dll;
 using static rw.dll.cRO;
-using static rw.dll.cCommon;
-using static rw.dll.cPrint;
 using static rw.dll.cROLine;
-using static rw.dll.cStock;
 using System.Reflection;
-using static rw.dll.cConvert;
-using static sdr.Forms.Butl;
-using static rw.dll.cLookup;
 
 namespace rw5 {
 	public partial class fRO : Form {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using rw.dll.Properties;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using pub = rw5.Publics;
 using rw.dll;
 
 using System.Net.Mail;
@@ -60,19 +59,19 @@ namespace rw5
 		private void FormatEstRevGrid()
 		{
 			// Set Cell Style
-			pub.melrator_forms.GetDataGridViewStyle(dgvEstRev);
+			pub.sdr_forms.GetDataGridViewStyle(dgvEstRev);
 
 			// Set Columns Visible/Hidden
 			dgvEstRev.Columns["ROReviseID"].Visible = false;
 			dgvEstRev.Columns["CompanyID"].Visible = false;
 
 			// Set Column ReadOnly/Format/Width/Alignment
-			pub.melrator_forms.SetDGVColumn(dgvEstRev, "Reason", Resources.sReason, true, false, false, 450, 0, null);
-			pub.melrator_forms.SetDGVColumn(dgvEstRev, "Date", Resources.sDate, true, false, false, 90, 2, null);
-			pub.melrator_forms.SetDGVColumn(dgvEstRev, "Time", Resources.sTime, true, false, false, 80, 2, null);
-			pub.melrator_forms.SetDGVColumn(dgvEstRev, "Addition", Resources.vehAdditionD, true, false, false, 80, 2, "f");
-			pub.melrator_forms.SetDGVColumn(dgvEstRev, "NewTotal", Resources.sNewTotal, true, false, false, 80, 2, "f");
-			pub.melrator_forms.SetDGVColumn(dgvEstRev, "Revision", Resources.sRevision, true, false, false, 70, 1, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Reason", Resources.sReason, true, false, false, 450, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Date", Resources.sDate, true, false, false, 90, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Time", Resources.sTime, true, false, false, 80, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Addition", Resources.vehAdditionD, true, false, false, 80, 2, "f");
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "NewTotal", Resources.sNewTotal, true, false, false, 80, 2, "f");
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Revision", Resources.sRevision, true, false, false, 70, 1, null);
 			if (hx == true) {
 				dgvEstRev.Columns["Revision"].ReadOnly = true;
 			}
@@ -83,17 +82,17 @@ namespace rw5
 		private void FormatRecommendGrid(DataGridView dgv)
 		{
 			// Set Cell Style
-			pub.melrator_forms.GetDataGridViewStyle(dgvEstRev);
+			pub.sdr_forms.GetDataGridViewStyle(dgvEstRev);
 
 			// Set Columns Visible/Hidden
 			dgv.Columns["ROReviseID"].Visible = false;
 			dgv.Columns["CompanyID"].Visible = false;
 
 			// Set Column ReadOnly/Format/Width/Alignment
-			pub.melrator_forms.SetDGVColumn(dgv, "Reason", Resources.sReason, true, false, false, 530, 0, null);
-			pub.melrator_forms.SetDGVColumn(dgv, "Date", Resources.sDate, true, false, false, 100, 2, null);
-			pub.melrator_forms.SetDGVColumn(dgv, "Time", Resources.sTime, true, false, false, 100, 2, null);
-			pub.melrator_forms.SetDGVColumn(dgv, "Total", Resources.sTotalD, true, false, false, 100, 2, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Reason", Resources.sReason, true, false, false, 530, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Date", Resources.sDate, true, false, false, 100, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Time", Resources.sTime, true, false, false, 100, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Total", Resources.sTotalD, true, false, false, 100, 2, "f");
 
 			// Set Row Format for Non-Revisions
 			SetGridFormatEstRev();
@@ -101,7 +100,7 @@ namespace rw5
 		private void FormatGridServRemLabor()
 		{
 			// Set Cell Style
-			pub.melrator_forms.GetDataGridViewStyle(dgvServRemLabor);
+			pub.sdr_forms.GetDataGridViewStyle(dgvServRemLabor);
 
 			// Set Columns Visible/Hidden
 			dgvServRemLabor.Columns["ServRemLaborID"].Visible = false;
@@ -114,15 +113,15 @@ namespace rw5
 				tMLWidth = 40;
 			} else {
 				dgvServRemLabor.Columns["CompanyID"].Visible = true;
-				pub.melrator_forms.SetDGVColumn(dgvServRemLabor, "CompanyID", Resources.sNum, true, false, false, 40, 1, null);
+				pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "CompanyID", Resources.sNum, true, false, false, 40, 1, null);
 			}
 
 			// Set Column ReadOnly/Format/Width/Alignment
-			pub.melrator_forms.SetDGVColumn(dgvServRemLabor, "Title", Resources.sTitle, true, false, false, 310 + tMLWidth, 0, null);
-			pub.melrator_forms.SetDGVColumn(dgvServRemLabor, "LSD", Resources.sLastService, true, false, false, 100, 2, "d");
-			pub.melrator_forms.SetDGVColumn(dgvServRemLabor, "LSM", Resources.sLastMileage, true, false, false, 90, 2, null);
-			pub.melrator_forms.SetDGVColumn(dgvServRemLabor, "NSD", Resources.sNextService, true, false, false, 100, 2, "d");
-			pub.melrator_forms.SetDGVColumn(dgvServRemLabor, "NSM", Resources.sNextMileage, true, false, false, 90, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "Title", Resources.sTitle, true, false, false, 310 + tMLWidth, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "LSD", Resources.sLastService, true, false, false, 100, 2, "d");
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "LSM", Resources.sLastMileage, true, false, false, 90, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "NSD", Resources.sNextService, true, false, false, 100, 2, "d");
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "NSM", Resources.sNextMileage, true, false, false, 90, 2, null);
 
 			// Set Row Format for Pending Service Reminders
 			SetGridFormatServRemLabor();
@@ -403,21 +402,21 @@ namespace rw5
 						case 2:
 							if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, tRoLine, tRoLine.StatusID, tRoLine.SaveQty, false)) {
 								if (pub.cPart.UpdatePartQOH(pub.CID, pub.co.CompanyID, tRoLine.ItemID, tRoLine.ROLineID, (int)tRoLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err)) {
-									pub.melrator_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
+									pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 								}
 							}
 							break;
 						case 4:
 							if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, tRoLine, tRoLine.StatusID, tRoLine.SaveQty, false)) {
 								if (pub.cFluid.UpdateFluidQOH(pub.CID, pub.co.CompanyID, tRoLine.ItemID, tRoLine.ROLineID, tRoLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err)) {
-									pub.melrator_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
+									pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 								}
 							}
 							break;
 						case 6:
 							if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, tRoLine, tRoLine.StatusID, tRoLine.SaveQty, false)) {
 								if (pub.cTire.UpdateTireQOH(pub.CID, pub.co.CompanyID, tRoLine.ItemID, tRoLine.ROLineID, (int)tRoLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err)) {
-									pub.melrator_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
+									pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 								}
 							}
 							break;
@@ -429,9 +428,9 @@ namespace rw5
 
 			if (cnt > 0) {
 				if (pub.set.av.EnableSpeech == true) {
-					pub.melrator_forms.Speak(Resources.ssDataTxSuccess);
+					pub.sdr_forms.Speak(Resources.ssDataTxSuccess);
 				} else {
-					pub.melrator_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
+					pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 				}
 
 				//Refresh sourcegrids

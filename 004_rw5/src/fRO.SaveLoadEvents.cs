@@ -4,7 +4,6 @@ using System.Resources;
 using System.Windows.Forms;
 using rw.dll.Properties;
 using System.Data.SqlClient;
-using pub = rw5.Publics;
 using rw.dll;
 
 using System.Net.Mail;
@@ -203,7 +202,7 @@ namespace rw5
 					tbTotal.Text = roList.Total.ToString("f");
 					tbRO.Text = pub.cRO.GetROInfo(roList);
 
-					pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkTaxable.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+					pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkTaxable.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 				} else {
 					// Setting skip around the revert stops this handler from running again on the
 					// programmatic change, so the box snaps back to checked with no password

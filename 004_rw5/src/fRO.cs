@@ -6,8 +6,6 @@ using System.Timers;
 using System.Windows.Forms;
 using ATSSecurePostUILib;
 using rw.dll;
-using rw.dll.Forms;
-using rw.dll.Interfaces;
 
 namespace rw5 {
     public partial class fRO : Form {
@@ -63,7 +61,7 @@ namespace rw5 {
                             for (int i = roDet.roLine.Length - 1; i >= 0; i--) {
                                 if (Found) {
                                     Cnt += 1;
-                                    if (roDet.roLine[i].ItemTypeID == (int)pub.almevan.pInspect.LineType.tpLabor) {
+                                    if (roDet.roLine[i].ItemTypeID == pub.ORD_LABOR) {
                                         Found = false;
                                         break;
                                     }
@@ -80,7 +78,7 @@ namespace rw5 {
                             for (int i = roDet.roLine.Length - 1; i >= 0; i--) {
                                 if (Found) {
                                     Cnt += 1;
-                                    if (roDet.roLine[i].ItemTypeID == (int)pub.almevan.pInspect.LineType.tpParts) {
+                                    if (roDet.roLine[i].ItemTypeID == pub.ORD_PART) {
                                         Found = false;
                                         break;
                                     }
@@ -97,7 +95,7 @@ namespace rw5 {
                             for (int i = roDet.roLine.Length - 1; i >= 0; i--) {
                                 if (Found) {
                                     Cnt += 1;
-                                    if (roDet.roLine[i].ItemTypeID == (int)pub.almevan.pInspect.LineType.tpSublet) {
+                                    if (roDet.roLine[i].ItemTypeID == pub.ORD_SUBL) {
                                         Found = false;
                                         break;
                                     }
@@ -114,7 +112,7 @@ namespace rw5 {
                             for (int i = roDet.roLine.Length - 1; i >= 0; i--) {
                                 if (Found) {
                                     Cnt += 1;
-                                    if (roDet.roLine[i].ItemTypeID == (int)pub.almevan.pInspect.LineType.tpFluids) {
+                                    if (roDet.roLine[i].ItemTypeID == pub.ORD_FLUID) {
                                         Found = false;
                                         break;
                                     }
@@ -131,7 +129,7 @@ namespace rw5 {
                             for (int i = roDet.roLine.Length - 1; i >= 0; i--) {
                                 if (Found) {
                                     Cnt += 1;
-                                    if (roDet.roLine[i].ItemTypeID == (int)pub.almevan.pInspect.LineType.tpMisc) {
+                                    if (roDet.roLine[i].ItemTypeID == pub.ORD_MISC) {
                                         Found = false;
                                         break;
                                     }
@@ -148,7 +146,7 @@ namespace rw5 {
                             for (int i = roDet.roLine.Length - 1; i >= 0; i--) {
                                 if (Found) {
                                     Cnt += 1;
-                                    if (roDet.roLine[i].ItemTypeID == (int)pub.almevan.pInspect.LineType.tpTires) {
+                                    if (roDet.roLine[i].ItemTypeID == pub.ORD_TIRE) {
                                         Found = false;
                                         break;
                                     }
@@ -442,11 +440,11 @@ namespace rw5 {
                 pub.rw.SetCheckBox(chkDontChargeMP, roDet.DontChargeMP, false, hx, llEditHx.Visible, roList.AcctExport, true, accessMPDontCharge, access);
                 // The misc-parts don't-charge and override boxes are disabled when automatic
                 // charging is off, or when the order already has misc lines.
-                if (!pub.@set.price.MPAutoCharge || pub.cROLine.GetROLineCount(roDet.roLine, (int)pub.almevan.pInspect.LineType.tpMisc) != 0) {
+                if (!pub.@set.price.MPAutoCharge || pub.cROLine.GetROLineCount(roDet.roLine, pub.ORD_MISC) != 0) {
                     chkDontChargeMP.Enabled = false;
                 }
                 pub.rw.SetCheckBox(chkOverrideMP, roDet.OverrideMP, false, hx, llEditHx.Visible, roList.AcctExport, true, accessMPOverride, access);
-                if (!pub.@set.price.MPAutoCharge || pub.cROLine.GetROLineCount(roDet.roLine, (int)pub.almevan.pInspect.LineType.tpMisc) != 0) {
+                if (!pub.@set.price.MPAutoCharge || pub.cROLine.GetROLineCount(roDet.roLine, pub.ORD_MISC) != 0) {
                     chkOverrideMP.Enabled = false;
                 }
                 pub.rw.SetCheckBox(chkDontChargeHazWaste, roDet.DontChargeHazWaste, false, hx, llEditHx.Visible, roList.AcctExport, true, accessHazDontCharge, access);
@@ -578,12 +576,12 @@ namespace rw5 {
                 // must pass before anything is written.
                 string PDFPath = pub.app.TmpPath + PRINT_DOC_RO;
                 if (pub.Expired) {
-                    pub.melrator_forms.avMessageBox(this, rw.dll.Properties.Resources.sNoSaveExpired,
+                    pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.sNoSaveExpired,
                          rw.dll.Properties.Resources.sNoSaveExpiredCap, MessageBoxButtons.OK, MessageBoxIcon.Stop, pub.@set.av.EnableSpeech);
                     return false;
                 }
                 else if (!hx && pub.cRO.CheckROFinished(pub.CID, roList.CompanyID, roList.ROListID, pub.rwCnnHx.cnn, false, ref pub.err)) {
-                    pub.melrator_forms.avMessageBox(this, rw.dll.Properties.Resources.roFinished,
+                    pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roFinished,
                         rw.dll.Properties.Resources.roFinishedCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.@set.av.EnableSpeech);
                     btSave.Enabled = false;
                     Close();
@@ -613,7 +611,7 @@ namespace rw5 {
                                 // paperless turned on. If one already exists, the user is asked
                                 // before it is overwritten, and No is the default.
                                 if (pub.@set.misc.EnablePaperless && pub.@set.modules.Paperless && hx && ((!roDet.Paperless)
-                                    || (roDet.Paperless && pub.melrator_forms.avMessageBox(this, rw.dll.Properties.Resources.roPaperless,
+                                    || (roDet.Paperless && pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.roPaperless,
                                         rw.dll.Properties.Resources.roPaperlessCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                         MessageBoxDefaultButton.Button2, pub.@set.av.EnableSpeech) == DialogResult.Yes))) {
                                         rw.dll.cPaperless.Paperless THPaperless = new rw.dll.cPaperless.Paperless();
@@ -658,10 +656,10 @@ namespace rw5 {
                                 }
 
                                 if (pub.@set.av.EnableSpeech) {
-                                    pub.melrator_forms.Speak(rw.dll.Properties.Resources.roSSSavedSuccess);
+                                    pub.sdr_forms.Speak(rw.dll.Properties.Resources.roSSSavedSuccess);
                                 }
                                 else {
-                                    pub.melrator_forms.PlaySound(pub.@set.av.sound.Save.Play, pub.@set.av.sound.Save.Filename);
+                                    pub.sdr_forms.PlaySound(pub.@set.av.sound.Save.Play, pub.@set.av.sound.Save.Filename);
                                 }
                                 return true;
                             }
