@@ -36,6 +36,10 @@ namespace rw5
       /// constructor sets it, so it is never left at 0.
       /// </summary>
       private int ItemTypeID = 0;
+      /// <summary>
+      /// The item types this dialog counts (tblROLine.ItemTypeID).
+      /// </summary>
+      private enum FormItemTypes { Part = pub.ORD_PART, POItemFluid = pub.ORD_FLUID, POItemTire = pub.ORD_TIRE }
 
       #endregion Fields
 

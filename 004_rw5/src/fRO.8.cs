@@ -198,7 +198,7 @@ namespace rw5 {
 			}
 			// The item count and total boxes are shared between tabs, so they are written only
 			// while the tire tab is showing.
-			if (tcRO.SelectedIndex == (int)TabIndex.Tire) {
+			if (tcRO.SelectedIndex == (int)ROTabs.tpTires) {
 				tbItemCount.Text = Count.ToString();
 				tbItemTotal.Text = roList.TiresR.ToString("f");
 			}
@@ -438,7 +438,7 @@ namespace rw5 {
 							// Choosing the split entry opens the split dialog. On OK the line
 							// edited by the dialog is taken from pub.roLine and saved.
 							if (dgvDetail.Rows[dgvDetail.SelectedRows[0].Index].Cells["Tech"].Value.ToString() == rw.dll.Properties.Resources.sSplit) {
-								fSplitTech frm = new fSplitTech(roLine, hx);
+								fSplitTech frm = new fSplitTech(roLine, hx, 0);
 								if (frm.ShowDialog(this) == DialogResult.OK) {
 									roLine = pub.roLine;
 									pub.cROLine.SaveROLine(pub.CID, pub.co.CompanyID, ref roLine, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err);
