@@ -97,6 +97,9 @@ namespace rw5
         private void fRO_Load(object sender, EventArgs e)
         {
             pub.cMain.SetFont(this);
+            // Service writers and technicians of this store (employee codes).
+            pub.cEmp.PopEmpCombo(cbServWri, pub.arrEmp, pub.co.CompanyID, true, false, true, false, pub.set.opt.FirstLast);
+            pub.cEmp.PopEmpCombo(cbDefTech, pub.arrEmp, pub.co.CompanyID, true, false, false, true, pub.set.opt.FirstLast);
             PopFields();
             SetToolTips();
         }
