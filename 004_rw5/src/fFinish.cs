@@ -123,7 +123,6 @@ namespace rw5
                 if (chkEmail.Checked)
                 {
                     rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                    emailSet.To = roList.cust.Email;
                     pub.pRO.EmailRO(pub.CID, roList.CompanyID, rpt, emailSet, pds, false, ref pub.err);
                 }
             }

@@ -431,8 +431,9 @@ namespace rw5
                     pub.app.TmpPath + PRINT_DOC_RO, pub.set.printSettings.InvPrinter, null, pub.set.modules.Demo, pub.set.printSettings, true);
                 cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, 1, false, true, pub.set.opt.TireCheck, false, pub.set.opt.FirstLast,
                     pub.set.opt.PrintDateMileageInOut, false, true, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
+                // The estimate goes to the address confirmed above.
+                rpt.roList.cust.Email = email;
                 rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                emailSet.To = email;
                 if (pub.pRO.EmailEstimate(pub.CID, roList.CompanyID, rpt, emailSet, pds, false, ref pub.err))
                 {
                     pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
