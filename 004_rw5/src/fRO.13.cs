@@ -228,15 +228,16 @@ namespace rw5
         }
 
         /// <summary>
-        /// The page control fills the width and the space between the top boxes and the bottom
-        /// panel; the right-hand buttons stay at the right edge.
+        /// The page control (docked at the bottom) fills the height between the customer,
+        /// vehicle and order boxes and the bottom panel; the item count bar stays on its page
+        /// headers.
         /// </summary>
         private void fRO_SizeChanged(object sender, EventArgs e)
         {
-            if (WindowState != FormWindowState.Minimized)
+            if (WindowState != FormWindowState.Minimized && ClientSize.Height > tbCust.Bottom + pnlBottom.Height)
             {
-                tcRO.Width = ClientSize.Width - pnlRight.Width;
-                tcRO.Height = ClientSize.Height - tcRO.Top - pnlBottom.Height;
+                tcRO.Height = ClientSize.Height - pnlBottom.Height - tbCust.Bottom;
+                pnlTopNav.Top = tcRO.Top + 36;
             }
         }
 

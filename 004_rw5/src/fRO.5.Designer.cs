@@ -1001,11 +1001,6 @@ namespace rw5
             this.tpSummary.Controls.Add(this.pnlOpt);
             this.tpSummary.Controls.Add(this.pnlPO);
             this.tpSummary.Controls.Add(this.pnlTotals);
-            // 
-            // fRO
-            // 
-            this.ClientSize = new System.Drawing.Size(984, 561);
-            this.MinimumSize = new System.Drawing.Size(1000, 600);
         }
     }
 }
