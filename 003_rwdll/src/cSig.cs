@@ -5,11 +5,6 @@ namespace rw.dll
 
 	public class cSig
 	{
-		/// <summary>
-		/// The Type of GetSig: what a signature belongs to.
-		/// </summary>
-		public enum SigType { Estimate = 0, RO = 1, Payment = 2, Revise = 3 }
-
 		// What a signature belongs to, as GetSig's Type takes it
 		public enum SigType { Est = 0, RO = 1, Payment = 2, Revise = 3 }
 		public struct Signature

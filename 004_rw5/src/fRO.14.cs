@@ -285,7 +285,7 @@ namespace rw5
         /// </summary>
         private void llSig_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            cSig.Signature sig = pub.cSig.GetSig(pub.CID, roList.CompanyID, (int)cSig.SigType.Estimate, roList.ROListID, pub.rwCnnImg.cnn, false, ref pub.err);
+            cSig.Signature sig = pub.cSig.GetSig(pub.CID, roList.CompanyID, (int)cSig.SigType.Est, roList.ROListID, pub.rwCnnImg.cnn, false, ref pub.err);
             sig.Sig = pub.cSigCapture.CaptureSignature(pub.CID, pub.co.CompanyID, false, Resources.sEstimate + " " + roList.EstID + " - " + lblOrigEstDollar.Text,
                 sig.Sig, pub.cSigCapture.EncryptData, pub.app.DebugPath, false, ref pub.err);
             if (sig.Sig != null && sig.Sig.Length > 4)
