@@ -466,8 +466,15 @@ namespace rw5
                 return;
             }
             string folder = System.IO.Path.Combine(pub.set.misc.ImagePath ?? pub.app.DataPath, "veh_photos", roList.veh.VehicleID.ToString());
-            System.IO.Directory.CreateDirectory(folder);
-            System.Diagnostics.Process.Start(folder);
+            try
+            {
+                System.IO.Directory.CreateDirectory(folder);
+                System.Diagnostics.Process.Start(folder);
+            }
+            catch (Exception ex)
+            {
+                pub.sr.TrapError(ex, pub.CID, roList.CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref pub.err);
+            }
         }
 
         private void btMsg_Click(object sender, EventArgs e)
@@ -686,7 +693,14 @@ namespace rw5
             string url = pub.cAlmeVan.GetConnectionString(pub.set.misc.InspectUser, pub.set.misc.InspectPass, pub.CID, roList.CompanyID, true, roList.ROListID, roList.EstID,
                 pub.cCust.GetCustString(roList.cust, pub.set.opt.FirstLast), roList.cust.Email, roList.cust.Cell, roDet.MileageIn.ToString(), roList.veh.Color,
                 roList.DefTech, roList.veh.talviTia, 0);
-            System.Diagnostics.Process.Start(url);
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                pub.sr.TrapError(ex, pub.CID, roList.CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref pub.err);
+            }
         }
 
         private void llPrintInspect_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
