@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using rw;
-using rw.data.part;
-using rw.data.veh;
 using rw.dll;
 using rw.dll.Properties;
-using rw5.data.part;
-using sdr.data.menu.UI;
 
 namespace rw5
 {

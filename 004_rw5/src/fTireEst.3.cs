@@ -6,9 +6,6 @@ using System.Data.OleDb;
 using Microsoft.Win32;
 using System.Collections.Generic;
 
-using rw.ado;
-using sdr.dat;
-using RADO;
 using rw.dll;
 
 
