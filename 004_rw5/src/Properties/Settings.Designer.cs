@@ -2355,7 +2355,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("40")]
         public int tireEstDGVMan {
             get {
                 return ((int)(this["tireEstDGVMan"]));
@@ -2367,7 +2367,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int tireEstDGVNo {
             get {
                 return ((int)(this["tireEstDGVNo"]));
@@ -2379,7 +2379,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50")]
         public int tireEstDGVQOH {
             get {
                 return ((int)(this["tireEstDGVQOH"]));
@@ -2391,7 +2391,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("60")]
         public int tireEstDGVRetail {
             get {
                 return ((int)(this["tireEstDGVRetail"]));
@@ -2403,7 +2403,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int tireEstDGVSize {
             get {
                 return ((int)(this["tireEstDGVSize"]));
@@ -2415,7 +2415,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("70")]
         public int tireEstDGVTotal {
             get {
                 return ((int)(this["tireEstDGVTotal"]));
@@ -2427,7 +2427,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("188")]
         public int tireEstDGVType {
             get {
                 return ((int)(this["tireEstDGVType"]));
@@ -2439,7 +2439,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("60")]
         public int tireEstDGVWarranty {
             get {
                 return ((int)(this["tireEstDGVWarranty"]));
@@ -2463,7 +2463,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("[TireSize],[QOH],[CompanyID],[TireID]")]
         public string tireEstQtyDV {
             get {
                 return ((string)(this["tireEstQtyDV"]));
@@ -2475,7 +2475,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("[TireSize],[Retail],[CompanyID],[TireID]")]
         public string tireEstRetailDV {
             get {
                 return ((string)(this["tireEstRetailDV"]));
