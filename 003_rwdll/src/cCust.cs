@@ -9,7 +9,7 @@ namespace rw.dll
     /// Customers (tblCustomer, kept alike in the main and the history database), their name,
     /// phone and address strings, statements, AR and list reports.
     /// </summary>
-    public class cCust
+    public partial class cCust
     {
         public struct Customer
         {

@@ -1120,7 +1120,7 @@ namespace rw.dll
         /// <summary>
         /// Same selection rule as PopComboBox, but history mode also disables the combo.
         /// </summary>
-        public void SetComboBox(ComboBox combo, int val, bool Minus1, int ItemID, bool Locked, bool hx, bool EditHxVisible, int AcctExport, bool Admin, int AccessNeededView, int AccessNeededEdit, int AccessLevel)
+        public void SetComboBox(ComboBox combo, int val, bool Minus1, int ItemID, bool Locked = false, bool hx = false, bool EditHxVisible = false, int AcctExport = 0, bool Admin = true, int AccessNeededView = 0, int AccessNeededEdit = 0, int AccessLevel = 0)
         {
             if (val == 0)
             {
@@ -1410,7 +1410,7 @@ namespace rw.dll
         /// Sets a masked box's value, mask and edit state with the same priority order as
         /// SetDateTime.
         /// </summary>
-        public void SetMaskedTextBox(MaskedTextBox mtb, string val, string mask, bool Required, int ItemID, bool Locked, bool hx, bool EditHxVisible, int AcctExport, bool Admin, int AccessNeededView, int AccessNeededEdit, int AccessLevel)
+        public void SetMaskedTextBox(MaskedTextBox mtb, string val, string mask, bool Required, int ItemID, bool Locked = false, bool hx = false, bool EditHxVisible = false, int AcctExport = 0, bool Admin = true, int AccessNeededView = 0, int AccessNeededEdit = 0, int AccessLevel = 0)
         {
             // Same view rule as SetDateTime: an item the user may not view keeps its old text.
             if ((ItemID == 0) || !(AccessNeededView > AccessLevel))

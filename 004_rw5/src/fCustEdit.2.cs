@@ -30,7 +30,7 @@ namespace rw5 {
         private System.Windows.Forms.CheckBox chkFleet;
         private System.Windows.Forms.Panel pnlRight;
         private System.Windows.Forms.Button btMyCarFax;
-        private System.Windows.Forms.Button btSave;
+        public System.Windows.Forms.Button btSave;
         private System.Windows.Forms.Button btClose;
         private System.Windows.Forms.Button btCashier;
         private System.Windows.Forms.Button btNext;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using rw;
 using rw.dll;
-using pub = rw5.Public;
 
 namespace rw5 {
     public partial class fCustEdit : Form {
