@@ -145,7 +145,7 @@ namespace rw5
         {
           if(!SkipSound)
           { // alter SkipSound at the few places where it's used
-            pub.melrator_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
+            pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
           }
           
           // Choosing a make cascades into the model list; the model choice cascades in turn to
@@ -154,7 +154,7 @@ namespace rw5
         }
         else
         {
-          pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
+          pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
         }
       }
     }
@@ -420,14 +420,14 @@ namespace rw5
         {
           if(!SkipSound)
           { // alter SkipSound at the few places where it's used
-            pub.melrator_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
+            pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
           }
           
           FillSubmodels();
         }
         else
         {
-          pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
+          pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
         }
       }
     }
@@ -777,7 +777,7 @@ namespace rw5
         {
           if(!SkipSound)
           { // alter SkipSound at the few places where it's used
-            pub.melrator_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
+            pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
           }
           
           // Choosing a submodel fills the body region, which continues the cascade started by make
@@ -786,7 +786,7 @@ namespace rw5
         }
         else
         {
-          pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
+          pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
         }
       }
     }

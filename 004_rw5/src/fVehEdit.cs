@@ -189,7 +189,7 @@ namespace rw5
         private void cbAsp_Enter(object sender, EventArgs e) {
             // All combos share the same focus colour from the settings, so the look stays the same
             // across the form.
-            pub.rw.EnterCombo(this.cbAsp, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbAsp, pub.set.av.colors.ControlFocus.color);
         }
         
         //----------------------------------------------
@@ -220,7 +220,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbBed_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbBed, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbBed, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -242,7 +242,7 @@ namespace rw5
                 if (cbBed.SelectedIndex != -1) {
                     // The bed ID is resolved by name from arrBedConfig using the displayed text,
                     // so the text must match an entry in that list.
-                    this.veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.bedConfig.BedConfigID  = this.pub.cBedConfig.GetBedConfigFromName(this.arrBedConfig, this.cbBed.Text).BedConfigID;
+                    this.veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.bedConfig.BedConfigID  = pub.cBedConfig.GetBedConfigFromName(this.arrBedConfig, this.cbBed.Text).BedConfigID;
 
                     // The catalogue configuration is looked up from every component ID held on the
                     // vehicle at this moment. A component that has not been set yet takes part in
@@ -273,7 +273,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbBody_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbBody, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbBody, pub.set.av.colors.ControlFocus.color);
             // The body list is filled the first time the box gets focus and stays as it is on
             // later entries, as long as it is not empty.
             if (this.cbBody.Items.Count == 0) {
@@ -302,14 +302,14 @@ namespace rw5
                 if (cbBody.SelectedIndex != -1) {
                     // SkipSound mutes only the selection sound. The data updates below still run.
                     if (!this.SkipSound)
-                        this.pub.sdr_forms.PlaySound(this.pub.set.av.sound.ComboBox.Play, this.pub.set.av.sound.ComboBox.Filename);
+                        pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);
                     // The body ID is resolved from the displayed text. It must be stored before
                     // FillEngines runs, because the engine list is filled after the body is set.
-                    this.veh.talviTia.aaiaVeh.vehicle.body.BodyID = this.pub.cBody.GetBodyFromBodyString(this.arrBodyConfig, this.cbBody.Text).BodyID;
+                    this.veh.talviTia.aaiaVeh.vehicle.body.BodyID = pub.cBody.GetBodyFromBodyString(this.arrBodyConfig, this.cbBody.Text).BodyID;
                     // The engine list is refilled whenever the body changes.
                     FillEngines();                    
                 } else {
-                    this.pub.sdr_forms.PlaySound(this.pub.set.av.sound.Select.Play, this.pub.set.av.sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
                     // Clearing the body discards eng, the engine list built for the previous body.
                     this.eng = null;
                 }
@@ -325,7 +325,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbBrakeABS_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbBrakeABS, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbBrakeABS, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -370,7 +370,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbBrakeFront_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbBrakeFront, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbBrakeFront, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -413,7 +413,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbBrakeRear_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbBrakeRear, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbBrakeRear, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -455,7 +455,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbBrakeSystem_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbBrakeSystem, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbBrakeSystem, pub.set.av.colors.ControlFocus.color);
 
         }
 
@@ -498,7 +498,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbCylHead_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbCylHead, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbCylHead, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -524,7 +524,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbCylinders_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbCylinders, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbCylinders, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -534,7 +534,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbCylinders_Leave(object sender, EventArgs e) {
-            this.pub.rw.LeaveCombo(this.cbCylinders, this.skip);
+            pub.rw.LeaveCombo(this.cbCylinders, this.skip);
         }
 
         //----------------------------------------------
@@ -552,7 +552,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbDriveType_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbDriveType, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbDriveType, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -572,7 +572,7 @@ namespace rw5
                 if (this.cbDriveType.SelectedIndex != -1) {
                     // The drive type ID is resolved from the displayed text, not from the index,
                     // so the text must match an entry in arrDriveType.
-                    this.veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.driveType.DriveTypeID = this.pub.cDriveType.GetDriveTypeID(this.arrDriveType, this.cbDriveType.Text);
+                    this.veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.driveType.DriveTypeID = pub.cDriveType.GetDriveTypeID(this.arrDriveType, this.cbDriveType.Text);
                     int VehicleConfigId = pub.cVehicleConfig.GetVehicleConfigID(veh.talviTia.aaiaVeh.vehicle.VehicleID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.bedConfig.BedConfigID, veh.talviTia.aaiaVeh.vehicle.body.BodyID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.brakeConfig.BrakeConfigID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.driveType.DriveTypeID, veh.talviTia.aaiaVeh.vehicle.engine.EngineID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.mfrBodyCode.MfrBodyCodeID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.springTypeConfig.SpringTypeConfigID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.steeringConfig.SteeringConfigID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.trans.TransmissionID, veh.talviTia.aaiaVeh.legacyAAIA.vehConfig.wheelBase.WheelBaseID, pub.vehCnn.cnn, false, ref pub.err);
                     if (VehicleConfigId != 0) {
                         this.tbVehConfigID.Text = VehicleConfigId.ToString();
@@ -594,7 +594,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbEngine_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbEngine, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbEngine, pub.set.av.colors.ControlFocus.color);
             // The engine list is filled only when empty, either on first focus or after something
             // has cleared it.
             if (this.cbEngine.Items.Count == 0) {
@@ -623,7 +623,7 @@ namespace rw5
             // reads what the step before it set.
             if (!this.skip) {
                 if (this.cbEngine.SelectedIndex != -1) {
-                    if (!this.SkipSound) this.pub.sdr_forms.PlaySound(this.pub.set.av.sound.ComboBox.Play, this.pub.set.av.sound.ComboBox.Filename);                    
+                    if (!this.SkipSound) pub.sdr_forms.PlaySound(pub.set.av.sound.ComboBox.Play, pub.set.av.sound.ComboBox.Filename);                    
                     // eng is indexed by the combo's SelectedIndex, so eng must hold the same
                     // entries in the same order as cbEngine.Items. If the two lists were filled
                     // separately, this would pick the wrong engine.
@@ -647,7 +647,7 @@ namespace rw5
                     // Save is enabled last, after all the dependent data has been updated.
                     this.btSave.Enabled = true;
                 } else {
-                    this.pub.sdr_forms.PlaySound(this.pub.set.av.sound.Select.Play, this.pub.set.av.sound.Unselect.Filename);
+                    pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
                 }
             }
         }
@@ -665,7 +665,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbFuel_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbFuel, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbFuel, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
@@ -692,7 +692,7 @@ namespace rw5
 
         //----------------------------------------------
         private void cbFuelDel_Enter(object sender, EventArgs e) {
-            pub.rw.EnterCombo(this.cbFuelDel, this.pub.set.av.colors.ControlFocus.color);
+            pub.rw.EnterCombo(this.cbFuelDel, pub.set.av.colors.ControlFocus.color);
         }
 
         //----------------------------------------------
