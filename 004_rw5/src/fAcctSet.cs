@@ -463,10 +463,6 @@ namespace rw5 {
 			pub.rw.EnterCombo(cbDispFeeC, pub.@set.av.colors.ControlFocus.color);
 		}
 
-		/// <summary>
-		/// cbStDispC is wired only for selection, key, leave and enter, so text typed into it
-		/// reaches acct.StDispC only through SelectedIndexChanged.
-		/// </summary>
 		private void cbStDispC_SelectedIndexChanged(object sender, EventArgs e) {
 			pub.rw.ComboBoxChanged(cbStDispC, ref acct.StDispC, ref btSave, skip);
 		}
