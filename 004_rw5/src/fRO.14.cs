@@ -285,7 +285,7 @@ namespace rw5
         /// </summary>
         private void llSig_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            cSig.Signature sig = pub.cSig.GetSig(pub.CID, roList.CompanyID, (int)cSig.SigType.Estimate, roList.ROListID, pub.rwCnnImg.cnn, false, ref pub.err);
+            cSig.Signature sig = pub.cSig.GetSig(pub.CID, roList.CompanyID, (int)cSig.SigType.Est, roList.ROListID, pub.rwCnnImg.cnn, false, ref pub.err);
             sig.Sig = pub.cSigCapture.CaptureSignature(pub.CID, pub.co.CompanyID, false, Resources.sEstimate + " " + roList.EstID + " - " + lblOrigEstDollar.Text,
                 sig.Sig, pub.cSigCapture.EncryptData, pub.app.DebugPath, false, ref pub.err);
             if (sig.Sig != null && sig.Sig.Length > 4)
@@ -431,8 +431,9 @@ namespace rw5
                     pub.app.TmpPath + PRINT_DOC_RO, pub.set.printSettings.InvPrinter, null, pub.set.modules.Demo, pub.set.printSettings, true);
                 cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, 1, false, true, pub.set.opt.TireCheck, false, pub.set.opt.FirstLast,
                     pub.set.opt.PrintDateMileageInOut, false, true, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
+                // The estimate goes to the address confirmed above.
+                rpt.roList.cust.Email = email;
                 rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                emailSet.To = email;
                 if (pub.pRO.EmailEstimate(pub.CID, roList.CompanyID, rpt, emailSet, pds, false, ref pub.err))
                 {
                     pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
