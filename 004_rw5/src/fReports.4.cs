@@ -81,7 +81,7 @@ namespace rw5
                     if (PDoc.Email)
                     {
                         pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                        pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                        pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
                     }
                 }
                 // The dialog is disposed only on the path where it was created. When the date
@@ -474,7 +474,7 @@ namespace rw5
             if (PDoc.Email)
             {
                 pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
             }
 
             SetToolTips();
@@ -518,7 +518,7 @@ namespace rw5
                 if (PDoc.Email)
                 {
                     pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                    pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                    pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
                 }
             }
 
@@ -637,7 +637,7 @@ namespace rw5
             if (PDoc.Email)
             {
                 pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
             }
 
             SetToolTips();
