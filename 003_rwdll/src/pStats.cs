@@ -87,6 +87,11 @@ namespace rw.dll
         public void PrintStats(cStats.CompanyStats CoStats, ref pPrint.PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             coStats = CoStats;
+            // The page handlers read the month's goals, the stores and the sales history period
+            // from these fields.
+            goals = CoStats.Goals;
+            arrCo = CoStats.arrCo;
+            salesHxType = CoStats.SalesHxType;
             pDocSet = PDocSettings;
 
             try
