@@ -11,7 +11,7 @@ namespace rw5
     /// <summary>
     /// The labor library: searches the labors of a group (or all labors) and opens them in
     /// fLaborEdit. Opened from a repair order, a revision or the quick estimate it charges the
-    /// chosen labor there; from a labor kit it attaches the labor to the kit, from a labor kit it
+    /// chosen labor there; from a part kit it attaches the labor to the kit, from a labor kit it
     /// adds the labor to the kit, and opened on its own (modal) it hands the labor back in
     /// pub.labor.
     /// </summary>
