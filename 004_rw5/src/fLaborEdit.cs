@@ -24,6 +24,11 @@ namespace rw5
         private int accessEdit = 0;
         private bool admin = false;
         private bool skip = false;
+        /// <summary>
+        /// The form that opened this one (the labor list, or a part or labor kit) and is shown
+        /// again on close.
+        /// </summary>
+        private Form retForm = null;
 
         #endregion
 
@@ -34,6 +39,18 @@ namespace rw5
             InitializeComponent();
             cnn = pub.cMain.SetCnn(false);
             labor = Labor;
+            if (pub.fPKEdit != null && !pub.fPKEdit.Visible)
+            {
+                retForm = pub.fPKEdit;
+            }
+            else if (pub.fLKEdit != null && !pub.fLKEdit.Visible)
+            {
+                retForm = pub.fLKEdit;
+            }
+            else
+            {
+                retForm = pub.fLaborSel;
+            }
         }
 
         #endregion
@@ -83,9 +100,9 @@ namespace rw5
                 return;
             }
             pub.fLaborEdit = null;
-            if (pub.fLaborSel != null)
+            if (retForm != null && !retForm.IsDisposed)
             {
-                pub.fLaborSel.Visible = true;
+                retForm.Visible = true;
             }
             GC.Collect();
             GC.WaitForPendingFinalizers();
