@@ -98,6 +98,8 @@ namespace rw.dll
             public cHistoryList.HistoryListBalance[] hxListBalance;
             public decimal BegBal;
             public decimal EndBal;
+            public decimal TotPay;
+            public decimal TotCharge;
             public string Start;
             public string End;
             public decimal Age0To30;

@@ -149,7 +149,7 @@ namespace rw5 {
             pub.cCountry.PopCountryCombo(cbCountry, pub.set.country, 2);
             pub.cCust.PopPriceLevelCombo(cbPrice, pub.set.price);
             cbTax.Items.Clear();
-            cbTax.Items.AddRange(new object[] { Resources.sYes, Resources.sNo });
+            cbTax.Items.AddRange(new object[] { Resources.sNo, Resources.custRegular, Resources.custSpecial });
             cbContactType.Items.Clear();
             cbContactType.Items.AddRange(new object[] { Resources.sNone, Resources.sEmail, Resources.sHome, Resources.sCell, Resources.sWork, Resources.custDontContact });
 
@@ -1429,9 +1429,9 @@ namespace rw5 {
         private void cbTax_Leave(object sender, EventArgs e) { pub.rw.LeaveCombo(cbTax, skip); }
 
         private void cbTax_SelectedIndexChanged(object sender, EventArgs e) {
-            pub.rw.ComboBoxChanged(cbTax, ref cust.Taxable, ref btSave, skip);
-            // A tax number is asked for only when the customer does not pay tax.
-            bool exempt = cbTax.SelectedIndex != 0;
+            pub.rw.ComboBoxChanged(cbTax, ref cust.Taxable, false, ref btSave, skip);
+            // A tax number is asked for only when the customer does not pay tax (Taxable 0).
+            bool exempt = cbTax.SelectedIndex <= 0;
             tbTaxNo.ReadOnly = !exempt;
             tbTaxNo.TabStop = exempt;
             lblTaxNo.Enabled = exempt;
@@ -1440,7 +1440,7 @@ namespace rw5 {
         private void cbContactType_Enter(object sender, EventArgs e) { pub.rw.EnterCombo(cbContactType, pub.set.av.colors.ControlFocus.color); }
         private void cbContactType_KeyDown(object sender, KeyEventArgs e) { pub.rw.KeyDownCombo(cbContactType, e); }
         private void cbContactType_Leave(object sender, EventArgs e) { pub.rw.LeaveCombo(cbContactType, skip); }
-        private void cbContactType_SelectedIndexChanged(object sender, EventArgs e) { pub.rw.ComboBoxChanged(cbContactType, ref cust.ContactType, ref btSave, skip); }
+        private void cbContactType_SelectedIndexChanged(object sender, EventArgs e) { pub.rw.ComboBoxChanged(cbContactType, ref cust.ContactType, false, ref btSave, skip); }
         #endregion
 
         #region Text boxes

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using rw.dll;
 using System.Collections.Generic;
-using rw.dll.SR;
 using rw.dll.Properties;
 
 namespace rw5 {
