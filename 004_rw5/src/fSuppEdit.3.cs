@@ -49,7 +49,9 @@ namespace rw5 {
             InitializeComponent();
             supp = Supp;
             formType = FormType;
-            cnn = pub.rwCnn.cnn;
+            // The history (invoices, payments, credit memos) is in the history database; the
+            // supplier itself is kept alike in both.
+            cnn = pub.cMain.SetCnn(true);
             SetUpForm();
         }
 
@@ -385,13 +387,13 @@ namespace rw5 {
         #region Links
         private void llDelete_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             if (supp.SupplierID == 0) return;
-            if (pub.cSuppHxList.CheckSupplierHxExist(pub.CID, pub.co.CompanyID, supp.SupplierID, pub.rwCnnHx.cnn, false, ref pub.err) || pub.cPO.CheckSuppOnPO(pub.CID, pub.co.CompanyID, supp.SupplierID, cnn, false, ref pub.err)) {
+            if (pub.cSuppHxList.CheckSupplierHxExist(pub.CID, pub.co.CompanyID, supp.SupplierID, pub.rwCnnHx.cnn, false, ref pub.err) || pub.cPO.CheckSuppOnPO(pub.CID, pub.co.CompanyID, supp.SupplierID, pub.rwCnn.cnn, false, ref pub.err)) {
                 pub.sdr_forms.avMessageBox(this, Resources.msgCantDelete, Resources.msgDeleteCap, MessageBoxButtons.OK, MessageBoxIcon.Warning, pub.set.av.EnableSpeech);
                 return;
             }
             if (!pub.cMain.ShowPassword(this, access, "suppDel", Resources.msgSecDel)) return;
             if (pub.sdr_forms.avMessageBox(this, Resources.msgDelete + supp.CoName.ToUpper() + "'?", Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes) {
-                if (pub.cSupp.DeleteSupplier(pub.CID, supp.SupplierID, cnn, pub.rwCnnHx.cnn, false, ref pub.err)) {
+                if (pub.cSupp.DeleteSupplier(pub.CID, supp.SupplierID, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err)) {
                     pub.sdr_forms.PlaySound(pub.set.av.sound.Delete.Play, pub.set.av.sound.Delete.Filename);
                     pub.arrSupp = pub.cSupp.GetSupplierArray(pub.CID, pub.co.CompanyID, cnn, false, ref pub.err);
                     pub.cSupp.Record = -1;
@@ -410,7 +412,7 @@ namespace rw5 {
             fSuppSel form = new fSuppSel(supp);
             if (form.ShowDialog(this) == DialogResult.OK && pub.mergeSupp.SupplierID != supp.SupplierID) {
                 if (pub.sdr_forms.avMessageBox(this, Resources.custMerge1 + supp.CoName.ToUpper() + Resources.custMerge2 + pub.mergeSupp.CoName.ToUpper() + "?", Resources.custMergeCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes) {
-                    if (pub.cSupp.MergeSupplier(pub.CID, pub.co.CompanyID, supp.SupplierID, pub.mergeSupp.SupplierID, cnn, pub.rwCnnHx.cnn, false, ref pub.err)) {
+                    if (pub.cSupp.MergeSupplier(pub.CID, pub.co.CompanyID, supp.SupplierID, pub.mergeSupp.SupplierID, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err)) {
                         pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
                         pub.arrSupp = pub.cSupp.GetSupplierArray(pub.CID, pub.co.CompanyID, cnn, false, ref pub.err);
                         supp = pub.cSupp.GetSupplier(pub.CID, pub.co.CompanyID, pub.mergeSupp.SupplierID, cnn, false, ref pub.err);
@@ -501,7 +503,7 @@ namespace rw5 {
             if (supp.SupplierID == 0 || supp.stat[0].Balance == 0) return;
             if (!pub.cMain.ShowPassword(this, access, "suppBegBalance", Resources.suppSecNoAccess)) return;
             supp.stat[0].BegBal -= supp.stat[0].Balance;
-            if (pub.cSupp.SaveSupplierStat(pub.CID, pub.co.CompanyID, ref supp.stat[0], false, cnn, pub.rwCnnHx.cnn, false, ref pub.err)) {
+            if (pub.cSupp.SaveSupplierStat(pub.CID, pub.co.CompanyID, ref supp.stat[0], false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err)) {
                 supp.stat[0].Balance = 0;
                 skip = true;
                 tbBalance.Text = "0.00";
