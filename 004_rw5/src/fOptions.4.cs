@@ -601,6 +601,8 @@ namespace rw5
             if (pub.cOpt.SaveOptions(pub.CID, pub.co.CompanyID, ref opt, AllLoc, cnn, false, ref pub.err))
             {
                 pub.set.opt = opt;
+                // The options kept per workstation are read from the local settings at start.
+                pub.cMain.SetOptLocalSettings(opt);
                 if (pub.set.av.EnableSpeech)
                     pub.sdr_forms.Speak(Resources.optSSSavedSuccess);
                 else pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
