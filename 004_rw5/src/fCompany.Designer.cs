@@ -135,6 +135,7 @@ namespace rw5 {
 			this.gbPrint.SuspendLayout();
 			this.gbOther.SuspendLayout();
 			this.gbLogo.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pbLogo1)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// pnlTop
@@ -168,6 +169,7 @@ namespace rw5 {
 			this.llHelp.Name = "llHelp";
 			this.llHelp.TabIndex = 0;
 			this.llHelp.Text = "Help";
+			this.llHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llHelp_LinkClicked);
 			// 
 			// lblUpdated
 			// 
@@ -852,6 +854,7 @@ namespace rw5 {
 			this.Text = "Company Information";
 			this.Load += new System.EventHandler(this.fCompany_Load);
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fCompany_FormClosing);
+			((System.ComponentModel.ISupportInitialize)(this.pbLogo1)).EndInit();
 			this.pnlTop.ResumeLayout(false);
 			this.pnlTop.PerformLayout();
 			this.pnlBottom.ResumeLayout(false);

@@ -232,6 +232,7 @@ namespace rw5 {
 			this.llHelp.Name = "llHelp";
 			this.llHelp.TabIndex = 0;
 			this.llHelp.Text = "Help";
+			this.llHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llHelp_LinkClicked);
 			// 
 			// lblUpdated
 			// 

@@ -369,6 +369,7 @@ namespace rw5 {
 			this.llHelp.Name = "llHelp";
 			this.llHelp.TabIndex = 0;
 			this.llHelp.Text = "Help";
+			this.llHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llHelp_LinkClicked);
 			// 
 			// lblUpdated
 			// 
@@ -944,7 +945,6 @@ namespace rw5 {
 			this.tbEmailPass.Location = new System.Drawing.Point(125, 157);
 			this.tbEmailPass.Size = new System.Drawing.Size(200, 20);
 			this.tbEmailPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.tbEmailPass.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbEmailPass.PasswordChar = '*';
 			this.tbEmailPass.Name = "tbEmailPass";
 			this.tbEmailPass.TabIndex = 9;
@@ -1033,7 +1033,6 @@ namespace rw5 {
 			this.tbTwilioAuthToken.Location = new System.Drawing.Point(125, 103);
 			this.tbTwilioAuthToken.Size = new System.Drawing.Size(200, 20);
 			this.tbTwilioAuthToken.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.tbTwilioAuthToken.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbTwilioAuthToken.PasswordChar = '*';
 			this.tbTwilioAuthToken.Name = "tbTwilioAuthToken";
 			this.tbTwilioAuthToken.TabIndex = 6;
@@ -1100,7 +1099,6 @@ namespace rw5 {
 			this.tbPodiumToken.Location = new System.Drawing.Point(125, 76);
 			this.tbPodiumToken.Size = new System.Drawing.Size(200, 20);
 			this.tbPodiumToken.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.tbPodiumToken.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbPodiumToken.PasswordChar = '*';
 			this.tbPodiumToken.Name = "tbPodiumToken";
 			this.tbPodiumToken.TabIndex = 4;
@@ -1552,7 +1550,6 @@ namespace rw5 {
 			this.tbCCPIN.Location = new System.Drawing.Point(125, 103);
 			this.tbCCPIN.Size = new System.Drawing.Size(100, 20);
 			this.tbCCPIN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.tbCCPIN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbCCPIN.PasswordChar = '*';
 			this.tbCCPIN.Name = "tbCCPIN";
 			this.tbCCPIN.TabIndex = 7;
@@ -2016,7 +2013,6 @@ namespace rw5 {
 			this.tbSupportPass.Location = new System.Drawing.Point(125, 49);
 			this.tbSupportPass.Size = new System.Drawing.Size(200, 20);
 			this.tbSupportPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.tbSupportPass.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbSupportPass.PasswordChar = '*';
 			this.tbSupportPass.Name = "tbSupportPass";
 			this.tbSupportPass.TabIndex = 3;

@@ -205,6 +205,8 @@ namespace rw5 {
 				pub.set.misc = misc;
 				// The vehicle-history prompt is kept per workstation and read from there at start.
 				pub.cMain.SetMiscLocalSettings(misc);
+				// The main menu shows text messages and vehicle histories when they are on.
+				if (pub.fMain != null) pub.fMain.SetProgramType();
 				if (pub.set.av.EnableSpeech)
 					pub.sdr_forms.Speak(Resources.miscSSSavedSuccess);
 				else pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
