@@ -143,7 +143,7 @@ namespace rw5
         private void chkAllLoc_CheckedChanged(object sender, EventArgs e)
         {
             PopFields(pub.rwCnn.cnn, pub.rwCnnHx.cnn);
-            pub.melrator_forms.PlaySound(pub.set.av.sound.Select.Play, pub.melrator_forms.GetChkSound(chkAllLoc.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
+            pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkAllLoc.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
         }
         private void fInfo_Activated(object sender, EventArgs e)
         {
@@ -197,8 +197,8 @@ namespace rw5
                 // Both flags start false and are passed by ref to OpenCnn here and to CloseCnn in
                 // finally. Each connection goes back through CloseCnn even when a count throws
                 // partway.
-                pub.melrator_sql.OpenCnn(cnn, ref mainDBOpen, false);
-                pub.melrator_sql.OpenCnn(cnnHx, ref hxDBOpen, false);
+                pub.sdr_sql.OpenCnn(cnn, ref mainDBOpen, false);
+                pub.sdr_sql.OpenCnn(cnnHx, ref hxDBOpen, false);
 
                 // This case-sensitive substring test picks the SQL Server branch. A connection
                 // string without this exact text takes the .mdb file branch.
@@ -335,8 +335,8 @@ namespace rw5
             }
             finally
             {
-                pub.melrator_sql.CloseCnn(cnn, ref mainDBOpen, false);
-                pub.melrator_sql.CloseCnn(cnnHx, ref hxDBOpen, false);
+                pub.sdr_sql.CloseCnn(cnn, ref mainDBOpen, false);
+                pub.sdr_sql.CloseCnn(cnnHx, ref hxDBOpen, false);
             }
         }
         private void SetToolTips()

@@ -568,7 +568,7 @@ namespace rw5
 					rw.dll.Properties.Resources.sNum,
 					true, false, false,
 					40,
-					DataGridViewContentAlignment.TopLeft);
+					sdr_forms.ColAlign.Left);
 			}
 
 			if (chkShowAll.Checked)

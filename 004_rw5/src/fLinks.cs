@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Diagnostics;
 
 using rw;
-using rw.ui;
 using rw.dll;
 
 namespace rw5
