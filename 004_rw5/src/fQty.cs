@@ -4,10 +4,9 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using rw.dll;
-using rw.dll.cFluid;
-using rw.dll.cPart;
-using rw.dll.cTire;
-using sdr.forms;
+using static rw.dll.cFluid;
+using static rw.dll.cPart;
+using static rw.dll.cTire;
 
 namespace rw5
    {
@@ -37,6 +36,10 @@ namespace rw5
       /// constructor sets it, so it is never left at 0.
       /// </summary>
       private int ItemTypeID = 0;
+      /// <summary>
+      /// The item types this dialog counts (tblROLine.ItemTypeID).
+      /// </summary>
+      private enum FormItemTypes { Part = pub.ORD_PART, POItemFluid = pub.ORD_FLUID, POItemTire = pub.ORD_TIRE }
 
       #endregion Fields
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using rw.dll;
 using rw.dll.Properties;
 using rw5.Properties;
+using Resources = rw.dll.Properties.Resources;
 using sdr;
 using sdr_forms;
 using jalrivo;
@@ -80,7 +81,7 @@ namespace rw5
                     if (PDoc.Email)
                     {
                         pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                        pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                        pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
                     }
                 }
                 // The dialog is disposed only on the path where it was created. When the date
@@ -473,7 +474,7 @@ namespace rw5
             if (PDoc.Email)
             {
                 pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
             }
 
             SetToolTips();
@@ -517,7 +518,7 @@ namespace rw5
                 if (PDoc.Email)
                 {
                     pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                    pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                    pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
                 }
             }
 
@@ -636,7 +637,7 @@ namespace rw5
             if (PDoc.Email)
             {
                 pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                pub.cMain.EmailPDF(this, FileName, es, Resources.sBrivoTo + " - " + PDoc.title, PDoc.description);
+                pub.cMain.EmailPDF(this, FileName, es, Resources.sRepairWriter + " - " + PDoc.title, PDoc.description);
             }
 
             SetToolTips();
