@@ -858,8 +858,9 @@ namespace rw.dll
                             {
                                 for (int j = 0; j <= sched.Length - 1; j++)
                                 {
-                                    cSchedule.Schedule appt = (cSchedule.Schedule)sched.GetValue(j);
-                                    CreateAppointmentXML(ref doc, ref eVeh, appt, offset);
+                                    // No Schedule local (38 KB): with DFRO's 43 KB it passes Mono's interpreter limit of
+                                    // 64 KB of locals a method.
+                                    CreateAppointmentXML(ref doc, ref eVeh, sched[j], offset);
                                 }
                             }
 

@@ -206,7 +206,9 @@ namespace rw.dll
             public string Updated;
         }
 
-        public struct InspectionReport
+        // InspectionReport and ROReport are classes: each is built once, filled and handed to the printers, and at
+        // 79 KB Mono's interpreter can neither hold one as a local nor return it by value.
+        public class InspectionReport
         {
             public cRO.ROList roList;
             public cRO.RODetail roDet;
@@ -224,7 +226,7 @@ namespace rw.dll
             public bool ShowConeNo;
         }
 
-        public struct ROReport
+        public class ROReport
         {
             public cRO.ROList roList;
             public cRO.RODetail roDet;

@@ -45,9 +45,10 @@ namespace rw.dll
             public decimal Total;
         }
 
-        // TireEstimateReport Struct
+        // TireEstimateReport Struct (a class: at 72 KB Mono's interpreter can neither hold one as a local nor return
+        // it by value)
         //
-        public struct TireEstimateReport
+        public class TireEstimateReport
         {
             /// <summary>
             /// Everything a tire estimate printout needs; Copies is the number of copies to print.

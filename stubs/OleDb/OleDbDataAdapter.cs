@@ -11,6 +11,11 @@ public sealed class OleDbDataAdapter : DbDataAdapter
 		SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
 	}
 
+	public OleDbDataAdapter(OleDbCommand selectCommand)
+	{
+		SelectCommand = selectCommand;
+	}
+
 	public new OleDbCommand SelectCommand
 	{
 		get { return (OleDbCommand)base.SelectCommand; }
