@@ -1,0 +1,37 @@
+// A repair order with a labor and a part line: saved, its totals and tax computed, and read back through cRO/cROLine.
+using System.Linq;
+using rw.dll;
+using Xunit;
+
+namespace Tests.Rw
+{
+	public class ROTests
+	{
+		[Fact]
+		public void RepairOrderLinesTotalsAndTaxAreSavedAndReadBack()
+		{
+			using (var shop = new Shop())
+			{
+				shop.price.tax.Labor = 5;
+				shop.price.tax.Parts = 8;
+				var cust = shop.NewCust("Ada", "Lovelace");
+				Order o = shop.NewRO(cust, 1.5f, 100m, 2, 40m);
+				var back = new Order { list = o.list };
+				shop.Reload(back);
+
+				Assert.Equal(2, back.det.roLine.Length);
+				var labor = back.det.roLine.Single(l => l.ItemTypeID == cLabor.LaborType);
+				var part = back.det.roLine.Single(l => l.ItemTypeID == cPart.PartType);
+				Assert.Equal("Brake job", labor.LaborTitle);
+				Assert.Equal("BP-114", part.Desc1);
+				Assert.Equal(2f, part.Qty);
+				Assert.Equal(150m, back.list.LaborR);
+				Assert.Equal(80m, back.list.PartsR);
+				Assert.Equal(150m * 0.05m + 80m * 0.08m, back.list.Tax);
+				Assert.Equal(back.list.Subtotal + back.list.Tax, back.list.Total);
+				Assert.Equal(cust.CustID, back.list.cust.CustID);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+	}
+}
