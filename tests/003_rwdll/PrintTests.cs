@@ -1,0 +1,74 @@
+// The print core as fReports runs a report: pPrint.GetPDocSettings, the report's data (cPart.GetPartReport) and its
+// printer (pPart.PrintPartList), taken to a PDF as the preview's "PDF and e-mail" choice takes it.
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using rw.dll;
+using Xunit;
+
+namespace Tests.Rw
+{
+	public class PrintTests
+	{
+		static string PrintPartList(Shop shop, int count)
+		{
+			string file = shop.app.TmpPath + "parts.pdf";
+			var parts = Enumerable.Range(1, count).Select(i => new cPart.Part { PartNo = "PN-" + i, Desc = "Oil filter " + i,
+				stat = new[] { new cPart.PFTStat { Cost = 2.5m, Retail = 6m, QOH = 4 } } }).ToArray();
+			shop.printSettings.PreviewPDF = true;
+			pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, "Filters", null, false, false, file, null, null, false, shop.printSettings, false);
+			pds.PDF = true;
+			pds.Email = true;
+			new pPart().PrintPartList(pub.cPart.GetPartReport(parts, 0, 0, false), ref pds, false, ref shop.err);
+			return file;
+		}
+
+		/// <summary>The text of a PDF page (pdftotext; page 0: all pages).</summary>
+		public static string PdfText(string file, int page = 0)
+		{
+			string range = page == 0 ? "" : "-f " + page + " -l " + page + " ";
+			var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout " + range + "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+			string text = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return text;
+		}
+
+		[Fact]
+		public void PartListPrintsToAPdfThatRenders()
+		{
+			using (var shop = new Shop())
+			{
+				string file = PrintPartList(shop, 3);
+
+				var p = Process.Start(new ProcessStartInfo("pdftoppm", "-r 50 -gray \"" + file + "\" \"" + file + "\"") { UseShellExecute = false });
+				p.WaitForExit();
+				Assert.Equal(0, p.ExitCode);
+				Assert.Single(Directory.GetFiles(shop.app.TmpPath, "parts.pdf*.pgm"));
+				string text = PdfText(file);
+				Assert.Contains("Stocked", text);
+				Assert.Contains("Count:3", text);
+				Assert.Matches(@"PN-2\s+Oil filter 2\s+2\.50\s+6\.00\s+4\s+10\.00", text);
+				Assert.Matches(@"Total:\s+30\.00", text);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
+		// A page full of rows ends with the continued line and the next page goes on with the next row.
+		[Fact]
+		public void LongListBreaksOntoANumberedNextPage()
+		{
+			using (var shop = new Shop())
+			{
+				string file = PrintPartList(shop, 70);
+
+				string one = PdfText(file, 1), two = PdfText(file, 2);
+				Assert.Contains("Continued on next page", one);
+				Assert.Contains("Page 2", two);
+				int last = Enumerable.Range(1, 70).Last(i => one.Contains("PN-" + i + " "));
+				Assert.Contains("PN-" + (last + 1) + " ", two);
+				Assert.Contains("PN-70 ", two);
+				Assert.Equal(70, Enumerable.Range(1, 70).Count(i => (one + two).Contains("PN-" + i + " ")));
+			}
+		}
+	}
+}
