@@ -736,7 +736,7 @@ namespace rw.dll
             try
             {
             
-                // Payment rows are visited newest first, and each one's amount fills the bucket
+                // Charge rows are visited newest first, and each one's amount fills the bucket
                 // for its age until the running remainder TotBal is used up. For example, with
                 // EndBal 100, a 60 entry 10 days old and a 70 entry 45 days old, 0-30 gets 60 and
                 // TotBal drops to 40. Then 70 + 0 >= 40, so 31-60 gets 40 and the loop stops.
@@ -747,9 +747,9 @@ namespace rw.dll
                     {
                         for (int x = stat.hxListBalance.Length - 1; x >= 0; x--)
                         {
-                            // Only rows with a nonzero pay value are aged; the other rows are
-                            // passed over without touching TotBal.
-                            if (stat.hxListBalance[x].pay != 0)
+                            // Only charges are aged; payments are passed over without
+                            // touching TotBal.
+                            if (stat.hxListBalance[x].charge != 0)
                             {
                                 // ts.Days is whole days, so a row dated 30 days and some hours
                                 // before AS_OF still falls into 0-30.

@@ -36,12 +36,13 @@ namespace rw.dll
             public bool PrintCost;
         }
 
+        // The big fields come last: Mono's interpreter reaches a field only at an offset under 64 KB.
         public struct MarketingReportDet
         {
-            public cRO.ROList roList;
-            public ROMarketing roMarket;
             public decimal Total;
             public bool RemoveFromMarketSort;
+            public cRO.ROList roList;
+            public ROMarketing roMarket;
         }
 
         public struct MarketingReport

@@ -7,11 +7,12 @@ namespace rw.dll
 {
 	public class cMechanicNet
 	{
+		// The big fields come last: Mono's interpreter reaches a field only at an offset under 64 KB.
 		public struct MechanicNetData
 		{
+			public cServRemLabor.ServiceReminderLabor[] arrServRemlabor;
 			public cRO.ROList roList;
 			public cRO.RODetail roDet;
-			public cServRemLabor.ServiceReminderLabor[] arrServRemlabor;
 		}
 
 		private string LogPath = (string)null;

@@ -207,13 +207,14 @@ namespace rw.dll
         }
 
         // InspectionReport and ROReport are classes: each is built once, filled and handed to the printers, and at
-        // 79 KB Mono's interpreter can neither hold one as a local nor return it by value.
+        // 79 KB Mono's interpreter can neither hold one as a local nor return it by value. The two big fields come
+        // last: the interpreter reaches a field only at an offset under 64 KB.
         public class InspectionReport
         {
-            public cRO.ROList roList;
-            public cRO.RODetail roDet;
             public cInspectQst.Questions[] qst;
             public bool FirstLast;
+            public cRO.ROList roList;
+            public cRO.RODetail roDet;
         }        
 
         public struct ROListReport
@@ -228,8 +229,6 @@ namespace rw.dll
 
         public class ROReport
         {
-            public cRO.ROList roList;
-            public cRO.RODetail roDet;
             public int Copies;
             public bool Revision;
             public bool ShowPricing;
@@ -243,6 +242,8 @@ namespace rw.dll
             public cVariables.Variables var;
             public string TireVarCap;
             public int CCCo;
+            public cRO.ROList roList;
+            public cRO.RODetail roDet;
         }
 
         public struct ROStatistics

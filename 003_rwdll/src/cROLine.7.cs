@@ -46,18 +46,18 @@ namespace rw.dll
         }
 
         // TireEstimateReport Struct (a class: at 72 KB Mono's interpreter can neither hold one as a local nor return
-        // it by value)
+        // it by value; roList comes last, as the interpreter reaches a field only at an offset under 64 KB)
         //
         public class TireEstimateReport
         {
             /// <summary>
             /// Everything a tire estimate printout needs; Copies is the number of copies to print.
             /// </summary>
-            public cRO.ROList roList;
             public cROLine.TireEstRODet TireEstDet;
             public cROLine.TireEstimate tireEst;
             public int Copies;
             public bool PrintRecOnEst;
+            public cRO.ROList roList;
         }
 
         // TirePressureCheck Struct

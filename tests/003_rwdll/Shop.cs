@@ -96,6 +96,19 @@ namespace Tests.Rw
 			return o;
 		}
 
+		/// <summary>Finishes the order as fFinish does (cRO.CalcRO, SaveRODetail, FinishRO): it gets its number and moves
+		/// to the history database with its history list entry.</summary>
+		public void Finish(Order o)
+		{
+			var arrPayMethod = pub.cPayMethod.GetPayMethodArray(CID, co.CompanyID, true, false, false, cnn, false, ref err);
+			o.list.Finished = 1;
+			pub.cRO.CalcRO(ref o.list, o.det, 0, false, false, arrEmp, price, opt);
+			pub.cRO.SaveRODetail(CID, o.list.CompanyID, ref o.det, cnn, false, ref err);
+			using (var cnnImg = new OleDbConnection(TestData.JetCnn(app.DataPath + "rw5_img.mdb")))
+				pub.cRO.FinishRO(CID, co, ref o.list, ref o.det, arrPayMethod, def, misc, opt, var, null, app.TmpPath + "ro.pdf",
+					new rw_security.dll.cRWSecurity.Modules(), printSettings, app.DataPath, cnn, cnnHx, cnnImg, false, ref err);
+		}
+
 		public void Reload(Order o, bool hx = false)
 		{
 			pub.cRO.GetRO(CID, o.list.CompanyID, o.list.ROListID, ref o.list, ref o.det, false, false, null, hx ? cnnHx : cnn, false, ref err);
