@@ -22,7 +22,7 @@ namespace rw.dll
         /// whole sequence runs without an unhandled exception. Single item, payment method or
         /// customer failures are trapped inside and do not change the result.
         /// </summary>
-        public bool AddQBRequirements(int CID, int CompanyID, int Software, cAcctExport.AccountExportSettings acctExpSet, OleDbConnection cnn, bool Web, ref string err)
+        public bool AddQBRequirements(int Software, int CID, int CompanyID, cAcctExport.AccountExportSettings acctExpSet, OleDbConnection cnn, bool Web, ref string err)
         {
             QBSessionManager sessionManager = null;
             DataService dataservice = null;

@@ -1,0 +1,113 @@
+// A posted repair order sent to accounting as fAcctExport sends sales: the accounting grid (cAcctExport.PopAccountDGV),
+// the orders taken from it (GetROsFromDGV) and exported (ExportRODetails) to MAS 90's files or to QuickBooks Desktop.
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using rw.dll;
+using Xunit;
+
+namespace Tests.Rw
+{
+	public class AcctExportTests
+	{
+		// The fragment cMain.Initialize makes of the blank database's ROComplete (0: finished orders).
+		const string ROComplete = " AND (Finished <> 0) ";
+
+		static cRO.ROList[] SendSales(Shop shop, int software, ref cAcctExport.AccountExportSettings acctExpSet)
+		{
+			var arrPayMethod = pub.cPayMethod.GetPayMethodArray(Shop.CID, shop.co.CompanyID, true, false, false, shop.cnn, false, ref shop.err);
+			var acct = pub.cAcctSet.GetAccount(Shop.CID, shop.co.CompanyID, shop.cnn, false, ref shop.err);
+			acct.Software = software;
+			acct.ExportPath = shop.app.DataPath;
+			// The accounts of the shop's chart, as fAcctSet sets them.
+			acct.FileDelim = ",";
+			acct.LaborR = "4000";
+			acct.PartsR = "4100";
+			acct.SalesTax = "2200";
+			acct.AR = "1200";
+			acctExpSet = pub.cAcctExport.GetAcctExportSettings(acct, shop.opt.FirstLast, false, false, arrPayMethod, shop.var, null);
+			if (software == 2)
+				pub.cQB.AddQBRequirements(software, Shop.CID, shop.co.CompanyID, acctExpSet, shop.cnnHx, false, ref shop.err);
+			string today = DateTime.Now.ToShortDateString();
+			DataSet ds = null;
+			DataView dv = null;
+			pub.cAcctExport.PopAccountDGV(Shop.CID, shop.co.CompanyID, ref ds, ref dv, 0, false, false, today, today, ROComplete, arrPayMethod, shop.cnnHx);
+			using (var f = new Form())
+			{
+				var dgv = new DataGridView();
+				f.Controls.Add(dgv);
+				f.Show();
+				dgv.DataSource = dv;
+				cRO.ROList[] arrRO = pub.cAcctExport.GetROsFromDGV(Shop.CID, shop.co.CompanyID, 0, today, today, false, 0, dgv, shop.cnnHx);
+				cAcctExport.AcctExportROValues[] vals = null;
+				pub.cAcctExport.ExportRODetails(Shop.CID, shop.co.CompanyID, software, arrRO, ref vals, today, today, acct.ARType, acctExpSet, shop.cnnHx, false, ref shop.err);
+				return arrRO;
+			}
+		}
+
+		[Fact]
+		public void MasExportWritesThePostedOrderWithItsLinesAndTotals()
+		{
+			using (var shop = new Shop())
+			{
+				shop.price.tax.Parts = 8;
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				shop.Finish(o);
+				var acctExpSet = new cAcctExport.AccountExportSettings();
+				cRO.ROList[] arrRO = SendSales(shop, 1, ref acctExpSet);
+
+				Assert.Equal(1, arrRO.Length);
+				string[] files = Directory.GetFiles(shop.app.DataPath + "MAS Export");
+				string det = File.ReadAllText(files.Single(f => f.Contains("RO_Detail_Export")));
+				// The order's journal lines: ,date posted,account,amount,description
+				var gl = det.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).Select(l => l.Split(',')).Where(f => f.Length == 5)
+					.ToDictionary(f => f[2], f => decimal.Parse(f[3], System.Globalization.CultureInfo.InvariantCulture));
+				Assert.Equal(-80m, gl["4100"]);
+				Assert.Equal(-150m, gl["4000"]);
+				Assert.Equal(-6.40m, gl["2200"]);
+				Assert.Equal(236.40m, gl["1200"]);
+				Assert.Equal(0m, gl.Values.Sum());
+				Assert.Contains("Lovelace", File.ReadAllText(files.Single(f => f.Contains("Cust_Export"))));
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
+		// QuickBooks Desktop (the stand-in's running QuickBooks with a company file open) is sent the order as an invoice;
+		// it doesn't know the customer yet, so the customer is added and the invoice sent again.
+		[Fact]
+		public void QuickBooksDesktopReceivesThePostedOrderAsAnInvoice()
+		{
+			using (var shop = new Shop())
+			{
+				QBFC13Lib.QBHost.Running = new QBFC13Lib.QBHost("shop.qbw");
+				try
+				{
+					shop.price.tax.Parts = 8;
+					Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+					shop.Finish(o);
+					var acctExpSet = new cAcctExport.AccountExportSettings();
+					SendSales(shop, 2, ref acctExpSet);
+
+					var sent = QBFC13Lib.QBHost.Running.Received.SelectMany(m => m.Requests).ToList();
+					var inv = sent.OfType<QBFC13Lib.IInvoiceAdd>().Last();
+					var lines = Enumerable.Range(0, inv.ORInvoiceLineAddList.Count).Select(i => inv.ORInvoiceLineAddList.GetAt(i).InvoiceLineAdd)
+						.ToDictionary(l => l.ItemRef.FullName.GetValue(), l => l.Amount.GetValue());
+					Assert.Equal(o.list.ROID.ToString(), inv.RefNumber.GetValue());
+					Assert.Equal("Lovelace, Ada", inv.CustomerRef.FullName.GetValue());
+					Assert.Equal(new[] { 80.0, 150.0, 6.4 }, new[] { lines["Parts"], lines["Labor"], lines["Tax"] });
+					Assert.Equal(236.40, lines.Values.Sum(), 2);
+					Assert.Contains(sent.OfType<QBFC13Lib.ICustomerAdd>(), c => c.Name.GetValue() == "Lovelace, Ada");
+					// the items the lines name were set up first (fAcctExport_Load: cQuickBooks.AddQBRequirements)
+					Assert.True(sent.OfType<QBFC13Lib.IItemOtherChargeAdd>().Count(i => lines.ContainsKey(i.Name.GetValue())) == 3);
+					Assert.Equal("", shop.Errors());
+				}
+				finally
+				{
+					QBFC13Lib.QBHost.Running = null;
+				}
+			}
+		}
+	}
+}
