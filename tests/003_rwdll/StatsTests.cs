@@ -1,0 +1,48 @@
+// The month's figures as fStats computes them (cGoals, cStats.GetCoStats) from the posted repair orders. (The charts
+// fChart builds from them through cChart can't be made under Mono: its DataVisualization.Charting is not implemented.)
+using System;
+using rw.dll;
+using Xunit;
+
+namespace Tests.Rw
+{
+	public class StatsTests
+	{
+		[Fact]
+		public void MonthSalesComeFromThePostedOrders()
+		{
+			using (var shop = new Shop())
+			{
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				shop.Finish(o);
+				Order o2 = shop.NewRO(shop.NewCust("Alan", "Turing"), 1f, 100m, 1, 40m);
+				shop.Finish(o2);
+
+				// the store's goals for this month (the blank database has none)
+				DateTime now = DateTime.Now;
+				var goal = new cGoals.MonthlyGoals { CID = Shop.CID, co = shop.co, MonthID = now.Month, Year = 1, Sales = 1000m, CarCount = 10 };
+				pub.cGoals.SaveMonthlyGoal(Shop.CID, shop.co.CompanyID, ref goal, shop.cnn, false, ref shop.err);
+
+				// fStats, this month up to now, recalculated
+				var arrCoAll = pub.cCo.GetCompanyArray(Shop.CID, 0, shop.cnn, false, ref shop.err);
+				var arrGoals = pub.cGoals.GetMonthlyGoals(Shop.CID, -1, arrCoAll, true, shop.cnn, false, ref shop.err);
+				var goals = pub.cGoals.GetOneMonthGoals(arrCoAll, arrGoals, now.Month, 1);
+				var holiday = pub.cHoliday.GetHolidayArray(Shop.CID, shop.co.CompanyID, false, false, shop.cnn, false, ref shop.err);
+				string start = new DateTime(now.Year, now.Month, 1).ToShortDateString(), end = now.ToShortDateString();
+				cStats.CompanyStats coStats = pub.cStats.GetCoStats(Shop.CID, arrCoAll, start, end, 1, now.Month, now.Year, " AND (Finished <> 0) ", arrGoals, goals, holiday,
+					shop.misc, shop.var, false, shop.opt.ClosedSat, shop.opt.ClosedSun, null, false, true, shop.cnn, shop.cnnHx, false, ref shop.err);
+
+				// the month's sales of the store: both orders (subtotals 230 and 140), two cars, 185 a ticket
+				Assert.Equal(1, coStats.storeStats.Length);
+				Assert.Equal(370m, coStats.storeStats[0].Sales);
+				Assert.Equal(2f, coStats.storeStats[0].CarCount);
+				Assert.Equal(185m, coStats.storeStats[0].AvgTicket);
+				// saved for the month, so a later look reads them without recalculating
+				var saved = pub.cStats.GetCoStats(Shop.CID, arrCoAll, start, end, 1, now.Month, now.Year, " AND (Finished <> 0) ", arrGoals, goals, holiday,
+					shop.misc, shop.var, false, shop.opt.ClosedSat, shop.opt.ClosedSun, null, false, false, shop.cnn, shop.cnnHx, false, ref shop.err);
+				Assert.Equal(370m, saved.storeStats[0].Sales);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+	}
+}
