@@ -248,8 +248,10 @@ namespace rw.dll
         {
             string s = null;
             decimal paid = 0;
+            // The amounts are drawn from the left like the totals' captions, so the column keeps
+            // clear of them in a PDF as on paper.
             int x = lm + 335;
-            int xr = rm - pub.print.pdf(260, pDocSet.PDF, 7);
+            int xa = lm + 440;
 
             if (roRpt.roDet.arrPay == null || roRpt.roDet.arrPay.Length == 0)
                 return;
@@ -268,14 +270,14 @@ namespace rw.dll
                     s = s + " ..." + pay.CCNo.Substring(pay.CCNo.Length - 4);
                 pub.print.DrawStringL(s, pub.print.FONT_9, x, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = (pay.Amount - pay.Change).ToString("f");
-                pub.print.DrawStringR(s, pub.print.FONT_9, xr, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_9, xa, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 paid += pay.Amount - pay.Change;
                 y += LineHeight;
             }
             s = rw.dll.Properties.ResourcesPrint.pAmtPaidC;
             pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = paid.ToString("f");
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, xr, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, xa, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y += LineHeight;
         }
 
