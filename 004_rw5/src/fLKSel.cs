@@ -63,7 +63,7 @@ namespace rw5
         }
 
         /// <summary>
-        /// Charges labors to RoList: ReviseID 0 the order itself, above 0 that revision, -1 the
+        /// Charges kits to RoList: ReviseID 0 the order itself, above 0 that revision, -1 the
         /// quick estimate.
         /// </summary>
         public fLKSel(cGroup.Group Grp, cRO.ROList RoList, int ReviseID, int RoLineID)
@@ -340,7 +340,7 @@ namespace rw5
         }
 
         /// <summary>
-        /// Barcode labels for the labors listed (as filtered by the search).
+        /// Barcode labels for the kits listed (as filtered by the search).
         /// </summary>
         private void llBarcodes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -399,7 +399,7 @@ namespace rw5
         }
 
         /// <summary>
-        /// Reads the labors of the group (all labors for group 0).
+        /// Reads the kits of the group (all kits for group 0).
         /// </summary>
         public void PopGrid()
         {
