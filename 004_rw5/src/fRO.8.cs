@@ -4,14 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using rw.dll;
 using static rw.dll.cRO;
-using static rw.dll.cCommon;
-using static rw.dll.cPrint;
 using static rw.dll.cROLine;
-using static rw.dll.cStock;
 using System.Reflection;
-using static rw.dll.cConvert;
-using static sdr.Forms.Butl;
-using static rw.dll.cLookup;
 
 namespace rw5 {
 	public partial class fRO : Form {
@@ -204,7 +198,7 @@ namespace rw5 {
 			}
 			// The item count and total boxes are shared between tabs, so they are written only
 			// while the tire tab is showing.
-			if (tcRO.SelectedIndex == (int)TabIndex.Tire) {
+			if (tcRO.SelectedIndex == (int)ROTabs.tpTires) {
 				tbItemCount.Text = Count.ToString();
 				tbItemTotal.Text = roList.TiresR.ToString("f");
 			}
@@ -444,7 +438,7 @@ namespace rw5 {
 							// Choosing the split entry opens the split dialog. On OK the line
 							// edited by the dialog is taken from pub.roLine and saved.
 							if (dgvDetail.Rows[dgvDetail.SelectedRows[0].Index].Cells["Tech"].Value.ToString() == rw.dll.Properties.Resources.sSplit) {
-								fSplitTech frm = new fSplitTech(roLine, hx);
+								fSplitTech frm = new fSplitTech(roLine, hx, 0);
 								if (frm.ShowDialog(this) == DialogResult.OK) {
 									roLine = pub.roLine;
 									pub.cROLine.SaveROLine(pub.CID, pub.co.CompanyID, ref roLine, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err);
