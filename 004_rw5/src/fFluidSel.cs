@@ -35,6 +35,10 @@ namespace rw5
         private int scanType = 0;
         private cRO.ROList roList = new cRO.ROList();
         private cRO.RODetail roDet = new cRO.RODetail();
+        // ScanBarcode's targets, fields rather than locals: Mono's interpreter limits a method's locals to 64 KB
+        private cSchedule.Schedule sched;
+        private cMarket.Marketing market;
+        private cLaborKit.LaborKit lk;
         private int ROReviseID = 0;
         private cPartKit.PartKit pk = new cPartKit.PartKit();
         private cCredit.CreditMemo credit = new cCredit.CreditMemo();
@@ -402,9 +406,6 @@ namespace rw5
         /// </summary>
         private void ChargeItem(int ID)
         {
-            cSchedule.Schedule sched = new cSchedule.Schedule();
-            cMarket.Marketing market = new cMarket.Marketing();
-            cLaborKit.LaborKit lk = new cLaborKit.LaborKit();
             pub.cBarcode.ScanBarcode(this, ID + "FL", scanType, ref roList, ref roDet, ROReviseID, ref sched, ref market, ref pk, ref lk, roList.veh);
             pub.roList = roList;
         }
