@@ -156,7 +156,6 @@ namespace rw5 {
 					pub.cOrder.SaveOrder(pub.CID, credit.order[i].CompanyID, ref credit.order[i], pub.rwCnn.cnn, pub.rwCnnHx.cnn, true, false, ref pub.err);
 				}
 			}
-			pub.cSuppHxList.SaveSuppHistoryList(pub.CID, credit.CompanyID, credit, pub.rwCnnHx.cnn, false, ref pub.err);
 			pub.credit = credit;
 			pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 			btSave.Enabled = false;

@@ -331,19 +331,16 @@ namespace rw5 {
                     GetInvoice(false);
                     pub.inv.Void = !pub.inv.Void;
                     pub.cInvoice.SaveInvoice(pub.CID, pub.inv.CompanyID, ref pub.inv, cnn, false, ref pub.err);
-                    pub.cSuppHxList.SaveSuppHistoryList(pub.CID, pub.inv.CompanyID, pub.inv, pub.rwCnnHx.cnn, false, ref pub.err);
                     break;
                 case 2:
                     GetSuppPayment();
                     pub.suppPay.Void = !pub.suppPay.Void;
                     pub.cSuppPay.SaveSuppPay(pub.CID, pub.suppPay.CompanyID, ref pub.suppPay, cnn, false, ref pub.err);
-                    pub.cSuppHxList.SaveSuppHistoryList(pub.CID, pub.suppPay.CompanyID, pub.suppPay, pub.rwCnnHx.cnn, false, ref pub.err);
                     break;
                 case 3:
                     GetCreditMemo(false);
                     pub.credit.Void = !pub.credit.Void;
                     pub.cCredit.SaveCreditMemo(pub.CID, pub.credit.CompanyID, ref pub.credit, cnn, false, ref pub.err);
-                    pub.cSuppHxList.SaveSuppHistoryList(pub.CID, pub.credit.CompanyID, pub.credit, pub.rwCnnHx.cnn, false, ref pub.err);
                     break;
             }
             pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
