@@ -28,6 +28,7 @@ namespace rw5 {
         private const string PRINT_DOC_PAY = "Payment.pdf";
         private const string PRINT_DOC_LABEL = "Label.pdf";
         private const string PRINT_DOC_RO = "RO.pdf";
+        private const string PRINT_DOC_MARKET = "CustMarketing.pdf";
         private const int CUST_TYPE_REPRINT = 26;
 
         private System.ComponentModel.IContainer components = null;
@@ -1092,10 +1093,16 @@ namespace rw5 {
         }
 
         private void llMarket_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            // The customer's referral: the marketing source the customer came from.
-            fMarketSel form = new fMarketSel();
-            form.ShowDialog(this);
-            form.Dispose();
+            // The customers this customer referred, and their orders.
+            if (cust.CustID == 0) return;
+            cMarket.MarketingReportDet[] arr = pub.cRO.GetCustReferralArray(pub.CID, cust.CompanyID, cust.CustID, pub.set.ROComplete, pub.rwCnnHx.cnn, false, ref pub.err);
+            if (arr == null) {
+                pub.sdr_forms.avMessageBox(this, Resources.custNoMarket, Resources.custNoMarketCap, MessageBoxButtons.OK, MessageBoxIcon.Information, pub.set.av.EnableSpeech);
+                return;
+            }
+            cMarket.MarketingReport rpt = pub.cMarket.GetMarketingRpt(arr, 0, false, pub.set.opt.FirstLast, cust, pub.arrMarketAll);
+            pPrint.PrintDocSettings pd = pub.pPrint.GetPDocSettings(pub.co, null, pub.cCust.GetCustString(cust, pub.set.opt.FirstLast), pub.ReportCoString, false, true, pub.app.TmpPath + PRINT_DOC_MARKET, pub.set.printSettings.RptPrinter, null, pub.set.modules.Demo, pub.set.printSettings);
+            pub.pMarket.PrintCustMarketList(rpt, ref pd, false, ref pub.err);
         }
 
         private void llEmail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
