@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using jalrivo.dll;
-using melrator_forms.dll;
+using sdr_forms.dll;
 using rw.dll;
 
 namespace rw5 {
@@ -268,12 +268,12 @@ namespace rw5 {
       /// Formats the labor grid including column widths and data type with decimal place display.
       /// </summary>
       private void FormatLaborGrid() {
-         pub.melrator_forms.GetDataGridViewStyle(dgvL);
+         pub.sdr_forms.GetDataGridViewStyle(dgvL);
          dgvL.Columns["AddOn"].Visible = false;
-         pub.melrator_forms.SetDGVColumn(dgvL, "Title", rw.dll.Properties.Resources.sTitle, true, false, false, 460, sdr_forms.ColAlign.Left);
-         pub.melrator_forms.SetDGVColumn(dgvL, "SkillLevel", rw.dll.Properties.Resources.alldataSkillLevel, true, false, false, 65, sdr_forms.ColAlign.Left);
-         pub.melrator_forms.SetDGVColumn(dgvL, "Warranty", rw.dll.Properties.Resources.sWarranty, true, false, false, 60, sdr_forms.ColAlign.Right, "f");
-         pub.melrator_forms.SetDGVColumn(dgvL, "HrsBilled", rw.dll.Properties.Resources.sHours, true, false, false, 55, sdr_forms.ColAlign.Right, "f");
+         pub.sdr_forms.SetDGVColumn(dgvL, "Title", rw.dll.Properties.Resources.sTitle, true, false, false, 460, sdr_forms.ColAlign.Left);
+         pub.sdr_forms.SetDGVColumn(dgvL, "SkillLevel", rw.dll.Properties.Resources.alldataSkillLevel, true, false, false, 65, sdr_forms.ColAlign.Left);
+         pub.sdr_forms.SetDGVColumn(dgvL, "Warranty", rw.dll.Properties.Resources.sWarranty, true, false, false, 60, sdr_forms.ColAlign.Right, "f");
+         pub.sdr_forms.SetDGVColumn(dgvL, "HrsBilled", rw.dll.Properties.Resources.sHours, true, false, false, 55, sdr_forms.ColAlign.Right, "f");
 
          SetLaborGridFormat();
       }
@@ -281,12 +281,12 @@ namespace rw5 {
       /// Formats the parts grid including column widths and data type with decimal place display.
       /// </summary>
       private void FormatPartGrid() {
-         pub.melrator_forms.GetDataGridViewStyle(dgvP);
-         pub.melrator_forms.SetDGVColumn(dgvP, "PartNo", rw.dll.Properties.Resources.sPartNo, true, false, false, 160, sdr_forms.ColAlign.Left);
-         pub.melrator_forms.SetDGVColumn(dgvP, "Description", rw.dll.Properties.Resources.sDesc, true, false, false, 280, sdr_forms.ColAlign.Left);
-         pub.melrator_forms.SetDGVColumn(dgvP, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
-         pub.melrator_forms.SetDGVColumn(dgvP, "Qty", rw.dll.Properties.Resources.sQty, true, false, false, 60, sdr_forms.ColAlign.Center);
-         pub.melrator_forms.SetDGVColumn(dgvP, "Retail", rw.dll.Properties.Resources.sRetailD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+         pub.sdr_forms.GetDataGridViewStyle(dgvP);
+         pub.sdr_forms.SetDGVColumn(dgvP, "PartNo", rw.dll.Properties.Resources.sPartNo, true, false, false, 160, sdr_forms.ColAlign.Left);
+         pub.sdr_forms.SetDGVColumn(dgvP, "Description", rw.dll.Properties.Resources.sDesc, true, false, false, 280, sdr_forms.ColAlign.Left);
+         pub.sdr_forms.SetDGVColumn(dgvP, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+         pub.sdr_forms.SetDGVColumn(dgvP, "Qty", rw.dll.Properties.Resources.sQty, true, false, false, 60, sdr_forms.ColAlign.Center);
+         pub.sdr_forms.SetDGVColumn(dgvP, "Retail", rw.dll.Properties.Resources.sRetailD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
 
          SetPartGridFormat();
       }

@@ -63,12 +63,12 @@ namespace rw5 {
 		/// </summary>
 		private bool CheckValidData() {
 			if (tbEmail.Text.Trim().Length == 0) {
-				pub.melrator_forms.avMessageBox(this, rw.dll.Properties.Resources.myCarFaxEmailReq, rw.dll.Properties.Resources.myCarFaxCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
+				pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.myCarFaxEmailReq, rw.dll.Properties.Resources.myCarFaxCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
 				this.tbEmail.Focus();
 				return false;
 			}
 			else if (tbVIN.Text.Trim().Length == 0) {
-				pub.melrator_forms.avMessageBox(this, rw.dll.Properties.Resources.myCarFaxVINReq, rw.dll.Properties.Resources.myCarFaxCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
+				pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.myCarFaxVINReq, rw.dll.Properties.Resources.myCarFaxCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
 				this.tbVIN.Focus();
 				return false;
 			}
