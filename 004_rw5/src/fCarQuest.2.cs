@@ -562,7 +562,7 @@ namespace rw5
       if (dgvNAPart.SelectedRows.Count != 0)
       {
         if (FluidSpec)
-          btOpenPart.Enabled = false;
+          btOpenNAPart.Enabled = false;
         else
           btOpenNAPart.Enabled = true;
       }

@@ -598,7 +598,7 @@ else
 {
 var roList = new rw.dll.cRO.ROList();
 roList.veh = veh;
-pub.fCarQuest = new fCarQuest(4, default(jalrivo.dll.cCarQuest.Store), suppCarQuest[0].stat[0].EData1, suppCarQuest[0].stat[0].EData2, pub.eOrder.aaiaVeh, roList, suppCarQuest[0], default(rw.dll.cPO.PurchaseOrder), 0, false, pub.app.DebugPath);
+pub.fCarQuest = new fCarQuest(4, default(jalrivo.dll.cCarQuest.Store), suppCarQuest[0].stat[0].EData1, suppCarQuest[0].stat[0].EData2, pub.eOrder.aaiaVeh, roList, suppCarQuest[0], default(rw.dll.cPO.PurchaseOrder), 0, true, pub.app.DebugPath);
 pub.fCarQuest.MdiParent = pub.app.Owner;
 pub.fCarQuest.Show();
 }
