@@ -102,6 +102,7 @@ namespace rw5 {
          // the post fails.
          string strReq = pub.cAlldata.CreateCloseRequest(pub.cAlldata.AlldataSessionID);
          string response = pub.cAlldata.HttpPost(pub.cAlldata.InfoServer, strReq, "Close", false, ref pub.err);
+         pub.cAlldata.AlldataSessionID = null;
          Close();
          pub.fAlldataNav.Close();
 
