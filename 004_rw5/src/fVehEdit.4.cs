@@ -510,12 +510,14 @@ namespace rw5
 
         private void PrintRO(int CompanyID, int ROListID, bool Estimate)
         {
-            cRO.ROList rl = new cRO.ROList();
-            cRO.RODetail rd = new cRO.RODetail();
-            pub.cRO.GetRO(pub.CID, CompanyID, ROListID, ref rl, ref rd, true, false, null, cnnHx, false, ref pub.err);
-            rd.arrPay = pub.cPayment.GetPaymentArray(pub.CID, rl.CompanyID, rl.ROListID, pub.set.arrPayMethodAll, cnnHx, false, ref pub.err);
+            // Read into pub's history order, as the reprint does: an order and its details
+            // together are too big for one method's locals under Mono's interpreter.
+            pub.roListHx = new cRO.ROList();
+            pub.roDetHx = new cRO.RODetail();
+            pub.cRO.GetRO(pub.CID, CompanyID, ROListID, ref pub.roListHx, ref pub.roDetHx, true, false, null, cnnHx, false, ref pub.err);
+            pub.roDetHx.arrPay = pub.cPayment.GetPaymentArray(pub.CID, pub.roListHx.CompanyID, pub.roListHx.ROListID, pub.set.arrPayMethodAll, cnnHx, false, ref pub.err);
             rw.dll.pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(pub.co, Estimate ? Resources.sEstimate : Resources.sWorkOrder, null, pub.ReportCoString, false, true, pub.app.TmpPath + PRINT_DOC_RO, pub.set.printSettings.InvPrinter, null, pub.set.modules.Demo, pub.set.printSettings, false);
-            cRO.ROReport rpt = pub.cRO.GetROReport(rl, rd, pub.set.printSettings.ROCopies, true, false, false, false, pub.set.opt.FirstLast, pub.set.opt.PrintDateMileageInOut, true, false, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
+            cRO.ROReport rpt = pub.cRO.GetROReport(pub.roListHx, pub.roDetHx, pub.set.printSettings.ROCopies, true, false, false, false, pub.set.opt.FirstLast, pub.set.opt.PrintDateMileageInOut, true, false, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
             if (Estimate)
             {
                 pub.pRO.PrintEstimate(rpt, ref pds, false, ref pub.err);
