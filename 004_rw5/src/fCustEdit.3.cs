@@ -186,7 +186,7 @@ namespace rw5 {
             chkAllLoc.Visible = pub.set.modules.ML;
             HxLoaded = false;
             PopFields();
-            GetSelInfo();
+            if (pub.fCustSel != null && pub.fCustSel.dgv.SortedColumn != null) GetSelInfo();
         }
 
         private void SetUpFirstLastCo() {
