@@ -337,7 +337,7 @@ namespace rw5
             FormatGridRev();
         }
 
-        private void PopGridServRemLabor()
+        public void PopGridServRemLabor()
         {
             pub.cServRemLabor.PopServRemLaborDGV(pub.CID, veh.CompanyID, veh.VehicleID, ref dsServRem, ref dvServRem, cnnHx);
             dgvServRemLabor.DataSource = dvServRem;
