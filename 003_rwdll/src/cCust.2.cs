@@ -26,7 +26,8 @@ namespace rw.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, false);
-                OleDbDataAdapter adapt = AllLoc ? new OleDbDataAdapter(GetCommand(strSQL, cnn, CID)) : new OleDbDataAdapter(GetCommand(strSQL, cnn, CID, CompanyID));
+                OleDbDataAdapter adapt = new OleDbDataAdapter(strSQL, cnn);
+                adapt.SelectCommand = AllLoc ? GetCommand(strSQL, cnn, CID) : GetCommand(strSQL, cnn, CID, CompanyID);
                 ds = new DataSet();
                 adapt.Fill(ds, DB_TABLE);
                 DataTable t = ds.Tables[DB_TABLE];
