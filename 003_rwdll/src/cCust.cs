@@ -9,7 +9,7 @@ namespace rw.dll
     /// Customers (tblCustomer, kept alike in the main and the history database), their name,
     /// phone and address strings, statements, AR and list reports.
     /// </summary>
-    public class cCust
+    public partial class cCust
     {
         public struct Customer
         {
@@ -98,6 +98,8 @@ namespace rw.dll
             public cHistoryList.HistoryListBalance[] hxListBalance;
             public decimal BegBal;
             public decimal EndBal;
+            public decimal TotPay;
+            public decimal TotCharge;
             public string Start;
             public string End;
             public decimal Age0To30;
