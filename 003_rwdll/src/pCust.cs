@@ -384,7 +384,7 @@ public partial class pCust {
   /// Prints a receipt. It is the only report that passes a copy count, and the only one that can
   /// force PDF output.
   /// </summary>
-  public void PrintReceipt(in cPayment.ReceiptReport ReceiptRpt, ref pPrint.PrintDocSettings PDocSettings, bool Web, ref string err) {
+  public void PrintReceipt(cPayment.ReceiptReport ReceiptRpt, ref pPrint.PrintDocSettings PDocSettings, bool Web, ref string err) {
     this.receiptRpt = ReceiptRpt;
     this.pDocSet = PDocSettings;
     try {

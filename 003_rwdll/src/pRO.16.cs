@@ -166,7 +166,7 @@ namespace rw.dll
         /// Both fields are set first because the PDF printer and GetEmailEstBody read roRpt and
         /// pDocSet rather than taking parameters.
         /// </summary>
-        public bool EmailEstimate(int CID, int CompanyID, in cRO.ROReport RORpt, pPrint.EmailSettings emailSet, pPrint.PrintDocSettings PDocSettings, bool Web, ref string err)
+        public bool EmailEstimate(int CID, int CompanyID, cRO.ROReport RORpt, pPrint.EmailSettings emailSet, pPrint.PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
@@ -209,7 +209,7 @@ namespace rw.dll
             // address argument.
             return pub.pPrint.Email(CID, CompanyID, roRpt.roList.cust.Email, pDocSet.co.Email, Subject, Body, pDocSet.PdfFile, emailSet, Web, ref err);
         }
-        public bool EmailRO(int CID, int CompanyID, in cRO.ROReport RORpt, pPrint.EmailSettings emailSet, pPrint.PrintDocSettings PDocSettings, bool Web, ref string err)
+        public bool EmailRO(int CID, int CompanyID, cRO.ROReport RORpt, pPrint.EmailSettings emailSet, pPrint.PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
@@ -266,7 +266,7 @@ namespace rw.dll
 
         }
 
-        private string GetEmailEstBody(in cRO.ROList roList, bool HTML)
+        private string GetEmailEstBody(cRO.ROList roList, bool HTML)
         {
             string Body = null;
             string Phone = null;

@@ -41,7 +41,7 @@ namespace rw.dll
         /// serves both formats. All content is read from roRpt and pDocSet, so both must be loaded
         /// before the call.
         /// </summary>
-        private string GetEmailROBody(in cRO.ROList roList, bool HTML)
+        private string GetEmailROBody(cRO.ROList roList, bool HTML)
         {
             string EmailBody = null, sTemp = null;
 

@@ -98,7 +98,7 @@ namespace rw.dll
         /// below the longer of the two; y ends one line under the rule. An estimate shows only the
         /// mileage in.
         /// </summary>
-        private void PrintCustVehHeader(in cRO.ROList roList, in cRO.RODetail roDet, bool Est, bool FirstLast, int LineHeight, int lm, int rm, ref int y, PrintPageEventArgs e)
+        private void PrintCustVehHeader(cRO.ROList roList, cRO.RODetail roDet, bool Est, bool FirstLast, int LineHeight, int lm, int rm, ref int y, PrintPageEventArgs e)
         {
             string s = null;
             int ySave = y;

@@ -15,7 +15,7 @@ namespace rw.dll
         /// preview or to a PDF, as pDocSet says. A page-counting pass can come first. Errors come
         /// back through err and are not thrown.
         /// </summary>
-        public void PrintEstimate (in ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
+        public void PrintEstimate (ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
@@ -110,7 +110,7 @@ namespace rw.dll
         /// Prints the inspection sheet in InspectRpt, using the same count, PDF and print loop as
         /// the estimate. It always asks for one copy.
         /// </summary>
-        public void PrintInspectSheet (in InspectionReport InspectRpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
+        public void PrintInspectSheet (InspectionReport InspectRpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             inspectRpt = InspectRpt;
             pDocSet = PDocSettings;
@@ -165,7 +165,7 @@ namespace rw.dll
         /// Prints the repair order itself. The line arrays are filled as for the estimate, but
         /// fluids and MPs are not merged into the parts.
         /// </summary>
-        public void PrintRO (in ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
+        public void PrintRO (ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
@@ -474,7 +474,7 @@ namespace rw.dll
         /// Prints the smog sheet from RORpt. It does not load the repair order lines, so the page
         /// handler has only the report itself and whatever line arrays are already in the fields.
         /// </summary>
-        public void PrintSmogSheet (in ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
+        public void PrintSmogSheet (ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
@@ -580,7 +580,7 @@ namespace rw.dll
         /// <summary>
         /// Prints the technician worksheet. It loads and merges the lines as the estimate does.
         /// </summary>
-        public void PrintTechWorksheet (in ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
+        public void PrintTechWorksheet (ROReport RORpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
@@ -644,7 +644,7 @@ namespace rw.dll
         /// <summary>
         /// Prints a tire estimate. Copies come from tireEstRpt.Copies.
         /// </summary>
-        public void PrintTireEstimate (in TireEstimateReport TireEstRpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
+        public void PrintTireEstimate (TireEstimateReport TireEstRpt, ref PrintDocSettings PDocSettings, bool Web, ref string err)
         {
             tireEstRpt = TireEstRpt;
             pDocSet = PDocSettings;
