@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using System.Reflection;
 using C1.C1Zip;
+using rw.dll;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
@@ -379,7 +380,7 @@ namespace rw5
 				Application.DoEvents();
 
 				// backup databases
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
@@ -389,7 +390,7 @@ namespace rw5
 					pub.fStatus.pbCurrent
 				);
 
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
@@ -399,7 +400,7 @@ namespace rw5
 					pub.fStatus.pbCurrent
 				);
 
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
@@ -409,7 +410,7 @@ namespace rw5
 					pub.fStatus.pbCurrent
 				);
 
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,

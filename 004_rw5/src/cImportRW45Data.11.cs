@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using pub;
 using rw.dll;
-using rw.dll.cOptions;
-using rw.dll.cPartMatrix;
-using rw.dll.cPricing;
-using rw.dll.cPrinting;
+using static rw.dll.cOptions;
+using static rw.dll.cPartMatrix;
+using static rw.dll.cPricing;
+using static rw.dll.cPrinting;
 
 namespace rw5
 {
+    using static pub;
     public partial class cImportRW45Data
     {
         //Common Options

@@ -1,6 +1,5 @@
 // custom namespace
-using rw;
-using pub;
+using dll = rw.dll;
 
 // system namespaces
 using System;
@@ -11,6 +10,7 @@ using System.Windows.Forms;
 
 namespace rw5
 {
+    using static pub;
     /// <summary>
     /// Converts data from RW 4 & 5 structure to 
     /// Advantage C# RWClasses v4(+) library structure

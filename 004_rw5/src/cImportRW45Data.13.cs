@@ -2,11 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Reflection;
-using pub;
 using rw.dll;
 
 namespace rw5
 {
+    using static pub;
     public partial class cImportRW45Data
     {
         #region rw_holiday.mdb
@@ -730,8 +730,8 @@ namespace rw5
                         // The progress bar runs from 0 to the last index, so Value = count below
                         // stays in range. For 250 rows the maximum is 249 and the last row shows
                         // 249.
-                        fImportRW45DataStat.pbCurrent.Maximum = storeSalesHxArray.Length - 1;
-                        fImportRW45DataStat.tbTotal.Text = fImportRW45DataStat.pbCurrent.Maximum.ToString();
+                        pub.fImportRW45DataStat.pbCurrent.Maximum = storeSalesHxArray.Length - 1;
+                        pub.fImportRW45DataStat.tbTotal.Text = pub.fImportRW45DataStat.pbCurrent.Maximum.ToString();
 
                         storeSalesHxArray[count].StoreSalesHxID = Convert.ToInt32(dr["StoreSalesHxID"]);
                         storeSalesHxArray[count].Date = dr["TransDate"].ToString();
@@ -773,8 +773,8 @@ namespace rw5
                         }
                         #endregion
 
-                        fImportRW45DataStat.pbCurrent.Value = count;
-                        fImportRW45DataStat.tbCurrent.Text = count.ToString();
+                        pub.fImportRW45DataStat.pbCurrent.Value = count;
+                        pub.fImportRW45DataStat.tbCurrent.Text = count.ToString();
                         // The loop runs on the UI thread. DoEvents lets the status form repaint
                         // the progress bar and counters while a long history is read.
                         Application.DoEvents();

@@ -1,12 +1,12 @@
 #region
 
-using rw.dll.cCredit;
-using rw.dll.cInvoice;
-using rw.dll.cOrder;
-using rw.dll.cPartCore;
-using rw.dll.cPO;
-using rw.dll.cSupplier;
-using rw.dll.cSuppPay;
+using static rw.dll.cCredit;
+using static rw.dll.cInvoice;
+using static rw.dll.cOrder;
+using static rw.dll.cPartCore;
+using static rw.dll.cPO;
+using static rw.dll.cSupplier;
+using static rw.dll.cSuppPay;
 using System;
 using System.Data.OleDb;
 using System.Reflection;

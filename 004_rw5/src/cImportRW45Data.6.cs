@@ -4,19 +4,9 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using rw.dll;
-using static rw.dll.cAppt;
-using static rw.dll.cFile;
-using static rw.dll.cFilePath;
-using static rw.dll.cMarketing;
-using static rw.dll.cPrev;
-using static rw.dll.cQB;
 using static rw.dll.cRO;
 using static rw.dll.cROLine;
-using static rw.dll.cTech;
-using static rw.dll.cUtil;
-using static rw.sp;
 using sdr;
-using static sdr.clsCrypto;
 
 namespace rw5
 {

@@ -7,7 +7,6 @@ using System.ServiceProcess;
 
 using C1.C1Zip;
 
-using sdr.Application;
 
 namespace rw5
 {

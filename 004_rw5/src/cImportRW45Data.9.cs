@@ -5,7 +5,6 @@ using System.Drawing;  // for Color
 using System.Windows.Forms;  // For OpenFileDialog
 using System.Data.SqlClient;
 
-using pub = rw.cGlobals;
 
 namespace rw5
 {

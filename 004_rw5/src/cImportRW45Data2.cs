@@ -1,7 +1,6 @@
 using System;
 using System.Data.OleDb;
 using System.Data;
-using pub;
 using sdr_sql.dll;
 using rw.dll;
 using System.Reflection;
@@ -9,12 +8,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 using System.ServiceModel;
-using Intuit.Ipp.DataService;
-using Intuit.Ipp.Core;
-using Intuit.Ipp.Security;
-using Intuit.Ipp.Data;
-using Intuit.Ipp.Exception;
-using pub.wsAccountVer6;
 
 namespace rw5
 {

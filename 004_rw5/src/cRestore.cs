@@ -1,4 +1,5 @@
 using C1.C1Zip;
+using rw.dll;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
