@@ -88,7 +88,7 @@ namespace rw5
                     // last because "rw_msg", "rw_img" and "rw_hx" all contain it.
                     if (DBPathFileName.IndexOf(BACKUP_PDF_FILE) != -1)
                     {
-                        var paperlessPath = DBPath + BACKUP_PDF_PATH;
+                        var paperlessPath = DBPath + BACKUP_PDF_PATH.Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
                         //check for path and create if necessary
                         if (!System.IO.Directory.Exists(paperlessPath))
@@ -119,7 +119,7 @@ namespace rw5
                     else if
                         (DBPathFileName.IndexOf(BACKUP_IMG_FILE) != -1)
                     {
-                        var imgPath = DBPath + BACKUP_IMG_PATH;
+                        var imgPath = DBPath + BACKUP_IMG_PATH.Replace('\\', System.IO.Path.DirectorySeparatorChar);
                         //check for path and create if necessary
                         if (!System.IO.Directory.Exists(imgPath))
                             System.IO.Directory.CreateDirectory(imgPath);
@@ -146,7 +146,7 @@ namespace rw5
                     }
                     else if (DBPathFileName.IndexOf(BACKUP_VEH_PIC_FILE) != -1)
                     {
-                        var picPath = DBPath + BACKUP_VEH_PIC_PATH;
+                        var picPath = DBPath + BACKUP_VEH_PIC_PATH.Replace('\\', System.IO.Path.DirectorySeparatorChar);
                         //check for path and create if necessary
                         if (!System.IO.Directory.Exists(picPath))
                             System.IO.Directory.CreateDirectory(picPath);
@@ -256,7 +256,7 @@ namespace rw5
         /// <summary>
         /// Copies the restore job's instance and database names into the shared connections and
         /// writes them to the settings file; with SQL Server the connection strings are rebuilt,
-        /// otherwise only the data path changes.
+        /// otherwise the data path changes and the strings are emptied to be built from it.
         /// </summary>
         public void SetRestoreIniInfo()
         {
@@ -276,13 +276,15 @@ namespace rw5
             else
             {
                 pub.rwCnn.db = restore.DBFileMain;
+                // Empty strings make GetConnectionStrings build the local ones from the new DataPath.
+                pub.rwCnn.cnnStr = pub.rwCnnHx.cnnStr = pub.rwCnnImg.cnnStr = pub.rwCnnMsg.cnnStr = "";
 
                 pub.app.DataPath = restore.DataPath;
                 pub.sr.SetIniSetting(pub.app.IniFileName, "DataPath", pub.app.DataPath);
             }
 
-            // These keys are written in both modes, so for file data the stored connection strings
-            // are whatever the connections already held.
+            // These keys are written in both modes; for file data the stored connection strings are
+            // empty.
             pub.sr.SetIniSetting(pub.app.IniFileName, "SQL", pub.sr.BoolToInt(pub.SQLServer).ToString());
             pub.sr.SetIniSetting(pub.app.IniFileName, "SQLInstance", pub.rwCnn.SQLInstance);
             pub.sr.SetIniSetting(pub.app.IniFileName, "cnnString", pub.rwCnn.cnnStr);

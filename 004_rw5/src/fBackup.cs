@@ -99,19 +99,19 @@ namespace rw5
                 && tbBackup.Text.Substring(tbBackup.Text.Length - 1, 1) != "\\"
                 && tbBackup.Text.Substring(tbBackup.Text.Length - 1, 1) != "/")
             {
-                tbBackup.Text += "\\";
+                tbBackup.Text += Path.DirectorySeparatorChar;
             }
             if (tbMap.Text.Length != 0
                 && tbMap.Text.Substring(tbMap.Text.Length - 1, 1) != "\\"
                 && tbMap.Text.Substring(tbMap.Text.Length - 1, 1) != "/")
             {
-                tbMap.Text += "\\";
+                tbMap.Text += Path.DirectorySeparatorChar;
             }
             if (tbServerLit.Text.Length != 0
                 && tbServerLit.Text.Substring(tbServerLit.Text.Length - 1, 1) != "\\"
                 && tbServerLit.Text.Substring(tbServerLit.Text.Length - 1, 1) != "/")
             {
-                tbServerLit.Text += "\\";
+                tbServerLit.Text += Path.DirectorySeparatorChar;
             }
 
             // On false, the error has already been shown and the dialog stays open.
@@ -122,7 +122,7 @@ namespace rw5
                 // Monday's backup overwrites it. The enum name is used, so the day name does not
                 // depend on culture.
                 string backup = pub.cBackup.BackupFile + "_" + DateTime.Now.DayOfWeek + ".zip";
-                if (File.Exists(backup))
+                if (File.Exists(tbBackup.Text + backup))
                 {
                     // Button2 (No) is the default, so pressing Enter does not overwrite the
                     // existing backup.
@@ -266,7 +266,7 @@ namespace rw5
                 if (tbBackup.Text.Substring(tbBackup.Text.Length - 1, 1) != "\\"
                     && tbBackup.Text.Substring(tbBackup.Text.Length - 1, 1) != "/")
                 {
-                    tbBackup.Text += "\\";
+                    tbBackup.Text += Path.DirectorySeparatorChar;
                 }
             }
             fb = null;
@@ -284,7 +284,7 @@ namespace rw5
                 if (tbMap.Text.Substring(tbMap.Text.Length - 1, 1) != "\\"
                     && tbMap.Text.Substring(tbMap.Text.Length - 1, 1) != "/")
                 {
-                    tbMap.Text += "\\";
+                    tbMap.Text += Path.DirectorySeparatorChar;
                 }
             }
             fb = null; 
