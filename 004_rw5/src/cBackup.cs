@@ -202,7 +202,10 @@ namespace rw5
 				// Locate roaming .config file
 				Configuration roaming = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
 				FileInfo roamingFile = new FileInfo(roaming.FilePath);
-				c1Zip.Entries.Add(roaming.FilePath, roamingFile.Name);
+				// The file exists only once the settings were saved there (Mono's settings provider
+				// saves them elsewhere); a missing one is left out.
+				if (roamingFile.Exists)
+					c1Zip.Entries.Add(roaming.FilePath, roamingFile.Name);
 
 				pub.fStatus.pbTotal.Value += 1;
 				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + " %";
