@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using System.Reflection;
 using C1.C1Zip;
+using rw.dll;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
@@ -201,7 +202,10 @@ namespace rw5
 				// Locate roaming .config file
 				Configuration roaming = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
 				FileInfo roamingFile = new FileInfo(roaming.FilePath);
-				c1Zip.Entries.Add(roaming.FilePath, roamingFile.Name);
+				// The file exists only once the settings were saved there (Mono's settings provider
+				// saves them elsewhere); a missing one is left out.
+				if (roamingFile.Exists)
+					c1Zip.Entries.Add(roaming.FilePath, roamingFile.Name);
 
 				pub.fStatus.pbTotal.Value += 1;
 				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + " %";
@@ -379,7 +383,7 @@ namespace rw5
 				Application.DoEvents();
 
 				// backup databases
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
@@ -389,7 +393,7 @@ namespace rw5
 					pub.fStatus.pbCurrent
 				);
 
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
@@ -399,7 +403,7 @@ namespace rw5
 					pub.fStatus.pbCurrent
 				);
 
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
@@ -409,7 +413,7 @@ namespace rw5
 					pub.fStatus.pbCurrent
 				);
 
-				pub.melrator_sql.BackupData(
+				pub.sdr_sql.BackupData(
 					pub.rwCnn.SQLInstance,
                     pub.rwCnn.SQLAuth,
 					pub.rwCnn.user,
