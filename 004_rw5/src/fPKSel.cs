@@ -34,6 +34,9 @@ namespace rw5
         private int scanType = 0;
         private cRO.ROList roList = new cRO.ROList();
         private cRO.RODetail roDet = new cRO.RODetail();
+        // ScanBarcode's targets, fields rather than locals: Mono's interpreter limits a method's locals to 64 KB
+        private cSchedule.Schedule sched;
+        private cMarket.Marketing market;
         private int ROReviseID = 0;
         /// <summary>
         /// The repair-order line the charge belongs to (0: none).
@@ -63,7 +66,7 @@ namespace rw5
         }
 
         /// <summary>
-        /// Charges labors to RoList: ReviseID 0 the order itself, above 0 that revision, -1 the
+        /// Charges kits to RoList: ReviseID 0 the order itself, above 0 that revision, -1 the
         /// quick estimate.
         /// </summary>
         public fPKSel(cGroup.Group Grp, cRO.ROList RoList, int ReviseID, int RoLineID)
@@ -340,7 +343,7 @@ namespace rw5
         }
 
         /// <summary>
-        /// Barcode labels for the labors listed (as filtered by the search).
+        /// Barcode labels for the kits listed (as filtered by the search).
         /// </summary>
         private void llBarcodes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -365,8 +368,6 @@ namespace rw5
         /// </summary>
         private void ChargeItem(int ID)
         {
-            cSchedule.Schedule sched = new cSchedule.Schedule();
-            cMarket.Marketing market = new cMarket.Marketing();
             pub.cBarcode.ScanBarcode(this, ID + "PK", scanType, ref roList, ref roDet, ROReviseID, ref sched, ref market, ref pk, ref lk, roList.veh);
             pub.roList = roList;
         }
@@ -399,7 +400,7 @@ namespace rw5
         }
 
         /// <summary>
-        /// Reads the labors of the group (all labors for group 0).
+        /// Reads the kits of the group (all kits for group 0).
         /// </summary>
         public void PopGrid()
         {
