@@ -86,8 +86,8 @@ namespace rw5
             if (onRO.ROLineID != 0)
             {
                 string msg = ROReviseID > 0 ? Resources.msgItemOnRORev : Resources.msgItemOnROWO;
-                if (pub.sdr_forms.avMessageBox(this, Resources.msgItemOnROMP + mp.Title.ToUpper() + Resources.msgItemOnRO1 + msg + Resources.msgItemOnRO3,
-                    Resources.msgItemOnROMPCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, pub.set.av.EnableSpeech) == DialogResult.Yes)
+                if (pub.sdr_forms.avMessageBox(this, Resources.msgItemOnROMiscPart + mp.Title.ToUpper() + Resources.msgItemOnRO1 + msg + Resources.msgItemOnRO3,
+                    Resources.msgItemOnROMiscPartCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, pub.set.av.EnableSpeech) == DialogResult.Yes)
                 {
                     line = onRO;
                     pkp.mp.Retail = onRO.Retail + mp.Retail;
