@@ -82,6 +82,7 @@ namespace rw5 {
 		/// Shows the shop's settings again; saving then makes them this workstation's.
 		/// </summary>
 		private void btReset_Click(object sender, EventArgs e) {
+			if (pub.sdr_forms.avMessageBox(this, Resources.localSetReset, Resources.localSetResetCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes) return;
 			av = pub.cAV.GetAudioVisual(pub.CID, pub.co.CompanyID, pub.rwCnn.cnn, false, ref pub.err);
 			crm = pub.cCRM.GetCRM(pub.CID, pub.co.CompanyID, pub.rwCnn.cnn, false, ref pub.err);
 			opt = pub.cOpt.GetOptions(pub.CID, pub.co.CompanyID, pub.rwCnn.cnn, false, ref pub.err);
