@@ -54,6 +54,8 @@ namespace rw5 {
 		private System.Windows.Forms.Label lblTireList;
 		private System.Windows.Forms.TextBox tbTireList;
 		private System.Windows.Forms.CheckBox chkKeepTire;
+		private System.Windows.Forms.LinkLabel llPartMatrix;
+		private System.Windows.Forms.LinkLabel llTireMatrix;
 		private System.Windows.Forms.GroupBox gbOther;
 		private System.Windows.Forms.Label lblSublet;
 		private System.Windows.Forms.TextBox tbSublet;
@@ -149,6 +151,8 @@ namespace rw5 {
 			this.lblTireList = new System.Windows.Forms.Label();
 			this.tbTireList = new System.Windows.Forms.TextBox();
 			this.chkKeepTire = new System.Windows.Forms.CheckBox();
+			this.llPartMatrix = new System.Windows.Forms.LinkLabel();
+			this.llTireMatrix = new System.Windows.Forms.LinkLabel();
 			this.gbOther = new System.Windows.Forms.GroupBox();
 			this.lblSublet = new System.Windows.Forms.Label();
 			this.tbSublet = new System.Windows.Forms.TextBox();
@@ -369,6 +373,8 @@ namespace rw5 {
 			// 
 			// gbMatrix
 			// 
+			this.gbMatrix.Controls.Add(this.llTireMatrix);
+			this.gbMatrix.Controls.Add(this.llPartMatrix);
 			this.gbMatrix.Controls.Add(this.chkUseLaborMatrix);
 			this.gbMatrix.Controls.Add(this.chkUseTireMatrix);
 			this.gbMatrix.Location = new System.Drawing.Point(420, 10);
@@ -806,6 +812,26 @@ namespace rw5 {
 			this.chkKeepTire.TabIndex = 10;
 			this.chkKeepTire.Text = "Keep the markup when the cost changes";
 			this.chkKeepTire.CheckedChanged += new System.EventHandler(this.chkKeepTire_CheckedChanged);
+			// 
+			// llPartMatrix
+			// 
+			this.llPartMatrix.Location = new System.Drawing.Point(10, 80);
+			this.llPartMatrix.Size = new System.Drawing.Size(180, 20);
+			this.llPartMatrix.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.llPartMatrix.Name = "llPartMatrix";
+			this.llPartMatrix.TabIndex = 2;
+			this.llPartMatrix.Text = "Part matrix...";
+			this.llPartMatrix.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llPartMatrix_LinkClicked);
+			// 
+			// llTireMatrix
+			// 
+			this.llTireMatrix.Location = new System.Drawing.Point(200, 80);
+			this.llTireMatrix.Size = new System.Drawing.Size(180, 20);
+			this.llTireMatrix.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.llTireMatrix.Name = "llTireMatrix";
+			this.llTireMatrix.TabIndex = 3;
+			this.llTireMatrix.Text = "Tire matrix...";
+			this.llTireMatrix.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llTireMatrix_LinkClicked);
 			// 
 			// gbOther
 			// 

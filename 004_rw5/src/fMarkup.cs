@@ -65,6 +65,7 @@ namespace rw5 {
 			if (!pub.set.modules.TireProgram) {
 				gbTire.Enabled = false;
 				chkUseTireMatrix.Enabled = false;
+				llTireMatrix.Enabled = false;
 				foreach (Control c in new Control[] { tbRdHaz, tbStDisp, tbDispFee, tbFET, tbTireVar, chkRdHazKM, chkStDispKM, chkDispFeeKM, chkFETKM, chkTireVarKM })
 					c.Enabled = false;
 			}
@@ -233,6 +234,27 @@ namespace rw5 {
 			return false;
 		}
 
+		/// <summary>
+		/// The matrices price parts and tires by cost band; they are edited and saved on their own
+		/// screen, which works on the program's pricing.
+		/// </summary>
+		private void llPartMatrix_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+			OpenMatrix(false);
+		}
+
+		private void llTireMatrix_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+			OpenMatrix(true);
+		}
+
+		private void OpenMatrix(bool Tire) {
+			using (fPartMatrix f = new fPartMatrix(pub.set.price, Tire)) {
+				f.ShowDialog(this);
+			}
+			price.partMatrix = pub.set.price.partMatrix;
+			price.tireMatrix = pub.set.price.tireMatrix;
+			SetToolTips();
+		}
+
 		private void SetToolTips() {
 			if (pub.set.opt.ShowToolTips) {
 				pub.set.tt.RemoveAll();
@@ -244,6 +266,8 @@ namespace rw5 {
 				pub.set.tt.SetToolTip(chkUsePartMatrix, ResourcesTT.ttMUPartMatrixC);
 				pub.set.tt.SetToolTip(chkUseTireMatrix, ResourcesTT.ttMUTireMatrixC);
 				pub.set.tt.SetToolTip(chkUseLaborMatrix, ResourcesTT.ttMULaborMatrixC);
+				pub.set.tt.SetToolTip(llPartMatrix, ResourcesTT.ttMUPartMatrix);
+				pub.set.tt.SetToolTip(llTireMatrix, ResourcesTT.ttMUTireMatrix);
 				pub.set.tt.SetToolTip(tbPartLevel1, ResourcesTT.ttMUPartLevel1);
 				pub.set.tt.SetToolTip(tbPartLevel2, ResourcesTT.ttMUPartLevel2);
 				pub.set.tt.SetToolTip(tbPartLevel3, ResourcesTT.ttMUPartLevel3);
