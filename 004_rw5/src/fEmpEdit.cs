@@ -179,9 +179,7 @@ namespace rw5 {
 			emp.Updated = DateTime.Now.ToString();
 			if (pub.cEmp.SaveEmp(pub.CID, ref emp, cnn, false, ref pub.err)) {
 				pub.emp = emp;
-				// The lists of writers and technicians come from these.
-				pub.arrEmpAll = pub.cEmp.GetEmpArray(pub.CID, pub.rwCnn.cnn, false, ref pub.err);
-				pub.arrEmp = pub.cEmp.GetEmpArray(pub.CID, pub.co.CompanyID, false, false, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
+				RefreshEmpArrays();
 				if (pub.login.emp.EmpID == emp.EmpID) pub.login.emp = emp;
 				if (pub.set.av.EnableSpeech)
 					pub.sdr_forms.Speak(Resources.empSSSavedSuccess);
@@ -248,11 +246,24 @@ namespace rw5 {
 			}
 			if (pub.sdr_forms.avMessageBox(this, Resources.msgDelete + emp.First + " " + emp.Last + "'?", Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) == DialogResult.Yes) {
 				pub.cEmp.DeleteEmp(pub.CID, emp.EmpID, cnn, false, ref pub.err);
-				pub.arrEmpAll = pub.cEmp.GetEmpArray(pub.CID, pub.rwCnn.cnn, false, ref pub.err);
-				pub.arrEmp = pub.cEmp.GetEmpArray(pub.CID, pub.co.CompanyID, false, false, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
+				RefreshEmpArrays();
 				pub.sdr_forms.PlaySound(pub.set.av.sound.Delete.Play, pub.set.av.sound.Delete.Filename);
 				btSave.Enabled = false;
 				Close();
+			}
+		}
+
+		/// <summary>
+		/// The program's employee lists (writers and technicians are chosen from them), read as at
+		/// start.
+		/// </summary>
+		private void RefreshEmpArrays() {
+			pub.arrEmpAll = pub.cEmp.GetEmpArray(pub.CID, pub.co.CompanyID, true, true, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
+			if (pub.set.modules.ML) {
+				pub.arrEmp = pub.arrEmpAll;
+				pub.cEmp.GetStoreEmpOnly(ref pub.arrEmp, pub.co.CompanyID, pub.set.modules.ML);
+			} else {
+				pub.arrEmp = pub.cEmp.GetEmpArray(pub.CID, pub.co.CompanyID, false, false, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
 			}
 		}
 
