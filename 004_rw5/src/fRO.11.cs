@@ -228,13 +228,12 @@ namespace rw5
 					if(dgvTotals.Rows[e.RowIndex].Cells["Cost"].Value != null)
 						if(pub.sr.IsNumeric(dgvTotals.Rows[e.RowIndex].Cells["Cost"].Value.ToString()))
 						{
+							// skip keeps the write-backs below from re-entering this handler (Mono
+							// raises CellValueChanged for every write, even of an equal value).
+							skip = true;
                             // misc parts
 							if(dgvTotals.Rows[e.RowIndex].Cells["Title"].Value.ToString() == rw.dll.Properties.Resources.sMiscParts)
 							{
-								// No skip guard is set here, so the write-back on the next line
-								// re-enters this handler once. That inner call parses the already
-								// formatted text, stores the same value, and does its own
-								// recalculation.
 								roList.MiscPartsC = Convert.ToDecimal(dgvTotals.Rows[e.RowIndex].Cells["Cost"].Value);
 								dgvTotals.Rows[e.RowIndex].Cells["Cost"].Value = roList.MiscPartsC.ToString("f");
 							}
@@ -305,6 +304,7 @@ namespace rw5
 								roList.Var5C = Convert.ToDecimal(dgvTotals.Rows[e.RowIndex].Cells["Cost"].Value);
 								dgvTotals.Rows[e.RowIndex].Cells["Cost"].Value = roList.Var5C.ToString("f");
 							}
+							skip = false;
 							btSave.Enabled = true;
 						}
 				}
@@ -480,6 +480,9 @@ namespace rw5
             {
                 sc = false;
             }
+            // Mono raises CellValueChanged for each added row's values (.NET does not); these are
+            // no edits. FormatTotalsGrid clears skip.
+            skip = true;
             pub.cRO.PopTotalsGrid(dgvTotals, roList, sc, false, 
                 pub.set.modules.TireProgram, pub.set.var, pub.set.tireEstSet.TireVarCap);
             FormatTotalsGrid();
