@@ -308,13 +308,17 @@ namespace rw5
             // passes 0.
             pub.cTire.PopTireEstDGV(pub.CID, pub.co.CompanyID, ref ds, ref dv, (int)tireEst.roTire.Qty, roList.cust.TireMarkup / 100, false, pub.rwCnn.cnn);
 
+            // Mono's settings provider saves a setting that was never changed as empty; the sort
+            // llReset sets then applies.
             switch (pub.@set.tireEstSet.SecSort)
             {
                 case 0:
                     dv.Sort = rw5.Properties.Settings.Default.tireEstRetailDV;
+                    if (string.IsNullOrEmpty(dv.Sort)) dv.Sort = "[TireSize],[Retail],[CompanyID],[TireID]";
                     break;
                 case 1:
                     dv.Sort = rw5.Properties.Settings.Default.tireEstQtyDV;
+                    if (string.IsNullOrEmpty(dv.Sort)) dv.Sort = "[TireSize],[QOH],[CompanyID],[TireID]";
                     break;
             }
 

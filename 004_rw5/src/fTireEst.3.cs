@@ -256,6 +256,10 @@ namespace rw5
             tbStDisp.Text = tireEst.StDisp.ToString("f");
         }
 
+        // CalcTotals' empty order detail, a field rather than a local: Mono's interpreter limits a method's locals to
+        // 64 KB, and the detail and the throwaway order list together are 79 KB.
+        private rw.dll.cRO.RODetail rrod;
+
         private void CalcTotals()
         {
             tax = 0;
@@ -441,7 +445,7 @@ namespace rw5
             temp.LaborR = tireEst.BalanceDollar * (decimal)tireEst.roTire.Qty + tireEst.AlignDollar;
             temp.PartsR = (tireEst.ValveDollar+tireEst.WeightDollar) * (decimal)tireEst.roTire.Qty;
             temp.TiresR = tireEst.roTire.Retail * (decimal)tireEst.roTire.Qty;
-            rw.dll.cRO.RODetail rrod = new rw.dll.cRO.RODetail();
+            rrod = new rw.dll.cRO.RODetail();
             pub.cRO.CalcMiscPart(temp, rrod, ref ho, ref MiscPart, 0, pub.set.price, pub.set.opt.CalcMPCost);
             pub.cRO.CalcHazWaste(temp, rrod, ref hr, ref HazWaste, pub.set.price, pub.set.opt.CalcHazWasteCost);
 

@@ -65,10 +65,10 @@ namespace Tests.Rw
 		}
 
 		/// <summary>Calls a form's event handler (a click, a load, an activation) as its control raises it.</summary>
-		public static void Raise(Form f, string handler)
+		public static void Raise(Form f, string handler, EventArgs e = null)
 		{
 			f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-				.Invoke(f, new object[] { f, EventArgs.Empty });
+				.Invoke(f, new object[] { f, e ?? EventArgs.Empty });
 		}
 	}
 }
