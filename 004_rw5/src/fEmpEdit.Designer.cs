@@ -465,6 +465,7 @@ namespace rw5 {
 			this.tbPassword.Size = new System.Drawing.Size(100, 20);
 			this.tbPassword.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tbPassword.PasswordChar = '*';
+			this.tbPassword.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.tbPassword.Name = "tbPassword";
 			this.tbPassword.TabIndex = 7;
 			this.tbPassword.Enter += new System.EventHandler(this.tbPassword_Enter);

@@ -57,10 +57,12 @@ namespace rw5 {
 			}
 			pub.login.emp = emp;
 			pub.login.emp.AccessLevelID = level;
-			pub.login.BackdoorAccess = level >= (int)rw.dll.cEmp.AccessLevel.Backdoor;
-			pub.login.MasterAccess = level >= (int)rw.dll.cEmp.AccessLevel.Master;
-			pub.login.ManagerAccess = level >= (int)rw.dll.cEmp.AccessLevel.Manager;
-			pub.login.UserAccess = level >= (int)rw.dll.cEmp.AccessLevel.User;
+			// The access flags name a company password; with the employee's own the status bar names the employee.
+			bool own = tbPass.Text == emp.Password;
+			pub.login.BackdoorAccess = !own && level >= (int)rw.dll.cEmp.AccessLevel.Backdoor;
+			pub.login.MasterAccess = !own && level >= (int)rw.dll.cEmp.AccessLevel.Master;
+			pub.login.ManagerAccess = !own && level >= (int)rw.dll.cEmp.AccessLevel.Manager;
+			pub.login.UserAccess = !own && level >= (int)rw.dll.cEmp.AccessLevel.User;
 			pub.login.Admin = chkAdmin.Checked;
 			pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Select.Filename);
 			DialogResult = DialogResult.OK;

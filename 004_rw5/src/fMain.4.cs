@@ -1078,6 +1078,8 @@ namespace rw5
                     }
 
                 }
+                // Mono keeps no file ACLs: the file is extracted and keeps the data folder's permissions.
+                catch (PlatformNotSupportedException) { }
                 catch (Exception ex)
                 {
                     pub.sr.TrapError(ex, pub.CID, pub.co.CompanyID, ToString(), MethodBase.GetCurrentMethod().Name, entry.FileName, false, ref pub.err);

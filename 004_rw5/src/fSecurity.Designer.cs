@@ -207,6 +207,7 @@ namespace rw5 {
 			this.tbMasterPass.Size = new System.Drawing.Size(110, 20);
 			this.tbMasterPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tbMasterPass.PasswordChar = '*';
+			this.tbMasterPass.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.tbMasterPass.Name = "tbMasterPass";
 			this.tbMasterPass.TabIndex = 2;
 			this.tbMasterPass.Enter += new System.EventHandler(this.tbMasterPass_Enter);
@@ -228,6 +229,7 @@ namespace rw5 {
 			this.tbManagerPass.Size = new System.Drawing.Size(110, 20);
 			this.tbManagerPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tbManagerPass.PasswordChar = '*';
+			this.tbManagerPass.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.tbManagerPass.Name = "tbManagerPass";
 			this.tbManagerPass.TabIndex = 4;
 			this.tbManagerPass.Enter += new System.EventHandler(this.tbManagerPass_Enter);
@@ -249,6 +251,7 @@ namespace rw5 {
 			this.tbUserPass.Size = new System.Drawing.Size(110, 20);
 			this.tbUserPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tbUserPass.PasswordChar = '*';
+			this.tbUserPass.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.tbUserPass.Name = "tbUserPass";
 			this.tbUserPass.TabIndex = 6;
 			this.tbUserPass.Enter += new System.EventHandler(this.tbUserPass_Enter);
