@@ -330,11 +330,6 @@ namespace rw5
                 }
 
                 pub.app.HelpURLRoot = HELP_URL_ROOT;
-                // These folders hang off DataPath, so they must be set after the dev/normal branch
-                // has fixed DataPath.
-                pub.VehPhotoPicFolder = pub.app.DataPath + VEH_PHOTO_PIC_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
-                pub.PDFFolder = pub.app.DataPath + PDF_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
-                pub.ImagingFolder = pub.app.DataPath + IMAGING_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
 
                 // Everything from here on is handed pub.app and pub.debug, so the paths and flags
                 // above must be final before these objects are built.
@@ -368,6 +363,11 @@ namespace rw5
 
                 pub.sr.SetIniSetting(pub.app.IniFileName, "ExePath", pub.app.ExePath);
                 pub.cMain.GetConnectionIniSettings();
+                // These folders hang off DataPath, so they must be set after the dev/normal branch
+                // and the ini file's DataPath have fixed it.
+                pub.VehPhotoPicFolder = pub.app.DataPath + VEH_PHOTO_PIC_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
+                pub.PDFFolder = pub.app.DataPath + PDF_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
+                pub.ImagingFolder = pub.app.DataPath + IMAGING_FOLDER.Replace('\\', Path.DirectorySeparatorChar);
 
                 // Folders are created before any later step writes temp, debug, photo, PDF or
                 // imaging files; CreateDirectory also builds any missing parent such as data\.
