@@ -163,7 +163,7 @@ namespace rw5 {
 			inv.order = arr;
 			fActivate = true;
 			Visible = false;
-			pub.fInvoiceEdit = new fInvoiceEdit(inv, false, false, false);
+			pub.fInvoiceEdit = new fInvoiceEdit(inv, true, false, false);
 			pub.fInvoiceEdit.MdiParent = pub.app.Owner;
 			pub.fInvoiceEdit.Show();
 		}

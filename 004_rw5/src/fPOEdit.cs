@@ -265,7 +265,7 @@ namespace rw5 {
 			inv.InvDate = DateTime.Now.ToShortDateString();
 			inv.order = pub.cOrder.GetOrderArray(pub.CID, po.CompanyID, po.POID, 0, pub.rwCnn.cnn, false, ref pub.err);
 			fActivate = true;
-			pub.fInvoiceEdit = new fInvoiceEdit(inv, false, false, false);
+			pub.fInvoiceEdit = new fInvoiceEdit(inv, true, false, false);
 			pub.fInvoiceEdit.MdiParent = pub.app.Owner;
 			pub.fInvoiceEdit.Show();
 		}

@@ -226,7 +226,7 @@ namespace rw5 {
 					if (inv.InvDate == null) inv.InvDate = DateTime.Now.ToShortDateString();
 					inv.order = pub.cOrder.GetSuppOnOrderArray(pub.CID, pub.co.CompanyID, supp.SupplierID, true, pub.rwCnn.cnn, false, ref pub.err);
 					Visible = false;
-					pub.fInvoiceEdit = new fInvoiceEdit(inv, false, false, false);
+					pub.fInvoiceEdit = new fInvoiceEdit(inv, true, false, false);
 					pub.fInvoiceEdit.MdiParent = pub.app.Owner;
 					pub.fInvoiceEdit.Show();
 					break;
@@ -243,7 +243,10 @@ namespace rw5 {
 		private void btNew_Click(object sender, EventArgs e) {
 			if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "suppNew", Resources.suppNew)) return;
 			Visible = false;
-			pub.fSuppEdit = new fSuppEdit(new cSupplier.Supplier(), 0);
+			// A new supplier gets its one-slot stat array before the editor's fields are bound to it.
+			cSupplier.Supplier supp = new cSupplier.Supplier();
+			supp.stat = new cSupplier.SupplierStat[1];
+			pub.fSuppEdit = new fSuppEdit(supp, 0);
 			pub.fSuppEdit.MdiParent = pub.app.Owner;
 			pub.fSuppEdit.Show();
 		}

@@ -2523,7 +2523,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int veh1DGVLicense {
             get {
                 return ((int)(this["veh1DGVLicense"]));
@@ -2535,7 +2535,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("110")]
         public int veh1DGVMake {
             get {
                 return ((int)(this["veh1DGVMake"]));
@@ -2547,7 +2547,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("130")]
         public int veh1DGVModel {
             get {
                 return ((int)(this["veh1DGVModel"]));
@@ -2559,7 +2559,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("180")]
         public int veh1DGVVIN {
             get {
                 return ((int)(this["veh1DGVVIN"]));
@@ -2571,7 +2571,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50")]
         public int veh1DGVYear {
             get {
                 return ((int)(this["veh1DGVYear"]));
@@ -2583,7 +2583,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("75")]
         public int veh2DGVBody {
             get {
                 return ((int)(this["veh2DGVBody"]));
@@ -2595,7 +2595,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("55")]
         public int veh2DGVColor {
             get {
                 return ((int)(this["veh2DGVColor"]));
@@ -2607,7 +2607,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int veh2DGVEngine {
             get {
                 return ((int)(this["veh2DGVEngine"]));
@@ -2619,7 +2619,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("70")]
         public int veh2DGVLicense {
             get {
                 return ((int)(this["veh2DGVLicense"]));
@@ -2631,7 +2631,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("75")]
         public int veh2DGVMake {
             get {
                 return ((int)(this["veh2DGVMake"]));
@@ -2643,7 +2643,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("60")]
         public int veh2DGVMileage {
             get {
                 return ((int)(this["veh2DGVMileage"]));
@@ -2655,7 +2655,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("85")]
         public int veh2DGVModel {
             get {
                 return ((int)(this["veh2DGVModel"]));
@@ -2667,7 +2667,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("35")]
         public int veh2DGVSOC {
             get {
                 return ((int)(this["veh2DGVSOC"]));
@@ -2679,7 +2679,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("75")]
         public int veh2DGVSubmodel {
             get {
                 return ((int)(this["veh2DGVSubmodel"]));
@@ -2691,7 +2691,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("135")]
         public int veh2DGVVIN {
             get {
                 return ((int)(this["veh2DGVVIN"]));
@@ -2703,7 +2703,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("45")]
         public int veh2DGVYear {
             get {
                 return ((int)(this["veh2DGVYear"]));

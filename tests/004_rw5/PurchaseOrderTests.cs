@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Windows.Forms;
+using cPO = rw.dll.cPO;
+using cPart = rw.dll.cPart;
+using cSupplier = rw.dll.cSupplier;
+using rw5;
+using Xunit;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class PurchaseOrderTests
+	{
+		[Fact]
+		public void PurchaseOrderForANewSupplierOrderedAndReceivedIntoStock()
+		{
+			using (var s = new Rw5Shop())
+			{
+				// Supplier ▸ Information: a new supplier.
+				fSuppSel sel = s.Open(pub.fSuppSel = new fSuppSel());
+				Call(sel, "btNew_Click");
+				Set(pub.fSuppEdit, "tbCoName", "Parts Plus");
+				Call(pub.fSuppEdit, "btSave_Click");
+				Call(pub.fSuppEdit, "btClose_Click");
+				Call(sel, "btClose_Click");
+				// Inventory ▸ Order Parts: the supplier picked, a part not in stock yet ordered by number.
+				var po = new cPO.PurchaseOrder();
+				po.supp.stat = new cSupplier.SupplierStat[1];
+				sel = s.Open(pub.fSuppSel = new fSuppSel(po, cPart.PartType, true));
+				sel.tbSearch.Text = "Parts";
+				Call(sel, "btOpen_Click");
+				fPOEdit edit = pub.fPOEdit;
+				Set(edit, "tbItemNo", "BP-114");
+				Set(edit, "tbDesc", "Brake pads");
+				Set(edit, "tbCost", "25.00");
+				Set(edit, "tbQty", "4");
+				Call(edit, "btAdd_Click");
+				Assert.Single(Get<DataGridView>(edit, "dgv").Rows.Cast<DataGridViewRow>());
+				Assert.Equal("100.00", Get<TextBox>(edit, "tbTotal").Text);
+				// Received on the supplier's invoice: the part is in stock at the invoice's cost.
+				Call(edit, "btReceive_Click");
+				fInvoiceEdit inv = pub.fInvoiceEdit;
+				Set(inv, "tbInvNo", "INV-77");
+				Call(inv, "llSelAll_LinkClicked");
+				Assert.Equal("100.00", Get<TextBox>(inv, "tbTotal").Text);
+				Call(inv, "btSave_Click");
+				cPart.Part part = pub.cPart.GetPartFromBarcode(pub.CID, pub.co.CompanyID, "BP-114", false, pub.rwCnn.cnn, false, ref pub.err);
+				Assert.Equal("Brake pads", part.Desc);
+				Assert.Equal(4f, part.stat[0].QOH);
+				Assert.Equal(25m, part.stat[0].Cost);
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
