@@ -1,7 +1,7 @@
 // Part of the OleDb provider stand-in: rewrites the few Jet / T-SQL forms that SQLite can't read, and nothing else:
 // #date# and CONVERT(DATETIME, '…') literals to ISO text, CDate(?) / CONVERT(DATETIME, ?) to a date parameter,
 // string + to ||, Left(x, n) to substr, IsNull(x) to (x IS NULL), ISNULL(a, b) to ifnull, SWITCH to CASE,
-// TOP n to LIMIT n, alias = CASE … END to CASE … END AS alias.
+// TOP n to LIMIT n, alias = CASE … END to CASE … END AS alias, a number written against AND / OR apart from it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -115,8 +115,17 @@ static class JetSql
 				if (i < s.Length && "<>=|!".IndexOf(c) >= 0 && "<>=|".IndexOf(s[i]) >= 0) i++;
 			}
 			t.Add(new Tok(kind, s.Substring(st, i - st)));
+			// Jet reads a number written against a keyword ("CID = 1000AND ...") as two words; SQLite needs the space.
+			if (kind == Kind.Num && (Word(s, i, "AND") || Word(s, i, "OR")))
+				t.Add(new Tok(Kind.Space, " "));
 		}
 		return t;
+	}
+
+	static bool Word(string s, int i, string word)
+	{
+		return string.Compare(s, i, word, 0, word.Length, StringComparison.OrdinalIgnoreCase) == 0 &&
+			(i + word.Length == s.Length || !char.IsLetterOrDigit(s[i + word.Length]));
 	}
 
 	static int Next(List<Tok> t, int i)

@@ -19,7 +19,7 @@ namespace Tests.Rw
 		public cRO.RODetail det;
 	}
 
-	public sealed partial class Shop : IDisposable
+	public sealed class Shop : IDisposable
 	{
 		public const int CID = 1000;
 		public readonly sdr.dll.cSDR.Application app;
@@ -123,8 +123,6 @@ namespace Tests.Rw
 		public void Dispose()
 		{
 			closer.Dispose();
-			Owner?.Dispose();
-			Application.ThreadException -= Rethrow;
 			cnn.Dispose();
 			cnnHx.Dispose();
 		}
