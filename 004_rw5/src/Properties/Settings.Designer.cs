@@ -471,7 +471,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int paperlessDGVAmount {
             get {
                 return ((int)(this["paperlessDGVAmount"]));
@@ -483,7 +483,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("80")]
         public int paperlessDGVCTID {
             get {
                 return ((int)(this["paperlessDGVCTID"]));
@@ -495,7 +495,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int paperlessDGVCTIDPay {
             get {
                 return ((int)(this["paperlessDGVCTIDPay"]));
@@ -507,7 +507,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("190")]
         public int paperlessDGVCust {
             get {
                 return ((int)(this["paperlessDGVCust"]));
@@ -519,7 +519,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("230")]
         public int paperlessDGVCustPay {
             get {
                 return ((int)(this["paperlessDGVCustPay"]));
@@ -531,7 +531,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int paperlessDGVDate {
             get {
                 return ((int)(this["paperlessDGVDate"]));
@@ -543,7 +543,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int paperlessDGVDatePay {
             get {
                 return ((int)(this["paperlessDGVDatePay"]));
@@ -555,7 +555,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int paperlessDGVEstID {
             get {
                 return ((int)(this["paperlessDGVEstID"]));
@@ -567,7 +567,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("200")]
         public int paperlessDGVPayMethod {
             get {
                 return ((int)(this["paperlessDGVPayMethod"]));
@@ -579,7 +579,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int paperlessDGVROID {
             get {
                 return ((int)(this["paperlessDGVROID"]));
@@ -591,7 +591,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int paperlessDGVROIDPay {
             get {
                 return ((int)(this["paperlessDGVROIDPay"]));
@@ -603,7 +603,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("80")]
         public int paperlessDGVTotal {
             get {
                 return ((int)(this["paperlessDGVTotal"]));
@@ -615,7 +615,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("210")]
         public int paperlessDGVVeh {
             get {
                 return ((int)(this["paperlessDGVVeh"]));
