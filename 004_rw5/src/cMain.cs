@@ -487,6 +487,32 @@ namespace rw5
 		}
 
 		/// <summary>
+		/// The update site's address url, or the same path on the server that the ini key UpdateServer
+		/// names (e.g. http://127.0.0.1:8080/).
+		/// </summary>
+		public string GetUpdateURL(string url)
+		{
+			string server = pub.sr.GetIniSetting(pub.app.IniFileName, "UpdateServer", "");
+			if (server == "")
+				return url;
+			return new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
+		}
+
+		/// <summary>
+		/// The update page as the form's browser loaded it. Mono's WebBrowser loads nothing: there the
+		/// page is read from the server that the ini key UpdateServer names, and stays empty without one.
+		/// </summary>
+		public string GetUpdatePage(string data, string url)
+		{
+			if (string.IsNullOrEmpty(data) && pub.sr.GetIniSetting(pub.app.IniFileName, "UpdateServer", "") != "")
+			{
+				using (System.Net.WebClient client = new System.Net.WebClient())
+					data = client.DownloadString(GetUpdateURL(url));
+			}
+			return data;
+		}
+
+		/// <summary>
 		/// Closes every open child form. Edit forms can refuse, for example over unsaved changes,
 		/// and a refusal stops the process with false. Selection forms are closed without checking.
 		/// Success minimizes the main menu.

@@ -88,7 +88,7 @@ namespace rw5
 		{
 			if (CheckForUpdates)
 			{
-				Uri url = new Uri(UPDATE_URL);
+				Uri url = new Uri(pub.cMain.GetUpdateURL(UPDATE_URL));
 				webMain.Url = url;
 			}
 			tmrMain.Enabled = true;
@@ -109,7 +109,7 @@ namespace rw5
 				WebClient client = new WebClient();
 				client.DownloadFileCompleted += new AsyncCompletedEventHandler(Update_Completed);
 				client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(Update_ProgressChanged);
-				client.DownloadFileAsync(new Uri(UPDATE_FILE), downloadedFile);
+				client.DownloadFileAsync(new Uri(pub.cMain.GetUpdateURL(UPDATE_FILE)), downloadedFile);
 			}
 			catch (Exception e)
 			{
@@ -144,9 +144,14 @@ namespace rw5
 					Directory.CreateDirectory(pub.app.ExePath + UPDATE_PATH);
 					// Grant full control of the update folder to all users
 					DirectoryInfo info = new DirectoryInfo(pub.app.ExePath + UPDATE_PATH);
-					System.Security.AccessControl.DirectorySecurity sec = info.GetAccessControl();
-					sec.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule("Users", System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
-					info.SetAccessControl(sec);
+					try
+					{
+						System.Security.AccessControl.DirectorySecurity sec = info.GetAccessControl();
+						sec.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule("Users", System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+						info.SetAccessControl(sec);
+					}
+					// Mono keeps no folder ACLs: the folder keeps the program folder's permissions.
+					catch (PlatformNotSupportedException) { }
 				}
 				try
 				{
@@ -200,7 +205,7 @@ namespace rw5
 				tmrMain.Enabled = false;
 				try
 				{
-					data = webMain.DocumentText;
+					data = pub.cMain.GetUpdatePage(webMain.DocumentText, UPDATE_URL);
 					int istart = data.IndexOf(WEB_VER_TAG);
 					istart = istart + 18;
 					string upVer = data.Substring(istart, 8);

@@ -136,7 +136,7 @@ namespace rw5
       client.DownloadFileCompleted += new AsyncCompletedEventHandler(Content_Completed);
       client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(Contnet_ProgressChanged);
 
-      client.DownloadFileAsync(new Uri(UPDATE_CONTENT_URL), UPDATE_CONTENT_FILE);
+      client.DownloadFileAsync(new Uri(pub.cMain.GetUpdateURL(UPDATE_CONTENT_URL)), pub.app.ExePath + UPDATE_CONTENT_FILE);
     }
 
     private void DownloadProg()
@@ -150,7 +150,7 @@ namespace rw5
       client.DownloadFileCompleted += new AsyncCompletedEventHandler(Program_Completed);
       client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(Program_ProgressChanged);
 
-      client.DownloadFileAsync(new Uri(UPDATE_FILE_URL), UPDATE_FILE);
+      client.DownloadFileAsync(new Uri(pub.cMain.GetUpdateURL(UPDATE_FILE_URL)), pub.app.ExePath + UPDATE_FILE);
     }
 
     private void Content_Completed(object sender, AsyncCompletedEventArgs e)
@@ -210,9 +210,14 @@ namespace rw5
           //sets permissions on folder for "Users"
           Directory.CreateDirectory(pub.app.ExePath + UPDATE_PATH);
           DirectoryInfo dInfo = new DirectoryInfo(pub.app.ExePath + UPDATE_PATH);
-          DirectorySecurity dSecurity = dInfo.GetAccessControl();
-          dSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
-          dInfo.SetAccessControl(dSecurity);
+          try
+          {
+            DirectorySecurity dSecurity = dInfo.GetAccessControl();
+            dSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
+            dInfo.SetAccessControl(dSecurity);
+          }
+          // Mono keeps no folder ACLs: the folder keeps the program folder's permissions.
+          catch (PlatformNotSupportedException) { }
         }
 
         if (!IsInsideFolder(pub.app.ExePath + UPDATE_PATH, TargetFile))
@@ -302,7 +307,7 @@ namespace rw5
         try
         {
           skip = true;
-          String strWebPage = webMain.DocumentText;
+          String strWebPage = pub.cMain.GetUpdatePage(webMain.DocumentText, UPDATE_URL);
           int i = strWebPage.IndexOf(WEB_VER_TAG);
           i = i + WEB_VER_TAG.Length + 6;
           UpdateProgVer = strWebPage.Substring(i, 8);
@@ -379,7 +384,7 @@ namespace rw5
       tbCurrentProg.Text = pub.CurrentProgVer;
       tbCurrentContent.Text = pub.CurrentContentVer;
 
-      Uri URL = new Uri(UPDATE_URL);
+      Uri URL = new Uri(pub.cMain.GetUpdateURL(UPDATE_URL));
       webMain.Url = URL;
 
       tmrMain.Enabled = true;
