@@ -611,8 +611,8 @@ namespace sdr.dll
 		}
 
 		/// <summary>
-		/// Returns the text after Key plus one character, which is taken to be the '='. "Port=80"
-		/// with Key "Port" gives "80". The first line that contains Key anywhere wins. Default is
+		/// Returns the text after "Key=". "Port=80" with Key "Port" gives "80"; the first line that
+		/// starts with "Key=" wins. Default is
 		/// returned when the file has no such line or cannot be read.
 		/// </summary>
 		public string GetIniSetting(string File, string Key, string Default)
@@ -624,7 +624,7 @@ namespace sdr.dll
 				System.IO.StreamReader reader = new System.IO.StreamReader(File);
 				while ((line = reader.ReadLine()) != null)
 				{
-					if (line.IndexOf(Key) != -1)
+					if (line.StartsWith(Key + "="))
 					{
 						result = line.Substring(Key.Length + 1, line.Length - (Key.Length + 1));
 						break;
@@ -640,7 +640,7 @@ namespace sdr.dll
 		}
 
 		/// <summary>
-		/// Rewrites the whole file. The first line containing Key is replaced with Key=value,
+		/// Rewrites the whole file. The first line starting with "Key=" is replaced with Key=value,
 		/// otherwise the pair is appended. A missing file is created first, and an empty file ends
 		/// up with the single pair.
 		/// </summary>
@@ -679,7 +679,7 @@ namespace sdr.dll
 					bool found = false;
 					for (int i = 0; i < lines.Length; i++)
 					{
-						if (lines[i].IndexOf(Key) != -1)
+						if (lines[i].StartsWith(Key + "="))
 						{
 							lines[i] = Key + "=" + strValue;
 							found = true;

@@ -37,6 +37,29 @@ namespace Tests.Rw5
 		}
 
 		[Fact]
+		public void IniKeysAreFoundByNameNotInsideAnotherKeysValue()
+		{
+			using (var s = new Rw5Shop())
+			{
+				// A program folder such as bin/Debug/: the ExePath line holds the key name Debug.
+				string exePath = pub.app.ExePath;
+				pub.app.ExePath = exePath + "bin/Debug/";
+				pub.cMain.CreateIniFile(pub.app.IniFileName);
+				pub.app.ExePath = exePath;
+				pub.cMain.GetConnectionIniSettings();
+				Assert.False(pub.debug);
+				Assert.True(pub.sr.SetIniSetting(pub.app.IniFileName, "Debug", "True"));
+				pub.cMain.GetConnectionIniSettings();
+				Assert.True(pub.debug);
+				pub.debug = false;
+				Assert.Contains("ExePath=" + exePath + "bin/Debug/", File.ReadAllLines(pub.app.IniFileName));
+				Assert.Contains("Debug=True", File.ReadAllLines(pub.app.IniFileName));
+				Assert.Equal(s.shop.app.DataPath, pub.app.DataPath);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
 		public void ProductKeyDialogTakesTheDemoKeyAndRefusesAWrongOne()
 		{
 			using (var s = new Rw5Shop())
