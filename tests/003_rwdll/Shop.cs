@@ -33,7 +33,7 @@ namespace Tests.Rw
 		public cVariables.Variables var;
 		public readonly cEmp.Employee[] arrEmp;
 		public string err;
-		readonly Timer closer = new Timer { Interval = 2000 };
+		public readonly Timer closer = new Timer { Interval = 2000 };
 
 		public Shop()
 		{
