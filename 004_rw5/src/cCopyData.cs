@@ -68,9 +68,9 @@ namespace rw5 {
         GetCopyCounts(CID, CompanyID);
 
         // The overall bar's maximum is the sum of all source row counts. Row loops advance it one
-        // step per row copied. The settings steps in CopySettings also bump pbTotal.Value, even
-        // though those steps are not part of iTotal.
-        pub.fCopyDataStat.pbTotal.Maximum = iTotal;
+        // step per row copied. The 18 settings steps in CopySettings bump pbTotal.Value before
+        // them, so the bar holds those too (a new shop has fewer rows than that).
+        pub.fCopyDataStat.pbTotal.Maximum = iTotal + 18;
         pub.fCopyDataStat.tbTotalTot.Text = iTotal.ToString();
 
         // The order matters for the target database: settings and employees first, then the
@@ -554,9 +554,10 @@ namespace rw5 {
         System.Windows.Forms.Application.DoEvents();
 
         // Security, like goals and the labor matrix, is saved as a whole array in one call keyed
-        // on element 0's CID.
+        // on element 0's CID. A new shop has no security rows (every area open to all).
         arrSec = pub.cSecurity.GetSecurityArray(CID, pub.rwCnn.cnn, false, ref pub.err);
-        pub.cSecurity.SaveSecurity(arrSec[0].CID, ref arrSec, copy.cnn, false, ref pub.err);
+        if(arrSec != null)
+          pub.cSecurity.SaveSecurity(arrSec[0].CID, ref arrSec, copy.cnn, false, ref pub.err);
         pub.fCopyDataStat.pbCurrent.Value = pub.fCopyDataStat.pbCurrent.Value + 1;
         System.Windows.Forms.Application.DoEvents();
 
@@ -953,13 +954,14 @@ namespace rw5 {
       rw.dll.cVehicle.Vehicle veh;
       rw.dll.cVehPhoto.VehiclePhoto vp;
       rw.dll.cServRemLabor.ServiceReminderLabor srl;
-      rw.dll.cSchedule.Schedule sch;
-      rw.dll.cPayment.Payment pay;
-      rw.dll.cCashTrans.CashTransaction ct;
-      rw.dll.cRO.ROList ro;
-      rw.dll.cRO.ROList rohx;
-      rw.dll.cRO.RODetail rodet;
-      rw.dll.cRO.RODetail rodethx;
+      // One-element arrays: Mono's interpreter takes at most 64 KB of locals a method, less than these hold.
+      rw.dll.cSchedule.Schedule[] sch = new rw.dll.cSchedule.Schedule[1];
+      rw.dll.cPayment.Payment[] pay = new rw.dll.cPayment.Payment[1];
+      rw.dll.cCashTrans.CashTransaction[] ct = new rw.dll.cCashTrans.CashTransaction[1];
+      rw.dll.cRO.ROList[] ro = new rw.dll.cRO.ROList[1];
+      rw.dll.cRO.ROList[] rohx = new rw.dll.cRO.ROList[1];
+      rw.dll.cRO.RODetail[] rodet = new rw.dll.cRO.RODetail[1];
+      rw.dll.cRO.RODetail[] rodethx = new rw.dll.cRO.RODetail[1];
       rw.dll.cRevise.Revision rorev;
       rw.dll.cRevise.Revision rorevhx;
       rw.dll.cROLine.ROLine roline;
@@ -1199,9 +1201,9 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            sch = new rw.dll.cSchedule.Schedule();
-            pub.cSchedule.GetScheduleDataSet(ref sch, rd);
-            pub.cSchedule.SaveSchedule(sch.CID, sch.CompanyID, ref sch, copy.cnn, false, ref pub.err);
+            sch[0] = new rw.dll.cSchedule.Schedule();
+            pub.cSchedule.GetScheduleDataSet(ref sch[0], rd);
+            pub.cSchedule.SaveSchedule(sch[0].CID, sch[0].CompanyID, ref sch[0], copy.cnn, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();
@@ -1244,11 +1246,11 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            pay = new rw.dll.cPayment.Payment();
-            pub.cPayment.GetPaymentDataSet(ref pay, rd);
+            pay[0] = new rw.dll.cPayment.Payment();
+            pub.cPayment.GetPaymentDataSet(ref pay[0], rd);
             // Payments are saved with pub.set.arrPayMethodAll, which comes from the current
             // session's settings, not from the payment methods just copied.
-            pub.cPayment.SavePayment(pay.CID, pay.CompanyID, ref pay, pub.@set.arrPayMethodAll, copy.cnnHx, false, ref pub.err);
+            pub.cPayment.SavePayment(pay[0].CID, pay[0].CompanyID, ref pay[0], pub.@set.arrPayMethodAll, copy.cnnHx, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();
@@ -1291,9 +1293,9 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            ct = new rw.dll.cCashTrans.CashTransaction();
-            pub.cCashTrans.GetCashTransDataSet(ref ct, rd);
-            pub.cCashTrans.SaveCashTrans(ct.CID, ct.CompanyID, ref ct, copy.cnnHx, false, ref pub.err);
+            ct[0] = new rw.dll.cCashTrans.CashTransaction();
+            pub.cCashTrans.GetCashTransDataSet(ref ct[0], rd);
+            pub.cCashTrans.SaveCashTrans(ct[0].CID, ct[0].CompanyID, ref ct[0], copy.cnnHx, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();
@@ -1340,9 +1342,9 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            rohx = new rw.dll.cRO.ROList();
-            pub.cRO.GetROListDataSet(ref rohx, rd);
-            pub.cRO.SaveROList(rohx.CID, rohx.CompanyID, ref rohx, copy.cnnHx, copy.cnnHx, false, ref pub.err);
+            rohx[0] = new rw.dll.cRO.ROList();
+            pub.cRO.GetROListDataSet(ref rohx[0], rd);
+            pub.cRO.SaveROList(rohx[0].CID, rohx[0].CompanyID, ref rohx[0], copy.cnnHx, copy.cnnHx, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();
@@ -1373,9 +1375,9 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            ro = new rw.dll.cRO.ROList();
-            pub.cRO.GetROListDataSet(ref ro, rd);
-            pub.cRO.SaveROList(ro.CID, ro.CompanyID, ref ro, copy.cnn, copy.cnn, false, ref pub.err);
+            ro[0] = new rw.dll.cRO.ROList();
+            pub.cRO.GetROListDataSet(ref ro[0], rd);
+            pub.cRO.SaveROList(ro[0].CID, ro[0].CompanyID, ref ro[0], copy.cnn, copy.cnn, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();
@@ -1420,9 +1422,9 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            rodethx = new rw.dll.cRO.RODetail();
-            pub.cRO.GetRODetailDataSet(ref rodethx, rd);
-            pub.cRO.SaveRODetail(rodethx.CID, rodethx.CompanyID, ref rodethx, copy.cnnHx, false, ref pub.err);
+            rodethx[0] = new rw.dll.cRO.RODetail();
+            pub.cRO.GetRODetailDataSet(ref rodethx[0], rd);
+            pub.cRO.SaveRODetail(rodethx[0].CID, rodethx[0].CompanyID, ref rodethx[0], copy.cnnHx, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();
@@ -1450,9 +1452,9 @@ namespace rw5 {
           rd = cmd.ExecuteReader();
           //Loop through the result set and save to the new database
           while(rd.Read()) {
-            rodet = new rw.dll.cRO.RODetail();
-            pub.cRO.GetRODetailDataSet(ref rodet, rd);
-            pub.cRO.SaveRODetail(rodet.CID, rodet.CompanyID, ref rodet, copy.cnn, false, ref pub.err);
+            rodet[0] = new rw.dll.cRO.RODetail();
+            pub.cRO.GetRODetailDataSet(ref rodet[0], rd);
+            pub.cRO.SaveRODetail(rodet[0].CID, rodet[0].CompanyID, ref rodet[0], copy.cnn, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();

@@ -447,10 +447,9 @@ namespace rw5
                 // Check to see if they really want to close this day
                 if (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.mdiCloseDay + pub.sr.FormatDate(date), rw.dll.Properties.Resources.mdiCloseDayCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, pub.set.av.EnableSpeech)== System.Windows.Forms.DialogResult.Yes)
                 {
-                    cCashTrans.CashTransaction ct = new cCashTrans.CashTransaction
-                    {
-                        CloseDay = true
-                    };
+                    // No initializer: its copy would be a second 44 KB local, past Mono's interpreter limit of 64 KB.
+                    cCashTrans.CashTransaction ct = new cCashTrans.CashTransaction();
+                    ct.CloseDay = true;
                     ct.pay.Other = rw.dll.Properties.Resources.mdiDeposit + pub.sr.FormatDate(date);
                     ct.pay.Date = date;
                     // The deposit is everything above the fixed cash drawer float, and the float

@@ -14,7 +14,7 @@ namespace Tests.Rw5
 		[Fact]
 		public void SalesHistoryReportListsTheOrdersOfTheRangeWithTheirTotal()
 		{
-			using (var s = new Rw5Shop())
+			using (var s = new DialogShop())
 			{
 				Order o1 = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
 				s.shop.Finish(o1);
@@ -24,22 +24,22 @@ namespace Tests.Rw5
 				pub.fReports = new rw5.fReports(0);
 				pub.fReports.MdiParent = s.host;
 				pub.fReports.Show();
-				Rw5Shop.Pump();
-				var dgv = Rw5Shop.Ctl<DataGridView>(pub.fReports, "dgvReport");
+				DialogShop.Pump();
+				var dgv = DialogShop.Ctl<DataGridView>(pub.fReports, "dgvReport");
 				foreach (DataGridViewRow r in dgv.Rows)
 					r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 9003;	// Sales by Category (Total)
-				Rw5Shop.Ctl<CheckBox>(pub.fReports, "chkPreview").Checked = true;
+				DialogShop.Ctl<CheckBox>(pub.fReports, "chkPreview").Checked = true;
 				pub.set.printSettings.PreviewPDF = true;
 				pub.set.printSettings.PDFViewer = "/bin/true";
 				s.OnDialog<rw5.fDateRange>(f =>
 				{
-					Rw5Shop.Ctl<DateTimePicker>(f, "dtStart").Value = DateTime.Today;
-					Rw5Shop.Ctl<DateTimePicker>(f, "dtEnd").Value = DateTime.Today;
-					Rw5Shop.Ctl<Button>(f, "btOK").PerformClick();
+					DialogShop.Ctl<DateTimePicker>(f, "dtStart").Value = DateTime.Today;
+					DialogShop.Ctl<DateTimePicker>(f, "dtEnd").Value = DateTime.Today;
+					DialogShop.Ctl<Button>(f, "btOK").PerformClick();
 				});
 				s.Answer("No");	// no cost and gross profit
-				s.OnDialog<bririlia.dll.fPreview>(f => Rw5Shop.Ctl<Button>(f, "btPdf").PerformClick());
-				Rw5Shop.Click(pub.fReports, "btPrint_Click");
+				s.OnDialog<bririlia.dll.fPreview>(f => DialogShop.Ctl<Button>(f, "btPdf").PerformClick());
+				DialogShop.Click(pub.fReports, "btPrint_Click");
 
 				string text = PrintTests.PdfText(pub.app.TmpPath + "SalesHistory.pdf");
 				Assert.Contains("Sales history count: 2", text);

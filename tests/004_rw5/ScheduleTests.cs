@@ -13,35 +13,35 @@ namespace Tests.Rw5
 		[Fact]
 		public void AppointmentSavedThroughTheCalendarShowsOnItsDay()
 		{
-			using (var s = new Rw5Shop())
+			using (var s = new DialogShop())
 			{
 				pub.fSchedule = new rw5.fSchedule { MdiParent = s.host };
 				pub.fSchedule.Show();
-				Rw5Shop.Pump();
+				DialogShop.Pump();
 				int today = Array.FindIndex(pub.arrSchedDay, d => d.Today);
-				Rw5Shop.Click(pub.fSchedule, "bt" + (today + 1) + "_Click");
-				Rw5Shop.Pump();
+				DialogShop.Click(pub.fSchedule, "bt" + (today + 1) + "_Click");
+				DialogShop.Pump();
 
-				Rw5Shop.Click(pub.fSchedSel, "btNew_Click");
-				Rw5Shop.Pump();
+				DialogShop.Click(pub.fSchedSel, "btNew_Click");
+				DialogShop.Pump();
 				rw5.fSchedEdit edit = pub.fSchedEdit;
-				Rw5Shop.Ctl<TextBox>(edit, "tbCust").Text = "Ada Lovelace";
-				Rw5Shop.Ctl<TextBox>(edit, "tbHours").Text = "1.5";
-				Rw5Shop.Ctl<TextBox>(edit, "tbDesc").Text = "Brake inspection";
-				Rw5Shop.Click(edit, "btSave_Click");
+				DialogShop.Ctl<TextBox>(edit, "tbCust").Text = "Ada Lovelace";
+				DialogShop.Ctl<TextBox>(edit, "tbHours").Text = "1.5";
+				DialogShop.Ctl<TextBox>(edit, "tbDesc").Text = "Brake inspection";
+				DialogShop.Click(edit, "btSave_Click");
 				edit.Close();
-				Rw5Shop.Pump();
+				DialogShop.Pump();
 
 				// the day's list, read again from the database
-				DataGridView dgv = Rw5Shop.Ctl<DataGridView>(pub.fSchedSel, "dgv");
+				DataGridView dgv = DialogShop.Ctl<DataGridView>(pub.fSchedSel, "dgv");
 				DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single();
 				Assert.Equal("Ada Lovelace", row.Cells["Customer"].Value);
 				Assert.Equal(1.5, Convert.ToDouble(row.Cells["Hours"].Value));
 				Assert.Equal("Brake inspection", row.Cells["Description"].Value);
 				// the calendar's day: one appointment of 1.50 hours
 				pub.fSchedSel.Close();
-				Rw5Shop.Pump();
-				Assert.Equal("1\r\n(1.50)", Rw5Shop.Ctl<Button>(pub.fSchedule, "bt" + (today + 1)).Text);
+				DialogShop.Pump();
+				Assert.Equal("1\r\n(1.50)", DialogShop.Ctl<Button>(pub.fSchedule, "bt" + (today + 1)).Text);
 				Assert.Empty(s.messages);
 				Assert.Equal("", s.shop.Errors());
 			}

@@ -3,7 +3,8 @@
 // connections of cMain.GetConnectionStrings, and the companies and settings of cMain.PreInitialize and Initialize. A
 // plain MDI window stands in for fMain as pub.app.Owner, so forms open as its children. The licence dialogs are not
 // shown, so pub.set.modules keeps its default value. Modal dialogs are answered by handlers a test gives (OnDialog);
-// message boxes are answered with the button a test names (Answer), else closed, and their captions are kept.
+// message boxes are answered with the button a test names (Answer), else closed, and their captions are kept, with
+// what the forms' event handlers threw (Mono's WinForms prints it and goes on).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +16,7 @@ using pub = rw5.pub;
 
 namespace Tests.Rw5
 {
-	public sealed class Rw5Shop : IDisposable
+	public sealed class DialogShop : IDisposable
 	{
 		public readonly Shop shop;
 		public readonly Form host = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
@@ -24,11 +25,18 @@ namespace Tests.Rw5
 		readonly Queue<string> answers = new Queue<string>();
 		readonly HashSet<Form> handled = new HashSet<Form>();
 		readonly Timer driver = new Timer { Interval = 100 };
+		static List<string> thrown;
 
-		public Rw5Shop()
+		static DialogShop()
+		{
+			Application.ThreadException += (s, e) => thrown.Add(e.Exception.ToString());
+		}
+
+		public DialogShop()
 		{
 			shop = new Shop();
 			shop.closer.Stop();
+			thrown = messages;
 			host.Show();
 			pub.dpi = host.CreateGraphics();
 			var app = shop.app;
@@ -36,6 +44,8 @@ namespace Tests.Rw5
 			File.Copy(TestData.ContentFile("talvitiaicle.dat"), app.ExePath + "talvitiaicle.dat");
 			File.Copy(TestData.ContentFile("valvorio.dat"), app.ExePath + "valvorio.dat");
 			pub.app = app;
+			pub.set = new rw.dll.cRW.Settings();
+			pub.login = new rw.dll.cSecurity.LoginInfo();
 			pub.VehPhotoPicFolder = app.DataPath + "veh_photos" + Path.DirectorySeparatorChar;
 			pub.PDFFolder = app.DataPath + "paperless" + Path.DirectorySeparatorChar;
 			pub.ImagingFolder = app.DataPath + "img" + Path.DirectorySeparatorChar;
@@ -91,12 +101,13 @@ namespace Tests.Rw5
 					messages.Add(f.Text);
 					string answer = answers.Count > 0 ? answers.Dequeue() : null;
 					Button bt = answer == null ? null : All<Button>(f).FirstOrDefault(b => b.Text.Replace("&", "") == answer);
-					if (bt != null) bt.PerformClick(); else f.Close();
+					// later, so that a dialog the answer opens is handled on the next ticks
+					host.BeginInvoke((Action)(() => { if (bt != null) bt.PerformClick(); else f.Close(); }));
 				}
 				else if (f.Modal && dialogs.TryGetValue(f.GetType(), out Action<Form> handle))
 				{
 					handled.Add(f);
-					handle(f);
+					host.BeginInvoke((Action)(() => handle(f)));
 				}
 			}
 		}

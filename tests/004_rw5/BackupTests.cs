@@ -1,0 +1,103 @@
+// The data folder's safety jobs as fMain runs them: a backup chosen in fBackup and made by cBackup, restored into another
+// folder chosen in fRestore by cRestore (which points the ini at it); and a copy of the data into another database
+// chosen in fCopyData, made by cCopyData. The finished repair order is read back from the restored and the copied data.
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tests.Rw;
+using Xunit;
+using pub = rw5.pub;
+
+namespace Tests.Rw5
+{
+	public class BackupTests
+	{
+		/// <summary>The order as the history database at cnnStr holds it.</summary>
+		static Order ReadOrder(Order o, string cnnStr)
+		{
+			var read = new Order();
+			string err = null;
+			using (var cnn = new OleDbConnection(cnnStr))
+				pub.cRO.GetRO(Shop.CID, o.list.CompanyID, o.list.ROListID, ref read.list, ref read.det, false, false, null, cnn, false, ref err);
+			return read;
+		}
+
+		[Fact]
+		public void BackupRestoredIntoAnotherFolderHoldsTheRepairOrders()
+		{
+			using (var s = new DialogShop())
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				s.shop.Finish(o);
+				string backupDir = Path.Combine(Path.GetTempPath(), "rw5test-" + Guid.NewGuid().ToString("N"));
+				string restoreDir = Path.Combine(Path.GetTempPath(), "rw5test-" + Guid.NewGuid().ToString("N"));
+
+				s.OnDialog<rw5.fBackup>(f =>
+				{
+					DialogShop.Ctl<TextBox>(f, "tbBackup").Text = backupDir;
+					DialogShop.Ctl<Button>(f, "btBackup").PerformClick();
+				});
+				using (var f = new rw5.fBackup())
+					Assert.Equal(DialogResult.OK, f.ShowDialog(s.host));
+				Assert.True(pub.cBackup.BackupFiles());
+				string zip = Path.Combine(backupDir, pub.cBackup.backup.BackupFile);
+				Assert.True(File.Exists(zip));
+
+				s.OnDialog<rw5.fRestore>(f =>
+				{
+					DialogShop.Ctl<TextBox>(f, "tbBackupPath").Text = zip;
+					DialogShop.Ctl<TextBox>(f, "tbDataFolder").Text = restoreDir;
+					DialogShop.Ctl<Button>(f, "btRestore").PerformClick();
+				});
+				using (var f = new rw5.fRestore())
+					Assert.Equal(DialogResult.OK, f.ShowDialog(s.host));
+				Assert.True(pub.cRestore.RestoreFiles(pub.cRestore.restore.BackupPath, pub.cRestore.restore.BackupFile, pub.cRestore.restore.DataPath, pub.cRestore.restore.Instance));
+				pub.cRestore.SetRestoreIniInfo();
+
+				// the next start reads the restored folder from the ini
+				pub.cMain.GetConnectionIniSettings();
+				pub.cMain.GetConnectionStrings();
+				Assert.StartsWith(restoreDir, pub.app.DataPath);
+				Order read = ReadOrder(o, pub.rwCnnHx.cnnStr);
+				Assert.Equal(o.list.ROID, read.list.ROID);
+				Assert.Equal(230m, read.list.Total);
+				Assert.Empty(s.messages);
+				Assert.Equal("", s.shop.Errors());
+			}
+		}
+
+		[Fact]
+		public void CopyOfTheDataHoldsTheRepairOrders()
+		{
+			using (var s = new DialogShop())
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				s.shop.Finish(o);
+				string dest = TestData.NewDataFolder();
+
+				s.OnDialog<rw5.fCopyData>(f =>
+				{
+					DialogShop.Ctl<RadioButton>(f, "rbAccess").Checked = true;
+					DialogShop.Ctl<TextBox>(f, "tbDataFolder").Text = dest;
+					DialogShop.Ctl<Button>(f, "btCopy").PerformClick();
+				});
+				s.Answer("Yes");	// the destination's data is replaced
+				using (var f = new rw5.fCopyData())
+					Assert.Equal(DialogResult.OK, f.ShowDialog(s.host));
+				Assert.True(pub.cCopyData.CopyData(pub.CID, 0));
+
+				Order read = ReadOrder(o, TestData.JetCnn(dest + "rw5_hx.mdb"));
+				Assert.Equal(o.list.ROID, read.list.ROID);
+				Assert.Equal(230m, read.list.Total);
+				// the settings are copied to their end, the employees (the destination's own were deleted first)
+				string err = null;
+				using (var cnn = new OleDbConnection(TestData.JetCnn(dest + "rw5.mdb")))
+					Assert.Equal("MGR", pub.cEmp.GetEmpArray(Shop.CID, 1, true, true, false, cnn, false, ref err).Single().EmpCode);
+				Assert.Equal("", s.shop.Errors());
+				Assert.Equal(new[] { "Del DB data cap" }, s.messages);
+			}
+		}
+	}
+}
