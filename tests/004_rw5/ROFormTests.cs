@@ -1,0 +1,77 @@
+// A repair order as a user makes it in rw5: Start (fStart) finds the customer and vehicle and opens the order
+// (fRO); New Labor (fChargeLabor) and New Part (fChargePart) charge a line each; Save; the order list (fROList)
+// opens it again with the same lines and totals.
+using System.Windows.Forms;
+using rw.dll;
+using rw5;
+using pub = rw5.pub;
+using Tests.Rw;
+using Xunit;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class ROFormTests
+	{
+		[Fact]
+		public void RepairOrderStartedChargedSavedAndReopened()
+		{
+			using (var s = new Rw5Shop())
+			{
+				pub.set.price.tax.Labor = 5;
+				pub.set.price.tax.Parts = 8;
+				var veh = new cVehicle.Vehicle { cust = s.shop.NewCust("Grace", "Hopper"), Mileage = 42000, Active = true };
+				veh.talviTia.License = "GH 1906";
+				Assert.True(pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
+
+				var empty = new Order();
+				fStart start = s.Open(pub.fStart = new fStart(empty.list, empty.det, 1, false));
+				Set(start, "tbSearch", "Hopp");
+				Assert.Equal("42000", Get<TextBox>(start, "tbMileage").Text);
+				Call(start, "btStart_Click");
+				fRO ro = pub.fRO;
+				Assert.NotNull(ro);
+
+				Call(ro, "btNewLabor_Click");
+				Set(pub.fChargeLabor, "tbTitle", "Brake job");
+				Set(pub.fChargeLabor, "tbHrsBilled", "1.5");
+				Set(pub.fChargeLabor, "tbRate", "100");
+				Call(pub.fChargeLabor, "btCharge_Click");
+				Assert.Null(pub.fChargeLabor);
+				Call(ro, "fRO_Activated");
+
+				Call(ro, "btNewPart_Click");
+				Set(pub.fChargePart, "tbPartNo", "BP-114");
+				Set(pub.fChargePart, "tbDesc", "Brake pads");
+				Set(pub.fChargePart, "tbQty", "2");
+				Set(pub.fChargePart, "tbCost", "20");
+				Set(pub.fChargePart, "tbRetail", "40");
+				Call(pub.fChargePart, "btCharge_Click");
+				Assert.Null(pub.fChargePart);
+				Call(ro, "fRO_Activated");
+
+				Call(ro, "btSave_Click");
+				Assert.False(Get<Button>(ro, "btSave").Enabled);
+				Call(ro, "btClose_Click");
+				Assert.Null(pub.fRO);
+
+				fROList list = s.Open(pub.fROList = new fROList(1));
+				var dgv = Get<DataGridView>(list, "dgv");
+				Assert.Equal(1, dgv.Rows.Count);
+				dgv.Rows[0].Selected = true;
+				Call(list, "btOpen_Click");
+				ro = pub.fRO;
+				var labor = Get<DataGridView>(ro, "dgvLabor").Rows;
+				var parts = Get<DataGridView>(ro, "dgvPart").Rows;
+				Assert.Equal(1, labor.Count);
+				Assert.Equal("Brake job", labor[0].Cells["Title"].Value);
+				Assert.Equal(1, parts.Count);
+				Assert.Equal("Brake pads", parts[0].Cells["Description"].Value);
+				Assert.Equal("230.00", Get<TextBox>(ro, "tbSubtotal").Text);
+				Assert.Equal((150m * 0.05m + 80m * 0.08m).ToString("f"), Get<TextBox>(ro, "tbTax").Text);
+				Assert.Equal((230m + 150m * 0.05m + 80m * 0.08m).ToString("f"), Get<TextBox>(ro, "tbTotal").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}

@@ -1,0 +1,50 @@
+// A tire quote as a user makes it in rw5 (Tire Estimate on the menu, fTireEst): a tire of the inventory picked,
+// four of them, priced with the shop's tire fees and taxes.
+using System.Windows.Forms;
+using rw.dll;
+using rw5;
+using pub = rw5.pub;
+using Tests.Rw;
+using Xunit;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class TireEstFormTests
+	{
+		[Fact]
+		public void TireEstimateComputesTiresFeesAndTax()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var tire = new cTire.Tire { ArtNo = "P-7", Size = "205/55R16", Type = "All season", Man = "Acme",
+					stat = new[] { new cPart.PFTStat { Cost = 60, Retail = 100, FET = 2.5m, Stocked = true, QOH = 8 } } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				// Road hazard 10 % of a tire up to 8.00, a 3.00 disposal fee; tires taxed at 8 %, fees untaxed.
+				pub.set.tireEstSet.ChargeRdHaz = true;
+				pub.set.tireEstSet.RdHazPercent = true;
+				pub.set.tireEstSet.RdHaz = 10;
+				pub.set.tireEstSet.RdHazMax = 8;
+				pub.set.tireEstSet.DispFee = 3;
+				pub.set.tireEstSet.DispFeeMax = 5;
+				pub.set.opt.CalcTaxOnEst = true;
+				pub.set.price.tax.Tires = 8;
+
+				fTireEst est = s.Open(pub.fTireEst = new fTireEst());
+				Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+				Set(est, "tbQty", "4");
+
+				string tb(string name) => Get<TextBox>(est, name).Text;
+				Assert.Equal("100.00", tb("tbTires"));
+				Assert.Equal("400.00", tb("tbTotalTires"));
+				Assert.Equal("32.00", tb("tbTotalRdHaz"));
+				Assert.Equal("12.00", tb("tbTotalDispFee"));
+				Assert.Equal("10.00", tb("tbTotalFET"));
+				Assert.Equal("454.00", tb("tbSubtotal"));
+				Assert.Equal("32.00", tb("tbTax"));
+				Assert.Equal("486.00", tb("tbGTotal"));
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
