@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Tests.Rw;
 using Xunit;
 using pub = rw5.pub;
+using static Tests.Rw5.Rw5Shop;
 
 namespace Tests.Rw5
 {
@@ -27,7 +28,7 @@ namespace Tests.Rw5
 		[Fact]
 		public void BackupRestoredIntoAnotherFolderHoldsTheRepairOrders()
 		{
-			using (var s = new DialogShop())
+			using (var s = new Rw5Shop())
 			{
 				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
 				s.shop.Finish(o);
@@ -36,23 +37,23 @@ namespace Tests.Rw5
 
 				s.OnDialog<rw5.fBackup>(f =>
 				{
-					DialogShop.Ctl<TextBox>(f, "tbBackup").Text = backupDir;
-					DialogShop.Ctl<Button>(f, "btBackup").PerformClick();
+					Get<TextBox>(f, "tbBackup").Text = backupDir;
+					Get<Button>(f, "btBackup").PerformClick();
 				});
 				using (var f = new rw5.fBackup())
-					Assert.Equal(DialogResult.OK, f.ShowDialog(s.host));
+					Assert.Equal(DialogResult.OK, f.ShowDialog(s.owner));
 				Assert.True(pub.cBackup.BackupFiles());
 				string zip = Path.Combine(backupDir, pub.cBackup.backup.BackupFile);
 				Assert.True(File.Exists(zip));
 
 				s.OnDialog<rw5.fRestore>(f =>
 				{
-					DialogShop.Ctl<TextBox>(f, "tbBackupPath").Text = zip;
-					DialogShop.Ctl<TextBox>(f, "tbDataFolder").Text = restoreDir;
-					DialogShop.Ctl<Button>(f, "btRestore").PerformClick();
+					Get<TextBox>(f, "tbBackupPath").Text = zip;
+					Get<TextBox>(f, "tbDataFolder").Text = restoreDir;
+					Get<Button>(f, "btRestore").PerformClick();
 				});
 				using (var f = new rw5.fRestore())
-					Assert.Equal(DialogResult.OK, f.ShowDialog(s.host));
+					Assert.Equal(DialogResult.OK, f.ShowDialog(s.owner));
 				Assert.True(pub.cRestore.RestoreFiles(pub.cRestore.restore.BackupPath, pub.cRestore.restore.BackupFile, pub.cRestore.restore.DataPath, pub.cRestore.restore.Instance));
 				pub.cRestore.SetRestoreIniInfo();
 
@@ -63,15 +64,14 @@ namespace Tests.Rw5
 				Order read = ReadOrder(o, pub.rwCnnHx.cnnStr);
 				Assert.Equal(o.list.ROID, read.list.ROID);
 				Assert.Equal(230m, read.list.Total);
-				Assert.Empty(s.messages);
-				Assert.Equal("", s.shop.Errors());
+				Assert.Equal("", s.Errors());
 			}
 		}
 
 		[Fact]
 		public void CopyOfTheDataHoldsTheRepairOrders()
 		{
-			using (var s = new DialogShop())
+			using (var s = new Rw5Shop())
 			{
 				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
 				s.shop.Finish(o);
@@ -79,13 +79,13 @@ namespace Tests.Rw5
 
 				s.OnDialog<rw5.fCopyData>(f =>
 				{
-					DialogShop.Ctl<RadioButton>(f, "rbAccess").Checked = true;
-					DialogShop.Ctl<TextBox>(f, "tbDataFolder").Text = dest;
-					DialogShop.Ctl<Button>(f, "btCopy").PerformClick();
+					Get<RadioButton>(f, "rbAccess").Checked = true;
+					Get<TextBox>(f, "tbDataFolder").Text = dest;
+					Get<Button>(f, "btCopy").PerformClick();
 				});
-				s.Answer("Yes");	// the destination's data is replaced
+				s.Answer(rw.dll.Properties.Resources.copyDelDBDataCap, "Yes");	// the destination's data is replaced
 				using (var f = new rw5.fCopyData())
-					Assert.Equal(DialogResult.OK, f.ShowDialog(s.host));
+					Assert.Equal(DialogResult.OK, f.ShowDialog(s.owner));
 				Assert.True(pub.cCopyData.CopyData(pub.CID, 0));
 
 				Order read = ReadOrder(o, TestData.JetCnn(dest + "rw5_hx.mdb"));
@@ -95,8 +95,7 @@ namespace Tests.Rw5
 				string err = null;
 				using (var cnn = new OleDbConnection(TestData.JetCnn(dest + "rw5.mdb")))
 					Assert.Equal("MGR", pub.cEmp.GetEmpArray(Shop.CID, 1, true, true, false, cnn, false, ref err).Single().EmpCode);
-				Assert.Equal("", s.shop.Errors());
-				Assert.Equal(new[] { "Del DB data cap" }, s.messages);
+				Assert.Equal("", s.Errors());
 			}
 		}
 	}

@@ -1,9 +1,11 @@
 // rw5 as its start sets it up, on Shop's fresh copy of the blank databases (tests/003_rwdll/Shop.cs): the objects
 // fMain's constructor builds into pub, then StartProgram's cMain.PreInitialize and cMain.Initialize (companies,
 // settings, regions, employees) and the login of a store without passwords. An MDI window stands in for fMain as
-// pub.app.Owner. The modules are left as no product key sets them (not the demo's). Handlers and controls of rw5's
-// forms are private: Call and Get reach them by name.
+// pub.app.Owner (fMain itself is made only when a test asks for it). The modules are left as no product key sets them
+// (not the demo's). Handlers and controls of rw5's forms are private: Call and Get reach them by name. Modal dialogs are
+// handled by what a test gives (OnDialog), message boxes answered with the button it names (Answer).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,17 +20,24 @@ namespace Tests.Rw5
 		public readonly Shop shop = new Shop();
 		public readonly Form owner = new Form { IsMdiContainer = true, Width = 1200, Height = 900 };
 		// Mono's WinForms prints an exception thrown in a form's event handler and goes on: it is kept here instead, with
-		// the caption of each message box, which is closed so that a test fails instead of waiting.
+		// the caption of each message box that no answer was given for, which is closed so that a test fails instead of waiting.
 		static string thrown = "";
 		readonly Timer closer = new Timer { Interval = 500 };
+		readonly Dictionary<Type, Action<Form>> dialogs = new Dictionary<Type, Action<Form>>();
+		readonly Dictionary<string, string> answers = new Dictionary<string, string>();
+		readonly HashSet<Form> handled = new HashSet<Form>();
+		public readonly fMain main;
 
 		static Rw5Shop()
 		{
 			Application.ThreadException += (s, e) => thrown += e.Exception + "\n";
 		}
 
-		public Rw5Shop()
+		public Rw5Shop(bool withMain = false)
 		{
+			shop.closer.Stop();
+			// its constructor sets pub up for the program folder; the set-up below replaces that
+			if (withMain) main = new fMain();
 			foreach (string f in new[] { "talvitiaicle.dat", "valvorio.dat" })
 				File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Rw5Shop).Assembly.Location), f), shop.app.ExePath + f);
 			thrown = "";
@@ -51,6 +60,11 @@ namespace Tests.Rw5
 			pub.co.CompanyID = 1;
 			pub.cMain.CreateIniFile(pub.app.IniFileName);
 			pub.cMain.GetConnectionIniSettings();
+			pub.VehPhotoPicFolder = pub.app.DataPath + "veh_photos" + Path.DirectorySeparatorChar;
+			pub.PDFFolder = pub.app.DataPath + "paperless" + Path.DirectorySeparatorChar;
+			pub.ImagingFolder = pub.app.DataPath + "img" + Path.DirectorySeparatorChar;
+			foreach (string dir in new[] { pub.VehPhotoPicFolder, pub.PDFFolder, pub.ImagingFolder })
+				Directory.CreateDirectory(dir);
 			owner.Show();
 			pub.dpi = owner.CreateGraphics();
 			if (!pub.cMain.PreInitialize(pub.co.CompanyID, owner) || !pub.cMain.Initialize(pub.co.CompanyID, owner))
@@ -58,15 +72,39 @@ namespace Tests.Rw5
 			pub.rw = new rw.dll.cRW(pub.app, pub.set.av.sound, false, false);
 			pub.set.tt = new ToolTip();
 			pub.login.emp.AccessLevelID = 5;
+			pub.fMain = main;
 			closer.Tick += (o, e) =>
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().DeclaringType == typeof(MessageBox)).ToList())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !handled.Contains(f)).ToList())
 				{
-					thrown += "message box: " + f.Text + "\n";
-					f.Close();
+					Action handle = null;
+					if (f.GetType().DeclaringType == typeof(MessageBox))
+					{
+						Button bt = answers.TryGetValue(f.Text, out string answer) ? f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer) : null;
+						if (bt == null) thrown += "message box: " + f.Text + "\n";
+						handle = () => { if (bt != null) bt.PerformClick(); else f.Close(); };
+					}
+					else if (f.Modal && dialogs.TryGetValue(f.GetType(), out Action<Form> dialog))
+						handle = () => dialog(f);
+					if (handle == null) continue;
+					handled.Add(f);
+					// later, so that a dialog it opens is handled on the next ticks
+					owner.BeginInvoke(handle);
 				}
 			};
 			closer.Start();
+		}
+
+		/// <summary>Handles each modal dialog of type T once it is shown.</summary>
+		public void OnDialog<T>(Action<T> handle) where T : Form
+		{
+			dialogs[typeof(T)] = f => handle((T)f);
+		}
+
+		/// <summary>A message box of this caption is answered with this button (its text without the mnemonic).</summary>
+		public void Answer(string caption, string button)
+		{
+			answers[caption] = button;
 		}
 
 		/// <summary>Shows a form in the MDI window, as the menus open them.</summary>
@@ -111,6 +149,7 @@ namespace Tests.Rw5
 			foreach (Form f in owner.MdiChildren)
 				f.Dispose();
 			owner.Dispose();
+			main?.Dispose();
 			shop.Dispose();
 		}
 	}

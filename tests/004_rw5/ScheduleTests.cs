@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using pub = rw5.pub;
+using static Tests.Rw5.Rw5Shop;
 
 namespace Tests.Rw5
 {
@@ -13,37 +14,31 @@ namespace Tests.Rw5
 		[Fact]
 		public void AppointmentSavedThroughTheCalendarShowsOnItsDay()
 		{
-			using (var s = new DialogShop())
+			using (var s = new Rw5Shop())
 			{
-				pub.fSchedule = new rw5.fSchedule { MdiParent = s.host };
-				pub.fSchedule.Show();
-				DialogShop.Pump();
-				int today = Array.FindIndex(pub.arrSchedDay, d => d.Today);
-				DialogShop.Click(pub.fSchedule, "bt" + (today + 1) + "_Click");
-				DialogShop.Pump();
+				s.Open(pub.fSchedule = new rw5.fSchedule());
+				string day = "bt" + (Array.FindIndex(pub.arrSchedDay, d => d.Today) + 1);
+				Call(pub.fSchedule, day + "_Click");
 
-				DialogShop.Click(pub.fSchedSel, "btNew_Click");
-				DialogShop.Pump();
+				Call(pub.fSchedSel, "btNew_Click");
 				rw5.fSchedEdit edit = pub.fSchedEdit;
-				DialogShop.Ctl<TextBox>(edit, "tbCust").Text = "Ada Lovelace";
-				DialogShop.Ctl<TextBox>(edit, "tbHours").Text = "1.5";
-				DialogShop.Ctl<TextBox>(edit, "tbDesc").Text = "Brake inspection";
-				DialogShop.Click(edit, "btSave_Click");
+				Set(edit, "tbCust", "Ada Lovelace");
+				Set(edit, "tbHours", "1.5");
+				Set(edit, "tbDesc", "Brake inspection");
+				Call(edit, "btSave_Click");
 				edit.Close();
-				DialogShop.Pump();
+				Application.DoEvents();
 
 				// the day's list, read again from the database
-				DataGridView dgv = DialogShop.Ctl<DataGridView>(pub.fSchedSel, "dgv");
-				DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single();
+				DataGridViewRow row = Get<DataGridView>(pub.fSchedSel, "dgv").Rows.Cast<DataGridViewRow>().Single();
 				Assert.Equal("Ada Lovelace", row.Cells["Customer"].Value);
 				Assert.Equal(1.5, Convert.ToDouble(row.Cells["Hours"].Value));
 				Assert.Equal("Brake inspection", row.Cells["Description"].Value);
 				// the calendar's day: one appointment of 1.50 hours
 				pub.fSchedSel.Close();
-				DialogShop.Pump();
-				Assert.Equal("1\r\n(1.50)", DialogShop.Ctl<Button>(pub.fSchedule, "bt" + (today + 1)).Text);
-				Assert.Empty(s.messages);
-				Assert.Equal("", s.shop.Errors());
+				Application.DoEvents();
+				Assert.Equal("1\r\n(1.50)", Get<Button>(pub.fSchedule, day).Text);
+				Assert.Equal("", s.Errors());
 			}
 		}
 	}

@@ -183,7 +183,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int cashTransDGVBalance {
             get {
                 return ((int)(this["cashTransDGVBalance"]));
@@ -195,7 +195,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("70")]
         public int cashTransDGVChange {
             get {
                 return ((int)(this["cashTransDGVChange"]));
@@ -207,7 +207,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("80")]
         public int cashTransDGVCloseDay {
             get {
                 return ((int)(this["cashTransDGVCloseDay"]));
@@ -219,7 +219,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int cashTransDGVDate {
             get {
                 return ((int)(this["cashTransDGVDate"]));
@@ -231,7 +231,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("230")]
         public int cashTransDGVNotes {
             get {
                 return ((int)(this["cashTransDGVNotes"]));
@@ -243,7 +243,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int cashTransDGVPayIn {
             get {
                 return ((int)(this["cashTransDGVPayIn"]));
@@ -255,7 +255,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int cashTransDGVPayOut {
             get {
                 return ((int)(this["cashTransDGVPayOut"]));
@@ -267,7 +267,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("80")]
         public int cashTransDGVPettyCash {
             get {
                 return ((int)(this["cashTransDGVPettyCash"]));

@@ -1,0 +1,45 @@
+// The month's sales charted as fStats charts them: the statistics window of a shop with a finished order and a sales
+// goal, recalculated through cStats up to now; Chart on its summary grid's sales column has cChart build the figure
+// (the sales against the goal's pace so far, beside last year's) into fChart's chart.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+using pub = rw5.pub;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class ChartTests
+	{
+		[Fact]
+		public void MonthSalesChartShowsTheStoreSalesAgainstItsGoal()
+		{
+			using (var s = new Rw5Shop())
+			{
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m));
+				pub.arrCoAll[0].ShowStats = true;	// the store's statistics shown (fCompany's setting)
+				var goal = pub.cGoals.GetOneMonthGoals(pub.arrCoAll, pub.cGoals.GetMonthlyGoals(pub.CID, -1, pub.arrCoAll, true, pub.rwCnn.cnn, false, ref pub.err), DateTime.Now.Month, 1)[0];
+				goal.Sales = 1000m;
+				pub.cGoals.SaveMonthlyGoal(pub.CID, pub.co.CompanyID, ref goal, pub.rwCnn.cnn, false, ref pub.err);
+
+				var stats = s.Open(pub.fStats = new rw5.fStats());
+				Get<RadioButton>(stats, "rbNow").Checked = true;
+				Call(stats, "btRecalc_Click");
+				var coStats = Get<rw.dll.cStats.CompanyStats>(stats, "coStats");
+				Assert.Equal(230m, coStats.storeStats.Single().Sales);
+				decimal pace = coStats.DaysFinishedInMo == 0 ? 0 : 230m / (1000m / coStats.DaysInMo * coStats.DaysFinishedInMo);
+				Assert.Equal(pace, coStats.storeSumm.Single().Sales);
+
+				DataGridView dgv = Get<DataGridView>(stats, "dgvStats1");
+				dgv.CurrentCell = dgv.Rows[0].Cells["Sales"];
+				Call(stats, "btChart_Click");
+				Chart chart = Get<Chart>(s.owner.MdiChildren.OfType<rw5.fChart>().Single(), "chart");
+				Assert.Equal((double)pace, chart.Series["seriesData"].Points.Single().YValues[0], 6);
+				Assert.Equal(0, chart.Series["seriesLastYear"].Points.Single().YValues[0]);
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
