@@ -1696,17 +1696,18 @@ namespace rw.dll
 
 		/// <summary>
 		/// Rebuilds Stats to follow the order and length of tmpStats by CompanyID. Entries whose
-		/// tmpStats sales are zero stay empty.
+		/// tmpStats sales are zero, or that Stats lacks (a shop without last year's figures), stay
+		/// empty.
 		/// </summary>
 		public void ResetStatsToStats(ref Statistics[] Stats,
 			Statistics[] tmpStats)
 		{
-			if (Stats != null && tmpStats != null)
+			if (tmpStats != null)
 			{
 				Statistics[] newStats = new Statistics[tmpStats.Length];
 				for (Int32 sCount=0; sCount <= tmpStats.Length-1; sCount++)
 				{
-					if (tmpStats[sCount].Sales != 0)
+					if (tmpStats[sCount].Sales != 0 && Stats != null)
 					{
 						for (Int32 gCount=0; gCount <= Stats.Length - 1; gCount++)
 						{
