@@ -20,7 +20,8 @@ namespace Tests.Rw5
 		public readonly Shop shop = new Shop();
 		public readonly Form owner = new Form { IsMdiContainer = true, Width = 1200, Height = 900 };
 		// Mono's WinForms prints an exception thrown in a form's event handler and goes on: it is kept here instead, with
-		// the caption of each message box that no answer was given for, which is closed so that a test fails instead of waiting.
+		// the caption of each message box that no answer was given for, which is closed so that a test fails instead of
+		// waiting.
 		static string thrown = "";
 		readonly Timer closer = new Timer { Interval = 500 };
 		readonly Dictionary<Type, Action<Form>> dialogs = new Dictionary<Type, Action<Form>>();
@@ -36,7 +37,28 @@ namespace Tests.Rw5
 		public Rw5Shop(bool withMain = false)
 		{
 			shop.closer.Stop();
-			// its constructor sets pub up for the program folder; the set-up below replaces that
+			closer.Tick += (o, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !handled.Contains(f)).ToList())
+				{
+					Action handle = null;
+					if (f.GetType().DeclaringType == typeof(MessageBox))
+					{
+						Button bt = answers.TryGetValue(f.Text, out string answer) ? f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer) : null;
+						if (bt == null) thrown += "message box: " + f.Text + "\n";
+						handle = () => { if (bt != null) bt.PerformClick(); else f.Close(); };
+					}
+					else if (f.Modal && dialogs.TryGetValue(f.GetType(), out Action<Form> dialog))
+						handle = () => dialog(f);
+					if (handle == null) continue;
+					handled.Add(f);
+					// later, so that a dialog it opens is handled on the next ticks
+					f.BeginInvoke(handle);
+				}
+			};
+			closer.Start();
+			// its constructor sets pub up for the program folder (and reads the test's folder, bin/Debug/..., as the ini's
+			// Debug setting); the set-up below replaces that
 			if (withMain) main = new fMain();
 			foreach (string f in new[] { "talvitiaicle.dat", "valvorio.dat" })
 				File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Rw5Shop).Assembly.Location), f), shop.app.ExePath + f);
@@ -73,26 +95,6 @@ namespace Tests.Rw5
 			pub.set.tt = new ToolTip();
 			pub.login.emp.AccessLevelID = 5;
 			pub.fMain = main;
-			closer.Tick += (o, e) =>
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !handled.Contains(f)).ToList())
-				{
-					Action handle = null;
-					if (f.GetType().DeclaringType == typeof(MessageBox))
-					{
-						Button bt = answers.TryGetValue(f.Text, out string answer) ? f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer) : null;
-						if (bt == null) thrown += "message box: " + f.Text + "\n";
-						handle = () => { if (bt != null) bt.PerformClick(); else f.Close(); };
-					}
-					else if (f.Modal && dialogs.TryGetValue(f.GetType(), out Action<Form> dialog))
-						handle = () => dialog(f);
-					if (handle == null) continue;
-					handled.Add(f);
-					// later, so that a dialog it opens is handled on the next ticks
-					owner.BeginInvoke(handle);
-				}
-			};
-			closer.Start();
 		}
 
 		/// <summary>Handles each modal dialog of type T once it is shown.</summary>
