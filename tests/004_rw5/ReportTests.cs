@@ -1,0 +1,48 @@
+// A sales history report run through fReports for a date range over finished repair orders: the report is chosen in
+// its grid and printed with preview; the preview's PDF button writes the report's PDF, whose rows and totals are read.
+using System;
+using System.Windows.Forms;
+using Tests.Rw;
+using Xunit;
+using pub = rw5.pub;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class ReportTests
+	{
+		[Fact]
+		public void SalesHistoryReportListsTheOrdersOfTheRangeWithTheirTotal()
+		{
+			using (var s = new Rw5Shop())
+			{
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m));
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Alan", "Turing"), 1f, 100m, 1, 40m));
+
+				var reports = s.Open(pub.fReports = new rw5.fReports(0));
+				foreach (DataGridViewRow r in Get<DataGridView>(reports, "dgvReport").Rows)
+					r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 9003;	// Sales by Category (Total)
+				Get<CheckBox>(reports, "chkPreview").Checked = true;
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.OnDialog<rw5.fDateRange>(f =>
+				{
+					Get<DateTimePicker>(f, "dtStart").Value = DateTime.Today;
+					Get<DateTimePicker>(f, "dtEnd").Value = DateTime.Today;
+					Get<Button>(f, "btOK").PerformClick();
+				});
+				s.Answer(rw.dll.Properties.Resources.reportPrintCostGPCap, "No");	// no cost and gross profit
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(reports, "btPrint_Click");
+
+				string text = PrintTests.PdfText(pub.app.TmpPath + "SalesHistory.pdf");
+				Assert.Contains("Sales history count: 2", text);
+				// each order's labor, parts, subtotal and total, then the totals of the range
+				Assert.Matches(@"\s1\s+1\s+150\.00 80\.00 .* 230\.00\s+0\.00 0\.00 230\.00", text);
+				Assert.Matches(@"\s2\s+2\s+100\.00 40\.00 .* 140\.00\s+0\.00 0\.00 140\.00", text);
+				Assert.Matches(@"Totals retail \(\$\):\s+120\.00 .* 370\.00", text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
