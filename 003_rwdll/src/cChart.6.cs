@@ -281,10 +281,10 @@ namespace rw.dll
                 {
                     chart.Series["seriesLastYear"].Font = pub.print.FONT_9_BOLD;
                     // Last year's full-month sales are scaled to the days finished so far this
-                    // month, using last year's DaysInMo, so they compare with this month's sales
-                    // to date. For example, 31000 over a 31-day month with 10 days finished gives
-                    // 10000. If DaysInMo is zero, the result depends on the numeric type of Sales.
-                    chart.Series["seriesLastYear"].Points.AddXY(0, ((coStatsLastYear.storeStats[i].Sales / coStatsLastYear.DaysInMo) * coStats.DaysFinishedInMo));
+                    // month, so they compare with this month's sales to date. For example, 31000
+                    // over a 31-day month with 10 days finished gives 10000. Last year's figures
+                    // have no DaysInMo of their own (GetCoStats leaves it 0), so this month's is used.
+                    chart.Series["seriesLastYear"].Points.AddXY(0, ((coStatsLastYear.storeStats[i].Sales / coStats.DaysInMo) * coStats.DaysFinishedInMo));
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     // The monthly sales goal is prorated by this month's days finished. For
                     // example, 30000 over 30 days with 12 days finished gives 12000. It is divided
@@ -344,8 +344,7 @@ namespace rw.dll
                     chart.Series["seriesLastYear"].Font = pub.print.FONT_9_BOLD;
                     // The cast to float keeps the daily share fractional. For example, 95 cars /
                     // 30 days * 12 finished gives 38.0, where integer division would give 3 * 12 =
-                    // 36. This uses this month's DaysInMo, not last year's, unlike the sales
-                    // graph.
+                    // 36. This uses this month's DaysInMo, as the sales graph does.
                     chart.Series["seriesLastYear"].Points.AddXY(0, ((float)coStatsLastYear.storeStats[i].CarCount / coStats.DaysInMo) * coStats.DaysFinishedInMo);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     // The goal is prorated the same way as last year. With DaysInMo at zero, the

@@ -950,6 +950,9 @@ INSERT INTO tbl_WebSet (CID, CompanyID) VALUES (1000, 1);
 INSERT INTO tbl_Goals (ID, CID, CompanyID, MonthID, Yr) VALUES (1, 1000, 1, 1, 1), (2, 1000, 1, 2, 1), (3, 1000, 1, 3, 1), (4, 1000, 1, 4, 1), (5, 1000, 1, 5, 1), (6, 1000, 1, 6, 1),
   (7, 1000, 1, 7, 1), (8, 1000, 1, 8, 1), (9, 1000, 1, 9, 1), (10, 1000, 1, 10, 1), (11, 1000, 1, 11, 1), (12, 1000, 1, 12, 1);
 INSERT INTO tbl_Goals (ID, CID, CompanyID, MonthID, Yr) SELECT ID + 12, CID, CompanyID, MonthID, 0 FROM tbl_Goals;
+-- Six item categories: the statistics' six labor-type columns take their headers from the first six.
+INSERT INTO tbl_ItemCat (CID, ItemCatID, Title) VALUES (1000, 1, 'Category 1'), (1000, 2, 'Category 2'), (1000, 3, 'Category 3'),
+  (1000, 4, 'Category 4'), (1000, 5, 'Category 5'), (1000, 6, 'Category 6');
 INSERT INTO tbl_AudioVisual (CID, CompanyID, UseVisualStyles, Icon0, Icon1, Icon2, Icon3, Icon4, Icon5, Icon6, Icon7,
   Icon8, Icon9, Icon10, Icon11, Icon12, Icon13, Icon14, Icon15, Icon16, Icon17, Icon18, Icon19, Icon20, Icon21,
   Icon22, Icon23, Icon24, Icon25, Icon26, Icon27, Icon28, Icon29) VALUES (1000, 1, 1, 0, 1, 9, 10, 14, 16, 17, 21, 22,

@@ -1,6 +1,7 @@
 // The month's sales charted as fStats charts them: the statistics window of a shop with a finished order and a sales
 // goal, recalculated through cStats up to now; Chart on its summary grid's sales column has cChart build the figure
-// (the sales against the goal's pace so far, beside last year's) into fChart's chart.
+// (the sales against the goal's pace so far, beside last year's) into fChart's chart; so does Chart on the store
+// statistics grid's sales (the month's sales beside last year's prorated to the days finished).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -37,6 +38,16 @@ namespace Tests.Rw5
 				Call(stats, "btChart_Click");
 				Chart chart = Get<Chart>(s.owner.MdiChildren.OfType<rw5.fChart>().Single(), "chart");
 				Assert.Equal((double)pace, chart.Series["seriesData"].Points.Single().YValues[0], 6);
+				Assert.Equal(0, chart.Series["seriesLastYear"].Points.Single().YValues[0]);
+
+				// The store statistics grid's sales: the month's sales beside last year's, prorated to the days finished.
+				Get<RadioButton>(stats, "rbStats").Checked = true;
+				Call(stats, "dgvStats2_Enter");
+				DataGridView dgv2 = Get<DataGridView>(stats, "dgvStats2");
+				dgv2.CurrentCell = dgv2.Rows[0].Cells[2];
+				Call(stats, "btChart_Click");
+				chart = Get<Chart>(s.owner.MdiChildren.OfType<rw5.fChart>().Single(f => Get<Chart>(f, "chart") != chart), "chart");
+				Assert.Equal(230, chart.Series["seriesData"].Points.Single().YValues[0]);
 				Assert.Equal(0, chart.Series["seriesLastYear"].Points.Single().YValues[0]);
 				Assert.Equal("", s.Errors());
 			}
