@@ -57,8 +57,7 @@ namespace Tests.Rw5
 				}
 			};
 			closer.Start();
-			// its constructor sets pub up for the program folder (and reads the test's folder, bin/Debug/..., as the ini's
-			// Debug setting); the set-up below replaces that
+			// its constructor sets pub up for the program folder (the test's output folder); the set-up below replaces that
 			if (withMain) main = new fMain();
 			foreach (string f in new[] { "talvitiaicle.dat", "valvorio.dat" })
 				File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Rw5Shop).Assembly.Location), f), shop.app.ExePath + f);
