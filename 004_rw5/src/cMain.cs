@@ -770,8 +770,8 @@ namespace rw5
 		}
 
 		/// <summary>
-		/// Sends a fixed command at 9600 8N1. An error about a missing port is ignored, so a
-		/// machine without a drawer stays quiet.
+		/// Sends a fixed command at 9600 8N1. An error about a missing port is ignored (Mono's says
+		/// "No such file or directory"), so a machine without a drawer stays quiet.
 		/// </summary>
 		public void OpenCashDrawer(string Port)
 		{
@@ -788,7 +788,7 @@ namespace rw5
 				}
 				catch (Exception Ex)
 				{
-					if (Ex.Message.IndexOf("does not exist") == -1)
+					if (Ex.Message.IndexOf("does not exist") == -1 && Ex.Message.IndexOf("No such file or directory") == -1)
 						pub.sr.TrapError(Ex, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref pub.err);
 				}
 			}
