@@ -341,9 +341,12 @@ CREATE TABLE tblVehPhoto (CID INT, CompanyID INT, VehPhotoID INT, EstID INT DEFA
   PhotoDate DATETIME, Title TEXT COLLATE NOCASE, Updated DATETIME, VehicleID INT DEFAULT 0,
   Web BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, PRIMARY KEY (CID, CompanyID, VehPhotoID));
 
--- First start: the corporate and company rows (CID 1000 / CompanyID 1), which cCopyData writes to both databases.
+-- First start: the corporate, company and employee rows (CID 1000 / CompanyID 1), which cCopyData writes to both
+-- databases (the time clock's lists join tbl_Emp here).
 INSERT INTO tbl_Corp (CID, CoName, Add1, City, State, Zip, Country, Phone, DBVer, UseCorp, Web) VALUES (1000, 'My Shop',
   '100 Main St', 'Sacramento', 'CA', '95814', 'US', '(916) 555-0100', '1', 0, 0);
 INSERT INTO tbl_Company (CID, CompanyID, CoName, StoreName, Add1, City, State, Zip, Country, Phone, PrintCo, ShowStats,
   Closed, UsePasswords, LogoAlign, TimeZone, DaylightSavings, Web) VALUES (1000, 1, 'My Shop', 'My Shop', '100 Main St',
   'Sacramento', 'CA', '95814', 'US', '(916) 555-0100', 1, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO tbl_Emp (CID, EmpID, FirstName, LastName, EmpCode, Pass, AccessLevelID, PayTypeID, RateTypeID, Tech, AllowTech,
+  ServWri, AllowServWri, Active) VALUES (1000, 1, 'Shop', 'Manager', 'MGR', 'MANAGER', 5, 0, 0, 1, 1, 1, 1, 1);

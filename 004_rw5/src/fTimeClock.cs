@@ -97,7 +97,8 @@ namespace rw5 {
 			DateTime now = DateTime.Now;
 			tc.DateOut = now.ToShortDateString();
 			tc.TimeOut = now.ToShortTimeString();
-			tc.Hours = pub.cTimeClock.GetTimeClockHours(tc.DateIn, tc.TimeIn, tc.DateOut, tc.TimeOut);
+			// the punch in as shown: the record's DateIn and TimeIn read back as whole date-times
+			tc.Hours = pub.cTimeClock.GetTimeClockHours(tbDateIn.Text, tbTimeIn.Text, tc.DateOut, tc.TimeOut);
 			tc.Updated = now.ToString();
 			if (pub.cTimeClock.SaveTimeClock(pub.CID, pub.co.CompanyID, ref tc, pub.rwCnnHx.cnn, false, ref pub.err)) {
 				pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
