@@ -177,7 +177,8 @@ namespace rw5 {
 			}
 			if (!CheckValidData()) return false;
 			emp.Updated = DateTime.Now.ToString();
-			if (pub.cEmp.SaveEmp(pub.CID, ref emp, cnn, false, ref pub.err)) {
+			// the history database keeps the employees too (its time clock lists join them), as cCopyData writes both
+			if (pub.cEmp.SaveEmp(pub.CID, ref emp, cnn, false, ref pub.err) && pub.cEmp.SaveEmp(pub.CID, ref emp, pub.rwCnnHx.cnn, false, ref pub.err)) {
 				pub.emp = emp;
 				RefreshEmpArrays();
 				if (pub.login.emp.EmpID == emp.EmpID) pub.login.emp = emp;

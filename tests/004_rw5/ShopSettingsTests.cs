@@ -49,6 +49,9 @@ namespace Tests.Rw5
 				Assert.Equal("SO", dgv.SelectedRows[0].Cells["EmpCode"].Value);
 				// The program's employee list, from which repair orders take their technicians.
 				Assert.Contains(pub.arrEmp, e => e.EmpCode == "SO" && e.Tech);
+				// The history database's copy, which the time clock lists join.
+				int id = pub.arrEmp.Single(e => e.EmpCode == "SO").EmpID;
+				Assert.Equal("SO", pub.cEmp.GetEmp(pub.CID, id, pub.rwCnnHx.cnn, false, ref pub.err).EmpCode);
 				Assert.Equal("", s.Errors());
 			}
 		}
