@@ -116,20 +116,21 @@ namespace rw5
 
             if (!edit)
             {
-                // Back into stock: the item's quantity on hand goes up.
-                if (!order.RetToSupp && order.ItemID != 0)
+                // Back into stock: the item's quantity on hand goes up; from stock (no repair order line) to the
+                // supplier: it goes down.
+                if ((!order.RetToSupp || order.ROLineID == 0) && order.ItemID != 0)
                 {
                     string proc = System.Reflection.MethodBase.GetCurrentMethod().Name;
                     switch (order.ItemTypeID)
                     {
                         case pub.ORD_PART:
-                            pub.cPart.UpdatePartQOH(pub.CID, order.CompanyID, order.ItemID, order.ROLineID, (int)qty, false, false, pub.rwCnn.cnn, proc, false, ref pub.err);
+                            pub.cPart.UpdatePartQOH(pub.CID, order.CompanyID, order.ItemID, order.ROLineID, (int)qty, order.RetToSupp, false, pub.rwCnn.cnn, proc, false, ref pub.err);
                             break;
                         case pub.ORD_FLUID:
-                            pub.cFluid.UpdateFluidQOH(pub.CID, order.CompanyID, order.ItemID, order.ROLineID, qty, false, false, pub.rwCnn.cnn, proc, false, ref pub.err);
+                            pub.cFluid.UpdateFluidQOH(pub.CID, order.CompanyID, order.ItemID, order.ROLineID, qty, order.RetToSupp, false, pub.rwCnn.cnn, proc, false, ref pub.err);
                             break;
                         case pub.ORD_TIRE:
-                            pub.cTire.UpdateTireQOH(pub.CID, order.CompanyID, order.ItemID, order.ROLineID, (int)qty, false, false, pub.rwCnn.cnn, proc, false, ref pub.err);
+                            pub.cTire.UpdateTireQOH(pub.CID, order.CompanyID, order.ItemID, order.ROLineID, (int)qty, order.RetToSupp, false, pub.rwCnn.cnn, proc, false, ref pub.err);
                             break;
                     }
                 }

@@ -1,0 +1,81 @@
+// A part in stock returned to its supplier as Inventory ▸ Return Parts does it (fPartSel with a credit memo → fReturn):
+// its quantity on hand goes down, and the pending return is credited by a new credit memo (Supplier ▸ All Credit
+// Memos: fCreditMemoSel → fCreditMemoEdit) that the list then shows for the supplier.
+using System.Linq;
+using System.Windows.Forms;
+using rw.dll;
+using rw5;
+using pub = rw5.pub;
+using Xunit;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class ReturnTests
+	{
+		[Fact]
+		public void PartInStockReturnedToItsSupplierIsCreditedByAMemo()
+		{
+			using (var s = new Rw5Shop())
+			{
+				// Four brake pads at 25.00 bought from Parts Plus (an order received on the supplier's invoice).
+				fSuppSel supps = s.Open(pub.fSuppSel = new fSuppSel());
+				Call(supps, "btNew_Click");
+				Set(pub.fSuppEdit, "tbCoName", "Parts Plus");
+				Call(pub.fSuppEdit, "btSave_Click");
+				Call(pub.fSuppEdit, "btClose_Click");
+				Call(supps, "btClose_Click");
+				var po = new cPO.PurchaseOrder();
+				po.supp.stat = new cSupplier.SupplierStat[1];
+				supps = s.Open(pub.fSuppSel = new fSuppSel(po, cPart.PartType, true));
+				supps.tbSearch.Text = "Parts";
+				Call(supps, "btOpen_Click");
+				fPOEdit edit = pub.fPOEdit;
+				Set(edit, "tbItemNo", "BP-114");
+				Set(edit, "tbDesc", "Brake pads");
+				Set(edit, "tbCost", "25.00");
+				Set(edit, "tbQty", "4");
+				Call(edit, "btAdd_Click");
+				Call(edit, "btReceive_Click");
+				Set(pub.fInvoiceEdit, "tbInvNo", "INV-77");
+				Call(pub.fInvoiceEdit, "llSelAll_LinkClicked");
+				Call(pub.fInvoiceEdit, "btSave_Click");
+				foreach (Form f in s.owner.MdiChildren) f.Close();
+
+				// Inventory ▸ Return Parts: one pad returned, to wait for the supplier's credit.
+				fPartSel sel = s.Open(pub.fPartSel = new fPartSel(new cGroup.Group(), new cCredit.CreditMemo()));
+				Set(sel, "tbSearch", "BP-114");
+				string supp = null;
+				s.OnDialog<fReturn>(f =>
+				{
+					supp = Get<TextBox>(f, "tbSupp").Text;
+					Get<CheckBox>(f, "chkPending").Checked = true;
+					Call(f, "btOK_Click");
+					// a refused return leaves the dialog open: closed, so that the test fails instead of waiting
+					if (f.DialogResult == DialogResult.None) f.Close();
+				});
+				Call(sel, "btOpen_Click");
+				Assert.Equal("Parts Plus", supp);
+				cPart.Part part = pub.cPart.GetPartFromBarcode(pub.CID, pub.co.CompanyID, "BP-114", false, pub.rwCnn.cnn, false, ref pub.err);
+				Assert.Equal(3f, part.stat[0].QOH);
+				Call(sel, "btClose_Click");
+
+				// Supplier ▸ All Credit Memos: a new memo for Parts Plus credits its pending return.
+				fCreditMemoSel memos = s.Open(pub.fCreditMemoSel = new fCreditMemoSel());
+				Call(memos, "btNew_Click");
+				fCreditMemoEdit memo = pub.fCreditMemoEdit;
+				Get<ComboBox>(memo, "cbSupp").Text = "Parts Plus";
+				Call(memo, "btAddRet_Click");
+				Set(memo, "tbCreditNo", "CM-5");
+				Call(memo, "btSave_Click");
+				Call(memo, "btClose_Click");
+				Call(memos, "fCreditMemoSel_Activated");
+				var row = Get<DataGridView>(memos, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("Parts Plus", row["CoName"].Value);
+				Assert.Equal("CM-5", row["CreditNo"].Value);
+				Assert.Equal(25m, System.Convert.ToDecimal(row["Amount"].Value));
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
