@@ -241,10 +241,14 @@ namespace rw5
                     break;
                 case MODE_RET:
                     cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), tire, 4);
+                    // to the supplier the tire was last bought from
+                    order.supp = pub.cSupp.GetSupplierFromID(pub.arrSupp, tire.stat[0].suppHx1.supp.SupplierID);
                     order.QtyRet = 1;
                     order.RetToSupp = true;
+                    // stock is received: the return is kept with the history, where the pending returns are read
+                    order.Received = true;
                     pub.credit = credit;
-                    pub.fReturn = new fReturn(order, true, false);
+                    pub.fReturn = new fReturn(order, false, false);
                     pub.fReturn.ShowDialog(this);
                     pub.fReturn.Dispose();
                     pub.fReturn = null;
