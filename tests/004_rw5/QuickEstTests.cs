@@ -1,0 +1,65 @@
+// A quick estimate as Invoice ▸ Quick Estimate makes it (fMain → fQuickEst): New Labor (fChargeLabor) and New Part
+// (fChargePart) charge a line each onto the estimate kept in memory, and its grid and totals show both; an order's
+// Quick Estimate link (fRO) then charges both lines onto the order.
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using pub = rw5.pub;
+using Tests.Rw;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class QuickEstTests
+	{
+		[Fact]
+		public void LaborAndPartChargedOntoTheQuickEstimate()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiQuickEst_Click");
+				rw5.fQuickEst qe = pub.fQuickEst;
+				Assert.NotNull(qe);
+
+				Call(qe, "btNewLabor_Click");
+				Set(pub.fChargeLabor, "tbTitle", "Oil change");
+				Set(pub.fChargeLabor, "tbHrsBilled", "0.5");
+				Set(pub.fChargeLabor, "tbRate", "80");
+				Call(pub.fChargeLabor, "btCharge_Click");
+				Assert.Null(pub.fChargeLabor);
+
+				Call(qe, "btPart_Click");
+				Set(pub.fChargePart, "tbPartNo", "OF-22");
+				Set(pub.fChargePart, "tbDesc", "Oil filter");
+				Set(pub.fChargePart, "tbQty", "2");
+				Set(pub.fChargePart, "tbCost", "4");
+				Set(pub.fChargePart, "tbRetail", "9");
+				Call(pub.fChargePart, "btCharge_Click");
+				Assert.Null(pub.fChargePart);
+				Assert.True(qe.Visible);
+
+				var rows = Get<DataGridView>(qe, "dgv").Rows;
+				Assert.Equal(2, rows.Count);
+				Assert.Equal("40.00", rows[0].Cells["Total"].Value);
+				Assert.Equal("18.00", rows[1].Cells["Total"].Value);
+				Assert.Equal("40.00", Get<TextBox>(qe, "tbLaborR").Text);
+				Assert.Equal("18.00", Get<TextBox>(qe, "tbPartsR").Text);
+				Assert.Equal("58.00", Get<TextBox>(qe, "tbSubtotal").Text);
+				Assert.Equal("58.00", Get<TextBox>(qe, "tbTotal").Text);
+
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				Call(pub.fRO, "llQuickEst_LinkClicked");
+				Assert.Null(pub.quickEstDet.roLine);
+				var labor = Get<DataGridView>(pub.fRO, "dgvLabor").Rows;
+				var parts = Get<DataGridView>(pub.fRO, "dgvPart").Rows;
+				Assert.Equal(2, labor.Count);
+				Assert.Contains(labor.Cast<DataGridViewRow>(), r => (string)r.Cells["Title"].Value == "Oil change");
+				Assert.Equal(2, parts.Count);
+				Assert.Contains(parts.Cast<DataGridViewRow>(), r => (string)r.Cells["Description"].Value == "Oil filter");
+				Assert.Equal((150m + 80m + 58m).ToString("f"), Get<TextBox>(pub.fRO, "tbSubtotal").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
