@@ -758,6 +758,11 @@ namespace rw5
             }
         }
         
+        // TransferLaborBarcode's order detail and schedule and UpdateForms' revision detail, fields rather than locals:
+        // Mono's interpreter limits a method's locals to 64 KB (with them TransferLaborBarcode's are 105 KB, UpdateForms' 71).
+        private cRO.RODetail lRODet;
+        private cSchedule.Schedule lSched;
+
         /// <summary>
         /// Labor goes to the quick estimate, to one of the scan-only screens (Start, Schedule,
         /// Marketing, part kit, labor kit, service reminder) or to the RO or revision. A labor's
@@ -820,8 +825,6 @@ namespace rw5
             }
             else if (ScanType >= (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanStart)
             {
-                cRO.RODetail lRODet;
-                cSchedule.Schedule lSched;
                 cMarket.Marketing lMarket;
                 cLabor.KitLabor kl;
 
@@ -1918,7 +1921,7 @@ namespace rw5
             }
             else if (ROReviseID > 0)
             {
-                cRO.RODetail lRODet = pub.fRevise.roDet;
+                lRODet = pub.fRevise.roDet;
                 
                 // Revision lines are reloaded for this revision only before totals are
                 // recalculated.
