@@ -554,10 +554,9 @@ namespace rw5 {
         System.Windows.Forms.Application.DoEvents();
 
         // Security, like goals and the labor matrix, is saved as a whole array in one call keyed
-        // on element 0's CID. A new shop has no security rows (every area open to all).
+        // on element 0's CID.
         arrSec = pub.cSecurity.GetSecurityArray(CID, pub.rwCnn.cnn, false, ref pub.err);
-        if(arrSec != null)
-          pub.cSecurity.SaveSecurity(arrSec[0].CID, ref arrSec, copy.cnn, false, ref pub.err);
+        pub.cSecurity.SaveSecurity(arrSec[0].CID, ref arrSec, copy.cnn, false, ref pub.err);
         pub.fCopyDataStat.pbCurrent.Value = pub.fCopyDataStat.pbCurrent.Value + 1;
         System.Windows.Forms.Application.DoEvents();
 
