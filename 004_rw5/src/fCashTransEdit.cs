@@ -102,7 +102,7 @@ namespace rw5
         private void PopFields()
         {
             skip = true;
-            dtDate.Text = cash.pay.Date;
+            dtDate.Value = Convert.ToDateTime(cash.pay.Date);
             tbNotes.Text = cash.pay.Other;
             // A customer payment shows what stayed in the drawer (amount less change).
             decimal amount = cash.pay.PaymentID != 0 ? cash.pay.Amount - cash.pay.Change : cash.pay.Amount;

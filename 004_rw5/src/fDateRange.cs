@@ -648,7 +648,7 @@ namespace rw5 {
 			// Set Fields
 			rbChoose.Checked = true;
 			// Start is written before end, from the constructor arguments or the saved settings.
-			dtStart.Text = start;
+			if(pub.sr.IsDate(start)) dtStart.Value = Convert.ToDateTime(start);
 			dtEnd.Text = end;
 
 			// Skip
@@ -698,8 +698,8 @@ namespace rw5 {
 
 					// The pickers always hold the final range, so Okay reads them whatever option
 					// is chosen.
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -715,8 +715,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -732,8 +732,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -749,8 +749,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -766,8 +766,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -783,8 +783,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -800,8 +800,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -817,8 +817,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -834,8 +834,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;
@@ -851,8 +851,8 @@ namespace rw5 {
 					// Set Flag
 					skip = true;
 
-					dtStart.Text = GetStartDate();
-					dtEnd.Text = GetEndDate();
+					dtStart.Value = Convert.ToDateTime(GetStartDate());
+					dtEnd.Value = Convert.ToDateTime(GetEndDate());
 
 					// Unset Flag
 					skip = false;

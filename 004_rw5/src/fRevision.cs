@@ -502,7 +502,7 @@ namespace rw5
 
             tbContact.Text = rev.Contact;
             dtDate.Text = rev.Date;
-            dtTime.Text = rev.Time;
+            if (pub.sr.IsDate(rev.Time)) dtTime.Value = Convert.ToDateTime(rev.Time);
             cbMethod.Text = rev.Method;
 
             //// is history and edits are disabled
@@ -648,7 +648,7 @@ namespace rw5
                 // A stored phone is shown without a mask, so the saved text is displayed as it is.
                 mtbPhone.Mask = "";
             }
-            mtbPhone.Text = rev.Phone;
+            mtbPhone.Text = rev.Phone ?? "";
 
             cbEmp.Text = rev.Emp;
 
