@@ -855,15 +855,14 @@ namespace rw5 {
         }
 
         private void btCashier_Click(object sender, EventArgs e) {
-            // The cashier works from the customer list in cashier mode with this customer found.
+            // The cashier takes this customer's payment.
             if (!pub.cMain.ShowPassword(this, access, "cashierNoAccess", Resources.custSecCashier)) return;
             if (!CheckCustSaved()) return;
             cCust.Customer c = cust;
             pub.cMain.CloseCustForms(true);
-            pub.fCustSel = new fCustSel(true, false);
-            pub.fCustSel.MdiParent = pub.app.Owner;
-            pub.fCustSel.Show();
-            pub.fCustSel.FindCust(c);
+            pub.fCashier = new fCashier(c);
+            pub.fCashier.MdiParent = pub.app.Owner;
+            pub.fCashier.Show();
         }
 
         private void btMyCarFax_Click(object sender, EventArgs e) {

@@ -158,13 +158,6 @@ namespace rw5 {
 			}
 		}
 
-		/// <summary>
-		/// Selects the given customer in the list.
-		/// </summary>
-		public void FindCust(cCust.Customer Cust) {
-			SelectCust(Cust.CompanyID, Cust.CustID);
-		}
-
 		private void SetButtons() {
 			btOpen.Enabled = dgv.SelectedRows.Count != 0;
 			btStart.Enabled = dgv.SelectedRows.Count != 0;
@@ -197,6 +190,14 @@ namespace rw5 {
 				pub.mergeCust = cust;
 				DialogResult = DialogResult.OK;
 				Close();
+				return;
+			}
+			if (cashier) {
+				// the cashier takes the customer's payment; the list shows again when it closes
+				Visible = false;
+				pub.fCashier = new fCashier(cust);
+				pub.fCashier.MdiParent = pub.app.Owner;
+				pub.fCashier.Show();
 				return;
 			}
 			OpenCust(cust);

@@ -433,6 +433,7 @@ namespace rw5
 		public static fAudioVisual fAV = null;
 		public static fBackup fBackup = null;
 		public static fCarQuest fCarQuest = null;
+		public static fCashier fCashier = null;
 		public static fCashTransSel fCashTransSel = null;
 		public static fChargeLabor fChargeLabor = null;
 		public static fChargePart fChargePart = null;
