@@ -962,7 +962,7 @@ INSERT INTO tbl_Colors (CID, CompanyID, PartRGB, LaborRGB, SubletRGB, FluidRGB, 
   '192|255|192', '255|224|192', '192|224|255', '224|224|224', '224|192|255', '255|255|224', '224|255|224',
   '240|240|240', '255|255|255', '255|255|255', '255|255|255', '255|255|192');
 INSERT INTO tbl_Defaults (CID, CompanyID, City, StateInit, Zip, CountryInit, AreaCode, Taxable, CustActive, VehActive,
-  NSMonths, NSMiles) VALUES (1000, 1, 'Sacramento', 'CA', '95814', 'US', '916', 1, 1, 1, 3, 3000);
+  NSMonths, NSMiles, PriceLevelID) VALUES (1000, 1, 'Sacramento', 'CA', '95814', 'US', '916', 1, 1, 1, 3, 3000, 4);
 INSERT INTO tbl_Misc (CID, CompanyID, PhoneNo, ZipCode, DateFormat) VALUES (1000, 1, '(999) 000-0000', '00000',
   '00/00/0000');
 INSERT INTO tbl_Pricing (CID, CompanyID, Level1, Level2, Level3) VALUES (1000, 1, 'Level 1', 'Level 2', 'Level 3');

@@ -1607,6 +1607,8 @@ namespace rw5
 		{
 			rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
 			pub.cROLine.AddPartToROLine(ref roLine, part, roList.cust, false);
+			// Taxed for the customer as cROLine.ChargePart taxes a part line.
+			roLine.TaxRate = roList.cust.Taxable == 1 ? pub.set.price.tax.Parts : roList.cust.Taxable == 2 ? pub.set.price.tax.SParts : 0;
 			roLine.Qty = Qty;
 			roLine.order.supp = supp;
 			// Status 1 is put on every part line taken from an electronic order.
@@ -1627,6 +1629,7 @@ namespace rw5
 		{
 			rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
 			pub.cROLine.AddFluidToROLine(ref roLine, fluid, roList.cust, false);
+			roLine.TaxRate = pub.cROLine.GetFluidMPTaxRate(roLine.Retail, roList.cust.Taxable, pub.set.price.tax, rw.dll.cFluid.FluidType);
 			roLine.Qty = Qty;
 			roLine.order.supp = supp;
 			roLine.StatusID = 1;

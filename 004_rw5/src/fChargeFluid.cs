@@ -52,7 +52,7 @@ namespace rw5
             dgv.Columns[2].Name = "Title";
             dgv.Columns[3].Name = "Retail";
             dgv.Columns[4].Name = "QOH";
-            arrFluid = pub.cFluid.GetFluidArrayReport(this, pub.CID, " AND CompanyID = " + pub.co.CompanyID, " ORDER BY Title ", pub.rwCnn.cnn, false, ref pub.err);
+            arrFluid = pub.cFluid.GetFluidArrayReport(pub.app.Owner, pub.CID, " AND CompanyID = " + pub.co.CompanyID, " ORDER BY Title ", pub.rwCnn.cnn, false, ref pub.err);
             tbQty.Text = "1.000";
             PopGrid();
             SetToolTips();

@@ -22,6 +22,7 @@ namespace rw5
             InitializeComponent();
 
             pub.quickEst = QuickEst;
+            SetCustDefaults();
             dgv.ColumnHeadersDefaultCellStyle.Font = pub.print.FONTMS_8;
             dgv.RowTemplate.Height = pub.RowHeight;
             btTire.Visible = pub.set.modules.TireProgram;
@@ -158,6 +159,7 @@ namespace rw5
                 pub.quickEstDet = new cRO.RODetail();
                 pub.quickEst = new cRO.ROList();
                 pub.quickEst.Taxable = true;
+                SetCustDefaults();
                 CalcDetails();
                 PopGrid();
             }
@@ -201,6 +203,18 @@ namespace rw5
         #endregion
 
         #region Totals and grid
+
+        /// <summary>
+        /// A quick estimate for a walk-in customer: the customer defaults of the shop price and tax it (as in fTireEst).
+        /// </summary>
+        private static void SetCustDefaults()
+        {
+            pub.cCust.GetCustDefatuls(ref pub.quickEst.cust, pub.set.def);
+            if (pub.quickEst.cust.PriceLevelID < 1)
+            {
+                pub.quickEst.cust.PriceLevelID = 4;
+            }
+        }
 
         /// <summary>
         /// Works out the totals of the quick estimate as for an order (cRO.CalcRO).

@@ -550,6 +550,8 @@ namespace rw5 {
             {
                 if (!hx || OverrideHx)
                 {
+                    // The lines may have been reloaded: shop-supply lines replace the automatic fee.
+                    roDet.mpCount = pub.cROLine.GetROLineCount(roDet.roLine, (int)rw.dll.XJobType.MiscPart);
                     pub.cRO.CalcRO(ref roList, roDet, 0, hx, OverrideHx, pub.arrEmpAll, pub.@set.price, pub.@set.opt);
                     // CalcRO runs first, because the estimate is derived from the freshly
                     // calculated roList.

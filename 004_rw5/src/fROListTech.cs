@@ -196,7 +196,7 @@ namespace rw5
         {
             arrTech.Clear();
             string sql = "SELECT tblROLine.CompanyID, tblROLine.ROLineID, tblROLine.ROListID, tblROList.CustCoID, tblROList.VehicleID, tblROList.EstID, tblROLine.ItemTypeID,"
-                + " tblROLine.Desc2, tblROLine.HrsBilled, tblROLine.Tech1, tblROLine.Tech2, tblROLine.Tech3, tblROLine.Tech4, tblROLine.ServWri, tblROLine.TechComplete,"
+                + " tblROLine.Desc2, tblROLine.Qty, tblROLine.Tech1, tblROLine.Tech2, tblROLine.Tech3, tblROLine.Tech4, tblROLine.ServWri, tblROLine.TechComplete,"
                 + " tblVehicle.ModelYear, tblVehicle.Make, tblVehicle.Model"
                 + " FROM (tblROLine INNER JOIN tblROList ON (tblROLine.ROListID = tblROList.ROListID) AND (tblROLine.CompanyID = tblROList.CompanyID))"
                 + " LEFT JOIN tblVehicle ON (tblROList.VehicleID = tblVehicle.VehicleID) AND (tblROList.CustCoID = tblVehicle.CompanyID)"
@@ -233,7 +233,7 @@ namespace rw5
                 t.ItemTypeID = Convert.ToInt32(r["ItemTypeID"]);
                 t.Vehicle = (r["ModelYear"].ToString() + " " + r["Make"].ToString() + " " + r["Model"].ToString()).Trim();
                 t.Description = r["Desc2"].ToString();
-                t.HrsQty = pub.sr.GetNumericValueFloat(r["HrsBilled"].ToString());
+                t.HrsQty = pub.sr.GetNumericValueFloat(r["Qty"].ToString());
                 t.Tech1 = r["Tech1"].ToString();
                 t.Tech2 = r["Tech2"].ToString();
                 t.Tech3 = r["Tech3"].ToString();

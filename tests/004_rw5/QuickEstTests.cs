@@ -61,5 +61,33 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// The quick estimate's walk-in customer has the shop's customer defaults: taxable, at the default price level.
+		[Fact]
+		public void QuickEstimateTaxedAtTheShopsRates()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				pub.set.price.RateRetail = 100;
+				pub.set.price.tax.Labor = 6;
+				pub.set.price.tax.Parts = 8.25f;
+				Call(s.main, "tsmiQuickEst_Click");
+				rw5.fQuickEst qe = pub.fQuickEst;
+				Call(qe, "btNewLabor_Click");
+				Set(pub.fChargeLabor, "tbTitle", "Diagnosis");
+				Set(pub.fChargeLabor, "tbHrsBilled", "2");
+				Call(pub.fChargeLabor, "btCharge_Click");
+				Call(qe, "btPart_Click");
+				Set(pub.fChargePart, "tbPartNo", "SP-4");
+				Set(pub.fChargePart, "tbDesc", "Spark plug");
+				Set(pub.fChargePart, "tbQty", "4");
+				Set(pub.fChargePart, "tbCost", "3");
+				Set(pub.fChargePart, "tbRetail", "10");
+				Call(pub.fChargePart, "btCharge_Click");
+				Assert.Equal("240.00", Get<TextBox>(qe, "tbSubtotal").Text);
+				Assert.Equal((200m * 0.06m + 40m * 0.0825m).ToString("f"), Get<TextBox>(qe, "tbTax").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }

@@ -1,6 +1,7 @@
 // A repair order as a user makes it in rw5: Start (fStart) finds the customer and vehicle and opens the order
 // (fRO); New Labor (fChargeLabor) and New Part (fChargePart) charge a line each; Save; the order list (fROList)
 // opens it again with the same lines and totals.
+using System.Linq;
 using System.Windows.Forms;
 using rw.dll;
 using rw5;
@@ -70,6 +71,87 @@ namespace Tests.Rw5
 				Assert.Equal("230.00", Get<TextBox>(ro, "tbSubtotal").Text);
 				Assert.Equal((150m * 0.05m + 80m * 0.08m).ToString("f"), Get<TextBox>(ro, "tbTax").Text);
 				Assert.Equal((230m + 150m * 0.05m + 80m * 0.08m).ToString("f"), Get<TextBox>(ro, "tbTotal").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void FluidFromInventoryChargedOntoTheOrder()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var fluid = new cFluid.Fluid { PartNo = "ATF-1", Title = "Transmission fluid", stat = new[] { new cPart.PFTStat { Cost = 3, Retail = 6.5m, Stocked = true, QOH = 20 } } };
+				Assert.True(pub.cFluid.SaveFluid(Shop.CID, 1, ref fluid, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Call(ro, "btAddFluid_Click");
+				fChargeFluid charge = s.owner.MdiChildren.OfType<fChargeFluid>().Single();
+				var dgv = Get<DataGridView>(charge, "dgv");
+				Assert.Equal(1, dgv.Rows.Count);
+				dgv.Rows[0].Selected = true;
+				Set(charge, "tbQty", "4");
+				Call(charge, "btCharge_Click");
+				Call(ro, "fRO_Activated");
+				var fluids = Get<DataGridView>(ro, "dgvFluid").Rows;
+				Assert.Equal(1, fluids.Count);
+				Assert.Equal((150m + 80m + 26m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
+		// list (Invoice ▸ Technician List) shows the labor with its technician and hours.
+		[Fact]
+		public void NewCustomersLaborAtTheShopsRateInTheTechnicianList()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				pub.set.price.RateRetail = 90;
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Call(ro, "btNewLabor_Click");
+				Set(pub.fChargeLabor, "tbTitle", "Tune up");
+				Set(pub.fChargeLabor, "tbHrsBilled", "2.5");
+				Assert.Equal("90.00", Get<TextBox>(pub.fChargeLabor, "tbRate").Text);
+				Set(pub.fChargeLabor, "cbTech", "MGR");
+				Call(pub.fChargeLabor, "btCharge_Click");
+				Call(ro, "fRO_Activated");
+				Assert.Equal((150m + 225m + 80m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Call(ro, "btSave_Click");
+
+				Call(s.main, "tsmiTechList_Click");
+				var rows = Get<DataGridView>(pub.fROListTech, "dgv").Rows.Cast<DataGridViewRow>();
+				DataGridViewRow tune = rows.Single(r => (string)r.Cells["Description"].Value == "Tune up");
+				Assert.Equal("MGR", tune.Cells["Tech"].Value);
+				Assert.Equal("2.50", tune.Cells["Hrs"].Value);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// A shop-supply line charged onto an order replaces the automatic shop-supplies fee.
+		[Fact]
+		public void ShopSupplyLineReplacesTheAutomaticFee()
+		{
+			using (var s = new Rw5Shop())
+			{
+				pub.set.price.MPAutoCharge = true;
+				pub.set.price.MPLabor = true;
+				pub.set.price.MPPercent = 10;
+				pub.set.price.MPMax = 50;
+				var mp = new cMiscPart.MiscPart { Title = "Shop rags", Cost = 2, Retail = 4 };
+				Assert.True(pub.cMiscPart.SaveMiscPart(Shop.CID, ref mp, pub.rwCnn.cnn, false, ref s.shop.err));
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Assert.Equal((150m + 80m + 15m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Call(ro, "btAddMP_Click");
+				fChargeMP charge = s.owner.MdiChildren.OfType<fChargeMP>().Single();
+				Get<DataGridView>(charge, "dgv").Rows[0].Selected = true;
+				Call(charge, "btCharge_Click");
+				Call(ro, "fRO_Activated");
+				Assert.Equal((150m + 80m + 4m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
 				Assert.Equal("", s.Errors());
 			}
 		}
