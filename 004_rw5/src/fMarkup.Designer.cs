@@ -56,6 +56,7 @@ namespace rw5 {
 		private System.Windows.Forms.CheckBox chkKeepTire;
 		private System.Windows.Forms.LinkLabel llPartMatrix;
 		private System.Windows.Forms.LinkLabel llTireMatrix;
+		private System.Windows.Forms.LinkLabel llLaborMatrix;
 		private System.Windows.Forms.GroupBox gbOther;
 		private System.Windows.Forms.Label lblSublet;
 		private System.Windows.Forms.TextBox tbSublet;
@@ -153,6 +154,7 @@ namespace rw5 {
 			this.chkKeepTire = new System.Windows.Forms.CheckBox();
 			this.llPartMatrix = new System.Windows.Forms.LinkLabel();
 			this.llTireMatrix = new System.Windows.Forms.LinkLabel();
+			this.llLaborMatrix = new System.Windows.Forms.LinkLabel();
 			this.gbOther = new System.Windows.Forms.GroupBox();
 			this.lblSublet = new System.Windows.Forms.Label();
 			this.tbSublet = new System.Windows.Forms.TextBox();
@@ -373,6 +375,7 @@ namespace rw5 {
 			// 
 			// gbMatrix
 			// 
+			this.gbMatrix.Controls.Add(this.llLaborMatrix);
 			this.gbMatrix.Controls.Add(this.llTireMatrix);
 			this.gbMatrix.Controls.Add(this.llPartMatrix);
 			this.gbMatrix.Controls.Add(this.chkUseLaborMatrix);
@@ -816,7 +819,7 @@ namespace rw5 {
 			// llPartMatrix
 			// 
 			this.llPartMatrix.Location = new System.Drawing.Point(10, 80);
-			this.llPartMatrix.Size = new System.Drawing.Size(180, 20);
+			this.llPartMatrix.Size = new System.Drawing.Size(120, 20);
 			this.llPartMatrix.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.llPartMatrix.Name = "llPartMatrix";
 			this.llPartMatrix.TabIndex = 2;
@@ -825,13 +828,23 @@ namespace rw5 {
 			// 
 			// llTireMatrix
 			// 
-			this.llTireMatrix.Location = new System.Drawing.Point(200, 80);
-			this.llTireMatrix.Size = new System.Drawing.Size(180, 20);
+			this.llTireMatrix.Location = new System.Drawing.Point(140, 80);
+			this.llTireMatrix.Size = new System.Drawing.Size(120, 20);
 			this.llTireMatrix.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.llTireMatrix.Name = "llTireMatrix";
 			this.llTireMatrix.TabIndex = 3;
 			this.llTireMatrix.Text = "Tire matrix...";
 			this.llTireMatrix.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llTireMatrix_LinkClicked);
+			// 
+			// llLaborMatrix
+			// 
+			this.llLaborMatrix.Location = new System.Drawing.Point(270, 80);
+			this.llLaborMatrix.Size = new System.Drawing.Size(120, 20);
+			this.llLaborMatrix.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.llLaborMatrix.Name = "llLaborMatrix";
+			this.llLaborMatrix.TabIndex = 4;
+			this.llLaborMatrix.Text = "Labor matrix...";
+			this.llLaborMatrix.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llLaborMatrix_LinkClicked);
 			// 
 			// gbOther
 			// 

@@ -235,8 +235,8 @@ namespace rw5 {
 		}
 
 		/// <summary>
-		/// The matrices price parts and tires by cost band; they are edited and saved on their own
-		/// screen, which works on the program's pricing.
+		/// The matrices price parts and tires by cost band, and labor by billed hours; they are edited and saved on
+		/// their own screens, which work on the program's pricing.
 		/// </summary>
 		private void llPartMatrix_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			OpenMatrix(false);
@@ -244,6 +244,21 @@ namespace rw5 {
 
 		private void llTireMatrix_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			OpenMatrix(true);
+		}
+
+		private void llLaborMatrix_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+			using (pub.fLaborMatrix = new fLaborMatrix(pub.set.price)) {
+				pub.fLaborMatrix.ShowDialog(this);
+			}
+			// The matrix, and the rates and factors its linear form (fLinear) saves with the pricing.
+			price.laborMatrix = pub.set.price.laborMatrix;
+			price.LinearLaborMatrix = pub.set.price.LinearLaborMatrix;
+			price.RateLevel1 = pub.set.price.RateLevel1;
+			price.RateLevel2 = pub.set.price.RateLevel2;
+			price.RateLevel3 = pub.set.price.RateLevel3;
+			price.RateRetail = pub.set.price.RateRetail;
+			price.RateList = pub.set.price.RateList;
+			SetToolTips();
 		}
 
 		private void OpenMatrix(bool Tire) {
@@ -268,6 +283,7 @@ namespace rw5 {
 				pub.set.tt.SetToolTip(chkUseLaborMatrix, ResourcesTT.ttMULaborMatrixC);
 				pub.set.tt.SetToolTip(llPartMatrix, ResourcesTT.ttMUPartMatrix);
 				pub.set.tt.SetToolTip(llTireMatrix, ResourcesTT.ttMUTireMatrix);
+				pub.set.tt.SetToolTip(llLaborMatrix, ResourcesTT.ttMULaborMatrix);
 				pub.set.tt.SetToolTip(tbPartLevel1, ResourcesTT.ttMUPartLevel1);
 				pub.set.tt.SetToolTip(tbPartLevel2, ResourcesTT.ttMUPartLevel2);
 				pub.set.tt.SetToolTip(tbPartLevel3, ResourcesTT.ttMUPartLevel3);

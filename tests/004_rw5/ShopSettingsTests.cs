@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using rw5;
+using Tests.Rw;
 using Xunit;
 using static Tests.Rw5.Rw5Shop;
 
@@ -25,6 +26,45 @@ namespace Tests.Rw5
 				Assert.True(pub.cMain.Initialize(pub.co.CompanyID, s.owner));
 				Assert.Equal(8.25f, pub.set.price.tax.Parts);
 				Assert.Equal(3.5f, pub.set.price.tax.SLabor);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Settings ▸ Markups / Margins: labor priced by the labor matrix, whose charges are set on the matrix screen its
+		// link opens; a new labor on an order is then charged from the matrix at its billed hours.
+		[Fact]
+		public void LaborPricedByTheLaborMatrixSetFromSettings()
+		{
+			using (var s = new Rw5Shop())
+			{
+				fSettings settings = s.Open(pub.fSettings = new fSettings());
+				Call(settings, "llMarkup_LinkClicked");
+				fMarkup markup = pub.fMarkup;
+				Get<CheckBox>(markup, "chkUseLaborMatrix").Checked = true;
+				bool opened = false;
+				s.OnDialog<fLaborMatrix>(f =>
+				{
+					opened = f == pub.fLaborMatrix;
+					// the retail level, 1.5 hours: hour row 1, tenth column 5
+					Get<DataGridView>(f, "dgv").Rows[1].Cells["Hrs5"].Value = "180";
+					Call(f, "btSave_Click");
+					Call(f, "btClose_Click");
+				});
+				Call(markup, "llLaborMatrix_LinkClicked");
+				Assert.True(opened);
+				Assert.Null(pub.fLaborMatrix);
+				Call(markup, "btSave_Click");
+				Assert.True(pub.set.price.UseLaborMatrix);
+
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				Call(pub.fRO, "btNewLabor_Click");
+				Set(pub.fChargeLabor, "tbTitle", "Alignment");
+				Set(pub.fChargeLabor, "tbHrsBilled", "1.5");
+				Assert.Equal("120.00", Get<TextBox>(pub.fChargeLabor, "tbRate").Text);
+				Call(pub.fChargeLabor, "btCharge_Click");
+				Call(pub.fRO, "fRO_Activated");
+				Assert.Equal((100m + 180m + 80m).ToString("f"), Get<TextBox>(pub.fRO, "tbSubtotal").Text);
 				Assert.Equal("", s.Errors());
 			}
 		}
