@@ -706,8 +706,8 @@ namespace rw.dll
                         if (x != 0)
                         {
                             BegBal = hxListBalance[x - 1].balance;
-                            break;
                         }
+                        break;
                     }
                 }
             }

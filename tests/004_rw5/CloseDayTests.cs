@@ -18,6 +18,31 @@ namespace Tests.Rw5
 			return Convert.ToString(dgv.Rows[dgv.Rows.Count - 1].Cells["Balance"].Value);
 		}
 
+		// Company ▸ Daily Reports ▸ Cash Drawer over today, the day of the drawer's first entries: each running balance
+		// starts from an opening balance of 0.
+		[Fact]
+		public void DrawerBalancesOfARangeStartingAtItsFirstEntry()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				foreach (int payment in new[] { 1, 2 })
+				{
+					var paid = new rw.dll.cCashTrans.CashTransaction();
+					paid.pay.PaymentID = payment;
+					paid.pay.Date = DateTime.Today.ToShortDateString();
+					paid.pay.Amount = 153m * payment;
+					pub.cCashTrans.SaveCashTrans(pub.CID, pub.co.CompanyID, ref paid, pub.rwCnnHx.cnn, false, ref pub.err);
+				}
+				Call(s.main, "tsmiCashDrawer_Click");
+				Get<CheckBox>(pub.fCashTransSel, "chkAll").Checked = false;
+				Get<DateTimePicker>(pub.fCashTransSel, "dtEnd").Value = DateTime.Today;
+				Get<DateTimePicker>(pub.fCashTransSel, "dtStart").Value = DateTime.Today;
+				var rows = Get<DataGridView>(pub.fCashTransSel, "dgv").Rows.Cast<DataGridViewRow>();
+				Assert.Equal(new[] { "153.00", "459.00" }, rows.Select(r => Convert.ToString(r.Cells["Balance"].Value)));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void CloseDayDepositsAllButTheFloat()
 		{
