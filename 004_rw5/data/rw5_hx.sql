@@ -347,6 +347,6 @@ INSERT INTO tbl_Corp (CID, CoName, Add1, City, State, Zip, Country, Phone, DBVer
   '100 Main St', 'Sacramento', 'CA', '95814', 'US', '(916) 555-0100', '1', 0, 0);
 INSERT INTO tbl_Company (CID, CompanyID, CoName, StoreName, Add1, City, State, Zip, Country, Phone, PrintCo, ShowStats,
   Closed, UsePasswords, LogoAlign, TimeZone, DaylightSavings, Web) VALUES (1000, 1, 'My Shop', 'My Shop', '100 Main St',
-  'Sacramento', 'CA', '95814', 'US', '(916) 555-0100', 1, 0, 0, 0, 0, 0, 0, 0);
+  'Sacramento', 'CA', '95814', 'US', '(916) 555-0100', 1, 1, 0, 0, 0, 0, 0, 0);
 INSERT INTO tbl_Emp (CID, EmpID, FirstName, LastName, EmpCode, Pass, AccessLevelID, PayTypeID, RateTypeID, Tech, AllowTech,
   ServWri, AllowServWri, Active) VALUES (1000, 1, 'Shop', 'Manager', 'MGR', 'MANAGER', 5, 0, 0, 1, 1, 1, 1, 1);

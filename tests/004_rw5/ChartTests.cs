@@ -14,6 +14,28 @@ namespace Tests.Rw5
 {
 	public class ChartTests
 	{
+		// Company ▸ Statistics on a new shop, recalculated up to now: the summary lists the store, and prints.
+		[Fact]
+		public void SummaryListsTheStoreAfterARecalc()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m));
+				Call(s.main, "tsmiStats_Click");
+				Get<RadioButton>(pub.fStats, "rbNow").Checked = true;
+				Call(pub.fStats, "btRecalc_Click");
+				Assert.True(Get<TabControl>(pub.fStats, "tcStats").Enabled);
+				Assert.Equal("My Shop", Get<DataGridView>(pub.fStats, "dgvStats1").Rows.Cast<DataGridViewRow>().Single().Cells["StoreName"].Value);
+
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(pub.fStats, "btPrint_Click");
+				Assert.Contains("My Shop", Tests.Rw.PrintTests.PdfText(pub.app.TmpPath + "Statistics.pdf"));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void MonthSalesChartShowsTheStoreSalesAgainstItsGoal()
 		{
