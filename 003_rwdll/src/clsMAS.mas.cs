@@ -215,9 +215,9 @@ namespace rw.dll
                 custStr += cust.Salesperson + acctExpSet.acct.FileDelim;
                 custStr += cust.Carrier + acctExpSet.acct.FileDelim;
                 custStr += cust.CRMCustID + acctExpSet.acct.FileDelim;
-                custStr += cust.mpToken1 + acctExpSet.acct.FileDelim;
-                custStr += cust.mpToken2 + acctExpSet.acct.FileDelim;
-                custStr += cust.mpToken3 + acctExpSet.acct.FileDelim;
+                custStr += cust.mpToken1.Data + acctExpSet.acct.FileDelim;
+                custStr += cust.mpToken2.Data + acctExpSet.acct.FileDelim;
+                custStr += cust.mpToken3.Data + acctExpSet.acct.FileDelim;
                 custStr += cust.AcctCode + acctExpSet.acct.FileDelim;
                 custStr += cust.AcctExport + acctExpSet.acct.FileDelim;
                 custStr += cust.AcctExportDate + acctExpSet.acct.FileDelim;
