@@ -47,16 +47,15 @@ namespace rw.dll
 			// MechanicNet_<start>_to_<end>.xml.
 			if (StartDate == EndDate)
 			{
-				file = TmpPath + "MechanicNet_" + pub.sr.FormatDate(StartDate) + ".xml";
+				file = "MechanicNet_" + pub.sr.FormatDate(StartDate) + ".xml";
 			}
 			else
 			{
-				file = TmpPath + "MechanicNet_" + pub.sr.FormatDate(StartDate) + "_to_" + pub.sr.FormatDate(EndDate) + ".xml";
+				file = "MechanicNet_" + pub.sr.FormatDate(StartDate) + "_to_" + pub.sr.FormatDate(EndDate) + ".xml";
 			}
 			// Slashes in a formatted date would be read as folder separators, so they become
-			// dashes; for example, 3/1/2024 becomes 3-1-2024. This applies to the whole path,
-			// TmpPath included.
-			file = file.Replace("/", "-");
+			// dashes in the file's name; for example, 3/1/2024 becomes 3-1-2024.
+			file = TmpPath + file.Replace("/", "-");
 
 			// The document is built before the try block, so a failure here, such as writing the
 			// log copy, is not caught by the TrapError below.
