@@ -256,8 +256,7 @@ namespace rw.dll
             cust.OutsideSales = Convert.ToBoolean(dr["OutsideSales"]);
             cust.Salesperson = dr["Salesperson"].ToString();
             cust.Carrier = dr["Carrier"].ToString();
-            // DF holds the CRM's customer id (cRO.FinishRO writes it there).
-            cust.CRMCustID = dr["DF"].ToString();
+            cust.CRMCustID = dr["CRMCustID"].ToString();
             cust.mpToken1.Data = dr["MPToken1"].ToString();
             cust.mpToken2.Data = dr["MPToken2"].ToString();
             cust.mpToken3.Data = dr["MPToken3"].ToString();
@@ -380,7 +379,7 @@ namespace rw.dll
             row["OutsideSales"] = cust.OutsideSales;
             row["Salesperson"] = pub.sr.EmptyToDBNull(cust.Salesperson);
             row["Carrier"] = pub.sr.EmptyToDBNull(cust.Carrier);
-            row["DF"] = pub.sr.EmptyToDBNull(cust.CRMCustID);
+            row["CRMCustID"] = pub.sr.EmptyToDBNull(cust.CRMCustID);
             row["MPToken1"] = pub.sr.EmptyToDBNull(cust.mpToken1.Data);
             row["MPToken2"] = pub.sr.EmptyToDBNull(cust.mpToken2.Data);
             row["MPToken3"] = pub.sr.EmptyToDBNull(cust.mpToken3.Data);
@@ -575,6 +574,7 @@ namespace rw.dll
                     cust.CID = CID;
                     cust.CompanyID = CompanyID;
                     cust.CustID = pub.sdr_sql.GetMaxID(CID, CompanyID, DB_TABLE, "CustID", 0, 0, cnn, cnnHx, Web, ref err) + 1;
+                    cust.CRMCustID = cust.CompanyID + "-" + cust.CustID;
                 }
                 cust.Updated = DateTime.Now.ToString();
 

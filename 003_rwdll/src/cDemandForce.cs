@@ -1127,12 +1127,12 @@ namespace rw.dll
             // offset for that moment. The two reads of Now are separate calls, so a tick can fall
             // between them. Formatting to whole minutes hides that gap.
             tsVal = System.DateTime.Now - System.DateTime.Now.ToUniversalTime();
-            // Scales the local-to-UTC difference in hours by 100 and formats it with "00:00", so 8
-            // hours gives 800 and prints as "08:00". A negative difference such as -5 hours gives
-            // -500, which prints as "-05:00". A half-hour zone such as 5.5 gives 550 and prints
-            // "05:50", not "05:30". Because the difference comes from the current clock, daylight
-            // saving time is included in the result.
-            string s = (tsVal.TotalHours * 100).ToString("00:00");
+            // Scales the local-to-UTC difference in hours by 100 and formats it with a sign, so 8
+            // hours gives 800 and prints as "+08:00" (0 as "+00:00"). A negative difference such as
+            // -5 hours gives -500, which prints as "-05:00". A half-hour zone such as 5.5 gives 550
+            // and prints "+05:50", not "+05:30". Because the difference comes from the current
+            // clock, daylight saving time is included in the result.
+            string s = (tsVal.TotalHours * 100).ToString("+00:00;-00:00");
             return s; //I know this is horrible, but it's the only way to get the DST properly
         }
 

@@ -1,5 +1,6 @@
 // A posted repair order sent to accounting as fAcctExport sends sales: the accounting grid (cAcctExport.PopAccountDGV),
-// the orders taken from it (GetROsFromDGV) and exported (ExportRODetails) to MAS 90's files or to QuickBooks Desktop.
+// the orders taken from it (GetROsFromDGV) and exported (ExportRODetails) to MAS 90's files or to QuickBooks Desktop;
+// the same from rw5's Export Accounting window. The files rw5 writes for its CRM partners (MechanicNet, Demandforce).
 using System;
 using System.Data;
 using System.IO;
@@ -7,6 +8,9 @@ using System.Linq;
 using System.Windows.Forms;
 using rw.dll;
 using Xunit;
+using Tests.Rw5;
+using static Tests.Rw5.Rw5Shop;
+using P = rw5.pub;
 
 namespace Tests.Rw
 {
@@ -71,6 +75,71 @@ namespace Tests.Rw
 				Assert.Equal(0m, gl.Values.Sum());
 				Assert.Contains("Lovelace", File.ReadAllText(files.Single(f => f.Contains("Cust_Export"))));
 				Assert.Equal("", shop.Errors());
+			}
+		}
+
+		// Company ▸ Export Accounting to MAS 90 (its chart set as fAcctSet sets it) on an order finished through fRO: Export
+		// over today writes the order's files and marks it exported; the customer file holds the card token's stored value.
+		[Fact]
+		public void MasExportFromTheExportWindowMarksTheOrderExported()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				P.set.acct.Software = 1;
+				P.set.acct.ExportPath = P.app.DataPath;
+				P.set.acct.FileDelim = ",";
+				P.set.acct.LaborR = "4000";
+				P.set.acct.PartsR = "4100";
+				P.set.acct.AR = "1200";
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				P.cMain.ShowRO(0, o.list, o.det, false, false);
+				Call(P.fRO, "btFinish_Click");
+				Get<CheckBox>(P.fFinish, "chkPrint").Checked = false;
+				Call(P.fFinish, "btFinish_Click");
+
+				Call(s.main, "tsmiExportAccounting_Click");
+				s.OnDialog<rw5.fAcctDate>(f => Get<Button>(f, "btOK").PerformClick());
+				Call(P.fAcctExport, "btExport_Click");
+				s.shop.Reload(o, true);
+				Assert.Equal(1, o.list.AcctExport);
+				string cust = File.ReadAllText(Directory.GetFiles(P.app.DataPath + "MAS Export", "*Cust_Export*").Single());
+				Assert.DoesNotContain("AcctTolken", cust);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Send MechanicNet Data over today: the file, named by the day, lands in the data folder's ~tmp. Send Demandforce
+		// Data: each customer with his id and vehicle, his last visit the vehicle's last service date at midnight local time.
+		[Fact]
+		public void CrmFilesOfTheShopsCustomersAndOrders()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Directory.CreateDirectory(P.app.DebugPath);
+				foreach (string first in new[] { "Ada", "Alan" })
+				{
+					var veh = new cVehicle.Vehicle { cust = s.shop.NewCust(first, "Smith"), Active = true, LSD = DateTime.Today.ToShortDateString() };
+					veh.talviTia.License = first;
+					pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, P.rwCnn.cnn, P.rwCnnHx.cnn, false, ref s.shop.err);
+					s.shop.Finish(s.shop.NewRO(veh.cust, 1f, 100m, 1, 40m));
+				}
+				s.Answer(rw.dll.Properties.Resources.mechNetSendCap, "Yes");
+				s.Answer(rw.dll.Properties.Resources.sSuccess, "OK");
+				s.OnDialog<rw5.fDateRange>(f =>
+				{
+					Get<DateTimePicker>(f, "dtStart").Value = DateTime.Today;
+					Get<Button>(f, "btOK").PerformClick();
+				});
+				Call(s.main, "tsmiMechNet_Click");
+				Assert.True(File.Exists(P.app.TmpPath + "MechanicNet_" + DateTime.Today.ToShortDateString().Replace("/", "-") + ".xml"));
+
+				s.Answer(rw.dll.Properties.Resources.dfSendCap, "Yes");
+				s.Answer(rw.dll.Properties.Resources.dfNoUploaderCap, "OK");	// DFLink, which sends the file, isn't installed
+				Call(s.main, "tsmiDemandforce_Click");
+				var custs = System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract.xml").Descendants("Customer").ToList();
+				Assert.Equal(new[] { "1-1:1-1", "1-2:1-2" }, custs.Select(c => c.Attribute("id").Value + ":" + string.Join(",", c.Elements("Vehicle").Select(v => v.Attribute("id").Value))));
+				Assert.Matches("^" + DateTime.Today.ToString("yyyy-MM-dd") + @"T00:00:00[+-]\d\d:\d\d$", custs[0].Attribute("lastVisit").Value);
+				Assert.Equal("", s.Errors());
 			}
 		}
 
