@@ -10,8 +10,10 @@ namespace C1.C1Zip
 	{
 		public C1ZipEntryCollection Entries { get; private set; }
 
+		/// <summary>Starts an empty zip at fileName, replacing a file already there.</summary>
 		public void Create(string fileName)
 		{
+			File.Delete(fileName);
 			using (ZipFile.Open(fileName, ZipArchiveMode.Create)) { }
 			Entries = new C1ZipEntryCollection(fileName);
 		}

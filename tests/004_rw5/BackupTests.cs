@@ -1,6 +1,7 @@
 // The data folder's safety jobs as fMain runs them: a backup chosen in fBackup and made by cBackup, restored into another
 // folder chosen in fRestore by cRestore (which points the ini at it); and a copy of the data into another database
 // chosen in fCopyData, made by cCopyData. The finished repair order is read back from the restored and the copied data.
+// A second backup through File > Database > Backup into the same folder replaces the first.
 using System;
 using System.Data.OleDb;
 using System.IO;
@@ -64,6 +65,29 @@ namespace Tests.Rw5
 				Order read = ReadOrder(o, pub.rwCnnHx.cnnStr);
 				Assert.Equal(o.list.ROID, read.list.ROID);
 				Assert.Equal(230m, read.list.Total);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void SecondBackupIntoTheSameFolderHoldsTheDataFiles()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				string backupDir = Path.Combine(Path.GetTempPath(), "rw5test-" + Guid.NewGuid().ToString("N"));
+				s.OnDialog<rw5.fBackup>(f =>
+				{
+					Get<TextBox>(f, "tbBackup").Text = backupDir;
+					Get<Button>(f, "btBackup").PerformClick();
+				});
+				s.Answer(rw.dll.Properties.Resources.sSuccess, "OK");
+				s.Answer(rw.dll.Properties.Resources.dbBackupOverCap, "Yes");	// the day's backup is replaced
+				// File > Database > Backup twice: the zips are made again under the same names
+				s.main.tsmiBackup_Click(null, null);
+				s.main.tsmiBackup_Click(null, null);
+				using (var zip = System.IO.Compression.ZipFile.OpenRead(Path.Combine(backupDir, pub.cBackup.backup.BackupFile)))
+					Assert.Subset(zip.Entries.Select(e => e.FullName).ToHashSet(),
+						new[] { "rw5.mdb", "rw5_hx.mdb", "rw5_img.mdb", "rw5_msg.mdb", "rw5.ini", "pdf.zip" }.ToHashSet());
 				Assert.Equal("", s.Errors());
 			}
 		}
