@@ -172,7 +172,7 @@ namespace rw5
             }
             else
             {
-                pub.cPaperless.ShowFile(pub.CID, pub.roListHx.CompanyID, pub.PDFFolder + p.PdfFileEst, false, ref pub.err);
+                pub.print.ShowPDF(pub.PDFFolder + p.PdfFileEst, pub.set.printSettings.PDFViewer, false, ref pub.err);
             }
         }
 
@@ -186,13 +186,13 @@ namespace rw5
                 rw.dll.cPaperless.Paperless p = pub.cPaperless.GetPaperless(pub.CID, pub.pay.CompanyID, pub.pay.PaymentID, true, pub.rwCnnImg.cnn, false, ref pub.err);
                 // PDFFolder and the file name are joined by plain concatenation, with no separator
                 // added.
-                pub.cPaperless.ShowFile(pub.CID, pub.roListHx.CompanyID, pub.PDFFolder + p.PdfFilePay, false, ref pub.err);
+                pub.print.ShowPDF(pub.PDFFolder + p.PdfFilePay, pub.set.printSettings.PDFViewer, false, ref pub.err);
             }
             else
             {
                 GetROList();
                 rw.dll.cPaperless.Paperless p = pub.cPaperless.GetPaperless(pub.CID, pub.roListHx.CompanyID, pub.roListHx.ROListID, false, pub.rwCnnImg.cnn, false, ref pub.err);
-                pub.cPaperless.ShowFile(pub.CID, pub.roListHx.CompanyID, pub.PDFFolder + p.PdfFileRO, false, ref pub.err);
+                pub.print.ShowPDF(pub.PDFFolder + p.PdfFileRO, pub.set.printSettings.PDFViewer, false, ref pub.err);
             }
         }
 
@@ -471,13 +471,14 @@ namespace rw5
             PopFields();
             PopGrid();
             
+            // GetROList and GetPayment read SelectedRows[0], so they need a selection.
             if(Payment == true)
             {
-                if (pub.pay.PaymentID != 0) { GetPayment(); }
+                if (pub.pay.PaymentID != 0 && dgv.SelectedRows.Count != 0) { GetPayment(); }
             }
             else
             {
-                if (pub.roListHx.ROListID != 0) { GetROList(); }
+                if (pub.roListHx.ROListID != 0 && dgv.SelectedRows.Count != 0) { GetROList(); }
             }
 
             fActivate = true;
@@ -852,6 +853,7 @@ namespace rw5
             // reload.
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
+            cGridSort.SetSortedColumn(dgv, dv);
 
             if (Payment == true)
             {

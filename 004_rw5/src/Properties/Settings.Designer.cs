@@ -627,7 +627,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("[EstID],[CompanyID],[ROListID]")]
         public string paperlessDV {
             get {
                 return ((string)(this["paperlessDV"]));
@@ -639,7 +639,7 @@ namespace rw5.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("[PaymentID],[CompanyID],[Title]")]
         public string paperlessDVPay {
             get {
                 return ((string)(this["paperlessDVPay"]));

@@ -1,0 +1,66 @@
+// The paperless archive as Invoice ▸ Paperless opens it (fMain → fPaperless) in a shop with the Paperless module: a repair
+// order finished through fRO and fFinish leaves its PDF in the paperless folder, the archive lists it, and Open hands the
+// stored PDF to the PDF viewer the local settings name; opened again on a range without documents, it lists none.
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using rw5;
+using Tests.Rw;
+using Xunit;
+using pub = rw5.pub;
+using static Tests.Rw5.Rw5Shop;
+
+namespace Tests.Rw5
+{
+	public class PaperlessTests
+	{
+		[Fact]
+		public void FinishedOrdersPdfIsListedAndOpensInTheViewer()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				pub.set.modules.Paperless = true;
+				pub.set.misc.EnablePaperless = true;
+				// the archive's sort as a new machine has it (the user settings file is shared by the test runs)
+				var settings = (System.Configuration.SettingsBase)typeof(fMain).Assembly.GetType("rw5.Properties.Settings").GetProperty("Default").GetValue(null);
+				settings["paperlessDV"] = settings.Properties["paperlessDV"].DefaultValue;
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				Call(pub.fRO, "btFinish_Click");
+				Set(pub.fFinish, "tbCurrent", "61250");
+				Get<CheckBox>(pub.fFinish, "chkPrint").Checked = false;
+				Call(pub.fFinish, "btFinish_Click");
+				s.shop.Reload(o, true);
+
+				// the viewer writes down the file it is given
+				string opened = pub.app.TmpPath + "opened.txt";
+				pub.set.printSettings.PDFViewer = pub.app.TmpPath + "viewer.sh";
+				File.WriteAllText(pub.set.printSettings.PDFViewer, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+				System.Diagnostics.Process.Start("chmod", "+x " + pub.set.printSettings.PDFViewer).WaitForExit();
+
+				Call(s.main, "tsmiPaperless_Click");
+				var archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
+				Get<CheckBox>(archive, "chkAll").Checked = true;
+				DataGridView dgv = Get<DataGridView>(archive, "dgv");
+				Assert.Equal(o.list.ROID, Convert.ToInt32(Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["ROID"].Value));
+				Call(archive, "dgv_Enter");
+				Assert.True(Get<Button>(archive, "btOpen").Enabled);
+				Call(archive, "btOpen_Click");
+				string pdf = File.ReadAllText(opened).Trim();
+				Assert.StartsWith(pub.PDFFolder, pdf);
+				Assert.Contains("RO no. " + o.list.ROID, PrintTests.PdfText(pdf));
+
+				// a range without documents, kept when the archive is opened again
+				Get<DateTimePicker>(archive, "dtEnd").Value = DateTime.Today.AddDays(-1);
+				Get<DateTimePicker>(archive, "dtStart").Value = DateTime.Today.AddDays(-2);
+				Get<CheckBox>(archive, "chkAll").Checked = false;
+				Call(archive, "btClose_Click");
+				Call(s.main, "tsmiPaperless_Click");
+				archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
+				Assert.Empty(Get<DataGridView>(archive, "dgv").Rows);
+				Assert.Equal("", s.Errors());
+			}
+		}
+	}
+}
