@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Outlook (the user's e-mail program, a host program that
 // can't be had here): only the members this suite calls. Display writes the message as an .eml
 // file in the temp folder (attachments as MIME parts) and hands it to the system's default mail
-// program.
+// program; where no mail program opens it, a message box names the saved file.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -41,7 +41,8 @@ namespace Microsoft.Office.Interop.Outlook
         public OlBodyFormat BodyFormat = OlBodyFormat.olFormatPlain;
         public Attachments Attachments = new Attachments();
 
-        /// <summary>Saves the message as an .eml file and opens it; returns the file's path.</summary>
+        /// <summary>Saves the message as an .eml file and opens it (or says where it is saved when no
+        /// mail program opens it); returns the file's path.</summary>
         public string Display(object Modal)
         {
             bool html = BodyFormat == OlBodyFormat.olFormatHTML;
@@ -71,7 +72,14 @@ namespace Microsoft.Office.Interop.Outlook
             }
             string eml_file = Path.Combine(Path.GetTempPath(), "mail-" + Guid.NewGuid().ToString("N") + ".eml");
             File.WriteAllText(eml_file, eml.ToString(), new UTF8Encoding(false));
-            Process.Start(new ProcessStartInfo(eml_file) { UseShellExecute = true });
+            try
+            {
+                Process.Start(new ProcessStartInfo(eml_file) { UseShellExecute = true });
+            }
+            catch (Exception)
+            {
+                System.Windows.Forms.MessageBox.Show("No mail program opened the message. It is saved as " + eml_file + ".", "E-mail");
+            }
             return eml_file;
         }
     }
