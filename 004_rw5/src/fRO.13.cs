@@ -457,7 +457,8 @@ namespace rw5
         }
 
         /// <summary>
-        /// Opens the folder of the vehicle's photos (misc.ImagePath\VehicleID).
+        /// Opens the folder of the vehicle's photos (misc.ImagePath, or the data folder when it is
+        /// empty, then veh_photos\VehicleID).
         /// </summary>
         private void btPic_Click(object sender, EventArgs e)
         {
@@ -465,7 +466,7 @@ namespace rw5
             {
                 return;
             }
-            string folder = System.IO.Path.Combine(pub.set.misc.ImagePath ?? pub.app.DataPath, "veh_photos", roList.veh.VehicleID.ToString());
+            string folder = System.IO.Path.Combine(string.IsNullOrEmpty(pub.set.misc.ImagePath) ? pub.app.DataPath : pub.set.misc.ImagePath, "veh_photos", roList.veh.VehicleID.ToString());
             try
             {
                 System.IO.Directory.CreateDirectory(folder);
