@@ -171,7 +171,6 @@ namespace belnedex.dll
             row = Row;
             FullPage = fullPage;
             barcode = Barcode;
-            PrintPDF = PDF;
             web = Web;
             // Page counters start over for each call, but FirstPage and iRec do not (see the field
             // notes).
@@ -186,6 +185,8 @@ namespace belnedex.dll
                 // the job is rebuilt and sent down the PDF path instead.
                 while (true)
                 {
+                    // The page handler draws into the PDF document when this pass writes a PDF.
+                    PrintPDF = PDF;
                     // A fresh PrintDocument is built on each pass, because the first one has
                     // already been handed to the printer or preview.
                     pDoc = new PrintDocument();

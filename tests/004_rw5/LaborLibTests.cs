@@ -1,6 +1,8 @@
 // A labor added to the labor library as Libraries ▸ Labor Library does it (fLaborSel → fLaborEdit), then put into a new
 // labor kit (Libraries ▸ Labor Kits: fLKSel → fLKEdit, whose Add opens the labor list for the kit): the kit shows the
-// labor priced at its hours, and the kit list shows the kit.
+// labor priced at its hours, and the kit list shows the kit. The library's barcode labels (Barcodes → fBarcodeList →
+// the label wizard fLabel, whose preview is switched to PDF) are written to a PDF holding their text.
+using System.Linq;
 using System.Windows.Forms;
 using rw.dll;
 using rw5;
@@ -44,6 +46,40 @@ namespace Tests.Rw5
 				Call(kits, "fLKSel_Activated");
 				row = ((DataGridViewRow)Assert.Single(Get<DataGridView>(kits, "dgv").SelectedRows)).Cells;
 				Assert.Equal("Brake job", row["Title"].Value);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void LaborBarcodeLabelsWrittenToPdfHoldTheirText()
+		{
+			using (var s = new Rw5Shop())
+			{
+				fLaborSel lib = s.Open(pub.fLaborSel = new fLaborSel(new cGroup.Group()));
+				Call(lib, "btNew_Click");
+				Set(pub.fLaborEdit, "tbTitle", "Replace front pads");
+				Call(pub.fLaborEdit, "btSave_Click");
+				Call(pub.fLaborEdit, "btClose_Click");
+				Call(lib, "fLaborSel_Activated");
+				object id = ((DataGridViewRow)Assert.Single(Get<DataGridView>(lib, "dgv").SelectedRows)).Cells["LaborID"].Value;
+
+				// Barcodes: every labor ticked and printed; the label wizard's preview switched to PDF
+				Call(lib, "llBarcodes_LinkClicked");
+				var list = s.owner.MdiChildren.OfType<fBarcodeList>().Single();
+				Call(list, "llSelectAll_LinkClicked");
+				s.OnDialog<belnedex.dll.fLabel>(f =>
+				{
+					Get<Button>(f, "btPreview").PerformClick();
+					f.Close();
+				});
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				s.Answer("PDF Viewer Not Found", "OK");	// the labels' PDF names no viewer
+				string file = pub.app.TmpPath + "LaborBarcodeLabels.pdf";
+				Call(list, "btPrint_Click");
+
+				string text = Tests.Rw.PrintTests.PdfText(file);
+				Assert.Contains(id + "LA", text);
+				Assert.Contains("Replace front pads", text);
 				Assert.Equal("", s.Errors());
 			}
 		}
