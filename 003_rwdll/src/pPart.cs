@@ -1049,7 +1049,7 @@ namespace rw.dll
                 pub.pPrint.SetMargins(this.pDocSet, ref iTop, ref iBottom, ref iLeft, ref iRight, ref iLineH, e);
                 yPos = iTop;
                 pub.pPrint.PrintReturnLink(this.pDocSet.BackURL, iLeft, yPos, e);
-                switch (this.partRpt.Type)
+                switch (this.itemsSoldRpt.Type)
                 {
                     case 0:
                         text = rw.dll.Properties.ResourcesPrint.pPartsSoldPartNo;

@@ -27,7 +27,7 @@ namespace rw.dll
 
         // The estimate and tech worksheet sections, in the order they print (type 0, 1, 2).
         private enum PrintTypes { Sublet, Tire, Est }
-        private enum SalesTypeEnum { stRO, stRec, stWar }
+        private enum SalesTypeEnum { stRO = 0, stRec = 5, stWar = 7 }
         public enum ROListTypeEnum { toEstimates, toInvoices, toCustomerTickets, toOtherStatus, toAll, toReminder }
         // tblROList.StatusID values (fROStatus: 0 estimate, 10 counter ticket).
         private enum ROStatusCode { ST_Estimate = 0, ST_PreviousCT = 10 }

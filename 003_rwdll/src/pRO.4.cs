@@ -81,7 +81,7 @@ namespace rw.dll
 				{
 						// Any type that is not an order, comeback or warranty is titled as voided
 						// transactions.
-						switch((SalesTypeEnum)type) {
+						switch((SalesTypeEnum)salesHxRpt.Type) {
 						case SalesTypeEnum.stRO:
 							pDocSet.title = rw.dll.Properties.ResourcesPrint.pSalesHistoryDet;
 							break;

@@ -93,7 +93,7 @@ namespace rw.dll
                                 // Only type values 6 and 8 select a special history title. Every
                                 // other value, including unexpected ones, falls back to the plain
                                 // history title.
-                                switch (type)
+                                switch (salesHxSummRpt.Type)
                                 {
                                     case 6:
                                         { pDocSet.title = rw.dll.Properties.ResourcesPrint.pSalesHistorySummComeback; break; }

@@ -602,8 +602,6 @@ namespace rw.dll
             {
                 int x = 0;
                 int yStep = 17;
-                // This list reads itemsSoldRpt.items, while the title below still comes from
-                // tireRpt.Type.
                 int maxRec = itemsSoldRpt.items.Length - 1;
                 string str = null;
                 bool nextPage = false;
@@ -617,7 +615,7 @@ namespace rw.dll
 
                 x = LM; pub.pPrint.PrintReturnLink(pDocSet.BackURL, RM, x, e);
 
-                switch (tireRpt.Type)
+                switch (itemsSoldRpt.Type)
                 {
                     case (int)cDefine.TireReport.RPT_SALES_TIRES_ARTNO: str = ResourcesPrint.pTiresSoldArtNo; break;
                     case (int)cDefine.TireReport.RPT_SALES_TIRES_SIZE: str = ResourcesPrint.pTiresSoldSize; break;

@@ -470,62 +470,62 @@ namespace rw5
 					RptCode = Convert.ToInt32(dgvReport.Rows[dgvReport.SelectedRows[0].Index].Cells["Code"].Value);
 
 					// RptCode is read from the row's Code cell. The thousands digit marks the
-					// group: 1000 technician, 2000 service writer, 3000 customer, 4000 inactive
+					// group: 1000 technician, 2000 service writer, 3000 customer, 4000 fleet
 					// customer, 5000 part, 6000 tire, 7000 management, 8000 marketing, 9000 sales,
 					// 10000 fluid, 13000 supplier, 14000 labor. A code with no case returns true
 					// and prints nothing.
 					switch(RptCode)
 					{
 							//Technician Reports
-							case 1000:		//Transaction Record (Total)
-									// The three PrintTechHx numbers are the totalized flag and two
-									// indexes that together pick the record type. For example,
-									// 1006 gives (false, 1, 1) for parts total and 1007 gives
-									// (true, 1, 1) for parts totalized.
+							case 1000:		//Tech History WIP Detail
+									// The three PrintTechHx numbers are the summary flag, 0 for
+									// work in progress or 1 for history, and the report type (0
+									// plain, 1 commission, 2 gross profit). For example, 1006
+									// gives (false, 1, 1) for the commission history detail.
 									return PrintTechHx(false, 0, 0, CheckAllChecked(chkAllLoc));
-							case 1001:		//Transaction Record (Totalized)
+							case 1001:		//Tech History WIP Summary
 									return PrintTechHx(true, 0, 0, CheckAllChecked(chkAllLoc));
-							case 1002:		//Battery Record (Total)
+							case 1002:		//Tech History Detail
 									return PrintTechHx(false, 1, 0, CheckAllChecked(chkAllLoc));
-							case 1003:		//Battery Record (Totalized)
+							case 1003:		//Tech History Summary
 									return PrintTechHx(true, 1, 0, CheckAllChecked(chkAllLoc));
-							case 1004:		//Fluids Record (Total)
+							case 1004:		//Tech History WIP Comm Detail
 									return PrintTechHx(false, 0, 1, CheckAllChecked(chkAllLoc));
-							case 1005:		//Fluids Record (Totalized)
+							case 1005:		//Tech History WIP Comm Summary
 									return PrintTechHx(true, 0, 1, CheckAllChecked(chkAllLoc));
-							case 1006:		//Parts Record (Total)
+							case 1006:		//Tech History Comm Detail
 									return PrintTechHx(false, 1, 1, CheckAllChecked(chkAllLoc));
-							case 1007:		//Parts Record (Totalized)
+							case 1007:		//Tech History Comm Summary
 									return PrintTechHx(true, 1, 1, CheckAllChecked(chkAllLoc));
-							case 1008:		//Filter Record (Total)
+							case 1008:		//Tech History WIP GP Detail
 									return PrintTechHx(false, 0, 2, CheckAllChecked(chkAllLoc));
-							case 1009:		//Filter Record (Totalized)
+							case 1009:		//Tech History WIP GP Summary
 									return PrintTechHx(true, 0, 2, CheckAllChecked(chkAllLoc));
-							case 1010:		//Accessory Record (Total)
+							case 1010:		//Tech History GP Detail
 									return PrintTechHx(false, 1, 2, CheckAllChecked(chkAllLoc));
-							case 1011:		//Accessory Record (Totalized)
+							case 1011:		//Tech History GP Summary
 									return PrintTechHx(true, 1, 2, CheckAllChecked(chkAllLoc));
 							//ServWri Reports
-							case 2000:		//Transaction Record (Total)
+							case 2000:		//Serv Wri WIP Detail
 									return PrintServWriHx(false, 0, false, CheckAllChecked(chkAllLoc));
-							case 2001:		//Transaction Record (Totalized)
+							case 2001:		//Serv Wri WIP Summary
 									return PrintServWriHx(true, 0, false, CheckAllChecked(chkAllLoc));
-							case 2002:		//Battery Record (Total)
+							case 2002:		//Serv Wri History Detail
 									return PrintServWriHx(false, 1, false, CheckAllChecked(chkAllLoc));
-							case 2003:		//Battery Record (Totalized)
+							case 2003:		//Serv Wri History Summary
 									return PrintServWriHx(true, 1, false, CheckAllChecked(chkAllLoc));
-							case 2004:		//Employee Commission (Total)
+							case 2004:		//Serv Wri WIP Comm Detail
 									return PrintServWriHx(false, 0, true, CheckAllChecked(chkAllLoc));
-							case 2005:		//Employee Commission (Totalized)
+							case 2005:		//Serv Wri WIP Comm Summary
 									return PrintServWriHx(true, 0, true, CheckAllChecked(chkAllLoc));
-							case 2006:		//Employee Battery Commission (Total)
+							case 2006:		//Serv Wri History Comm Detail
 									return PrintServWriHx(false, 1, true, CheckAllChecked(chkAllLoc));
-							case 2007:		//Employee Battery Commission (Totalized)
+							case 2007:		//Serv Wri History Comm Summary
 									return PrintServWriHx(true, 1, true, CheckAllChecked(chkAllLoc));
 							//Customer Reports
 							case 3000:		//Family Name
 									// The first argument is the grouping or sort index. The second
-									// flag picks inactive customers. 4000 codes reuse the 3000
+									// flag picks fleet customers. 4000 codes reuse the 3000
 									// reports with that flag set to true.
 									return PrintCustomer(0, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
 							case 3001:		//City
@@ -538,21 +538,21 @@ namespace rw5
 									return PrintCustomer(4, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
 							case 3005:		//Alpha
 									return PrintCustomer(5, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 3006:		//Family Name
+							case 3006:		//Vehicles by Last Service Date
 									return PrintCustVeh(0, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 3007:		//City
+							case 3007:		//Vehicles by Next Service Date
 									return PrintCustVeh(1, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 3008:		//State
+							case 3008:		//Vehicles by Year
 									return PrintCustVeh(2, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 3009:		//Zip
+							case 3009:		//Vehicles by Make
 									return PrintCustVeh(3, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 3010:		//Smart Vehicle Grouping
+							case 3010:		//Vehicles by Model
 									return PrintCustVeh(4, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
 							case 3011:		//CLV (Top 100 Customers Only)
 									return PrintCustomer(6, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 3012:		//Service Contracts
+							case 3012:		//LOF (Next Service)
 									return PrintLOF(false, CheckAllChecked(chkAllLoc));
-							case 3013:		//Recalls
+							case 3013:		//Recommendations
 									return PrintRec(false, CheckAllChecked(chkAllLoc));
 							case 3014:		//Monthly Statements
 									return PrintStatements(CheckAllChecked(chkAllLoc));
@@ -561,30 +561,27 @@ namespace rw5
 						case 3016:		//First/Last Name
 							return PrintCustomer(8, false, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
 					//Inactive Customer Reports
-						case 4002:		//City
-									// These grouping indexes are one higher than the 3000 cases
-									// with the same names. For example, City is 1 in 3001 but 2
-									// here, so the labels and indexes are not shifted together.
+						case 4002:		//State
 									return PrintCustomer(2, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4003:		//State
+							case 4003:		//Zip
 									return PrintCustomer(3, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4004:		//Zip
+							case 4004:		//Smart Grouping
 									return PrintCustomer(4, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4005:		//Smart Grouping
+							case 4005:		//Alpha
 									return PrintCustomer(5, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4006:		//Family Name
+							case 4006:		//Vehicles by Last Service Date
 									return PrintCustVeh(0, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4007:		// City
+							case 4007:		// Vehicles by Next Service Date
 									return PrintCustVeh(1, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4008:		//State
+							case 4008:		//Vehicles by Year
 									return PrintCustVeh(2, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4009:		//Zip
+							case 4009:		//Vehicles by Make
 									return PrintCustVeh(3, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4010:		//Smart Vehicle Grouping
+							case 4010:		//Vehicles by Model
 									return PrintCustVeh(4, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
-							case 4012:		//Service Contracts
+							case 4012:		//LOF (Next Service)
 									return PrintLOF(true, CheckAllChecked(chkAllLoc));
-							case 4013:		//Recalls
+							case 4013:		//Recommendations
 									return PrintRec(true, CheckAllChecked(chkAllLoc));
 							case 4014:		//Monthly Statements
 									return PrintStatements(CheckAllChecked(chkAllLoc));
@@ -593,93 +590,93 @@ namespace rw5
 						case 4016:		//First/Last Name
 							return PrintCustomer(8, true, rbPrintPhone.Checked, CheckAllChecked(chkAllLoc));
 					//Part Reports
-						case 5000:		//Stock Status
+						case 5000:		//Parts by No.
 									return PrintPart(0, false, CheckAllChecked(chkAllLoc));
-							case 5001:		//Stock Status (Alt)
+							case 5001:		//Part Sales by No.
 									return PrintPart(0, true, CheckAllChecked(chkAllLoc));
-							case 5002:		//Reorder
+							case 5002:		//Parts by Description
 									return PrintPart(1, false, CheckAllChecked(chkAllLoc));
-							case 5003:		//Reorder (Alt)
+							case 5003:		//Part Sales by Description
 									return PrintPart(1, true, CheckAllChecked(chkAllLoc));
-							case 5006:		//Low Based On Cost
+							case 5006:		//Parts by Manufacturer
 									return PrintPart(3, false, CheckAllChecked(chkAllLoc));
-							case 5007:		//Low Based On Cost (Alt)
+							case 5007:		//Part Sales by Manufacturer
 									return PrintPart(3, true, CheckAllChecked(chkAllLoc));
-							case 5008:		//Low Categories
+							case 5008:		//Parts by Location
 									return PrintPart(4, false, CheckAllChecked(chkAllLoc));
-							case 5009:		//Low Brands
+							case 5009:		//Parts by Group
 									return PrintPart(5, false, CheckAllChecked(chkAllLoc));
-							case 5010:		//Low Lines
+							case 5010:		//Parts at or Below Reorder
 									return PrintPart(6, false, CheckAllChecked(chkAllLoc));
-							case 5011:		//Low Groups
+							case 5011:		//Parts Below Reorder
 									return PrintPart(7, false, CheckAllChecked(chkAllLoc));
-							case 5012:		//Low Suppliers
+							case 5012:		//Parts Never Sold
 									return PrintPart(8, false, CheckAllChecked(chkAllLoc));
-							case 5013:		//Parts Sold by Category
+							case 5013:		//Parts Sold by Part No.
 									return PrintPartsSold(0, CheckAllChecked(chkAllLoc));
-							case 5014:		//Parts Sold by Brand
+							case 5014:		//Parts Sold by Description
 									return PrintPartsSold(1, CheckAllChecked(chkAllLoc));
-							case 5015:		//Parts Sold by Group
+							case 5015:		//Parts Sold by Date
 									return PrintPartsSold(2, CheckAllChecked(chkAllLoc));
 							case 5016:		//Part Cores Returned
 									return PrintPartCoresReturned(CheckAllChecked(chkAllLoc));
 							//Tire Reports
-							case 6000:		//Stock Status
+							case 6000:		//Tires by Art. No.
 									return PrintTire(0, false, CheckAllChecked(chkAllLoc));
-							case 6001:		//Stock Status (Alt)
+							case 6001:		//Tire Sales by Art. No.
 									return PrintTire(0, true, CheckAllChecked(chkAllLoc));
-							case 6002:		//Reorder
+							case 6002:		//Tires by Size
 									return PrintTire(1, false, CheckAllChecked(chkAllLoc));
-							case 6003:		//Reorder (Alt)
+							case 6003:		//Tire Sales by Size
 									return PrintTire(1, true, CheckAllChecked(chkAllLoc));
-							case 6004:		//Low Based On Cost
+							case 6004:		//Tires by Type
 									return PrintTire(2, false, CheckAllChecked(chkAllLoc));
-							case 6005:		//Low Based On Cost (Alt)
+							case 6005:		//Tire Sales by Type
 									return PrintTire(2, true, CheckAllChecked(chkAllLoc));
-							case 6006:		//Low Based On Retread Cost
+							case 6006:		//Tires by Manufacturer
 									return PrintTire(3, false, CheckAllChecked(chkAllLoc));
-							case 6007:		//Low Based On Retread Cost (Alt)
+							case 6007:		//Tire Sales by Manufacturer
 									return PrintTire(3, true, CheckAllChecked(chkAllLoc));
-							case 6008:		//Low Categories
+							case 6008:		//Tires by Location
 									return PrintTire(4, false, CheckAllChecked(chkAllLoc));
-							case 6009:		//Low Brands
+							case 6009:		//Tires by Group
 									return PrintTire(5, false, CheckAllChecked(chkAllLoc));
-							case 6010:		//Low Lines
+							case 6010:		//Tires at or Below Reorder
 									return PrintTire(6, false, CheckAllChecked(chkAllLoc));
-							case 6011:		//Low Groups
+							case 6011:		//Tires Below Reorder
 									return PrintTire(7, false, CheckAllChecked(chkAllLoc));
-							case 6012:		//Low Suppliers
+							case 6012:		//Tires Never Sold
 									return PrintTire(8, false, CheckAllChecked(chkAllLoc));
-							case 6013:		//Tires Sold by Category
+							case 6013:		//Tires Sold by Art. No.
 									return PrintTiresSold(0, CheckAllChecked(chkAllLoc));
-							case 6014:		//Tires Sold by Brand
+							case 6014:		//Tires Sold by Size
 									return PrintTiresSold(1, CheckAllChecked(chkAllLoc));
-							case 6015:		//Tires Sold by Line
+							case 6015:		//Tires Sold by Type
 									return PrintTiresSold(2, CheckAllChecked(chkAllLoc));
-							case 6016:		//Tires Sold by Size
+							case 6016:		//Tires Sold by Date
 									return PrintTiresSold(3, CheckAllChecked(chkAllLoc));
 							//Management Reports
-							case 7002:		//Tax Collected
-									// Management tax and detail reports go through PrintSalesHx
-									// with the totals flag on and report types 3 to 8. The last
-									// number is the detail mode: 0 none, 1 AP post detail, 2
-									// invoice detail, as the 9009 to 9014 cases show.
+							case 7002:		//Voided Trans (All)
+									// Voided orders (3 all, 4 in a range), comebacks (5, 6) and
+									// warranty work (7, 8) go through PrintSalesHx's history
+									// mode. The last number picks the range of the 9006 to 9014
+									// cases: 0 RO, 1 CT, 2 estimate numbers.
 									return PrintSalesHx(3, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 7003:		//Taxable/Non-Taxable Sales
+							case 7003:		//Voided Trans
 									return PrintSalesHx(4, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 7004:		//Payments Received
+							case 7004:		//All Voids
 									return PrintCollections(1, false, CheckAllChecked(chkAllLoc));
-							case 7005:		//Outstanding Paayments
+							case 7005:		//Voided Pay
 									return PrintCollections(2, false, CheckAllChecked(chkAllLoc));
 							case 7006:		//Payroll
 									return PrintPayroll();
-							case 7007:		//Sales Detail
+							case 7007:		//Sales History Detail Comeback
 									return PrintSalesHx(5, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 7008:		//AP Post Detail
+							case 7008:		//Sales History Summary Comeback
 									return PrintSalesHx(6, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 7009:		//Invoice Detail
+							case 7009:		//Sales History Detail War
 									return PrintSalesHx(7, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 7010:		//Margin
+							case 7010:		//Sales History Summary War
 									return PrintSalesHx(8, false, true, 0, CheckAllChecked(chkAllLoc));
 							case 7011:		//Detailed Warranty
 									return PrintWarrantyDetail(CheckAllChecked(chkAllLoc));
@@ -692,89 +689,89 @@ namespace rw5
 							case 7015:		//Employee Time Clock with Details (Summarize)
 									return PrintTimeClock(true, true, CheckAllChecked(chkAllLoc));
 							//Marketing Reports
-							case 8000:		//Periodical Lists
+							case 8000:		//Customer Referral List Detail
 									return PrintMarketing(0, false, CheckAllChecked(chkAllLoc));
-							case 8001:		//Periodical Lists (w/ Automotive)
+							case 8001:		//Customer Referral List Summary
 									return PrintMarketing(0, true, CheckAllChecked(chkAllLoc));
-							case 8002:		//Checkup Reminder
+							case 8002:		//Customer Market List Detail
 									return PrintMarketing(1, false, CheckAllChecked(chkAllLoc));
-							case 8003:		//Checkup Reminder (w/ Automotive)
+							case 8003:		//Customer Market List Summary
 									return PrintMarketing(1, true, CheckAllChecked(chkAllLoc));
 							//Sales Report
-							case 9000:		//Sales by Category
+							case 9000:		//Sales WIP Detail
 									return PrintSalesHx(0, false, false, 0, CheckAllChecked(chkAllLoc));
-							case 9001:		//Sales by Brand
+							case 9001:		//Sales WIP Short
 									return PrintSalesHx(1, false, false, 0, CheckAllChecked(chkAllLoc));
-							case 9002:		//Sales by Group
+							case 9002:		//Sales WIP Summary
 									return PrintSalesHx(2, false, false, 0, CheckAllChecked(chkAllLoc));
-							case 9003:		//Sales by Category (Total)
+							case 9003:		//Sales History Detail
 									return PrintSalesHx(0, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 9004:		//Sales by Brand (Total)
+							case 9004:		//Sales History Short
 									return PrintSalesHx(1, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 9005:		//Sales by Group (Total)
+							case 9005:		//Sales History Summary
 									return PrintSalesHx(2, false, true, 0, CheckAllChecked(chkAllLoc));
-							case 9006:		//Sales by Category (Total with Detail)
+							case 9006:		//Sales History Detail (RO Nos)
 									return PrintSalesHx(0, true, true, 0, CheckAllChecked(chkAllLoc));
-							case 9007:		//Sales by Brand (Total with Detail)
+							case 9007:		//Sales History Short (RO Nos)
 									return PrintSalesHx(1, true, true, 0, CheckAllChecked(chkAllLoc));
-							case 9008:		//Sales by Group (Total with Detail)
+							case 9008:		//Sales History Summary (RO Nos)
 									return PrintSalesHx(2, true, true, 0, CheckAllChecked(chkAllLoc));
-							case 9009:		//Sales by Category (AP Post Detail)
+							case 9009:		//Sales History Detail (CT Nos)
 									return PrintSalesHx(0, true, true, 1, CheckAllChecked(chkAllLoc));
-							case 9010:		//Sales by Brand (AP Post Detail)
+							case 9010:		//Sales History Short (CT Nos)
 									return PrintSalesHx(1, true, true, 1, CheckAllChecked(chkAllLoc));
-							case 9011:		//Sales by Group (AP Post Detail)
+							case 9011:		//Sales History Summary (CT Nos)
 									return PrintSalesHx(2, true, true, 1, CheckAllChecked(chkAllLoc));
-							case 9012:		//Sales by Category (Invoice Detail)
+							case 9012:		//Sales History Detail (Est Nos)
 									return PrintSalesHx(0, true, true, 2, CheckAllChecked(chkAllLoc));
-							case 9013:		//Sales by Brand (Invoice Detail)
+							case 9013:		//Sales History Short (Est Nos)
 									return PrintSalesHx(1, true, true, 2, CheckAllChecked(chkAllLoc));
-							case 9014:		//Sales by Group (Invoice Detail)
+							case 9014:		//Sales History Summary (Est Nos)
 									return PrintSalesHx(2, true, true, 2, CheckAllChecked(chkAllLoc));
 							case 9015:		//Open AR Listing
 									return PrintAR(CheckAllChecked(chkAllLoc));
-							case 9016:		//Open RO Listing
+							case 9016:		//RO Export
 									return PrintROExport(CheckAllChecked(chkAllLoc));
-							case 9017:		//State Sales Tax Report
+							case 9017:		//Tax Detail
 									return PrintSalesTaxReport(false, CheckAllChecked(chkAllLoc));
-							case 9018:		//State Sales Tax Report (All State)
+							case 9018:		//Tax Detail (Summary)
 									return PrintSalesTaxReport(true, CheckAllChecked(chkAllLoc));
-							case 9019:		//Payments Received (Summarized)
+							case 9019:		//Payment History
 									return PrintCollections(0, false, CheckAllChecked(chkAllLoc));
-							case 9020:		//Payments Received (Summarized w/ Method)
+							case 9020:		//Payment History (Summary)
 									return PrintCollections(0, true, CheckAllChecked(chkAllLoc));
 							//Fluid Reports
-							case 10000:		//Stock Status
+							case 10000:		//Fluids by Title
 									return PrintFluid(0, false, CheckAllChecked(chkAllLoc));
-							case 10001:		//Stock Status (Alt)
+							case 10001:		//Fluid Sales by Title
 									return PrintFluid(0, true, CheckAllChecked(chkAllLoc));
-							case 10006:		//Low Based On Cost
+							case 10006:		//Fluids by Manufacturer
 									return PrintFluid(3, false, CheckAllChecked(chkAllLoc));
-							case 10007:		//Low Based On Cost (Alt)
+							case 10007:		//Fluid Sales by Manufacturer
 									return PrintFluid(3, true, CheckAllChecked(chkAllLoc));
-							case 10008:		//Low Categories
+							case 10008:		//Fluids by Location
 									return PrintFluid(4, false, CheckAllChecked(chkAllLoc));
-							case 10010:		//Low Lines
+							case 10010:		//Fluids at or Below Reorder
 									return PrintFluid(6, false, CheckAllChecked(chkAllLoc));
-							case 10011:		//Low Groups
+							case 10011:		//Fluids Below Reorder
 									return PrintFluid(7, false, CheckAllChecked(chkAllLoc));
-							case 10012:		//Low Suppliers
+							case 10012:		//Fluids Never Sold
 									return PrintFluid(8, false, CheckAllChecked(chkAllLoc));
-							case 10013:		//Filters Sold by Category
+							case 10013:		//Fluids Sold by Title
 									return PrintFluidsSold(0, CheckAllChecked(chkAllLoc));
-							case 10014:		//Filters Sold by Group
+							case 10014:		//Fluids Sold by Date
 									return PrintFluidsSold(1, CheckAllChecked(chkAllLoc));
 							//Supplier Reports
 							case 13001:		//Suppliers
 									return PrintSupplier(CheckAllChecked(chkAllLoc));
 							//Labor Reports
-							case 14000:		//Labor Completion
+							case 14000:		//Labor Completed by Title
 									return PrintLaborCompleted(0, CheckAllChecked(chkAllLoc));
-							case 14001:		//Labor Completion (Detail)
+							case 14001:		//Labor Completed by Date
 									return PrintLaborCompleted(1, CheckAllChecked(chkAllLoc));
-							case 14002:		//Sublet Completion
+							case 14002:		//Sublet Completed by Title
 									return PrintSubletCompleted(0, CheckAllChecked(chkAllLoc));
-							case 14003:		//Sublet Completion (Detail)
+							case 14003:		//Sublet Completed by Date
 									return PrintSubletCompleted(1, CheckAllChecked(chkAllLoc));
 					}
 					return true;

@@ -628,9 +628,9 @@ namespace rw5
             pPrint.PrintDocSettings PDoc = pub.pPrint.GetPDocSettings(pub.co, DocType, Dates, pub.ReportCoString, chkAllLoc.Checked, chkPreview.Checked, FileName,
                 pub.set.printSettings.RptPrinter, null, pub.set.modules.Demo, pub.set.printSettings, false);
 
-            // hx is turned into a bool here, so any value other than 0 prints the history layout.
-            // Payroll is filled by ref but not used after this call.
-            cEmp.ServiceWriterReport SWRpt = pub.cEmp.GetServWriRpt(pub.CID, pub.co.CompanyID, Rep, ref Payroll, pub.arrEmpAll, Summary, pub.sr.IntToBool(hx), Comm, false,
+            // hx 0 is work in progress, any other value prints the history layout. Payroll is
+            // filled by ref but not used after this call.
+            cEmp.ServiceWriterReport SWRpt = pub.cEmp.GetServWriRpt(pub.CID, pub.co.CompanyID, Rep, ref Payroll, pub.arrEmpAll, Summary, hx == 0, Comm, false,
                 ShowCost, false, pub.set.modules.TireProgram);
             pub.pEmp.PrintServWriHx(SWRpt, ref PDoc, false, ref pub.err);
 

@@ -1,5 +1,6 @@
 // A sales history report run through fReports for a date range over finished repair orders: the report is chosen in
 // its grid and printed with preview; the preview's PDF button writes the report's PDF, whose rows and totals are read.
+// A report of the Miscellaneous tab (Company > Reports) prints the title the report list gives it.
 using System;
 using System.Windows.Forms;
 using Tests.Rw;
@@ -21,7 +22,7 @@ namespace Tests.Rw5
 
 				var reports = s.Open(pub.fReports = new rw5.fReports(0));
 				foreach (DataGridViewRow r in Get<DataGridView>(reports, "dgvReport").Rows)
-					r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 9003;	// Sales by Category (Total)
+					r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 9003;	// Sales History Detail
 				Get<CheckBox>(reports, "chkPreview").Checked = true;
 				pub.set.printSettings.PreviewPDF = true;
 				pub.set.printSettings.PDFViewer = "/bin/true";
@@ -41,6 +42,37 @@ namespace Tests.Rw5
 				Assert.Matches(@"\s1\s+1\s+150\.00 80\.00 .* 230\.00\s+0\.00 0\.00 230\.00", text);
 				Assert.Matches(@"\s2\s+2\s+100\.00 40\.00 .* 140\.00\s+0\.00 0\.00 140\.00", text);
 				Assert.Matches(@"Totals retail \(\$\):\s+120\.00 .* 370\.00", text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void MiscReportsListTitleIsTheTitleItPrints()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				o.det.Comeback = true;
+				s.shop.Finish(o);
+				Call(s.main, "tsmiReports_Click");
+				Get<TabControl>(pub.fReports, "tcReports").SelectedIndex = 4;	// Miscellaneous
+				string title = null;
+				foreach (DataGridViewRow r in Get<DataGridView>(pub.fReports, "dgvReport").Rows)
+					if (r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 7007)
+						title = r.Cells["Title"].Value.ToString();
+				Get<CheckBox>(pub.fReports, "chkPreview").Checked = true;
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.OnDialog<rw5.fDateRange>(f =>
+				{
+					Get<DateTimePicker>(f, "dtStart").Value = DateTime.Today;
+					Get<DateTimePicker>(f, "dtEnd").Value = DateTime.Today;
+					Get<Button>(f, "btOK").PerformClick();
+				});
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(pub.fReports, "btPrint_Click");
+
+				Assert.Contains(title.ToLower(), PrintTests.PdfText(pub.app.TmpPath + "SalesHistory.pdf").ToLower());
 				Assert.Equal("", s.Errors());
 			}
 		}
