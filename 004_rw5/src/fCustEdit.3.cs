@@ -849,7 +849,7 @@ namespace rw5 {
             rl.cust = cust;
             rl.veh = pub.veh;
             pub.cMain.CloseCustForms(true);
-            pub.fStart = new fStart(rl, new cRO.RODetail(), 0, false);
+            pub.fStart = new fStart(rl, fStart.NewRODetail(), 0, false);
             pub.fStart.MdiParent = pub.app.Owner;
             pub.fStart.Show();
         }

@@ -213,7 +213,7 @@ namespace rw5 {
 			cRO.ROList roList = new cRO.ROList();
 			roList.cust = GetCust();
 			Close();
-			pub.fStart = new fStart(roList, new cRO.RODetail(), 0, false);
+			pub.fStart = new fStart(roList, fStart.NewRODetail(), 0, false);
 			pub.fStart.MdiParent = pub.app.Owner;
 			pub.fStart.Show();
 		}

@@ -293,7 +293,7 @@ public partial class fMain : Form
             {
                 // The start screen gets a new empty list and detail record, so it never carries
                 // over data from an earlier repair order.
-                pub.fStart = new fStart(new cRO.ROList(), new cRO.RODetail(), 0, false);
+                pub.fStart = new fStart(new cRO.ROList(), fStart.NewRODetail(), 0, false);
                 pub.fStart.MdiParent = pub.app.Owner;
                 pub.fStart.Show();
             }

@@ -298,7 +298,7 @@ namespace rw5
                 {
                     // A fresh Start screen is opened with default list and detail values, 0 and
                     // false, so no existing repair order is loaded into it.
-                    pub.fStart = new fStart(default(cRO.ROList), default(cRO.RODetail), 0, false);
+                    pub.fStart = new fStart(default(cRO.ROList), fStart.NewRODetail(), 0, false);
                     pub.fStart.MdiParent = pub.app.Owner;
                     pub.fStart.Show();
                 }

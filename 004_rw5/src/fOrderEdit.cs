@@ -125,7 +125,9 @@ namespace rw5
             }
             else
             {
-                cRO.ROList roList = ro ? pub.roList : new cRO.ROList();
+                // Not a conditional: its empty list would be a second 43 KB local, past Mono's interpreter's 64 KB.
+                cRO.ROList roList = new cRO.ROList();
+                if (ro) roList = pub.roList;
                 if (pub.po.supp.SupplierID != order.supp.SupplierID)
                 {
                     pub.po = pub.cPO.SetUpPO(pub.CID, pub.co.CompanyID, order.supp, roList.ROListID, roList.EstID, false, pub.set.opt.IndividualPO, roList.cust, pub.set.opt.FirstLast, pub.rwCnn.cnn, false, ref pub.err);

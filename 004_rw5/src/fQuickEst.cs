@@ -178,7 +178,7 @@ namespace rw5
         /// </summary>
         private void btStart_Click(object sender, EventArgs e)
         {
-            pub.fStart = new fStart(new cRO.ROList(), new cRO.RODetail(), 0, false);
+            pub.fStart = new fStart(new cRO.ROList(), fStart.NewRODetail(), 0, false);
             pub.fStart.MdiParent = pub.app.Owner;
             pub.fStart.Show();
         }

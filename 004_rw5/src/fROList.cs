@@ -117,7 +117,7 @@ namespace rw5
             if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roStart", Resources.startSecNoAccess))
             {
                 int startType = type == 1 ? 1 : type == 2 ? 2 : 0;
-                pub.fStart = new fStart(new cRO.ROList(), new cRO.RODetail(), startType, false);
+                pub.fStart = new fStart(new cRO.ROList(), fStart.NewRODetail(), startType, false);
                 pub.fStart.MdiParent = pub.app.Owner;
                 pub.fStart.Show();
             }

@@ -49,6 +49,15 @@ namespace rw5
             dgvVeh.RowTemplate.Height = pub.RowHeight;
         }
 
+        /// <summary>
+        /// The empty detail of a new order, for the Start handlers: a method of its own, since with the empty order
+        /// list beside it their locals would be 79 KB, past the 64 KB Mono's interpreter takes a method.
+        /// </summary>
+        public static cRO.RODetail NewRODetail()
+        {
+            return new cRO.RODetail();
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             switch (keyData)

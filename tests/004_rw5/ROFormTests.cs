@@ -1,6 +1,6 @@
-// A repair order as a user makes it in rw5: Start (fStart) finds the customer and vehicle and opens the order
-// (fRO); New Labor (fChargeLabor) and New Part (fChargePart) charge a line each; Save; the order list (fROList)
-// opens it again with the same lines and totals.
+// An estimate as a user makes it in rw5: Invoice ▸ Start (fMain → fStart) finds the customer and vehicle and opens
+// the order (fRO); New Labor (fChargeLabor) and New Part (fChargePart) charge a line each; Save; the estimate list
+// (Invoice ▸ Estimate List, fROList) opens it again with the same lines and totals.
 using System.Windows.Forms;
 using rw.dll;
 using rw5;
@@ -14,9 +14,9 @@ namespace Tests.Rw5
 	public class ROFormTests
 	{
 		[Fact]
-		public void RepairOrderStartedChargedSavedAndReopened()
+		public void EstimateStartedChargedSavedAndReopened()
 		{
-			using (var s = new Rw5Shop())
+			using (var s = new Rw5Shop(true))
 			{
 				pub.set.price.tax.Labor = 5;
 				pub.set.price.tax.Parts = 8;
@@ -24,8 +24,9 @@ namespace Tests.Rw5
 				veh.talviTia.License = "GH 1906";
 				Assert.True(pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
 
-				var empty = new Order();
-				fStart start = s.Open(pub.fStart = new fStart(empty.list, empty.det, 1, false));
+				Call(s.main, "tsmiStart_Click");
+				fStart start = pub.fStart;
+				Assert.True(Get<RadioButton>(start, "rbEst").Checked);
 				Set(start, "tbSearch", "Hopp");
 				Assert.Equal("42000", Get<TextBox>(start, "tbMileage").Text);
 				Call(start, "btStart_Click");
@@ -55,7 +56,8 @@ namespace Tests.Rw5
 				Call(ro, "btClose_Click");
 				Assert.Null(pub.fRO);
 
-				fROList list = s.Open(pub.fROList = new fROList(1));
+				Call(s.main, "tsmiEstList_Click");
+				fROList list = pub.fROList;
 				var dgv = Get<DataGridView>(list, "dgv");
 				Assert.Equal(1, dgv.Rows.Count);
 				dgv.Rows[0].Selected = true;
