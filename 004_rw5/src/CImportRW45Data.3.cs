@@ -2,6 +2,17 @@ namespace rw5
 {
     public partial class cImportRW45Data
     {
+        // ImportCust's schedule, payment, cash transaction, order list and order details, static fields rather than
+        // locals: Mono's interpreter takes at most 64 KB of locals a method (with them ImportCust's are 294 KB), and
+        // reaches an instance field only within an object's first 64 KB.
+        private static rw.dll.cSchedule.Schedule uSched;
+        private static rw.dll.cPayment.Payment uPayment;
+        private static rw.dll.cCashTrans.CashTransaction uCashTrans;
+        private static rw.dll.cRO.ROList uROList;
+        private static rw.dll.cRO.RODetail uRODet0;
+        private static rw.dll.cRO.RODetail uRODet;
+        private static rw.dll.cRO.RODetail uRODetail;
+
         /// <summary>
         /// Copies every legacy table in a fixed order: customers, vehicles, vehicle detail, photos,
         /// service reminder labors, schedules, payments, cash transactions, repair orders, and
@@ -20,15 +31,8 @@ namespace rw5
             rw.dll.cVehicle.Vehicle uVeh;
             rw.dll.cVehPhoto.VehiclePhoto uVehPhoto;
             rw.dll.cServRemLabor.ServiceReminderLabor uServRemLabor;
-            rw.dll.cSchedule.Schedule uSched;
-            rw.dll.cPayment.Payment uPayment;
-            rw.dll.cCashTrans.CashTransaction uCashTrans;
-            rw.dll.cRO.ROList uROList;
-            rw.dll.cRO.RODetail uRODet0;
             rw.dll.cROLine.ROLine[] uROLine;
-            rw.dll.cRO.RODetail uRODet;
             rw.dll.cROLine.ROLine[] uROLineOne;
-            rw.dll.cRO.RODetail uRODetail;
             rw.dll.cRevise.Revision uRev;
             rw.dll.cROLine.ROLine uROLine2;
             string defTech;
