@@ -87,7 +87,7 @@ namespace rw5 {
 			// Built with an empty supplier; the tire call below updates this shared order by
 			// reference.
 			pub.eOrder = pub.cOrder.GetEOrderDefaults(pub.co, new rw.dll.cSupplier.Supplier(), roList, roList.EstID.ToString(), pub.set.price.RateRetail, 0, 0, pub.app.DebugPath, pub.set.opt.FirstLast);
-			pub.cTireConnect.ConnectToTireConnectWeb(this, "YOUR_TIRECONNECT_API_KEY", "YOUR_TIRECONNECT_LOCATION_ID", ref pub.eOrder);
+			pub.cTireConnect.ConnectToTireConnectWeb(this, pub.set.misc.TireConnectAPIKey, pub.set.misc.TireConnectLoc, ref pub.eOrder);
 		}
 		/// <summary>
 		/// Clean up any resources being used.
