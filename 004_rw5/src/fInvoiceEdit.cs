@@ -104,7 +104,7 @@ namespace rw5
             }
             CalcTotal();
             inv.RemBal = inv.Total;
-            if (!pub.cInvoice.SaveInvoice(pub.CID, pub.co.CompanyID, ref inv, pub.rwCnn.cnn, false, ref pub.err))
+            if (!pub.cInvoice.SaveInvoice(pub.CID, pub.co.CompanyID, ref inv, pub.rwCnnHx.cnn, false, ref pub.err))
             {
                 return;
             }

@@ -14,7 +14,7 @@ namespace Tests.Rw5
 		[Fact]
 		public void PurchaseOrderForANewSupplierOrderedAndReceivedIntoStock()
 		{
-			using (var s = new Rw5Shop())
+			using (var s = new Rw5Shop(true))
 			{
 				// Supplier ▸ Information: a new supplier.
 				fSuppSel sel = s.Open(pub.fSuppSel = new fSuppSel());
@@ -48,6 +48,30 @@ namespace Tests.Rw5
 				Assert.Equal("Brake pads", part.Desc);
 				Assert.Equal(4f, part.stat[0].QOH);
 				Assert.Equal(25m, part.stat[0].Cost);
+				foreach (Form f in s.owner.MdiChildren) f.Close();
+
+				// Supplier ▸ All Invoices and Received Items list the invoice and its received line.
+				Call(s.main, "tsmiSuppInv_Click");
+				var row = Get<DataGridView>(pub.fInvoiceSel, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("INV-77", row["InvNo"].Value);
+				Assert.Equal(100m, System.Convert.ToDecimal(row["Total"].Value));
+				Call(s.main, "tsmiSuppRec_Click");
+				row = Get<DataGridView>(pub.fOrderSelInv, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("BP-114", row["Desc1"].Value);
+				Assert.Equal("INV-77", row["InvNo"].Value);
+				// Supplier ▸ Information: the invoice is owed, and a payment of 20.00 (fSuppPay) pays it down.
+				Call(s.main, "tsmiSuppInfo_Click");
+				pub.fSuppSel.tbSearch.Text = "Parts";
+				Call(pub.fSuppSel, "btOpen_Click");
+				Assert.Equal("100.00", Get<TextBox>(pub.fSuppEdit, "tbBalance").Text);
+				s.OnDialog<fSuppPay>(f =>
+				{
+					Set(f, "tbAmount", "20.00");
+					Call(f, "btPay_Click");
+					if (f.Visible) f.Close();
+				});
+				Call(pub.fSuppEdit, "btPay_Click");
+				Assert.Equal("80.00", Get<TextBox>(pub.fSuppEdit, "tbBalance").Text);
 				Assert.Equal("", s.Errors());
 			}
 		}

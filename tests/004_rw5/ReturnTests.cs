@@ -1,6 +1,7 @@
 // A part in stock returned to its supplier as Inventory ▸ Return Parts does it (fPartSel with a credit memo → fReturn):
-// its quantity on hand goes down, and the pending return is credited by a new credit memo (Supplier ▸ All Credit
-// Memos: fCreditMemoSel → fCreditMemoEdit) that the list then shows for the supplier.
+// its quantity on hand goes down, it is listed under Inventory ▸ Pending Returns, and it is credited by a new credit
+// memo (Supplier ▸ All Credit Memos: fCreditMemoSel → fCreditMemoEdit) that the list then shows for the supplier, with
+// the part under Supplier ▸ Returned Items.
 using System.Linq;
 using System.Windows.Forms;
 using rw.dll;
@@ -16,7 +17,7 @@ namespace Tests.Rw5
 		[Fact]
 		public void PartInStockReturnedToItsSupplierIsCreditedByAMemo()
 		{
-			using (var s = new Rw5Shop())
+			using (var s = new Rw5Shop(true))
 			{
 				// Four brake pads at 25.00 bought from Parts Plus (an order received on the supplier's invoice).
 				fSuppSel supps = s.Open(pub.fSuppSel = new fSuppSel());
@@ -59,9 +60,15 @@ namespace Tests.Rw5
 				cPart.Part part = pub.cPart.GetPartFromBarcode(pub.CID, pub.co.CompanyID, "BP-114", false, pub.rwCnn.cnn, false, ref pub.err);
 				Assert.Equal(3f, part.stat[0].QOH);
 				Call(sel, "btClose_Click");
+				// Inventory ▸ Pending Returns lists it.
+				Call(s.main, "tsmiPendingRet_Click");
+				var row = Get<DataGridView>(pub.fPendingRet, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("BP-114", row["Desc1"].Value);
+				Assert.Equal(1f, System.Convert.ToSingle(row["QtyRet"].Value));
 
 				// Supplier ▸ All Credit Memos: a new memo for Parts Plus credits its pending return.
-				fCreditMemoSel memos = s.Open(pub.fCreditMemoSel = new fCreditMemoSel());
+				Call(s.main, "tsmiSuppCredit_Click");
+				fCreditMemoSel memos = pub.fCreditMemoSel;
 				Call(memos, "btNew_Click");
 				fCreditMemoEdit memo = pub.fCreditMemoEdit;
 				Get<ComboBox>(memo, "cbSupp").Text = "Parts Plus";
@@ -70,10 +77,15 @@ namespace Tests.Rw5
 				Call(memo, "btSave_Click");
 				Call(memo, "btClose_Click");
 				Call(memos, "fCreditMemoSel_Activated");
-				var row = Get<DataGridView>(memos, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				row = Get<DataGridView>(memos, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
 				Assert.Equal("Parts Plus", row["CoName"].Value);
 				Assert.Equal("CM-5", row["CreditNo"].Value);
 				Assert.Equal(25m, System.Convert.ToDecimal(row["Amount"].Value));
+				// Supplier ▸ Returned Items lists the part on the memo.
+				Call(s.main, "tsmiSuppRet_Click");
+				row = Get<DataGridView>(pub.fOrderSelCM, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("BP-114", row["Desc1"].Value);
+				Assert.Equal("CM-5", row["CreditNo"].Value);
 				Assert.Equal("", s.Errors());
 			}
 		}
