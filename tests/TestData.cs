@@ -1,6 +1,6 @@
 // Test data helper: fresh copies of the databases the program installs (blank.zip, built by 004_rw5/data/data.targets
-// beside the test output) and of the content files, each in its own temp folder, and the Jet connection string
-// cMain.GetConnectionStrings builds for a file.
+// beside the test output), of the content files and of the SQL Server catalogs, each in its own temp folder, and the
+// Jet connection string cMain.GetConnectionStrings builds for a file.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -33,6 +33,16 @@ namespace Tests
 			string file = NewTempFolder() + name;
 			File.Copy(Path.Combine(OutDir, name), file);
 			return file;
+		}
+
+		/// <summary>A new folder holding copies of the SQL Server catalogs the build ships (sqlserver/*.db): the OleDb
+		/// stand-in's catalog folder (OleDbConnection.SqlServerDataFolder).</summary>
+		public static string CatalogFolder()
+		{
+			string dir = NewTempFolder();
+			foreach (string f in Directory.GetFiles(Path.Combine(OutDir, "sqlserver")))
+				File.Copy(f, dir + Path.GetFileName(f));
+			return dir;
 		}
 
 		/// <summary>The connection string cMain builds: DB_PASSWORD for the databases, CONTENT_DB_PASSWORD for the

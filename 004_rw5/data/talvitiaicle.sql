@@ -146,6 +146,7 @@ INSERT INTO tblDriveType (DriveTypeID, DriveType) VALUES (1, 'FWD'), (2, 'RWD'),
 INSERT INTO tblBrakeConfig (BrakeConfigID, FrontBrakeType, RearBrakeType, BrakeSystem, ABS) VALUES
   (1, 'Disc', 'Disc', 'Power', '4-Wheel'), (2, 'Disc', 'Drum', 'Power', '4-Wheel');
 INSERT INTO tblSteeringConfig (SteeringConfigID, SteeringType, SteeringSystem) VALUES (1, 'Rack and Pinion', 'Power');
+INSERT INTO tblSpringTypeConfig (SpringTypeConfigID, FrontSpringType, RearSpringType) VALUES (1, 'Coil', 'Leaf');
 INSERT INTO tblBedConfig (BedConfigID, BedLength, BedLengthMetric, BedType) VALUES (1, '67.0', '170.2', 'Fleetside');
 INSERT INTO tblWheelBase (WheelBaseID, WheelBase, WheelBaseMetric) VALUES (1, '104.3', '264.9'), (2, '144.5', '367.0'),
   (3, '107.9', '274.1'), (4, '105.1', '267.0'), (5, '109.3', '277.6');

@@ -184,7 +184,7 @@ namespace fenrozo.dll
             ItemGrid.Columns["Group1ID"].Visible = false;
             ItemGrid.Columns["SubgroupID"].Visible = false;
             ItemGrid.Columns["RW"].Visible = false;
-            ItemGrid.Columns["Alldata"].Visible = false;
+            ItemGrid.Columns["AllData"].Visible = false;
             ItemGrid.Columns["CarQuest"].Visible = false;
             ItemGrid.Columns["DST"].Visible = false;
             ItemGrid.Columns["EPart"].Visible = false;
@@ -207,8 +207,8 @@ namespace fenrozo.dll
             ItemGrid.Columns["ItemTitle"].Resizable = DataGridViewTriState.False;
             ItemGrid.Columns["RWCheck"].Width = 50;
             ItemGrid.Columns["RWCheck"].Resizable = DataGridViewTriState.False;
-            ItemGrid.Columns["AlldataCheck"].Width = 50;
-            ItemGrid.Columns["AlldataCheck"].Resizable = DataGridViewTriState.False;
+            ItemGrid.Columns["AllDataCheck"].Width = 50;
+            ItemGrid.Columns["AllDataCheck"].Resizable = DataGridViewTriState.False;
             ItemGrid.Columns["CarQuestCheck"].Width = 50;
             ItemGrid.Columns["CarQuestCheck"].Resizable = DataGridViewTriState.False;
             ItemGrid.Columns["DSTCheck"].Width = 50;

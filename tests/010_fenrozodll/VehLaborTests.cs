@@ -11,17 +11,10 @@ namespace Tests
 		public void LaborTimeIsKeptForItsVehicle()
 		{
 			// The labor guide lives in the SQL Server catalog 'fenrozo': through the OleDb stand-in a
-			// file fenrozo.db in the folder that stands for the server.
-			string dir = Path.Combine(Path.GetTempPath(), "fenrozo" + Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
+			// file fenrozo.db in the folder that stands for the server (a copy of the shipped one).
+			string dir = TestData.CatalogFolder();
 			string server = OleDbConnection.SqlServerDataFolder;
 			OleDbConnection.SqlServerDataFolder = dir;
-			File.WriteAllBytes(Path.Combine(dir, "fenrozo.db"), new byte[0]);
-			using (var c = new OleDbConnection("Provider=SQLOLEDB;Initial Catalog=fenrozo"))
-			{
-				c.Open();
-				new OleDbCommand("CREATE TABLE tblVehLabor (VehLaborID INT PRIMARY KEY, YearID INT, MakeID INT, ModelID INT, SubmodelID INT, BodyID INT, EngineID INT, ROLineID INT, GroupID INT, LaborID INT, Labor TEXT, Description TEXT, HrsBilled NUMERIC, HrsWorked NUMERIC)", c).ExecuteNonQuery();
-			}
 			string err = null;
 			new cFenroZo();
 			AppState.cFenroZo.GetConnectionStrings();
