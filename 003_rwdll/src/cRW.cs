@@ -1415,7 +1415,8 @@ namespace rw.dll
             // Same view rule as SetDateTime: an item the user may not view keeps its old text.
             if ((ItemID == 0) || !(AccessNeededView > AccessLevel))
             {
-                mtb.Text = val;
+                // Mono's MaskedTextBox refuses a null Text, which .NET takes as empty.
+                mtb.Text = val ?? "";
             }
             // The mask is used only while the field is empty. A stored value is shown without a
             // mask so it displays as saved.

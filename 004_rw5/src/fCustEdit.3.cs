@@ -109,6 +109,9 @@ namespace rw5 {
         #region Methods
         private void SetUpForm() {
             cnn = pub.rwCnn.cnn;
+            // Mono does not always raise Activated for an MDI child shown again (the vehicle editor or an order
+            // closing): being shown runs the same handler, which fActivate keeps to once.
+            VisibleChanged += (s, e) => { if (Visible) fCustEdit_Activated(s, e); };
             dgvStat.ColumnHeadersDefaultCellStyle.Font = pub.print.FONTMS_8;
             dgvStat.RowTemplate.Height = pub.RowHeight;
             dgvVeh1.ColumnHeadersDefaultCellStyle.Font = pub.print.FONTMS_8;

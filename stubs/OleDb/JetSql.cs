@@ -1,7 +1,8 @@
 // Part of the OleDb provider stand-in: rewrites the few Jet / T-SQL forms that SQLite can't read, and nothing else:
 // #date# and CONVERT(DATETIME, '…') literals to ISO text, CDate(?) / CONVERT(DATETIME, ?) to a date parameter,
 // string + to ||, Left(x, n) to substr, IsNull(x) to (x IS NULL), ISNULL(a, b) to ifnull, SWITCH to CASE,
-// TOP n to LIMIT n, alias = CASE … END to CASE … END AS alias, a number written against AND / OR apart from it.
+// TOP n to LIMIT n, alias = CASE … END to CASE … END AS alias, a number written against AND / OR apart from it,
+// an ORDER BY name that names a column of the select list to that column (Jet reads it so; SQLite may find two).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,6 +30,7 @@ static class JetSql
 		Plus(t);
 		t = AliasCase(t);
 		t = Top(t);
+		OrderBy(t);
 		StringBuilder sb = new StringBuilder();
 		int n = 0;
 		foreach (Tok k in t)
@@ -322,6 +324,58 @@ static class JetSql
 			t = o;
 		}
 		return t;
+	}
+
+	// SELECT a.X, … ORDER BY X  →  … ORDER BY a.X (not after a UNION, whose ORDER BY names the result's columns)
+	static void OrderBy(List<Tok> t)
+	{
+		for (int i = 0; i < t.Count; i++)
+		{
+			int by = Next(t, i + 1);
+			if (!t[i].Is("ORDER") || by < 0 || !t[by].Is("BY")) continue;
+			int d = 0, sel = -1;
+			for (int j = i - 1; j >= 0 && sel < 0; j--)
+			{
+				if (t[j].Text == ")") d++;
+				else if (t[j].Text == "(" && --d < 0) break;
+				else if (d == 0 && t[j].Is("SELECT")) sel = j;
+			}
+			int u = Prev(t, sel - 1);
+			if (sel < 0 || (u >= 0 && (t[u].Is("UNION") || t[u].Is("ALL")))) continue;
+			Dictionary<string, List<Tok>> cols = new Dictionary<string, List<Tok>>(StringComparer.OrdinalIgnoreCase);
+			List<Tok> cur = new List<Tok>();
+			d = 0;
+			int from = Next(t, sel + 1);
+			for (int j = from >= 0 && t[from].Is("DISTINCT") ? from + 1 : sel + 1; j < i; j++)
+			{
+				if (t[j].Text == "(") d++;
+				else if (t[j].Text == ")") d--;
+				if (d == 0 && (t[j].Text == "," || t[j].Is("FROM")))
+				{
+					List<Tok> c = Trimmed(cur);
+					if (c.Count == 3 && c[0].Kind == Kind.Ident && c[1].Text == "." && c[2].Kind == Kind.Ident)
+						cols[c[2].Text.Trim('[', ']')] = c;
+					cur = new List<Tok>();
+					if (t[j].Is("FROM")) break;
+				}
+				else cur.Add(t[j]);
+			}
+			d = 0;
+			for (int j = by + 1; j < t.Count; j++)
+			{
+				if (t[j].Text == "(") d++;
+				else if (t[j].Text == ")" && --d < 0) break;
+				int p = Prev(t, j - 1), n = Next(t, j + 1);
+				if (d == 0 && t[j].Kind == Kind.Ident && cols.ContainsKey(t[j].Text.Trim('[', ']')) &&
+					(t[p].Text == "," || p == by) && (n < 0 || t[n].Text != "."))
+				{
+					List<Tok> c = cols[t[j].Text.Trim('[', ']')];
+					t.RemoveAt(j);
+					t.InsertRange(j, c);
+					j += c.Count - 1;
+				}
+			}
+		}
 	}
 
 	// SELECT TOP n …  →  SELECT … LIMIT n (at the end of that SELECT, inside its parentheses if it has any)

@@ -77,10 +77,11 @@ namespace Tests.Rw
 
 		/// <summary>A repair order as fStart starts it (cRO.StartRO), a labor line and a part line charged as fRO charges
 		/// them (cROLine.ChargeLabor, ChargePart), then read, computed and saved as fStart does after charging.</summary>
-		public Order NewRO(cCust.Customer cust, float hrs, decimal rate, int qty, decimal retail)
+		public Order NewRO(cCust.Customer cust, float hrs, decimal rate, int qty, decimal retail, cVehicle.Vehicle veh = default(cVehicle.Vehicle))
 		{
 			var o = new Order();
 			o.list.cust = cust;
+			o.list.veh = veh;
 			o.list.StatusID = (int)cROLine.StatusEnum.Active;
 			o.det.MileageIn = 61000;
 			pub.cRO.StartRO(CID, co.CompanyID, ref o.list, ref o.det, misc.NextEstID, def, opt, price, arrEmp, false, cnn, cnnHx, false, ref err);
