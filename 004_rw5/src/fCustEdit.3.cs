@@ -275,7 +275,6 @@ namespace rw5 {
                     pub.sdr_forms.SetDGVColumn(dgvStat, "DatePosted", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");
                     pub.sdr_forms.SetDGVColumn(dgvStat, "ROID", Resources.sRONo, true, false, false, 80, 2, null);
                     pub.sdr_forms.SetDGVColumn(dgvStat, "CTID", Resources.sCTNo, true, false, false, 80, 2, null);
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Vehicle", Resources.sVehicle, true, false, false, 250, 0, null);
                     pub.sdr_forms.SetDGVColumn(dgvStat, "Total", Resources.sTotalD, true, false, false, 90, 2, "f");
                     break;
                 case 2:
@@ -1139,7 +1138,7 @@ namespace rw5 {
             if (!HxLoaded) { type = 0; PopGridStat(); HxLoaded = true; }
             cCust.StatementReport rpt = new cCust.StatementReport();
             rpt.cust = cust;
-            rpt.arrHxList = pub.cHistoryList.GetHistoryListArrayStatements(pub.CID, cust.CompanyID, cust.CustID, chkAll.Checked ? null : dtStart.Value.ToShortDateString(), chkAll.Checked ? null : dtEnd.Value.ToShortDateString(), pub.rwCnnHx.cnn, false, ref pub.err);
+            rpt.arrHxList = pub.cHistoryList.GetHistoryListArrayStatements(pub.CID, cust.CompanyID, cust.CustID, (chkAll.Checked ? DateTimePicker.MinimumDateTime : dtStart.Value).ToShortDateString(), (chkAll.Checked ? DateTimePicker.MaximumDateTime : dtEnd.Value).ToShortDateString(), pub.rwCnnHx.cnn, false, ref pub.err);
             if (rpt.arrHxList == null) {
                 pub.sdr_forms.avMessageBox(this, Resources.custNoStat, Resources.custNoStatCap, MessageBoxButtons.OK, MessageBoxIcon.Information, pub.set.av.EnableSpeech);
                 return;

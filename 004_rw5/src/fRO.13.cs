@@ -200,13 +200,17 @@ namespace rw5
                 {
                     pub.fReprint.Visible = true;
                 }
-                else if (pub.fCustSel != null)
-                {
-                    pub.fCustSel.Visible = true;
-                }
                 else if (pub.fVehEdit != null)
                 {
                     pub.fVehEdit.Visible = true;
+                }
+                else if (pub.fCustEdit != null)
+                {
+                    pub.fCustEdit.Visible = true;
+                }
+                else if (pub.fCustSel != null)
+                {
+                    pub.fCustSel.Visible = true;
                 }
             }
             else

@@ -85,5 +85,61 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		[Fact]
+		public void HistoryOfACustomerAndItsStatementOfAllOrders()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cCust.Customer cust = s.shop.NewCust("Ada", "Lovelace");
+				foreach (decimal retail in new[] { 20m, 35m })
+					s.shop.Finish(s.shop.NewRO(cust, 1f, 100m, 1, retail));
+				Call(s.main, "tsmiHistory_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Get<TabControl>(edit, "tcCust").SelectedIndex = 1;
+				Get<CheckBox>(edit, "chkAll").Checked = true;
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(edit, "llPrintStat_LinkClicked");
+				string text = PrintTests.PdfText(pub.app.TmpPath + "Statement.pdf");
+				Assert.Matches(@"RO num1 \| Est num1\s+120\.00", text);
+				Assert.Matches(@"RO num2 \| Est num2\s+135\.00", text);
+
+				Get<RadioButton>(edit, "rbChargeOnly").Checked = true;
+				DataGridView dgv = Get<DataGridView>(edit, "dgvStat");
+				Assert.Equal(2, dgv.Rows.Count);
+				dgv.Rows[0].Selected = true;
+				Call(edit, "btOpen_Click");
+				pub.fROHx.Close();
+				Assert.True(edit.Visible);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void InspectionSavedThroughAlmevanIsListed()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				string err = null;
+				var template = new almevan.dll.cTemplate.Template { CID = pub.CID, Title = "Safety check" };
+				Assert.True(new almevan.dll.cTemplate().SaveTemplate(pub.CID, ref template, pub.rwCnn.cnn, ref err), err);
+				var inspect = new almevan.dll.cInspect.Inspection { CID = pub.CID, CompanyID = 1, TemplateCID = pub.CID,
+					TemplateID = template.TemplateID, StartDate = "2024-05-01", Tech = "Lee" };
+				inspect.veh.Make = "Honda";
+				Assert.True(new almevan.dll.cInspect().SaveInspection(pub.CID, ref inspect, pub.rwCnn.cnn, ref err), err);
+
+				Call(s.main, "tsmiInspect_Click");
+				fVehInspect list = s.owner.MdiChildren.OfType<fVehInspect>().Single();
+				var items = Get<ListView>(list, "lvInspect").Items;
+				Assert.Equal(1, items.Count);
+				Assert.Equal("Honda", items[0].SubItems[1].Text);
+				Assert.Equal("Lee", items[0].SubItems[2].Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }

@@ -8,37 +8,22 @@ namespace Tests.Almevan
 {
     /// <summary>
     /// almevan's inspections, saved and read back through cInspect and cInspectTire on a
-    /// connection the caller hands in (a temp SQLite file holding the tables they use).
+    /// connection the caller hands in (a fresh copy of the blank shop database, which ships the tables they use).
     /// </summary>
     public class InspectTests : IDisposable
     {
-        private readonly string file = Path.Combine(Path.GetTempPath(), "almevan_" + Guid.NewGuid().ToString("N") + ".db");
+        private readonly string dir = Tests.TestData.NewDataFolder();
         private readonly OleDbConnection cnn;
 
         public InspectTests()
         {
-            File.WriteAllBytes(file, new byte[0]);
-            cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file);
-            cnn.Open();
-            new OleDbCommand("CREATE TABLE tblInspect (CID INTEGER NOT NULL, CompanyID INTEGER NOT NULL, InspectID INTEGER NOT NULL, " +
-                "TemplateCID INTEGER, TemplateID INTEGER, ROListCID INTEGER, ROListCoID INTEGER, ROListID INTEGER, EstID INTEGER, " +
-                "StartDate DATETIME, EndDate DATETIME, Tech TEXT, VIN TEXT, ModelYear TEXT, Make TEXT, Model TEXT, Submodel TEXT, " +
-                "Body TEXT, Engine TEXT, Mileage INTEGER, SOC TEXT, License TEXT, Color TEXT, Complete INTEGER, Customer TEXT, " +
-                "Add1 TEXT, City TEXT, State TEXT, Zip TEXT, Country TEXT, CustEmail TEXT, MsgPhone TEXT, Filename TEXT, " +
-                "Comments TEXT, Options TEXT, Demo INTEGER, PRIMARY KEY (CID, CompanyID, InspectID))", cnn).ExecuteNonQuery();
-            string tire = "CREATE TABLE tblInspectTire (CID INTEGER NOT NULL, InspectID INTEGER NOT NULL, CompanyID INTEGER, " +
-                "FTireSize TEXT, FDim1 TEXT, FDim2 TEXT, FRad TEXT, FSpeed TEXT, FTireLoad TEXT, FPSIOE INTEGER, SameOnRear INTEGER, " +
-                "RTireSize TEXT, RDim1 TEXT, RDim2 TEXT, RRad TEXT, RSpeed TEXT, RTireLoad TEXT, RPSIOE INTEGER";
-            foreach (string w in new[] { "LF", "RF", "RR", "LR", "Spare" })
-                tire += ", " + w + "PSIOE INTEGER, " + w + "PSIIn INTEGER, " + w + "PSIOut INTEGER, " + w + "Tread TEXT, " + w + "Wear TEXT, " + w + "Ret INTEGER";
-            new OleDbCommand(tire + ", PRIMARY KEY (CID, InspectID))", cnn).ExecuteNonQuery();
-            cnn.Close();
+            cnn = new OleDbConnection(Tests.TestData.JetCnn(dir + "rw5.mdb"));
         }
 
         public void Dispose()
         {
             cnn.Dispose();
-            File.Delete(file);
+            Directory.Delete(dir, true);
         }
 
         private static cInspect.Inspection NewInspection(string vin)
