@@ -109,6 +109,9 @@ namespace rw5 {
         #region Methods
         private void SetUpForm() {
             cnn = pub.rwCnn.cnn;
+            // Mono does not always raise Activated for an MDI child shown again (the vehicle editor or an order
+            // closing): being shown runs the same handler, which fActivate keeps to once.
+            VisibleChanged += (s, e) => { if (Visible) fCustEdit_Activated(s, e); };
             dgvStat.ColumnHeadersDefaultCellStyle.Font = pub.print.FONTMS_8;
             dgvStat.RowTemplate.Height = pub.RowHeight;
             dgvVeh1.ColumnHeadersDefaultCellStyle.Font = pub.print.FONTMS_8;
@@ -272,7 +275,6 @@ namespace rw5 {
                     pub.sdr_forms.SetDGVColumn(dgvStat, "DatePosted", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");
                     pub.sdr_forms.SetDGVColumn(dgvStat, "ROID", Resources.sRONo, true, false, false, 80, 2, null);
                     pub.sdr_forms.SetDGVColumn(dgvStat, "CTID", Resources.sCTNo, true, false, false, 80, 2, null);
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Vehicle", Resources.sVehicle, true, false, false, 250, 0, null);
                     pub.sdr_forms.SetDGVColumn(dgvStat, "Total", Resources.sTotalD, true, false, false, 90, 2, "f");
                     break;
                 case 2:
@@ -1135,7 +1137,7 @@ namespace rw5 {
             if (!HxLoaded) { type = 0; PopGridStat(); HxLoaded = true; }
             cCust.StatementReport rpt = new cCust.StatementReport();
             rpt.cust = cust;
-            rpt.arrHxList = pub.cHistoryList.GetHistoryListArrayStatements(pub.CID, cust.CompanyID, cust.CustID, chkAll.Checked ? null : dtStart.Value.ToShortDateString(), chkAll.Checked ? null : dtEnd.Value.ToShortDateString(), pub.rwCnnHx.cnn, false, ref pub.err);
+            rpt.arrHxList = pub.cHistoryList.GetHistoryListArrayStatements(pub.CID, cust.CompanyID, cust.CustID, (chkAll.Checked ? DateTimePicker.MinimumDateTime : dtStart.Value).ToShortDateString(), (chkAll.Checked ? DateTimePicker.MaximumDateTime : dtEnd.Value).ToShortDateString(), pub.rwCnnHx.cnn, false, ref pub.err);
             if (rpt.arrHxList == null) {
                 pub.sdr_forms.avMessageBox(this, Resources.custNoStat, Resources.custNoStatCap, MessageBoxButtons.OK, MessageBoxIcon.Information, pub.set.av.EnableSpeech);
                 return;

@@ -1,5 +1,9 @@
+using System.Linq;
 using System.Windows.Forms;
+using rw.dll;
 using rw5;
+using pub = rw5.pub;
+using Tests.Rw;
 using Xunit;
 using static Tests.Rw5.Rw5Shop;
 
@@ -31,6 +35,109 @@ namespace Tests.Rw5
 				Assert.True(sel.Visible);
 				sel.tbSearch.Text = "Whit";
 				Assert.Contains("Whitfield", sel.dgv.SelectedRows[0].Cells["Cust"].Value.ToString());
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void NewAfterSaveStartsAnEmptyCustomer()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiCustInfo_Click");
+				Call(pub.fCustSel, "btNew_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Set(edit, "tbFirst", "Dana");
+				Set(edit, "tbLast", "Whitfield");
+				Call(edit, "btSave_Click");
+				Call(edit, "btNew_Click");
+				Assert.Equal("", Get<Control>(edit, "tbLast").Text);
+				Set(edit, "tbFirst", "Eli");
+				Set(edit, "tbLast", "Moreno");
+				Call(edit, "btSave_Click");
+				Assert.Equal(new[] { "Moreno", "Whitfield" }, pub.cCust.GetCustArrayReport(pub.app.Owner, pub.CID, null, " ORDER BY LastName",
+					pub.rwCnn.cnn, false, ref pub.err).Select(c => c.Last));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void VehicleFromTheSearchShowsItsFinishedOrder()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cCust.Customer cust = s.shop.NewCust("Lena", "Ortiz");
+				cVehicle.Vehicle v = pub.cVehicle.GetVehicleDef(cust, pub.set.def);
+				v.talviTia.License = "8XYZ321";
+				pub.cVehicle.SaveVehicle(pub.CID, cust.CompanyID, ref v, true, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err);
+				Order o = s.shop.NewRO(cust, 1f, 90m, 1, 30m, v);
+				s.shop.Finish(o);
+
+				Call(s.main, "tsmiVeh_Click");
+				fSearch search = s.owner.MdiChildren.OfType<fSearch>().Single();
+				Get<DataGridView>(search, "dgv").Rows[0].Selected = true;
+				Call(search, "btOpenVeh_Click");
+				fVehEdit veh = pub.fVehEdit;
+				Assert.Equal("tpGen", Get<TabControl>(veh, "tcVeh").SelectedTab.Name);
+				var hx = Get<DataGridView>(veh, "dgvROHx").Rows;
+				Assert.Equal(1, hx.Count);
+				Assert.Equal(o.list.ROID, System.Convert.ToInt32(hx[0].Cells["ROID"].Value));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void HistoryOfACustomerAndItsStatementOfAllOrders()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cCust.Customer cust = s.shop.NewCust("Ada", "Lovelace");
+				foreach (decimal retail in new[] { 20m, 35m })
+					s.shop.Finish(s.shop.NewRO(cust, 1f, 100m, 1, retail));
+				Call(s.main, "tsmiHistory_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Get<TabControl>(edit, "tcCust").SelectedIndex = 1;
+				Get<CheckBox>(edit, "chkAll").Checked = true;
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(edit, "llPrintStat_LinkClicked");
+				string text = PrintTests.PdfText(pub.app.TmpPath + "Statement.pdf");
+				Assert.Matches(@"RO num1 \| Est num1\s+120\.00", text);
+				Assert.Matches(@"RO num2 \| Est num2\s+135\.00", text);
+
+				Get<RadioButton>(edit, "rbChargeOnly").Checked = true;
+				DataGridView dgv = Get<DataGridView>(edit, "dgvStat");
+				Assert.Equal(2, dgv.Rows.Count);
+				dgv.Rows[0].Selected = true;
+				Call(edit, "btOpen_Click");
+				pub.fROHx.Close();
+				Assert.True(edit.Visible);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		[Fact]
+		public void InspectionSavedThroughAlmevanIsListed()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				string err = null;
+				var template = new almevan.dll.cTemplate.Template { CID = pub.CID, Title = "Safety check" };
+				Assert.True(new almevan.dll.cTemplate().SaveTemplate(pub.CID, ref template, pub.rwCnn.cnn, ref err), err);
+				var inspect = new almevan.dll.cInspect.Inspection { CID = pub.CID, CompanyID = 1, TemplateCID = pub.CID,
+					TemplateID = template.TemplateID, StartDate = "2024-05-01", Tech = "Lee" };
+				inspect.veh.Make = "Honda";
+				Assert.True(new almevan.dll.cInspect().SaveInspection(pub.CID, ref inspect, pub.rwCnn.cnn, ref err), err);
+
+				Call(s.main, "tsmiInspect_Click");
+				fVehInspect list = s.owner.MdiChildren.OfType<fVehInspect>().Single();
+				var items = Get<ListView>(list, "lvInspect").Items;
+				Assert.Equal(1, items.Count);
+				Assert.Equal("Honda", items[0].SubItems[1].Text);
+				Assert.Equal("Lee", items[0].SubItems[2].Text);
 				Assert.Equal("", s.Errors());
 			}
 		}
