@@ -17,8 +17,8 @@ namespace belnedex.dll
 {
     /// <summary>
     /// Holds print state in fields between the PrintPage callbacks, so one instance should run one
-    /// print job at a time. FirstPage and iRec are not reset by PrintLabels, so a later job on the
-    /// same instance starts from where the earlier one stopped.
+    /// print job at a time. iRec is not reset by PrintLabels; it goes back to 0 once a job's last
+    /// label is drawn.
     /// </summary>
     public class cBelneDex
     {
@@ -172,8 +172,7 @@ namespace belnedex.dll
             FullPage = fullPage;
             barcode = Barcode;
             web = Web;
-            // Page counters start over for each call, but FirstPage and iRec do not (see the field
-            // notes).
+            // Page counters start over for each call.
             MaxPage = 1;
             PageNo = 1;
             c1Barcode = new C1BarCode();
@@ -191,6 +190,9 @@ namespace belnedex.dll
                     // already been handed to the printer or preview.
                     pDoc = new PrintDocument();
                     pDoc.PrintPage += new PrintPageEventHandler(pDoc_PrintPage);
+                    // Every printing of the document (the preview, its print, the PDF) starts at
+                    // the caller's column and row.
+                    pDoc.BeginPrint += (s, e) => FirstPage = true;
                     if ((printer != null) && (printer != ""))
                     {
                         pDoc.PrinterSettings.PrinterName = printer;

@@ -1,8 +1,11 @@
 // A labor added to the labor library as Libraries ▸ Labor Library does it (fLaborSel → fLaborEdit), then put into a new
 // labor kit (Libraries ▸ Labor Kits: fLKSel → fLKEdit, whose Add opens the labor list for the kit): the kit shows the
 // labor priced at its hours, and the kit list shows the kit. The library's barcode labels (Barcodes → fBarcodeList →
-// the label wizard fLabel, whose preview is switched to PDF) are written to a PDF holding their text.
+// the label wizard fLabel, whose preview is switched to PDF) are written to a PDF holding their text, from the row chosen.
+using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using rw.dll;
 using rw5;
@@ -69,6 +72,7 @@ namespace Tests.Rw5
 				Call(list, "llSelectAll_LinkClicked");
 				s.OnDialog<belnedex.dll.fLabel>(f =>
 				{
+					Get<NumericUpDown>(f, "nudRow").Value = 3;
 					Get<Button>(f, "btPreview").PerformClick();
 					f.Close();
 				});
@@ -80,6 +84,11 @@ namespace Tests.Rw5
 				string text = Tests.Rw.PrintTests.PdfText(file);
 				Assert.Contains(id + "LA", text);
 				Assert.Contains("Replace front pads", text);
+				// on the row chosen in the wizard, as the preview showed it: row 3 of the first label (Avery 2160, top .5 in,
+				// 1 in a row), under the barcode
+				var p = Process.Start(new ProcessStartInfo("pdftotext", "-bbox \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+				Match word = Regex.Match(p.StandardOutput.ReadToEnd(), "yMin=\"([0-9.]+)\"[^>]*>Replace<");
+				Assert.InRange(double.Parse(word.Groups[1].Value, CultureInfo.InvariantCulture), 250, 350);
 				Assert.Equal("", s.Errors());
 			}
 		}
