@@ -175,7 +175,7 @@ namespace rw.dll
                 y += lineHeight * 2;
 
                 if (receiptRpt.pay.payMethod.PayType == 1 || receiptRpt.pay.payMethod.PayType == 5) {
-                    if (receiptRpt.pay.payMethod.PayMethodID == 0) {
+                    if (receiptRpt.pay.payMethod.PayType == 1) {
                         s = rw.dll.Properties.ResourcesPrint.pAmtTenderedC;
                         pub.print.DrawStringL(s, pub.print.FONT_10, leftMargin + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         s = receiptRpt.pay.Amount.ToString("c");

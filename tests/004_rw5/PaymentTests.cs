@@ -2,7 +2,8 @@
 // numbers the order (cRO.FinishRO), moves it to history, puts its total on the customer's balance and closes both forms;
 // it stays unpaid until the cashier (fCashier) takes the payment, from Customer > Cashier's list (the customers with a
 // balance) or the customer's Cashier button. The cash drawer that the cashier opens has no device here:
-// cMain.OpenCashDrawer on a port that is not there stays quiet. The card processor's stand-in declines every card.
+// cMain.OpenCashDrawer on a port that is not there stays quiet. The card processor's stand-in declines every card;
+// an approved answer, as the processor words it, puts the payment on the shop's pay method for its card type.
 using System.Windows.Forms;
 using rw5;
 using Tests.Rw;
@@ -73,6 +74,8 @@ namespace Tests.Rw5
 				string text = PrintTests.PdfText(pub.app.TmpPath + "Payment.pdf");
 				Assert.Contains("Lovelace, Ada", text);
 				Assert.Matches(@"Amount \(\$\):\s+230\.00", text);
+				Assert.Matches(@"Amt tendered:\s+\$250\.00", text);
+				Assert.Matches(@"Change\s+\$20\.00", text);
 
 				s.shop.Reload(o, true);
 				Assert.Equal(0m, o.list.RemBal);
@@ -107,7 +110,6 @@ namespace Tests.Rw5
 				fCashier cashier = pub.fCashier;
 				Get<ComboBox>(cashier, "cbPayMethod").SelectedItem = "Visa";
 				Set(cashier, "tbAmtPaid", "230");
-				System.IO.Directory.CreateDirectory(pub.app.DebugPath);	// rw5's first start makes it; the processor's requests are logged there
 				s.Answer(rw.dll.Properties.Resources.sMerchPartners, "OK");
 				Call(cashier, "btSave_Click");
 				Assert.Same(cashier, pub.fCashier);
@@ -116,6 +118,17 @@ namespace Tests.Rw5
 				s.shop.Reload(o, true);
 				Assert.Equal(230m, o.list.RemBal);
 				Assert.False(o.list.Paid);
+
+				// an approved card goes on the shop's pay method that the processor's card type names
+				foreach (var (card, method) in new[] { ("MasterCard", "MasterCard"), ("AMEX", "American Express"), ("Discover Network", "Discover") })
+				{
+					var pay = new rw.dll.cPayment.Payment();
+					string sig = null;
+					int status = 0;
+					bool partial = false;
+					pub.merchPartners.ReadShowCreditCardFormResponse(Shop.CID, 1, "RESULT=SUCCESS\r\nACCOUNTTYPE=" + card + "\r\n", ref pay, ref sig, ref status, ref partial, pub.app.DebugPath, false, ref pub.err);
+					Assert.Equal(method, pub.cPayMethod.GetPayMethodFromID(pub.set.arrPayMethodAll, pay.payMethod.PayMethodID).Title);
+				}
 				Assert.Equal("", s.Errors());
 			}
 		}
