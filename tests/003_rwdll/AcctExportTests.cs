@@ -115,7 +115,6 @@ namespace Tests.Rw
 		{
 			using (var s = new Rw5Shop(true))
 			{
-				Directory.CreateDirectory(P.app.DebugPath);
 				foreach (string first in new[] { "Ada", "Alan" })
 				{
 					var veh = new cVehicle.Vehicle { cust = s.shop.NewCust(first, "Smith"), Active = true, LSD = DateTime.Today.ToShortDateString() };

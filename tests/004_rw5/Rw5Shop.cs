@@ -84,7 +84,7 @@ namespace Tests.Rw5
 			pub.VehPhotoPicFolder = pub.app.DataPath + "veh_photos" + Path.DirectorySeparatorChar;
 			pub.PDFFolder = pub.app.DataPath + "paperless" + Path.DirectorySeparatorChar;
 			pub.ImagingFolder = pub.app.DataPath + "img" + Path.DirectorySeparatorChar;
-			foreach (string dir in new[] { pub.VehPhotoPicFolder, pub.PDFFolder, pub.ImagingFolder })
+			foreach (string dir in new[] { pub.VehPhotoPicFolder, pub.PDFFolder, pub.ImagingFolder, pub.app.DebugPath })
 				Directory.CreateDirectory(dir);
 			owner.Show();
 			pub.dpi = owner.CreateGraphics();

@@ -17,7 +17,6 @@ namespace Tests.Rw5
 		{
 			using (var s = new Rw5Shop())
 			{
-				Directory.CreateDirectory(pub.app.DebugPath); // as fMain's start makes it
 				fSettings settings = s.Open(pub.fSettings = new fSettings());
 				Call(settings, "llPandL_LinkClicked");
 				fPLSettings pl = s.owner.MdiChildren.OfType<fPLSettings>().Single();
