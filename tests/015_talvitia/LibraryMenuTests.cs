@@ -11,7 +11,8 @@ namespace Tests.Talvitia
     /// <summary>
     /// The library parts' own menus, opened as the library example opens them (examples/LibraryMenus), on copies of
     /// the SQL Server catalogs the build ships (sqlserver/talvitiaicle.db, fenrozo.db): talvitia's VIN Coverage lists
-    /// the sample makes, fenrozo's Vehicle Labor the sample labor times of a 2003 Honda Accord.
+    /// the sample makes, fenrozo's Vehicle Labor the sample labor times of a 2003 Honda Accord; then what is picked on
+    /// talvitia's screens.
     /// </summary>
     public class LibraryMenuTests
     {
@@ -26,6 +27,48 @@ namespace Tests.Talvitia
             Application.DoEvents();
         }
 
+        static void Pick(object form, string list, string text)
+        {
+            object c = Get<Control>(form, list);
+            if (c is ComboBox cb) cb.SelectedIndex = cb.FindStringExact(text);
+            else ((ListBox)c).SelectedIndex = ((ListBox)c).FindStringExact(text);
+        }
+
+        static string[] Column(DataGridView dgv, string column)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        static sdr_sql.dll.cSDRSql.Connection Catalog(string name)
+        {
+            var c = new sdr_sql.dll.cSDRSql.Connection { cnnStr = "Provider=SQLOLEDB;Data Source=localhost;Initial Catalog=" + name + ";" };
+            c.cnn = new OleDbConnection(c.cnnStr);
+            return c;
+        }
+
+        /// <summary>Calls show, which opens dialogs, and hands each dialog (a modal form) to handle once it shows,
+        /// then closes it; a message box is closed as it is. The first exception handle throws is returned.</summary>
+        static Exception Dialogs(Action show, Action<Form> handle)
+        {
+            Exception thrown = null;
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && handled.Add(f)).ToList())
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { handle(f); }
+                        catch (Exception ex) { thrown = thrown ?? ex; }
+                        f.Close();
+                    }));
+            };
+            timer.Start();
+            show();
+            timer.Dispose();
+            return thrown;
+        }
+
         [Fact]
         public void VinCoverageAndVehicleLaborListTheShippedCatalogsRows()
         {
@@ -33,46 +76,69 @@ namespace Tests.Talvitia
             OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
             try
             {
-                var vehCnn = new sdr_sql.dll.cSDRSql.Connection { cnnStr = "Provider=SQLOLEDB;Data Source=localhost;Initial Catalog=talvitiaicle;" };
-                vehCnn.cnn = new OleDbConnection(vehCnn.cnnStr);
-                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, vehCnn).ShowMenu();
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
                 Click(pub.fMenu, "btVINCoverage_Click");
                 var makes = Get<DataGridView>(pub.fVINCoverage, "dgv").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Make"].Value);
                 Assert.Equal(new object[] { "Ford", "Honda", "Toyota" }, makes);
                 pub.fVINCoverage.Close();
                 pub.fMenu.Close();
 
-                // fenrozo's menu and its Vehicle Labor list are dialogs: each is handled once it shows
+                // fenrozo's menu and its Vehicle Labor list are dialogs
                 string[] labor = null;
-                Exception thrown = null;
-                var handled = new HashSet<Form>();
-                var timer = new Timer { Interval = 300 };
-                timer.Tick += (s, e) =>
+                Assert.Null(Dialogs(() => new fenrozo.dll.cFenroZo().ShowMenu(null), f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && handled.Add(f)).ToList())
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            try
-                            {
-                                if (f is fenrozo.dll.fMenu)
-                                    Click(f, "btVehLabor_Click");
-                                else if (f is fenrozo.dll.fVehLaborSel)
-                                {
-                                    Get<ComboBox>(f, "cbYear").SelectedItem = 2003;
-                                    Get<ComboBox>(f, "cbMake").SelectedItem = "Honda";
-                                    Get<ComboBox>(f, "cbModel").SelectedItem = "Accord";
-                                    labor = Get<DataGridView>(f, "dgv").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Labor"].Value).ToArray();
-                                }
-                            }
-                            catch (Exception ex) { thrown = ex; }
-                            f.Close();
-                        }));
-                };
-                timer.Start();
-                new fenrozo.dll.cFenroZo().ShowMenu(null);
-                timer.Dispose();
-                Assert.Null(thrown);
+                    if (f is fenrozo.dll.fMenu)
+                        Click(f, "btVehLabor_Click");
+                    else if (f is fenrozo.dll.fVehLaborSel)
+                    {
+                        Get<ComboBox>(f, "cbYear").SelectedItem = 2003;
+                        Get<ComboBox>(f, "cbMake").SelectedItem = "Honda";
+                        Get<ComboBox>(f, "cbModel").SelectedItem = "Accord";
+                        labor = Column(Get<DataGridView>(f, "dgv"), "Labor");
+                    }
+                }));
                 Assert.Equal(new[] { "Brake Pads", "Thermostat" }, labor);
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
+        public void VehicleMenuScreensFollowWhatIsPicked()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
+
+                // Database Editor: the year's vehicles of the make, narrowed to the picked model and submodel
+                Click(pub.fMenu, "btEdit_Click");
+                Pick(pub.fDBEditor, "cbMake", "Honda");
+                Pick(pub.fDBEditor, "cbYear", "2003");
+                Pick(pub.fDBEditor, "cbModel", "Accord");
+                Pick(pub.fDBEditor, "cbSubmodel", "LX");
+                Assert.Equal(new[] { "LX" }, Column(Get<DataGridView>(pub.fDBEditor, "dgvTalviTia"), "Submodel"));
+                pub.fDBEditor.Close();
+
+                // WMIs: filtered by make
+                Click(pub.fMenu, "btWMI_Click");
+                Pick(pub.fWMISel, "cbMake", "Honda");
+                Assert.Equal(new[] { "19X", "1HG", "2HG" }, Column(Get<DataGridView>(pub.fWMISel, "dgv"), "WMI"));
+                pub.fWMISel.Close();
+
+                // Country lists the countries of the catalog the menu names, in a program that gave valvorio none
+                valvorio.dll.AppServices.regCnn = default(sdr_sql.dll.cSDRSql.Connection);
+                string[] countries = null;
+                Assert.Null(Dialogs(() => Click(pub.fMenu, "btCountry_Click"), f =>
+                {
+                    if (f is valvorio.dll.fCountrySel)
+                        countries = Column(Get<DataGridView>(f, "dgv"), "Country");
+                }));
+                Assert.Equal(new[] { "Canada", "Mexico", "United States" }, countries);
+                pub.fMenu.Close();
             }
             finally
             {

@@ -44,6 +44,7 @@ namespace talvitia.dll
       pub.regCnn.pass = "Integrated Security=SSPI";
       pub.regCnn.cnnStr = pub.regCnn.provider + pub.regCnn.db + pub.regCnn.user + pub.regCnn.pass;
       pub.regCnn.cnn = new OleDbConnection(pub.regCnn.cnnStr);
+      pub.reg = new valvorio.dll.cValvoRio(melratorApp, pub.regCnn);
       valvorio.dll.fCountrySel fCountry = new valvorio.dll.fCountrySel();
       fCountry.ShowDialog(this);
       // A form shown with ShowDialog is not disposed when it closes, so it is released here.

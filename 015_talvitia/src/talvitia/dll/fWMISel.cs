@@ -63,7 +63,9 @@ namespace talvitia.dll
         private void PopGrid(int MakeID)
         {
             // Old columns are dropped so that the columns generated from the new view replace them
-            // before FormatGrid looks them up by name.
+            // before FormatGrid looks them up by name. The current cell is left first: Mono's Clear
+            // empties the rows before it leaves that cell, and reading it then throws.
+            dgv.CurrentCell = null;
             dgv.Columns.Clear();
 
             pub.cWMI.PopWMIDGV(MakeID, ref ds, ref dv, pub.vehCnn.cnn);
