@@ -248,7 +248,7 @@ namespace fenrozo.dll
 
 			bool Connected = false;
 
-			string strSQL = "SELECT * FROM tblItem WHERE GroupID = " + GroupID + " AND SubgroupID = " + SubgroupID;
+			string strSQL = "SELECT * FROM tblItems WHERE GroupID = " + GroupID + " AND SubgroupID = " + SubgroupID;
 
 			try
 			{

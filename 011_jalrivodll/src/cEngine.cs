@@ -185,7 +185,8 @@ namespace jalrivo.dll {
                 // body. An empty string instead filters by body but not by submodel. Callers must
                 // pick null or "" on purpose.
                 if (submodel == null && arr == null) {
-                    sSQL = "SELECT DISTINCT tblEngine.EngineID, VehicleID, Liters, CID, Cylinders, Block " +
+                    sSQL = "SELECT DISTINCT tblEngine.EngineID, VehicleID, Liters, CC, CID, Cylinders, Block, Aspiration, EngDesg, EngVIN, " +
+                        "FuelDel, FuelDelSub, Ignition, Fuel, Mfr " +
                         "FROM tblSubmodel INNER JOIN " +
                         "((tblMfr INNER JOIN (tblIgnition INNER JOIN (tblFuel INNER JOIN (tblAspiration INNER JOIN tblEngine ON " +
                         "tblAspiration.AspirationID = tblEngine.AspirationID) ON tblFuel.FuelID = tblEngine.FuelID) ON tblIgnition.IgnitionID = " +

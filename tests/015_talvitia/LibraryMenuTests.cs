@@ -12,7 +12,7 @@ namespace Tests.Talvitia
     /// The library parts' own menus, opened as the library example opens them (examples/LibraryMenus), on copies of
     /// the SQL Server catalogs the build ships (sqlserver/talvitiaicle.db, fenrozo.db): talvitia's VIN Coverage lists
     /// the sample makes, fenrozo's Vehicle Labor the sample labor times of a 2003 Honda Accord; then what is picked on
-    /// talvitia's screens.
+    /// talvitia's and fenrozo's screens.
     /// </summary>
     public class LibraryMenuTests
     {
@@ -139,6 +139,44 @@ namespace Tests.Talvitia
                 }));
                 Assert.Equal(new[] { "Canada", "Mexico", "United States" }, countries);
                 pub.fMenu.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
+        public void LaborScreenListsEnginesAndAddedItems()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                string[] engines = null, items = null;
+                var labor = new fenrozo.dll.cFenroZo(new sdr.dll.cSDR.Application(), false, Catalog("fenrozo"));
+                Assert.Null(Dialogs(() => labor.ShowMenu(null), f =>
+                {
+                    if (f is fenrozo.dll.fMenu)
+                        Click(f, "btLabor_Click");
+                    else if (f is fenrozo.dll.fLabor)
+                    {
+                        Pick(f, "lbYear", "2003");
+                        Pick(f, "lbMake", "Honda");
+                        Pick(f, "lbModel", "Accord");
+                        engines = Get<ListBox>(f, "lbEngine").Items.Cast<string>().ToArray();
+                        Pick(f, "lbGroup", "Brakes");
+                        Pick(f, "lbSubGroup1", "Front Brakes");
+                        foreach (string item in new[] { "Caliper", "Hose" })
+                        {
+                            Get<TextBox>(f, "tbLabor").Text = item;
+                            Click(f, "btAdd_Click");
+                        }
+                        items = Get<ListBox>(f, "lbItems").Items.Cast<string>().ToArray();
+                    }
+                }));
+                Assert.Equal(new[] { "2.4L L4", "3.0L V6" }, engines);
+                Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Caliper>>>", "Hose>>>" }, items);
             }
             finally
             {
