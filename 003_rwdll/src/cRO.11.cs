@@ -208,7 +208,9 @@ namespace rw.dll
 
         // InspectionReport and ROReport are classes: each is built once, filled and handed to the printers, and at
         // 79 KB Mono's interpreter can neither hold one as a local nor return it by value. The two big fields come
-        // last: the interpreter reaches a field only at an offset under 64 KB.
+        // last, in declared order (Mono's own layout puts the value fields after them): the interpreter reaches a field
+        // only at an offset under 64 KB.
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         public class InspectionReport
         {
             public cInspectQst.Questions[] qst;
@@ -227,6 +229,7 @@ namespace rw.dll
             public bool ShowConeNo;
         }
 
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         public class ROReport
         {
             public int Copies;

@@ -46,8 +46,9 @@ namespace rw.dll
         }
 
         // TireEstimateReport Struct (a class: at 72 KB Mono's interpreter can neither hold one as a local nor return
-        // it by value; roList comes last, as the interpreter reaches a field only at an offset under 64 KB)
+        // it by value; roList comes last, in declared order, as the interpreter reaches a field only at an offset under 64 KB)
         //
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         public class TireEstimateReport
         {
             /// <summary>

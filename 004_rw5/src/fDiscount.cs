@@ -62,7 +62,9 @@ namespace rw5 {
 
 		#region "rw"
 		private rw.dll.cRO.ROList roList = default(rw.dll.cRO.ROList);
-		private rw.dll.cRO.RODetail roDet = default(rw.dll.cRO.RODetail);
+		// Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+		private rw.dll.cRO.RODetail[] roDetBox = new rw.dll.cRO.RODetail[1];
+		private ref rw.dll.cRO.RODetail roDet => ref roDetBox[0];
 		#endregion
 
 		#region "vars"

@@ -18,7 +18,9 @@ namespace rw5
         private const string PRINT_DOC_RO = "RO.pdf";
 
         private cRO.ROList roList;
-        private cRO.RODetail roDet;
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        private cRO.RODetail[] roDetBox = new cRO.RODetail[1];
+        private ref cRO.RODetail roDet => ref roDetBox[0];
         private bool hx = false;
         private bool skip = false;
         private bool finished = false;

@@ -39,9 +39,12 @@ namespace rw5
         private int mode = MODE_LIB;
         private int scanType = 0;
         private cRO.ROList roList = new cRO.ROList();
-        private cRO.RODetail roDet = new cRO.RODetail();
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        private cRO.RODetail[] roDetBox = new cRO.RODetail[1];
+        private ref cRO.RODetail roDet => ref roDetBox[0];
         // ScanBarcode's targets, fields rather than locals: Mono's interpreter limits a method's locals to 64 KB
-        private cSchedule.Schedule sched;
+        private cSchedule.Schedule[] schedBox = new cSchedule.Schedule[1];
+        private ref cSchedule.Schedule sched => ref schedBox[0];
         private cMarket.Marketing market;
         private cLaborKit.LaborKit lk;
         private int ROReviseID = 0;

@@ -26,7 +26,9 @@ namespace rw5
 
         private OleDbConnection cnn;
         public cRO.ROList roList;
-        public cRO.RODetail roDet;
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        public cRO.RODetail[] roDetBox = new cRO.RODetail[1];
+        public ref cRO.RODetail roDet => ref roDetBox[0];
         private bool fromLabor;
         private bool fromPart;
         private string[] stat;

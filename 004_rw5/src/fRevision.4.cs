@@ -23,7 +23,9 @@ namespace rw5
         /// The order's detail; roLine holds the lines of the revision shown. cScanBarcode reads and
         /// replaces it when a scanned item is charged to the revision.
         /// </summary>
-        internal cRO.RODetail roDet = new cRO.RODetail();
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        internal cRO.RODetail[] roDetBox = new cRO.RODetail[1];
+        internal ref cRO.RODetail roDet => ref roDetBox[0];
         /// <summary>
         /// Record is the revision's place in roDet.rev (prev/next), RecCount their number.
         /// </summary>

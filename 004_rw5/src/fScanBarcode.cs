@@ -27,11 +27,14 @@ namespace rw5 {
         /// <summary>
         /// Repair Order details under construction
         /// </summary>
-        private rw.dll.cRO.RODetail   roDet = default;
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        private rw.dll.cRO.RODetail[] roDetBox = new rw.dll.cRO.RODetail[1];
+        private ref rw.dll.cRO.RODetail roDet => ref roDetBox[0];
         /// <summary>
         /// Schedule under construction
         /// </summary>
-        private rw.dll.cSchedule.Schedule sched = default;
+        private rw.dll.cSchedule.Schedule[] schedBox = new rw.dll.cSchedule.Schedule[1];
+        private ref rw.dll.cSchedule.Schedule sched => ref schedBox[0];
         /// <summary>
         /// Marketing under construction
         /// </summary>

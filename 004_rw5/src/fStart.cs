@@ -22,7 +22,9 @@ namespace rw5
         /// The order being started; cScanBarcode adds scanned labors to roDet.labors.
         /// </summary>
         public cRO.ROList roList;
-        public cRO.RODetail roDet;
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        public cRO.RODetail[] roDetBox = new cRO.RODetail[1];
+        public ref cRO.RODetail roDet => ref roDetBox[0];
 
         private int type = 0;
         private bool tireEst = false;

@@ -258,7 +258,9 @@ namespace rw5
 
         // CalcTotals' empty order detail, a field rather than a local: Mono's interpreter limits a method's locals to
         // 64 KB, and the detail and the throwaway order list together are 79 KB.
-        private rw.dll.cRO.RODetail rrod;
+        // Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+        private rw.dll.cRO.RODetail[] rrodBox = new rw.dll.cRO.RODetail[1];
+        private ref rw.dll.cRO.RODetail rrod => ref rrodBox[0];
 
         private void CalcTotals()
         {

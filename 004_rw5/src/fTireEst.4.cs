@@ -20,8 +20,11 @@ namespace rw5
 		private CurrencyManager cm = null;
 
 		private cRO.ROList roList = new cRO.ROList();
-		private cRO.RODetail roDet = new cRO.RODetail();
-		private cROLine.TireEstimate tireEst = new cROLine.TireEstimate();
+		// Held in a one-element array: Mono's interpreter misplaces an instance field past 64 KB of the form.
+		private cRO.RODetail[] roDetBox = new cRO.RODetail[1];
+		private ref cRO.RODetail roDet => ref roDetBox[0];
+		private cROLine.TireEstimate[] tireEstBox = new cROLine.TireEstimate[1];
+		private ref cROLine.TireEstimate tireEst => ref tireEstBox[0];
 
 		/// <summary>
 		/// 0 = tire quote opened from the menu or the navigation window; 2 = opened from an RO, a
