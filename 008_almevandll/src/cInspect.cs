@@ -308,6 +308,8 @@ namespace almevan.dll
                     while (myData.Read())
                     {
                         this.GetInspectDataSet(ref ret[Total], myData);
+                        // The list's SQL joins tblTemplate; the template is named by its printout title, as in the list XML.
+                        ret[Total].Template = myData["PrintoutTitle"].ToString();
                         Total++;
                     }
 

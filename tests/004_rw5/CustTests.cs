@@ -125,7 +125,7 @@ namespace Tests.Rw5
 			using (var s = new Rw5Shop(true))
 			{
 				string err = null;
-				var template = new almevan.dll.cTemplate.Template { CID = pub.CID, Title = "Safety check" };
+				var template = new almevan.dll.cTemplate.Template { CID = pub.CID, Title = "Safety check", PrintoutTitle = "Safety Inspection" };
 				Assert.True(new almevan.dll.cTemplate().SaveTemplate(pub.CID, ref template, pub.rwCnn.cnn, ref err), err);
 				var inspect = new almevan.dll.cInspect.Inspection { CID = pub.CID, CompanyID = 1, TemplateCID = pub.CID,
 					TemplateID = template.TemplateID, StartDate = "2024-05-01", Tech = "Lee" };
@@ -136,6 +136,7 @@ namespace Tests.Rw5
 				fVehInspect list = s.owner.MdiChildren.OfType<fVehInspect>().Single();
 				var items = Get<ListView>(list, "lvInspect").Items;
 				Assert.Equal(1, items.Count);
+				Assert.Equal("Safety Inspection", items[0].SubItems[0].Text);
 				Assert.Equal("Honda", items[0].SubItems[1].Text);
 				Assert.Equal("Lee", items[0].SubItems[2].Text);
 				Assert.Equal("", s.Errors());
