@@ -312,14 +312,15 @@ namespace rw5 {
                 }
                 dgvStat.Rows[i].Cells["Balance"].Value = bal.ToString("f");
             }
+            // The statement's header shows the range chosen in every view (Print Statement reads it).
+            cust.stat.Start = chkAll.Checked ? null : dtStart.Value.ToShortDateString();
+            cust.stat.End = chkAll.Checked ? null : dtEnd.Value.ToShortDateString();
             if (type == 0) {
                 cust.stat.EndBal = bal;
                 tbBegBal.Text = cust.stat.BegBal.ToString("f");
                 tbTotPay.Text = totPay.ToString("f");
                 tbTotCharge.Text = totCharge.ToString("f");
                 tbEndBal.Text = bal.ToString("f");
-                cust.stat.Start = chkAll.Checked ? null : dtStart.Value.ToShortDateString();
-                cust.stat.End = chkAll.Checked ? null : dtEnd.Value.ToShortDateString();
                 pub.cHistoryList.GetStatementAging(ref cust.stat, chkAll.Checked, false, ref pub.err);
                 tb0To30.Text = cust.stat.Age0To30.ToString("f");
                 tb31To60.Text = cust.stat.Age31To60.ToString("f");

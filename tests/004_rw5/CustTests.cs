@@ -115,6 +115,14 @@ namespace Tests.Rw5
 				Call(edit, "btOpen_Click");
 				pub.fROHx.Close();
 				Assert.True(edit.Visible);
+
+				// A range chosen while Charges Only shows heads the statement printed next.
+				var start = Get<DateTimePicker>(edit, "dtStart");
+				start.Value = System.DateTime.Today.AddDays(-7);
+				Get<CheckBox>(edit, "chkAll").Checked = false;
+				Call(edit, "llPrintStat_LinkClicked");
+				Assert.Contains(start.Value.ToShortDateString() + " - " + Get<DateTimePicker>(edit, "dtEnd").Value.ToShortDateString(),
+					PrintTests.PdfText(pub.app.TmpPath + "Statement.pdf"));
 				Assert.Equal("", s.Errors());
 			}
 		}
