@@ -52,7 +52,7 @@ namespace rw5 {
 			arrInspect = pub.cInspect.GetInspectionArray(pub.CID, pub.co.CompanyID, type, null, pub.rwCnn.cnn, ref err);
 			lvInspect.Clear();
 			lvInspect.Columns.Add(rw.dll.Properties.Resources.inspectTemplate, 160, HorizontalAlignment.Left);
-			lvInspect.Columns.Add(rw.dll.Properties.Resources.inspectVeh, 220, HorizontalAlignment.Left);
+			lvInspect.Columns.Add(rw.dll.Properties.Resources.sVehicle, 220, HorizontalAlignment.Left);
 			lvInspect.Columns.Add(rw.dll.Properties.Resources.sTech, 80, HorizontalAlignment.Left);
 			lvInspect.Columns.Add(rw.dll.Properties.Resources.inspectStarted, 90, HorizontalAlignment.Right);
 			lvInspect.Columns.Add(rw.dll.Properties.Resources.inspectStatus, 100, HorizontalAlignment.Left);
@@ -63,7 +63,7 @@ namespace rw5 {
 					lvInspect.Items.Add(new ListViewItem(new string[] { i.Template, veh.Trim(), i.Tech, pub.sr.FormatDate(i.StartDate), status }));
 				}
 			}
-			lblTotal.Text = rw.dll.Properties.Resources.inspectTotalCS + lvInspect.Items.Count;
+			lblTotal.Text = String.Format(rw.dll.Properties.Resources.inspectTotalCS, lvInspect.Items.Count);
 			btView.Enabled = false;
 		}
 
