@@ -61,7 +61,7 @@ namespace rw.dll
 
         #region Main Methods
 
-        public bool CreateDemandforceFile(int CID, cCompany.Company co, string StartDate, string EndDate, bool MultiLoc, string TmpPath, ref string file, cCRM.CRMSettings crm, OleDbConnection cnn, bool Web, ref string err)
+        public bool CreateDemandforceFile(int CID, cCompany.Company co, string StartDate, string EndDate, bool MultiLoc, string TmpPath, ref string file, cCRM.CRMSettings crm, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             bool result = false;
 
@@ -106,7 +106,7 @@ namespace rw.dll
                 string StartDateS = EndDate;
                 string ServRemDate = dtEnd.AddYears(-1).ToShortDateString(); //go back a year
 
-                cDemandforce.DFData dfData = GetDemandforceData(CID, co.CompanyID, StartDate, EndDate, StartDateS, EndDateS, ServRemDate, crm.DFSendServRemData, cnn, Web, ref err);
+                cDemandforce.DFData dfData = GetDemandforceData(CID, co.CompanyID, StartDate, EndDate, StartDateS, EndDateS, ServRemDate, crm.DFSendServRemData, cnn, cnnHx, Web, ref err);
 
                 CreateDemandforceXML(dfData, null, co, StartDate, EndDate, file, Web, ref err);
 
@@ -207,19 +207,22 @@ namespace rw.dll
         }
 
         /// <summary>
-        /// Fills DFData in a fixed order that matches the five progress steps. Opens the connection
-        /// once so the sub-queries can reuse it, and restores its previous state in finally.
+        /// Fills DFData in a fixed order that matches the five progress steps. Opens the connections
+        /// once so the sub-queries can reuse them (orders and reminders are read from history), and
+        /// restores their previous state in finally.
         /// </summary>
-        private DFData GetDemandforceData(int CID, int CompanyID, string StartDateR, string EndDateR, string StartDateS, string EndDateS, string ServRemDate, bool SendServRemData, OleDbConnection cnn, bool Web, ref string err)
+        private DFData GetDemandforceData(int CID, int CompanyID, string StartDateR, string EndDateR, string StartDateS, string EndDateS, string ServRemDate, bool SendServRemData, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
         {
             DFData result = new cDemandforce.DFData();
 
-            bool WasOpen = false;
+            bool WasOpen = false, WasOpenHx = false;
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, false);
+                pub.sdr_sql.OpenCnn(cnnHx, ref WasOpenHx, false);
 
-                result.arrCustVeh = GetDFCustVehicleArray(CID, CompanyID, cnn, Web, ref err);
+                // Multi-location reads the vehicles of posted orders, which are in history.
+                result.arrCustVeh = GetDFCustVehicleArray(CID, CompanyID, ML ? cnnHx : cnn, Web, ref err);
 
                 if (Web == false)
                 {
@@ -228,7 +231,7 @@ namespace rw.dll
                     Application.DoEvents();
                 }
 
-                result.arrDFRO = GetDFROArray(CID, CompanyID, StartDateR, EndDateR, cnn, Web, ref err);
+                result.arrDFRO = GetDFROArray(CID, CompanyID, StartDateR, EndDateR, cnnHx, Web, ref err);
 
                 if (Web == false)
                 {
@@ -239,7 +242,7 @@ namespace rw.dll
 
                 if (SendServRemData == true)
                 {
-                    result.arrServRemLabor = GetDFServRemLaborArray(CID, CompanyID, ServRemDate, cnn, Web, ref err);
+                    result.arrServRemLabor = GetDFServRemLaborArray(CID, CompanyID, ServRemDate, cnnHx, Web, ref err);
                 }
 
                 if (Web == false)
@@ -266,6 +269,7 @@ namespace rw.dll
             finally
             {
                 pub.sdr_sql.CloseCnn(cnn, ref WasOpen, false);
+                pub.sdr_sql.CloseCnn(cnnHx, ref WasOpenHx, false);
             }
 
             return result;

@@ -185,7 +185,7 @@ public partial class fMain : Form
         string outFileName = (string)null;
         // A null start date is passed, and the end date is today. Unlike the other two exports,
         // this one asks for no date range.
-        if (!pub.cDemandforce.CreateDemandforceFile(pub.CID, pub.co, (string)null, EndDate, pub.set.modules.ML, pub.app.TmpPath, ref outFileName, pub.set.crm, pub.rwCnn.cnn, false, ref pub.err))
+        if (!pub.cDemandforce.CreateDemandforceFile(pub.CID, pub.co, (string)null, EndDate, pub.set.modules.ML, pub.app.TmpPath, ref outFileName, pub.set.crm, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
             return;
         // The sent date is updated only after the file is created successfully. It is then saved
         // to the database through SaveCRM.

@@ -109,7 +109,8 @@ namespace Tests.Rw
 		}
 
 		// Send MechanicNet Data over today: the file, named by the day, lands in the data folder's ~tmp. Send Demandforce
-		// Data: each customer with his id and vehicle, his last visit the vehicle's last service date at midnight local time.
+		// Data: each customer with his id and vehicle, his last visit the vehicle's last service date at midnight local time,
+		// and under the vehicle the part sold on its order, finished through fRO (which moves it to the history database).
 		[Fact]
 		public void CrmFilesOfTheShopsCustomersAndOrders()
 		{
@@ -120,7 +121,11 @@ namespace Tests.Rw
 					var veh = new cVehicle.Vehicle { cust = s.shop.NewCust(first, "Smith"), Active = true, LSD = DateTime.Today.ToShortDateString() };
 					veh.talviTia.License = first;
 					pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, P.rwCnn.cnn, P.rwCnnHx.cnn, false, ref s.shop.err);
-					s.shop.Finish(s.shop.NewRO(veh.cust, 1f, 100m, 1, 40m));
+					Order o = s.shop.NewRO(veh.cust, 1f, 100m, 1, 40m, veh);
+					P.cMain.ShowRO(0, o.list, o.det, false, false);
+					Call(P.fRO, "btFinish_Click");
+					Get<CheckBox>(P.fFinish, "chkPrint").Checked = false;
+					Call(P.fFinish, "btFinish_Click");
 				}
 				s.Answer(rw.dll.Properties.Resources.mechNetSendCap, "Yes");
 				s.Answer(rw.dll.Properties.Resources.sSuccess, "OK");
@@ -138,6 +143,13 @@ namespace Tests.Rw
 				var custs = System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract.xml").Descendants("Customer").ToList();
 				Assert.Equal(new[] { "1-1:1-1", "1-2:1-2" }, custs.Select(c => c.Attribute("id").Value + ":" + string.Join(",", c.Elements("Vehicle").Select(v => v.Attribute("id").Value))));
 				Assert.Matches("^" + DateTime.Today.ToString("yyyy-MM-dd") + @"T00:00:00[+-]\d\d:\d\d$", custs[0].Attribute("lastVisit").Value);
+				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "40.00" && t.Attribute("description").Value == "BP-114 Brake pads"));
+				// Multi-location: the file of this location (CompanyID in its name) holds the vehicles of its posted orders.
+				P.set.modules.ML = true;
+				Call(s.main, "tsmiDemandforce_Click");
+				custs = System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract1.xml").Descendants("Customer").ToList();
+				Assert.Equal(new[] { "1-1", "1-2" }, custs.Select(c => c.Element("Vehicle").Attribute("id").Value));
+				Assert.All(custs, c => Assert.Single(c.Descendants("Transaction")));
 				Assert.Equal("", s.Errors());
 			}
 		}
