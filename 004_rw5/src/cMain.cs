@@ -1625,7 +1625,7 @@ namespace rw5
 			pub.quickEstDet.roLine[pub.quickEstDet.roLine.Length - 1] = roLine;
 		}
 
-		public void TransferEOrderFluidToQuickEst(rw.dll.cFluid.Fluid fluid, int Qty, rw.dll.cRO.ROList roList, rw.dll.cSupplier.Supplier supp)
+		public void TransferEOrderFluidToQuickEst(rw.dll.cFluid.Fluid fluid, float Qty, rw.dll.cRO.ROList roList, rw.dll.cSupplier.Supplier supp)
 		{
 			rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
 			pub.cROLine.AddFluidToROLine(ref roLine, fluid, roList.cust, false);

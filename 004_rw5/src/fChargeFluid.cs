@@ -100,7 +100,7 @@ namespace rw5
 
             if (ROReviseID == -1)
             {
-                pub.cMain.TransferEOrderFluidToQuickEst(fluid, (int)Math.Ceiling(qty), roList, new cSupplier.Supplier());
+                pub.cMain.TransferEOrderFluidToQuickEst(fluid, qty, roList, new cSupplier.Supplier());
                 charged = true;
             }
             else

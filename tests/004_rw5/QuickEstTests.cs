@@ -62,6 +62,32 @@ namespace Tests.Rw5
 			}
 		}
 
+		// A fluid's quantity (4.5 quarts) stays as charged on the quick estimate and on the order it goes onto.
+		[Fact]
+		public void FluidChargedOntoTheQuickEstimateKeepsItsQuantity()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				var fluid = new rw.dll.cFluid.Fluid { PartNo = "OIL-5W30", Title = "Motor oil", stat = new[] { new rw.dll.cPart.PFTStat { Cost = 2, Retail = 6, Stocked = true, QOH = 40 } } };
+				Assert.True(pub.cFluid.SaveFluid(Shop.CID, 1, ref fluid, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Call(s.main, "tsmiQuickEst_Click");
+				Call(pub.fQuickEst, "btFluid_Click");
+				var charge = s.owner.MdiChildren.OfType<rw5.fChargeFluid>().Single();
+				Get<DataGridView>(charge, "dgv").Rows[0].Selected = true;
+				Set(charge, "tbQty", "4.5");
+				Call(charge, "btCharge_Click");
+				var rows = Get<DataGridView>(pub.fQuickEst, "dgv").Rows;
+				Assert.Equal("4.500", rows[0].Cells["Qty"].Value);
+				Assert.Equal("27.00", rows[0].Cells["Total"].Value);
+
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				Call(pub.fRO, "llQuickEst_LinkClicked");
+				Assert.Equal((150m + 80m + 27m).ToString("f"), Get<TextBox>(pub.fRO, "tbSubtotal").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// The quick estimate's walk-in customer has the shop's customer defaults: taxable, at the default price level.
 		[Fact]
 		public void QuickEstimateTaxedAtTheShopsRates()
