@@ -202,11 +202,11 @@ namespace fenrozo.dll
             string title = ls[0];
             string desc=ls[3];
 
-            // Rows are matched by group, subgroup, title and description, so every duplicate with
-            // the same text is deleted. Single quotes are doubled to keep them inside the SQL
-            // string literals.
+            // Rows are matched by group, subgroup, title and description (an empty one also matches
+            // the NULL that SaveItem writes for it), so every duplicate with the same text is
+            // deleted. Single quotes are doubled to keep them inside the SQL string literals.
             string query = "DELETE FROM tblItems WHERE GroupID = " + GroupID + " AND SubGroupID = " + SubGroupID +
-                " AND Title = '" + title.Replace("'", "''") + "' AND Description = '" + desc.Replace("'", "''") + "'";
+                " AND Title = '" + title.Replace("'", "''") + "' AND (Description = '" + desc.Replace("'", "''") + "'" + (desc == "" ? " OR Description IS NULL)" : ")");
 
             AppState.sdr_sql.ExecuteQuery(query, AppState.PrimaryConnection.cnn, false, false, ref AppState.err);
 

@@ -147,13 +147,13 @@ namespace Tests.Talvitia
         }
 
         [Fact]
-        public void LaborScreenListsEnginesAndAddedItems()
+        public void LaborScreenListsEnginesAndAddsAndDeletesItems()
         {
             string server = OleDbConnection.SqlServerDataFolder;
             OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
             try
             {
-                string[] engines = null, items = null;
+                string[] engines = null, items = null, left = null;
                 var labor = new fenrozo.dll.cFenroZo(new sdr.dll.cSDR.Application(), false, Catalog("fenrozo"));
                 Assert.Null(Dialogs(() => labor.ShowMenu(null), f =>
                 {
@@ -173,10 +173,15 @@ namespace Tests.Talvitia
                             Click(f, "btAdd_Click");
                         }
                         items = Get<ListBox>(f, "lbItems").Items.Cast<string>().ToArray();
+                        // an item added with no description is saved with a NULL one
+                        Pick(f, "lbItems", "Caliper>>>");
+                        f.GetType().GetMethod("llDelete_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+                        left = Get<ListBox>(f, "lbItems").Items.Cast<string>().ToArray();
                     }
                 }));
                 Assert.Equal(new[] { "2.4L L4", "3.0L V6" }, engines);
                 Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Caliper>>>", "Hose>>>" }, items);
+                Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Hose>>>" }, left);
             }
             finally
             {
