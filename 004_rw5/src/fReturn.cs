@@ -76,7 +76,9 @@ namespace rw5
         private void btOK_Click(object sender, EventArgs e)
         {
             float qty = pub.sr.GetNumericValueFloat(tbQty.Text);
-            float max = order.CustQty + order.StockQty;
+            // from stock (an order made for the return, fPartSel/fTireSel/fFluidSel): as many as are on hand; StockQty
+            // is then only the quantity to reorder
+            float max = order.OrderID == 0 ? order.QOH : order.CustQty + order.StockQty;
             if (max == 0)
             {
                 max = order.TotalQty;

@@ -89,5 +89,34 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// A return from stock (Inventory ▸ Return Parts) takes as many as are on hand: three of four pads, not five.
+		[Fact]
+		public void ReturnFromStockUpToTheQuantityOnHand()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				var part = new cPart.Part { PartNo = "BP-114", Desc = "Brake pads", stat = new[] { new cPart.PFTStat { Cost = 25, Retail = 50, Stocked = true, QOH = 4 } } };
+				Assert.True(pub.cPart.SavePart(pub.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Call(s.main, "tsmiRetParts_Click");
+				Set(pub.fPartSel, "tbSearch", "BP-114");
+				var refused = new System.Collections.Generic.List<bool>();
+				s.Answer(rw.dll.Properties.Resources.msgInvalidData, "OK");
+				s.OnDialog<fReturn>(f =>
+				{
+					foreach (string qty in new[] { "5", "3" })
+					{
+						Set(f, "tbQty", qty);
+						Call(f, "btOK_Click");
+						refused.Add(f.DialogResult == DialogResult.None);
+					}
+					if (f.DialogResult == DialogResult.None) f.Close();
+				});
+				Call(pub.fPartSel, "btOpen_Click");
+				Assert.Equal(new[] { true, false }, refused);
+				Assert.Equal(1f, pub.cPart.GetPartFromBarcode(pub.CID, pub.co.CompanyID, "BP-114", false, pub.rwCnn.cnn, false, ref pub.err).stat[0].QOH);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
