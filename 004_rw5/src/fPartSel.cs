@@ -697,6 +697,9 @@ namespace rw5
         /// </summary>
         private void SetUpForm()
         {
+            // Mono does not always raise Activated for an MDI child shown again (the part editor closing): being shown
+            // runs the same handler, which fActivate and fromEdit keep to once.
+            VisibleChanged += (s, e) => { if (Visible) fPartSel_Activated(s, e); };
             switch (mode)
             {
                 case MODE_CHARGE:

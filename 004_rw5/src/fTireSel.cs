@@ -607,6 +607,9 @@ namespace rw5
         /// </summary>
         private void SetUpForm()
         {
+            // Mono does not always raise Activated for an MDI child shown again (the tire editor closing): being shown
+            // runs the same handler, which fActivate and fromEdit keep to once.
+            VisibleChanged += (s, e) => { if (Visible) fTireSel_Activated(s, e); };
             switch (mode)
             {
                 case MODE_PK:

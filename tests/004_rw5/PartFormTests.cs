@@ -1,5 +1,5 @@
 // A part added to the library as a user adds it in rw5: the part list (fPartSel) opens a new part in fPartEdit,
-// whose cost prices it through the shop's part matrix; saved, it is found again by the list's search.
+// whose cost prices it through the shop's part matrix; saved and closed, the list shown again finds it by its search.
 using System.Windows.Forms;
 using rw.dll;
 using rw5;
@@ -37,7 +37,6 @@ namespace Tests.Rw5
 				Call(edit, "btSave_Click");
 				Call(edit, "btClose_Click");
 				Assert.Null(pub.fPartEdit);
-				Call(sel, "fPartSel_Activated");
 
 				Set(sel, "tbSearch", "BP-1");
 				var row = ((DataGridViewRow)Assert.Single(Get<DataGridView>(sel, "dgv").SelectedRows)).Cells;
