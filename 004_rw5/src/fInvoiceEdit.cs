@@ -64,6 +64,9 @@ namespace rw5
             if (!Modal)
             {
                 pub.fInvoiceEdit = null;
+                // The supplier's history or the invoice list hid itself to open this invoice.
+                if (pub.fSuppEdit != null && !pub.fSuppEdit.Visible) pub.fSuppEdit.Visible = true;
+                else if (pub.fInvoiceSel != null) { pub.fInvoiceSel.Visible = true; pub.fInvoiceSel.PopGrid(); }
                 Dispose();
             }
             GC.Collect();

@@ -55,6 +55,12 @@ namespace Tests.Rw5
 				var row = Get<DataGridView>(pub.fInvoiceSel, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
 				Assert.Equal("INV-77", row["InvNo"].Value);
 				Assert.Equal(100m, System.Convert.ToDecimal(row["Total"].Value));
+				// Opened from the list and closed, the invoice goes back to the list.
+				Get<DataGridView>(pub.fInvoiceSel, "dgv").Rows[0].Selected = true;
+				Call(pub.fInvoiceSel, "btOpen_Click");
+				Assert.False(pub.fInvoiceSel.Visible);
+				Call(pub.fInvoiceEdit, "btClose_Click");
+				Assert.True(pub.fInvoiceSel.Visible);
 				Call(s.main, "tsmiSuppRec_Click");
 				row = Get<DataGridView>(pub.fOrderSelInv, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
 				Assert.Equal("BP-114", row["Desc1"].Value);
