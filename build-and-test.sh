@@ -6,6 +6,9 @@ dotnet build rw5.sln -nologo -v q
 export MONO_IOMAP=all
 # Mono's JIT aborts on by-value structs of 10 KB and more (the repair order is 43 KB): run in its interpreter.
 export MONO_ENV_OPTIONS=--interpreter
+# Under the interpreter Mono 6.8's minor collections now and then leave a big form's field pointing at a freed young
+# object, and a later collection aborts on it: collect the whole heap each time instead.
+export MONO_GC_DEBUG=disable-minor
 # The code writes and reads its dates and money in the US culture.
 export LANG=en_US.UTF-8
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain
