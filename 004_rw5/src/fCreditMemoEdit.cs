@@ -69,7 +69,10 @@ namespace rw5 {
 						return;
 				}
 			}
-			if (caller != null && !caller.IsDisposed && caller != this) caller.Visible = true;
+			// The list that opened this memo hid itself first; under Mono the active child was then another form.
+			foreach (Form f in new Form[] { caller, pub.fPendingRet, pub.fAcctExport, pub.fCreditMemoSel }) {
+				if (f != null && !f.IsDisposed && f != this && !f.Visible) { f.Visible = true; break; }
+			}
 			pub.credit = credit;
 			pub.fCreditMemoEdit = null;
 			ds = null;

@@ -76,6 +76,7 @@ namespace Tests.Rw5
 				Set(memo, "tbCreditNo", "CM-5");
 				Call(memo, "btSave_Click");
 				Call(memo, "btClose_Click");
+				Assert.True(memos.Visible);
 				Call(memos, "fCreditMemoSel_Activated");
 				row = Get<DataGridView>(memos, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
 				Assert.Equal("Parts Plus", row["CoName"].Value);
