@@ -237,6 +237,8 @@ namespace rw5
                     pub.credit = credit;
                     pub.fReturn = new fReturn(order, false, false);
                     pub.fReturn.ShowDialog(this);
+                    // the memo its returns went on (fReturn) takes this list's next returns to that supplier
+                    credit = pub.credit;
                     pub.fReturn.Dispose();
                     pub.fReturn = null;
                     PopGrid();

@@ -106,6 +106,23 @@ namespace rw5
                 order.RetDate = DateTime.Now.ToShortDateString();
                 order.RetToSupp = !chkStocked.Checked;
                 order.PendingRet = order.RetToSupp && chkPending.Checked;
+                if (order.RetToSupp && !order.PendingRet)
+                {
+                    // Not kept pending: credited on a memo for the supplier, the one this list's returns went on
+                    // (pub.credit, handed over by fPartSel/fTireSel/fFluidSel) or else a new one.
+                    cCredit.CreditMemo credit = !ro && pub.credit.CreditMemoID > 0 && pub.credit.supp.SupplierID == order.supp.SupplierID ? pub.credit : pub.cCredit.GetCreditMemoDefaults(order);
+                    credit.ItemTotal += pub.sr.Round2(order.Cost * (decimal)qty);
+                    credit.Amount = credit.ItemTotal;
+                    credit.Updated = DateTime.Now.ToString();
+                    if (!pub.cCredit.SaveCreditMemo(pub.CID, order.CompanyID, ref credit, pub.rwCnnHx.cnn, false, ref pub.err))
+                    {
+                        DialogResult = DialogResult.None;
+                        return;
+                    }
+                    order.CreditMemoID = credit.CreditMemoID;
+                    order.CreditNo = credit.CreditNo;
+                    pub.credit = credit;
+                }
             }
             // A received order is kept with the history (cOrder.SaveOrderInfo), an open one with
             // the current data.

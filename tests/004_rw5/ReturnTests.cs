@@ -119,5 +119,42 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// Inventory ▸ Return Parts with Pending off (the blank database's default): the part is credited on a memo for its
+		// supplier at once, listed under Supplier ▸ All Credit Memos and Returned Items.
+		[Fact]
+		public void ReturnNotPendingIsCreditedOnAMemoForItsSupplier()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiSuppInfo_Click");
+				Call(pub.fSuppSel, "btNew_Click");
+				Set(pub.fSuppEdit, "tbCoName", "Parts Plus");
+				Call(pub.fSuppEdit, "btSave_Click");
+				foreach (Form f in s.owner.MdiChildren) f.Close();
+				var stat = new cPart.PFTStat { Cost = 25, Retail = 50, Stocked = true, QOH = 4 };
+				stat.suppHx1.supp.SupplierID = pub.cSupp.GetSupplierFromCoName(pub.arrSupp, "Parts Plus").SupplierID;
+				var part = new cPart.Part { PartNo = "BP-114", Desc = "Brake pads", stat = new[] { stat } };
+				Assert.True(pub.cPart.SavePart(pub.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Call(s.main, "tsmiRetParts_Click");
+				Set(pub.fPartSel, "tbSearch", "BP-114");
+				s.OnDialog<fReturn>(f =>
+				{
+					Set(f, "tbQty", "2");
+					Call(f, "btOK_Click");
+					if (f.DialogResult == DialogResult.None) f.Close();
+				});
+				Call(pub.fPartSel, "btOpen_Click");
+				Call(s.main, "tsmiSuppCredit_Click");
+				var row = Get<DataGridView>(pub.fCreditMemoSel, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("Parts Plus", row["CoName"].Value);
+				Assert.Equal(50m, System.Convert.ToDecimal(row["Amount"].Value));
+				Call(s.main, "tsmiSuppRet_Click");
+				row = Get<DataGridView>(pub.fOrderSelCM, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("BP-114", row["Desc1"].Value);
+				Assert.Equal(2f, System.Convert.ToSingle(row["QtyRet"].Value));
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
