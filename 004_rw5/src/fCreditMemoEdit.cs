@@ -54,7 +54,7 @@ namespace rw5 {
 			}
 			skip = false;
 			PopFields();
-			if (credit.CreditMemoID == -1) btSave.Enabled = true;
+			btSave.Enabled = credit.CreditMemoID == -1;
 			SetToolTips();
 		}
 
@@ -69,8 +69,8 @@ namespace rw5 {
 						return;
 				}
 			}
-			// The list that opened this memo hid itself first; under Mono the active child was then another form.
-			foreach (Form f in new Form[] { caller, pub.fPendingRet, pub.fAcctExport, pub.fCreditMemoSel }) {
+			// The list or supplier that opened this memo hid itself first; under Mono the active child was then another form.
+			foreach (Form f in new Form[] { pub.fSuppEdit, caller, pub.fPendingRet, pub.fAcctExport, pub.fCreditMemoSel }) {
 				if (f != null && !f.IsDisposed && f != this && !f.Visible) { f.Visible = true; break; }
 			}
 			pub.credit = credit;

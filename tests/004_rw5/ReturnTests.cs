@@ -156,5 +156,36 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// Supplier ▸ Information ▸ a supplier: a memo made with Credit, and opened again from its History, shows the
+		// supplier again when it closes (unchanged, it closes without asking to save).
+		[Fact]
+		public void MemoOfTheSupplierShowsTheSupplierAgainWhenClosed()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiSuppInfo_Click");
+				Call(pub.fSuppSel, "btNew_Click");
+				fSuppEdit supp = pub.fSuppEdit;
+				Set(supp, "tbCoName", "Parts Plus");
+				Call(supp, "btSave_Click");
+				Call(supp, "btCredit_Click");
+				Assert.False(supp.Visible);
+				Set(pub.fCreditMemoEdit, "tbCreditNo", "CM-9");
+				Call(pub.fCreditMemoEdit, "btSave_Click");
+				Call(pub.fCreditMemoEdit, "btClose_Click");
+				Assert.True(supp.Visible);
+				// History ▸ Open on the memo's row
+				Get<TabControl>(supp, "tcSupp").SelectedIndex = 1;
+				Application.DoEvents();
+				DataGridView dgv = Get<DataGridView>(supp, "dgv");
+				dgv.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["CreditMemoID"].Value) != 0).Selected = true;
+				Call(supp, "btOpen_Click");
+				Assert.Equal("CM-9", Get<TextBox>(pub.fCreditMemoEdit, "tbCreditNo").Text);
+				Call(pub.fCreditMemoEdit, "btClose_Click");
+				Assert.True(supp.Visible);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
