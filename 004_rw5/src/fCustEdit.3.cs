@@ -279,9 +279,8 @@ namespace rw5 {
                     break;
                 case 2:
                     pub.sdr_forms.SetDGVColumn(dgvStat, "TransDate", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Amount", Resources.sAmountD, true, false, false, 110, 2, "f");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Info", Resources.sInfo, true, false, false, 390, 0, null);
-                    if (dgvStat.Columns.Contains("Amount")) dgvStat.Columns["Amount"].Visible = true;
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Amt", Resources.sAmountD, true, false, false, 110, 2, "f");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "PayMethodTitle", Resources.sPayMethod, true, false, false, 390, 0, null);
                     break;
             }
             SetGridFormatStat();

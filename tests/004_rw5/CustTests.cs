@@ -127,6 +127,31 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Customer ▸ History ▸ Payments Only: the payments the cashier took, with their amount and pay method.
+		[Fact]
+		public void PaymentsOnlyListsAPaymentsAmount()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m));
+				Call(s.main, "tsmiHistory_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Call(edit, "btCashier_Click");
+				Get<ComboBox>(pub.fCashier, "cbPayMethod").SelectedItem = "Cash";
+				Set(pub.fCashier, "tbAmtPaid", "230");
+				Call(pub.fCashier, "btSave_Click");
+				Get<TabControl>(edit, "tcCust").SelectedIndex = 1;
+				Get<CheckBox>(edit, "chkAll").Checked = true;
+				Get<RadioButton>(edit, "rbPayOnly").Checked = true;
+				DataGridViewRow row = Get<DataGridView>(edit, "dgvStat").Rows[0];
+				Assert.Equal("230.00", row.Cells["Amt"].FormattedValue);
+				Assert.Equal("Cash", row.Cells["PayMethodTitle"].FormattedValue);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void InspectionSavedThroughAlmevanIsListed()
 		{
