@@ -1240,7 +1240,7 @@ namespace rw.dll
 		public bool ChangeEmpNewMsg(int CID, cEmp.Employee empTo, int FromEmpID, OleDbConnection cnn, bool Web, ref string err)
 		{
 			string NewMsg = null;
-			NewMsg = FixQuotes(pub.cMsg.GetNewMessageString(empTo.NewMsg, FromEmpID));
+			NewMsg = FixQuotes(pub.cMsg.GetNewMessageString(empTo.NewMsg, FromEmpID) ?? empTo.NewMsg);
 			string   SQL = null;
 			string   where = " WHERE CID = " + CID + " AND EmpID = " + empTo.EmpID;
 			if (cnn.ConnectionString.IndexOf("SQLOLEDB") == -1)

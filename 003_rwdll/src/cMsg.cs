@@ -496,8 +496,8 @@ namespace rw.dll
             else
             {
                 // The search includes both pipes so that ID 1 does not match inside "|12|". When
-                // the sender is already listed, str stays null. Callers must treat null as "no
-                // change" and not write it back over the existing list.
+                // the sender is already listed, str stays null: no change, and cEmp.ChangeEmpNewMsg
+                // writes the list back as it is.
                 if (NewMsg.IndexOf("|" + FromID + "|") == -1)
                 {
                     // NewMsg already ends in a pipe, so only the ID and a closing pipe are

@@ -95,5 +95,26 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// Employee ▸ Instant Message: the recipient's unread mark stays through a second message from the same sender.
+		[Fact]
+		public void TwoMessagesFromOneSenderLeaveTheRecipientsUnreadMark()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var to = new rw.dll.cEmp.Employee { First = "Sam", Last = "Ortiz", EmpCode = "SO", Active = true };
+				pub.cEmp.SaveEmp(pub.CID, ref to, pub.rwCnn.cnn, false, ref pub.err);
+				pub.login.emp.EmpID = 1;	// MGR signed in
+				fMsgContact msg = s.Open(pub.fMsgContact = new fMsgContact());
+				Get<DataGridView>(msg, "dgv").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EmpCode"].Value == "SO").Selected = true;
+				foreach (string text in new[] { "Car is ready", "Keys at the desk" })
+				{
+					Set(msg, "tbMsg", text);
+					Call(msg, "btSend_Click");
+				}
+				Assert.Equal("|1|", pub.cEmp.GetEmp(pub.CID, to.EmpID, pub.rwCnn.cnn, false, ref pub.err).NewMsg);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
