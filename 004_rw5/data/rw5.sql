@@ -1049,7 +1049,7 @@ INSERT INTO tbl_LaborMatrix (CID, CompanyID, PriceLevelID, Hours) SELECT 1000, 1
   (SELECT 1 AS n UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5) AS l;
 INSERT INTO tbl_Markup (CID, CompanyID) VALUES (1000, 1);
 INSERT INTO tbl_OilSticker (CID, CompanyID) VALUES (1000, 1);
-INSERT INTO tbl_Options (CID, CompanyID) VALUES (1000, 1);
+INSERT INTO tbl_Options (CID, CompanyID, ShowNavOnOpen, ShowToolTips) VALUES (1000, 1, 1, 1);
 INSERT INTO tbl_OptionsRO (CID, CompanyID) VALUES (1000, 1);
 INSERT INTO tbl_OptionsSI (CID, CompanyID) VALUES (1000, 1);
 INSERT INTO tbl_PartMatrix (CID, CompanyID) VALUES (1000, 1);

@@ -30,6 +30,25 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Settings ▸ Options ▸ Save on the blank database: the options kept per workstation, read at the next start, keep
+		// the navigation window and tool tips on.
+		[Fact]
+		public void OptionsSavedOnTheBlankDatabaseKeepTheNavigationWindowOn()
+		{
+			using (var s = new Rw5Shop())
+			{
+				fSettings settings = s.Open(pub.fSettings = new fSettings());
+				Call(settings, "llOpt_LinkClicked");
+				fOptions options = s.owner.MdiChildren.OfType<fOptions>().Single();
+				Get<CheckBox>(options, "chkPendingRet").Checked = true;
+				Call(options, "btSave_Click");
+				Assert.True(pub.cMain.Initialize(pub.co.CompanyID, s.owner));
+				Assert.True(pub.set.opt.ShowNavOnOpen);
+				Assert.True(pub.set.opt.ShowToolTips);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Settings ▸ Markups / Margins: labor priced by the labor matrix, whose charges are set on the matrix screen its
 		// link opens; a new labor on an order is then charged from the matrix at its billed hours.
 		[Fact]
