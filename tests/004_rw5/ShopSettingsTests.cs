@@ -30,6 +30,25 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Settings ▸ Options ▸ Save on the blank database: the options kept per workstation, read at the next start, keep
+		// the navigation window and tool tips on.
+		[Fact]
+		public void OptionsSavedOnTheBlankDatabaseKeepTheNavigationWindowOn()
+		{
+			using (var s = new Rw5Shop())
+			{
+				fSettings settings = s.Open(pub.fSettings = new fSettings());
+				Call(settings, "llOpt_LinkClicked");
+				fOptions options = s.owner.MdiChildren.OfType<fOptions>().Single();
+				Get<CheckBox>(options, "chkPendingRet").Checked = true;
+				Call(options, "btSave_Click");
+				Assert.True(pub.cMain.Initialize(pub.co.CompanyID, s.owner));
+				Assert.True(pub.set.opt.ShowNavOnOpen);
+				Assert.True(pub.set.opt.ShowToolTips);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Settings ▸ Markups / Margins: labor priced by the labor matrix, whose charges are set on the matrix screen its
 		// link opens; a new labor on an order is then charged from the matrix at its billed hours.
 		[Fact]
@@ -92,6 +111,27 @@ namespace Tests.Rw5
 				// The history database's copy, which the time clock lists join.
 				int id = pub.arrEmp.Single(e => e.EmpCode == "SO").EmpID;
 				Assert.Equal("SO", pub.cEmp.GetEmp(pub.CID, id, pub.rwCnnHx.cnn, false, ref pub.err).EmpCode);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Employee ▸ Instant Message: the recipient's unread mark stays through a second message from the same sender.
+		[Fact]
+		public void TwoMessagesFromOneSenderLeaveTheRecipientsUnreadMark()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var to = new rw.dll.cEmp.Employee { First = "Sam", Last = "Ortiz", EmpCode = "SO", Active = true };
+				pub.cEmp.SaveEmp(pub.CID, ref to, pub.rwCnn.cnn, false, ref pub.err);
+				pub.login.emp.EmpID = 1;	// MGR signed in
+				fMsgContact msg = s.Open(pub.fMsgContact = new fMsgContact());
+				Get<DataGridView>(msg, "dgv").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["EmpCode"].Value == "SO").Selected = true;
+				foreach (string text in new[] { "Car is ready", "Keys at the desk" })
+				{
+					Set(msg, "tbMsg", text);
+					Call(msg, "btSend_Click");
+				}
+				Assert.Equal("|1|", pub.cEmp.GetEmp(pub.CID, to.EmpID, pub.rwCnn.cnn, false, ref pub.err).NewMsg);
 				Assert.Equal("", s.Errors());
 			}
 		}
