@@ -696,6 +696,7 @@ namespace rw5 {
                 cust = pub.cCust.GetCust(pub.CID, cust.CompanyID, cust.CustID, cnn, false, ref pub.err);
                 pub.cust = cust;
                 PopFields();
+                btStart.Enabled = true;
             }
             if (hx && cust.CustID != 0) {
                 tcCust.SelectedIndex = 1;

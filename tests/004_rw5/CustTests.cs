@@ -150,5 +150,20 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// A saved customer opened from Customer ▸ Information can be started on at once.
+		[Fact]
+		public void SavedCustomersEditorOffersStart()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				s.shop.NewCust("Ada", "Lovelace");
+				Call(s.main, "tsmiCustInfo_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				Assert.True(Get<Button>(pub.fCustEdit, "btStart").Enabled);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
