@@ -94,6 +94,11 @@ namespace rw5
             skip = false;
             SetUpCustColumns();
             PopCustList();
+            // The customer handed in by the Start of the customer list or editor is found and selected.
+            if (roList.cust.CustID != 0)
+            {
+                SelectCust(roList.cust);
+            }
             PopLaborList();
             SetToolTips();
             tbSearch.Focus();
@@ -109,20 +114,28 @@ namespace rw5
                 fActivate = false;
                 if (pub.cust.CustID != 0)
                 {
-                    tbSearch.Text = pub.cust.Last != null && pub.cust.Last != "" ? pub.cust.Last : pub.cust.Co;
-                    PopCustList();
-                    for (int i = 0; i <= dgvCust.Rows.Count - 1; i++)
-                    {
-                        if (Convert.ToInt32(dgvCust.Rows[i].Cells["CustID"].Value) == pub.cust.CustID)
-                        {
-                            dgvCust.ClearSelection();
-                            dgvCust.Rows[i].Selected = true;
-                            break;
-                        }
-                    }
+                    SelectCust(pub.cust);
                 }
             }
             SetToolTips();
+        }
+
+        /// <summary>
+        /// The customer is searched for by last name (or company) and selected, which lists its vehicles.
+        /// </summary>
+        private void SelectCust(cCust.Customer cust)
+        {
+            tbSearch.Text = cust.Last != null && cust.Last != "" ? cust.Last : cust.Co;
+            PopCustList();
+            for (int i = 0; i <= dgvCust.Rows.Count - 1; i++)
+            {
+                if (Convert.ToInt32(dgvCust.Rows[i].Cells["CustID"].Value) == cust.CustID)
+                {
+                    dgvCust.ClearSelection();
+                    dgvCust.Rows[i].Selected = true;
+                    break;
+                }
+            }
         }
 
         private void fStart_FormClosing(object sender, FormClosingEventArgs e)
@@ -213,6 +226,8 @@ namespace rw5
             fActivate = true;
             pub.fCustEdit = new fCustEdit(pub.cust, false);
             pub.fCustEdit.MdiParent = pub.app.Owner;
+            // Mono raises no Activated here when the editor closes: its closing finds the customer instead.
+            pub.fCustEdit.FormClosed += (s, a) => { if (!IsDisposed) fStart_Activated(s, a); };
             pub.fCustEdit.Show();
         }
 

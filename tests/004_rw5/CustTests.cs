@@ -165,5 +165,26 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// Start on the customer list: fStart comes up with that customer chosen and its vehicle listed.
+		[Fact]
+		public void StartFromTheListChoosesThatCustomer()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				s.shop.NewCust("Alan", "Turing");
+				cCust.Customer cust = s.shop.NewCust("Ada", "Lovelace");
+				cVehicle.Vehicle v = pub.cVehicle.GetVehicleDef(cust, pub.set.def);
+				v.talviTia.License = "AL 1815";
+				pub.cVehicle.SaveVehicle(pub.CID, cust.CompanyID, ref v, true, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err);
+				Call(s.main, "tsmiCustInfo_Click");
+				pub.fCustSel.dgv.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["CustID"].Value) == cust.CustID).Selected = true;
+				Call(pub.fCustSel, "btStart_Click");
+				fStart start = pub.fStart;
+				Assert.Equal(cust.CustID.ToString(), Assert.Single(Get<DataGridView>(start, "dgvCust").SelectedRows.Cast<DataGridViewRow>()).Cells["CustID"].Value);
+				Assert.Equal("AL 1815", Assert.Single(Get<DataGridView>(start, "dgvVeh").Rows.Cast<DataGridViewRow>()).Cells["License"].Value);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
