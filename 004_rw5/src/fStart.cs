@@ -198,6 +198,11 @@ namespace rw5
             pub.roDet = roDet;
             pub.roDet.roLine = null;
             pub.cMain.ChargeLabors(this, roList, roDet.labors, roList.DefTech, pub.rwCnn.cnn, pub.rwCnnHx.cnn);
+            // A tire estimate started from the menu (fTireEst, pub.tireEst) goes on the new order.
+            if (tireEst)
+            {
+                pub.cMain.ChargeTireEstimate(this, pub.tireEst, ref roList, 0, roList.cust.PriceLevelID, pub.rwCnn.cnn, pub.rwCnnHx.cnn);
+            }
 
             pub.cRO.GetRO(pub.CID, roList.CompanyID, roList.ROListID, ref roList, ref roDet, false, true, pub.arrSupp, pub.rwCnn.cnn, false, ref pub.err);
             pub.cRO.CalcRO(ref roList, roDet, 0, false, false, pub.arrEmpAll, pub.set.price, pub.set.opt);

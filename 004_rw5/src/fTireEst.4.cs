@@ -197,7 +197,7 @@ namespace rw5
 			{
 				pub.tireEst = tireEst;
 				Close();
-				pub.fStart = new fStart(new cRO.ROList(), fStart.NewRODetail(), 0, false);
+				pub.fStart = new fStart(new cRO.ROList(), fStart.NewRODetail(), 0, true);
 				pub.fStart.MdiParent = pub.app.Owner;
 				pub.fStart.Show();
 			}

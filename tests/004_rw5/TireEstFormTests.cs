@@ -1,5 +1,6 @@
 // A tire quote as a user makes it in rw5 (Tire Estimate on the menu, fTireEst): a tire of the inventory picked,
 // four of them, priced with the shop's tire fees and taxes.
+using System.Linq;
 using System.Windows.Forms;
 using rw.dll;
 using rw5;
@@ -43,6 +44,39 @@ namespace Tests.Rw5
 				Assert.Equal("454.00", tb("tbSubtotal"));
 				Assert.Equal("32.00", tb("tbTax"));
 				Assert.Equal("486.00", tb("tbGTotal"));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Invoice ▸ Tire Estimate ▸ Start: the estimate's tires and total are on the order started in fStart, which opens on
+		// its tires tab (the tire demo key, as a new user types it).
+		[Fact]
+		public void TireEstimateStartedAsAnOrder()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Assert.True(pub.rw_security.ValidateProductKey(rw_security.dll.cRWSecurity.DEMO_TIRE, ref pub.set.modules));
+				var tire = new cTire.Tire { ArtNo = "P-7", Size = "205/55R16", Type = "All season", Man = "Acme",
+					stat = new[] { new cPart.PFTStat { Cost = 60, Retail = 100, FET = 2.5m, Stocked = true, QOH = 8 } } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				pub.set.tireEstSet.DispFee = 3;
+				pub.set.tireEstSet.DispFeeMax = 5;
+				pub.set.price.tax.Tires = 8;
+				cVehicle.Vehicle veh = pub.cVehicle.GetVehicleDef(s.shop.NewCust("Grace", "Hopper"), pub.set.def);
+				veh.talviTia.License = "GH 1906";
+				Assert.True(pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
+
+				Call(s.main, "tsmiTireEst_Click");
+				fTireEst est = pub.fTireEst;
+				Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+				Set(est, "tbQty", "4");
+				string total = Get<TextBox>(est, "tbGTotal").Text;
+				Call(est, "btStart_Click");
+				Call(pub.fStart, "btStart_Click");
+				fRO ro = pub.fRO;
+				Assert.Equal("tpTires", Get<TabControl>(ro, "tcRO").SelectedTab.Name);
+				Assert.Equal("4", Assert.Single(Get<DataGridView>(ro, "dgvTire").Rows.Cast<DataGridViewRow>()).Cells["Qty"].Value);
+				Assert.Equal(total, Get<TextBox>(ro, "tbTotal").Text);
 				Assert.Equal("", s.Errors());
 			}
 		}
