@@ -209,6 +209,9 @@ namespace rw5
             pub.cRO.UpdateROList(pub.CID, roList.CompanyID, roList, pub.rwCnn.cnn, false, ref pub.err);
             pub.roList = roList;
             pub.roDet = roDet;
+            // The order's customer and vehicle are the shared ones, as the other pickers leave them (fRO's E-order reads pub.veh back).
+            pub.cust = roList.cust;
+            pub.veh = roList.veh;
             pub.sdr_forms.PlaySound(pub.set.av.sound.New.Play, pub.set.av.sound.New.Filename);
 
             pub.cMain.ShowRO(tireEst ? 6 : 0, roList, roDet, true, false);

@@ -157,5 +157,25 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// E-order on an order started in fStart (here with no electronic supplier yet) leaves the order its vehicle.
+		[Fact]
+		public void EOrderKeepsTheVehicleOfAnOrderFromStart()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cVehicle.Vehicle veh = pub.cVehicle.GetVehicleDef(s.shop.NewCust("Grace", "Hopper"), pub.set.def);
+				veh.talviTia.License = "GH 1906";
+				veh.talviTia.VIN = "1HGCM82633A004352";
+				Assert.True(pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
+				Call(s.main, "tsmiStart_Click");
+				Call(pub.fStart, "btStart_Click");
+				fRO ro = pub.fRO;
+				s.Answer(rw.dll.Properties.Resources.suppNoESuppliersCap, "OK");
+				Call(ro, "btEOrder_Click");
+				Assert.Equal("1HGCM82633A004352", ro.roList.veh.talviTia.VIN);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
