@@ -264,14 +264,14 @@ namespace rw5
                 switch (type)
                 {
                     case 0:
-                        // The SQL is built once with ROCompleteWIP. The same where clause and
-                        // parameters are then run against both the current connection and the
-                        // history connection.
+                        // The SQL is built once with ROCompleteWIP and run against the current
+                        // connection, and against the history connection for its finished orders
+                        // only: an open order's history row is the copy StartRO wrote.
                         pub.cRO.GetROHistoryReportSQL(pub.CID, pub.co.CompanyID, ref whereClause, ref parameters, ref PDocDateRange, type, No, hx, NoType, ExclEst, Start, End, Num1,
                             Num2, pub.set.ROCompleteWIP, false, chkAllLoc.Checked, pub.AllLocCoIDs, 0, 0, cnnHx);
 
                         ROList = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, type, false, cnn, false, ref pub.err);
-                        ROListHx = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, type, false, cnnHx, false, ref pub.err);
+                        ROListHx = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause + " AND tblROList.Finished <> 0", parameters, type, false, cnnHx, false, ref pub.err);
                         // The history rows are merged into ROList by ref. The null check comes
                         // after the merge, so the merge has to cope with either list being null.
                         pub.cRO.CombineROListWIP(ref ROList, ROListHx);
@@ -290,7 +290,7 @@ namespace rw5
                             Num2, pub.set.ROCompleteWIP, false, chkAllLoc.Checked, pub.AllLocCoIDs, 0, 0, cnnHx);
 
                         ROList = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, type, true, cnn, false, ref pub.err);
-                        ROListHx = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, type, true, cnnHx, false, ref pub.err);
+                        ROListHx = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause + " AND tblROList.Finished <> 0", parameters, type, true, cnnHx, false, ref pub.err);
                         pub.cRO.CombineROListWIP(ref ROList, ROListHx);
 
                         if (ROList == null) return false;
@@ -301,7 +301,7 @@ namespace rw5
                             Num2, pub.set.ROCompleteWIP, false, chkAllLoc.Checked, pub.AllLocCoIDs, 0, 0, cnnHx);
 
                         Summ = pub.cRO.GetROListArraySummReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, type, cnn, false, ref pub.err);
-                        cRO.ROStatistics[] SummHx = pub.cRO.GetROListArraySummReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, type, cnnHx, false, ref pub.err);
+                        cRO.ROStatistics[] SummHx = pub.cRO.GetROListArraySummReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause + " AND tblROList.Finished <> 0", parameters, type, cnnHx, false, ref pub.err);
                         // The summary version of the same merge. Summ may be replaced by ref
                         // before its null check.
                         pub.cRO.CombineROListWIPSumm(ref Summ, SummHx);
@@ -564,10 +564,11 @@ namespace rw5
                     chkAllLoc.Checked, pub.AllLocCoIDs);
 
                 Rep = pub.cEmp.GetServWriArrayReports(pub.CID, pub.co.CompanyID, whereClause, parameters, pub.arrEmpAll, pub.set.opt.SWSplits, cnn, false, ref pub.err);
-                cEmp.ServiceWriter[] RepHx = pub.cEmp.GetServWriArrayReports(pub.CID, pub.co.CompanyID, whereClause, parameters, pub.arrEmpAll, pub.set.opt.SWSplits, cnnHx, false,
+                cEmp.ServiceWriter[] RepHx = pub.cEmp.GetServWriArrayReports(pub.CID, pub.co.CompanyID, whereClause + " AND tblROList.Finished <> 0", parameters, pub.arrEmpAll, pub.set.opt.SWSplits, cnnHx, false,
                     ref pub.err);
-                // Both connections run the same where clause, and the history writers are merged
-                // in. As with sales history, the null check comes after the merge.
+                // History adds its finished orders (its open ones are StartRO's copies), and the
+                // history writers are merged in. As with sales history, the null check comes after
+                // the merge.
                 pub.cEmp.CombineServWriWIP(ref Rep, RepHx);
                 if (Rep == null) return false;
 

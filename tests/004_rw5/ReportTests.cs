@@ -46,6 +46,33 @@ namespace Tests.Rw5
 			}
 		}
 
+		// The open order is in the shop database with its lines and total, and its start left a copy in the history
+		// database (cRO.StartRO): the WIP report lists it once, with its total.
+		[Fact]
+		public void SalesWipReportCountsAnOpenOrderOnce()
+		{
+			using (var s = new Rw5Shop())
+			{
+				s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+
+				var reports = s.Open(pub.fReports = new rw5.fReports(0));
+				foreach (DataGridViewRow r in Get<DataGridView>(reports, "dgvReport").Rows)
+					r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 9000;	// Sales WIP Detail
+				Get<CheckBox>(reports, "chkPreview").Checked = true;
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.Answer(rw.dll.Properties.Resources.reportShowEstCap, "No");
+				s.Answer(rw.dll.Properties.Resources.reportPrintCostGPCap, "No");
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(reports, "btPrint_Click");
+
+				string text = PrintTests.PdfText(pub.app.TmpPath + "SalesHistory.pdf");
+				Assert.Contains("Count:1 ", text);
+				Assert.Matches(@"\s1\s+150\.00 80\.00 .* 230\.00\s+0\.00 0\.00 230\.00", text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void MiscReportsListTitleIsTheTitleItPrints()
 		{
