@@ -162,7 +162,9 @@ namespace rw.dll
             if (SaveChargedLine(CID, CompanyID, ref roLine, roList, ROReviseID, 0, 0, ROTireLineID, market, cnn, cnnHx, Web, ref err))
             {
                 ROLineID = roLine.ROLineID;
-                return true;
+                // The labor line is its own job: ROLineIDLabor holds its id, as on the lines charged under it.
+                roLine.ROLineIDLabor = roLine.ROLineID;
+                return SaveROLine(CID, CompanyID, ref roLine, false, cnn, cnnHx, Web, ref err);
             }
             return false;
         }

@@ -110,7 +110,8 @@ namespace Tests.Rw
 
 		// Send MechanicNet Data over today: the file, named by the day, lands in the data folder's ~tmp. Send Demandforce
 		// Data: each customer with his id and vehicle, his last visit the vehicle's last service date at midnight local time,
-		// and under the vehicle the part sold on its order, finished through fRO (which moves it to the history database).
+		// and under the vehicle the labor and the part sold on its order, finished through fRO (which moves it to the history
+		// database).
 		[Fact]
 		public void CrmFilesOfTheShopsCustomersAndOrders()
 		{
@@ -144,12 +145,13 @@ namespace Tests.Rw
 				Assert.Equal(new[] { "1-1:1-1", "1-2:1-2" }, custs.Select(c => c.Attribute("id").Value + ":" + string.Join(",", c.Elements("Vehicle").Select(v => v.Attribute("id").Value))));
 				Assert.Matches("^" + DateTime.Today.ToString("yyyy-MM-dd") + @"T00:00:00[+-]\d\d:\d\d$", custs[0].Attribute("lastVisit").Value);
 				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "40.00" && t.Attribute("description").Value == "BP-114 Brake pads"));
+				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "100.00" && t.Attribute("description").Value == "Brake job"));
 				// Multi-location: the file of this location (CompanyID in its name) holds the vehicles of its posted orders.
 				P.set.modules.ML = true;
 				Call(s.main, "tsmiDemandforce_Click");
 				custs = System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract1.xml").Descendants("Customer").ToList();
 				Assert.Equal(new[] { "1-1", "1-2" }, custs.Select(c => c.Element("Vehicle").Attribute("id").Value));
-				Assert.All(custs, c => Assert.Single(c.Descendants("Transaction")));
+				Assert.All(custs, c => Assert.Equal(2, c.Descendants("Transaction").Count()));
 				Assert.Equal("", s.Errors());
 			}
 		}
