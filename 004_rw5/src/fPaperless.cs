@@ -654,6 +654,9 @@ namespace rw5
 
             if (pub.cRO.Record != -1)
             {
+                // Mono's grid leaves the row selected before (a sort keeps its position) selected too,
+                // though MultiSelect is off.
+                dgv.ClearSelection();
                 dgv.Rows[pub.cRO.Record].Selected = true;
                 
                 if(Payment == true)
@@ -845,9 +848,11 @@ namespace rw5
             pub.cPaperless.PopPaperlessDGV(pub.CID, pub.co.CompanyID, ref ds, ref dv, Payment, chkAll.Checked, dtStart.Value.ToShortDateString(), dtEnd.Value.ToShortDateString(), pub.set.arrPayMethodAll, pub.set.opt.FirstLast, cnn);
 
             // The sort is set before binding so the grid shows the saved order. FindRecord also
-            // depends on it being present.
+            // depends on it being present: an empty saved sort (Mono saves a setting left at its
+            // default as empty text) falls back to llReset's.
             if (Payment == true) { dv.Sort = Properties.Settings.Default.paperlessDVPay; }
             else { dv.Sort = Properties.Settings.Default.paperlessDV; }
+            if (dv.Sort == "") { dv.Sort = Payment ? "[PaymentID],[CompanyID],[Title]" : "[EstID],[CompanyID],[ROListID]"; }
 
             // cm is handed to the arrow-key helpers in ProcessCmdKey, so it is refreshed on every
             // reload.
@@ -934,6 +939,8 @@ namespace rw5
                 sort += ",[CompanyID],[ROListID]";
                 Properties.Settings.Default.paperlessDV = sort;
             }
+            // The view takes the same sort, so FindRecord's three values fit its key.
+            dv.Sort = sort;
             Properties.Settings.Default.Save();
         }
 

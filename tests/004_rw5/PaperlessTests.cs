@@ -1,6 +1,7 @@
 // The paperless archive as Invoice ▸ Paperless opens it (fMain → fPaperless) in a shop with the Paperless module: a repair
 // order finished through fRO and fFinish leaves its PDF in the paperless folder, the archive lists it, and Open hands the
-// stored PDF to the PDF viewer the local settings name; opened again on a range without documents, it lists none.
+// stored PDF to the PDF viewer the local settings name; opened again, it has that order selected and a header click
+// sorts the list and keeps it; opened again on a range without documents, it lists none.
 using System;
 using System.IO;
 using System.Linq;
@@ -22,15 +23,19 @@ namespace Tests.Rw5
 			{
 				pub.set.modules.Paperless = true;
 				pub.set.misc.EnablePaperless = true;
-				// the archive's sort as a new machine has it (the user settings file is shared by the test runs)
+				// the archive's sort as a new machine has it after its first start (Mono saves a setting left at its default
+				// as empty text)
 				var settings = (System.Configuration.SettingsBase)typeof(fMain).Assembly.GetType("rw5.Properties.Settings").GetProperty("Default").GetValue(null);
-				settings["paperlessDV"] = settings.Properties["paperlessDV"].DefaultValue;
+				settings["paperlessDV"] = "";
 				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
-				pub.cMain.ShowRO(0, o.list, o.det, false, false);
-				Call(pub.fRO, "btFinish_Click");
-				Set(pub.fFinish, "tbCurrent", "61250");
-				Get<CheckBox>(pub.fFinish, "chkPrint").Checked = false;
-				Call(pub.fFinish, "btFinish_Click");
+				foreach (Order ro in new[] { o, s.shop.NewRO(s.shop.NewCust("Charles", "Babbage"), 1f, 100m, 1, 40m) })
+				{
+					pub.cMain.ShowRO(0, ro.list, ro.det, false, false);
+					Call(pub.fRO, "btFinish_Click");
+					Set(pub.fFinish, "tbCurrent", "61250");
+					Get<CheckBox>(pub.fFinish, "chkPrint").Checked = false;
+					Call(pub.fFinish, "btFinish_Click");
+				}
 				s.shop.Reload(o, true);
 
 				// the viewer writes down the file it is given
@@ -43,13 +48,27 @@ namespace Tests.Rw5
 				var archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
 				Get<CheckBox>(archive, "chkAll").Checked = true;
 				DataGridView dgv = Get<DataGridView>(archive, "dgv");
-				Assert.Equal(o.list.ROID, Convert.ToInt32(Assert.Single(dgv.Rows.Cast<DataGridViewRow>()).Cells["ROID"].Value));
+				Assert.Equal(2, dgv.Rows.Count);
 				Call(archive, "dgv_Enter");
 				Assert.True(Get<Button>(archive, "btOpen").Enabled);
 				Call(archive, "btOpen_Click");
 				string pdf = File.ReadAllText(opened).Trim();
 				Assert.StartsWith(pub.PDFFolder, pdf);
 				Assert.Contains("RO no. " + o.list.ROID, PrintTests.PdfText(pdf));
+
+				// opened again, the archive has the order selected; a click on the Total header puts the smaller order first and
+				// keeps the selection on the order
+				Call(archive, "btClose_Click");
+				Call(s.main, "tsmiPaperless_Click");
+				archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
+				dgv = Get<DataGridView>(archive, "dgv");
+				Assert.Equal(o.list.ROID, Convert.ToInt32(Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>()).Cells["ROID"].Value));
+				Assert.True(Get<Button>(archive, "btOpen").Enabled);
+				// the grid sorts on the click, then raises the event
+				typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Total"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+				Application.DoEvents();
+				DataGridViewRow row = Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>());
+				Assert.Equal(new[] { o.list.ROID, 1 }, new[] { Convert.ToInt32(row.Cells["ROID"].Value), row.Index });
 
 				// a range without documents, kept when the archive is opened again
 				Get<DateTimePicker>(archive, "dtEnd").Value = DateTime.Today.AddDays(-1);
