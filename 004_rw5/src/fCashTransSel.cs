@@ -44,7 +44,9 @@ namespace rw5
             InitializeComponent();
 
             dgv.ColumnHeadersDefaultCellStyle.Font = pub.print.FONTMS_8;
-            dgv.RowTemplate.Height = pub.RowHeight;
+            // The rows take the 12 pt bold font (SetGridFormat), so they are made tall enough for it:
+            // Mono draws no text in a cell less than 4 pixels taller than the font's line.
+            dgv.RowTemplate.Height = pub.print.FONTMS_12_BOLD.Height + 4;
 
             this.cnn = pub.cMain.SetCnn(true);
 

@@ -2,6 +2,7 @@
 // the import brings one in and petty cash paid out through fCashTransEdit), the deposit of all but the drawer's float
 // (fCashTransEdit for the close of day), the close-day choices (fCloseDay), and the drawer at its float afterwards.
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -19,7 +20,7 @@ namespace Tests.Rw5
 		}
 
 		// Company ▸ Daily Reports ▸ Cash Drawer over today, the day of the drawer's first entries: each running balance
-		// starts from an opening balance of 0.
+		// starts from an opening balance of 0, and the list shows the entries' notes and amounts.
 		[Fact]
 		public void DrawerBalancesOfARangeStartingAtItsFirstEntry()
 		{
@@ -31,6 +32,7 @@ namespace Tests.Rw5
 					paid.pay.PaymentID = payment;
 					paid.pay.Date = DateTime.Today.ToShortDateString();
 					paid.pay.Amount = 153m * payment;
+					paid.pay.Other = "Sale " + payment;
 					pub.cCashTrans.SaveCashTrans(pub.CID, pub.co.CompanyID, ref paid, pub.rwCnnHx.cnn, false, ref pub.err);
 				}
 				Call(s.main, "tsmiCashDrawer_Click");
@@ -39,6 +41,18 @@ namespace Tests.Rw5
 				Get<DateTimePicker>(pub.fCashTransSel, "dtStart").Value = DateTime.Today;
 				var rows = Get<DataGridView>(pub.fCashTransSel, "dgv").Rows.Cast<DataGridViewRow>();
 				Assert.Equal(new[] { "153.00", "459.00" }, rows.Select(r => Convert.ToString(r.Cells["Balance"].Value)));
+				// the list draws the notes and amounts in its cells (dark text in a row not selected)
+				DataGridView dgv = Get<DataGridView>(pub.fCashTransSel, "dgv");
+				using (var bmp = new Bitmap(dgv.Width, dgv.Height))
+				{
+					dgv.DrawToBitmap(bmp, new Rectangle(Point.Empty, dgv.Size));
+					int row = rows.First(r => !r.Selected).Index;
+					foreach (string col in new[] { "Notes", "PayIn", "Balance" })
+					{
+						Rectangle cell = dgv.GetCellDisplayRectangle(dgv.Columns[col].Index, row, false);
+						Assert.Contains(Enumerable.Range(cell.Left, cell.Width), x => Enumerable.Range(cell.Top, cell.Height).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.3f));
+					}
+				}
 				Assert.Equal("", s.Errors());
 			}
 		}
