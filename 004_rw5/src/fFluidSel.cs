@@ -481,7 +481,7 @@ namespace rw5
             dv.Sort = sort == null || sort == "" ? DEF_SORT : sort;
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             pub.cFluid.RecCount = dv.Count;
             lblTotal.Text = Resources.fluidTotalCS + dv.Table.Rows.Count.ToString();
             dgv.Enabled = dv.Count != 0;

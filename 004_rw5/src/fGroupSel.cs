@@ -516,7 +516,7 @@ namespace rw5
             dv.Sort = "[Title],[GroupID]";
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             pub.cGroup.RecCount = dv.Count;
             lblTotal.Text = Resources.groupTotalCS + dv.Count.ToString();
             SetButtons(false);

@@ -190,7 +190,7 @@ namespace rw5
             pub.cItemCat.PopItemCatDGV(pub.CID, ref ds, ref dv, cnn);
             dv.Sort = "[Title],[ItemCatID]";
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             pub.sdr_forms.GetDataGridViewStyle(dgv);
             dgv.Columns["ItemCatID"].Visible = false;
             pub.sdr_forms.SetDGVColumn(dgv, "Title", Resources.sTitle, true, true, false, 300, 0, null);

@@ -377,7 +377,7 @@ namespace rw5
             dv.Sort = sort == null || sort == "" ? DEF_SORT : sort;
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             pub.cMiscPart.RecCount = dv.Count;
             lblTotal.Text = Resources.mpTotalCS + dv.Table.Rows.Count.ToString();
             dgv.Enabled = dv.Count != 0;

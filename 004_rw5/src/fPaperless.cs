@@ -853,7 +853,7 @@ namespace rw5
             // reload.
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
 
             if (Payment == true)
             {

@@ -406,7 +406,7 @@ namespace rw5
             dv.Sort = "[RecDate],[PartCoreID]";
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             if (ret && !hx)
             {
                 DataGridViewCheckBoxColumn ch = new DataGridViewCheckBoxColumn();

@@ -587,7 +587,7 @@ namespace rw5
             }
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             if (mode != MODE_INTER)
             {
                 pub.cPart.RecCount = dv.Count;

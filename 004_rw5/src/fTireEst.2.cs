@@ -326,7 +326,7 @@ namespace rw5
             // grid is bound to, so both share one position.
             cm = (CurrencyManager)dgv.BindingContext[dv];
             dgv.DataSource = dv;
-            cGridSort.SetSortedColumn(dgv, dv);
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             // RecCount is set before the label so the filtered label shows the full table count on
             // both sides until a filter runs.
             pub.cTire.RecCount = dv.Table.Rows.Count;

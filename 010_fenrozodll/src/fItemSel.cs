@@ -238,6 +238,7 @@ namespace fenrozo.dll
             dv.Sort = "[ItemID],[ItemID]";
 
             ItemGrid.DataSource = dv;
+            AppState.melrator_forms.SetSortedColumn(ItemGrid, dv);
 
             // This tests the unfiltered table, not dv.Count. A filter that hides every row still
             // leaves the grid enabled.

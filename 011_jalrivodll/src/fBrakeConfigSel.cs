@@ -192,6 +192,7 @@ namespace jalrivo.dll
             // and FindRecord's two-value key still matches.
             this.dv.Sort = "[BrakeConfigID],[BrakeConfigID]";
             this.dgv.DataSource = this.dv;
+            pub.sdr_forms.SetSortedColumn(this.dgv, this.dv);
             // An empty table disables the grid so it cannot be clicked or searched.
             if (this.dv.Table.Rows.Count != 0)
             {

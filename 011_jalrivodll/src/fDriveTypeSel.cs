@@ -198,6 +198,7 @@ namespace jalrivo.dll
             // 7, findValues is {7, 7}.
             dv.Sort = "[DriveTypeID],[DriveTypeID]";
             dgv.DataSource = dv;
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
             // An empty list disables the grid.
             if (dv.Table.Rows.Count != 0)
             {

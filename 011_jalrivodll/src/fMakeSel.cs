@@ -145,6 +145,7 @@ namespace jalrivo.dll
             // clicked.
             this.dv.Sort = "[MakeID],[MakeID]";
             this.dgv.DataSource = this.dv;
+            pub.sdr_forms.SetSortedColumn(this.dgv, this.dv);
             // An empty table disables the grid so it cannot be clicked or searched.
             this.dgv.Enabled = this.dv.Table.Rows.Count != 0;
             this.FormatGrid();

@@ -363,6 +363,7 @@ namespace valvorio.dll
             // CityID as the second key keeps keys unique when two cities share a name.
             dv.Sort = "[City],[CityID]";
             dgv.DataSource = dv;
+            AppServices.sdr_forms.SetSortedColumn(dgv, dv);
             if (dv.Table.Rows.Count != 0)
             {
                 dgv.Enabled = true;

@@ -261,6 +261,7 @@ namespace valvorio.dll
             dv.Sort = "[Country],[CountryID]";
 
             dgv.DataSource = dv;
+            AppServices.melrator_forms.SetSortedColumn(dgv, dv);
 
             // An empty table disables the grid.
             if (dv.Table.Rows.Count != 0)

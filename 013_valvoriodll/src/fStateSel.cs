@@ -202,6 +202,7 @@ namespace valvorio.dll
             // row.
             this.dv.Sort = "[State],[StateID]";
             this.dgv.DataSource = this.dv;
+            AppServices.melrator_forms.SetSortedColumn(this.dgv, this.dv);
             if (this.dv.Table.Rows.Count != 0)
             {
                 this.dgv.Enabled = true;

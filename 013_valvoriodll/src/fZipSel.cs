@@ -218,6 +218,7 @@ namespace valvorio.dll
             // The default sort already has two columns, matching the key FindRecord builds.
             dv.Sort = "[Zip],[ZipID]";
             ZipGrid.DataSource = dv;
+            AppServices.melrator_forms.SetSortedColumn(ZipGrid, dv);
             // An empty list leaves the grid disabled.
             if (dv.Table.Rows.Count != 0)
             {

@@ -74,6 +74,7 @@ namespace talvitia.dll
             dv.Sort = "[WMI],[ID]";
 
             dgv.DataSource = dv;
+            pub.sdr_forms.SetSortedColumn(dgv, dv);
 
             // An empty result disables the grid, so clicks cannot select a row.
             if (dv.Table.Rows.Count != 0) { dgv.Enabled = true; }
