@@ -12,7 +12,7 @@ namespace Tests.Talvitia
     /// The library parts' own menus, opened as the library example opens them (examples/LibraryMenus), on copies of
     /// the SQL Server catalogs the build ships (sqlserver/talvitiaicle.db, fenrozo.db): talvitia's VIN Coverage lists
     /// the sample makes, fenrozo's Vehicle Labor the sample labor times of a 2003 Honda Accord; then what is picked on
-    /// talvitia's and fenrozo's screens.
+    /// talvitia's and fenrozo's screens, and a make added through jalrivo's Makes.
     /// </summary>
     public class LibraryMenuTests
     {
@@ -139,6 +139,45 @@ namespace Tests.Talvitia
                 }));
                 Assert.Equal(new[] { "Canada", "Mexico", "United States" }, countries);
                 pub.fMenu.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
+        public void MakesAddOpensTheMakeEditorAndSelectsTheSavedMake()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                object selected = null;
+                new jalrivo.dll.cJalriVo(new sdr.dll.cSDR.Application(), Catalog("talvitiaicle")).ShowMenu();
+                Form menu = Application.OpenForms.OfType<jalrivo.dll.fAAIAMenu>().Single();
+                Assert.Null(Dialogs(() => Click(menu, "btMake_Click"), f =>
+                {
+                    if (f is jalrivo.dll.fMakeSel)
+                    {
+                        f.GetType().GetMethod("llAdd_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+                        // the row Open and Delete act on
+                        selected = Get<DataGridView>(f, "dgv").SelectedRows[0].Cells["Make"].Value;
+                    }
+                    else if (f is jalrivo.dll.fMakeEdit)
+                    {
+                        Get<TextBox>(f, "tbID").Text = "99";
+                        Get<TextBox>(f, "tbMake").Text = "Kia";
+                        Click(f, "btSave_Click");
+                    }
+                    else if (f.GetType().DeclaringType == typeof(MessageBox))
+                    {
+                        // Mono raises FormClosing as Save sets DialogResult, before Save is disabled: its question is answered Yes
+                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                    }
+                }));
+                Assert.Equal("Kia", selected);
+                menu.Close();
             }
             finally
             {
