@@ -23,8 +23,8 @@ namespace fenrozo.dll
                 // btSave is built with DialogResult.No, so OK is set here, and only after a
                 // successful save. Save is disabled before Close so that FormClosing does not ask
                 // about unsaved changes a second time.
-                DialogResult = DialogResult.OK;
                 btSave.Enabled = false;
+                DialogResult = DialogResult.OK;
                 Close();
             }
         }

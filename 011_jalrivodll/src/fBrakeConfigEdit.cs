@@ -35,9 +35,9 @@ namespace jalrivo.dll
         {
             if (SaveInfo())
             {
+                btSave.Enabled = false;
                 this.DialogResult = DialogResult.OK;
                 // Disabling Save before Close stops FormClosing from asking to save again.
-                btSave.Enabled = false;
                 this.Close();
             }
         }

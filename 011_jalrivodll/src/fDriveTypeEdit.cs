@@ -39,10 +39,10 @@ namespace jalrivo.dll
         {
             if (SaveInfo())
             {
+                btSave.Enabled = false;
                 DialogResult = DialogResult.OK;
                 // Disable Save before Close so FormClosing treats the form as unchanged and does
                 // not ask to save a second time.
-                btSave.Enabled = false;
                 Close();
             }
 

@@ -47,10 +47,10 @@ namespace jalrivo.dll
 		{
 			if (SaveInfo())
 			{
+				btSave.Enabled = false;
 				base.DialogResult = DialogResult.OK;
 				// Save being enabled is the unsaved-changes flag, so clearing it stops FormClosing
 				// from asking to save again.
-				btSave.Enabled = false;
 				Close();
 			}
 		}

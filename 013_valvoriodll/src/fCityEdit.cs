@@ -17,8 +17,8 @@ namespace valvorio.dll {
 		}
 		private void btSave_Click(object sender, System.EventArgs e) {
 			if (SaveInfo()) {
-				DialogResult = DialogResult.OK;
 				btSave.Enabled = false;
+				DialogResult = DialogResult.OK;
 				Close();
 			}
 		}

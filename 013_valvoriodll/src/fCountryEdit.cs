@@ -30,9 +30,9 @@ namespace valvorio.dll {
 		}
 		private void btSave_Click(object sender, System.EventArgs e) {
 			if (SaveInfo()) {
+				btSave.Enabled = false;
 				DialogResult = DialogResult.OK;
 				// Clears the unsaved flag before Close so FormClosing does not ask again.
-				btSave.Enabled = false;
 				Close();
 			}
 		}

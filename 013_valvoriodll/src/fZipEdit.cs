@@ -55,10 +55,10 @@ namespace valvorio.dll
             {
                 // Overrides btSave's designer DialogResult of No, so a caller that gets OK knows
                 // the save went through.
+                btSave.Enabled = false;
                 DialogResult = DialogResult.OK;
                 // btSave.Enabled doubles as the unsaved-changes flag, so it is cleared before
                 // Close or FormClosing would ask to save again.
-                btSave.Enabled = false;
                 Close();
             }
         }

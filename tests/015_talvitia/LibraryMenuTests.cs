@@ -172,8 +172,9 @@ namespace Tests.Talvitia
                     }
                     else if (f.GetType().DeclaringType == typeof(MessageBox))
                     {
-                        // Mono raises FormClosing as Save sets DialogResult, before Save is disabled: its question is answered Yes
-                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                        // Mono raises FormClosing as Save sets DialogResult: a saved make is not asked about again
+                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "No").PerformClick();
+                        throw new Exception("asked again: " + f.Text);
                     }
                 }));
                 Assert.Equal("Kia", selected);

@@ -98,8 +98,8 @@ namespace talvitia.dll
             {
                 // Replaces the No that the designer assigns to btSave.DialogResult, so a caller
                 // that shows the form modally sees OK after a successful save.
-                DialogResult = DialogResult.OK;
                 btSave.Enabled = false;
+                DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
