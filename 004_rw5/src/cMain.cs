@@ -2235,7 +2235,7 @@ namespace rw5
 					}
 					if (chargeAlign)
 					{
-						rw.dll.cROLine.ROTech roTech = pub.cROLine.SetROTechFromDefTech(tireEst.balance, pub.arrEmpAll, roList.DefTech);
+						rw.dll.cROLine.ROTech roTech = pub.cROLine.SetROTechFromDefTech(tireEst.align, pub.arrEmpAll, roList.DefTech);
 						// Alignment is charged once per vehicle, so quantity 1 is passed instead
 						// of the tire count.
 						pub.cROLine.ChargeLabor(pub.CID, pub.co.CompanyID, tireEst.align, ref roList, ROReviseID, roTech, roTopLineID, ref roLaborLineID, new rw.dll.cMarket.Marketing(), PriceLevelID, 1, pub.set.modules.ML, pub.set.price.tax, cnn, cnnHx, false, ref pub.err);

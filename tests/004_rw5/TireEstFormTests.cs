@@ -65,11 +65,21 @@ namespace Tests.Rw5
 				cVehicle.Vehicle veh = pub.cVehicle.GetVehicleDef(s.shop.NewCust("Grace", "Hopper"), pub.set.def);
 				veh.talviTia.License = "GH 1906";
 				Assert.True(pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
+				// balance (half an hour a tire) and alignment (1.2 hours) picked on the estimate
+				var bal = new cLabor.Labor { Title = "Balance", HrsBilled = 0.5f, RateRetail = 80 };
+				var align = new cLabor.Labor { Title = "Alignment", HrsBilled = 1.2f, RateRetail = 80 };
+				Assert.True(pub.cLabor.SaveLabor(Shop.CID, ref bal, pub.rwCnn.cnn, false, ref s.shop.err) && pub.cLabor.SaveLabor(Shop.CID, ref align, pub.rwCnn.cnn, false, ref s.shop.err));
+				pub.set.tireEstSet.Balance1Title = bal.Title;
+				pub.set.tireEstSet.balance1.LaborID = bal.LaborID;
+				pub.set.tireEstSet.Align1Title = align.Title;
+				pub.set.tireEstSet.align1.LaborID = align.LaborID;
 
 				Call(s.main, "tsmiTireEst_Click");
 				fTireEst est = pub.fTireEst;
 				Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
 				Set(est, "tbQty", "4");
+				Get<ComboBox>(est, "cbBalance").SelectedIndex = 0;
+				Get<ComboBox>(est, "cbAlign").SelectedIndex = 0;
 				string total = Get<TextBox>(est, "tbGTotal").Text;
 				Call(est, "btStart_Click");
 				Call(pub.fStart, "btStart_Click");
@@ -77,6 +87,8 @@ namespace Tests.Rw5
 				Assert.Equal("tpTires", Get<TabControl>(ro, "tcRO").SelectedTab.Name);
 				Assert.Equal("4", Assert.Single(Get<DataGridView>(ro, "dgvTire").Rows.Cast<DataGridViewRow>()).Cells["Qty"].Value);
 				Assert.Equal(total, Get<TextBox>(ro, "tbTotal").Text);
+				// the technician is credited the alignment's own hours on its line, not the balance's
+				Assert.Equal(1.2f, pub.roDet.roLine.Single(l => l.LaborTitle == "Alignment").roTech.TechAmount1);
 				Assert.Equal("", s.Errors());
 			}
 		}
