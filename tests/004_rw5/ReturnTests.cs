@@ -169,15 +169,15 @@ namespace Tests.Rw5
 				fSuppEdit supp = pub.fSuppEdit;
 				Set(supp, "tbCoName", "Parts Plus");
 				Call(supp, "btSave_Click");
+				Get<TabControl>(supp, "tcSupp").SelectedIndex = 1;
+				Application.DoEvents();
 				Call(supp, "btCredit_Click");
 				Assert.False(supp.Visible);
 				Set(pub.fCreditMemoEdit, "tbCreditNo", "CM-9");
 				Call(pub.fCreditMemoEdit, "btSave_Click");
 				Call(pub.fCreditMemoEdit, "btClose_Click");
 				Assert.True(supp.Visible);
-				// History ▸ Open on the memo's row
-				Get<TabControl>(supp, "tcSupp").SelectedIndex = 1;
-				Application.DoEvents();
+				// the History shown before lists the new memo: Open on its row
 				DataGridView dgv = Get<DataGridView>(supp, "dgv");
 				dgv.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["CreditMemoID"].Value) != 0).Selected = true;
 				Call(supp, "btOpen_Click");
