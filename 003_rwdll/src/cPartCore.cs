@@ -497,7 +497,7 @@ namespace rw.dll
 			pub.sdr_sql.PopGV(CID, CompanyID, sql, gv, ref Count, SelCrit, Sort, cnn, ref err);
 		}
 
-		public bool ReturnPartCore(int CID, int CompanyID, PartCore core, cCredit.CreditMemo credit, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
+		public bool ReturnPartCore(int CID, int CompanyID, PartCore core, ref cCredit.CreditMemo credit, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref string err)
 		{
 			//  Post amount of core to credits
 			credit.Amount = credit.Amount + ((decimal)core.roLine.Qty * core.roLine.Core);

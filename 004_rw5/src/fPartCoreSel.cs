@@ -171,6 +171,7 @@ namespace rw5
             }
             dgv.EndEdit();
             cCredit.CreditMemo credit = pub.cCredit.GetActiveSuppCreditMemo(pub.CID, pub.co.CompanyID, supp, 0, null, pub.rwCnnHx.cnn, false, ref pub.err);
+            if (credit.CreditMemoID == 0) credit = pub.cCredit.GetCreditMemoDefaults(supp);
             int n = 0;
             for (int i = 0; i <= dgv.Rows.Count - 1; i++)
             {
@@ -184,7 +185,7 @@ namespace rw5
                 core.RetDate = DateTime.Now.ToShortDateString();
                 core.emp = pub.login.emp;
                 core.roLine.order.supp = supp;
-                if (pub.cPartCore.ReturnPartCore(pub.CID, CompanyID, core, credit, cnn, pub.rwCnnHx.cnn, false, ref pub.err))
+                if (pub.cPartCore.ReturnPartCore(pub.CID, CompanyID, core, ref credit, cnn, pub.rwCnnHx.cnn, false, ref pub.err))
                 {
                     n++;
                 }

@@ -187,5 +187,42 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// Supplier ▸ Returned Part Cores: the cores owed to Parts Plus (parts charged with a core), ticked and returned while
+		// it has no open memo, are credited together on one memo for it that Supplier ▸ All Credit Memos lists.
+		[Fact]
+		public void CoreReturnedToItsSupplierIsCreditedOnAMemo()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiSuppInfo_Click");
+				Call(pub.fSuppSel, "btNew_Click");
+				Set(pub.fSuppEdit, "tbCoName", "Parts Plus");
+				Call(pub.fSuppEdit, "btSave_Click");
+				foreach (Form f in s.owner.MdiChildren) f.Close();
+				foreach (decimal value in new[] { 40m, 25m })
+				{
+					var core = new cPartCore.PartCore { RecDate = System.DateTime.Now.ToShortDateString() };
+					core.roLine.Desc1 = "AL-" + value;
+					core.roLine.Desc2 = "Alternator";
+					core.roLine.Qty = 1;
+					core.roLine.Core = value;
+					core.roLine.order.supp = pub.cSupp.GetSupplierFromCoName(pub.arrSupp, "Parts Plus");
+					Assert.True(pub.cPartCore.SavePartCore(pub.CID, 1, ref core, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
+				}
+				Call(s.main, "tsmiRetPartCore_Click");
+				fPartCoreSel cores = pub.fPartCoreSel;
+				Get<ComboBox>(cores, "cbSupp").Text = "Parts Plus";
+				foreach (DataGridViewRow r in Get<DataGridView>(cores, "dgv").Rows) r.Cells["Return"].Value = true;
+				s.Answer(rw.dll.Properties.Resources.coreRetCoreCap, "Yes");
+				Call(cores, "btReturn_Click");
+				Assert.Equal(0, Get<DataGridView>(cores, "dgv").Rows.Count);
+				Call(s.main, "tsmiSuppCredit_Click");
+				var row = Get<DataGridView>(pub.fCreditMemoSel, "dgv").Rows.Cast<DataGridViewRow>().Single().Cells;
+				Assert.Equal("Parts Plus", row["CoName"].Value);
+				Assert.Equal(65m, System.Convert.ToDecimal(row["Amount"].Value));
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
