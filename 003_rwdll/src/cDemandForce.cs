@@ -433,6 +433,9 @@ namespace rw.dll
                         theArray[count].roList = pub.cRO.GetROList(CID, theArray[count].roList.CompanyID, theArray[count].roList.ROListID, false, cnn, Web, ref err);
 
                         theArray[count].roLine = GetDFROLineArrayFromArray(CID, theArray[count].roList.CompanyID, theArray[count].roList.ROListID, roLine);
+                        cRO.RODetail roDet = pub.cRO.GetRODetail(CID, theArray[count].roList.CompanyID, theArray[count].roList.ROListID, false, false, false, false, null, cnn, Web, ref err);
+                        theArray[count].Comments = roDet.Comments;
+                        theArray[count].MileageOut = roDet.MileageOut;
 
 
                         count += 1;

@@ -126,6 +126,8 @@ namespace Tests.Rw
 					P.cMain.ShowRO(0, o.list, o.det, false, false);
 					Call(P.fRO, "btFinish_Click");
 					Get<CheckBox>(P.fFinish, "chkPrint").Checked = false;
+					Get<TextBox>(P.fFinish, "tbCurrent").Text = first == "Ada" ? "52010" : "41005";
+					Get<TextBox>(P.fFinish, "tbComments").Text = "Rear tires worn " + first;
 					Call(P.fFinish, "btFinish_Click");
 				}
 				s.Answer(rw.dll.Properties.Resources.mechNetSendCap, "Yes");
@@ -146,6 +148,9 @@ namespace Tests.Rw
 				Assert.Matches("^" + DateTime.Today.ToString("yyyy-MM-dd") + @"T00:00:00[+-]\d\d:\d\d$", custs[0].Attribute("lastVisit").Value);
 				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "40.00" && t.Attribute("description").Value == "BP-114 Brake pads"));
 				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "100.00" && t.Attribute("description").Value == "Brake job"));
+				// the order's mileage out and comments (fFinish) are the odometer and the technician's recommendation
+				Assert.Equal(new[] { "52010", "41005" }, custs.Select(c => string.Join(",", c.Descendants("Transaction").Select(t => t.Attribute("odometer").Value).Distinct())));
+				Assert.Equal(new[] { "Rear tires worn Ada", "Rear tires worn Alan" }, custs.Select(c => c.Descendants("Recommendation").Single().Attribute("description").Value));
 				// Multi-location: the file of this location (CompanyID in its name) holds the vehicles of its posted orders.
 				P.set.modules.ML = true;
 				Call(s.main, "tsmiDemandforce_Click");
