@@ -16,6 +16,7 @@ namespace rw5 {
 		private DataSet ds = null;
 		private DataView dv = null;
 		private rw.dll.cEmp.Employee contact;
+		private bool skip = false;
 
 		public fMsgContact() {
 			InitializeComponent();
@@ -47,6 +48,7 @@ namespace rw5 {
 		private void PopList() {
 			pub.login.emp = pub.cEmp.GetEmp(pub.CID, pub.login.emp.EmpID, pub.rwCnn.cnn, false, ref pub.err);
 			pub.cEmp.PopEmpMsgDGV(pub.CID, pub.co.CompanyID, chkAllLoc.Checked, pub.set.modules.ML, pub.set.opt.FirstLast, ref ds, ref dv, pub.rwCnn.cnn);
+			skip = true;	// the list's own filling selects a row: only a contact the user picks is read
 			dgv.DataSource = dv;
 			pub.sdr_forms.GetDataGridViewStyle(dgv);
 			if (dgv.Columns.Count != 0) {
@@ -61,6 +63,7 @@ namespace rw5 {
 				}
 			}
 			dgv.ClearSelection();
+			skip = false;
 			contact = new rw.dll.cEmp.Employee();
 			PopMsg();
 		}
@@ -88,7 +91,7 @@ namespace rw5 {
 		}
 
 		private void dgv_SelectionChanged(object sender, EventArgs e) {
-			if (dgv.SelectedRows.Count == 0) return;
+			if (skip || dgv.SelectedRows.Count == 0) return;
 			int id = Convert.ToInt32(dgv.SelectedRows[0].Cells["EmpID"].Value);
 			contact = pub.cEmp.GetEmp(pub.CID, id, pub.rwCnn.cnn, false, ref pub.err);
 			if ((pub.login.emp.NewMsg ?? "").IndexOf("|" + id + "|") != -1) {

@@ -115,11 +115,12 @@ namespace Tests.Rw5
 			}
 		}
 
-		// Employee ▸ Instant Message: the recipient's unread mark stays through a second message from the same sender.
+		// Employee ▸ Instant Message: the recipient's unread mark stays through a second message from the same sender,
+		// and the recipient's own Instant Message shows the sender in bold, still unread, until he picks him.
 		[Fact]
 		public void TwoMessagesFromOneSenderLeaveTheRecipientsUnreadMark()
 		{
-			using (var s = new Rw5Shop())
+			using (var s = new Rw5Shop(true))
 			{
 				var to = new rw.dll.cEmp.Employee { First = "Sam", Last = "Ortiz", EmpCode = "SO", Active = true };
 				pub.cEmp.SaveEmp(pub.CID, ref to, pub.rwCnn.cnn, false, ref pub.err);
@@ -131,6 +132,11 @@ namespace Tests.Rw5
 					Set(msg, "tbMsg", text);
 					Call(msg, "btSend_Click");
 				}
+				Assert.Equal("|1|", pub.cEmp.GetEmp(pub.CID, to.EmpID, pub.rwCnn.cnn, false, ref pub.err).NewMsg);
+				msg.Close();
+				pub.login.emp.EmpID = to.EmpID;	// SO signed in
+				Call(s.main, "tsmiInstantMsg_Click");
+				Assert.True(Get<DataGridView>(pub.fMsgContact, "dgv").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["EmpID"].Value == 1).DefaultCellStyle.Font.Bold);
 				Assert.Equal("|1|", pub.cEmp.GetEmp(pub.CID, to.EmpID, pub.rwCnn.cnn, false, ref pub.err).NewMsg);
 				Assert.Equal("", s.Errors());
 			}
