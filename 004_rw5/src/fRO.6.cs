@@ -78,16 +78,14 @@ namespace rw5
                                             return;
                                         }
                                     }
-                                    // The quantity is cast to int, so a line of 2.750 changes
-                                    // stock by 2.
-                                    pub.cFluid.UpdateFluidQOH(pub.CID, pub.co.CompanyID, pub.roLine.ItemID, pub.roLine.ROLineID, (int)pub.roLine.Qty, true, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err);
+                                    pub.cFluid.UpdateFluidQOH(pub.CID, pub.co.CompanyID, pub.roLine.ItemID, pub.roLine.ROLineID, pub.roLine.Qty, true, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err);
                                 }
                                 break;
                             case 1:
                                 //IsNotBack
                                 if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, pub.roLine, pub.roLine.StatusID, pub.roLine.SaveQty, false))
                                 {
-                                    pub.cFluid.UpdateFluidQOH(pub.CID, pub.roLine.CompanyID, pub.roLine.ItemID, pub.roLine.ROLineID, (int)pub.roLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err);
+                                    pub.cFluid.UpdateFluidQOH(pub.CID, pub.roLine.CompanyID, pub.roLine.ItemID, pub.roLine.ROLineID, pub.roLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err);
                                 }
                                 break;
                             case 2:
@@ -428,7 +426,7 @@ namespace rw5
                     // check allows a stock change.
                     if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, roLine, roLine.StatusID, roLine.SaveQty, false))
                     {
-                        pub.cFluid.UpdateFluidQOH(pub.CID, roList.CompanyID, roLine.ItemID, roLine.ROLineID, (int)roLine.Qty, false, true, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err);
+                        pub.cFluid.UpdateFluidQOH(pub.CID, roList.CompanyID, roLine.ItemID, roLine.ROLineID, roLine.Qty, false, true, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err);
                     }
                     DelCount++;
                 }

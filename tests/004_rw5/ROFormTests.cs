@@ -92,12 +92,19 @@ namespace Tests.Rw5
 				var dgv = Get<DataGridView>(charge, "dgv");
 				Assert.Equal(1, dgv.Rows.Count);
 				dgv.Rows[0].Selected = true;
-				Set(charge, "tbQty", "4");
+				Set(charge, "tbQty", "4.5");
 				Call(charge, "btCharge_Click");
 				Call(ro, "fRO_Activated");
 				var fluids = Get<DataGridView>(ro, "dgvFluid").Rows;
 				Assert.Equal(1, fluids.Count);
-				Assert.Equal((150m + 80m + 26m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Assert.Equal((150m + 80m + 29.25m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Assert.Equal(15.5f, pub.cFluid.GetFluid(Shop.CID, 1, fluid.FluidID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
+				// Delete Fluid gives the 4.5 back to stock
+				fluids[0].Selected = true;
+				s.Answer(rw.dll.Properties.Resources.msgDeleteCap, "Yes");
+				Call(ro, "llDeleteFluid_LinkClicked");
+				Assert.Equal(0, fluids.Count);
+				Assert.Equal(20f, pub.cFluid.GetFluid(Shop.CID, 1, fluid.FluidID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
 				Assert.Equal("", s.Errors());
 			}
 		}
