@@ -1071,9 +1071,9 @@ INSERT INTO tbl_AudioVisual (CID, CompanyID, UseVisualStyles, Icon0, Icon1, Icon
   Icon22, Icon23, Icon24, Icon25, Icon26, Icon27, Icon28, Icon29) VALUES (1000, 1, 1, 0, 1, 9, 10, 14, 16, 17, 21, 22,
   25, 35, 36, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1);
 INSERT INTO tbl_Colors (CID, CompanyID, PartRGB, LaborRGB, SubletRGB, FluidRGB, MiscPartRGB, TireRGB, PartKitRGB,
-  LaborKitRGB, GroupRGB, CustomerRGB, VehicleRGB, SupplierRGB, ControlFocusRGB) VALUES (1000, 1, '255|255|192',
-  '192|255|192', '255|224|192', '192|224|255', '224|224|224', '224|192|255', '255|255|224', '224|255|224',
-  '240|240|240', '255|255|255', '255|255|255', '255|255|255', '255|255|192');
+  LaborKitRGB, GroupRGB, CustomerRGB, VehicleRGB, SupplierRGB, ControlFocusRGB) VALUES (1000, 1, '0|0|192',
+  '0|128|0', '160|80|0', '0|112|160', '112|112|112', '128|0|160', '176|0|64', '96|96|0',
+  '0|0|0', '255|255|255', '255|255|255', '0|80|80', '255|255|192');
 INSERT INTO tbl_Defaults (CID, CompanyID, City, StateInit, Zip, CountryInit, AreaCode, Taxable, CustActive, VehActive,
   NSMonths, NSMiles, PriceLevelID) VALUES (1000, 1, 'Sacramento', 'CA', '95814', 'US', '916', 1, 1, 1, 3, 3000, 4);
 INSERT INTO tbl_Misc (CID, CompanyID, PhoneNo, ZipCode, DateFormat) VALUES (1000, 1, '(999) 000-0000', '00000',
