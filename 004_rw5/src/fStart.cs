@@ -409,10 +409,14 @@ namespace rw5
                 }
             }
             dgvVeh.ClearSelection();
-            if (dgvVeh.Rows.Count == 1)
+            for (int i = 0; i <= dgvVeh.Rows.Count - 1; i++)
             {
-                dgvVeh.Rows[0].Selected = true;
-                tbMileage.Text = arrVeh[0].Mileage.ToString();
+                // The only vehicle, or the one handed in by the customer editor's Start, is selected.
+                if (dgvVeh.Rows.Count == 1 || (arrVeh[i].VehicleID == roList.veh.VehicleID && arrVeh[i].CompanyID == roList.veh.CompanyID))
+                {
+                    dgvVeh.Rows[i].Selected = true;
+                    tbMileage.Text = arrVeh[i].Mileage.ToString();
+                }
             }
             skip = false;
         }

@@ -191,7 +191,8 @@ namespace Tests.Rw5
 			}
 		}
 
-		// Start on the customer list: fStart comes up with that customer chosen and its vehicle listed.
+		// Start on the customer list: fStart comes up with that customer chosen and its vehicles listed; Start on its
+		// editor with a vehicle picked on the Vehicles tab: with that vehicle chosen too.
 		[Fact]
 		public void StartFromTheListChoosesThatCustomer()
 		{
@@ -199,15 +200,29 @@ namespace Tests.Rw5
 			{
 				s.shop.NewCust("Alan", "Turing");
 				cCust.Customer cust = s.shop.NewCust("Ada", "Lovelace");
-				cVehicle.Vehicle v = pub.cVehicle.GetVehicleDef(cust, pub.set.def);
-				v.talviTia.License = "AL 1815";
-				pub.cVehicle.SaveVehicle(pub.CID, cust.CompanyID, ref v, true, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err);
+				foreach (string lic in new[] { "AL 1815", "AL 1843" })
+				{
+					cVehicle.Vehicle v = pub.cVehicle.GetVehicleDef(cust, pub.set.def);
+					v.talviTia.License = lic;
+					pub.cVehicle.SaveVehicle(pub.CID, cust.CompanyID, ref v, true, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err);
+				}
 				Call(s.main, "tsmiCustInfo_Click");
 				pub.fCustSel.dgv.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["CustID"].Value) == cust.CustID).Selected = true;
 				Call(pub.fCustSel, "btStart_Click");
 				fStart start = pub.fStart;
 				Assert.Equal(cust.CustID.ToString(), Assert.Single(Get<DataGridView>(start, "dgvCust").SelectedRows.Cast<DataGridViewRow>()).Cells["CustID"].Value);
-				Assert.Equal("AL 1815", Assert.Single(Get<DataGridView>(start, "dgvVeh").Rows.Cast<DataGridViewRow>()).Cells["License"].Value);
+				Assert.Equal(2, Get<DataGridView>(start, "dgvVeh").Rows.Count);
+				start.Close();
+
+				Call(s.main, "tsmiCustInfo_Click");
+				pub.fCustSel.dgv.Rows.Cast<DataGridViewRow>().Single(r => System.Convert.ToInt32(r.Cells["CustID"].Value) == cust.CustID).Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Get<TabControl>(edit, "tcCust").SelectedTab = Get<TabPage>(edit, "tpVeh");
+				Get<DataGridView>(edit, "dgvVeh2").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["License"].Value == "AL 1843").Selected = true;
+				Get<Button>(edit, "btStart").PerformClick();
+				Application.DoEvents();
+				Assert.Equal("AL 1843", Assert.Single(Get<DataGridView>(pub.fStart, "dgvVeh").SelectedRows.Cast<DataGridViewRow>()).Cells["License"].Value);
 				Assert.Equal("", s.Errors());
 			}
 		}
