@@ -108,6 +108,8 @@ namespace rw5 {
 				keepCo = Convert.ToInt32(dgv.SelectedRows[0].Cells["CompanyID"].Value);
 				keepID = Convert.ToInt32(dgv.SelectedRows[0].Cells["CustID"].Value);
 			}
+			// From the customer editor: the customer it saved and handed back (pub.cust) is selected.
+			if (!picker && pub.fCustEdit != null && pub.cust.CustID != 0) { keepCo = pub.cust.CompanyID; keepID = pub.cust.CustID; }
 			skip = true;
 			pub.cCust.PopCustDGV(pub.CID, pub.co.CompanyID, chkAllLoc.Checked, chkInactive.Checked, pub.set.opt.FirstLast, ref ds, ref dv, pub.rwCnn.cnn);
 			if (chkNonZero.Checked) dv.RowFilter = "Balance <> 0";

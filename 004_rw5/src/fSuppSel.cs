@@ -142,6 +142,8 @@ namespace rw5 {
 		/// </summary>
 		public void PopGrid() {
 			int keepID = dgv.SelectedRows.Count != 0 ? Convert.ToInt32(dgv.SelectedRows[0].Cells["SupplierID"].Value) : 0;
+			// From the supplier editor: the supplier it saved and handed back (pub.supp) is selected.
+			if (mode == 0 && pub.fSuppEdit != null && pub.supp.SupplierID != 0) keepID = pub.supp.SupplierID;
 			skip = true;
 			pub.cSupp.PopSupplierDGV(pub.CID, pub.co.CompanyID, chkAllLoc.Checked, chkInactive.Checked, mode == 1, ref ds, ref dv, pub.rwCnn.cnn);
 			DataTable t = dv.Table;

@@ -44,7 +44,9 @@ namespace Tests.Rw5
 		{
 			using (var s = new Rw5Shop(true))
 			{
+				s.shop.NewCust("Alan", "Turing");
 				Call(s.main, "tsmiCustInfo_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
 				Call(pub.fCustSel, "btNew_Click");
 				fCustEdit edit = pub.fCustEdit;
 				Set(edit, "tbFirst", "Dana");
@@ -55,8 +57,11 @@ namespace Tests.Rw5
 				Set(edit, "tbFirst", "Eli");
 				Set(edit, "tbLast", "Moreno");
 				Call(edit, "btSave_Click");
-				Assert.Equal(new[] { "Moreno", "Whitfield" }, pub.cCust.GetCustArrayReport(pub.app.Owner, pub.CID, null, " ORDER BY LastName",
+				Assert.Equal(new[] { "Moreno", "Turing", "Whitfield" }, pub.cCust.GetCustArrayReport(pub.app.Owner, pub.CID, null, " ORDER BY LastName",
 					pub.rwCnn.cnn, false, ref pub.err).Select(c => c.Last));
+				// the list comes back with the customer saved last selected
+				Call(edit, "btClose_Click");
+				Assert.Contains("Moreno", Assert.Single(pub.fCustSel.dgv.SelectedRows.Cast<DataGridViewRow>()).Cells["Cust"].Value.ToString());
 				Assert.Equal("", s.Errors());
 			}
 		}
