@@ -260,9 +260,10 @@ namespace rw5 {
         private void FormatGridStat() {
             skip = true;
             pub.sdr_forms.GetDataGridViewStyle(dgvStat);
-            foreach (string c in new string[] { "CompanyID", "HistoryListID", "ROListID", "PaymentID", "CustID", "CustCoID", "VehicleID", "Void", "Amount", "OGCustID", "OGCustCoID" }) {
-                if (dgvStat.Columns.Contains(c)) dgvStat.Columns[c].Visible = false;
-            }
+            // Each view shows only the columns formatted below: the ids and raw values its SQL returns are hidden.
+            string[] shown = type == 0 ? new string[] { "TransDate", "Description", "Payment", "Charge", "Balance" }
+                : type == 1 ? new string[] { "DatePosted", "ROID", "CTID", "Total" } : new string[] { "TransDate", "Amt", "PayMethodTitle" };
+            foreach (DataGridViewColumn c in dgvStat.Columns) c.Visible = Array.IndexOf(shown, c.Name) != -1;
             switch (type) {
                 case 0:
                     pub.sdr_forms.SetDGVColumn(dgvStat, "TransDate", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");

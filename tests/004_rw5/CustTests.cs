@@ -153,6 +153,11 @@ namespace Tests.Rw5
 				DataGridViewRow row = Get<DataGridView>(edit, "dgvStat").Rows[0];
 				Assert.Equal("230.00", row.Cells["Amt"].FormattedValue);
 				Assert.Equal("Cash", row.Cells["PayMethodTitle"].FormattedValue);
+				// only the columns each view formats are shown, none of the ids its SQL returns
+				System.Func<string> shown = () => string.Join(",", Get<DataGridView>(edit, "dgvStat").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
+				Assert.Equal("TransDate,PayMethodTitle,Amt", shown());
+				Get<RadioButton>(edit, "rbChargeOnly").Checked = true;
+				Assert.Equal("DatePosted,ROID,CTID,Total", shown());
 				Assert.Equal("", s.Errors());
 			}
 		}
