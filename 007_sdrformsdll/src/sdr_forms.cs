@@ -597,13 +597,14 @@ namespace sdr_forms.dll
 
         /// <summary>
         /// Mono's DataGridView leaves SortedColumn unset when it is bound to a DataView that is
-        /// already sorted (.NET takes the column from the view). The list forms read SortedColumn to
-        /// search, to find a record again and to fill a new record from the search text, so after
-        /// binding the grid is sorted by the view's first key and the view gets its full sort back.
+        /// already sorted (.NET takes the column from the view), and a grid bound again keeps the
+        /// column sorted before. The list forms read SortedColumn to search, to find a record again
+        /// and to fill a new record from the search text, so after binding the grid is sorted by the
+        /// view's first key (when it names another) and the view gets its full sort back.
         /// </summary>
         public void SetSortedColumn(DataGridView dgv, DataView dv)
         {
-            if (dv == null || string.IsNullOrEmpty(dv.Sort) || dgv.SortedColumn != null)
+            if (dv == null || string.IsNullOrEmpty(dv.Sort))
             {
                 return;
             }
@@ -620,7 +621,8 @@ namespace sdr_forms.dll
                 first = first.Substring(0, first.Length - 4).Trim();
             }
             first = first.Trim('[', ']');
-            if (dgv.Columns.Contains(first))
+            if (dgv.Columns.Contains(first) && (dgv.SortedColumn != dgv.Columns[first]
+                || dgv.SortOrder != (dir == System.ComponentModel.ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending)))
             {
                 dgv.Sort(dgv.Columns[first], dir);
                 dv.Sort = sort;

@@ -102,7 +102,6 @@ namespace fenrozo.dll
             this.lblDesc.Text = "Description";
             this.lblDesc.TextAlign = global::System.Drawing.ContentAlignment.TopRight;
             this.btSave.Cursor = global::System.Windows.Forms.Cursors.Hand;
-            this.btSave.DialogResult = global::System.Windows.Forms.DialogResult.No;
             this.btSave.Font = new global::System.Drawing.Font(
               "Microsoft Sans Serif",
               12f,

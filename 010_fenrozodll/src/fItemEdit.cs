@@ -20,9 +20,9 @@ namespace fenrozo.dll
         {
             if (SaveInfo())
             {
-                // btSave is built with DialogResult.No, so OK is set here, and only after a
-                // successful save. Save is disabled before Close so that FormClosing does not ask
-                // about unsaved changes a second time.
+                // OK is set only after a successful save. Save is disabled first so that
+                // FormClosing (Mono raises it as soon as DialogResult is set) does not ask about
+                // unsaved changes.
                 btSave.Enabled = false;
                 DialogResult = DialogResult.OK;
                 Close();

@@ -187,7 +187,6 @@ namespace jalrivo.dll
             // btSave
             // 
             this.btSave.Cursor = Cursors.Hand;
-            this.btSave.DialogResult = DialogResult.No;
             this.btSave.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.btSave.ForeColor = Color.Blue;
             this.btSave.Image = Properties.Resources.save32;

@@ -36,8 +36,9 @@ namespace jalrivo.dll
             if (SaveInfo())
             {
                 btSave.Enabled = false;
+                // Disabling Save before DialogResult (Mono raises FormClosing as soon as it is set)
+                // stops FormClosing from asking to save.
                 this.DialogResult = DialogResult.OK;
-                // Disabling Save before Close stops FormClosing from asking to save again.
                 this.Close();
             }
         }
@@ -120,8 +121,8 @@ namespace jalrivo.dll
         #region Methods
 
         /// <summary>
-        /// Shows the message of the first check that fails and focuses its control; Save's
-        /// DialogResult is reset to None so the dialog stays open.
+        /// Shows the message of the first check that fails and focuses its control; the dialog
+        /// stays open.
         /// </summary>
         private bool Invalid(string msg, Control ctl)
         {

@@ -40,9 +40,9 @@ namespace jalrivo.dll
             if (SaveInfo())
             {
                 btSave.Enabled = false;
+                // Save is disabled before DialogResult (Mono raises FormClosing as soon as it is
+                // set) so FormClosing treats the form as unchanged and does not ask to save.
                 DialogResult = DialogResult.OK;
-                // Disable Save before Close so FormClosing treats the form as unchanged and does
-                // not ask to save a second time.
                 Close();
             }
 
@@ -101,9 +101,8 @@ namespace jalrivo.dll
         }
 
         /// <summary>
-        /// Checks run in a fixed order and stop at the first failure. btSave has DialogResult.No,
-        /// which would close the modal form after Click. Resetting DialogResult to None keeps it
-        /// open so the user can correct the focused field.
+        /// Checks run in a fixed order and stop at the first failure, leaving the form open so the
+        /// user can correct the focused field.
         /// </summary>
         private Boolean CheckValidData()
         {
@@ -337,7 +336,6 @@ namespace jalrivo.dll
             //btSave
             //
             this.btSave.Cursor = Cursors.Hand;
-            this.btSave.DialogResult = DialogResult.No;
             this.btSave.Font = new Font("Microsoft Sans Serif", 12F, 
             FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.btSave.ForeColor = Color.Blue;

@@ -48,9 +48,9 @@ namespace jalrivo.dll
 			if (SaveInfo())
 			{
 				btSave.Enabled = false;
+				// Save being enabled is the unsaved-changes flag, so clearing it before DialogResult
+				// (Mono raises FormClosing as soon as it is set) stops FormClosing from asking.
 				base.DialogResult = DialogResult.OK;
-				// Save being enabled is the unsaved-changes flag, so clearing it stops FormClosing
-				// from asking to save again.
 				Close();
 			}
 		}
@@ -127,8 +127,6 @@ namespace jalrivo.dll
 			if (tbID.Text.Trim().Length == 0)
 			{
 				pub.sdr_forms.avMessageBox(this, Resources.msgIDReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
-				// Save's own DialogResult would end a modal dialog. Resetting it to None keeps the
-				// form open so the user can correct the field that gets focus.
 				base.DialogResult = DialogResult.None;
 				tbID.Focus();
 				return false;
@@ -353,7 +351,6 @@ namespace jalrivo.dll
 			lblMake.Text = "Make";
 			lblMake.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			btSave.Cursor = System.Windows.Forms.Cursors.Hand;
-			btSave.DialogResult = System.Windows.Forms.DialogResult.No;
 			btSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			btSave.ForeColor = System.Drawing.Color.Blue;
 			btSave.Image = Resources.save32;

@@ -48,8 +48,9 @@ namespace jalrivo.dll
             if (SaveInfo())
             {
                 btSave.Enabled = false;
+                // Disabling Save before DialogResult (Mono raises FormClosing as soon as it is set)
+                // stops FormClosing from asking to save.
                 this.DialogResult = DialogResult.OK;
-                // Disabling Save before Close stops FormClosing from asking to save again.
                 this.Close();
             }
         }
@@ -125,9 +126,6 @@ namespace jalrivo.dll
             if (tbID.Text.Trim().Length == 0)
             {
                 pub.sdr_forms.avMessageBox(this, Properties.Resources.msgIDReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
-                // Save carries DialogResult.No, so a click would close the dialog after this
-                // handler. Resetting to None keeps it open while the user corrects the input. The
-                // same applies to each failed check below.
                 DialogResult = DialogResult.None;
                 tbID.Focus();
                 return false;
@@ -364,7 +362,6 @@ namespace jalrivo.dll
             // btSave
             // 
             this.btSave.Cursor = Cursors.Hand;
-            this.btSave.DialogResult = DialogResult.No;
             this.btSave.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.btSave.ForeColor = Color.Blue;
             this.btSave.Image = Properties.Resources.save32;

@@ -97,7 +97,6 @@ namespace valvorio.dll {
 			lblCountry.Text = "Country";
 			lblCountry.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			btSave.Cursor = System.Windows.Forms.Cursors.Hand;
-			btSave.DialogResult = System.Windows.Forms.DialogResult.No;
 			btSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			btSave.ForeColor = System.Drawing.Color.Blue;
 			btSave.Image = Properties.Resources.save32;

@@ -31,8 +31,9 @@ namespace valvorio.dll {
 		private void btSave_Click(object sender, System.EventArgs e) {
 			if (SaveInfo()) {
 				btSave.Enabled = false;
+				// Clears the unsaved flag before DialogResult (Mono raises FormClosing as soon as
+				// it is set) so FormClosing does not ask.
 				DialogResult = DialogResult.OK;
-				// Clears the unsaved flag before Close so FormClosing does not ask again.
 				Close();
 			}
 		}
@@ -69,8 +70,6 @@ namespace valvorio.dll {
 		private bool CheckValidData() {
 			if (tbCountry.Text.Trim().Length == 0) {
 				AppServices.melrator_forms.avMessageBox(this, Properties.Resources.msgCountryReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
-				// Save's DialogResult would close the form after the click. Resetting to None
-				// keeps the dialog open on invalid data.
 				DialogResult = DialogResult.None;
 				tbCountry.Focus();
 				return false;
@@ -255,7 +254,6 @@ namespace valvorio.dll {
 			lblCountry.Text = "Country";
 			lblCountry.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			btSave.Cursor = System.Windows.Forms.Cursors.Hand;
-			btSave.DialogResult = System.Windows.Forms.DialogResult.No;
 			btSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			btSave.ForeColor = System.Drawing.Color.Blue;
 			btSave.Image = Properties.Resources.save32;

@@ -53,12 +53,11 @@ namespace valvorio.dll
             // check valid data
             if (SaveInfo())
             {
-                // Overrides btSave's designer DialogResult of No, so a caller that gets OK knows
-                // the save went through.
+                // btSave.Enabled doubles as the unsaved-changes flag, so it is cleared before
+                // DialogResult (Mono raises FormClosing as soon as it is set) or FormClosing would
+                // ask to save again. A caller that gets OK knows the save went through.
                 btSave.Enabled = false;
                 DialogResult = DialogResult.OK;
-                // btSave.Enabled doubles as the unsaved-changes flag, so it is cleared before
-                // Close or FormClosing would ask to save again.
                 Close();
             }
         }
@@ -158,8 +157,6 @@ namespace valvorio.dll
             if (tbZip.Text.Trim().Length == 0)
             {	// code is required
                 AppServices.sdr_forms.avMessageBox(this, Properties.Resources.msgZipReq, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
-                // btSave carries DialogResult.No, so clicking it would otherwise close the modal
-                // dialog even though validation failed. Resetting to None keeps it open.
                 DialogResult = DialogResult.None;
                 tbZip.Focus();
                 return false;
@@ -412,7 +409,6 @@ namespace valvorio.dll
             // btSave
             //
             btSave.Cursor = System.Windows.Forms.Cursors.Hand;
-            btSave.DialogResult = System.Windows.Forms.DialogResult.No;
             btSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             btSave.ForeColor = System.Drawing.Color.Blue;
             btSave.Image = global::valvorio.dll.Properties.Resources.save32;

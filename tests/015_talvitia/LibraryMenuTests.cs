@@ -147,36 +147,47 @@ namespace Tests.Talvitia
         }
 
         [Fact]
-        public void MakesAddOpensTheMakeEditorAndSelectsTheSavedMake()
+        public void MakesSortedByAHeaderAddSavesTheMakeUnaskedAndSelectsIt()
         {
             string server = OleDbConnection.SqlServerDataFolder;
             OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
             try
             {
                 object selected = null;
+                string refusal = null;
                 new jalrivo.dll.cJalriVo(new sdr.dll.cSDR.Application(), Catalog("talvitiaicle")).ShowMenu();
                 Form menu = Application.OpenForms.OfType<jalrivo.dll.fAAIAMenu>().Single();
                 Assert.Null(Dialogs(() => Click(menu, "btMake_Click"), f =>
                 {
                     if (f is jalrivo.dll.fMakeSel)
                     {
+                        // a click on the Make header (the grid sorts, then raises the event), then Add
+                        DataGridView dgv = Get<DataGridView>(f, "dgv");
+                        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Make"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
                         f.GetType().GetMethod("llAdd_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
                         // the row Open and Delete act on
-                        selected = Get<DataGridView>(f, "dgv").SelectedRows[0].Cells["Make"].Value;
+                        selected = dgv.SelectedRows[0].Cells["Make"].Value;
                     }
                     else if (f is jalrivo.dll.fMakeEdit)
                     {
-                        Get<TextBox>(f, "tbID").Text = "99";
+                        // Save without the required ID is refused and the editor stays open; with it, Save saves
+                        bool closed = false;
+                        f.FormClosed += (s, e) => closed = true;
                         Get<TextBox>(f, "tbMake").Text = "Kia";
-                        Click(f, "btSave_Click");
+                        Get<Button>(f, "btSave").PerformClick();
+                        Assert.False(closed, "closed after " + refusal);
+                        Get<TextBox>(f, "tbID").Text = "99";
+                        Get<Button>(f, "btSave").PerformClick();
                     }
                     else if (f.GetType().DeclaringType == typeof(MessageBox))
                     {
-                        // Mono raises FormClosing as Save sets DialogResult: a saved make is not asked about again
+                        // Save asks nothing: only the refusal, a box with OK alone, may show
+                        if (f.Controls.OfType<Button>().Count() == 1) { refusal = f.Text; return; }
                         f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "No").PerformClick();
-                        throw new Exception("asked again: " + f.Text);
+                        throw new Exception("asked: " + f.Text);
                     }
                 }));
+                Assert.NotNull(refusal);
                 Assert.Equal("Kia", selected);
                 menu.Close();
             }

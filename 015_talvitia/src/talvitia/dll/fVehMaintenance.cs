@@ -96,8 +96,8 @@ namespace talvitia.dll
         {
             if (SaveInfo())
             {
-                // Replaces the No that the designer assigns to btSave.DialogResult, so a caller
-                // that shows the form modally sees OK after a successful save.
+                // A caller that shows the form modally sees OK after a successful save. Save is
+                // disabled first: Mono raises FormClosing as soon as DialogResult is set.
                 btSave.Enabled = false;
                 DialogResult = DialogResult.OK;
                 this.Close();
@@ -1741,7 +1741,6 @@ namespace talvitia.dll
             // btSave
             // 
             this.btSave.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btSave.DialogResult = System.Windows.Forms.DialogResult.No;
             this.btSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btSave.ForeColor = System.Drawing.Color.Blue;
             this.btSave.Image = global::talvitia.dll.Properties.Resources.save32;

@@ -39,19 +39,16 @@ namespace talvitia.dll
         }
 
         /// <summary>
-        /// The button's DialogResult is No, which WinForms assigns to the form before this handler
-        /// runs. Failed validation resets it to None so a modal dialog stays open.
+        /// Failed validation leaves the dialog open; the caller gets OK only after a save.
         /// </summary>
         private void btSave_Click(object sender, System.EventArgs e)
         {
             if (SaveInfo())
             {
-                // On success, OK replaces the No for the caller.
-                DialogResult = DialogResult.OK;
-
-                // Clearing the flag before closing keeps FormClosing from asking to save a record
-                // that was just saved.
+                // Clearing the flag first keeps FormClosing (Mono raises it as soon as a modal
+                // form's DialogResult is set) from asking to save a record that was just saved.
                 btSave.Enabled = false;
+                DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
@@ -374,8 +371,6 @@ namespace talvitia.dll
             if (tbWMI.Text.Trim().Length == 0)
             {
                 pub.sdr_forms.avMessageBox(this, Resources.msgWMIReq, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
-                // Otherwise the Save button's DialogResult would close a modal dialog despite the
-                // failure.
                 this.DialogResult = DialogResult.None;
                 tbWMI.Focus();
                 return false;
@@ -1420,7 +1415,6 @@ namespace talvitia.dll
             // btSave
             // 
             this.btSave.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btSave.DialogResult = System.Windows.Forms.DialogResult.No;
             this.btSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btSave.ForeColor = System.Drawing.Color.Blue;
             this.btSave.Image = ((System.Drawing.Image)(global::talvitia.dll.Properties.Resources.save32));
