@@ -124,6 +124,14 @@ namespace fenrozo.dll
         {
             AppState.cItem.item.ItemID = Convert.ToInt32(ItemGrid.Rows[ItemGrid.SelectedRows[0].Index].Cells["ItemID"].Value);
             AppState.cItem.item = AppState.cItem.GetItem(AppState.cItem.item.ItemID, AppState.PrimaryConnection.cnn, false, ref AppState.err);
+            string message = Properties.Resources.msgDelete + (AppState.cItem.item.Title + "").ToUpper() + "'?";
+            if (AppState.melrator_forms.avMessageBox(this, message, Properties.Resources.msgDeleteCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, true) == DialogResult.Yes)
+            {
+                AppState.cItem.DeleteItem(AppState.cItem.item.ItemID, AppState.PrimaryConnection.cnn, false, ref AppState.err);
+                PopGrid();
+                ItemGrid.ClearSelection();
+                tbSearch.Focus();
+            }
         }
 
         private void FindRecord()

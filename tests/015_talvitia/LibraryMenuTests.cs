@@ -12,7 +12,7 @@ namespace Tests.Talvitia
     /// The library parts' own menus, opened as the library example opens them (examples/LibraryMenus), on copies of
     /// the SQL Server catalogs the build ships (sqlserver/talvitiaicle.db, fenrozo.db): talvitia's VIN Coverage lists
     /// the sample makes, fenrozo's Vehicle Labor the sample labor times of a 2003 Honda Accord; then what is picked on
-    /// talvitia's and fenrozo's screens, and a make added through jalrivo's Makes.
+    /// talvitia's and fenrozo's screens, a make added through jalrivo's Makes and an item deleted through fenrozo's Items.
     /// </summary>
     public class LibraryMenuTests
     {
@@ -204,12 +204,25 @@ namespace Tests.Talvitia
             OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
             try
             {
-                string[] engines = null, items = null, left = null;
+                string[] engines = null, items = null, left = null, catalogItems = null;
                 var labor = new fenrozo.dll.cFenroZo(new sdr.dll.cSDR.Application(), false, Catalog("fenrozo"));
                 Assert.Null(Dialogs(() => labor.ShowMenu(null), f =>
                 {
                     if (f is fenrozo.dll.fMenu)
+                    {
                         Click(f, "btLabor_Click");
+                        Click(f, "btItems_Click");
+                    }
+                    else if (f is fenrozo.dll.fItemSel)
+                    {
+                        // Items ▸ Delete of the picked item, answered Yes: the list is read again from the catalog
+                        DataGridView grid = Get<DataGridView>(f, "ItemGrid");
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => "Rotors".Equals(r.Cells["ItemTitle"].Value)).Selected = true;
+                        f.GetType().GetMethod("llDelete_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+                        catalogItems = Column(grid, "ItemTitle");
+                    }
+                    else if (f.GetType().DeclaringType == typeof(MessageBox))
+                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick();
                     else if (f is fenrozo.dll.fLabor)
                     {
                         Pick(f, "lbYear", "2003");
@@ -233,6 +246,7 @@ namespace Tests.Talvitia
                 Assert.Equal(new[] { "2.4L L4", "3.0L V6" }, engines);
                 Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Caliper>>>", "Hose>>>" }, items);
                 Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Hose>>>" }, left);
+                Assert.Equal(new[] { "Brake Pads", "Brake Shoes", "Thermostat", "Water Pump" }, catalogItems);
             }
             finally
             {

@@ -47,6 +47,24 @@ namespace fenrozo.dll.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Delete '.
+        /// </summary>
+        internal static string msgDelete {
+            get {
+                return ResourceManager.GetString("msgDelete", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delete.
+        /// </summary>
+        internal static string msgDeleteCap {
+            get {
+                return ResourceManager.GetString("msgDeleteCap", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Save changes?.
         /// </summary>
         internal static string msgSave {
