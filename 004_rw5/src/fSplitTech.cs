@@ -38,9 +38,8 @@ namespace rw5
 		//buttons
 		private void btOK_Click(object sender, EventArgs e)
 		{
-			// Setting OK first lets a valid entry close the modal dialog; a nonzero remainder
-			// resets it to None so the form stays open.
-			DialogResult = DialogResult.OK;
+			// Only a valid entry sets OK, which closes the modal dialog; a nonzero remainder leaves
+			// the form open.
 
 			// This compares the text rather than the float, so any remainder that rounds to zero
 			// at two decimals passes. For example, 8 hours split 3.33 + 3.33 + 1.34 may leave a
@@ -49,7 +48,6 @@ namespace rw5
 			{
 				pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.splitTechRem, rw.dll.Properties.Resources.splitTechRemCap, MessageBoxButtons.OK,
 				   MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
-				DialogResult = DialogResult.None;
 			}
 			else
 			{
@@ -69,6 +67,7 @@ namespace rw5
 
 				// The edited line is handed back through pub.roLine, not through a return value.
 				pub.roLine = roLine;
+				DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -592,7 +591,6 @@ namespace rw5
 			// btOK
 			// 
 			this.btOK.Cursor = Cursors.Hand;
-			this.btOK.DialogResult = DialogResult.OK;
 			this.btOK.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.btOK.ForeColor = Color.Blue;
 			this.btOK.Image = rw.dll.Properties.Resources.iCheck32;

@@ -103,7 +103,8 @@ namespace Tests.Rw5
 		}
 
 		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
-		// list (Invoice ▸ Technician List) shows the labor with its technician and hours.
+		// list (Invoice ▸ Technician List) shows the labor with its technician and hours. Tech ▸ Split: OK with hours
+		// left over is refused and keeps the split dialog open.
 		[Fact]
 		public void NewCustomersLaborAtTheShopsRateInTheTechnicianList()
 		{
@@ -121,6 +122,21 @@ namespace Tests.Rw5
 				Call(pub.fChargeLabor, "btCharge_Click");
 				Call(ro, "fRO_Activated");
 				Assert.Equal((150m + 225m + 80m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				bool closed = false, openAfterRefusal = false;
+				s.Answer(rw.dll.Properties.Resources.splitTechRemCap, "OK");
+				s.OnDialog<fSplitTech>(f =>
+				{
+					f.FormClosed += (o, e) => closed = true;
+					Set(f, "tbHrs1", "1.00");
+					Get<Button>(f, "btOK").PerformClick();
+					openAfterRefusal = !closed;
+					Set(f, "tbHrs1", "2.50");
+					Get<Button>(f, "btOK").PerformClick();
+				});
+				DataGridViewRow line = Get<DataGridView>(ro, "dgvLabor").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Title"].Value == "Tune up");
+				line.Selected = true;
+				line.Cells["Tech"].Value = rw.dll.Properties.Resources.sSplit;
+				Assert.True(openAfterRefusal);
 				Call(ro, "btSave_Click");
 
 				Call(s.main, "tsmiTechList_Click");
