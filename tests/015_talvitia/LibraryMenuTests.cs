@@ -12,7 +12,7 @@ namespace Tests.Talvitia
     /// The library parts' own menus, opened as the library example opens them (examples/LibraryMenus), on copies of
     /// the SQL Server catalogs the build ships (sqlserver/talvitiaicle.db, fenrozo.db): talvitia's VIN Coverage lists
     /// the sample makes, fenrozo's Vehicle Labor the sample labor times of a 2003 Honda Accord; then what is picked on
-    /// talvitia's and fenrozo's screens, and a make added through jalrivo's Makes.
+    /// talvitia's and fenrozo's screens, a make added through jalrivo's Makes and an item deleted through fenrozo's Items.
     /// </summary>
     public class LibraryMenuTests
     {
@@ -147,36 +147,47 @@ namespace Tests.Talvitia
         }
 
         [Fact]
-        public void MakesAddOpensTheMakeEditorAndSelectsTheSavedMake()
+        public void MakesSortedByAHeaderAddSavesTheMakeUnaskedAndSelectsIt()
         {
             string server = OleDbConnection.SqlServerDataFolder;
             OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
             try
             {
                 object selected = null;
+                string refusal = null;
                 new jalrivo.dll.cJalriVo(new sdr.dll.cSDR.Application(), Catalog("talvitiaicle")).ShowMenu();
                 Form menu = Application.OpenForms.OfType<jalrivo.dll.fAAIAMenu>().Single();
                 Assert.Null(Dialogs(() => Click(menu, "btMake_Click"), f =>
                 {
                     if (f is jalrivo.dll.fMakeSel)
                     {
+                        // a click on the Make header (the grid sorts, then raises the event), then Add
+                        DataGridView dgv = Get<DataGridView>(f, "dgv");
+                        typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Make"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
                         f.GetType().GetMethod("llAdd_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
                         // the row Open and Delete act on
-                        selected = Get<DataGridView>(f, "dgv").SelectedRows[0].Cells["Make"].Value;
+                        selected = dgv.SelectedRows[0].Cells["Make"].Value;
                     }
                     else if (f is jalrivo.dll.fMakeEdit)
                     {
-                        Get<TextBox>(f, "tbID").Text = "99";
+                        // Save without the required ID is refused and the editor stays open; with it, Save saves
+                        bool closed = false;
+                        f.FormClosed += (s, e) => closed = true;
                         Get<TextBox>(f, "tbMake").Text = "Kia";
-                        Click(f, "btSave_Click");
+                        Get<Button>(f, "btSave").PerformClick();
+                        Assert.False(closed, "closed after " + refusal);
+                        Get<TextBox>(f, "tbID").Text = "99";
+                        Get<Button>(f, "btSave").PerformClick();
                     }
                     else if (f.GetType().DeclaringType == typeof(MessageBox))
                     {
-                        // Mono raises FormClosing as Save sets DialogResult: a saved make is not asked about again
+                        // Save asks nothing: only the refusal, a box with OK alone, may show
+                        if (f.Controls.OfType<Button>().Count() == 1) { refusal = f.Text; return; }
                         f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "No").PerformClick();
-                        throw new Exception("asked again: " + f.Text);
+                        throw new Exception("asked: " + f.Text);
                     }
                 }));
+                Assert.NotNull(refusal);
                 Assert.Equal("Kia", selected);
                 menu.Close();
             }
@@ -193,12 +204,25 @@ namespace Tests.Talvitia
             OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
             try
             {
-                string[] engines = null, items = null, left = null;
+                string[] engines = null, items = null, left = null, catalogItems = null;
                 var labor = new fenrozo.dll.cFenroZo(new sdr.dll.cSDR.Application(), false, Catalog("fenrozo"));
                 Assert.Null(Dialogs(() => labor.ShowMenu(null), f =>
                 {
                     if (f is fenrozo.dll.fMenu)
+                    {
                         Click(f, "btLabor_Click");
+                        Click(f, "btItems_Click");
+                    }
+                    else if (f is fenrozo.dll.fItemSel)
+                    {
+                        // Items ▸ Delete of the picked item, answered Yes: the list is read again from the catalog
+                        DataGridView grid = Get<DataGridView>(f, "ItemGrid");
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => "Rotors".Equals(r.Cells["ItemTitle"].Value)).Selected = true;
+                        f.GetType().GetMethod("llDelete_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+                        catalogItems = Column(grid, "ItemTitle");
+                    }
+                    else if (f.GetType().DeclaringType == typeof(MessageBox))
+                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Yes").PerformClick();
                     else if (f is fenrozo.dll.fLabor)
                     {
                         Pick(f, "lbYear", "2003");
@@ -222,6 +246,7 @@ namespace Tests.Talvitia
                 Assert.Equal(new[] { "2.4L L4", "3.0L V6" }, engines);
                 Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Caliper>>>", "Hose>>>" }, items);
                 Assert.Equal(new[] { "Brake Pads>>>Replace front brake pads", "Rotors>>>Replace front rotors", "Hose>>>" }, left);
+                Assert.Equal(new[] { "Brake Pads", "Brake Shoes", "Thermostat", "Water Pump" }, catalogItems);
             }
             finally
             {
