@@ -862,7 +862,7 @@ namespace rw5
 
 		/// <summary>
 		/// Scales fonts back to 96 DPI. Example: at 120 DPI the factor is 0.8, so 10pt becomes 8pt.
-		/// Styles other than bold are reset to regular.
+		/// Styles other than bold are reset to regular. At any DPI a label shorter than its text then grows to it.
 		/// </summary>
 		public void SetFont(Form form)
 		{
@@ -872,6 +872,7 @@ namespace rw5
 			switch (pub.dpi.DpiX.ToString())
 			{
 				case "96":
+					pub.sdr_forms.SetLabelHeights(form);
 					return;
 				default:
 					ZoomFactor = 96.0f / pub.dpi.DpiX;
@@ -885,6 +886,7 @@ namespace rw5
 				else
 					all[z].Font = new System.Drawing.Font(all[z].Font.Name, (float)(all[z].Font.Size * ZoomFactor), System.Drawing.FontStyle.Regular);
 			}
+			pub.sdr_forms.SetLabelHeights(form);
 		}
 
 		public void SetMiscLocalSettings(rw.dll.cMisc.Miscellaneous misc)

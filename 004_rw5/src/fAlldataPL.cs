@@ -171,6 +171,7 @@ namespace rw5 {
          GC.WaitForPendingFinalizers();
       }
       private void fAlldataPL_Load(object sender, EventArgs e) {
+         pub.sdr_forms.SetLabelHeights(this);
          // skip stays true while the grids are filled. Filling fires the selection handlers, which
          // write tbTotal, and skip is passed to TextBoxChanged for those writes.
          skip = true;

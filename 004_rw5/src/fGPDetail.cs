@@ -133,6 +133,7 @@ namespace rw5
 
         private void fGPDetail_Load(object sender, System.EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             PopFields();
             SetToolTips();
         }

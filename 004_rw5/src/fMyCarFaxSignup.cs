@@ -54,6 +54,7 @@ namespace rw5 {
 		/// data.
 		/// </summary>
 		private void fMyCarFaxSignup_Load(object sender, System.EventArgs e) {
+			pub.sdr_forms.SetLabelHeights(this);
 			PopFields();
 		}
 

@@ -19,6 +19,7 @@ namespace rw5 {
 		#endregion
 		#region  Load
 		private void fSupport_Load(object sender, EventArgs e) {
+			pub.sdr_forms.SetLabelHeights(this);
 			SetToolTips();
 		}
 		#endregion

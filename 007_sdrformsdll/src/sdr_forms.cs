@@ -727,6 +727,20 @@ namespace sdr_forms.dll
             }
         }
 
+        /// <summary>
+        /// Grows each label without AutoSize that is shorter than its text's measured height (height only): Mono draws
+        /// no text in a shorter label; under Windows the measure is the font's Height, which the designer gives.
+        /// </summary>
+        public void SetLabelHeights(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is Label && !((Label)c).AutoSize && c.Height < TextRenderer.MeasureText(c.Text, c.Font).Height)
+                    c.Height = TextRenderer.MeasureText(c.Text, c.Font).Height;
+                SetLabelHeights(c);
+            }
+        }
+
         #endregion
     }
 }

@@ -74,6 +74,7 @@ namespace fenrozo.dll
 
         private void fItemEdit_Load(object sender, EventArgs e)
         {
+            AppState.melrator_forms.SetLabelHeights(this);
             // The group and subgroup arrays must be loaded and the combos filled before PopFields
             // runs, because PopFields maps the item's stored IDs to titles through these arrays.
             arrGroup = AppState.cGroup.GetGroupArray(AppState.PrimaryConnection.cnn, false, ref AppState.err);

@@ -95,6 +95,7 @@ namespace fenrozo.dll
 
         private void fItemSel_Load(object sender, EventArgs e)
         {
+            AppState.melrator_forms.SetLabelHeights(this);
             if (AppState.cItem.item.ItemID != 0)
             {
                 AppState.cItem.item = AppState.cItem.GetItem(AppState.cItem.item.ItemID, AppState.PrimaryConnection.cnn, false, ref AppState.err);

@@ -40,6 +40,7 @@ namespace jalrivo.dll
 
         private void fAspirationSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cAspiration.asp.AspirationID != 0)
             {
                 pub.cAspiration.asp = pub.cAspiration.GetAspiration(pub.cAspiration.asp.AspirationID, pub.vehCnn.cnn, false, ref pub.err);

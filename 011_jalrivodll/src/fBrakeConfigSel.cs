@@ -85,6 +85,7 @@ namespace jalrivo.dll
 
         private void fBrakeConfigSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             // An ID of 0 means no current record, so nothing is reloaded.
             if (pub.cBrake.brake.BrakeConfigID != 0)
             {

@@ -105,6 +105,7 @@ namespace jalrivo.dll
 
         private void fDriveTypeSel_Load(Object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
 
             if (pub.cDriveType.driveType.DriveTypeID != 0)
             {

@@ -40,6 +40,7 @@ namespace jalrivo.dll
 
         private void fFuelSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cFuel.fuel.FuelID != 0)
             {
                 pub.cFuel.fuel = pub.cFuel.GetFuel(pub.cFuel.fuel.FuelID, pub.vehCnn.cnn, false, ref pub.err);

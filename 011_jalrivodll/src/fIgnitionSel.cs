@@ -40,6 +40,7 @@ namespace jalrivo.dll
 
         private void fIgnitionSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cIgnition.ignition.IgnitionID != 0)
             {
                 pub.cIgnition.ignition = pub.cIgnition.GetIgnition(pub.cIgnition.ignition.IgnitionID, pub.vehCnn.cnn, false, ref pub.err);

@@ -66,6 +66,7 @@ namespace jalrivo.dll
 
         private void fMakeSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cMake.make.MakeID != 0)
             {
                 pub.cMake.make = pub.cMake.GetMake(pub.cMake.make.MakeID, pub.vehCnn.cnn, false, ref pub.err);

@@ -254,6 +254,7 @@ namespace jalrivo.dll {
     }
 
     private void fRecall_Load(object sender, System.EventArgs e) {
+      pub.sdr_forms.SetLabelHeights(this);
       // Setting cbYear, cbMake and cbModel below would otherwise fire their handlers, which would
       // requery and clear the selections being restored. Each list is filled for the year and make
       // passed in before its text is set, so the order of these steps matters.

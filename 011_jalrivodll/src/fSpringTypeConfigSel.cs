@@ -40,6 +40,7 @@ namespace jalrivo.dll
 
         private void fSpringTypeConfigSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cSpringType.springType.SpringTypeConfigID != 0)
             {
                 pub.cSpringType.springType = pub.cSpringType.GetSpringTypeConfig(pub.cSpringType.springType.SpringTypeConfigID, pub.vehCnn.cnn, false, ref pub.err);

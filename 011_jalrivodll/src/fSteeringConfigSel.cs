@@ -66,6 +66,7 @@ namespace jalrivo.dll
 
         private void fSteeringConfigSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cSteering.steering.SteeringConfigID != 0)
             {
                 pub.cSteering.steering = pub.cSteering.GetSteeringConfig(pub.cSteering.steering.SteeringConfigID, pub.vehCnn.cnn, false, ref pub.err);

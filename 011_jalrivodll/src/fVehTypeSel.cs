@@ -40,6 +40,7 @@ namespace jalrivo.dll
 
         private void fVehTypeSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cVehType.vehType.VehicleTypeID != 0)
             {
                 pub.cVehType.vehType = pub.cVehType.GetVehicleType(pub.cVehType.vehType.VehicleTypeID, pub.vehCnn.cnn, false, ref pub.err);

@@ -40,6 +40,7 @@ namespace jalrivo.dll
 
         private void fYearSel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             if (pub.cYear.year.YearID != 0)
             {
                 pub.cYear.year = pub.cYear.GetYear(pub.cYear.year.YearID, pub.vehCnn.cnn, false, ref pub.err);

@@ -47,6 +47,7 @@ namespace valvorio.dll
 
         private void fAreaCodeSel_Load(object sender, EventArgs e)
         {
+            AppServices.melrator_forms.SetLabelHeights(this);
             this.PopGrid();
             this.dgv.ClearSelection();
         }

@@ -258,6 +258,7 @@ namespace valvorio.dll
 
         private void fCitySel_Load(System.Object sender, System.EventArgs e)
         {
+            AppServices.melrator_forms.SetLabelHeights(this);
             // These lists are loaded once and are not refreshed by PopGrid.
             arrCountry = AppServices.cCountry.GetCountryArray(false, AppServices.regCnn.cnn, false, ref AppServices.err);
             arrState = AppServices.cState.GetStateArray(false, AppServices.regCnn.cnn, false, ref AppServices.err);

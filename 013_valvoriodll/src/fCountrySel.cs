@@ -116,6 +116,7 @@ namespace valvorio.dll
         // ******************************************************************
         private void fCountrySel_Load(object sender, EventArgs e)
         {
+            AppServices.melrator_forms.SetLabelHeights(this);
             // A CountryID of 0 means no country is current, so there is nothing to read.
             if (AppServices.cCountry.country.CountryID != 0)
             {

@@ -116,6 +116,7 @@ namespace valvorio.dll {
     }
 
     private void fMenu_Load(object sender, EventArgs e) {
+      AppServices.melrator_forms.SetLabelHeights(this);
       Ver = AppServices.cValvoRio.GetVersion(AppServices.regCnn.cnn, false, ref AppServices.err);
 
       tbVer.Text        = Ver;

@@ -94,6 +94,7 @@ namespace valvorio.dll
 
         private void fStateSel_Load(object sender, EventArgs e)
         {
+            AppServices.melrator_forms.SetLabelHeights(this);
             this.arrCountry = AppServices.cCountry.GetCountryArray(false, AppServices.regCnn.cnn, false, ref AppServices.err);
             // StateID 0 means no current record, so there is nothing to reload.
             if (AppServices.cState.state.StateID != 0)

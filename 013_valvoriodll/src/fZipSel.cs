@@ -105,6 +105,7 @@ namespace valvorio.dll
 
         void fZipSel_Load(object sender, System.EventArgs e)
         {
+            AppServices.melrator_forms.SetLabelHeights(this);
             arrCity = AppServices.cCity.GetCityArray(AppServices.regCnn.cnn, false, ref AppServices.err);
             arrCountry = AppServices.cCountry.GetCountryArray(false, AppServices.regCnn.cnn, false, ref AppServices.err);
             arrState = AppServices.cState.GetStateArray(false, AppServices.regCnn.cnn, false, ref AppServices.err);

@@ -27,6 +27,9 @@ namespace Tests.Rw5
 
 				Call(s.main, "tsmiStart_Click");
 				fStart start = pub.fStart;
+				// Mono draws no text in a label shorter than the text's measured height (16 px at 9.75 pt left these blank)
+				foreach (Label l in new[] { "lblSearch", "lblVeh", "lblMileage", "lblServWri", "lblTech", "lblDesc", "lblLabor" }.Select(n => Get<Label>(start, n)))
+					Assert.True(l.Height >= TextRenderer.MeasureText(l.Text, l.Font).Height, l.Name + " " + l.Height);
 				Assert.True(Get<RadioButton>(start, "rbEst").Checked);
 				Set(start, "tbSearch", "Hopp");
 				Assert.Equal("42000", Get<TextBox>(start, "tbMileage").Text);

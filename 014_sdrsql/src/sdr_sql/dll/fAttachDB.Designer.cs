@@ -153,7 +153,7 @@ public partial class fAttachDB
 		this.lblUser.Name = "lblUser";
 		this.lblUser.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblUser.Location = new System.Drawing.Point(9, 24);
-		this.lblUser.Size = new System.Drawing.Size(75, 16);
+		this.lblUser.Size = new System.Drawing.Size(75, 17);
 		this.lblUser.TabIndex = 1;
 		this.lblUser.Text = "Username";
 		this.lblUser.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -173,7 +173,7 @@ public partial class fAttachDB
 		this.lblPass.Name = "lblPass";
 		this.lblPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblPass.Location = new System.Drawing.Point(8, 48);
-		this.lblPass.Size = new System.Drawing.Size(75, 16);
+		this.lblPass.Size = new System.Drawing.Size(75, 17);
 		this.lblPass.TabIndex = 3;
 		this.lblPass.Text = "Password";
 		this.lblPass.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -215,7 +215,7 @@ public partial class fAttachDB
 		this.lblDB.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblDB.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.lblDB.Location = new System.Drawing.Point(10, 28);
-		this.lblDB.Size = new System.Drawing.Size(90, 16);
+		this.lblDB.Size = new System.Drawing.Size(90, 17);
 		this.lblDB.TabIndex = 0;
 		this.lblDB.Text = "DB";
 		this.lblDB.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -236,7 +236,7 @@ public partial class fAttachDB
 		this.lblPath.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblPath.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.lblPath.Location = new System.Drawing.Point(10, 58);
-		this.lblPath.Size = new System.Drawing.Size(90, 16);
+		this.lblPath.Size = new System.Drawing.Size(90, 17);
 		this.lblPath.TabIndex = 2;
 		this.lblPath.Text = "Folder";
 		this.lblPath.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -269,7 +269,7 @@ public partial class fAttachDB
 		this.lblDBFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblDBFile.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.lblDBFile.Location = new System.Drawing.Point(10, 85);
-		this.lblDBFile.Size = new System.Drawing.Size(90, 16);
+		this.lblDBFile.Size = new System.Drawing.Size(90, 17);
 		this.lblDBFile.TabIndex = 5;
 		this.lblDBFile.Text = "Data File";
 		this.lblDBFile.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -289,7 +289,7 @@ public partial class fAttachDB
 		this.lblLogFile.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblLogFile.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.lblLogFile.Location = new System.Drawing.Point(10, 112);
-		this.lblLogFile.Size = new System.Drawing.Size(90, 16);
+		this.lblLogFile.Size = new System.Drawing.Size(90, 17);
 		this.lblLogFile.TabIndex = 7;
 		this.lblLogFile.Text = "Log File";
 		this.lblLogFile.TextAlign = System.Drawing.ContentAlignment.TopRight;

@@ -425,7 +425,7 @@ public class fShrinkArchDB : Form
 		this.lblPass.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.lblPass.Location = new System.Drawing.Point(8, 48);
 		this.lblPass.Name = "lblPass";
-		this.lblPass.Size = new System.Drawing.Size(75, 16);
+		this.lblPass.Size = new System.Drawing.Size(75, 17);
 		this.lblPass.TabIndex = 3;
 		this.lblPass.Text = "Password";
 		this.lblPass.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -446,7 +446,7 @@ public class fShrinkArchDB : Form
 		this.lblUser.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.lblUser.Location = new System.Drawing.Point(9, 24);
 		this.lblUser.Name = "lblUser";
-		this.lblUser.Size = new System.Drawing.Size(75, 16);
+		this.lblUser.Size = new System.Drawing.Size(75, 17);
 		this.lblUser.TabIndex = 1;
 		this.lblUser.Text = "Username";
 		this.lblUser.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -563,7 +563,7 @@ public class fShrinkArchDB : Form
 		this.lblTemp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblTemp.Location = new System.Drawing.Point(254, 26);
 		this.lblTemp.Name = "lblTemp";
-		this.lblTemp.Size = new System.Drawing.Size(127, 16);
+		this.lblTemp.Size = new System.Drawing.Size(127, 17);
 		this.lblTemp.TabIndex = 3;
 		this.lblTemp.Text = "Temporary Folder";
 		this.lblTemp.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -583,7 +583,7 @@ public class fShrinkArchDB : Form
 		this.lblDB.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.lblDB.Location = new System.Drawing.Point(30, 26);
 		this.lblDB.Name = "lblDB";
-		this.lblDB.Size = new System.Drawing.Size(41, 16);
+		this.lblDB.Size = new System.Drawing.Size(41, 17);
 		this.lblDB.TabIndex = 0;
 		this.lblDB.Text = "DB";
 		this.lblDB.TextAlign = System.Drawing.ContentAlignment.TopRight;

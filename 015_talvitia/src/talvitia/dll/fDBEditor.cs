@@ -1278,6 +1278,7 @@ namespace talvitia.dll
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void fDBEditor_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             // load controls
             this.arrMake = pub.cMake.GetMakeArray("0", true, false, false, true, pub.vehCnn.cnn, false, ref pub.err);
             // The makes and years are loaded before any combo selection, because every handler

@@ -131,6 +131,7 @@ namespace talvitia.dll
     } // fMenu_FormClosing
     private void fMenu_Load(object sender, EventArgs e)
     {
+      pub.sdr_forms.SetLabelHeights(this);
       // The version is read through pub.vehCnn.cnn. This form only assigns that connection in
       // button handlers, so it must already be set before the menu loads.
       Ver = pub.cMELRATORVehicle.GetVersion(pub.vehCnn.cnn, false, ref pub.err);

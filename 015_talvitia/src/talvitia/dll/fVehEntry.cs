@@ -1580,6 +1580,7 @@ namespace talvitia.dll
 
         private void fVINDecode_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             // Program types must be loaded and index 0 selected before PopFields, because
             // FillMakes and FillModels read Auto, Moto and Boat.
             pub.cMELRATORVehicle.PopProgramTypeCombo(cbProgType);

@@ -24,6 +24,7 @@ namespace talvitia.dll
 
         private void fVehImport_Load(object sender, System.EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             pub.sdr_sql.PopDBCombo(this.cbDB);
             tbData.Focus();
         }

@@ -612,6 +612,7 @@ namespace talvitia.dll
         /// </summary>
         private void fVehDetail_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             this.SetUpAirColumns();
             this.SetUpBattColumns();
             this.SetUpBeltColumns();

@@ -175,6 +175,7 @@ namespace talvitia.dll
         // Control Events *************************************************************************
         private void fWMISel_Load(object sender, EventArgs e)
         {
+            pub.sdr_forms.SetLabelHeights(this);
             arrCountry = pub.cCountry.GetCountryArray(pub.vehCnn.cnn, false, ref pub.err);
             arrMake = pub.cMake.GetMakeArray("", true, false, false, false, pub.vehCnn.cnn, false, ref pub.err);
 
