@@ -116,6 +116,8 @@ namespace sdr_forms.dll
 
             dgv.AlternatingRowsDefaultCellStyle = dgvsOdd;
 
+            SetRowHeight(dgv, SharedState.print.FONTMS_11_BOLD);
+
             dgvsEven = null;
             dgvsOdd = null;
         }
@@ -140,6 +142,8 @@ namespace sdr_forms.dll
             dgvsOdd.NullValue = "";
 
             dgv.AlternatingRowsDefaultCellStyle = dgvsOdd;
+
+            SetRowHeight(dgv, SharedState.print.FONTMS_10);
 
             dgvsEven = null;
             dgvsOdd = null;
@@ -179,8 +183,21 @@ namespace sdr_forms.dll
 
             dgv.AlternatingRowsDefaultCellStyle = dgvsOdd;
 
+            SetRowHeight(dgv, fnt);
+
             dgvsEven = null;
             dgvsOdd = null;
+        }
+
+        /// <summary>
+        /// Mono draws no text in a cell whose row is under the text's height + 4, so the rows are made that tall.
+        /// </summary>
+        private void SetRowHeight(DataGridView dgv, Font fnt)
+        {
+            int h = TextRenderer.MeasureText("0", fnt).Height + 4;
+            if (dgv.RowTemplate.Height >= h) return;
+            dgv.RowTemplate.Height = h;
+            foreach (DataGridViewRow row in dgv.Rows) row.Height = h;
         }
 
         public void SetDGVColumn(DataGridView dgv, String Column, String Header,

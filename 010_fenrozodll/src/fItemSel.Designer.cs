@@ -122,7 +122,7 @@ namespace fenrozo.dll
             this.ItemGrid.Name = "ItemGrid";
             this.ItemGrid.ReadOnly = true;
             this.ItemGrid.RowHeadersVisible = false;
-            this.ItemGrid.RowTemplate.Height = 20;
+            this.ItemGrid.RowTemplate.Height = 21;
             this.ItemGrid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.ItemGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.ItemGrid.Size = new System.Drawing.Size(1093, 505);

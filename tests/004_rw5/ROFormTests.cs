@@ -1,6 +1,7 @@
 // An estimate as a user makes it in rw5: Invoice ▸ Start (fMain → fStart) finds the customer and vehicle and opens
 // the order (fRO); New Labor (fChargeLabor) and New Part (fChargePart) charge a line each; Save; the estimate list
-// (Invoice ▸ Estimate List, fROList) opens it again with the same lines and totals.
+// (Invoice ▸ Estimate List, fROList) opens it again with the same lines and totals, the Parts grid drawing its part.
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using rw.dll;
@@ -73,6 +74,16 @@ namespace Tests.Rw5
 				Assert.Equal("230.00", Get<TextBox>(ro, "tbSubtotal").Text);
 				Assert.Equal((150m * 0.05m + 80m * 0.08m).ToString("f"), Get<TextBox>(ro, "tbTax").Text);
 				Assert.Equal((230m + 150m * 0.05m + 80m * 0.08m).ToString("f"), Get<TextBox>(ro, "tbTotal").Text);
+				// the Parts grid draws the part's description (text in the part's colour, a row not selected, white)
+				var dgvPart = Get<DataGridView>(ro, "dgvPart");
+				dgvPart.ClearSelection();
+				using (var bmp = new Bitmap(dgvPart.Width, dgvPart.Height))
+				{
+					dgvPart.DrawToBitmap(bmp, new Rectangle(Point.Empty, dgvPart.Size));
+					Rectangle cell = dgvPart.GetCellDisplayRectangle(dgvPart.Columns["Description"].Index, 0, false);
+					cell.Inflate(-2, -2);
+					Assert.Contains(Enumerable.Range(cell.Left, cell.Width), x => Enumerable.Range(cell.Top, cell.Height).Any(y => bmp.GetPixel(x, y).GetBrightness() < 0.95f));
+				}
 				Assert.Equal("", s.Errors());
 			}
 		}
