@@ -666,7 +666,7 @@ namespace rw5 {
 			btPrintDR.Click += new EventHandler(btPrintDR_Click);
 			// dtDR
 			dtDR.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
-			dtDR.Format = DateTimePickerFormat.Custom;
+			dtDR.Format = DateTimePickerFormat.Short;
 			dtDR.Location = new Point(15, 347);
 			dtDR.Name = "dtDR";
 			dtDR.Size = new Size(130, 26);

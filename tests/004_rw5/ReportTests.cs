@@ -1,6 +1,7 @@
 // A sales history report run through fReports for a date range over finished repair orders: the report is chosen in
 // its grid and printed with preview; the preview's PDF button writes the report's PDF, whose rows and totals are read.
-// A report of the Miscellaneous tab (Company > Reports) prints the title the report list gives it.
+// A report of the Miscellaneous tab (Company > Reports) prints the title the report list gives it; the first tab, Daily
+// Reports, shows its date.
 using System;
 using System.Windows.Forms;
 using Tests.Rw;
@@ -82,6 +83,7 @@ namespace Tests.Rw5
 				o.det.Comeback = true;
 				s.shop.Finish(o);
 				Call(s.main, "tsmiReports_Click");
+				Assert.Equal(DateTime.Today.ToShortDateString(), Get<DateTimePicker>(pub.fReports, "dtDR").Text);	// Daily Reports' date
 				Get<TabControl>(pub.fReports, "tcReports").SelectedIndex = 4;	// Miscellaneous
 				string title = null;
 				foreach (DataGridViewRow r in Get<DataGridView>(pub.fReports, "dgvReport").Rows)
