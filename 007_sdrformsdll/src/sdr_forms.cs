@@ -748,7 +748,8 @@ namespace sdr_forms.dll
 
         /// <summary>
         /// Grows each label without AutoSize that is shorter than its text's measured height (height only): Mono draws
-        /// no text in a shorter label; under Windows the measure is the font's Height, which the designer gives.
+        /// no text in a shorter label; under Windows the measure is the font's Height, which the designer gives. Under Mono
+        /// a link label's text is drawn from its top left.
         /// </summary>
         public void SetLabelHeights(Control parent)
         {
@@ -756,6 +757,15 @@ namespace sdr_forms.dll
             {
                 if (c is Label && !((Label)c).AutoSize && c.Height < TextRenderer.MeasureText(c.Text, c.Font).Height)
                     c.Height = TextRenderer.MeasureText(c.Text, c.Font).Height;
+                // Mono moves a link label's link area by its alignment's gap a second time, off the text it draws (only
+                // top-left text is drawn in its link): there the text goes to the top left, an icon beside right text to the right.
+                LinkLabel ll = c as LinkLabel;
+                if (ll != null && Type.GetType("Mono.Runtime") != null && ll.TextAlign != ContentAlignment.TopLeft)
+                {
+                    if (ll.Image != null && ll.ImageAlign == ContentAlignment.MiddleLeft && ll.TextAlign.ToString().EndsWith("Right"))
+                        ll.ImageAlign = ContentAlignment.MiddleRight;
+                    ll.TextAlign = ContentAlignment.TopLeft;
+                }
                 SetLabelHeights(c);
             }
         }

@@ -163,6 +163,13 @@ namespace Tests.Talvitia
                     {
                         // a click on the Make header (the grid sorts, then raises the event), then Add
                         DataGridView dgv = Get<DataGridView>(f, "dgv");
+                        // the Add link draws its text (blue)
+                        LinkLabel add = Get<LinkLabel>(f, "llAdd");
+                        using (var bmp = new System.Drawing.Bitmap(add.Width, add.Height))
+                        {
+                            add.DrawToBitmap(bmp, add.ClientRectangle);
+                            Assert.Contains(Enumerable.Range(0, add.Width * add.Height), i => bmp.GetPixel(i % add.Width, i / add.Width).B > bmp.GetPixel(i % add.Width, i / add.Width).R + 100);
+                        }
                         typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Make"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
                         f.GetType().GetMethod("llAdd_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
                         // the row Open and Delete act on
