@@ -868,17 +868,14 @@ namespace sdr.dll
 		}
 
 		/// <summary>
-		/// Copies the files into a "~ziptmp" folder next to the zip and zips that folder. It relies
-		/// on ZipFile containing a backslash to find that folder. Two inputs with the same file
-		/// name make File.Copy throw, and the call returns false.
+		/// Copies the files into a "~ziptmp" folder next to the zip and zips that folder. Two inputs
+		/// with the same file name make File.Copy throw, and the call returns false.
 		/// </summary>
 		public bool ZipFiles(string[] files, string ZipFile, bool Web, ref string err)
 		{
 			try
 			{
-				int lastSlash = ZipFile.LastIndexOf("\\");
-				string folder = ZipFile.Substring(0, lastSlash + 1);
-				string tempFolder = folder + "~ziptmp\\";
+				string tempFolder = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(ZipFile), "~ziptmp") + System.IO.Path.DirectorySeparatorChar;
 				// Clears leftovers from an earlier run so only this call's files end up in the
 				// archive.
 				if (System.IO.Directory.Exists(tempFolder))

@@ -248,6 +248,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ArchiveToALinuxTempFolderWritesTheZip()
+		{
+			OleDbConnection.SqlServerDataFolder = NewFolder();
+			File.Copy(TestData.NewDataFolder() + "rw5.mdb", OleDbConnection.CatalogFile("rw"));
+			string dest = NewFolder();
+			sql.ShowMenu();
+			Control<Button>(GlobalState.fMenu, "btArch").PerformClick();
+			fShrinkArchDB f = GlobalState.fShrinkArchDB;
+			Control<ComboBox>(f, "cbDB").Text = "rw";
+			Control<TextBox>(f, "tbTemp").Text = NewFolder();
+			Control<TextBox>(f, "tbDest").Text = dest;
+			Control<Button>(f, "btShrinkArch").PerformClick();
+			Assert.True(File.Exists(dest + "rw.zip"));
+			GlobalState.fMenu.Close();
+		}
+
+		[Fact]
 		public void CompactKeepsTheData()
 		{
 			string file = TestData.NewDataFolder() + "rw5.mdb";

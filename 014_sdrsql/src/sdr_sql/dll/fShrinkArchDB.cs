@@ -252,7 +252,14 @@ public class fShrinkArchDB : Form
 						string err = null;
 						pbStat.Style = ProgressBarStyle.Continuous;
 						Application.DoEvents();
-						GlobalState.SdrClient.ZipFiles(doThis, zipFileName, false, ref err);
+						if (!GlobalState.SdrClient.ZipFiles(doThis, zipFileName, false, ref err))
+						{
+							btShrinkArch.Enabled = true;
+							gbDB.Enabled = true;
+							gbData.Enabled = true;
+							gbDest.Enabled = true;
+							return;
+						}
 						pbStat.Style = ProgressBarStyle.Blocks;
 						pbTotal.Value = pbTotal.Value + 1;
 						tbStat.Text = "Archiving Database";
