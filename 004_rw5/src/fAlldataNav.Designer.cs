@@ -155,7 +155,7 @@ namespace rw5 {
 			this.pnlBottom.Controls.Add(this.llHelp);
 			this.pnlBottom.Controls.Add(this.llVehID);
 			this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.pnlBottom.Height = 25;
+			this.pnlBottom.Size = new System.Drawing.Size(820, 25);
 			this.pnlBottom.BackColor = System.Drawing.SystemColors.ControlLight;
 			this.pnlBottom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pnlBottom.Name = "pnlBottom";
