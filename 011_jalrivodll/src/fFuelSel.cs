@@ -32,6 +32,12 @@ namespace jalrivo.dll
             }
         }
 
+        private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // Appends the ID so the sort keeps the two keys Search passes to dv.Find.
+            this.dv.Sort = this.dv.Sort + ",[FuelID]";
+        }
+
         private void fFuelSel_FormClosing(object sender, FormClosingEventArgs e)
         {
             GC.Collect();
@@ -74,8 +80,10 @@ namespace jalrivo.dll
         {
             pub.cFuel.PopFuelDGV(ref this.ds, ref this.dv, pub.vehCnn.cnn);
 
-            this.dv.Sort = "[FuelID]";
+            // The ID is listed twice so Search's two-value key matches before any header is clicked.
+            this.dv.Sort = "[FuelID],[FuelID]";
             this.dgv.DataSource = this.dv;
+            pub.sdr_forms.SetSortedColumn(this.dgv, this.dv);
             // An empty table disables the grid so it cannot be clicked or searched.
             this.dgv.Enabled = this.dv.Table.Rows.Count != 0;
             this.FormatGrid();

@@ -70,6 +70,7 @@ namespace jalrivo.dll
             this.dgv.StandardTab = true;
             this.dgv.TabIndex = 1;
             this.dgv.CellClick += new DataGridViewCellEventHandler(this.dgv_CellClick);
+            this.dgv.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.dgv_ColumnHeaderMouseClick);
             // 
             // llDelete
             // 

@@ -32,6 +32,12 @@ namespace jalrivo.dll
             }
         }
 
+        private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // Appends the ID so the sort keeps the two keys Search passes to dv.Find.
+            this.dv.Sort = this.dv.Sort + ",[SpringTypeConfigID]";
+        }
+
         private void fSpringTypeConfigSel_FormClosing(object sender, FormClosingEventArgs e)
         {
             GC.Collect();
@@ -75,8 +81,10 @@ namespace jalrivo.dll
         {
             pub.cSpringType.PopSpringTypeConfigDGV(ref this.ds, ref this.dv, pub.vehCnn.cnn);
 
-            this.dv.Sort = "[SpringTypeConfigID]";
+            // The ID is listed twice so Search's two-value key matches before any header is clicked.
+            this.dv.Sort = "[SpringTypeConfigID],[SpringTypeConfigID]";
             this.dgv.DataSource = this.dv;
+            pub.sdr_forms.SetSortedColumn(this.dgv, this.dv);
             // An empty table disables the grid so it cannot be clicked or searched.
             this.dgv.Enabled = this.dv.Table.Rows.Count != 0;
             this.FormatGrid();

@@ -237,6 +237,9 @@ namespace bririlia.dll
 			// zoom with the real factor.
 			cbZoom.SelectedIndex = (int)zoom;
             SetToolTips();
+            // Mono moves a right-aligned link label's link area off its text (as sdr_forms' SetLabelHeights mends elsewhere):
+            // there the text goes to the top left, the icon to the right.
+            if (Type.GetType("Mono.Runtime") != null) { llHelp.TextAlign = ContentAlignment.TopLeft; llHelp.ImageAlign = ContentAlignment.MiddleRight; }
             ppc.Focus();
         }
         #endregion

@@ -205,6 +205,38 @@ namespace Tests.Talvitia
         }
 
         [Fact]
+        public void FuelSearchSelectsTheTypedRow()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                object byID = null, byName = null;
+                new jalrivo.dll.cJalriVo(new sdr.dll.cSDR.Application(), Catalog("talvitiaicle")).ShowMenu();
+                Form menu = Application.OpenForms.OfType<jalrivo.dll.fAAIAMenu>().Single();
+                Assert.Null(Dialogs(() => Get<Button>(menu, "btFuel").PerformClick(), f =>
+                {
+                    DataGridView dgv = Get<DataGridView>(f, "dgv");
+                    TextBox tb = Get<TextBox>(f, "tbSearch");
+                    // the ID, the sorted column, then the name once its header is clicked
+                    tb.Text = "2";
+                    byID = dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells["Fuel"].Value).SingleOrDefault();
+                    typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Fuel"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                    tb.Text = "";
+                    tb.Text = "FL";
+                    byName = dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells["Fuel"].Value).SingleOrDefault();
+                }));
+                Assert.Equal("DIESEL", byID);
+                Assert.Equal("FLEX", byName);
+                menu.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
         public void LaborScreenListsEnginesAndAddsAndDeletesItems()
         {
             string server = OleDbConnection.SqlServerDataFolder;

@@ -81,6 +81,8 @@ namespace talvitia.dll
             else { dgv.Enabled = false; }
 
             FormatGrid();
+            // Mono leaves the current cell on the hidden ID column and draws its edit box over the first visible cell.
+            if (dgv.Rows.Count != 0) { dgv.CurrentCell = dgv.Rows[0].Cells["Make"]; }
             // Repopulating clears the selection, so Open and Delete are disabled until a row is
             // picked again.
             SetButtons(false);
