@@ -253,6 +253,8 @@ namespace talvitia.dll
         // Runs last, once columns and the grid-wide style are set, so the cell colours are applied
         // on top of them.
         SetGridFormat();
+        // Mono leaves the current cell on the hidden MakeID column and draws its edit box over the first visible cell.
+        if (dgv.Rows.Count != 0) { dgv.CurrentCell = dgv.Rows[0].Cells["Make"]; }
 
         }
 
