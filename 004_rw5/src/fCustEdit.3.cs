@@ -772,6 +772,7 @@ namespace rw5 {
                     break;
                 case 2:
                     if (dvVeh != null) {
+                        FormatGridVeh2();   // Mono binds a grid's columns anew when its tab first shows
                         lblUpdated.Text = Resources.vehTotalCS + dvVeh.Count.ToString() + (chkFilter.Checked ? " / " + dvVeh.Table.Rows.Count.ToString() : "");
                     }
                     tbSearch.Focus();

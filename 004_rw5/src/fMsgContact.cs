@@ -8,7 +8,7 @@ namespace rw5 {
 	/// <summary>
 	/// Instant messages between employees. The contacts are the store's (or, with All Locations,
 	/// every store's) active employees; those with unread messages for the logged-in employee
-	/// show in bold. Picking a contact shows the conversation and marks it read; Send adds a
+	/// show underlined. Picking a contact shows the conversation and marks it read; Send adds a
 	/// message, Delete removes the whole conversation.
 	/// </summary>
 	public partial class fMsgContact : Form {
@@ -59,7 +59,7 @@ namespace rw5 {
 				string newMsg = pub.login.emp.NewMsg ?? "";
 				foreach (DataGridViewRow row in dgv.Rows) {
 					if (newMsg.IndexOf("|" + Convert.ToString(row.Cells["EmpID"].Value) + "|") != -1)
-						row.DefaultCellStyle.Font = new Font(dgv.Font, FontStyle.Bold);
+						row.DefaultCellStyle.Font = new Font(dgv.RowsDefaultCellStyle.Font, FontStyle.Bold | FontStyle.Underline);
 				}
 			}
 			dgv.ClearSelection();
@@ -97,7 +97,7 @@ namespace rw5 {
 			if ((pub.login.emp.NewMsg ?? "").IndexOf("|" + id + "|") != -1) {
 				pub.cEmp.ChangeEmpNewMsgRead(pub.CID, pub.login.emp, id, pub.rwCnn.cnn, false, ref pub.err);
 				pub.login.emp.NewMsg = pub.cMsg.GetNewMessageStringRead(pub.login.emp.NewMsg, id);
-				dgv.SelectedRows[0].DefaultCellStyle.Font = dgv.Font;
+				dgv.SelectedRows[0].DefaultCellStyle.Font = dgv.RowsDefaultCellStyle.Font;
 			}
 			PopMsg();
 		}

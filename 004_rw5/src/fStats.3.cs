@@ -78,6 +78,7 @@ namespace rw5
 		private void PopStoreStatsList(DataGridView dgv, bool ServWri)
 		{
 			dgv.Rows.Clear();
+			if (this.coStats.storeStats == null) return;
 
             int i;
 			for (i = 0; i <= (this.coStats.storeStats.Length - 1); i++) {

@@ -264,6 +264,7 @@ namespace rw5
         {
             //clear the datagrid
             dgvStats2.Rows.Clear();
+            if (coStats.storeGoals == null) return;
 
             //for each store in report, calc and display
             for (int i = 0; i <= coStats.storeGoals.Length - 1; i++)
@@ -394,6 +395,7 @@ namespace rw5
         {
             //clear the datagrid
             dgvStats1.Rows.Clear();
+            if (coStats.storeDaily == null) return;
 
             //for each store in report, calc and display
             for (int i = 0; i <= coStats.storeDaily.Length - 1; i++)
@@ -431,6 +433,7 @@ namespace rw5
         {
             //clear the datagrid
             dgv.Rows.Clear();
+            if (coStats.storeDev == null) return;
 
             //for each store in report, calc and display
             for (int i = 0; i <= coStats.storeDev.Length - 1; i++)
@@ -475,6 +478,7 @@ namespace rw5
         {
             //clear the datagrid
             dgv.Rows.Clear();
+            if (coStats.storeDevPercent == null) return;
 
             //for each store in report, calc and display
             for (int i = 0; i <= coStats.storeDevPercent.Length - 1; i++)
@@ -535,6 +539,7 @@ namespace rw5
 
             //clear the datagrid
             dgvStats1.Rows.Clear();
+            if (coStats.storeMoPace == null) return;
 
             //for each store in report, calc and display
             for (int i = 0; i <= coStats.storeMoPace.Length - 1; i++)

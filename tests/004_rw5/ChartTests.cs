@@ -1,7 +1,8 @@
 // The month's sales charted as fStats charts them: the statistics window of a shop with a finished order and a sales
 // goal, recalculated through cStats up to now; Chart on its summary grid's sales column has cChart build the figure
 // (the sales against the goal's pace so far, beside last year's) into fChart's chart; so does Chart on the store
-// statistics grid's sales (the month's sales beside last year's prorated to the days finished).
+// statistics grid's sales (the month's sales beside last year's prorated to the days finished). On a month without sales
+// every tab shows empty.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,6 +33,23 @@ namespace Tests.Rw5
 				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
 				Call(pub.fStats, "btPrint_Click");
 				Assert.Contains("My Shop", Tests.Rw.PrintTests.PdfText(pub.app.TmpPath + "Statistics.pdf"));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Company ▸ Statistics on a shop with no sales this month: every tab shows (empty), none throws.
+		[Fact]
+		public void EveryTabShowsOnAMonthWithoutSales()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiStats_Click");
+				TabControl tc = Get<TabControl>(pub.fStats, "tcStats");
+				for (int i = 0; i < tc.TabCount; i++)
+				{
+					tc.SelectedIndex = i;
+					Application.DoEvents();
+				}
 				Assert.Equal("", s.Errors());
 			}
 		}

@@ -116,7 +116,7 @@ namespace Tests.Rw5
 		}
 
 		// Employee ▸ Instant Message: the recipient's unread mark stays through a second message from the same sender,
-		// and the recipient's own Instant Message shows the sender in bold, still unread, until he picks him.
+		// and the recipient's own Instant Message shows the sender underlined, still unread, until he picks him.
 		[Fact]
 		public void TwoMessagesFromOneSenderLeaveTheRecipientsUnreadMark()
 		{
@@ -136,7 +136,7 @@ namespace Tests.Rw5
 				msg.Close();
 				pub.login.emp.EmpID = to.EmpID;	// SO signed in
 				Call(s.main, "tsmiInstantMsg_Click");
-				Assert.True(Get<DataGridView>(pub.fMsgContact, "dgv").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["EmpID"].Value == 1).DefaultCellStyle.Font.Bold);
+				Assert.True(Get<DataGridView>(pub.fMsgContact, "dgv").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["EmpID"].Value == 1).DefaultCellStyle.Font.Underline);
 				Assert.Equal("|1|", pub.cEmp.GetEmp(pub.CID, to.EmpID, pub.rwCnn.cnn, false, ref pub.err).NewMsg);
 				Assert.Equal("", s.Errors());
 			}
