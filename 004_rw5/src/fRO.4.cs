@@ -545,6 +545,9 @@ namespace rw5
             pub.sdr_forms.SetDGVColumn(dgvPart, "Warranty", Resources.sWarranty, hx & llEditHx.Visible, true, true, Settings.Default.roPartDGVWarranty, EnumDGVColumnStyle.CENTER, null);
             pub.sdr_forms.SetDGVColumn(dgvPart, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roPartDGVDiscount, EnumDGVColumnStyle.RIGHT, null);
             pub.sdr_forms.SetDGVColumn(dgvPart, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roPartDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
+            // Mono began the EditOnEnter edit of the first row's Status cell when the row was added, before its values:
+            // the empty combo box covered the cell and, when the grid lost focus, wrote "" into it. Drop that edit.
+            dgvPart.CancelEdit();
             SetPartGridFormat();
             skip = false;
         }

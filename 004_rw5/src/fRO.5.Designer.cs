@@ -194,7 +194,7 @@ namespace rw5
             this.llSplit.BackColor = System.Drawing.Color.Transparent;
             this.llSplit.Enabled = false;
             this.llSplit.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.llSplit.Location = new System.Drawing.Point(786, 9);
+            this.llSplit.Location = new System.Drawing.Point(786, 383);
             this.llSplit.Name = "llSplit";
             this.llSplit.Size = new System.Drawing.Size(87, 16);
             this.llSplit.TabIndex = 6;

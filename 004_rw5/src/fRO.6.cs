@@ -459,6 +459,8 @@ namespace rw5
             pub.sdr_forms.SetDGVColumn(dgvFluid, "Warranty", Resources.sWarranty, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVWarranty, 1, null);
             pub.sdr_forms.SetDGVColumn(dgvFluid, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roFluidDGVDiscount, 2, null);
             pub.sdr_forms.SetDGVColumn(dgvFluid, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roFluidDGVTax, 2, "0.000");
+            // Mono's edit of the first Status cell, begun before its value (see FormatPartGrid), is dropped
+            dgvFluid.CancelEdit();
             SetFluidGridFormat();
             skip = false;
         }

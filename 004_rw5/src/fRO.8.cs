@@ -135,6 +135,8 @@ namespace rw5 {
 			pub.sdr_forms.SetDGVColumn(dgvTire, "Warranty", rw.dll.Properties.Resources.sWarranty, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVWarranty, 1, null);
 			pub.sdr_forms.SetDGVColumn(dgvTire, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, Properties.Settings.Default.roTireDGVDiscount, 2, null);
 			pub.sdr_forms.SetDGVColumn(dgvTire, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, Properties.Settings.Default.roTireDGVTax, 2, "0.000");
+			// Mono's edit of the first Status cell, begun before its value (see FormatPartGrid), is dropped
+			dgvTire.CancelEdit();
 			SetTireGridFormat();
 			skip = false;
 		}
