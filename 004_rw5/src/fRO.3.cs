@@ -409,6 +409,9 @@ namespace rw5
             int count = 0;
             dgvLabor.Rows.Clear();
             pnlNoDataLabor.Visible = true;
+            // Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+            bool wasSkip = skip;
+            skip = true;
             if (roDet.roLine != null)
             {
                 for (int i = 0; i <= (roDet.roLine.Length - 1); i++)
@@ -494,6 +497,7 @@ namespace rw5
                     }
                 }
             }
+            skip = wasSkip;
             // The count and total boxes are updated only while the labor tab (index 1) is
             // selected.
             if (tcRO.SelectedIndex == 1)

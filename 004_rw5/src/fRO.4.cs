@@ -577,6 +577,9 @@ namespace rw5
             decimal Total = 0;
             dgvPart.Rows.Clear();
             pnlNoDataPart.Visible = true;
+            // Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+            bool wasSkip = skip;
+            skip = true;
             if (roDet.roLine != null)
             {
                 for (int intLine = 0; intLine <= roDet.roLine.Length - 1; intLine++)
@@ -646,6 +649,7 @@ namespace rw5
                     }
                 }
             }
+            skip = wasSkip;
             // The count and total boxes are updated only while the parts tab, index 2, is
             // selected.
             if (tcRO.SelectedIndex == 2)

@@ -416,6 +416,9 @@ namespace rw5 {
             dgvSublet.Rows.Clear();
             pnlNoDataSublet.Visible = true;
 
+            // Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+            bool wasSkip = skip;
+            skip = true;
             if (roDet.roLine != null) {
                 for (int i = 0; i <= roDet.roLine.Length - 1; i++) {
                     // Only lines with ItemTypeID 3 belong in this grid. The same number is passed
@@ -445,6 +448,7 @@ namespace rw5 {
                     }
                 }
             }
+            skip = wasSkip;
 
             // The shared count and total boxes are written only while the sublet tab, index 3, is
             // the one shown, so another tab's figures are not overwritten.

@@ -470,6 +470,9 @@ namespace rw5
             dgvFluid.Rows.Clear();
             // The "no data" panel shows until at least one fluid row is added.
             pnlNoDataFluid.Visible = true;
+            // Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+            bool wasSkip = skip;
+            skip = true;
             if (roDet.roLine != null)
             {
                 for (int ii = 0; ii <= roDet.roLine.Length - 1; ii++)
@@ -536,6 +539,7 @@ namespace rw5
                     }
                 }
             }
+            skip = wasSkip;
             // The count and total boxes are updated only while the fluids tab, index 4, is
             // selected.
             if (tcRO.SelectedIndex == 4)

@@ -294,6 +294,9 @@ namespace rw5
                 this.lblNoDataMP.Text = rw.dll.Properties.Resources.roNoMiscPart;
             }
 
+            // Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+            bool wasSkip = this.skip;
+            this.skip = true;
             if (this.roDet.roLine != null)
             {
                 for (int i = 0; i <= this.roDet.roLine.Length - 1; i++)
@@ -346,6 +349,7 @@ namespace rw5
                     }
                 }
             }
+            this.skip = wasSkip;
 
             // The item count and total boxes are shared across tabs, so they are set only while
             // tab 5 is showing.

@@ -146,6 +146,9 @@ namespace rw5 {
 			int Count = 0;
 			dgvTire.Rows.Clear();
 			pnlNoDataTire.Visible = true;
+			// Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+			bool wasSkip = skip;
+			skip = true;
 			if (roDet.roLine != null) {
 				for (int i = 0; i <= roDet.roLine.Length - 1; i++) {
 					if (roDet.roLine[i].ItemTypeID == 6) {
@@ -196,6 +199,7 @@ namespace rw5 {
 					}
 				}
 			}
+			skip = wasSkip;
 			// The item count and total boxes are shared between tabs, so they are written only
 			// while the tire tab is showing.
 			if (tcRO.SelectedIndex == (int)ROTabs.tpTires) {

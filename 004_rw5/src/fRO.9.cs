@@ -262,6 +262,9 @@ namespace rw5
             // roDet.roLine is null or empty.
             pnlNoDataDet.Visible = true;
 
+            // Mono raises CellValueChanged for each cell Rows.Add fills (Windows does not): no user's change
+            bool wasSkip = skip;
+            skip = true;
             if (roDet.roLine != null)
             {
                 for (int i = 0; i <= roDet.roLine.Length - 1; i++)
@@ -618,6 +621,7 @@ namespace rw5
                     pnlNoDataDet.Visible = false;
                 }
             }
+            skip = wasSkip;
 
             // Tab 7 is the dash, whose item count and total are only refreshed when that tab is
             // selected.

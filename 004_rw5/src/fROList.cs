@@ -39,6 +39,9 @@ namespace rw5
             // Saved estimates are estimates put aside; the option lists them instead.
             chkSavedEst.Visible = type == 0;
             btDelete.Visible = type == 0 || type == 2;
+            // Mono raises no Activated for an MDI child shown again (the order closing): being shown runs the same
+            // handler, which fActivate keeps to once.
+            VisibleChanged += (s, e) => { if (Visible) fROList_Activated(s, e); };
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -216,6 +216,9 @@ namespace rw5
         /// </summary>
         private void SetUpForm(int Tab)
         {
+            // Mono raises no Activated for an MDI child shown again (a charge screen or line editor closing): being
+            // shown runs the same handler, which fActivate keeps to once.
+            VisibleChanged += (s, e) => { if (Visible) fRO_Activated(s, e); };
             SetUpLaborColumns();
             SetUpPartColumns();
             SetUpSubletColumns();

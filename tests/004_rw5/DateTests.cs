@@ -78,9 +78,8 @@ namespace Tests.Rw5
 				Get<DateTimePicker>(rev, "dtTime").Value = DateTime.Today.AddHours(9.5);
 				Call(rev, "btSave_Click");
 				Assert.False(Get<Button>(rev, "btSave").Enabled);
-				Call(rev, "btClose_Click");
+				Get<Button>(rev, "btClose").PerformClick();
 
-				Call(ro, "fRO_Activated");
 				Get<DataGridView>(ro, "dgvEstRev").Rows[0].Selected = true;
 				Call(ro, "btEditRev1_Click");
 				rev = pub.fRevise;

@@ -42,9 +42,10 @@ namespace Tests.Rw5
 				Set(pub.fChargeLabor, "tbTitle", "Brake job");
 				Set(pub.fChargeLabor, "tbHrsBilled", "1.5");
 				Set(pub.fChargeLabor, "tbRate", "100");
-				Call(pub.fChargeLabor, "btCharge_Click");
+				Get<Button>(pub.fChargeLabor, "btCharge").PerformClick();
 				Assert.Null(pub.fChargeLabor);
-				Call(ro, "fRO_Activated");
+				// the order shown again lists the charged line (Mono raises no Activated for it)
+				Assert.Equal("Brake job", Get<DataGridView>(ro, "dgvLabor").Rows[0].Cells["Title"].Value);
 
 				Call(ro, "btNewPart_Click");
 				Set(pub.fChargePart, "tbPartNo", "BP-114");
@@ -52,9 +53,9 @@ namespace Tests.Rw5
 				Set(pub.fChargePart, "tbQty", "2");
 				Set(pub.fChargePart, "tbCost", "20");
 				Set(pub.fChargePart, "tbRetail", "40");
-				Call(pub.fChargePart, "btCharge_Click");
+				Get<Button>(pub.fChargePart, "btCharge").PerformClick();
 				Assert.Null(pub.fChargePart);
-				Call(ro, "fRO_Activated");
+				Assert.Equal("230.00", Get<TextBox>(ro, "tbSubtotal").Text);
 
 				Call(ro, "btSave_Click");
 				Assert.False(Get<Button>(ro, "btSave").Enabled);
@@ -91,33 +92,59 @@ namespace Tests.Rw5
 			}
 		}
 
+		// A part and a fluid charged from stock, the order saved and opened again: stock on hand moved once by each line's
+		// quantity (Mono raises CellValueChanged as the grids fill), and back when the lines are deleted.
 		[Fact]
-		public void FluidFromInventoryChargedOntoTheOrder()
+		public void PartAndFluidFromInventoryTakeStockOnce()
 		{
 			using (var s = new Rw5Shop())
 			{
+				var part = new cPart.Part { PartNo = "OF-7", Desc = "Oil filter", stat = new[] { new cPart.PFTStat { Cost = 4, Retail = 9, Stocked = true, QOH = 10 } } };
+				Assert.True(pub.cPart.SavePart(pub.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
 				var fluid = new cFluid.Fluid { PartNo = "ATF-1", Title = "Transmission fluid", stat = new[] { new cPart.PFTStat { Cost = 3, Retail = 6.5m, Stocked = true, QOH = 20 } } };
 				Assert.True(pub.cFluid.SaveFluid(Shop.CID, 1, ref fluid, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
-				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
-				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				fROList list = s.Open(pub.fROList = new fROList(1));
+				Get<DataGridView>(list, "dgv").Rows[0].Selected = true;
+				Get<Button>(list, "btOpen").PerformClick();
 				fRO ro = pub.fRO;
-				Call(ro, "btAddFluid_Click");
+				var tabs = Get<TabControl>(ro, "tcRO");
+				tabs.SelectedIndex = 2;	// Parts
+				Get<Button>(ro, "btAddPart").PerformClick();
+				Set(pub.fPartSel, "tbSearch", "OF-7");
+				s.OnDialog<fQty>(f => Get<Button>(f, "btOK").PerformClick());
+				Get<Button>(pub.fPartSel, "btOpen").PerformClick();
+				Get<Button>(pub.fPartSel, "btClose").PerformClick();
+				tabs.SelectedIndex = 4;	// Fluids
+				Get<Button>(ro, "btAddFluid").PerformClick();
 				fChargeFluid charge = s.owner.MdiChildren.OfType<fChargeFluid>().Single();
-				var dgv = Get<DataGridView>(charge, "dgv");
-				Assert.Equal(1, dgv.Rows.Count);
-				dgv.Rows[0].Selected = true;
+				Get<DataGridView>(charge, "dgv").Rows[0].Selected = true;
 				Set(charge, "tbQty", "4.5");
-				Call(charge, "btCharge_Click");
-				Call(ro, "fRO_Activated");
-				var fluids = Get<DataGridView>(ro, "dgvFluid").Rows;
-				Assert.Equal(1, fluids.Count);
-				Assert.Equal((150m + 80m + 29.25m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Get<Button>(charge, "btCharge").PerformClick();
+				Assert.Equal((150m + 80m + 9m + 29.25m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
+				Get<Button>(ro, "btSave").PerformClick();
+				string total = Get<TextBox>(ro, "tbTotal").Text;
+				Get<Button>(ro, "btClose").PerformClick();
+				// the order list shown again lists the order's new total
+				Assert.Equal(total, Get<TextBox>(list, "tbTotal").Text);
+				Get<DataGridView>(list, "dgv").Rows[0].Selected = true;
+				Get<Button>(list, "btOpen").PerformClick();
+				ro = pub.fRO;
+				tabs = Get<TabControl>(ro, "tcRO");
+				// the Parts and Fluids pages looked at (their grids fill again)
+				tabs.SelectedIndex = 2;
+				tabs.SelectedIndex = 4;
+				Assert.Equal(9f, pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
 				Assert.Equal(15.5f, pub.cFluid.GetFluid(Shop.CID, 1, fluid.FluidID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
-				// Delete Fluid gives the 4.5 back to stock
-				fluids[0].Selected = true;
+				// Delete gives the quantities back to stock
 				s.Answer(rw.dll.Properties.Resources.msgDeleteCap, "Yes");
+				Get<DataGridView>(ro, "dgvFluid").Rows[0].Selected = true;
 				Call(ro, "llDeleteFluid_LinkClicked");
-				Assert.Equal(0, fluids.Count);
+				Assert.Equal(0, Get<DataGridView>(ro, "dgvFluid").Rows.Count);
+				tabs.SelectedIndex = 2;
+				Get<DataGridView>(ro, "dgvPart").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PartNo"].Value == "OF-7").Selected = true;
+				Call(ro, "llDeletePart_LinkClicked");
+				Assert.Equal(10f, pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
 				Assert.Equal(20f, pub.cFluid.GetFluid(Shop.CID, 1, fluid.FluidID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
 				Assert.Equal("", s.Errors());
 			}
@@ -140,8 +167,7 @@ namespace Tests.Rw5
 				Set(pub.fChargeLabor, "tbHrsBilled", "2.5");
 				Assert.Equal("90.00", Get<TextBox>(pub.fChargeLabor, "tbRate").Text);
 				Set(pub.fChargeLabor, "cbTech", "MGR");
-				Call(pub.fChargeLabor, "btCharge_Click");
-				Call(ro, "fRO_Activated");
+				Get<Button>(pub.fChargeLabor, "btCharge").PerformClick();
 				Assert.Equal((150m + 225m + 80m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
 				bool closed = false, openAfterRefusal = false;
 				s.Answer(rw.dll.Properties.Resources.splitTechRemCap, "OK");
@@ -188,8 +214,7 @@ namespace Tests.Rw5
 				Call(ro, "btAddMP_Click");
 				fChargeMP charge = s.owner.MdiChildren.OfType<fChargeMP>().Single();
 				Get<DataGridView>(charge, "dgv").Rows[0].Selected = true;
-				Call(charge, "btCharge_Click");
-				Call(ro, "fRO_Activated");
+				Get<Button>(charge, "btCharge").PerformClick();
 				Assert.Equal((150m + 80m + 4m).ToString("f"), Get<TextBox>(ro, "tbSubtotal").Text);
 				Assert.Equal("", s.Errors());
 			}

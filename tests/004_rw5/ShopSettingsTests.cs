@@ -81,8 +81,7 @@ namespace Tests.Rw5
 				Set(pub.fChargeLabor, "tbTitle", "Alignment");
 				Set(pub.fChargeLabor, "tbHrsBilled", "1.5");
 				Assert.Equal("120.00", Get<TextBox>(pub.fChargeLabor, "tbRate").Text);
-				Call(pub.fChargeLabor, "btCharge_Click");
-				Call(pub.fRO, "fRO_Activated");
+				Get<Button>(pub.fChargeLabor, "btCharge").PerformClick();
 				Assert.Equal((100m + 180m + 80m).ToString("f"), Get<TextBox>(pub.fRO, "tbSubtotal").Text);
 				Assert.Equal("", s.Errors());
 			}
