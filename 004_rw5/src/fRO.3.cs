@@ -396,6 +396,8 @@ namespace rw5
             pub.sdr_forms.SetDGVColumn(dgvLabor, "Warranty", Resources.sWarranty, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVWarranty, 1, null);
             pub.sdr_forms.SetDGVColumn(dgvLabor, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roLaborDGVDiscount, 2, null);
             pub.sdr_forms.SetDGVColumn(dgvLabor, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roLaborDGVTax, 2, "0.000");
+            // Mono's edit of the first Complete cell, begun before its value (see FormatPartGrid), is dropped
+            dgvLabor.CancelEdit();
             SetLaborGridFormat();
             skip = false;
         }

@@ -406,6 +406,8 @@ namespace rw5 {
             pub.sdr_forms.SetDGVColumn(dgvSublet, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, Properties.Settings.Default.roSubletDGVDiscount, 2, null);
             pub.sdr_forms.SetDGVColumn(dgvSublet, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, Properties.Settings.Default.roSubletDGVTax, 2, "0.000");
 
+            // Mono's edit of the first Complete cell, begun before its value (see FormatPartGrid), is dropped
+            dgvSublet.CancelEdit();
             SetSubletGridFormat();
 
             skip = false;
