@@ -193,7 +193,7 @@ namespace rw5
                         // Values are passed in column order, so this call must match SetUpColumns:
                         // three text fields, two account cells left null until replaced below, the
                         // pay type, then the three group flags.
-                        dgv.Rows.Add(arrPayMethod[i].PayMethodID.ToString(), arrPayMethod[i].Title.ToString(), null, null, arrPayMethod[i].PayType.ToString(), arrPayMethod[i].Group1.ToString(), arrPayMethod[i].Group2.ToString(), arrPayMethod[i].Group3.ToString());
+                        dgv.Rows.Add(arrPayMethod[i].PayMethodID.ToString(), arrPayMethod[i].Title.ToString(), null, null, arrPayMethod[i].PayType.ToString(), arrPayMethod[i].Group1, arrPayMethod[i].Group2, arrPayMethod[i].Group3);
                         SetCellComboBoxItems(dgv, dgv.Rows[y].Index, 2);
                         dgv.Rows[y].Cells["AcctNo"].Value = arrPayMethod[i].AcctNo;
                         // Only pay type 5 gets a choosable offset account. SetGridFormat greys the
@@ -275,8 +275,8 @@ namespace rw5
                                 // string.
                                 if (dgv.Rows[y].Cells["AcctNo"].Value != null) { arrPayMethod[i].AcctNo = dgv.Rows[y].Cells["AcctNo"].Value.ToString(); }
                                 if (dgv.Rows[y].Cells["AcctNoOffset"].Value != null) { arrPayMethod[i].AcctNoOffset = dgv.Rows[y].Cells["AcctNoOffset"].Value.ToString(); }
-                                // Rows.Add filled these cells with "True"/"False" strings, which
-                                // Convert.ToBoolean parses. A null cell converts to false.
+                                // Rows.Add filled these cells with the bools. A null cell converts
+                                // to false.
                                 arrPayMethod[i].Group1 = Convert.ToBoolean(dgv.Rows[y].Cells["Group1"].Value);
                                 arrPayMethod[i].Group2 = Convert.ToBoolean(dgv.Rows[y].Cells["Group2"].Value);
                                 arrPayMethod[i].Group3 = Convert.ToBoolean(dgv.Rows[y].Cells["Group3"].Value);

@@ -245,12 +245,12 @@ namespace rw5 {
         for (int x = 0; x <= roLine.Length - 1; x++) {
           // Values follow the final column order, so index 2 fills the Order checkbox. It stays
           // null (unticked) unless this is the line the dialog was opened for.
-          string[] values = {roLine[x].CompanyID.ToString(), roLine[x].ROLineID.ToString(), null, roLine[x].Desc1.ToString(),  
+          object[] values = {roLine[x].CompanyID.ToString(), roLine[x].ROLineID.ToString(), null, roLine[x].Desc1.ToString(),  
                                roLine[x].Desc2.ToString(), roLine[x].EstID.ToString(), 
                                pub.cVehicle.GetVehicleString(roLine[x].order.veh, true),
                                roLine[x].order.veh.talviTia.License};
           if (this.ROLineID == roLine[x].ROLineID) {
-            values[2] = true.ToString();
+            values[2] = true;
           }
 
           // Rows are added in roLine order, so a grid row index is also the index into roLine,

@@ -215,9 +215,9 @@ namespace rw5 {
 					// Every line starts ticked for transfer each time the grid is filled.
 					pub.eOrder.arrEOrderLine[i].Transfer = true;
 
-					string[] s = new string[12];
-					s[0] = pub.eOrder.arrEOrderLine[i].Order.ToString();
-					s[1] = pub.eOrder.arrEOrderLine[i].Transfer.ToString();
+					object[] s = new object[12];
+					s[0] = pub.eOrder.arrEOrderLine[i].Order;
+					s[1] = pub.eOrder.arrEOrderLine[i].Transfer;
 					s[2] = pub.co.CompanyID.ToString();
 					s[3] = pub.eOrder.arrEOrderLine[i].SupplierID.ToString();
 

@@ -420,13 +420,13 @@ namespace rw5
                 {
                     if (roDet.roLine[i].ItemTypeID == 1) //labor
                     {
-                        string[] row;
+                        object[] row;
                         // 13 cells, in the same order as the columns from SetUpLaborColumns, with
                         // Tech at 7 and Warranty at 10.
-                        row = new string[13];
+                        row = new object[13];
                         row[0] = roDet.roLine[i].CompanyID.ToString();
                         row[1] = roDet.roLine[i].ROLineID.ToString();
-                        row[2] = roDet.roLine[i].Complete.ToString();
+                        row[2] = roDet.roLine[i].Complete;
                         row[3] = roDet.roLine[i].LaborTitle;
                         // Fixed lines show the fixed-price text instead of hours, and the rate is
                         // the whole price. For example, rate 100 with a 10% discount gives a total
@@ -479,7 +479,7 @@ namespace rw5
                         }
                         row[8] = roDet.roLine[i].HrsWorked.ToString("f");
                         row[9] = roDet.roLine[i].ServWri;
-                        row[10] = roDet.roLine[i].WarrantyWork.ToString();
+                        row[10] = roDet.roLine[i].WarrantyWork;
                         if (roDet.roLine[i].roLineDisc.DiscountType == 0)
                         {
                             // The stored percent is a whole number, for example 10 becomes 0.1,

@@ -593,7 +593,7 @@ namespace rw5
                     {
                         // The slots follow the column order from SetUpPartColumns. Desc1 fills
                         // PartNo and Desc2 fills Description.
-                        var rwt = new string[19];
+                        var rwt = new object[19];
                         rwt[0] = roDet.roLine[intLine].CompanyID.ToString();
                         rwt[1] = roDet.roLine[intLine].ROLineID.ToString();
                         rwt[2] = pub.cROLine.GetStatusFromID(roDet.roLine[intLine].StatusID, false);
@@ -635,7 +635,7 @@ namespace rw5
                         }
                         rwt[14] = pub.cSupp.GetSupplierFromID(pub.arrSupp, roDet.roLine[intLine].order.supp.SupplierID).CoName;
                         rwt[15] = roDet.roLine[intLine].ServWri;
-                        rwt[16] = roDet.roLine[intLine].WarrantyWork.ToString();
+                        rwt[16] = roDet.roLine[intLine].WarrantyWork;
                         if (roDet.roLine[intLine].roLineDisc.DiscountType == 0)
                         {
                             rwt[17] = (roDet.roLine[intLine].roLineDisc.Value / 100f).ToString("p");

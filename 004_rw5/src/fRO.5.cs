@@ -428,9 +428,9 @@ namespace rw5 {
                     if (roDet.roLine[i].ItemTypeID == 3) {
                         // Values are positional and must follow the column order created in
                         // SetUpSubletColumns, 15 entries in all.
-                        string[] row = { roDet.roLine[i].CompanyID.ToString(),
+                        object[] row = { roDet.roLine[i].CompanyID.ToString(),
 									roDet.roLine[i].ROLineID.ToString(),
-									roDet.roLine[i].Complete.ToString(),
+									roDet.roLine[i].Complete,
 									roDet.roLine[i].LaborTitle,
 									pub.cSupp.GetSupplierFromID(pub.arrSupp, roDet.roLine[i].order.supp.SupplierID).CoName,
 									(roDet.roLine[i].Retail - (roDet.roLine[i].roLineDisc.DiscountType == 0 ? roDet.roLine[i].Retail * ((decimal)roDet.roLine[i].roLineDisc.Value / 100) : (decimal)roDet.roLine[i].roLineDisc.Value)).ToString("f"),
@@ -440,7 +440,7 @@ namespace rw5 {
 									roDet.roLine[i].order.InvoiceID.ToString(),
 									roDet.roLine[i].order.CreditMemoID.ToString(),
 									roDet.roLine[i].ServWri,
-									roDet.roLine[i].WarrantyWork.ToString(),
+									roDet.roLine[i].WarrantyWork,
 									roDet.roLine[i].roLineDisc.DiscountType == 0 ? (roDet.roLine[i].roLineDisc.Value / 100f).ToString("p") : roDet.roLine[i].roLineDisc.Value.ToString("c"),
 									(roDet.roLine[i].TaxRate / 100f).ToString("P3")
 								};

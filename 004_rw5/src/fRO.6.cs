@@ -483,7 +483,7 @@ namespace rw5
                     {
                         // The 18 entries follow the column order built by SetUpFluidColumns,
                         // including the inserted Status, Tech and Warranty columns.
-                        string[] row = new string[18];
+                        object[] row = new object[18];
                         row[0] = roDet.roLine[ii].CompanyID.ToString();
                         row[1] = roDet.roLine[ii].ROLineID.ToString();
                         row[2] = pub.cROLine.GetStatusFromID(roDet.roLine[ii].StatusID, false);
@@ -521,7 +521,7 @@ namespace rw5
                         }
                         row[13] = pub.cSupp.GetSupplierFromID(pub.arrSupp, roDet.roLine[ii].order.supp.SupplierID).CoName;
                         row[14] = roDet.roLine[ii].ServWri;
-                        row[15] = roDet.roLine[ii].WarrantyWork.ToString();
+                        row[15] = roDet.roLine[ii].WarrantyWork;
                         if (roDet.roLine[ii].roLineDisc.DiscountType == 0)
                         {
                             // A percent is stored as a whole number, so 15 is divided by 100 and

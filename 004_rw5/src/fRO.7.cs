@@ -304,13 +304,13 @@ namespace rw5
                     // Item type 5 marks a miscellaneous part line.
                     if (this.roDet.roLine[i].ItemTypeID == 5)
                     {
-                        string[] row0 = new string[]
+                        object[] row0 = new object[]
                         {
                             this.roDet.roLine[i].CompanyID.ToString(),
                             this.roDet.roLine[i].ROLineID.ToString(),
                             this.roDet.roLine[i].Desc2,
                             string.Empty,
-                            this.roDet.roLine[i].WarrantyWork.ToString(),
+                            this.roDet.roLine[i].WarrantyWork,
                             string.Empty,
                             string.Empty
                         };

@@ -159,7 +159,7 @@ namespace rw5 {
 						// Type, Each, Total, SuppOrderCode, SupplierID, OrderID, InvoiceID,
 						// CreditMemoID, Tech, CoName, ServWri, Warranty, Discount, TaxRate. That
 						// is 20 cells, so the resize to 20.
-						string[] Row = { roDet.roLine[i].CompanyID.ToString(), roDet.roLine[i].ROLineID.ToString(), pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false), roDet.roLine[i].Qty.ToString(), roDet.roLine[i].Desc1, roDet.roLine[i].Desc2, roDet.roLine[i].Desc3, roDet.roLine[i].Retail.ToString("f") };
+						object[] Row = { roDet.roLine[i].CompanyID.ToString(), roDet.roLine[i].ROLineID.ToString(), pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false), roDet.roLine[i].Qty.ToString(), roDet.roLine[i].Desc1, roDet.roLine[i].Desc2, roDet.roLine[i].Desc3, roDet.roLine[i].Retail.ToString("f") };
 						Array.Resize(ref Row, 20);
 						decimal Disc = 0;
 						// DiscountType 0 is a percent of the line total. Any other type is a fixed
@@ -186,7 +186,7 @@ namespace rw5 {
 						}
 						Row[15] = pub.cSupp.GetSupplierFromID(pub.arrSupp, roDet.roLine[i].order.supp.SupplierID).CoName;
 						Row[16] = roDet.roLine[i].ServWri;
-						Row[17] = roDet.roLine[i].WarrantyWork.ToString();
+						Row[17] = roDet.roLine[i].WarrantyWork;
 						if (roDet.roLine[i].roLineDisc.DiscountType == 0) {
 							Row[18] = (roDet.roLine[i].roLineDisc.Value / 100f).ToString("p");
 						} else {

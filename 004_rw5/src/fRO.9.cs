@@ -275,7 +275,7 @@ namespace rw5
                             // Labor fills HrsBilled and Rate instead of Qty and Each. A
                             // fixed-price line shows the sFixed text and totals its Rate.
                             // Otherwise the total is hours × rate, e.g. 1.50 × 80.00 = 120.00.
-                            string[] labor = new string[]
+                            object[] labor = new object[]
                             {
                                 roDet.roLine[i].CompanyID.ToString(),
                                 roDet.roLine[i].ROLineID.ToString(),
@@ -318,7 +318,7 @@ namespace rw5
                             // leave it empty.
                             labor[16] = roDet.roLine[i].HrsBilled.ToString("f");
                             labor[17] = roDet.roLine[i].ServWri;
-                            labor[18] = roDet.roLine[i].WarrantyWork.ToString();
+                            labor[18] = roDet.roLine[i].WarrantyWork;
                             // DiscountType 0 stores a percentage as a whole number, e.g. 10 shown
                             // as "10.00 %". Any other type is a currency amount.
                             if (roDet.roLine[i].roLineDisc.DiscountType == 0)
@@ -333,7 +333,7 @@ namespace rw5
                             // with sBack, so the two must come from the same resource strings.
                             labor[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
-                            labor[22] = roDet.roLine[i].Split.ToString();
+                            labor[22] = roDet.roLine[i].Split;
 
                             dgvDetail.Rows.Add(labor);
 
@@ -343,7 +343,7 @@ namespace rw5
                             // Parts total is Qty × Retail, e.g. 4 × 12.50 = 50.00. Supplier,
                             // order, invoice and credit-memo ids fill the hidden cells used for
                             // row colouring.
-                            string[] parts = new string[]
+                            object[] parts = new object[]
                             {
                                 roDet.roLine[i].CompanyID.ToString(),
                                 roDet.roLine[i].ROLineID.ToString(),
@@ -382,7 +382,7 @@ namespace rw5
 
                             parts[16] = "";
                             parts[17] = roDet.roLine[i].ServWri;
-                            parts[18] = roDet.roLine[i].WarrantyWork.ToString();
+                            parts[18] = roDet.roLine[i].WarrantyWork;
                             if (roDet.roLine[i].roLineDisc.DiscountType == 0)
                                 parts[19] = ((float)roDet.roLine[i].roLineDisc.Value / 100).ToString("p");
                             else
@@ -391,7 +391,7 @@ namespace rw5
 
                             parts[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
-                            parts[22] = roDet.roLine[i].Split.ToString();
+                            parts[22] = roDet.roLine[i].Split;
 
                             dgvDetail.Rows.Add(parts);
 
@@ -400,7 +400,7 @@ namespace rw5
 
                             // Sublets have no quantity, so Each and Total both show Retail. Tech
                             // is an empty string here, not null, and no tech is looked up.
-                            string[] sublets = new string[]
+                            object[] sublets = new object[]
                             {
                                 roDet.roLine[i].CompanyID.ToString(),
                                 roDet.roLine[i].ROLineID.ToString(),
@@ -429,7 +429,7 @@ namespace rw5
 
 
                             sublets[17] = roDet.roLine[i].ServWri;
-                            sublets[18] = roDet.roLine[i].WarrantyWork.ToString();
+                            sublets[18] = roDet.roLine[i].WarrantyWork;
                             if (roDet.roLine[i].roLineDisc.DiscountType == 0)
                                 sublets[19] = ((float)roDet.roLine[i].roLineDisc.Value / 100).ToString("p");
                             else
@@ -439,7 +439,7 @@ namespace rw5
                             sublets[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
 
-                            sublets[22] = roDet.roLine[i].Split.ToString();
+                            sublets[22] = roDet.roLine[i].Split;
 
                             dgvDetail.Rows.Add(sublets);
 
@@ -449,7 +449,7 @@ namespace rw5
 
                             // Fluid quantities are shown to three decimals, e.g. 2.5 becomes
                             // "2.500". Fluids carry no supplier or order ids, only "0".
-                            string[] fluids = new string[]
+                            object[] fluids = new object[]
                             {
                                 roDet.roLine[i].CompanyID.ToString(),
                                 roDet.roLine[i].ROLineID.ToString(),
@@ -488,7 +488,7 @@ namespace rw5
 
                             fluids[16] = "";
                             fluids[17] = roDet.roLine[i].ServWri;
-                            fluids[18] = roDet.roLine[i].WarrantyWork.ToString();
+                            fluids[18] = roDet.roLine[i].WarrantyWork;
                             if (roDet.roLine[i].roLineDisc.DiscountType == 0)
                                 fluids[19] = ((float)roDet.roLine[i].roLineDisc.Value / 100).ToString("p");
                             else
@@ -497,7 +497,7 @@ namespace rw5
 
                             fluids[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
-                            fluids[22] = roDet.roLine[i].Split.ToString();
+                            fluids[22] = roDet.roLine[i].Split;
 
                             dgvDetail.Rows.Add(fluids);
 
@@ -506,7 +506,7 @@ namespace rw5
 
                             // Misc parts are totalled at Retail with no quantity and have no tech
                             // or service-writer cell.
-                            string[] miscParts = new string[]
+                            object[] miscParts = new object[]
                             {
                                 roDet.roLine[i].CompanyID.ToString(),
                                 roDet.roLine[i].ROLineID.ToString(),
@@ -533,7 +533,7 @@ namespace rw5
                                 ""
                             };
 
-                            miscParts[18] = roDet.roLine[i].WarrantyWork.ToString();
+                            miscParts[18] = roDet.roLine[i].WarrantyWork;
                             if (roDet.roLine[i].roLineDisc.DiscountType == 0)
                                 miscParts[19] = ((float)roDet.roLine[i].roLineDisc.Value / 100).ToString("p");
                             else
@@ -541,7 +541,7 @@ namespace rw5
                             miscParts[20] = ((float)roDet.roLine[i].TaxRate / 100).ToString("p3");
                             miscParts[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
-                            miscParts[22] = roDet.roLine[i].Split.ToString();
+                            miscParts[22] = roDet.roLine[i].Split;
 
                             dgvDetail.Rows.Add(miscParts);
 
@@ -550,7 +550,7 @@ namespace rw5
 
                             // The tire description joins the three descriptions with " - ", while
                             // the delete confirmation uses " / " and a space.
-                            string[] tires = new string[]
+                            object[] tires = new object[]
                             {
                                 roDet.roLine[i].CompanyID.ToString(),
                                 roDet.roLine[i].ROLineID.ToString(),
@@ -588,7 +588,7 @@ namespace rw5
 
                             tires[16] = "";
                             tires[17] = roDet.roLine[i].ServWri;
-                            tires[18] = roDet.roLine[i].WarrantyWork.ToString();
+                            tires[18] = roDet.roLine[i].WarrantyWork;
                             if (roDet.roLine[i].roLineDisc.DiscountType == 0)
                                 tires[19] = ((float)roDet.roLine[i].roLineDisc.Value / 100).ToString("p");
                             else
@@ -596,7 +596,7 @@ namespace rw5
                             tires[20] = ((float)roDet.roLine[i].TaxRate / 100).ToString("p3");
                             tires[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
-                            tires[22] = roDet.roLine[i].Split.ToString();
+                            tires[22] = roDet.roLine[i].Split;
 
                             dgvDetail.Rows.Add(tires);
 

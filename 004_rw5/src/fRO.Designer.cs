@@ -172,7 +172,7 @@ namespace rw5
 					if (roDet.rev[i].RevType == 1) {
 						// Display both Estimate Revision and Deal Amount
 						pnlNoDataEstRev.Visible = false;
-						string[] s = {
+						object[] s = {
 							roDet.rev[i].CompanyID.ToString(),
 							roDet.rev[i].ROReviseID.ToString(),
 							roDet.rev[i].Reason,
@@ -180,7 +180,7 @@ namespace rw5
 							roDet.rev[i].Time,
 							roDet.rev[i].Addition.ToString("f"),
 							null,
-							"True"
+							true
 						};
 						tOrigEst += roDet.rev[i].Addition;
 						tRevTotal += roDet.rev[i].Addition;

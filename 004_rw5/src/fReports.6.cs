@@ -388,11 +388,11 @@ namespace rw5
                 {
                     // The array order must match the grid's column order: CompanyID, ServRemID,
                     // Print, Email, Customer, Vehicle, LSD, NSD, EmailAddr.
-                    string[] arrVal = new string[9];
+                    object[] arrVal = new object[9];
                     arrVal[0] = arrServRem[i].CompanyID.ToString();
                     arrVal[1] = arrServRem[i].ServRemID.ToString();
-                    arrVal[2] = arrServRem[i].Print.ToString();
-                    arrVal[3] = arrServRem[i].Email.ToString();
+                    arrVal[2] = arrServRem[i].Print;
+                    arrVal[3] = arrServRem[i].Email;
                     arrVal[4] = pub.cCust.GetCustString(arrServRem[i].cust, pub.set.opt.FirstLast);
                     arrVal[5] = pub.cVehicle.GetVehicleString(arrServRem[i].veh, true);
                     arrVal[6] = pub.sr.FormatDate(arrServRem[i].veh.LSD);
