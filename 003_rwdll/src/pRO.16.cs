@@ -171,7 +171,7 @@ namespace rw.dll
             roRpt = RORpt;
             pDocSet = PDocSettings;
 
-            pub.cRO.GetROLinesForPrinting(roRpt.roList, roRpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
+            pub.cRO.GetROLinesForPrinting(roRpt.roList, ref roRpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
             // Fluids and misc parts are merged into roPart, so the estimate body lists them in the
             // parts section. EmailRO does not merge them.
             roPart = pub.cROLine.CombineROPart(roFluid, roMP, roPart);
@@ -215,7 +215,7 @@ namespace rw.dll
             pDocSet = PDocSettings;
 
             // Unlike EmailEstimate, fluids and misc parts are not merged into roPart here.
-            pub.cRO.GetROLinesForPrinting(roRpt.roList, roRpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
+            pub.cRO.GetROLinesForPrinting(roRpt.roList, ref roRpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
 
 
             string Subject = null;

@@ -22,7 +22,7 @@ namespace rw.dll
             // Fills the roFluid, roLabor, roMP, roPart, roSublet and roTire fields from the order,
             // through their ref parameters. The page handler reads these fields, so this must run
             // before any document is printed.
-            pub.cRO.GetROLinesForPrinting (RORpt.roList, RORpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
+            pub.cRO.GetROLinesForPrinting (RORpt.roList, ref RORpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
 
             //combine the fluids, MPs, and part arrays together
             roPart = pub.cROLine.CombineROPart (roFluid, roMP, roPart);
@@ -169,7 +169,7 @@ namespace rw.dll
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
-            pub.cRO.GetROLinesForPrinting (RORpt.roList, RORpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
+            pub.cRO.GetROLinesForPrinting (RORpt.roList, ref RORpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
 
             this.type = 0;
             // A repair order uses PrintHeaders = 2, where the estimate and the worksheet use 1.
@@ -584,7 +584,7 @@ namespace rw.dll
         {
             roRpt = RORpt;
             pDocSet = PDocSettings;
-            pub.cRO.GetROLinesForPrinting (RORpt.roList, RORpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
+            pub.cRO.GetROLinesForPrinting (RORpt.roList, ref RORpt.roDet, ref roFluid, ref roLabor, ref roMP, ref roPart, ref roSublet, ref roTire);
 
             //combine the fluids, MPs, and part arrays together
             roPart = pub.cROLine.CombineROPart (roFluid, roMP, roPart);

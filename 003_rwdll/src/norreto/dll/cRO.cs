@@ -420,7 +420,7 @@ namespace rw.dll
 			return newRO;
 		}
 
-		public void GetROLinesForPrinting(ROList roList, RODetail roDet, ref cROLine.ROLine[] roFluid, ref cROLine.ROLine[] roLabor, ref cROLine.ROLine[] roMP, ref cROLine.ROLine[] roPart, ref cROLine.ROLine[] roSublet, ref cROLine.ROLine[] roTire)
+		public void GetROLinesForPrinting(ROList roList, ref RODetail roDet, ref cROLine.ROLine[] roFluid, ref cROLine.ROLine[] roLabor, ref cROLine.ROLine[] roMP, ref cROLine.ROLine[] roPart, ref cROLine.ROLine[] roSublet, ref cROLine.ROLine[] roTire)
 		{
 			roFluid = null;
 			roLabor = null;
@@ -428,6 +428,12 @@ namespace rw.dll
 			roPart = null;
 			roSublet = null;
 			roTire = null;
+			roDet.fluidCount = 0;
+			roDet.laborCount = 0;
+			roDet.mpCount = 0;
+			roDet.partCount = 0;
+			roDet.subletCount = 0;
+			roDet.tireCount = 0;
 
 			if (roDet.roLine != null)
 			{
@@ -437,13 +443,6 @@ namespace rw.dll
 				int partCtr = 0;
 				int subCtr = 0;
 				int tireCtr = 0;
-
-				roDet.fluidCount = 0;
-				roDet.laborCount = 0;
-				roDet.mpCount = 0;
-				roDet.partCount = 0;
-				roDet.subletCount = 0;
-				roDet.tireCount = 0;
 
 				//get total count for each of ro line types
 				for (int i = 0; i <= roDet.roLine.Length - 1; i++)
