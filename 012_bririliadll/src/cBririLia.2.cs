@@ -1148,6 +1148,8 @@ namespace bririlia.dll
                     {
                         Preview = false;
                         pDoc.PrinterSettings.Copies = (short)Copies;
+                        // Mono's preview leaves its preview controller on the document.
+                        pDoc.PrintController = new StandardPrintController();
                         // Uses the printer stored at entry. When none was given, the dialog lets
                         // the user choose, and the page counter is reset first so printing starts
                         // at page one.
@@ -1245,8 +1247,8 @@ namespace bririlia.dll
             PDF = false;
         }
         /// <summary>
-        /// Prints pDoc to File through the printer's print-to-file output, then disposes pDoc and
-        /// deletes File. The caller's PrintDocument cannot be used afterwards. It always returns
+        /// Runs pDoc's pages (its page handler draws the PDF) with no printer output, then disposes
+        /// pDoc and deletes File. The caller's PrintDocument cannot be used afterwards. It always returns
         /// true, so failures are reported only through err, TrapError or the PrintError flag.
         /// </summary>
         public bool PrintToFile(PrintDocument pDoc, string File, bool Web, ref string err)
@@ -1263,7 +1265,9 @@ namespace bririlia.dll
             pDoc.PrinterSettings.Copies = (short)1;
             pDoc.PrinterSettings.PrintFileName = File;
             pDoc.PrinterSettings.PrintToFile = true;
-            pDoc.PrintController = new StandardPrintController();
+            // Mono sends even a print-to-file job to the printer queue; the preview controller
+            // runs the page handler (which draws the PDF) and sends nothing.
+            pDoc.PrintController = new PreviewPrintController();
             try
             {
                 pDoc.Print();
