@@ -2262,7 +2262,7 @@ namespace rw.dll
 						storeDevPercent[i].Sales = storeStats[i].Sales/((goals[i].Sales/DaysInMo)*
 							DaysFinishedInMo);
 					}
-					if (DaysInMo != 0 && (goals[i].CarCount/DaysInMo)*DaysFinishedInMo != 0)
+					if (DaysInMo != 0 && (float)goals[i].CarCount/DaysInMo*DaysFinishedInMo != 0)
 					{
 						storeDevPercent[i].CarCount = storeStats[i].CarCount/
 							((float)goals[i].CarCount/DaysInMo*DaysFinishedInMo);
@@ -2288,7 +2288,7 @@ namespace rw.dll
 							(storeStats[i].HoursCount/(float)storeStats[i].CarCount) /	
 							goals[i].HrsPerRO;		
 					}
-					if (DaysInMo != 0 && (goals[i].SpiffsCount/DaysInMo)*DaysFinishedInMo != 0)
+					if (DaysInMo != 0 && (float)goals[i].SpiffsCount/DaysInMo*DaysFinishedInMo != 0)
 					{
 						storeDevPercent[i].SpiffsCount = storeStats[i].SpiffsCount/
 							((float)goals[i].SpiffsCount/DaysInMo*DaysFinishedInMo);

@@ -272,8 +272,7 @@ namespace rw.dll
 				}
 				if (!(payRpt.Summary))
 				{
-					// This prints RecCount, the last index, as it stands.
-					tmp = Properties.ResourcesPrint.pCountC + RecCount;
+					tmp = Properties.ResourcesPrint.pCountC + (RecCount + 1);
 					pub.print.DrawStringL(tmp, pub.print.FONT_10, printTop, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					tmpH += lineH * 2;
 

@@ -18,13 +18,15 @@ namespace Tests.Rw
 				Order o2 = shop.NewRO(shop.NewCust("Alan", "Turing"), 1f, 100m, 1, 40m);
 				shop.Finish(o2);
 
-				// the store's goals for this month (the blank database has none)
+				// the store's goals for this month (the blank database's row of zeros)
 				DateTime now = DateTime.Now;
-				var goal = new cGoals.MonthlyGoals { CID = Shop.CID, co = shop.co, MonthID = now.Month, Year = 1, Sales = 1000m, CarCount = 10 };
+				var arrCoAll = pub.cCo.GetCompanyArray(Shop.CID, 0, shop.cnn, false, ref shop.err);
+				var goal = pub.cGoals.GetOneMonthGoals(arrCoAll, pub.cGoals.GetMonthlyGoals(Shop.CID, -1, arrCoAll, true, shop.cnn, false, ref shop.err), now.Month, 1)[0];
+				goal.Sales = 1000m;
+				goal.CarCount = 20;
 				pub.cGoals.SaveMonthlyGoal(Shop.CID, shop.co.CompanyID, ref goal, shop.cnn, false, ref shop.err);
 
 				// fStats, this month up to now, recalculated
-				var arrCoAll = pub.cCo.GetCompanyArray(Shop.CID, 0, shop.cnn, false, ref shop.err);
 				var arrGoals = pub.cGoals.GetMonthlyGoals(Shop.CID, -1, arrCoAll, true, shop.cnn, false, ref shop.err);
 				var goals = pub.cGoals.GetOneMonthGoals(arrCoAll, arrGoals, now.Month, 1);
 				var holiday = pub.cHoliday.GetHolidayArray(Shop.CID, shop.co.CompanyID, false, false, shop.cnn, false, ref shop.err);
@@ -37,6 +39,8 @@ namespace Tests.Rw
 				Assert.Equal(370m, coStats.storeStats[0].Sales);
 				Assert.Equal(2f, coStats.storeStats[0].CarCount);
 				Assert.Equal(185m, coStats.storeStats[0].AvgTicket);
+				// Deviation %: the goal of 20 cars, under the month's days, prorated to the days finished (none on the 1st)
+				Assert.True(coStats.storeDevPercent[0].CarCount > 0);
 				// saved for the month, so a later look reads them without recalculating
 				var saved = pub.cStats.GetCoStats(Shop.CID, arrCoAll, start, end, 1, now.Month, now.Year, " AND (Finished <> 0) ", arrGoals, goals, holiday,
 					shop.misc, shop.var, false, shop.opt.ClosedSat, shop.opt.ClosedSun, null, false, false, shop.cnn, shop.cnnHx, false, ref shop.err);

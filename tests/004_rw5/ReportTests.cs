@@ -74,6 +74,33 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Daily Reports > Daily Collections counts the day's payments
+		[Fact]
+		public void CollectionsReportCountsThePayments()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				var cust = s.shop.NewCust("Ada", "Lovelace");
+				foreach (decimal amount in new[] { 100m, 130m })
+				{
+					var pay = new rw.dll.cPayment.Payment();	// as fCashier's Save makes it (no initializer: its copy passes the interpreter's 64 KB)
+					pay.cust = cust;
+					pay.Date = DateTime.Now.ToShortDateString();
+					pay.payMethod = pub.cPayMethod.GetPayMethodFromTitle(pub.set.arrPayMethod, "Cash");
+					pay.Amount = amount;
+					pay.emp = pub.login.emp;
+					pub.cPayment.SavePayment(pub.CID, pub.co.CompanyID, ref pay, pub.set.arrPayMethodAll, s.shop.cnnHx, false, ref s.shop.err);
+				}
+				pub.set.printSettings.PreviewPDF = true;
+				pub.set.printSettings.PDFViewer = "/bin/true";
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
+				Call(s.main, "tsmiCollections_Click");
+
+				Assert.Contains("Count:2 ", PrintTests.PdfText(pub.app.TmpPath + "Collections.pdf"));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void MiscReportsListTitleIsTheTitleItPrints()
 		{
