@@ -40,7 +40,7 @@ namespace Tests.Rw
 				Assert.Equal(2f, coStats.storeStats[0].CarCount);
 				Assert.Equal(185m, coStats.storeStats[0].AvgTicket);
 				// Deviation %: the goal of 20 cars, under the month's days, prorated to the days finished (none on the 1st)
-				Assert.True(coStats.storeDevPercent[0].CarCount > 0);
+				Assert.Equal(coStats.DaysFinishedInMo > 0, coStats.storeDevPercent[0].CarCount > 0);
 				// saved for the month, so a later look reads them without recalculating
 				var saved = pub.cStats.GetCoStats(Shop.CID, arrCoAll, start, end, 1, now.Month, now.Year, " AND (Finished <> 0) ", arrGoals, goals, holiday,
 					shop.misc, shop.var, false, shop.opt.ClosedSat, shop.opt.ClosedSun, null, false, false, shop.cnn, shop.cnnHx, false, ref shop.err);
