@@ -142,7 +142,7 @@ namespace rw5
             cROLine.ROLine[] roLine = null;
 
             // Detail tab: the grid shows roDet.roLine in order, so two neighbours swap.
-            if (tcRO.SelectedIndex == (int)ROTabs.tpMenuPricing)
+            if (tcRO.SelectedTab == tpAll)
             {
                 roLine = (cROLine.ROLine[])roDet.roLine.Clone();
                 roLine[Index] = roDet.roLine[Index + 1];

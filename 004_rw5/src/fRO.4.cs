@@ -206,7 +206,9 @@ namespace rw5
                                 // Repop the dtata into the classes
                                 if (roDet.roLine != null)
                                 {
-                                    roDet.roLine[RowIndex] = pub.roLine;
+                                    for (int i = 0; i <= roDet.roLine.Length - 1; i++)
+                                        if (roDet.roLine[i].ROLineID == pub.roLine.ROLineID && roDet.roLine[i].CompanyID == pub.roLine.CompanyID)
+                                            roDet.roLine[i] = pub.roLine;
                                 }
                                 // Ordered, received and return core can change other lines and
                                 // totals, so the whole array is reloaded and the fields

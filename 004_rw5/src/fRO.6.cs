@@ -186,7 +186,9 @@ namespace rw5
                         // statuses that skip the full reload below.
                         if (roDet.roLine!= null)
                         {
-                            roDet.roLine[index] = pub.roLine;
+                            for (int i = 0; i <= roDet.roLine.Length - 1; i++)
+                                if (roDet.roLine[i].ROLineID == pub.roLine.ROLineID && roDet.roLine[i].CompanyID == pub.roLine.CompanyID)
+                                    roDet.roLine[i] = pub.roLine;
                         }
                         // Order, invoice and return paths can change other lines too, so the whole
                         // line list is read back and the fields are filled again.

@@ -352,8 +352,8 @@ namespace rw5
             this.skip = wasSkip;
 
             // The item count and total boxes are shared across tabs, so they are set only while
-            // tab 5 is showing.
-            if (this.tcRO.SelectedIndex == 5)
+            // the Shop tab is showing.
+            if (this.tcRO.SelectedTab == this.tpMiscPart)
             {
                 this.tbItemCount.Text = MPRowCount.ToString();
                 this.tbItemTotal.Text = this.roList.MiscPartsR.ToString("f");
@@ -692,15 +692,15 @@ namespace rw5
                                     }
                                 }
 
-                                // This uses the selected cell's row. It must match the
-                                // roDet.roLine index, which holds only while the tire grid lists
-                                // the same order as roDet.roLine.
+                                // The selected row, to reselect it below.
                                 int ind = this.dgvTire.SelectedCells[0].RowIndex;
 
-                                // Copy the row that is selected into Line.
+                                // Put the line back in its slot of roDet.roLine (all the order's lines).
                                 if (this.roDet.roLine != null)
                                 {
-                                    this.roDet.roLine[ind] = pub.roLine;
+                                    for (int i = 0; i <= this.roDet.roLine.Length - 1; i++)
+                                        if (this.roDet.roLine[i].ROLineID == pub.roLine.ROLineID && this.roDet.roLine[i].CompanyID == pub.roLine.CompanyID)
+                                            this.roDet.roLine[i] = pub.roLine;
                                 }
 
                                 // Order, invoice and return change other rows and totals, so the

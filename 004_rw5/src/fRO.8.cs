@@ -204,7 +204,7 @@ namespace rw5 {
 			skip = wasSkip;
 			// The item count and total boxes are shared between tabs, so they are written only
 			// while the tire tab is showing.
-			if (tcRO.SelectedIndex == (int)ROTabs.tpTires) {
+			if (tcRO.SelectedTab == tpTires) {
 				tbItemCount.Text = Count.ToString();
 				tbItemTotal.Text = roList.TiresR.ToString("f");
 			}

@@ -623,9 +623,8 @@ namespace rw5
             }
             skip = wasSkip;
 
-            // Tab 7 is the dash, whose item count and total are only refreshed when that tab is
-            // selected.
-            if (tcRO.SelectedIndex == 7) // dash
+            // The item count and total are only refreshed when the Details tab is selected.
+            if (tcRO.SelectedTab == tpAll) // dash
             {
                 tbItemCount.Text = c.ToString();
                 // The total comes from the order's per-type retail sums in roList, not from the

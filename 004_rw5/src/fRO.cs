@@ -23,8 +23,8 @@ namespace rw5 {
                 bool Found = false;
                 rw.dll.cROLine.ROLine[] roLine = null;
 
-                // Menu Pricing Tab
-                if (tcRO.SelectedIndex == (int)ROTabs.tpMenuPricing) {
+                // Details Tab
+                if (tcRO.SelectedTab == tpAll) {
                     roLine = new rw.dll.cROLine.ROLine[roDet.roLine.Length];
                     for (int i = 0; i <= roDet.roLine.Length - 1; i++) {
                         if ((Index - 1) > i) {

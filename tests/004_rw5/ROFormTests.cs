@@ -150,6 +150,36 @@ namespace Tests.Rw5
 			}
 		}
 
+		// A part's Status set from New to Stock on an order that also holds labor: the labor line stays, the saved total
+		// stays right; the Details page (Tires removed without the tire program) counts the order's lines.
+		[Fact]
+		public void PartStatusChangeKeepsTheLaborLine()
+		{
+			using (var s = new Rw5Shop())
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				var tabs = Get<TabControl>(ro, "tcRO");
+				tabs.SelectedIndex = 2;	// Parts
+				DataGridViewRow part = Get<DataGridView>(ro, "dgvPart").Rows[0];
+				part.Selected = true;
+				part.Cells["Status"].Value = rw.dll.Properties.Resources.sStock;
+				tabs.SelectedIndex = 1;	// Labor
+				var labor = Get<DataGridView>(ro, "dgvLabor").Rows;
+				Assert.Equal(1, labor.Count);
+				Assert.Equal("Brake job", labor[0].Cells["Title"].Value);
+				Get<CheckBox>(ro, "chkOverride").Checked = true;
+				Get<CheckBox>(ro, "chkOverride").Checked = false;
+				Get<Button>(ro, "btSave").PerformClick();
+				s.shop.Reload(o);
+				Assert.Equal(230m, o.list.Subtotal);
+				tabs.SelectedTab = Get<TabPage>(ro, "tpAll");
+				Assert.Equal("2", Get<TextBox>(ro, "tbItemCount").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
 		// list (Invoice ▸ Technician List) shows the labor with its technician and hours. Tech ▸ Split: OK with hours
 		// left over is refused and keeps the split dialog open.
