@@ -614,7 +614,7 @@ namespace rw5
             // the transfer is always allowed.
             bool valid = true;
 
-            switch (tcRO.SelectedIndex)
+            switch (tabpage)
             {
                 case (int)Tabs.PARTS:
                     for (int i = 0; i <= dgvPart.SelectedRows.Count - 1; i++)

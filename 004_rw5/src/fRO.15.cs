@@ -156,7 +156,7 @@ namespace rw5
 
             int ItemTypeID = 0;
             DataGridView dgv = null;
-            switch (tcRO.SelectedIndex)
+            switch (tabpage)
             {
                 case (int)ROTabs.tpLabor: ItemTypeID = pub.ORD_LABOR; dgv = dgvLabor; break;
                 case (int)ROTabs.tpParts: ItemTypeID = pub.ORD_PART; dgv = dgvPart; break;

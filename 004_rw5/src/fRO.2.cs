@@ -378,14 +378,11 @@ namespace rw5
 			{
 				i ++;
 			}
-			if ( e.Index >= 6 && !pub.set.modules.TireProgram )
+			if ( i >= 6 && !pub.set.modules.TireProgram )
 			{
 				i ++;
 			}
-			// HideRec shifts the index for every tab, including tab 0, whatever position is being
-			// drawn. So when HideRec is set, position 0 lands on slot 1 and the Labor styling is
-			// used.
-			if ( ( e.Index >= 8 && pub.set.opt.HideRev ) || pub.set.opt.HideRec )
+			if ( ( i >= 8 && pub.set.opt.HideRev ) || ( i >= 9 && pub.set.opt.HideRec ) )
 			{
 				i ++;
 			}
@@ -603,18 +600,18 @@ namespace rw5
 			skip = true;
 			ButtonFocus = 0;
 
-			int tabpage = tcRO.SelectedIndex;
+			tabpage = tcRO.SelectedIndex;
 			// Applies the same mapping as tcRO_DrawItem. Keep the two in step, or a tab will be
 			// drawn as one kind and handled as another.
 			if ( tcRO.SelectedIndex >= 5 && pub.set.opt.HideMiscPart )
 			{
 				tabpage ++;
 			}
-			if ( tcRO.SelectedIndex >= 6 && !pub.set.modules.TireProgram )
+			if ( tabpage >= 6 && !pub.set.modules.TireProgram )
 			{
 				tabpage ++;
 			}
-			if ( ( tcRO.SelectedIndex >= 8 && pub.set.opt.HideRev ) || pub.set.opt.HideRec )
+			if ( ( tabpage >= 8 && pub.set.opt.HideRev ) || ( tabpage >= 9 && pub.set.opt.HideRec ) )
 			{
 				tabpage ++;
 			}

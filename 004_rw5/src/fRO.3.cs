@@ -33,6 +33,8 @@ namespace rw5
         private bool fromPart;
         private string[] stat;
         private bool skip;
+        // The selected page's fixed position (Tabs), whatever pages SetUpForm removed; set by tcRO_SelectedIndexChanged.
+        private int tabpage;
         private bool fActivate;
         private bool hx;
         private int ButtonFocus;

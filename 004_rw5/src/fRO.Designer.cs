@@ -15,7 +15,7 @@ namespace rw5
 		private string GetDefRevReason()
 		{
 			string tReason = null;
-			switch (tcRO.SelectedIndex) {
+			switch (tabpage) {
 				case 1:
 					for (int i = 0; i <= dgvLabor.SelectedRows.Count - 1; i++) {
 						tReason += dgvLabor.SelectedRows[i].Cells["Title"].Value.ToString() + ", ";
@@ -370,7 +370,7 @@ namespace rw5
 		private void TransferToRevision()
 		{
 			DataGridView dgv = new DataGridView();
-			switch (tcRO.SelectedIndex) {
+			switch (tabpage) {
 				case 1:
 					dgv = dgvLabor;
 					break;
@@ -438,7 +438,7 @@ namespace rw5
 
 				// Get updated rev array
 				roDet.rev = pub.cRevise.GetRORevArray(pub.CID, roList.CompanyID, roList.ROListID, false, -1, pub.rwCnn.cnn, false, ref pub.err);
-                switch (tcRO.SelectedIndex)
+                switch (tabpage)
                 {
                     case 1:
                         PopLaborList();

@@ -51,7 +51,7 @@ namespace rw5 {
                     // The other tabs each show one line type mixed into a single roDet.roLine
                     // array. To move a line up, it has to land in the slot of the previous line of
                     // the same type, not simply the slot before it.
-                    switch (tcRO.SelectedIndex) {
+                    switch (tabpage) {
                         // Parts Labor
                         case (int)ROTabs.tpLabor:
                             // The array is walked from the end. Once the target (RowID) is found,
@@ -194,7 +194,7 @@ namespace rw5 {
                     roDet.roLine = roLine;
                     // Each grid is refilled from the reordered array before its row is reselected.
                     // Row Index-1 is now where the moved line sits in that section's grid.
-                    switch (tcRO.SelectedIndex) {
+                    switch (tabpage) {
                         // Labor
                         case (int)ROTabs.tpLabor:
                             PopLaborList();

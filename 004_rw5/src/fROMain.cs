@@ -67,10 +67,9 @@ namespace rw5
                 pub.set.tt.SetToolTip(llPrintTech, ResourcesTT.ttROPrintTech);
                 pub.set.tt.SetToolTip(llPrintInspect, ResourcesTT.ttROPrintInspect);
 
-                // The case numbers are positions of pages currently in tcRO, not fixed page
-                // identities. SetUpForm removes pages by shop settings and modules, so each page
-                // after a removed one moves down one index.
-                switch (tcRO.SelectedIndex)
+                // The case numbers are the pages' fixed positions (tabpage), whatever pages
+                // SetUpForm removed by shop settings and modules.
+                switch (tabpage)
                 {
                     // Any index with no case here, including 0, leaves tbItemCount and tbItemTotal
                     // without a hint, because RemoveAll has already cleared them.

@@ -180,6 +180,29 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Details page (Tires removed without the tire program): a line selected and transferred to a new revision leaves
+		// the order's lines and names the revision (the tab switches took fixed positions for the current index).
+		[Fact]
+		public void DetailsLineTransferredToRevision()
+		{
+			using (var s = new Rw5Shop())
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Get<TabControl>(ro, "tcRO").SelectedTab = Get<TabPage>(ro, "tpAll");
+				var detail = Get<DataGridView>(ro, "dgvDetail");
+				detail.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Description"].Value == "Brake job").Selected = true;
+				s.OnDialog<fRevision>(f => Get<Button>(f, "btSave").PerformClick());
+				s.Answer(rw.dll.Properties.Resources.msgSaveCap, "Yes");
+				Call(ro, "llTxToRev_LinkClicked", null, null);
+				Assert.Equal(1, detail.Rows.Count);
+				Get<TabControl>(ro, "tcRO").SelectedTab = Get<TabPage>(ro, "tpRevisions");
+				Assert.Equal("Brake job", Get<DataGridView>(ro, "dgvRec1").Rows[0].Cells["Reason"].Value);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
 		// list (Invoice ▸ Technician List) shows the labor with its technician and hours. Tech ▸ Split: OK with hours
 		// left over is refused and keeps the split dialog open.
