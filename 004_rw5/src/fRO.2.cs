@@ -382,7 +382,11 @@ namespace rw5
 			{
 				i ++;
 			}
-			if ( ( i >= 8 && pub.set.opt.HideRev ) || ( i >= 9 && pub.set.opt.HideRec ) )
+			if ( i >= 8 && pub.set.opt.HideRev )
+			{
+				i ++;
+			}
+			if ( i >= 9 && pub.set.opt.HideRec )
 			{
 				i ++;
 			}
@@ -611,7 +615,11 @@ namespace rw5
 			{
 				tabpage ++;
 			}
-			if ( ( tabpage >= 8 && pub.set.opt.HideRev ) || ( tabpage >= 9 && pub.set.opt.HideRec ) )
+			if ( tabpage >= 8 && pub.set.opt.HideRev )
+			{
+				tabpage ++;
+			}
+			if ( tabpage >= 9 && pub.set.opt.HideRec )
 			{
 				tabpage ++;
 			}
