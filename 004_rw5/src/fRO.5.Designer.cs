@@ -257,7 +257,7 @@ namespace rw5
             this.tpRevisions.Name = "tpRevisions";
             this.tpRevisions.Size = new System.Drawing.Size(886, 397);
             this.tpRevisions.TabIndex = 16;
-            this.tpRevisions.Text = "Rec && Rev";
+            this.tpRevisions.Text = "Rec & Rev";
             // 
             // pnlEstRev
             // 
