@@ -110,8 +110,8 @@ namespace Tests.Rw5
 				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
 				Call(edit, "llPrintStat_LinkClicked");
 				string text = PrintTests.PdfText(pub.app.TmpPath + "Statement.pdf");
-				Assert.Matches(@"RO num1 \| Est num1\s+120\.00", text);
-				Assert.Matches(@"RO num2 \| Est num2\s+135\.00", text);
+				Assert.Matches(@"RO #1 \| Est #1\s+120\.00", text);
+				Assert.Matches(@"RO #2 \| Est #2\s+135\.00", text);
 
 				Get<RadioButton>(edit, "rbChargeOnly").Checked = true;
 				DataGridView dgv = Get<DataGridView>(edit, "dgvStat");
