@@ -125,6 +125,7 @@ namespace rw5
                 if (chkEmail.Checked)
                 {
                     rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
+                    emailSet.EmailType = pub.set.opt.EmailHTML ? 1 : pub.set.opt.EmailPDF ? 2 : 0;
                     pub.pRO.EmailRO(pub.CID, roList.CompanyID, rpt, emailSet, pds, false, ref pub.err);
                 }
             }

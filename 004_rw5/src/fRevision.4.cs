@@ -427,6 +427,7 @@ namespace rw5
                     pub.set.opt.PrintDateMileageInOut, false, true, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
                 rpt.roList.cust.Email = email;
                 rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
+                emailSet.EmailType = pub.EmailType;
                 if (pub.pRO.EmailEstimate(pub.CID, roList.CompanyID, rpt, emailSet, pds, false, ref pub.err))
                 {
                     pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);

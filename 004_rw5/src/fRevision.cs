@@ -869,6 +869,8 @@ namespace rw5
                         // A modal caller receives OK only when the save succeeds.
                         if (Modal)
                         {
+                            // Mono raises the closing events here, so Save is off first and the closing check asks nothing.
+                            btSave.Enabled = false;
                             DialogResult = DialogResult.OK;
                         }
 
