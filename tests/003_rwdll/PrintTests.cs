@@ -46,7 +46,7 @@ namespace Tests.Rw
 				Assert.Single(Directory.GetFiles(shop.app.TmpPath, "parts.pdf*.pgm"));
 				string text = PdfText(file);
 				Assert.Contains("Stocked", text);
-				Assert.Contains("Count:3", text);
+				Assert.Contains("Count: 3", text);
 				Assert.Matches(@"PN-2\s+Oil filter 2\s+2\.50\s+6\.00\s+4\s+10\.00", text);
 				Assert.Matches(@"Total:\s+30\.00", text);
 				Assert.Equal("", shop.Errors());

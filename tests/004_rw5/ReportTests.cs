@@ -68,7 +68,7 @@ namespace Tests.Rw5
 				Call(reports, "btPrint_Click");
 
 				string text = PrintTests.PdfText(pub.app.TmpPath + "SalesHistory.pdf");
-				Assert.Contains("Count:1 ", text);
+				Assert.Contains("Count: 1 ", text);
 				Assert.Matches(@"\s1\s+150\.00 80\.00 .* 230\.00\s+0\.00 0\.00 230\.00", text);
 				Assert.Equal("", s.Errors());
 			}
@@ -96,7 +96,7 @@ namespace Tests.Rw5
 				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btPdf").PerformClick());
 				Call(s.main, "tsmiCollections_Click");
 
-				Assert.Contains("Count:2 ", PrintTests.PdfText(pub.app.TmpPath + "Collections.pdf"));
+				Assert.Contains("Count: 2 ", PrintTests.PdfText(pub.app.TmpPath + "Collections.pdf"));
 				Assert.Equal("", s.Errors());
 			}
 		}
