@@ -199,6 +199,9 @@ namespace rw5 {
 			pub.sdr_forms.SetDGVColumn(dgv, "Cost", rw.dll.Properties.Resources.sCostHrs, true, false, false, 75, 2, "f");
 			pub.sdr_forms.SetDGVColumn(dgv, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 60, 2, "f");
 			pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, false, false, 80, 0, null);
+			// Mono began the EditOnEnter edit of the first row's Order cell when the row was added: the first click elsewhere
+			// wrote its False over the row's tick. Drop that edit.
+			dgv.CancelEdit();
 			SetGridFormat();
 			skip = false;
 		}

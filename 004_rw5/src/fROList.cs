@@ -122,6 +122,8 @@ namespace rw5
                 int startType = type == 1 ? 1 : type == 2 ? 2 : 0;
                 pub.fStart = new fStart(new cRO.ROList(), fStart.NewRODetail(), startType, false);
                 pub.fStart.MdiParent = pub.app.Owner;
+                // The order started waits with this list hidden, as Open's does, so that its close shows the list read again.
+                pub.fStart.FormClosed += (s, a) => { if (!IsDisposed && pub.fRO != null) { fActivate = true; Visible = false; } };
                 pub.fStart.Show();
             }
         }

@@ -248,6 +248,30 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Invoice ▸ Repair Order List ▸ Start: the order started, saved and closed, the list shown again lists it.
+		[Fact]
+		public void OrderStartedFromTheListIsListedOnItsClose()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cVehicle.Vehicle veh = pub.cVehicle.GetVehicleDef(s.shop.NewCust("Grace", "Hopper"), pub.set.def);
+				veh.talviTia.License = "GH 1906";
+				Assert.True(pub.cVehicle.SaveVehicle(Shop.CID, 1, ref veh, false, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref s.shop.err));
+				Call(s.main, "tsmiROList_Click");
+				fROList list = pub.fROList;
+				Assert.Equal(0, Get<DataGridView>(list, "dgv").Rows.Count);
+				Get<Button>(list, "btStart").PerformClick();
+				Set(pub.fStart, "tbSearch", "Hopp");
+				Get<Button>(pub.fStart, "btStart").PerformClick();
+				fRO ro = pub.fRO;
+				Get<Button>(ro, "btSave").PerformClick();
+				Get<Button>(ro, "btClose").PerformClick();
+				Assert.True(list.Visible);
+				Assert.Equal(1, Get<DataGridView>(list, "dgv").Rows.Count);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A shop-supply line charged onto an order replaces the automatic shop-supplies fee.
 		[Fact]
 		public void ShopSupplyLineReplacesTheAutomaticFee()
