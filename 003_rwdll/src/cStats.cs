@@ -2076,7 +2076,7 @@ namespace rw.dll
 					if (DaysInMo != 0)
 					{
 						storeDaily[i].SalesGoal = goals[i].Sales/DaysInMo;					
-						storeDaily[i].CarsGoal = goals[i].CarCount/DaysInMo;					
+						storeDaily[i].CarsGoal = (float)goals[i].CarCount/DaysInMo;					
 						storeDaily[i].HoursGoal = goals[i].HoursCount/DaysInMo;
 					}
 					if (RemDaysInMo != 0)
@@ -2106,14 +2106,14 @@ namespace rw.dll
 				{
 					storeDev[i].co = storeStats[i].co;
 					storeDev[i].Sales = storeStats[i].Sales-(goals[i].Sales/DaysInMo)*DaysFinishedInMo;
-					storeDev[i].CarCount = storeStats[i].CarCount-(goals[i].CarCount/DaysInMo)*
+					storeDev[i].CarCount = storeStats[i].CarCount-((float)goals[i].CarCount/DaysInMo)*
 						DaysFinishedInMo;
 					storeDev[i].HoursCount = storeStats[i].HoursCount-(goals[i].HoursCount/DaysInMo)*
 						DaysFinishedInMo;
 					storeDev[i].AvgTicket = storeStats[i].AvgTicket - 
 						goals[i].AvgTicket;
 					storeDev[i].HrsPerRO = storeStats[i].HrsPerRO - goals[i].HrsPerRO;					
-					storeDev[i].SpiffsCount = storeStats[i].SpiffsCount-(goals[i].SpiffsCount/DaysInMo)*
+					storeDev[i].SpiffsCount = storeStats[i].SpiffsCount-((float)goals[i].SpiffsCount/DaysInMo)*
 						DaysFinishedInMo;
 					storeDev[i].DiscountPercent = storeStats[i].DiscountPercent - 
 						goals[i].DiscountPercent/100;

@@ -78,9 +78,9 @@ namespace rw5
 		private void PopStoreStatsList(DataGridView dgv, bool ServWri)
 		{
 			dgv.Rows.Clear();
-			if (this.coStats.storeStats == null) return;
 
             int i;
+			if (this.coStats.storeStats != null)
 			for (i = 0; i <= (this.coStats.storeStats.Length - 1); i++) {
 				// A store is listed when all locations are selected, or when it is the current
 				// company.
@@ -350,6 +350,7 @@ namespace rw5
         {
             // This indexes grid rows by the storeMoPace position. Row i must therefore correspond
             // to storeMoPace[i] and goals[i].
+            if (this.coStats.storeMoPace != null)
             for (int i = 0; i <= (this.coStats.storeMoPace.Length - 1); i++) {
                 if (this.chkAllLoc.Checked | this.coStats.storeMoPace[i].co.CompanyID == pub.co.CompanyID) {
                     this.dgvStats1.Rows[i].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].Sales, this.goals[i].Sales, this.coStats.misc);

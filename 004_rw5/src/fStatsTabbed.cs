@@ -264,9 +264,9 @@ namespace rw5
         {
             //clear the datagrid
             dgvStats2.Rows.Clear();
-            if (coStats.storeGoals == null) return;
 
             //for each store in report, calc and display
+            if (coStats.storeGoals != null)
             for (int i = 0; i <= coStats.storeGoals.Length - 1; i++)
             {
 
@@ -395,9 +395,9 @@ namespace rw5
         {
             //clear the datagrid
             dgvStats1.Rows.Clear();
-            if (coStats.storeDaily == null) return;
 
             //for each store in report, calc and display
+            if (coStats.storeDaily != null)
             for (int i = 0; i <= coStats.storeDaily.Length - 1; i++)
             {
 
@@ -433,9 +433,9 @@ namespace rw5
         {
             //clear the datagrid
             dgv.Rows.Clear();
-            if (coStats.storeDev == null) return;
 
             //for each store in report, calc and display
+            if (coStats.storeDev != null)
             for (int i = 0; i <= coStats.storeDev.Length - 1; i++)
             {
 
@@ -478,9 +478,9 @@ namespace rw5
         {
             //clear the datagrid
             dgv.Rows.Clear();
-            if (coStats.storeDevPercent == null) return;
 
             //for each store in report, calc and display
+            if (coStats.storeDevPercent != null)
             for (int i = 0; i <= coStats.storeDevPercent.Length - 1; i++)
             {
 
@@ -539,9 +539,9 @@ namespace rw5
 
             //clear the datagrid
             dgvStats1.Rows.Clear();
-            if (coStats.storeMoPace == null) return;
 
             //for each store in report, calc and display
+            if (coStats.storeMoPace != null)
             for (int i = 0; i <= coStats.storeMoPace.Length - 1; i++)
             {
 
@@ -581,6 +581,7 @@ namespace rw5
             }
 
             //for each goal in report that is shown above, calc and display
+            if (coStats.storeMoPace != null)
             for (int i = 0; i <= coStats.storeMoPace.Length - 1; i++)
             {
 

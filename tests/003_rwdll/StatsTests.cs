@@ -41,6 +41,9 @@ namespace Tests.Rw
 				Assert.Equal(185m, coStats.storeStats[0].AvgTicket);
 				// Deviation %: the goal of 20 cars, under the month's days, prorated to the days finished (none on the 1st)
 				Assert.Equal(coStats.DaysFinishedInMo > 0, coStats.storeDevPercent[0].CarCount > 0);
+				// Daily Goals: the 20 cars spread over the days (0.67 a day in 30, not 0); Deviations: the cars less the prorated goal, fractional
+				Assert.Equal(20.0 / coStats.DaysInMo, coStats.storeDaily[0].CarsGoal, 3);
+				Assert.Equal(2 - 20.0 / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.storeDev[0].CarCount, 3);
 				// saved for the month, so a later look reads them without recalculating
 				var saved = pub.cStats.GetCoStats(Shop.CID, arrCoAll, start, end, 1, now.Month, now.Year, " AND (Finished <> 0) ", arrGoals, goals, holiday,
 					shop.misc, shop.var, false, shop.opt.ClosedSat, shop.opt.ClosedSun, null, false, false, shop.cnn, shop.cnnHx, false, ref shop.err);
