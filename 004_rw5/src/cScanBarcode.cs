@@ -1531,7 +1531,7 @@ namespace rw5
                         string lsPart = (line.Desc1 + " / " + line.Desc2).ToUpper();
                         string lsID = rw.dll.Properties.Resources.msgItemOnROQuickEst;
                         string lsPrompt = rw.dll.Properties.Resources.msgItemOnROPart + lsPart.ToUpper() + rw.dll.Properties.Resources.msgItemOnRO1
-                                        + lsID + rw.dll.Properties.Resources.msgItemOnRO2;
+                                        + lsID + rw.dll.Properties.Resources.msgItemOnRO3;
 
                         // Yes merges into the existing estimate line, No appends a separate line
                         // and Cancel drops the scan.
@@ -1631,7 +1631,7 @@ namespace rw5
                             case DialogResult.No:
                                 // RETAIN ORIGINAL LINE - ADD NEW QTY
                                 line = lnROL;
-                                Qty += saveQty;
+                                Qty += (int)line.Qty;
                                 break;
                             default:
                                 Update = false;
@@ -1792,7 +1792,7 @@ namespace rw5
                         string lsTire = (line.Desc1 + " / " + line.Desc2 + " " +  line.Desc3).ToUpper();
                         string lsID = rw.dll.Properties.Resources.msgItemOnROQuickEst;
                         string lsPrompt = rw.dll.Properties.Resources.msgItemOnROTire + lsTire.ToUpper() + rw.dll.Properties.Resources.msgItemOnRO1
-                                 + lsID + rw.dll.Properties.Resources.msgItemOnRO2;
+                                 + lsID + rw.dll.Properties.Resources.msgItemOnRO3;
 
                         switch (pub.sdr_forms.avMessageBox(Owner, lsPrompt, rw.dll.Properties.Resources.msgItemOnROTireCap, MessageBoxButtons.YesNoCancel,
                         MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, pub.set.av.EnableSpeech))
@@ -1885,7 +1885,7 @@ namespace rw5
                             case DialogResult.No:
                                 // RETAIN ORIGINAL LINE - ADD NEW QTY
                                 line = lnROL;
-                                Qty += saveQty;
+                                Qty += (int)line.Qty;
                                 break;
                             default:
                                 Update = false;

@@ -150,6 +150,32 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Order ▸ Parts ▸ Add Part: a part charged twice, No answered to "already on this order": its line holds both quantities.
+		[Fact]
+		public void PartChargedAgainAddsToItsLine()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var part = new cPart.Part { PartNo = "RT-300", Desc = "Rotor", stat = new[] { new cPart.PFTStat { Cost = 30, Retail = 60, Stocked = true, QOH = 10 } } };
+				Assert.True(pub.cPart.SavePart(pub.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				Get<TabControl>(pub.fRO, "tcRO").SelectedIndex = 2;	// Parts
+				Get<Button>(pub.fRO, "btAddPart").PerformClick();
+				Set(pub.fPartSel, "tbSearch", "RT-300");
+				var qty = new System.Collections.Generic.Queue<string>(new[] { "2", "3" });
+				s.OnDialog<fQty>(f => { Set(f, "tbQty", qty.Dequeue()); Get<Button>(f, "btOK").PerformClick(); });
+				s.Answer(rw.dll.Properties.Resources.msgItemOnROPartCap, "No");
+				Get<Button>(pub.fPartSel, "btOpen").PerformClick();
+				Get<Button>(pub.fPartSel, "btOpen").PerformClick();
+				Get<Button>(pub.fPartSel, "btClose").PerformClick();
+				s.shop.Reload(o);
+				Assert.Equal(5f, o.det.roLine.Single(l => l.Desc1 == "RT-300").Qty);
+				Assert.Equal(5f, pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A part's Status set from New to Stock on an order that also holds labor: the labor line stays, the saved total
 		// stays right; the Details page (Tires removed without the tire program) counts the order's lines.
 		[Fact]
