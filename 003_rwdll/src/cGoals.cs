@@ -208,10 +208,10 @@ namespace rw.dll{
 			string sql=null;
 			try{
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-				// ID 0 marks a new goal, which gets the highest existing ID plus one, and the
-				// caller's struct receives that ID through the ref parameter.
+				// ID 0 marks a new goal, which gets the table's highest ID plus one (ID alone is the
+				// key), and the caller's struct receives that ID through the ref parameter.
 				if(goal.ID==0){
-					goal.ID=pub.sdr_sql.GetMaxID(CID, CompanyID, "tbl_Goals", "ID",
+					goal.ID=pub.sdr_sql.GetMaxID("tbl_Goals", "ID",
 						0, 0, cnn, Web, ref err) + 1;
 				}
 				sql="SELECT * FROM tbl_Goals WHERE ID = "+goal.ID;

@@ -11,7 +11,6 @@ namespace rw5
     {
         private const string HELP_FILE = "co_stats.aspx";
         private const string PRINT_DOC = "Statistics.pdf";
-        private const string PRINT_DOC_GOALS = "MonthlyGoals.pdf";
 
         private OleDbConnection cnn = new OleDbConnection();
         private rw.dll.cStats.CompanyStats coStats = new rw.dll.cStats.CompanyStats();
@@ -198,20 +197,17 @@ namespace rw5
         }
 
         /// <summary>
-        /// Prints the stores' goals of the month shown.
+        /// The goals editor for the month shown. Statistics waits hidden; the editor's close shows it
+        /// again and runs its Activated work (Mono raises none for a form shown again), which after a
+        /// save reads the goals again.
         /// </summary>
         private void btGoals_Click(object sender, EventArgs e)
         {
-            if (goals == null) return;
-            string file = pub.app.TmpPath + PRINT_DOC_GOALS;
-            rw.dll.pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(pub.co, rw.dll.Properties.Resources.statsGoals, lblMo.Text, pub.ReportCoString, chkAllLoc.Checked, true, file,
-                pub.set.printSettings.RptPrinter, null, pub.set.modules.Demo, pub.set.printSettings);
-            pub.pStats.PrintMonthlyGoals(goals, ref pds, false, ref pub.err);
-            if (pds.Email)
-            {
-                rw.dll.pPrint.EmailSettings es = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
-                pub.cMain.EmailPDF(this, file, es, rw.dll.Properties.Resources.sRepairWriter + " - " + pds.title, pds.description);
-            }
+            fGoals f = new fGoals(dt, Yr);
+            f.MdiParent = pub.app.Owner;
+            f.FormClosed += (s, a) => { if (!IsDisposed) { fActivate = true; Visible = true; fStats_Activated(s, a); } };
+            Visible = false;
+            f.Show();
         }
 
         /// <summary>

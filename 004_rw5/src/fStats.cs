@@ -18,10 +18,12 @@ namespace rw5 {
         private void fStats_Activated(object sender, System.EventArgs e) {
             if (fActivate) {
                 fActivate = false;
-                // If the goals were saved elsewhere, the figures are recalculated and the summary
-                // tab is rebuilt. The flag is cleared first so this happens only once per save.
+                // If the goals were saved elsewhere (fGoals), they are read again, the figures are
+                // recalculated and the summary tab is rebuilt. The flag is cleared first so this
+                // happens only once per save.
                 if (pub.cGoals.SaveGoals) {
                     pub.cGoals.SaveGoals = false;
+                    arrGoals = pub.cGoals.GetMonthlyGoals(pub.CID, -1, pub.arrCoAll, true, cnn, false, ref pub.err);
                     // The summary tab is selected before the rebuild, because the summary grid
                     // methods below fill the grid that is now showing.
                     this.tcStats.SelectedIndex = 0;

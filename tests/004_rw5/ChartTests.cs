@@ -54,6 +54,51 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Company ▸ Statistics ▸ Goals: a cell that isn't a number is refused and nothing saved; the store's car goal of the
+		// month set to 20 and saved is stored for the month, and Statistics, shown again on the editor's close, uses it.
+		[Fact]
+		public void GoalsSavedInTheEditorAreStatisticsGoals()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Func<string, decimal> stored = col =>
+				{
+					var cmd = new OleDbCommand("SELECT " + col + " FROM tbl_Goals WHERE CompanyID = 1 AND MonthID = ? AND Yr = 1", s.shop.cnn);
+					cmd.Parameters.AddWithValue("MonthID", DateTime.Now.Month);
+					s.shop.cnn.Open();
+					object r = cmd.ExecuteScalar();
+					s.shop.cnn.Close();
+					return Convert.ToDecimal(r);
+				};
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m));
+				Call(s.main, "tsmiStats_Click");
+				rw5.fStats stats = pub.fStats;
+				Get<RadioButton>(stats, "rbNow").Checked = true;
+				Get<Button>(stats, "btGoals").PerformClick();
+				Application.DoEvents();
+				rw5.fGoals goals = s.owner.MdiChildren.OfType<rw5.fGoals>().Single();
+				Assert.False(stats.Visible);
+				DataGridView dgv = Get<DataGridView>(goals, "dgv");
+				s.Answer(rw.dll.Properties.Resources.msgInvalidData, "OK");
+				dgv.Rows[0].Cells["Sales"].Value = "30000";
+				dgv.Rows[0].Cells["CarCount"].Value = "abc";
+				Get<Button>(goals, "btSave").PerformClick();
+				Assert.Equal(0m, stored("Sales") + stored("CarCount"));
+				Assert.True(Get<Button>(goals, "btSave").Enabled);
+
+				dgv.Rows[0].Cells["CarCount"].Value = "20";
+				Assert.Equal("$30,000", Get<TextBox>(goals, "tbSalesGoal").Text);
+				Get<Button>(goals, "btSave").PerformClick();
+				Assert.Equal(20m, stored("CarCount"));
+				Get<Button>(goals, "btClose").PerformClick();
+				Application.DoEvents();
+				Assert.True(stats.Visible);
+				var coStats = Get<rw.dll.cStats.CompanyStats>(stats, "coStats");
+				Assert.Equal(20.0 / coStats.DaysInMo, coStats.storeDaily.Single().CarsGoal, 3);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void MonthSalesChartShowsTheStoreSalesAgainstItsGoal()
 		{
