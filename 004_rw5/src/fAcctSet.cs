@@ -198,6 +198,7 @@ namespace rw5 {
 		/// depending on the AutoCloseSet option.
 		/// </summary>
 		private void btSave_Click(object sender, EventArgs e) {
+			dgv.EndEdit();
 			if (SaveInfo()) {
 				btSave.Enabled = false;
 				if (pub.@set.opt.AutoCloseSet) {

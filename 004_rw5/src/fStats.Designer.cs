@@ -275,6 +275,7 @@ namespace rw5
 			// 
 			// pnlStats
 			// 
+			this.pnlStats.Controls.Add(this.pnlNoData);
 			this.pnlStats.Controls.Add(this.lblGrid1);
 			this.pnlStats.Controls.Add(this.btChart);
 			this.pnlStats.Controls.Add(this.dgvStats1);
@@ -282,7 +283,6 @@ namespace rw5
 			this.pnlStats.Controls.Add(this.pnlComp);
 			this.pnlStats.Controls.Add(this.llExpand);
 			this.pnlStats.Controls.Add(this.dgvStats2);
-			this.pnlStats.Controls.Add(this.pnlNoData);
 			this.pnlStats.Location = new System.Drawing.Point(20, 68);
 			this.pnlStats.Size = new System.Drawing.Size(870, 466);
 			this.pnlStats.BackColor = System.Drawing.Color.LightSteelBlue;
