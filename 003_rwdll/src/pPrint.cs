@@ -91,7 +91,7 @@ namespace rw.dll {
 
         /// <summary>
         /// Builds the settings of one print run. IsCorp is the all-locations flag, IsImage the
-        /// preview flag and PrintFileName the PDF file. A preview counts its pages first, so its
+        /// preview flag and PrintFileName the PDF file. Every run counts its pages first, so its
         /// header can read "Page 1 of 3". In demo mode the company is the demo company.
         /// </summary>
         public PrintDocSettings GetPDocSettings(cCompany.Company co, string title, string description, string ReportCoString,
@@ -105,7 +105,7 @@ namespace rw.dll {
             pDocSet.ReportCoString = ReportCoString;
             pDocSet.AllLoc = IsCorp;
             pDocSet.Preview = IsImage;
-            pDocSet.CountPages = IsImage;
+            pDocSet.CountPages = true;
             pDocSet.PdfFile = PrintFileName;
             pDocSet.printer = printer;
             pDocSet.BackURL = BackURL;
@@ -382,7 +382,7 @@ namespace rw.dll {
             try
             {
                 PrintDocument pDoc = null;
-                // As every report: a counting pass first when previewing, and one more pass when
+                // As every report: a counting pass first, and one more pass when
                 // the user turns to PDF from the preview.
                 while (true)
                 {

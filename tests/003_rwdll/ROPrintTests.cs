@@ -51,6 +51,7 @@ namespace Tests.Rw
 				string text = PrintTests.PdfText(file);
 				Assert.Equal(230m, o.list.Total);
 				Assert.Contains("Lovelace", text);
+				Assert.Contains("Page 1 of 1", text);
 				Assert.Contains(o.list.ROID.ToString(), text);
 				Assert.Matches(@"230\.00\s+230\.00", text);
 				Assert.Matches(@"Cur bal[^\n]*230\.00", text);
