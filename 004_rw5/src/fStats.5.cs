@@ -298,8 +298,9 @@ namespace rw5
             // user's own clicks play it.
             skip = true;
             // Print starts enabled for every tab. Only the totals tab turns it off, and only when
-            // not all locations are included.
+            // not all locations are included. The no-data panel is the summary's: PopSummList shows it again.
             btPrint.Enabled = true;
+            pnlNoData.Visible = false;
             switch (tcStats.SelectedIndex)
             {
                 case 0:                         //summary list
