@@ -137,7 +137,8 @@ namespace rw5
             if (decimal.TryParse(Convert.ToString(dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), NumberStyles.Any, null, out decimal d))
             {
                 object g = goals[e.RowIndex];
-                typeof(cGoals.MonthlyGoals).GetField(FIELDS[e.ColumnIndex - 2]).SetValue(g, Convert.ChangeType(d, typeof(cGoals.MonthlyGoals).GetField(FIELDS[e.ColumnIndex - 2]).FieldType));
+                System.Reflection.FieldInfo field = typeof(cGoals.MonthlyGoals).GetField(FIELDS[e.ColumnIndex - 2]);
+                field.SetValue(g, Convert.ChangeType(d, field.FieldType));
                 goals[e.RowIndex] = (cGoals.MonthlyGoals)g;
             }
             tbSalesGoal.Text = pub.cGoals.CalcMonthTotals(goals, Yr, dt.Month).ToString("c0");
