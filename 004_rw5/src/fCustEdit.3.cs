@@ -1125,7 +1125,7 @@ namespace rw5 {
         private void llPrint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             // The customer's mailing label.
             string[] label = pub.cCust.GetCustLabels(new cCust.Customer[] { cust });
-            if (label != null) pub.label.ShowLabelWizard(label, false, false, pub.app.TmpPath + PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
+            if (label != null) pub.label.ShowLabelWizard(label, false, false, PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
         }
 
         private void llReports_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
@@ -1170,8 +1170,8 @@ namespace rw5 {
 
         private void llPrintAR_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             if (cust.CustID == 0) return;
-            string where = " AND CustCoID = " + cust.CompanyID + " AND CustID = " + cust.CustID + " AND Paid = 0 AND NOT ROID = 0";
-            cRO.ROList[] arrRO = pub.cRO.GetROListArrayReport(this, pub.CID, pub.co.CompanyID, where, " ORDER BY DatePosted", 0, false, pub.rwCnnHx.cnn, false, ref pub.err);
+            string where = " WHERE CustCoID = " + cust.CompanyID + " AND CustID = " + cust.CustID + " AND Paid = 0 AND NOT ROID = 0";
+            cRO.ROList[] arrRO = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, where, " ORDER BY DatePosted", 0, true, pub.rwCnnHx.cnn, false, ref pub.err);
             if (arrRO == null) {
                 pub.sdr_forms.avMessageBox(this, Resources.custNoARData, Resources.custNoARDataCap, MessageBoxButtons.OK, MessageBoxIcon.Information, pub.set.av.EnableSpeech);
                 return;

@@ -334,7 +334,7 @@ namespace rw5
         /// </summary>
         private void llPrint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            pub.label.ShowLabelWizard(pub.cFluid.GetFluidLabels(new cFluid.Fluid[] { fluid }), false, false, pub.app.TmpPath + "FluidLabels.pdf",
+            pub.label.ShowLabelWizard(pub.cFluid.GetFluidLabels(new cFluid.Fluid[] { fluid }), false, false, "FluidLabels.pdf",
                 pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
         }
 

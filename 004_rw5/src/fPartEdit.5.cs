@@ -351,7 +351,7 @@ namespace rw5
         /// </summary>
         private void llPrint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            pub.label.ShowLabelWizard(pub.cPart.GetPartLabels(new cPart.Part[] { part }), false, false, pub.app.TmpPath + "PartLabels.pdf",
+            pub.label.ShowLabelWizard(pub.cPart.GetPartLabels(new cPart.Part[] { part }), false, false, "PartLabels.pdf",
                 pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
         }
 

@@ -109,7 +109,7 @@ namespace rw5 {
 			string label = cust.ShipName + "\r\n";
 			if (!string.IsNullOrEmpty(cust.ShipCo)) label += cust.ShipCo + "\r\n";
 			label += pub.cCust.CombineAddress(cust.ShipAdd1, cust.ShipAdd2) + "\r\n" + cust.ShipCity + ", " + cust.ShipState + " " + cust.ShipZip;
-			pub.label.ShowLabelWizard(new string[] { label }, false, false, pub.app.TmpPath + PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
+			pub.label.ShowLabelWizard(new string[] { label }, false, false, PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
 		}
 
 		private void btClose_Click(object sender, EventArgs e) {

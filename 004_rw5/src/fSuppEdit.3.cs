@@ -427,7 +427,7 @@ namespace rw5 {
         private void llPrint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             // The supplier's mailing label.
             string[] label = pub.cSupp.GetSupplierLabels(new cSupplier.Supplier[] { supp });
-            if (label != null) pub.label.ShowLabelWizard(label, false, false, pub.app.TmpPath + PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
+            if (label != null) pub.label.ShowLabelWizard(label, false, false, PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
         }
 
         private void llEmail_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {

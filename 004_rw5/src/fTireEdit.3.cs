@@ -338,7 +338,7 @@ namespace rw5
         /// </summary>
         private void llPrint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            pub.label.ShowLabelWizard(pub.cTire.GetTireLabels(new cTire.Tire[] { tire }), false, false, pub.app.TmpPath + "TireLabels.pdf",
+            pub.label.ShowLabelWizard(pub.cTire.GetTireLabels(new cTire.Tire[] { tire }), false, false, "TireLabels.pdf",
                 pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
         }
 
