@@ -1591,6 +1591,7 @@ namespace rw5
 		{
 			rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
 			pub.cROLine.AddLaborToROLine(ref roLine, labor, roList.cust, roList.cust.PriceLevelID, 0, pub.set.price.tax);
+			roLine.ROReviseID = -1;
 
 			if (pub.quickEstDet.roLine == null)
 			{
@@ -1615,6 +1616,7 @@ namespace rw5
 			roLine.order.supp = supp;
 			// Status 1 is put on every part line taken from an electronic order.
 			roLine.StatusID = 1;
+			roLine.ROReviseID = -1;
 
 			if (pub.quickEstDet.roLine == null)
 			{
@@ -1635,6 +1637,7 @@ namespace rw5
 			roLine.Qty = Qty;
 			roLine.order.supp = supp;
 			roLine.StatusID = 1;
+			roLine.ROReviseID = -1;
 
 			if (pub.quickEstDet.roLine == null)
 			{

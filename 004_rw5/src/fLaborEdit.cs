@@ -470,6 +470,7 @@ namespace rw5
             labor.Updated = DateTime.Now.ToString();
             if (pub.cLabor.SaveLabor(pub.CID, ref labor, cnn, false, ref pub.err))
             {
+                labor = pub.cLabor.GetLabor(pub.CID, pub.co.CompanyID, labor.LaborID, true, pub.set.price.UseMargins, pub.set.modules.ML, cnn, false, ref pub.err);
                 pub.labor = labor;
                 if (pub.set.av.EnableSpeech)
                 {

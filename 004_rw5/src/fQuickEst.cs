@@ -221,7 +221,7 @@ namespace rw5
         /// </summary>
         public void CalcDetails()
         {
-            pub.cRO.CalcRO(ref pub.quickEst, pub.quickEstDet, 0, false, false, pub.arrEmpAll, pub.set.price, pub.set.opt);
+            pub.cRO.CalcRO(ref pub.quickEst, pub.quickEstDet, -1, false, false, pub.arrEmpAll, pub.set.price, pub.set.opt);
             tbLaborR.Text = pub.quickEst.LaborR.ToString("f");
             tbPartsR.Text = pub.quickEst.PartsR.ToString("f");
             tbFluidsR.Text = pub.quickEst.FluidsR.ToString("f");

@@ -88,6 +88,42 @@ namespace Tests.Rw5
 			}
 		}
 
+		// A labor from the Labor Library with a parts kit (two rotors) charged onto the quick estimate: the kit's parts
+		// are in its parts total and its total.
+		[Fact]
+		public void LaborsPartsKitIsInTheQuickEstimatesTotals()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				var labor = new rw.dll.cLabor.Labor { Title = "Replace rotors", HrsBilled = 1.5f, RateRetail = 100 };
+				Assert.True(pub.cLabor.SaveLabor(Shop.CID, ref labor, pub.rwCnn.cnn, false, ref s.shop.err));
+				var pk = new rw.dll.cPartKit.PartKit { Title = "Rotors" };
+				Assert.True(pub.cPartKit.SavePartKit(Shop.CID, ref pk, false, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				foreach (var (no, retail) in new[] { ("RT-1", 80m), ("RT-2", 85m) })
+				{
+					var part = new rw.dll.cPart.Part { PartNo = no, Desc = "Rotor", stat = new[] { new rw.dll.cPart.PFTStat { Cost = 40, Retail = retail } } };
+					Assert.True(pub.cPart.SavePart(pub.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+					Assert.True(pub.cPartKit.AttachPartToPartKit(Shop.CID, pk, part, 1, pub.rwCnn.cnn, false, ref s.shop.err));
+				}
+				var kl = new rw.dll.cLabor.KitLabor { KitID = pk.PartKitID, labor = labor };
+				Assert.True(pub.cPartKit.SavePartKitLabor(Shop.CID, ref kl, pub.rwCnn.cnn, false, ref s.shop.err));
+
+				Call(s.main, "tsmiQuickEst_Click");
+				rw5.fQuickEst qe = pub.fQuickEst;
+				s.OnDialog<rw5.fLaborSel>(f =>
+				{
+					Set(f, "tbSearch", "Replace");
+					Get<Button>(f, "btOpen").PerformClick();
+				});
+				Get<Button>(qe, "btLabor").PerformClick();
+				Assert.Equal(3, Get<DataGridView>(qe, "dgv").Rows.Count);
+				Assert.Equal("150.00", Get<TextBox>(qe, "tbLaborR").Text);
+				Assert.Equal("165.00", Get<TextBox>(qe, "tbPartsR").Text);
+				Assert.Equal("315.00", Get<TextBox>(qe, "tbTotal").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// The quick estimate's walk-in customer has the shop's customer defaults: taxable, at the default price level.
 		[Fact]
 		public void QuickEstimateTaxedAtTheShopsRates()

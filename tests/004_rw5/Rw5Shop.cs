@@ -60,6 +60,7 @@ namespace Tests.Rw5
 			// no window of an earlier test is open, as none is at a start
 			foreach (FieldInfo f in typeof(pub).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => typeof(Form).IsAssignableFrom(f.FieldType)))
 				f.SetValue(null, null);
+			pub.quickEstDet = new rw.dll.cRO.RODetail();	// nor a quick estimate's line
 			// its constructor sets pub up for the program folder (the test's output folder); the set-up below replaces that
 			if (withMain) main = new fMain();
 			foreach (string f in new[] { "talvitiaicle.dat", "valvorio.dat" })
