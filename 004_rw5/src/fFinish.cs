@@ -117,7 +117,7 @@ namespace rw5
                 rw.dll.pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(pub.co, Resources.sWorkOrder, null, pub.ReportCoString, false, false, pdf,
                     pub.set.printSettings.InvPrinter, null, pub.set.modules.Demo, pub.set.printSettings, chkEmail.Checked && !chkPrint.Checked);
                 cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, pub.set.printSettings.ROCopies, false, true, pub.set.opt.TireCheck, false, pub.set.opt.FirstLast,
-                    pub.set.opt.PrintDateMileageInOut, false, chkEmail.Checked, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
+                    pub.set.opt.PrintDateMileageInOut, false, false, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
                 if (chkPrint.Checked)
                 {
                     pub.pRO.PrintRO(rpt, ref pds, false, ref pub.err);
@@ -126,6 +126,7 @@ namespace rw5
                 {
                     rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
                     emailSet.EmailType = pub.set.opt.EmailHTML ? 1 : pub.set.opt.EmailPDF ? 2 : 0;
+                    rpt.ForcePDF = true;
                     pub.pRO.EmailRO(pub.CID, roList.CompanyID, rpt, emailSet, pds, false, ref pub.err);
                 }
             }

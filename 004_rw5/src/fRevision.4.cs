@@ -273,7 +273,7 @@ namespace rw5
             string printDoc = pub.app.TmpPath + PRINT_DOC;
             rw.dll.pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(pub.co, Text, rev.Reason, pub.ReportCoString, false, true, printDoc,
                 pub.set.printSettings.InvPrinter, null, pub.set.modules.Demo, pub.set.printSettings, false);
-            cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, 1, false, true, pub.set.opt.TireCheck, false,
+            cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, 1, true, true, pub.set.opt.TireCheck, false,
                 pub.set.opt.FirstLast, pub.set.opt.PrintDateMileageInOut, true, false, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
             pub.pRO.PrintEstimate(rpt, ref pds, false, ref pub.err);
             if (pds.Email)
@@ -423,7 +423,7 @@ namespace rw5
             {
                 rw.dll.pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(pub.co, Text, rev.Reason, pub.ReportCoString, false, false,
                     pub.app.TmpPath + PRINT_DOC, pub.set.printSettings.InvPrinter, null, pub.set.modules.Demo, pub.set.printSettings, true);
-                cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, 1, false, true, pub.set.opt.TireCheck, false, pub.set.opt.FirstLast,
+                cRO.ROReport rpt = pub.cRO.GetROReport(roList, roDet, 1, true, true, pub.set.opt.TireCheck, false, pub.set.opt.FirstLast,
                     pub.set.opt.PrintDateMileageInOut, false, true, pub.set.opt, pub.set.var, pub.set.tireEstSet.TireVarCap, pub.set.misc.CCCo);
                 rpt.roList.cust.Email = email;
                 rw.dll.pPrint.EmailSettings emailSet = pub.pPrint.GetEmailSettings(pub.set.opt.EmailClient, pub.set.misc);
