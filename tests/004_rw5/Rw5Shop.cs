@@ -57,9 +57,11 @@ namespace Tests.Rw5
 				}
 			};
 			closer.Start();
-			// no window of an earlier test is open, as none is at a start
-			foreach (FieldInfo f in typeof(pub).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => typeof(Form).IsAssignableFrom(f.FieldType)))
+			// pub as a start finds it: no window, order or selection of an earlier test (each field emptied, then its
+			// initializer run again)
+			foreach (FieldInfo f in typeof(pub).GetFields(BindingFlags.Static | BindingFlags.Public).Where(f => !f.IsLiteral))
 				f.SetValue(null, null);
+			typeof(pub).TypeInitializer.Invoke(null, null);
 			// its constructor sets pub up for the program folder (the test's output folder); the set-up below replaces that
 			if (withMain) main = new fMain();
 			foreach (string f in new[] { "talvitiaicle.dat", "valvorio.dat" })
