@@ -11,4 +11,9 @@ export MONO_ENV_OPTIONS=--interpreter
 export MONO_GC_DEBUG=disable-minor
 # The code writes and reads its dates and money in the US culture.
 export LANG=en_US.UTF-8
+# Mono keeps the user settings (list sorts, column widths) in one user.config under XDG_DATA_HOME for every run of the
+# runner: another run saving it at the same moment left it half written, and a save here threw (a part list's close
+# then stopped before showing the order again). The suite keeps its own, empty at the start as at a first start.
+export XDG_DATA_HOME="$(mktemp -d)"
+trap 'rm -rf "$XDG_DATA_HOME"' EXIT
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain
