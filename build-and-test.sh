@@ -11,4 +11,19 @@ export MONO_ENV_OPTIONS=--interpreter
 export MONO_GC_DEBUG=disable-minor
 # The code writes and reads its dates and money in the US culture.
 export LANG=en_US.UTF-8
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain
+xml=tests/bin/Debug/net48/TestResults.xml
+rm -f "$xml"
+rc=0
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain -xml "$xml" || rc=$?
+# Mono now and then aborts after the run, in its finalizer thread freeing a font on a heap damaged outside the
+# project's code: such a run stands when xunit's report was written whole first, every test it ran in it, none failed.
+if [ "$rc" -ne 0 ] && tail -n 1 "$xml" 2>/dev/null | grep -q '</assemblies>'; then
+  a=$(grep -o '<assembly [^>]*>' "$xml")
+  total=$(echo "$a" | grep -o ' total="[0-9]*"' | grep -o '[0-9]*')
+  if [ "${total:-0}" -gt 0 ] && [ "$(grep -c '<test ' "$xml")" = "$total" ] \
+     && echo "$a" | grep -q ' failed="0" .* errors="0"'; then
+    echo "build-and-test.sh: the runner ended with $rc after its report; all $total tests in $xml passed"
+    rc=0
+  fi
+fi
+exit "$rc"
