@@ -106,9 +106,9 @@ namespace rw5 {
 
 		private void llPrint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
 			// The shipping label: name, company, address, city, state and zip.
-			string label = cust.ShipName + "\r\n";
-			if (!string.IsNullOrEmpty(cust.ShipCo)) label += cust.ShipCo + "\r\n";
-			label += pub.cCust.CombineAddress(cust.ShipAdd1, cust.ShipAdd2) + "\r\n" + cust.ShipCity + ", " + cust.ShipState + " " + cust.ShipZip;
+			string label = cust.ShipName + '\t';
+			if (!string.IsNullOrEmpty(cust.ShipCo)) label += cust.ShipCo + '\t';
+			label += pub.cCust.CombineAddress(cust.ShipAdd1, cust.ShipAdd2) + '\t' + cust.ShipCity + ", " + cust.ShipState + " " + cust.ShipZip;
 			pub.label.ShowLabelWizard(new string[] { label }, false, false, PRINT_DOC_LABEL, pub.set.printSettings.LabelPrinter, pub.set.printSettings.LabelTemplateID, pub.app.ExePath);
 		}
 
