@@ -172,9 +172,9 @@ namespace rw.dll {
 
 					//'Orig Est
 					if(roRpt.Revision) {
-						// A revision labels the same computed amount as a revised amount rather
-						// than the original estimate.
-						s = rw.dll.Properties.ResourcesPrint.pRevAmountCap + pub.cRO.CalcOrigEst(roRpt.roDet.OrigEst, roRpt.roDet.EstAdj).ToString("f");
+						// A revision shows its own amount, as its e-mail does: the tax is included only
+						// when CalcTaxOnEst is set.
+						s = rw.dll.Properties.ResourcesPrint.pRevAmountCap + (roRpt.opt.CalcTaxOnEst ? roRpt.roList.Total : roRpt.roList.Total - roRpt.roList.Tax).ToString("f");
 					} else {
 						s = rw.dll.Properties.ResourcesPrint.pOrigEstCap + pub.cRO.CalcOrigEst(roRpt.roDet.OrigEst, roRpt.roDet.EstAdj).ToString("f");
 					}
