@@ -216,8 +216,8 @@ namespace rw5 {
             btVehHx2.Enabled = Enable;
             llDelVeh1.Enabled = Enable;
             llDelVeh2.Enabled = Enable;
-            llUnSelect1.Enabled = Enable;
-            llUnSelect2.Enabled = Enable;
+            llUnSelect1.Visible = Enable;
+            llUnSelect2.Visible = Enable;
             btMyCarFax.Enabled = Enable && cust.CustID != 0;
         }
 
@@ -701,6 +701,7 @@ namespace rw5 {
             if (hx && cust.CustID != 0) {
                 tcCust.SelectedIndex = 1;
             }
+            tcCust_SelectedIndexChanged(null, null);   // opened on General (0) the tabs raise no SelectedIndexChanged
             fActivate = true;
             SetToolTips();
         }
@@ -762,6 +763,8 @@ namespace rw5 {
         }
 
         private void tcCust_SelectedIndexChanged(object sender, EventArgs e) {
+            chkInactive.Visible = tcCust.SelectedIndex != 1;   // the vehicle grids are on General (0) and Vehicles (2)
+            llReports.Visible = tcCust.SelectedIndex == 2;
             switch (tcCust.SelectedIndex) {
                 case 1:
                     if (!HxLoaded && cust.CustID != 0) {
