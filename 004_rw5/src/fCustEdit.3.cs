@@ -762,6 +762,9 @@ namespace rw5 {
         }
 
         private void tcCust_SelectedIndexChanged(object sender, EventArgs e) {
+            llPrintStat.Visible = tcCust.SelectedIndex == 1;
+            llPrintAllStat.Visible = tcCust.SelectedIndex == 1;
+            llPrintAR.Visible = tcCust.SelectedIndex == 1;
             switch (tcCust.SelectedIndex) {
                 case 1:
                     if (!HxLoaded && cust.CustID != 0) {
