@@ -765,6 +765,9 @@ namespace rw5 {
         private void tcCust_SelectedIndexChanged(object sender, EventArgs e) {
             chkInactive.Visible = tcCust.SelectedIndex != 1;   // the vehicle grids are on General (0) and Vehicles (2)
             llReports.Visible = tcCust.SelectedIndex == 2;
+            llPrintStat.Visible = tcCust.SelectedIndex == 1;
+            llPrintAllStat.Visible = tcCust.SelectedIndex == 1;
+            llPrintAR.Visible = tcCust.SelectedIndex == 1;
             switch (tcCust.SelectedIndex) {
                 case 1:
                     if (!HxLoaded && cust.CustID != 0) {
