@@ -18,8 +18,17 @@ export XDG_DATA_HOME="$(mktemp -d)"
 trap 'rm -rf "$XDG_DATA_HOME"' EXIT
 xml=tests/bin/Debug/net48/TestResults.xml
 rm -f "$xml"
-rc=0
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain -xml "$xml" || rc=$?
+run_tests() {
+  rc=0
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain -xml "$xml" || rc=$?
+}
+run_tests
+# Mono's abort freeing a font (below) came once in CI before the end of the run (in none of four runs here) and took
+# xunit's report with it: a run that a signal ended with no report is run once more, and that run's result stands.
+if [ "$rc" -ge 128 ] && [ ! -s "$xml" ]; then
+  echo "build-and-test.sh: the runner died with $rc before writing its report; running the tests once more"
+  run_tests
+fi
 # Mono now and then aborts after the run, in its finalizer thread freeing a font on a heap damaged outside the
 # project's code: such a run stands when xunit's report was written whole first, every test it ran in it, none failed.
 if [ "$rc" -ne 0 ] && tail -n 1 "$xml" 2>/dev/null | grep -q '</assemblies>'; then
