@@ -23,7 +23,7 @@ run_tests() {
   xvfb-run -a -s "-screen 0 1280x1024x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -noappdomain -xml "$xml" || rc=$?
 }
 run_tests
-# Mono's abort freeing a font (below) came once in CI before the end of the run (in none of four runs here) and took
+# Mono's abort freeing a font (below) came once in CI before the end of the run (in none of six runs here) and took
 # xunit's report with it: a run that a signal ended with no report is run once more, and that run's result stands.
 if [ "$rc" -ge 128 ] && [ ! -s "$xml" ]; then
   echo "build-and-test.sh: the runner died with $rc before writing its report; running the tests once more"
