@@ -1164,7 +1164,7 @@ namespace rw5 {
             if (pub.sdr_forms.avMessageBox(this, Resources.custPrintAllStat, Resources.custPrintAllStatCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes) return;
             string start = dtStart.Value.ToShortDateString();
             string end = dtEnd.Value.ToShortDateString();
-            cCust.StatementReport[] rpt = pub.cCust.GetCustStatementArray(pub.CID, pub.co.CompanyID, start, end, chkAll.Checked, null, false, pub.rwCnnHx.cnn, false, ref pub.err);
+            cCust.StatementReport[] rpt = pub.cCust.GetCustStatementArray(pub.CID, pub.co.CompanyID, chkAll.Checked ? DateTimePicker.MinimumDateTime.ToShortDateString() : start, chkAll.Checked ? DateTimePicker.MaximumDateTime.ToShortDateString() : end, chkAll.Checked, null, false, pub.rwCnnHx.cnn, false, ref pub.err);
             if (rpt == null) {
                 pub.sdr_forms.avMessageBox(this, Resources.custNoStat, Resources.custNoStatCap, MessageBoxButtons.OK, MessageBoxIcon.Information, pub.set.av.EnableSpeech);
                 return;
