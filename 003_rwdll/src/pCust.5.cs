@@ -54,7 +54,7 @@ namespace rw.dll
                 s = rw.dll.Properties.ResourcesPrint.pStatement;
                 pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 y += (int)(lineH * 1.5);
-                s = pub.sr.FormatDate(cust.stat.Start) + " - " + pub.sr.FormatDate(cust.stat.End);
+                s = !string.IsNullOrEmpty(pDocSet.description) ? pDocSet.description : pub.sr.FormatDate(cust.stat.Start) + " - " + pub.sr.FormatDate(cust.stat.End);
                 pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = rw.dll.Properties.ResourcesPrint.pPage + pDocSet.PageNo.ToString() + rw.dll.Properties.ResourcesPrint.pOf + pDocSet.MaxPage.ToString();
                 pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);

@@ -126,7 +126,7 @@ namespace Tests.Rw5
 				start.Value = System.DateTime.Today.AddDays(-7);
 				Get<CheckBox>(edit, "chkAll").Checked = false;
 				Call(edit, "llPrintStat_LinkClicked");
-				Assert.Contains(start.Value.ToShortDateString() + " - " + Get<DateTimePicker>(edit, "dtEnd").Value.ToShortDateString(),
+				Assert.Contains(start.Value.ToShortDateString() + " to " + Get<DateTimePicker>(edit, "dtEnd").Value.ToShortDateString(),
 					PrintTests.PdfText(pub.app.TmpPath + "Statement.pdf"));
 				Assert.Equal("", s.Errors());
 			}
