@@ -22,10 +22,9 @@ namespace rw.dll {
 
             try {
                 if (BatchNo == 0) {
-                    // When called alone with BatchNo 0, the next number is read from tblCustomer,
-                    // while ExportInvoices reads it from tblInvoice, so a single call and a batch
-                    // run can hand out numbers from different series.
-                    BatchNo = pub.sdr_sql.GetMaxID(CID, true, "tblCustomer", "AcctBatchNo", 0, 0, cnn, Web, ref err) + 1;
+                    // When called alone with BatchNo 0, the next number is read from tblInvoice,
+                    // the same table ExportInvoices reads it from.
+                    BatchNo = pub.sdr_sql.GetMaxID(CID, true, "tblInvoice", "AcctBatchNo", 0, 0, cnn, Web, ref err) + 1;
                 }
 
                 switch (Software) {
@@ -728,9 +727,10 @@ namespace rw.dll {
                                 ChangeROExport(CID, roList.CompanyID, roList.DatePosted, 1, BatchNo, cnn, Web, ref err);
                                 break;
                         }
-                        // The MAS90 branch never sets success, so the method returns false even
-                        // after the file is written and rows are marked.
+                        // The MAS90 branch reports success once the file is written and rows are
+                        // marked.
                         roList.AcctExportStatus = Properties.Resources.acctExportROMASSuccess;
+                        success = true;
                         #endregion
                         break;
                     case (int)cGlobalData.accountingProgram.QuickBooks:
