@@ -42,6 +42,7 @@ namespace rw.dll {
                                     string mainFilePath = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Invoice, null, null, false, acctExpSet);
                                     sw = File.CreateText(mainFilePath);
                                     dataString = pub.cMAS.MakeMASInvoiceString(default(AcctExportInvoice), true, acctExpSet);
+                                    sw.WriteLine(dataString);
                                     OpenedSW = true;
                                 }
 
@@ -197,6 +198,7 @@ namespace rw.dll {
                             string mainFilePath = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Invoice, null, null, false, acctExpSet);
                             sw = File.CreateText(mainFilePath);
                             string dataString = pub.cMAS.MakeMASInvoiceString(default(AcctExportInvoice), true, acctExpSet);
+                            sw.WriteLine(dataString);
 
                             break;
                         case (int)cGlobalData.accountingProgram.QuickBooks:
@@ -359,6 +361,7 @@ namespace rw.dll {
                                     string mainFilePath = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.CreditMemo, null, null, false, acctExpSet);
                                     sw = File.CreateText(mainFilePath);
                                     dataString = pub.cMAS.MakeMASCreditMemoString(default(AcctExportCredit), true, acctExpSet);
+                                    sw.WriteLine(dataString);
                                     OpenedSW = true;
                                 }
 
@@ -506,6 +509,7 @@ namespace rw.dll {
                             string mainFilePath = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.CreditMemo, null, null, false, acctExpSet);
                             sw = File.CreateText(mainFilePath);
                             string dataString = pub.cMAS.MakeMASCreditMemoString(default(AcctExportCredit), true, acctExpSet);
+                            sw.WriteLine(dataString);
 
                             break;
                         case (int)cGlobalData.accountingProgram.QuickBooks:

@@ -84,6 +84,7 @@ namespace rw.dll
                     string strMASCust;
                     // Create MAS Headers
                     string strMASRODet = pub.cMAS.MakeMASRODetailString(new cRO.ROList(), true, acctExpSet);
+                    swMASRODet.WriteLine(strMASRODet);
 
                     if (ARType == 0)
                     {
@@ -413,12 +414,13 @@ namespace rw.dll
                     cnn.Close();
                 }
 
-                // bSucceed never changes from true, so a caught exception still returns true.
+                // bSucceed is set to false when an exception is trapped below.
                 return bSucceed;
             }
             catch (Exception e)
             {
                 pub.sr.TrapError(e, CID, CompanyID, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                bSucceed = false;
 
                 if (sessionManager != null)
                 {
@@ -817,10 +819,9 @@ namespace rw.dll
                     pub.fStatus.tbTotal.Text = pub.fStatus.pbCurrent.Maximum.ToString();
                 }
 
-                // This reads the next batch number from tblROList, not tblPayment, although these
-                // are payments. Compare with the tblPayment lookups in ExportPaymentDetail and
-                // ExportPaymentSplits.
-                int BatchNo = pub.sdr_sql.GetMaxID(CID, true, "tblROList", "AcctBatchNo", 0, 0, cnn, Web, ref err) + 1;
+                // This reads the next batch number from tblPayment, like the lookups in
+                // ExportPaymentDetail and ExportPaymentSplits.
+                int BatchNo = pub.sdr_sql.GetMaxID(CID, true, "tblPayment", "AcctBatchNo", 0, 0, cnn, Web, ref err) + 1;
 
                 for (int x = 0; x < arrPay.Length; x++)
                 {
@@ -930,10 +931,10 @@ namespace rw.dll
                 if (acctExpSet.acct.Software == 1)
                 {
                     string masFilename = null;
-                    // This file type matches the RO detail call (2), though customer rows are
-                    // written to it.
-                    masFilename = pub.cMAS.GetMASFilename(2, null, null, false, acctExpSet);
+                    // This is the customer file type (1), as in the other customer exports.
+                    masFilename = pub.cMAS.GetMASFilename(1, null, null, false, acctExpSet);
                     swMASCust = System.IO.File.CreateText(masFilename);
+                    swMASCust.WriteLine(pub.cMAS.MakeMASCustString(0, new cCust.Customer(), true, acctExpSet));
                 }
                 // QuickBooks
                 else if (acctExpSet.acct.Software == 2)
@@ -1051,12 +1052,13 @@ namespace rw.dll
                     cnn.Close();
                 }
 
-                // bSucceed stays true, so an exception trapped below still returns true.
+                // bSucceed is set to false when an exception is trapped below.
                 return bSucceed;
             }
             catch (Exception e)
             {
                 pub.sr.TrapError(e, CID, CompanyID, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                bSucceed = false;
 
                 if (sessionManager != null)
                 {
