@@ -611,7 +611,7 @@ namespace rw.dll
 					CnnOpen = true;
 				}
 				// The status form is shared through pub.fStatus. If an exception skips the Close
-				// below, the form stays shown and pub.fStatus is not cleared.
+				// below, the catch closes the form and clears pub.fStatus.
 				pub.fStatus = new fStatus(true);
 				pub.fStatus.MdiParent = pub.app.Owner;
 				pub.fStatus.Show();
@@ -695,6 +695,12 @@ namespace rw.dll
 			catch(Exception exc)
 			{
 				pub.sr.TrapError(exc, CID, CompanyID, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+				if(pub.fStatus != null)
+				{
+					pub.fStatus.Close();
+					pub.fStatus.Dispose();
+					pub.fStatus = null;
+				}
 			}
 			finally
 			{
@@ -702,6 +708,7 @@ namespace rw.dll
 				// same case in which it set the wait cursor.
 				if(CnnOpen)
 				{
+					cnn.Close();
 					Cursor.Current = Cursors.Default;
 				}
 			}
@@ -795,11 +802,18 @@ namespace rw.dll
 			catch(Exception exc)
 			{
 				pub.sr.TrapError(exc, CID, CompanyID, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+				if(pub.fStatus != null)
+				{
+					pub.fStatus.Close();
+					pub.fStatus.Dispose();
+					pub.fStatus = null;
+				}
 			}
 			finally
 			{
 				if(CnnOpen)
 				{
+					cnn.Close();
 					Cursor.Current = Cursors.Default;
 				}
 			}
@@ -918,11 +932,18 @@ namespace rw.dll
 			catch(Exception exc)
 			{
 				pub.sr.TrapError(exc, CID, CompanyID, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+				if(pub.fStatus != null)
+				{
+					pub.fStatus.Close();
+					pub.fStatus.Dispose();
+					pub.fStatus = null;
+				}
 			}
 			finally
 			{
 				if(CnnOpen)
 				{
+					cnn.Close();
 					Cursor.Current = Cursors.Default;
 				}
 			}
