@@ -94,6 +94,7 @@ namespace rw.dll
                 bool creditPartsExists = false;
                 bool creditTiresExists = false;
                 bool creditSubletExists = false;
+                bool creditFluidsExists = false;
 
                 // A memo with no order lines yields a single summary row. That row takes the
                 // memo's own Amount and ItemTypeID. An ItemTypeID outside the listed categories
@@ -179,7 +180,7 @@ namespace rw.dll
                                 break;
                             case pub.Item.Fluids:
                                 creditFluidsTotal += pub.sr.Round2((decimal)creditMemoArray[creditAryNo].order[j].QtyRec * creditMemoArray[creditAryNo].order[j].Cost);
-                                creditTiresExists = true;
+                                creditFluidsExists = true;
                                 break;
                             case pub.Item.Tires:
                                 creditTiresTotal += pub.sr.Round2((decimal)creditMemoArray[creditAryNo].order[j].QtyRec * creditMemoArray[creditAryNo].order[j].Cost);
@@ -252,6 +253,23 @@ namespace rw.dll
                         creditMemoArray[creditAryNo + 1].Amount = 0;
 
                         creditMemoArray[creditAryNo + 1].order[0].ItemTypeID = pub.Item.Sublet;
+                        creditAryNo++;
+                    }
+
+                    if (creditFluidsExists == true)
+                    {
+                        Array.Resize(ref creditMemoArray, creditMemoArray.Length + 1);
+                        creditMemoArray[creditAryNo + 1].supp = creditMemoArray[creditAryNo].supp;
+                        creditMemoArray[creditAryNo + 1].order = new cOrder.Order[1];
+
+                        creditMemoArray[creditAryNo + 1].CreditDate = creditMemoArray[creditAryNo].CreditDate;
+                        creditMemoArray[creditAryNo + 1].order[0].ROListID = creditMemoArray[creditAryNo].order[0].ROListID;
+                        creditMemoArray[creditAryNo + 1].order[0].StockQty = creditMemoArray[creditAryNo].order[0].StockQty;
+
+                        creditMemoArray[creditAryNo + 1].ItemTotal = creditFluidsTotal;
+                        creditMemoArray[creditAryNo + 1].Amount = 0;
+
+                        creditMemoArray[creditAryNo + 1].order[0].ItemTypeID = pub.Item.Fluids;
                         creditAryNo++;
                     }
                 }
@@ -475,6 +493,9 @@ namespace rw.dll
                             resultMessage = resultMessage + responseMessage1 + "\r\n";
                             resultMessage = resultMessage + "Severity: " + responseSeverity1;
                             MessageBox.Show(resultMessage);
+                            err = resultMessage;
+                            if (blnClosedConn == true) cnn.Close();
+                            return false;
                         }
                         break;
                 }
