@@ -669,6 +669,7 @@ namespace rw.dll
                 switch (acctExpSet.acct.Software)
                 {
                     case 1: // MAS
+                        txtFile = pub.cMAS.MakeMASPayDetString(pay, false, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
                         sw.WriteLine(txtFile);
                         break;
