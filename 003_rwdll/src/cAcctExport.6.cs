@@ -317,6 +317,7 @@ namespace rw.dll {
 				/// </summary>
 				private bool CheckDateInRange(DateTime dt,DateTime Start,DateTime End,bool All) {
 						bool res=false;
+						dt=dt.Date;
 						if (dt==Start || dt==End) res=true;
 						else if (dt>Start && dt<End) res=true;
 						else if (All) res=true;

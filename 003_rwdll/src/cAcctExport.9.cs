@@ -207,7 +207,7 @@ namespace rw.dll
 						DateTime dStart = Convert.ToDateTime(StartDate);
 						DateTime dEnd = Convert.ToDateTime(EndDate);
 						DateTime dPayment = Convert.ToDateTime(tempPayment.Date);
-						if (dPayment >= dStart && dPayment <= dEnd)
+						if (dPayment.Date >= dStart.Date && dPayment.Date <= dEnd.Date)
 						{
 							pay[i] = tempPayment;
 						}
@@ -232,10 +232,10 @@ namespace rw.dll
 				#endregion
 
 				// get payment summary.
-				cPayment.PaymentSummary paySummary = pub.cPayment.GetPaymentSummary(PaymentList, arrPayMethod);
+				cPayment.PaymentSummary paySummary = PaymentList == null ? default(cPayment.PaymentSummary) : pub.cPayment.GetPaymentSummary(PaymentList, arrPayMethod);
 
 				// iteration #2 - export data from each pay.
-				for (int i = 0; i <= PaymentList.Length - 1; i++)
+				for (int i = 0; PaymentList != null && i <= PaymentList.Length - 1; i++)
 				{
 					// open customer file.
 					if (cwriter == null)
@@ -391,8 +391,23 @@ namespace rw.dll
 			}
 			finally
 			{
+				if (pwriter != null)
+				{
+					pwriter.Close();
+				}
+				if (cwriter != null)
+				{
+					cwriter.Close();
+				}
+				if (pub.fStatus != null)
+				{
+					pub.fStatus.Close();
+					pub.fStatus.Dispose();
+					pub.fStatus = null;
+				}
 				if (Connected)
 				{
+					cnn.Close();
 					Cursor.Current = Cursors.Default;
 				}
 			}
@@ -691,6 +706,8 @@ namespace rw.dll
 						rec = rec + pay.cust.CustID + acct.FileDelim;
 						break;
 				}
+				// District
+				rec = rec + acct.FileDelim;
 				// CashTicket
 				rec = rec + pay.cust.CashTicket + acct.FileDelim;
 				// Sal
@@ -807,6 +824,8 @@ namespace rw.dll
 				rec = rec + pay.cust.OutsideSales + acct.FileDelim;
 				// Salesperson
 				rec = rec + pay.cust.Salesperson + acct.FileDelim;
+				// CarFax
+				rec = rec + acct.FileDelim;
 				// Carrier
 				rec = rec + pay.cust.Carrier + acct.FileDelim;
 				// AcctCode
