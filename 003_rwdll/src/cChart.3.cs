@@ -306,9 +306,9 @@ namespace rw.dll
                 labels[labels.Length - 1] = rw.dll.Properties.Resources.sOther;
             }
 
-            // This binds to the first series in the collection. That is the "series" added above
-            // only when the chart arrived with no series already defined.
-            chart.Series[0].Points.DataBindXY(labels, values);
+            // This binds by series name, so the points go to the "series" added above even when
+            // the chart arrived with other series already defined.
+            chart.Series["series"].Points.DataBindXY(labels, values);
         }
 
         /// <summary>
