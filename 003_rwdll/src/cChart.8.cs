@@ -49,9 +49,9 @@ namespace rw.dll {
                     // Turns the goal margin into a goal in dollars. It scales actual dollars by
                     // goal GP over actual GP. goals hold whole percents, hence the /100, while
                     // storeStats GP is a fraction. For example, $10,000 at 0.50 GP with a 60 goal
-                    // gives 10,000 × 0.60 / 0.50 = $12,000. An actual GP of zero makes this
-                    // decimal division throw DivideByZeroException.
-                    decimal laberDollarGoal = coStats.storeStats[i].LaborDollar * (Convert.ToDecimal(goals[i].GPLabor) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPLabor);
+                    // gives 10,000 × 0.60 / 0.50 = $12,000. An actual GP of zero gives a goal of
+                    // zero.
+                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPLabor) == 0 ? 0 : coStats.storeStats[i].LaborDollar * (Convert.ToDecimal(goals[i].GPLabor) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPLabor);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
@@ -139,9 +139,9 @@ namespace rw.dll {
                     // the labor chart.
                     chart.Series["seriesLastYear"].Points.AddXY(0, coStatsLastYear.storeStats[i].PartsDollar / coStats.DaysInMo * coStats.DaysFinishedInMo);
                     // Goal dollars are PartsDollar × (goal % / 100) / actual GP fraction. For
-                    // example, $8,000 at 0.40 with a 50 goal gives $10,000. The actual GPParts
-                    // must not be zero.
-                    decimal laberDollarGoal = coStats.storeStats[i].PartsDollar * (Convert.ToDecimal(goals[i].GPParts) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPParts);
+                    // example, $8,000 at 0.40 with a 50 goal gives $10,000. An actual GPParts
+                    // of zero gives a goal of zero.
+                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPParts) == 0 ? 0 : coStats.storeStats[i].PartsDollar * (Convert.ToDecimal(goals[i].GPParts) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPParts);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
@@ -220,8 +220,8 @@ namespace rw.dll {
                     // the month. DaysInMo must not be zero.
                     chart.Series["seriesLastYear"].Points.AddXY(0, coStatsLastYear.storeStats[i].SubletDollar / coStats.DaysInMo * coStats.DaysFinishedInMo);
                     // The dollar goal comes from the ratio of goal GP to actual GP. An actual
-                    // GPSublet of zero throws here.
-                    decimal laberDollarGoal = coStats.storeStats[i].SubletDollar * (Convert.ToDecimal(goals[i].GPSublet) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPSublet);
+                    // GPSublet of zero gives a goal of zero.
+                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPSublet) == 0 ? 0 : coStats.storeStats[i].SubletDollar * (Convert.ToDecimal(goals[i].GPSublet) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPSublet);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
@@ -300,8 +300,8 @@ namespace rw.dll {
                     // $6,000 over 30 days with 15 finished plots $3,000.
                     chart.Series["seriesLastYear"].Points.AddXY(0, coStatsLastYear.storeStats[i].FluidsDollar / coStats.DaysInMo * coStats.DaysFinishedInMo);
                     // Goal dollars are FluidsDollar × (goal % / 100) / actual GP fraction. An
-                    // actual GPFluids of zero throws here.
-                    decimal laberDollarGoal = coStats.storeStats[i].FluidsDollar * (Convert.ToDecimal(goals[i].GPFluids) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPFluids);
+                    // actual GPFluids of zero gives a goal of zero.
+                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPFluids) == 0 ? 0 : coStats.storeStats[i].FluidsDollar * (Convert.ToDecimal(goals[i].GPFluids) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPFluids);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;

@@ -108,9 +108,8 @@ namespace rw.dll
 
 					// This derives a dollar goal from the goal margin. For example, $10,000 sold
 					// at a 0.25 margin against a 30% goal gives 10000 * 0.30 / 0.25 = $12,000. A
-					// store with a margin of zero makes this decimal division throw
-					// DivideByZeroException.
-					decimal TiresGoal = (coStats.storeStats[l].TiresDollar*((decimal)goals[l].GPTires/100)/(decimal)coStats.storeStats[l].GPTires);
+					// store with a margin of zero gets a dollar goal of zero.
+					decimal TiresGoal = ((decimal)coStats.storeStats[l].GPTires == 0) ? 0 : (coStats.storeStats[l].TiresDollar*((decimal)goals[l].GPTires/100)/(decimal)coStats.storeStats[l].GPTires);
 
 					chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
 					chart.Series["seriesGoals"].Points.AddXY(0, TiresGoal);
