@@ -502,15 +502,6 @@ namespace rw.dll
                                 i[i.Length - 1] = arrCo[q].CompanyID;
                             }
                         }
-                        if (i == null)
-                        {
-                            i = new int[1];
-                        }
-                        else
-                        {
-                            Array.Resize(ref i, i.Length + 1);
-                        }
-                        i[i.Length - 1] = GetCompanyFromStoreName(arrCo, li.Value.ToString()).CompanyID;
                     }
                 }
             }
