@@ -94,8 +94,7 @@ namespace rw.dll
         void PopDailyReportsDataSet(ref DataSet ds, DailyReports daily, Boolean Web)
         {
             // This only covers the case of no rows at all. The new row's key comes from daily, not
-            // from the query, so daily.CID and daily.CompanyID must be set before saving a store
-            // that has no row yet.
+            // from the query; SaveDailyReports sets daily's CID and CompanyID from its arguments.
             if (ds.Tables[DB_TABLE].Rows.Count == 0)
             {
                 DataRow newRow = ds.Tables[DB_TABLE].NewRow();
@@ -267,7 +266,10 @@ namespace rw.dll
                 OleDbCommandBuilder cmd = new OleDbCommandBuilder(da);
 
                 da.Fill(ds, DB_TABLE);
-                PopDailyReportsDataSet(ref ds, daily, Web);
+                DailyReports keyed = daily;
+                keyed.CID = CID;
+                keyed.CompanyID = CompanyID;
+                PopDailyReportsDataSet(ref ds, keyed, Web);
                 da.Update(ds, DB_TABLE);
 
                 pub.sdr_sql.CloseSave(da, cmd, ds);
