@@ -186,8 +186,8 @@ public class cDefaults {
 	}
 
 	/// <summary>
-	/// Every key must have been set, normally by SetDefaultsToSession. The string fields call
-	/// ToString on the session value, so a missing key throws instead of giving an empty string.
+	/// Every key must have been set, normally by SetDefaultsToSession. The string fields use
+	/// Convert.ToString on the session value, so a missing or null value gives an empty string.
 	/// Web is not kept in the session and always comes back false.
 	/// </summary>
 	public Defaults GetDefaultsFromSession()
@@ -195,12 +195,12 @@ public class cDefaults {
 		Defaults def = new Defaults();
 		def.CID = Convert.ToInt32(HttpContext.Current.Session["DefCID"]);
 		def.CompanyID = Convert.ToInt32(HttpContext.Current.Session["DefCompanyID"]);
-		def.AreaCode = HttpContext.Current.Session["DefAreaCode"].ToString();
-		def.City = HttpContext.Current.Session["DefCity"].ToString();
+		def.AreaCode = Convert.ToString(HttpContext.Current.Session["DefAreaCode"]);
+		def.City = Convert.ToString(HttpContext.Current.Session["DefCity"]);
 		def.CityUp = Convert.ToBoolean(HttpContext.Current.Session["DefCityUp"]);
-		def.StateInit = HttpContext.Current.Session["DefStateInit"].ToString();
-		def.Zip = HttpContext.Current.Session["DefZip"].ToString();
-		def.CountryInit = HttpContext.Current.Session["DefCountryInit"].ToString();
+		def.StateInit = Convert.ToString(HttpContext.Current.Session["DefStateInit"]);
+		def.Zip = Convert.ToString(HttpContext.Current.Session["DefZip"]);
+		def.CountryInit = Convert.ToString(HttpContext.Current.Session["DefCountryInit"]);
 		def.AccessLevelID = Convert.ToInt32(HttpContext.Current.Session["DefAccessLevelID"]);
 		def.RateTypeID = Convert.ToInt32(HttpContext.Current.Session["DefRateTypeID"]);
 		def.CommParts = Convert.ToBoolean(HttpContext.Current.Session["DefCommParts"]);
@@ -211,11 +211,11 @@ public class cDefaults {
 		def.CommIncDisc = Convert.ToBoolean(HttpContext.Current.Session["DefCommIncDisc"]);
 		def.CommInv = (float)(Convert.ToDecimal(HttpContext.Current.Session["DefCommInv"]));
 		def.PayMethodID = Convert.ToInt32(HttpContext.Current.Session["DefPayMethodID"]);
-		def.TimeDue = HttpContext.Current.Session["DefTimeDue"].ToString();
-		def.SchedTime = HttpContext.Current.Session["DefSchedTime"].ToString();
+		def.TimeDue = Convert.ToString(HttpContext.Current.Session["DefTimeDue"]);
+		def.SchedTime = Convert.ToString(HttpContext.Current.Session["DefSchedTime"]);
 		def.PriceLevelID = Convert.ToInt32(HttpContext.Current.Session["DefPriceLevelID"]);
-		def.CustVar1Cap = HttpContext.Current.Session["DefCustVar1Cap"].ToString();
-		def.CustVar2Cap = HttpContext.Current.Session["DefCustVar2Cap"].ToString();
+		def.CustVar1Cap = Convert.ToString(HttpContext.Current.Session["DefCustVar1Cap"]);
+		def.CustVar2Cap = Convert.ToString(HttpContext.Current.Session["DefCustVar2Cap"]);
 		def.ContactTypeID = Convert.ToInt32(HttpContext.Current.Session["DefContactTypeID"]);
 		def.UseCoName = Convert.ToBoolean(HttpContext.Current.Session["DefUseCoName"]);
 		def.CustActive = Convert.ToBoolean(HttpContext.Current.Session["DefCustActive"]);
@@ -224,18 +224,18 @@ public class cDefaults {
 		def.Taxable = Convert.ToInt32(HttpContext.Current.Session["DefTaxable"]);
 		def.CreditLimitCust = Convert.ToDecimal(HttpContext.Current.Session["DefCreditLimitCust"]);
 		def.CreditLimitFleet = Convert.ToDecimal(HttpContext.Current.Session["DefCreditLimitFleet"]);
-		def.Make = HttpContext.Current.Session["DefMake"].ToString();
-		def.SOC = HttpContext.Current.Session["DefSOC"].ToString();
+		def.Make = Convert.ToString(HttpContext.Current.Session["DefMake"]);
+		def.SOC = Convert.ToString(HttpContext.Current.Session["DefSOC"]);
 		def.NSMonths = Convert.ToInt32(HttpContext.Current.Session["DefNSMonths"]);
 		def.NSMiles = Convert.ToInt32(HttpContext.Current.Session["DefNSMiles"]);
-		def.VehVar1Cap = HttpContext.Current.Session["DefVehVar1Cap"].ToString();
-		def.VehVar2Cap = HttpContext.Current.Session["DefVehVar2Cap"].ToString();
+		def.VehVar1Cap = Convert.ToString(HttpContext.Current.Session["DefVehVar1Cap"]);
+		def.VehVar2Cap = Convert.ToString(HttpContext.Current.Session["DefVehVar2Cap"]);
 		def.VehicleUp = Convert.ToBoolean(HttpContext.Current.Session["DefVehicleUp"]);
 		def.VehActive = Convert.ToBoolean(HttpContext.Current.Session["DefVehActive"]);
 		def.SendReminder = Convert.ToBoolean(HttpContext.Current.Session["DefSendReminder"]);
 		def.ROType = Convert.ToInt32(HttpContext.Current.Session["DefROType"]);
 		def.Terms = Convert.ToInt32(HttpContext.Current.Session["DefSuppTerms"]);
-		def.Updated = HttpContext.Current.Session["DefUpdated"].ToString();
+		def.Updated = Convert.ToString(HttpContext.Current.Session["DefUpdated"]);
 		return def;
 	}
 

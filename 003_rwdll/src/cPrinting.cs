@@ -227,11 +227,10 @@ namespace rw.dll
             // object as the default.
             printSettings.CID = Convert.ToInt32( HttpContext.Current.Session["PrintCID"] );
             printSettings.CompanyID = Convert.ToInt32( HttpContext.Current.Session["PrintCompanyID"] );
-            // A missing string key throws here, because ToString is called on null. Printers
-            // stored as DBNull come back as empty strings.
-            printSettings.InvPrinter = HttpContext.Current.Session["PrintInvPrinter"].ToString();
-            printSettings.RptPrinter = HttpContext.Current.Session["PrintRptPrinter"].ToString();
-            printSettings.PDFViewer = HttpContext.Current.Session["PrintPDFViewer"].ToString();
+            // A missing or null string key gives an empty string, as do printers stored as DBNull.
+            printSettings.InvPrinter = Convert.ToString(HttpContext.Current.Session["PrintInvPrinter"]);
+            printSettings.RptPrinter = Convert.ToString(HttpContext.Current.Session["PrintRptPrinter"]);
+            printSettings.PDFViewer = Convert.ToString(HttpContext.Current.Session["PrintPDFViewer"]);
             printSettings.InvLM = ( float ) Convert.ToDecimal( HttpContext.Current.Session["PrintInvLM"] );
             printSettings.InvRM = ( float ) Convert.ToDecimal( HttpContext.Current.Session["PrintInvRM"] );
             printSettings.InvTM = ( float ) Convert.ToDecimal( HttpContext.Current.Session["PrintInvTM"] );
@@ -299,7 +298,7 @@ namespace rw.dll
             printSettings.PreviewAcctExport = Convert.ToBoolean( HttpContext.Current.Session["PrintPreviewAcctExport"] );
             printSettings.PreviewPDF = Convert.ToBoolean( HttpContext.Current.Session["PrintPreviewPDF"] );
             printSettings.PreviewZoom = Convert.ToInt32( HttpContext.Current.Session["PrintPreviewZoom"] );
-            printSettings.Updated = HttpContext.Current.Session["PrintUpdated"].ToString();
+            printSettings.Updated = Convert.ToString(HttpContext.Current.Session["PrintUpdated"]);
             return printSettings;
         }
 
