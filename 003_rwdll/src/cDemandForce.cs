@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Security;
@@ -640,7 +641,7 @@ namespace rw.dll
         }
 
         /// <summary>
-        /// Produces a short date in the current culture for the SQL text. Input that cannot be
+        /// Produces a month-first date (MM/dd/yyyy) for the SQL text. Input that cannot be
         /// parsed gives an empty string.
         /// </summary>
         private string SqlDate(string value)
@@ -648,7 +649,7 @@ namespace rw.dll
             DateTime dt;
             if (DateTime.TryParse(value, out dt))
             {
-                return dt.ToShortDateString();
+                return dt.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             }
             return "";
         }
@@ -691,7 +692,7 @@ namespace rw.dll
 
             //append Firmographics
             xmlElem = xmlDoc.CreateElement("Firmographics");
-            xmlElem.SetAttribute("name", SecurityElement.Escape(co.CoName));
+            xmlElem.SetAttribute("name", co.CoName);
             xmlElem.SetAttribute("address1", co.Add1);
             xmlElem.SetAttribute("address2", co.Add2);
             xmlElem.SetAttribute("city", co.City);
@@ -1369,6 +1370,7 @@ namespace rw.dll
                                 }
 
                                 theArray[theArray.Length - 1].ROLineID = dfRO.roLine[i].ROLineID;
+                                theArray[theArray.Length - 1].ItemTypeID = dfRO.roLine[i].ItemTypeID;
                                 switch (dfRO.roLine[i].ItemTypeID)
                                 {
                                     case 2:

@@ -142,8 +142,10 @@ namespace Tests.Rw
 
 				s.Answer(rw.dll.Properties.Resources.dfSendCap, "Yes");
 				s.Answer(rw.dll.Properties.Resources.dfNoUploaderCap, "OK");	// DFLink, which sends the file, isn't installed
+				P.co.CoName = "Smith & Sons Auto";
 				Call(s.main, "tsmiDemandforce_Click");
 				var custs = System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract.xml").Descendants("Customer").ToList();
+				Assert.Equal("Smith & Sons Auto", System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract.xml").Descendants("Firmographics").Single().Attribute("name").Value);
 				Assert.Equal(new[] { "1-1:1-1", "1-2:1-2" }, custs.Select(c => c.Attribute("id").Value + ":" + string.Join(",", c.Elements("Vehicle").Select(v => v.Attribute("id").Value))));
 				Assert.Matches("^" + DateTime.Today.ToString("yyyy-MM-dd") + @"T00:00:00[+-]\d\d:\d\d$", custs[0].Attribute("lastVisit").Value);
 				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "40.00" && t.Attribute("description").Value == "BP-114 Brake pads"));
