@@ -1353,7 +1353,7 @@ namespace rw.dll
 
 		public void GetSalarySQL(int CID, ref string where, ref string order)
 		{
-			where = " WHERE PayTypeID = 4 AND NOT Active = 0 AND ReleaseDate IS NULL";
+			where = " WHERE CID = " + CID + " AND PayTypeID = 4 AND NOT Active = 0 AND ReleaseDate IS NULL";
 			order = " ORDER BY EmpCode";
 		}
 
@@ -2027,7 +2027,7 @@ namespace rw.dll
 								techRpt.TotalHrsBilled += HrsBilled;
 							}
 						}
-						techRpt.tech[e].LaborTotal += Retail;
+						techRpt.tech[e].LaborTotal = Retail;
 						techRpt.TotalRetail += Retail;
 						techRpt.TotalCost += Cost;
 						techRpt.TotalHrsWorked += HrsWorked;
@@ -2347,9 +2347,12 @@ namespace rw.dll
 									case -1:
 										if (orig == servWri.Length - 1 || (orig < servWri.Length - 1 && servWri[orig].emp.EmpCode != servWri[orig + 1].emp.EmpCode))
 										{
+											if (!made)
+											{
+												arrServWri[count] = servWri[orig];
+												count++;
+											}
 											made = true; 
-											arrServWri[count] = servWri[orig];
-											count++;
 											arrServWri[count] = swSplit[split];
 											swSplit[split].Remove = true;
 											count++;
@@ -2370,6 +2373,18 @@ namespace rw.dll
 						count++;
 					}
 					made = false;
+				}
+				for (int split = 0; split <= swSplit.Length - 1; split++)
+				{
+					for (int next = split; next <= swSplit.Length - 1; next++)
+					{
+						if (swSplit[next].Remove == false && swSplit[next].emp.EmpCode == swSplit[split].emp.EmpCode)
+						{
+							arrServWri[count] = swSplit[next];
+							swSplit[next].Remove = true;
+							count++;
+						}
+					}
 				}
 			}
 			return arrServWri;

@@ -70,5 +70,21 @@ namespace Tests.Rw
 				Assert.Equal(70, Enumerable.Range(1, 70).Count(i => (one + two).Contains("PN-" + i + " ")));
 			}
 		}
+
+		// The technician report's data (cEmp.GetTechRpt): a labor line of 1.5 hours billed and worked at 100 an hour
+		[Fact]
+		public void TechReportLineLaborTotalIsTheLinesRetail()
+		{
+			using (var shop = new Shop())
+			{
+				var emp = new cEmp.Employee { EmpID = 1, EmpCode = "T1" };
+				var tech = new[] { new cEmp.ROTechnician { emp = emp, HrsBilled = 1.5f, HrsWorked = 1.5f, Amount = 1.5f, Rate = 100m, TechRate = 20m } };
+				cEmp.Payroll[] pr = null;
+				cEmp.TechnicianReport techRpt = pub.cEmp.GetTechRpt(Shop.CID, shop.co.CompanyID, tech, ref pr, new[] { emp }, 1, false, false, 0, false, true, 0, false);
+
+				Assert.Equal(150m, techRpt.TotalRetail);
+				Assert.Equal(150m, techRpt.tech[0].LaborTotal);
+			}
+		}
 	}
 }
