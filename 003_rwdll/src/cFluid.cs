@@ -667,7 +667,7 @@ namespace rw.dll
 
             bool Open = false;
 
-            string strQry = "SELECT * FROM tblFluid WHERE Title = '" + SqlText(Title) + "'";
+            string strQry = "SELECT * FROM tblFluid WHERE CID = " + CID + " AND Title = '" + SqlText(Title) + "'";
 
             try
             {
@@ -942,6 +942,7 @@ namespace rw.dll
                 // All-Locations
 
                 int SaveCoID = fluid.stat[0].CompanyID;  // Remember
+                var SaveQOH = fluid.stat[0].QOH;  // Remember
                 int CoCount = 1;
                 cPart.PFTStat[] Stat = null;
 
@@ -978,6 +979,7 @@ namespace rw.dll
                         if ((New) || ChecktblFluidStatExists(Stat, arrCo[Count].CompanyID))
                         {
                             // Set Qty to Zero in New Locations; NOTE "New" equals not false
+                            fluid.stat[0].QOH = SaveQOH;
                             if ((New) && (fluid.stat[0].CompanyID != CompanyID))
                             {
                                 fluid.stat[0].QOH = 0;
@@ -988,6 +990,7 @@ namespace rw.dll
                 }
 
                 fluid.stat[0].CompanyID = SaveCoID;  // Restore
+                fluid.stat[0].QOH = SaveQOH;  // Restore
 
                 // Close DataAdapter, Command and DataSet
                 pub.sdr_sql.CloseSave(da, comBuild, ds);
@@ -1741,13 +1744,13 @@ namespace rw.dll
             if (!(cnn.ConnectionString.IndexOf("SQLOLEDB") == -1))
             {
                 strQry = "UPDATE tblFluidStat SET QtyOnOrder = QtyOnOrder + " + Qty + 
-                    ", Updated = CONVERT(DATETIME, '" + DateTime.Now.ToString() + "') WHERE CompanyID = " +
+                    ", Updated = CONVERT(DATETIME, '" + DateTime.Now.ToString() + "') WHERE CID = " + CID + " AND CompanyID = " +
                     CompanyID + " AND FluidID = " + FluidID;
             }
             else
             {
                 strQry = "UPDATE tblFluidStat SET QtyOnOrder = QtyOnOrder + " + Qty + ", Updated = #" +
-                    DateTime.Now.ToString() + "# WHERE CompanyID = " + CompanyID + " AND FluidID = " + FluidID;
+                    DateTime.Now.ToString() + "# WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND FluidID = " + FluidID;
             }
 
             return pub.sdr_sql.ExecuteQuery(strQry, cnn, false, Web, ref err);

@@ -958,6 +958,7 @@ namespace rw.dll
 
                 //save stat
                 CurCompanyID = part.stat[0].CompanyID;
+                var SaveQOH = part.stat[0].QOH;
                 int RecCount = 1;
                 cPart.PFTStat[] curStats = null;
                 if (AllLoc)
@@ -979,6 +980,7 @@ namespace rw.dll
                         part.stat[0].CompanyID = arrCo[i].CompanyID;
                         if (New || CheckPartStatExists(curStats, arrCo[i].CompanyID))
                         {
+                            part.stat[0].QOH = SaveQOH;
                             if (New && part.stat[0].CompanyID != CompanyID)
                             {
                                 part.stat[0].QOH = 0;
@@ -988,6 +990,7 @@ namespace rw.dll
                     }
                 }
                 part.stat[0].CompanyID = CurCompanyID;
+                part.stat[0].QOH = SaveQOH;
                 pub.sdr_sql.CloseSave(da, cb, ds);
                 if (part.inter != null)
                 {

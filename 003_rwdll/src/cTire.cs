@@ -763,6 +763,7 @@ namespace rw.dll
                 // Update tblTireStat
                 //
                 int coID = tire.stat[0].CompanyID;
+                var SaveQOH = tire.stat[0].QOH;
                 int AllLocCount = 1;
                 cPart.PFTStat[] stat = null;
                 if (AllLoc == true)     // save all locations in at the same time
@@ -783,6 +784,7 @@ namespace rw.dll
                         tire.stat[0].CompanyID = arrCo[i].CompanyID;
                         if (New == true || CheckTireStatExists(stat, arrCo[i].CompanyID) == true)
                         {
+                            tire.stat[0].QOH = SaveQOH;
                             if (New == true && tire.stat[0].CompanyID != CompanyID)
                             {
                                 tire.stat[0].QOH = 0;
@@ -792,6 +794,7 @@ namespace rw.dll
                     }
                 }
                 tire.stat[0].CompanyID = coID;
+                tire.stat[0].QOH = SaveQOH;
                 pub.sdr_sql.CloseSave(da, daCB, ds);
                 return true;
             }
