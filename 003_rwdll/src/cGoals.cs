@@ -297,7 +297,7 @@ namespace rw.dll{
 			ref string err){
 			try{
 				OleDbConnection cn=new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" +
-					"Data Source="+pub.app.DataPath+"Goals.xls;Extended Properties=Excel 8.0;");
+					"Data Source="+file+";Extended Properties=Excel 8.0;");
 				cn.Open();
 				string strSQL = "SELECT * FROM [Goals$]";
 				OleDbDataAdapter da = new OleDbDataAdapter(strSQL, cn);
@@ -310,9 +310,9 @@ namespace rw.dll{
 				for(int i=0; i <= (goals.Length-1);i++){
 					goals[i].Sales=System.Convert.ToDecimal(ds.Tables["Goals"].Rows[i+2][1]);
 					goals[i].CarCount=System.Convert.ToInt32(ds.Tables["Goals"].Rows[i+2][2]);
-					goals[i].AvgTicket=System.Convert.ToInt32(ds.Tables["Goals"].Rows[i+2][3]);
+					goals[i].AvgTicket=System.Convert.ToDecimal(ds.Tables["Goals"].Rows[i+2][3]);
 					goals[i].HoursCount=((float)(System.Convert.ToDecimal(ds.Tables["Goals"].Rows[i+2][4])));
-					goals[i].HrsPerRO=System.Convert.ToInt32(ds.Tables["Goals"].Rows[i+2][5]);
+					goals[i].HrsPerRO=((float)(System.Convert.ToDecimal(ds.Tables["Goals"].Rows[i+2][5])));
 					goals[i].EstOverhead=(System.Convert.ToDecimal(ds.Tables["Goals"].Rows[i+2][6]));
 					goals[i].SpiffsCount=System.Convert.ToInt32(ds.Tables["Goals"].Rows[i+2][7]);
 					goals[i].ELR=System.Convert.ToDecimal(ds.Tables["Goals"].Rows[i+2][8]);
