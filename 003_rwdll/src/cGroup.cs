@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Web.UI.WebControls;
 
@@ -122,11 +123,11 @@ namespace rw.dll
 
             if (cnn.ConnectionString.IndexOf("SQLOLEDB") == -1) // Access
             {
-                sql = "UPDATE tblGroups SET " + type1 + " = " + i + ", Updated = #" + DateTime.Now + "#" + where;
+                sql = "UPDATE tblGroups SET " + type1 + " = " + i + ", Updated = #" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#" + where;
             }
             else // SQL
             {
-                sql = "UPDATE tblGroups SET " + type1 + " = " + i + ", Updated = CONVERT(DATETIME, '" + DateTime.Now + "')" + where;
+                sql = "UPDATE tblGroups SET " + type1 + " = " + i + ", Updated = CONVERT(DATETIME, '" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')" + where;
             }
 
             pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
