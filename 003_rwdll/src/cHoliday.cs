@@ -475,6 +475,11 @@ namespace rw.dll
         /// </summary>
         public bool CheckHolidayClosed(DateTime dt, int Year, Holidays[] arrHoliday)
         {
+            if (arrHoliday == null)
+            {
+                return false;
+            }
+
             Holidays holiday = CheckHoliday(arrHoliday, dt, Year);
 
             if (holiday.HolidayID != 0 && holiday.Closed)
@@ -663,7 +668,7 @@ namespace rw.dll
         {
             Holidays holiday = new Holidays();
 
-            for (int i = 0; i <= arrHoliday.Length - 1; i++)
+            for (int i = 0; arrHoliday != null && i <= arrHoliday.Length - 1; i++)
             {
                 if (HolidayID == arrHoliday[i].HolidayID)
                 {
