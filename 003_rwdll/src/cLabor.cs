@@ -795,6 +795,7 @@ namespace rw.dll
             decimal laborPartTot = CalcLaborPartTotal(labor, pk,
                 PriceLevel, FleetDiscountP);
             decimal EstOthTot = labor.EstOther;
+            CalcEstOther = CalcEstOther && labor.EstOther == 0;
             //Tax
             cRO.RODiscount nilRODisc = new cRO.RODiscount();
             var hazwaste = (CalcEstOther) ? (price.HazWasteAutoCharge) ? 
