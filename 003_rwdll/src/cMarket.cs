@@ -3,6 +3,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Reflection;
 using System;
+using System.Globalization;
 
 namespace rw.dll
 {
@@ -362,11 +363,11 @@ namespace rw.dll
             {
                 if (cnn.ConnectionString.IndexOf("SQLOLEDB") != -1)
                 {
-                    where = where + " AND (EndDate IS NULL OR EndDate >= CONVERT(DATETIME, '" + DateTime.Now.ToShortDateString() + "')) ";
+                    where = where + " AND (EndDate IS NULL OR EndDate >= CONVERT(DATETIME, '" + DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')) ";
                 }
                 else
                 {
-                    where = where + " AND (EndDate >= #" + DateTime.Now.ToShortDateString() + "#) ";
+                    where = where + " AND (EndDate IS NULL OR EndDate >= #" + DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "#) ";
                 }
 
             }
@@ -552,7 +553,7 @@ namespace rw.dll
             {
                 if (Type == 0)
                 {
-                    if (inCustID != marketRptDet[inC].roMarket.custRef.CustID)
+                    if (marketReport.itemTotals == null || inCustID != marketRptDet[inC].roMarket.custRef.CustID)
                     {
                         if (marketReport.itemTotals == null)
                         {
@@ -568,7 +569,7 @@ namespace rw.dll
                 }
                 else if (Type == 1)
                 {
-                    if (inMarketID != marketRptDet[inC].roMarket.market1.MarketingID)
+                    if (marketReport.itemTotals == null || inMarketID != marketRptDet[inC].roMarket.market1.MarketingID)
                     {
                         inCompanyID = 0;
 
@@ -584,7 +585,7 @@ namespace rw.dll
                         inMarketID = marketRptDet[inC].roMarket.market1.MarketingID;
 
                     }
-                    if (inCompanyID != marketRptDet[inC].roList.CompanyID)
+                    if (marketReport.itemTotals[marketReport.itemTotals.Length - 1].coTotals == null || inCompanyID != marketRptDet[inC].roList.CompanyID)
                     {
                         if (marketReport.itemTotals[marketReport.itemTotals.Length - 1].coTotals == null)
                         {
