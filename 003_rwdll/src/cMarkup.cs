@@ -201,8 +201,8 @@ namespace rw.dll
 
 		/// <summary>
 		/// Rebuilds the settings from the values stored by SetMarkupToSession. A missing numeric or
-		/// flag key reads as 0 or false. MarkupUpdated must be present, because ToString is called
-		/// on it directly. Web has no session key, so it always comes back false.
+		/// flag key reads as 0 or false. A missing or null MarkupUpdated reads as an empty
+		/// string. Web has no session key, so it always comes back false.
 		/// </summary>
 		public Markups GetMarkupFromSession()
 		{
@@ -255,7 +255,7 @@ namespace rw.dll
 			markup.TireLevel3				= (float)Convert.ToDecimal(HttpContext.Current.Session["MarkupTireLevel3"]);
 			markup.TireRetail				= (float)Convert.ToDecimal(HttpContext.Current.Session["MarkupTireRetail"]);
 			markup.TireList					= (float)Convert.ToDecimal(HttpContext.Current.Session["MarkupTireList"]);
-			markup.Updated					= HttpContext.Current.Session["MarkupUpdated"].ToString();
+			markup.Updated					= Convert.ToString(HttpContext.Current.Session["MarkupUpdated"]);
 
 			return markup;
 		}
@@ -313,7 +313,7 @@ namespace rw.dll
 			HttpContext.Current.Session["MarkupTireLevel3"]			= markup.TireLevel3;
 			HttpContext.Current.Session["MarkupTireRetail"]			= markup.TireRetail;
 			HttpContext.Current.Session["MarkupTireList"]			= markup.TireList;
-			// A null Updated stored here makes GetMarkupFromSession throw when it reads this key.
+			// A null Updated stored here reads back as an empty string in GetMarkupFromSession.
 			HttpContext.Current.Session["MarkupUpdated"]			= markup.Updated;
 		}
 
