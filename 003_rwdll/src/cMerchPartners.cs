@@ -155,7 +155,7 @@ namespace rw.dll
                     if (idx != -1)
                     {
                         idx2 = response.IndexOf("\r\n", idx);
-                        pay.PaySig = "MPT-" + response.Substring(idx + 10, idx2 - (idx + 10));
+                        pay.PaySig = "MPT-" + (idx2 == -1 ? response.Substring(idx + 10).Trim() : response.Substring(idx + 10, idx2 - (idx + 10)));
                     }
 
                     ApprovalStatus = 1; //PAID
