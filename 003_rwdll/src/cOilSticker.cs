@@ -69,20 +69,22 @@ namespace rw.dll {
     ds.Tables[DB_TABLE].Rows[0]["CID"] = oil.CID;
     ds.Tables[DB_TABLE].Rows[0]["CompanyID"] = oil.CompanyID;
    }
-   // Only Rows[0] is written. When SaveOilSticker runs with All, the query can return several
-   // companies' rows, but only the first one is changed.
-   ds.Tables[DB_TABLE].Rows[0]["OilLM"] = oil.OilLM;
-   ds.Tables[DB_TABLE].Rows[0]["OilRM"] = oil.OilRM;
-   ds.Tables[DB_TABLE].Rows[0]["OilTM"] = oil.OilTM;
-   ds.Tables[DB_TABLE].Rows[0]["OilBM"] = oil.OilBM;
-   ds.Tables[DB_TABLE].Rows[0]["OilHeight"] = oil.OilHeight;
-   ds.Tables[DB_TABLE].Rows[0]["OilWidth"] = oil.OilWidth;
-   ds.Tables[DB_TABLE].Rows[0]["TemplateID"] = oil.TemplateID;
-   ds.Tables[DB_TABLE].Rows[0]["Message"] = pub.sr.EmptyToDBNull(oil.Message);
-   ds.Tables[DB_TABLE].Rows[0]["OilPrinter"] = pub.sr.EmptyToDBNull(oil.OilPrinter);
-   ds.Tables[DB_TABLE].Rows[0]["Preview"] = oil.Preview;
-   ds.Tables[DB_TABLE].Rows[0]["Web"] = Web;
-   ds.Tables[DB_TABLE].Rows[0]["Updated"] = pub.sr.EmptyToDBNull(oil.Updated);
+   // Every returned row is written. When SaveOilSticker runs with All, the query can return several
+   // companies' rows, and each one is changed.
+   for (int r = 0; r < ds.Tables[DB_TABLE].Rows.Count; r++) {
+    ds.Tables[DB_TABLE].Rows[r]["OilLM"] = oil.OilLM;
+    ds.Tables[DB_TABLE].Rows[r]["OilRM"] = oil.OilRM;
+    ds.Tables[DB_TABLE].Rows[r]["OilTM"] = oil.OilTM;
+    ds.Tables[DB_TABLE].Rows[r]["OilBM"] = oil.OilBM;
+    ds.Tables[DB_TABLE].Rows[r]["OilHeight"] = oil.OilHeight;
+    ds.Tables[DB_TABLE].Rows[r]["OilWidth"] = oil.OilWidth;
+    ds.Tables[DB_TABLE].Rows[r]["TemplateID"] = oil.TemplateID;
+    ds.Tables[DB_TABLE].Rows[r]["Message"] = pub.sr.EmptyToDBNull(oil.Message);
+    ds.Tables[DB_TABLE].Rows[r]["OilPrinter"] = pub.sr.EmptyToDBNull(oil.OilPrinter);
+    ds.Tables[DB_TABLE].Rows[r]["Preview"] = oil.Preview;
+    ds.Tables[DB_TABLE].Rows[r]["Web"] = Web;
+    ds.Tables[DB_TABLE].Rows[r]["Updated"] = pub.sr.EmptyToDBNull(oil.Updated);
+   }
   }//PopOilStickerDataSet
 
   //----------------------------
