@@ -729,6 +729,9 @@ namespace rw.dll
             o.PrintEmailOnRO = Convert.ToBoolean(HttpContext.Current.Session["OptPrintEmailOnRO"]);
             o.PrintInvoiceNo = Convert.ToBoolean(HttpContext.Current.Session["OptPrintInvoiceNo"]);
             o.PrintDiscWar = Convert.ToBoolean(HttpContext.Current.Session["OptPrintDiscWar"]);
+            o.HideCustOnTechWrk = Convert.ToBoolean(HttpContext.Current.Session["OptHideCustOnTechWrk"]);
+            o.ShowVehHxStart = Convert.ToBoolean(HttpContext.Current.Session["OptShowVehHxStart"]);
+            o.ShowVehHxFinish = Convert.ToBoolean(HttpContext.Current.Session["OptShowVehHxFinish"]);
             o.HideRev = Convert.ToBoolean(HttpContext.Current.Session["OptHideRev"]);
             o.HideRec = Convert.ToBoolean(HttpContext.Current.Session["OptHideRec"]);
             o.RequireSupplier = Convert.ToBoolean(HttpContext.Current.Session["OptRequireSupplier"]);
@@ -892,6 +895,9 @@ namespace rw.dll
             HttpContext.Current.Session["OptPrintEmailOnRO"] = opt.PrintEmailOnRO;
             HttpContext.Current.Session["OptPrintInvoiceNo"] = opt.PrintInvoiceNo;
             HttpContext.Current.Session["OptPrintDiscWar"] = opt.PrintDiscWar;
+            HttpContext.Current.Session["OptHideCustOnTechWrk"] = opt.HideCustOnTechWrk;
+            HttpContext.Current.Session["OptShowVehHxStart"] = opt.ShowVehHxStart;
+            HttpContext.Current.Session["OptShowVehHxFinish"] = opt.ShowVehHxFinish;
             HttpContext.Current.Session["OptHideRev"] = opt.HideRev;
             HttpContext.Current.Session["OptHideRec"] = opt.HideRec;
             HttpContext.Current.Session["OptRequireSupplier"] = opt.RequireSupplier;
@@ -1068,13 +1074,13 @@ namespace rw.dll
 			    }
 			    else
 			    {
-				    sql = "SELECT * FROM " + DB_TABLE + " WHERE CID = " + CID;
+				    sql = "SELECT * FROM " + DB_TABLE + " WHERE CID = " + CID + " ORDER BY CID, CompanyID";
 			    }
 
 		    }
 		    else
 		    {
-			    sql = "SELECT * FROM " + DB_TABLE;
+			    sql = "SELECT * FROM " + DB_TABLE + " ORDER BY CID, CompanyID";
 		    }
 		    try
 		    {
@@ -1129,13 +1135,13 @@ namespace rw.dll
 					    }
 					    else
 					    {
-						    sql = "SELECT * FROM " + DB_TABLE_RO + " WHERE CID = " + CID;
+						    sql = "SELECT * FROM " + DB_TABLE_RO + " WHERE CID = " + CID + " ORDER BY CID, CompanyID";
 					    }
 
 				    }
 				    else
 				    {
-					    sql = "SELECT * FROM " + DB_TABLE_RO;
+					    sql = "SELECT * FROM " + DB_TABLE_RO + " ORDER BY CID, CompanyID";
 				    }
 
 				    cmd = new OleDbCommand(sql, cnn);
@@ -1171,13 +1177,13 @@ namespace rw.dll
 					    }
 					    else
 					    {
-						    sql = "SELECT * FROM " + DB_TABLE_SI + " WHERE CID = " + CID;
+						    sql = "SELECT * FROM " + DB_TABLE_SI + " WHERE CID = " + CID + " ORDER BY CID, CompanyID";
 					    }
 
 				    }
 				    else
 				    {
-					    sql = "SELECT * FROM " + DB_TABLE_SI;
+					    sql = "SELECT * FROM " + DB_TABLE_SI + " ORDER BY CID, CompanyID";
 				    }
 
 				    cmd = new OleDbCommand(sql, cnn);
