@@ -178,7 +178,7 @@ namespace rw.dll
 				SQL = "UPDATE tblROLine SET SupplierID = 0, OrderID = 0, StatusID = 1, Updated = CONVERT(DATETIME, '" + System.DateTime.Now + "') " + sWHERE;
 			}
 			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
-			SQL = "DELETE FROM tblOrders WHERE CompanyID = " + CompanyID + " AND OrderID = " + OrderID;
+			SQL = "DELETE FROM tblOrders WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND OrderID = " + OrderID;
 			pub.sdr_sql.ExecuteQuery(CID, CompanyID, SQL, cnn, false, Web, ref err);
 			return true;
 		}
