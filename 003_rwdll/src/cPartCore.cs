@@ -446,7 +446,9 @@ namespace rw.dll
 			if (SupplierID != 0)
 				where += " AND tblPartCore.SupplierID = " + SupplierID + " ";
 
-			sql = "SELECT PartCoreID, CompanyID, tblPartCore.SupplierID, Complete, RecDate, RetDate, Qty, PartNo, Description, Core, CoName FROM tblPartCore LEFT OUTER JOIN tblSupplier ON tblPartCore.SupplierID = tblSupplier.SupplierID " + where;
+			where += " AND tblPartCore.CID = " + CID + " ";
+
+			sql = "SELECT PartCoreID, CompanyID, tblPartCore.SupplierID, Complete, RecDate, RetDate, Qty, PartNo, Description, Core, CoName FROM tblPartCore LEFT OUTER JOIN tblSupplier ON (tblPartCore.SupplierID = tblSupplier.SupplierID) AND (tblPartCore.CID = tblSupplier.CID) " + where;
 
 			return sql;
 		}
