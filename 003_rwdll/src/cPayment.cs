@@ -571,7 +571,7 @@ namespace rw.dll
                         }
                         else
                         {
-                            where = where + " AND CompanyID = " + CompanyID + " AND Void = 0 AND TransDate >= #" + SqlDate(Start) + "# AND TransDate <= #" + SqlDate(End) + "#";
+                            where = where + " AND Void = 0 AND TransDate >= #" + SqlDate(Start) + "# AND TransDate <= #" + SqlDate(End) + "#";
                         }
                     }
                     break;
@@ -593,7 +593,7 @@ namespace rw.dll
                         order = " ORDER BY PayMethodID, CompanyID, PaymentID";
                     }
                     break;
-                case 2: //Payments Distribution
+                case 2: //Voided Pay
                     {
                         if (AllLocCoIDs != null)
                         {
