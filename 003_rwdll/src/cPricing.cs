@@ -216,6 +216,9 @@ namespace rw.dll
       price.AvgLaborCost = Convert.ToDecimal(HttpContext.Current.Session["PriceAvgLaborCost"]);
       price.LaborCostCalcFrom = Convert.ToInt32(HttpContext.Current.Session["PriceLaborCostCalcFrom"]);
       price.LaborCostBasedOn = Convert.ToInt32(HttpContext.Current.Session["PriceLaborCostBasedOn"]);
+      price.Level1 = Convert.ToString(HttpContext.Current.Session["PriceLevel1"]);
+      price.Level2 = Convert.ToString(HttpContext.Current.Session["PriceLevel2"]);
+      price.Level3 = Convert.ToString(HttpContext.Current.Session["PriceLevel3"]);
       price.MPAutoCharge = Convert.ToBoolean(HttpContext.Current.Session["PriceMPAutoCharge"]);
       price.MPParts = Convert.ToBoolean(HttpContext.Current.Session["PriceMPParts"]);
       price.MPLabor = Convert.ToBoolean(HttpContext.Current.Session["PriceMPLabor"]);
@@ -236,6 +239,7 @@ namespace rw.dll
       price.InterestPercent = (float)Convert.ToDecimal(HttpContext.Current.Session["PriceInterestPercent"]);
       price.InterestDays = Convert.ToInt32(HttpContext.Current.Session["PriceInterestDays"]);
       price.CashDrawer = Convert.ToDecimal(HttpContext.Current.Session["PriceCashDrawer"]);
+      price.CashCommPort = Convert.ToString(HttpContext.Current.Session["PriceCashCommPort"]);
       price.MaxDiscount = Convert.ToDecimal(HttpContext.Current.Session["PriceMaxDiscount"]);
       price.UseMargins = Convert.ToBoolean(HttpContext.Current.Session["PriceUseMargins"]);
       price.UseLaborMatrix = Convert.ToBoolean(HttpContext.Current.Session["PriceUseLaborMatrix"]);
@@ -249,9 +253,7 @@ namespace rw.dll
       price.laborMatrix.Level3Factor = (float)Convert.ToDecimal(HttpContext.Current.Session["PriceLMLevel3Factor"]);
       price.laborMatrix.RetailFactor = (float)Convert.ToDecimal(HttpContext.Current.Session["PriceLMRetailFactor"]);
       price.laborMatrix.ListFactor = (float)Convert.ToDecimal(HttpContext.Current.Session["PriceLMListFactor"]);
-      // This throws if PriceUpdated was never set in the session, so SetPricingToSession must run
-      // first.
-      price.Updated = HttpContext.Current.Session["PriceUpdated"].ToString();
+      price.Updated = Convert.ToString(HttpContext.Current.Session["PriceUpdated"]);
       return price;
     }
 
@@ -290,6 +292,7 @@ namespace rw.dll
       HttpContext.Current.Session["PriceInterestPercent"] = price.InterestPercent;
       HttpContext.Current.Session["PriceInterestDays"] = price.InterestDays;
       HttpContext.Current.Session["PriceCashDrawer"] = price.CashDrawer;
+      HttpContext.Current.Session["PriceCashCommPort"] = price.CashCommPort;
       HttpContext.Current.Session["PriceMaxDiscount"] = price.MaxDiscount;
       HttpContext.Current.Session["PriceUseMargins"] = price.UseMargins;
       HttpContext.Current.Session["PriceUseLaborMatrix"] = price.UseLaborMatrix;
@@ -529,9 +532,9 @@ namespace rw.dll
       string sql = null;
       string str2 = " WHERE CID = " + CID + " AND Fixed = 0 ";
       if (cnn.ConnectionString.IndexOf("SQLOLEDB") != -1)
-        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1 + ", RateLevel2 = " + Level2 + ", RateLevel3 = " + Level3 + ", RateRetail = " + Retail + ", RateList = " + List + ", Updated = CONVERT(DATETIME, '" + DateTime.Now.ToShortDateString() + "')" + str2;
+        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1.ToString(CultureInfo.InvariantCulture) + ", RateLevel2 = " + Level2.ToString(CultureInfo.InvariantCulture) + ", RateLevel3 = " + Level3.ToString(CultureInfo.InvariantCulture) + ", RateRetail = " + Retail.ToString(CultureInfo.InvariantCulture) + ", RateList = " + List.ToString(CultureInfo.InvariantCulture) + ", Updated = CONVERT(DATETIME, '" + DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')" + str2;
       else
-        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1 + ", RateLevel2 = " + Level2 + ", RateLevel3 = " + Level3 + ", RateRetail = " + Retail + ", RateList = " + List + ", Updated = #" + DateTime.Now.ToShortDateString() + "#" + str2;
+        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1.ToString(CultureInfo.InvariantCulture) + ", RateLevel2 = " + Level2.ToString(CultureInfo.InvariantCulture) + ", RateLevel3 = " + Level3.ToString(CultureInfo.InvariantCulture) + ", RateRetail = " + Retail.ToString(CultureInfo.InvariantCulture) + ", RateList = " + List.ToString(CultureInfo.InvariantCulture) + ", Updated = #" + DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "#" + str2;
       pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
       return true;
     }
@@ -575,7 +578,7 @@ namespace rw.dll
           int ItemID = Convert.ToInt32(dr[IDColumn]);
           decimal cost = Convert.ToDecimal(dr["Cost"]);
           decimal val = pub.cPartMatrix.CalcMatrix(matrix, cost, PriceLevelID, UseMargins);
-          sql = "UPDATE " + table + " SET " + column + " = " + val + where + " AND " + IDColumn + " = " + ItemID;
+          sql = "UPDATE " + table + " SET " + column + " = " + val.ToString(CultureInfo.InvariantCulture) + where + " AND " + IDColumn + " = " + ItemID;
           pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
         }
         pub.sdr_sql.CloseRead(cmd, dr);
