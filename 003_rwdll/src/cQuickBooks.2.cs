@@ -57,9 +57,8 @@ namespace rw.dll
                 switch (Software)
                 {
                     case 2:
-                        // Connect failure is the only early exit that closes the status window.
-                        // The fetch failures below return with the window still open and the
-                        // cursor still waiting.
+                        // Connect failure closes the status window here. The fetch failures below
+                        // close the session and the window through EndQBRequirements.
                         if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
                         {
                             if (!Web)
@@ -108,6 +107,7 @@ namespace rw.dll
                     case 2:
                         if (!this.GetItemsDesktop(ref items, ref sessionManager))
                         {
+                            this.EndQBRequirements(flag, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -115,6 +115,7 @@ namespace rw.dll
                     case 3:
                         if (!this.GetItemsOnline(ref items, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
+                            this.EndQBRequirements(flag, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -131,6 +132,7 @@ namespace rw.dll
                     case 2:
                         if (!this.GetPayMethodsDesktop(ref qbpayMethods, ref sessionManager))
                         {
+                            this.EndQBRequirements(flag, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -138,6 +140,7 @@ namespace rw.dll
                     case 3:
                         if (!this.GetPayMethodsOnline(ref qbpayMethods, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
+                            this.EndQBRequirements(flag, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -154,6 +157,7 @@ namespace rw.dll
                     case 2:
                         if (!this.GetAccountsDesktop(ref accts, ref sessionManager))
                         {
+                            this.EndQBRequirements(flag, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -161,6 +165,7 @@ namespace rw.dll
                     case 3:
                         if (!this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
+                            this.EndQBRequirements(flag, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -196,9 +201,9 @@ namespace rw.dll
                 {
                     case 2:
                     {
-                        // Desktop appends to requestMsgSet without resetting it first. This relies
-                        // on the last CreatePayMethod call having reset the set before its own
-                        // request, so only this customer add goes out here.
+                        // Desktop resets requestMsgSet before appending, so only this customer
+                        // add goes out here.
+                        this.ResetQBMsgSetDesktop(ref sessionManager);
                         ICustomerAdd add = this.requestMsgSet.AppendCustomerAddRq();
                         add.Name.SetValue(rw.dll.Properties.Resources.acctFirstName + " " + rw.dll.Properties.Resources.acctLastName);
                         add.CompanyName.SetValue(rw.dll.Properties.Resources.acctFirstName + " " + rw.dll.Properties.Resources.acctLastName);
@@ -297,6 +302,23 @@ namespace rw.dll
                 pub.sr.TrapError(exception2, this.ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
             }
             return false;
+        }
+
+        private void EndQBRequirements(bool desktopOpen, ref QBSessionManager sessionManager, bool Web)
+        {
+            if (desktopOpen && (sessionManager != null))
+            {
+                sessionManager.EndSession();
+                sessionManager.CloseConnection();
+                sessionManager = null;
+            }
+            if (!Web && (pub.fStatus != null))
+            {
+                pub.fStatus.Close();
+                pub.fStatus.Dispose();
+                pub.fStatus = null;
+                Cursor.Current = Cursors.Default;
+            }
         }
 
         /// <summary>
