@@ -25,6 +25,7 @@ namespace rw.dll
             bool QBCreate = false;
             bool CreateOwnConnection = false;
             string err = null;
+            bool vendorRetried = false;
 
             // The loop runs more than once only when QuickBooks rejects the vendor. The supplier
             // is then exported and the whole bill request is rebuilt on the next pass. Every other
@@ -129,8 +130,9 @@ namespace rw.dll
                     // The vendor-missing case is recognised only by this exact message text. If
                     // QuickBooks words it differently, this falls through to the error box instead
                     // of exporting the supplier.
-                    if (response.StatusMessage.IndexOf("invalid reference to QuickBooks Vendor") != -1)
+                    if (!vendorRetried && response.StatusMessage.IndexOf("invalid reference to QuickBooks Vendor") != -1)
                     {
+                        vendorRetried = true;
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportInv.supp;
                         // The supplier is exported as a one-element array. Its result is not
@@ -150,10 +152,14 @@ namespace rw.dll
                     else { QBCreate = true; }
 
                     // Only a session this method opened is closed. After an exception, control
-                    // jumps past this line, so the own session is not ended here.
+                    // jumps past this line, so the own session is ended in the catch below instead.
                     if (CreateOwnConnection) { sessionManager.EndSession(); sessionManager.CloseConnection(); sessionManager = null; }
                 }
-                catch (Exception ex) { pub.sr.TrapError(ex, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err); }
+                catch (Exception ex)
+                {
+                    pub.sr.TrapError(ex, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
+                    if (CreateOwnConnection && sessionManager != null) { try { sessionManager.EndSession(); sessionManager.CloseConnection(); } catch { } sessionManager = null; }
+                }
 
                 break;
             }
@@ -172,6 +178,7 @@ namespace rw.dll
         {
             bool CreateOwnConnection = false;
             decimal total = 0;
+            bool vendorRetried = false;
 
             // The loop repeats only when the Add fails because the vendor is missing. The supplier
             // is exported first, and then the bill is rebuilt from scratch.
@@ -186,6 +193,7 @@ namespace rw.dll
                 try
                 {
                     Intuit.Ipp.Data.Bill bill = new Intuit.Ipp.Data.Bill();
+                    total = 0;
 
                     bill.DocNumber = acctExportInv.InvNo;
                     DateTime dt = Convert.ToDateTime(acctExportInv.Date);
@@ -336,9 +344,10 @@ namespace rw.dll
                 catch (Exception ex)
                 {
                     // The missing vendor is detected only through this text inside the inner
-                    // exception. Any other failure is trapped and ends the loop.
-                    if (ex.InnerException != null && ex.InnerException.ToString().IndexOf("VendorRef is missing") != -1)
+                    // exception. Any other failure, or a repeated one, is trapped and ends the loop.
+                    if (!vendorRetried && ex.InnerException != null && ex.InnerException.ToString().IndexOf("VendorRef is missing") != -1)
                     {
+                        vendorRetried = true;
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportInv.supp;
                         pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.OnlineUpdated, ref supp, true, acctExpSet, cnn, false, ref err);
@@ -367,6 +376,7 @@ namespace rw.dll
             bool QBCreate = false;
             bool CreateOwnConnection = false;
             string err = null;
+            bool vendorRetried = false;
 
             while (true)
             {
@@ -462,8 +472,9 @@ namespace rw.dll
 
                     // Vendor-missing is recognised by message text. The supplier is exported, the
                     // request set is cleared, and the credit is rebuilt on the next pass.
-                    if (response.StatusMessage.IndexOf("invalid reference to QuickBooks Vendor") != -1)
+                    if (!vendorRetried && response.StatusMessage.IndexOf("invalid reference to QuickBooks Vendor") != -1)
                     {
+                        vendorRetried = true;
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportCredit.supp;
                         pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.DesktopDependent, ref supp, true, acctExpSet, cnn, false, ref err);
@@ -479,7 +490,11 @@ namespace rw.dll
                     // Only a session opened here is ended and closed.
                     if (CreateOwnConnection) { sessionManager.EndSession(); sessionManager.CloseConnection(); sessionManager = null; }
                 }
-                catch (Exception ex) { pub.sr.TrapError(ex, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err); }
+                catch (Exception ex)
+                {
+                    pub.sr.TrapError(ex, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
+                    if (CreateOwnConnection && sessionManager != null) { try { sessionManager.EndSession(); sessionManager.CloseConnection(); } catch { } sessionManager = null; }
+                }
 
                 break;
             }
@@ -496,6 +511,7 @@ namespace rw.dll
         {
             bool CreateOwnConnection = false;
             decimal total = 0;
+            bool vendorRetried = false;
 
             while (true)
             {
@@ -661,8 +677,9 @@ namespace rw.dll
                 {
                     // Only the "VendorRef is missing" text leads to a supplier export and retry.
                     // Any other exception is trapped, and the method returns false.
-                    if (ex.InnerException != null && ex.InnerException.ToString().IndexOf("VendorRef is missing") != -1)
+                    if (!vendorRetried && ex.InnerException != null && ex.InnerException.ToString().IndexOf("VendorRef is missing") != -1)
                     {
+                        vendorRetried = true;
                         cSupplier.Supplier[] supp = new cSupplier.Supplier[1];
                         supp[0] = acctExportCredit.supp;
                         pub.cAcctExport.ExportSuppliers(CID, CompanyID, cAcctExport.enQuickBooksType.OnlineUpdated, ref supp, true, acctExpSet, cnn, false, ref err);
