@@ -20,7 +20,8 @@ namespace rw.dll {
         public bool CreateRODetailOnline(int CID, int CompanyID, QBItems[] items, cRO.ROList roList, int ARType, int QBPaymentID, ref Invoice result, ref DataService service, cAcctExport.AccountExportSettings acctExpSet, OleDbConnection cnn, bool Web, ref string err)
         {
             bool online = false;
-            // The loop runs at most once more for each missing-customer failure caught below.
+            bool customerExported = false;
+            // The loop runs at most once more, after the first missing-customer failure caught below.
             // Every other path returns, whether true, false or a logged error.
             while (true) {
                 // A caller may pass in a live service by ref to reuse one connection across many
@@ -543,7 +544,8 @@ namespace rw.dll {
                     // Only a failure whose inner exception text contains "VendorRef is missing" is
                     // treated as a missing customer. Any other failure is logged and the method
                     // returns false.
-                    if (exc.InnerException != null && exc.InnerException.ToString().IndexOf("VendorRef is missing") != -1) {
+                    if (!customerExported && exc.InnerException != null && exc.InnerException.ToString().IndexOf("VendorRef is missing") != -1) {
+                        customerExported = true;
                         cCust.Customer[] customers = new cCust.Customer[1];
                         customers[0] = roList.cust;
                         // This exports the order's customer to the service. The loop then rebuilds
