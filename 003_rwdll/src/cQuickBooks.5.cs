@@ -361,10 +361,9 @@ namespace rw.dll
                         journal.Line[i] = line;
                         i++;
                     }
-                    // The discount is posted as a debit with its own positive amount, while the
-                    // credit line above subtracts it, so for the entry to balance a positive
-                    // discount must be offset elsewhere; leave this sign pairing unchanged unless
-                    // the credit formula changes with it.
+                    // The discount is posted as a credit with its own positive amount, while the
+                    // receivable credit line below subtracts it, so the entry balances; keep this
+                    // sign pairing unless the credit formula changes with it.
                     if (acctExportValues.Discount != Convert.ToDecimal(0.00))
                     {
                         Line line = new Line();
@@ -376,7 +375,7 @@ namespace rw.dll
                         line.DetailTypeSpecified = true;
                         JournalEntryLineDetail lineDetail = new JournalEntryLineDetail();
                         lineDetail.PostingTypeSpecified = true;
-                        lineDetail.PostingType = PostingTypeEnum.Debit;
+                        lineDetail.PostingType = PostingTypeEnum.Credit;
                         lineDetail.AccountRef = new ReferenceType() { Value = GetAccountID(accts, pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.Discount)).ToString() };
                         line.AnyIntuitObject = lineDetail;
                         journal.Line[i] = line;
