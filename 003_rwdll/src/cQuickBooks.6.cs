@@ -152,6 +152,7 @@ namespace rw.dll
                 var inv = GetInvoiceOnline(QBID, ref service, acctExpSet, Web, ref err);
                 var paymentLine = new Intuit.Ipp.Data.Line();
                 paymentLine.Amount = pay.Amount;
+                paymentLine.AmountSpecified = true;
                 paymentLine.LineNum = "0";
                 var invcLinkedTxn = new Intuit.Ipp.Data.LinkedTxn();
                 invcLinkedTxn.TxnId = inv.Id;
@@ -159,6 +160,8 @@ namespace rw.dll
                 paymentLine.LinkedTxn = new Intuit.Ipp.Data.LinkedTxn[1];
                 paymentLine.LinkedTxn[0] = new Intuit.Ipp.Data.LinkedTxn();
                 paymentLine.LinkedTxn[0] = invcLinkedTxn;
+                newPayment.Line = new Intuit.Ipp.Data.Line[1];
+                newPayment.Line[0] = paymentLine;
 
                 var response = service.Add<Intuit.Ipp.Data.Payment>(newPayment);
                 if ((isNewSession)) {
@@ -204,7 +207,7 @@ namespace rw.dll
 
 
                 var lCount = 0;
-                float ARAccTotal = 0;
+                double ARAccTotal = 0;
 
                 var response = default(QBFC13Lib.IResponse);
                 int statusCode;
@@ -225,7 +228,7 @@ namespace rw.dll
                         // The running total is built from the same rounded text that each debit
                         // line uses, so the credit equals the sum of the debits as sent. For
                         // example, debits of 50.00 and 25.50 give a credit of 75.50.
-                        ARAccTotal += (float)Convert.ToDouble(acctExportValues.payMethods[i].Amount.ToString("f"));
+                        ARAccTotal += Convert.ToDouble(acctExportValues.payMethods[i].Amount.ToString("f"));
 
                         lCount = (lCount + 1);
                     }
@@ -300,7 +303,7 @@ namespace rw.dll
 
 
                 var lCount = 0;
-                float ARAccTotal = 0;
+                double ARAccTotal = 0;
 
                 if (acctExportValues.payMethods != null) {
                     // Add Expense
@@ -326,7 +329,7 @@ namespace rw.dll
 
                         newJournal.Line[lCount] = Expenses;
 
-                        ARAccTotal += (float)Convert.ToDouble(acctExportValues.payMethods[i].Amount.ToString("f"));
+                        ARAccTotal += Convert.ToDouble(acctExportValues.payMethods[i].Amount.ToString("f"));
 
                         lCount = (lCount + 1);
                     }
