@@ -450,9 +450,9 @@ namespace rw.dll
 			for (i=0; i<=(supportedVersions.Count - 1); i++)
 			{
 				verStr = supportedVersions.GetAt(i);
-				// Version strings are parsed with the current culture. Under a culture that uses a
-				// comma decimal, "13.0" fails to parse or is read differently.
-				currVer = Convert.ToDouble(verStr);
+				// Version strings are parsed with the invariant culture, so a culture that uses a
+				// comma decimal still reads "13.0" the same way.
+				currVer = Convert.ToDouble(verStr, System.Globalization.CultureInfo.InvariantCulture);
 				if (currVer > maxVer)
 				{
 					maxVer = currVer;
