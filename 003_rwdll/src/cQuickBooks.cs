@@ -469,6 +469,19 @@ namespace rw.dll
                         if (!GetAccountsDesktop(ref accts,
                         ref sessionManager))
                         {
+                            if (D)
+                            {
+                                sessionManager.EndSession();
+                                sessionManager.CloseConnection();
+                                sessionManager = null;
+                            }
+                            if (!Web)
+                            {
+                                pub.fStatus.Close();
+                                pub.fStatus.Dispose();
+                                pub.fStatus = null;
+                                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                            }
                             return false;
                         }
                         break;
@@ -479,6 +492,21 @@ namespace rw.dll
                         Web,
                         ref err))
                         {
+                            if (D)
+                            {
+                                sessionManager.EndSession();
+                                sessionManager.CloseConnection();
+                                sessionManager = null;
+                            }
+                            if (O)
+                                service = null;
+                            if (!Web)
+                            {
+                                pub.fStatus.Close();
+                                pub.fStatus.Dispose();
+                                pub.fStatus = null;
+                                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                            }
                             return false;
                         }
                         break;
@@ -1128,7 +1156,7 @@ namespace rw.dll
                     service = null;
                 }
 
-                // The wait cursor is restored only on this success path.
+                // The wait cursor is restored here and where reading the account list fails.
                 if (!Web)
                 {
                     pub.fStatus.Close();
