@@ -89,7 +89,7 @@ namespace rw.dll
                 CustomerAddRq.IsActive.SetValue(cust.Active);
                 // The tax code name depends only on the export setting NoTax, not on anything in
                 // the customer record.
-                if (acctExpSet.acct.NoTax)
+                if (!acctExpSet.acct.NoTax)
                 {
                     CustomerAddRq.SalesTaxCodeRef.FullName.SetValue("Tax");
                 }
@@ -338,7 +338,7 @@ namespace rw.dll
                 if (strAltPhone != "") CustomerModRq.AltPhone.SetValue(TrimData(strAltPhone, 21));
                 if (cust.Notes != "") CustomerModRq.Notes.SetValue(TrimData(cust.Notes, 255));
                 CustomerModRq.IsActive.SetValue(cust.Active);
-                if (acctExpSet.acct.NoTax)
+                if (!acctExpSet.acct.NoTax)
                 {
                     CustomerModRq.SalesTaxCodeRef.FullName.SetValue("Tax");
                 }

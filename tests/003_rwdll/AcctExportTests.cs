@@ -188,6 +188,8 @@ namespace Tests.Rw
 					Assert.Equal(new[] { 80.0, 150.0, 6.4 }, new[] { lines["Parts"], lines["Labor"], lines["Tax"] });
 					Assert.Equal(236.40, lines.Values.Sum(), 2);
 					Assert.Contains(sent.OfType<QBFC13Lib.ICustomerAdd>(), c => c.Name.GetValue() == "Lovelace, Ada");
+					// the shop exports tax (fAcctSet's Skip Tax Export off), so the customer is added taxable
+					Assert.Equal("Tax", sent.OfType<QBFC13Lib.ICustomerAdd>().Last(c => c.Name.GetValue() == "Lovelace, Ada").SalesTaxCodeRef.FullName.GetValue());
 					// the items the lines name were set up first (fAcctExport_Load: cQuickBooks.AddQBRequirements)
 					Assert.True(sent.OfType<QBFC13Lib.IItemOtherChargeAdd>().Count(i => lines.ContainsKey(i.Name.GetValue())) == 3);
 					Assert.Equal("", shop.Errors());
