@@ -402,7 +402,7 @@ namespace rw.dll
             {
                 if (price.MPAutoCharge && roDet.mpCount == 0)
                 {
-                    Retail = CalcMiscPartRetail(roList.LaborR, roList.PartsR, roList.FluidsR, roList.MiscPartsR, roList.TiresR, roList.discount, price);
+                    Retail = CalcMiscPartRetail(roList.LaborR, roList.PartsR, roList.FluidsR, roList.SubletR, roList.TiresR, roList.discount, price);
 
                     // Discounts can drive the base negative, so the fee is floored at zero.
                     if (Retail < 0.0m)
@@ -421,7 +421,7 @@ namespace rw.dll
                 if (CalcMPCost)
                     if (roDet.mpCount == 0)
                     {
-                        decimal r = CalcMiscPartRetail(roList.LaborR, roList.PartsR, roList.FluidsR, roList.MiscPartsR, roList.TiresR, roList.discount, price);
+                        decimal r = CalcMiscPartRetail(roList.LaborR, roList.PartsR, roList.FluidsR, roList.SubletR, roList.TiresR, roList.discount, price);
 
                         Cost = pub.cRW.CalcCost(price.markup.MiscParts, r, price.UseMargins);
                     }

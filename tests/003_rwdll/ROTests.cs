@@ -33,5 +33,29 @@ namespace Tests.Rw
 				Assert.Equal("", shop.Errors());
 			}
 		}
+
+		[Fact]
+		public void MiscPartsFeeOnSubletIsFiguredFromTheSubletRetail()
+		{
+			using (var shop = new Shop())
+			{
+				shop.price.MPAutoCharge = true;
+				shop.price.MPLabor = shop.price.MPParts = shop.price.MPFluids = shop.price.MPTires = false;
+				shop.price.MPSublet = true;
+				shop.price.MPPercent = 10;
+				shop.price.MPMax = 1000m;
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				int lineID = 0;
+				var sublet = new cSublet.Sublet { Title = "Alignment", stat = new[] { new cSublet.SubletStat { Cost = 60m, Retail = 80m } } };
+				pub.cROLine.ChargeSublet(Shop.CID, shop.co.CompanyID, 0, o.list, sublet, 0, 0, ref lineID, 0, new cMarket.Marketing(), shop.price.tax, shop.cnn, shop.cnnHx, false, ref shop.err);
+				shop.Reload(o);
+				pub.cRO.CalcRO(ref o.list, o.det, 0, false, false, shop.arrEmp, shop.price, shop.opt);
+
+				Assert.Equal(80m, o.list.SubletR);
+				Assert.Equal(8m, o.list.MiscPartsR);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 	}
 }
