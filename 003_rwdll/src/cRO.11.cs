@@ -725,8 +725,7 @@ namespace rw.dll
                 //** replace roList
                 roList.Finished = 0;
                 // When SaveROList or SaveRODetail fails, nothing else runs, the history row stays,
-                // and the method still returns true. Only the err text shows that the failure
-                // happened.
+                // and the method returns false with the reason in err.
                 if (SaveROList(CID, CompanyID, ref roList, cnn, cnn, Web, ref err))
                 {
                     //** replace roDet
@@ -793,11 +792,14 @@ namespace rw.dll
                             //** delete ROList from History
                             DeleteRO(CID, CompanyID, roList.ROListID, true, cnnHx, false, ref err);
                     }
+                    else
+                        hasError = true;
                 }
+                else
+                    hasError = true;
                 
-                // Returns true whenever no exception was thrown, even if a save returned false.
-                // Callers must check err and the data to know whether the reopen finished.
-                return true;
+                // Returns false if any save returned false, with the reason in err.
+                return !hasError;
             }
             catch (System.Exception ex)
             {
