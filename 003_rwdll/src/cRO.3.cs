@@ -461,8 +461,16 @@ namespace rw.dll
                             DeleteRO(CID, CompanyID, roList.ROListID, false, cnn, false, ref err);
                         }
                     }
+                    else
+                    {
+                        bError = true;
+                    }
                 }
-                return true;
+                else
+                {
+                    bError = true;
+                }
+                return !bError;
             }
             catch (Exception e)
             {
@@ -613,6 +621,7 @@ namespace rw.dll
                     }
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
+                Updated = true;
             }
             catch (Exception e)
             {
