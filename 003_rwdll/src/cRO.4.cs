@@ -37,12 +37,15 @@ namespace rw.dll
                 if (intCount != 0)
                 {
                     myROList = new cRO.ROList[intCount];
-                    pub.fStatus = new fStatus(true);
-                    pub.fStatus.MdiParent = pub.app.Owner;
-                    pub.fStatus.Show();
-                    pub.fStatus.pbCurrent.Maximum = intCount;
-                    pub.fStatus.tbTotal.Text = pub.fStatus.pbCurrent.Maximum.ToString();
-                    Application.DoEvents();
+                    if (!Web)
+                    {
+                        pub.fStatus = new fStatus(true);
+                        pub.fStatus.MdiParent = pub.app.Owner;
+                        pub.fStatus.Show();
+                        pub.fStatus.pbCurrent.Maximum = intCount;
+                        pub.fStatus.tbTotal.Text = pub.fStatus.pbCurrent.Maximum.ToString();
+                        Application.DoEvents();
+                    }
                     intCount = 0;
                     drROList = cmdROList.ExecuteReader();
                     while (drROList.Read())
@@ -52,17 +55,23 @@ namespace rw.dll
                         myROList[intCount] = this.GetROList(CID, myROList[intCount].CompanyID, myROList[intCount].ROListID, false, cnn, Web, ref err);
                         myROList[intCount].cust = pub.cCust.GetCust(CID, myROList[intCount].cust.CompanyID, myROList[intCount].cust.CustID, cnn, Web, ref err);
                         intCount += 1;
-                        pub.fStatus.pbCurrent.Value = intCount;
-                        pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                        pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
-                        Application.DoEvents();
-                        Cursor.Current = Cursors.WaitCursor;
+                        if (!Web)
+                        {
+                            pub.fStatus.pbCurrent.Value = intCount;
+                            pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            Application.DoEvents();
+                            Cursor.Current = Cursors.WaitCursor;
+                        }
                     }
                     drROList.Close();
-                    pub.fStatus.Close();
-                    pub.fStatus.Dispose();
-                    pub.fStatus = null;
-                    Application.DoEvents();
+                    if (!Web)
+                    {
+                        pub.fStatus.Close();
+                        pub.fStatus.Dispose();
+                        pub.fStatus = null;
+                        Application.DoEvents();
+                    }
                 }
                 pub.sdr_sql.CloseRead(cmdROList, drROList);
             }
