@@ -35,13 +35,15 @@ namespace rw.dll {
                 if (i != 0) {
                     arrMarket = new cMarket.MarketingReportDet[i];
 
-                    pub.fStatus = new fStatus(true);
-                    pub.fStatus.MdiParent = pub.app.Owner;
-                    pub.fStatus.Show();
+                    if (!Web) {
+                        pub.fStatus = new fStatus(true);
+                        pub.fStatus.MdiParent = pub.app.Owner;
+                        pub.fStatus.Show();
 
-                    pub.fStatus.pbCurrent.Maximum = i;
-                    pub.fStatus.tbTotal.Text = pub.fStatus.pbCurrent.Maximum.ToString();
-                    Application.DoEvents();
+                        pub.fStatus.pbCurrent.Maximum = i;
+                        pub.fStatus.tbTotal.Text = pub.fStatus.pbCurrent.Maximum.ToString();
+                        Application.DoEvents();
+                    }
 
                     i = 0;
                     dr = cmdDB.ExecuteReader();
@@ -58,20 +60,24 @@ namespace rw.dll {
 
                         i++;
 
-                        pub.fStatus.pbCurrent.Value = i;
-                        pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                        pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value /
-                            (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
-                        Application.DoEvents();
-                        Cursor.Current = Cursors.WaitCursor;
+                        if (!Web) {
+                            pub.fStatus.pbCurrent.Value = i;
+                            pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
+                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value /
+                                (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                            Application.DoEvents();
+                            Cursor.Current = Cursors.WaitCursor;
+                        }
                     }
 
                     dr.Close();
 
-                    pub.fStatus.Close();
-                    pub.fStatus.Dispose();
-                    pub.fStatus = null;
-                    Application.DoEvents();
+                    if (!Web) {
+                        pub.fStatus.Close();
+                        pub.fStatus.Dispose();
+                        pub.fStatus = null;
+                        Application.DoEvents();
+                    }
                 }
 
                 pub.sdr_sql.CloseRead(cmdDB, dr);
