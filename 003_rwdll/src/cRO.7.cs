@@ -714,6 +714,7 @@ namespace rw.dll
 			}
 			catch (Exception ex)
 			{
+				ret = false;
 				pub.sr.TrapError(ex, CID, co.CompanyID, ToString(), System.Reflection.MethodInfo.GetCurrentMethod().Name, null, Web, ref err);
 			}
 			finally
