@@ -171,7 +171,7 @@ namespace rw.dll
                     if (report.det[i].roLine.roLineDisc.DiscountType == 0)
                         report.det[i].roLine.Retail = report.det[i].roLine.Total * ((100 - (decimal)report.det[i].roLine.roLineDisc.Value) / 100);
                     else if (report.det[i].roLine.roLineDisc.DiscountType == 1)
-                        report.det[i].roLine.Retail -= ((decimal)report.det[i].roLine.roLineDisc.Value);
+                        report.det[i].roLine.Retail = report.det[i].roLine.Total - ((decimal)report.det[i].roLine.roLineDisc.Value);
 
                     decimal TmpTax = report.det[i].roLine.Retail * ((decimal)report.det[i].roLine.TaxRate / 100);
                     report.det[i].roLine.Tax = TmpTax;
