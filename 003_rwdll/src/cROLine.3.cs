@@ -66,14 +66,19 @@ namespace rw.dll {
             // Set after AddTireToROLine so the caller's quantity is the one that is saved.
             roLine.Qty = Qty;
 
+            // Only the Ep and EpNo customer tax statuses replace the rate. Ep uses the tire rate
+            // and EpNo uses the STires rate. Any other status keeps the rate AddTireToROLine set.
+            if (roList.cust.Taxable == Convert.ToInt32(cTax.enumTaxStatus.Ep))
+                roLine.TaxRate = tax.Tires;
+            else if (roList.cust.Taxable == Convert.ToInt32(cTax.enumTaxStatus.EpNo))
+                roLine.TaxRate = tax.STires;
+
             // When the market discounts line items, the discount is locked on the line. The value
             // depends on whether the line is taxed.
             if (market.discount.DiscountLineItem) {
                 roLine.roLineDisc.Locked = true;
                 roLine.roLineDisc.DiscountType = market.discount.DiscountType;
-                // This reads the tax rate that AddTireToROLine set, before the customer tax status
-                // below can change it. A line that starts untaxed gets the no-tax discount value
-                // even if it later gets a tire tax rate.
+                // This reads the tax rate after the customer tax status above has been applied.
                 if (roLine.TaxRate == 0) {
                     roLine.roLineDisc.Value = market.discount.NoTaxDiscountValue;
                 }
@@ -87,13 +92,6 @@ namespace rw.dll {
             if (roList.DefTech != null && roList.DefTech != "") {
                 roLine.roTech.Tech1.EmpCode = roList.DefTech;
             }
-
-            // Only the Ep and EpNo customer tax statuses replace the rate. Ep uses the tire rate
-            // and EpNo uses the STires rate. Any other status keeps the rate AddTireToROLine set.
-            if (roList.cust.Taxable == Convert.ToInt32(cTax.enumTaxStatus.Ep))
-                roLine.TaxRate = tax.Tires;
-            else if (roList.cust.Taxable == Convert.ToInt32(cTax.enumTaxStatus.EpNo))
-                roLine.TaxRate = tax.STires;
 
 
             // Replaces the whole supplier on the order, including the status array created above.
@@ -762,12 +760,12 @@ namespace rw.dll {
                         pub.cReport.GetMLReportCompany(AllLocCoIDs, DB_TABLE, false);
             }
             else {
-                // The single-location branch filters on CompanyID only and adds no CID condition.
+                // A single location is filtered on CID and on both the line and RO header CompanyID.
                 if (AllLoc) {
                     where = " AND tblROLine.CID = " + CID;
                 }
                 else {
-                    where = " AND tblROLine.CompanyID = " + CompanyID +
+                    where = " AND tblROLine.CID = " + CID + " AND tblROLine.CompanyID = " + CompanyID +
                                 " AND tblROList.CompanyID = " + CompanyID + " ";
                 }
             }
@@ -1035,12 +1033,12 @@ namespace rw.dll {
                         pub.cReport.GetMLReportCompany(AllLocCoIDs, DB_TABLE, false);
             }
             else {
-                // The single-location branch filters on CompanyID only and adds no CID condition.
+                // A single location is filtered on CID and on both the line and RO header CompanyID.
                 if (AllLoc) {
                     where = " AND tblROLine.CID = " + CID;
                 }
                 else {
-                    where = " AND tblROLine.CompanyID = " + CompanyID +
+                    where = " AND tblROLine.CID = " + CID + " AND tblROLine.CompanyID = " + CompanyID +
                                 " AND tblROList.CompanyID = " + CompanyID + " ";
                 }
             }
