@@ -68,9 +68,8 @@ namespace rw.dll
                     // The extended labor amount uses the unrounded HrsBilled. For example, rate
                     // 95.00 and 1.5 hours billed give 142.50.
                     decimal LaborRateAll = pub.sr.Round2(LaborRate * (decimal)items[i].roLine.HrsBilled);
-                    // This takes HrsWorked, not HrsBilled, so below both the billed and worked
-                    // hour totals add the same worked figure whatever the Fixed flag says.
-                    float HrsBilled = pub.sr.Round2(items[i].roLine.HrsWorked);
+                    // Billed and worked hours are rounded separately for the hour totals below.
+                    float HrsBilled = pub.sr.Round2(items[i].roLine.HrsBilled);
                     float HrsWorked = pub.sr.Round2(items[i].roLine.HrsWorked);
 
                     //calculate totals for each company
