@@ -19,6 +19,8 @@ namespace rw.dll
             fCount = roFluid.Length;
          if (roPart != null)
             pCount = roPart.Length;
+         if (roMP != null)
+            mCount = roMP.Length;
 
          // The array is sized once from the counts. Each loop pass takes from the first source
          // that still has items.

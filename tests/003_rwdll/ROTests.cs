@@ -57,5 +57,15 @@ namespace Tests.Rw
 			}
 		}
 
+		[Fact]
+		public void PartsListForPrintingKeepsTheMiscPartLines()
+		{
+			var part = new cROLine.ROLine { ItemTypeID = cPart.PartType, Desc1 = "BP-114" };
+			var misc = new cROLine.ROLine { ItemTypeID = 5, Desc2 = "Shop supplies" };
+			cROLine.ROLine[] all = pub.cROLine.CombineROPart(null, new[] { misc }, new[] { part });
+
+			Assert.Equal(new[] { "BP-114", null }, all.Select(l => l.Desc1));
+			Assert.Equal("Shop supplies", all[1].Desc2);
+		}
 	}
 }
