@@ -328,7 +328,7 @@ namespace rw.dll {
           s += Properties.Resources.tirePressureAdjTo + LFAdj + "; ";
         }
         // Drops the trailing "; " left by the last reading appended for this position.
-        s = s.Substring(0, s.Length - 2);
+        if (s.EndsWith("; ")) s = s.Substring(0, s.Length - 2);
         s += "\r\n" + Properties.Resources.tirePressureRF;
         if (RFIn.Length != 0) {
           s += Properties.Resources.tirePressureIn + RFIn + "; ";
@@ -339,7 +339,7 @@ namespace rw.dll {
         if (RFAdj.Length != 0) {
           s += Properties.Resources.tirePressureAdjTo + RFAdj + "; ";
         }
-        s = s.Substring(0, s.Length - 2);
+        if (s.EndsWith("; ")) s = s.Substring(0, s.Length - 2);
         s += "\r\n" + Properties.Resources.tirePressureLR;
         if (LRIn.Length != 0) {
           s += Properties.Resources.tirePressureIn + LRIn + "; ";
@@ -350,7 +350,7 @@ namespace rw.dll {
         if (LRAdj.Length != 0) {
           s += Properties.Resources.tirePressureAdjTo + LRAdj + "; ";
         }
-        s = s.Substring(0, s.Length - 2);
+        if (s.EndsWith("; ")) s = s.Substring(0, s.Length - 2);
         s += "\r\n" + Properties.Resources.tirePressureRR;
         if (RRIn.Length != 0) {
           s += Properties.Resources.tirePressureIn + RRIn + "; ";
@@ -361,7 +361,7 @@ namespace rw.dll {
         if (RRAdj.Length != 0) {
           s += Properties.Resources.tirePressureAdjTo + RRAdj + "; ";
         }
-        s = s.Substring(0, s.Length - 2);
+        if (s.EndsWith("; ")) s = s.Substring(0, s.Length - 2);
         s += "\r\n" + Properties.Resources.tirePressureSpare;
         if (SpareIn.Length != 0) {
           s += Properties.Resources.tirePressureIn + SpareIn + "; ";
@@ -372,7 +372,7 @@ namespace rw.dll {
         if (SpareAdj.Length != 0) {
           s += Properties.Resources.tirePressureAdjTo + SpareAdj + "; ";
         }
-        s = s.Substring(0, s.Length - 2);
+        if (s.EndsWith("; ")) s = s.Substring(0, s.Length - 2);
         s += "\r\n";
       }
       labor.Desc = s;
@@ -609,10 +609,10 @@ namespace rw.dll {
             switch (arrROLine[i].ItemTypeID) {
               case 1: // Labor
                 Disc = 0;
-                if ((arrROLine[i].roTech.Tech1.EmpCode == null || arrROLine[i].roTech.Tech1.EmpCode != "")
-                  && (arrROLine[i].roTech.Tech2.EmpCode == null || arrROLine[i].roTech.Tech2.EmpCode != "")
-                    && (arrROLine[i].roTech.Tech3.EmpCode == null || arrROLine[i].roTech.Tech3.EmpCode != "")
-                      && (arrROLine[i].roTech.Tech4.EmpCode == null || arrROLine[i].roTech.Tech4.EmpCode != "")) {
+                if ((arrROLine[i].roTech.Tech1.EmpCode == null || arrROLine[i].roTech.Tech1.EmpCode == "")
+                  && (arrROLine[i].roTech.Tech2.EmpCode == null || arrROLine[i].roTech.Tech2.EmpCode == "")
+                    && (arrROLine[i].roTech.Tech3.EmpCode == null || arrROLine[i].roTech.Tech3.EmpCode == "")
+                      && (arrROLine[i].roTech.Tech4.EmpCode == null || arrROLine[i].roTech.Tech4.EmpCode == "")) {
                   // LaborCostCalcFrom 0 costs average labor on billed hours, and any other value
                   // uses worked hours. For example, AvgLaborCost 20 with 1.5 hours gives 30.
                   if (price.LaborCostCalcFrom == 0) {
