@@ -257,20 +257,20 @@ namespace rw.dll {
 
       if(hx) {
         if(ShowEst) sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList " +
-                          " WHERE CustCoID = " + CompanyID + " AND CustID = " + CustID + " AND Void = 0 AND ROID = 0 AND CTID = 0" +
+                          " WHERE CID = " + CID + " AND CustCoID = " + CompanyID + " AND CustID = " + CustID + " AND Void = 0 AND ROID = 0 AND CTID = 0" +
                           " ORDER BY ROID, CTID, EstID";
-        else if(PaymentID!=0) sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList WHERE CustCoID = " + CompanyID + 
+        else if(PaymentID!=0) sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList WHERE CID = " + CID + " AND CustCoID = " + CompanyID + 
                                     " AND CustID = " + CustID + " AND PaymentID = " + PaymentID + " AND Void = 0" +
                                     " ORDER BY ROID, CTID, EstID";
-        else sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList WHERE CustCoID = " + CompanyID + 
+        else sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList WHERE CID = " + CID + " AND CustCoID = " + CompanyID + 
                                     " AND CustID = " + CustID + " AND Void = 0" + 
                                     " ORDER BY ROID, CTID, EstID";
       }
       else {
         if(ShowEst) sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList " +
-                          " WHERE CustCoID = " + CompanyID + " AND CustID = " + CustID + " AND Void = 0 AND ROID = 0 AND CTID = 0" +
+                          " WHERE CID = " + CID + " AND CustCoID = " + CompanyID + " AND CustID = " + CustID + " AND Void = 0 AND ROID = 0 AND CTID = 0" +
                           " ORDER BY ROID, CTID, EstID";
-        else sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList WHERE CustCoID = " + CompanyID + 
+        else sql = "SELECT tblROList.CompanyID, tblROList.ROListID, DatePosted, EstID, ROID, CTID, RemBal FROM tblROList WHERE CID = " + CID + " AND CustCoID = " + CompanyID + 
                    " AND CustID = " + CustID + " AND RemBal <> 0 AND Void = 0" + 
                    " ORDER BY ROID, CTID, EstID";
       }
@@ -502,7 +502,7 @@ namespace rw.dll {
 
       string WHERE = " WHERE tblROList.CID = " + CID + " AND CustMarketID = " + CustID + " AND CustMarketCoID = " + CompanyID + " AND Void = 0 " + ROComplete ;
       string ORDER = " ORDER BY tblROList.CompanyID, CustMarketID, CTID, ROID";
-      string sql = "SELECT tblROList.CompanyID, tblROList.ROListID FROM tblROList INNER JOIN tblROListDet ON (tblROList.ROListID = tblROListDet.ROListID) AND (tblROList.CompanyID = tblROListDet.CompanyID) "
+      string sql = "SELECT tblROList.CompanyID, tblROList.ROListID FROM tblROList INNER JOIN tblROListDet ON (tblROList.ROListID = tblROListDet.ROListID) AND (tblROList.CompanyID = tblROListDet.CompanyID) AND (tblROList.CID = tblROListDet.CID) "
                    + WHERE + ORDER;
 
       try {
