@@ -216,6 +216,7 @@ namespace rw.dll
                 OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
 
                 da.Fill(ds, DB_TABLE);
+                epicor.CID = CID;
                 PopEpicorDataSet(ref ds, epicor, Web);
                 da.Update(ds, DB_TABLE);
 
