@@ -877,7 +877,7 @@ namespace rw.dll
             int iCompanyID = 0;
             for (int i = 0; i <= arrROList.Length - 1; i++)
             {
-                if (iCompanyID != arrROList[i].CompanyID)
+                if (roList == null || iCompanyID != arrROList[i].CompanyID)
                 {
                     //add an entry to roList for reporting
                     if (roList == null)
