@@ -159,6 +159,7 @@ namespace rw.dll {
                         if (arrRevLn != null) {
                             for (int l = 0;l <= arrRevLn.Length - 1; l++) {
                                 arrRevLn[l].CompanyID = CompanyID;
+                                int OldLineID = arrRevLn[l].ROLineID;
                                 // A line id of 0 makes SaveROLine treat the line as new.
                                 arrRevLn[l].ROLineID = 0;
                                 arrRevLn[l].ROListID = ROListID;
@@ -178,9 +179,9 @@ namespace rw.dll {
                                 arrRevLn[l].roTech.TechRate3 = 0;
                                 arrRevLn[l].roTech.TechRate4 = 0;
                                 pub.cROLine.SaveROLine(CID, CompanyID, ref arrRevLn[l], true, cnn, cnnHx, Web, ref err);
-                                // Deletes from the holding tank on cnnHx, using the ROLineID left
-                                // in the struct after SaveROLine.
-                                sSQL = "DELETE FROM tblROLine WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND ROLineID = " + arrRevLn[l].ROLineID;
+                                // Deletes from the holding tank on cnnHx, using the ROLineID the
+                                // line had before it was reset.
+                                sSQL = "DELETE FROM tblROLine WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND ROLineID = " + OldLineID;
                                 pub.sdr_sql.ExecuteQuery(CID, CompanyID, sSQL, cnnHx, false, Web, ref err);
                             }
                         }
@@ -275,7 +276,7 @@ namespace rw.dll {
             // returns: true on success, else false
 
             string sSQL = null;
-            string wh = " WHERE CompanyID = " + CompanyID + " AND ROLineID = " + ROLineID;
+            string wh = " WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND ROLineID = " + ROLineID;
             // Date literal syntax depends on the provider. SQLOLEDB needs CONVERT(DATETIME,
             // '...'). Any other provider uses Access-style #...#. DateTime.Now is formatted with
             // the current culture.
