@@ -239,14 +239,17 @@ namespace rw.dll
 					while (dr.Read())
 					{
 						GetScheduleDataSet(ref arrSched[i], dr);
+						i++;
+					}
+					dr.Close();
+					for (i = 0; i < arrSched.Length; i++)
+					{
 						if (arrSched[i].ROListID != 0)
 						{
 							// get hours from ROList to get Billable hours for RO, not Labor hours
 							arrSched[i].Hours = pub.cROLine.GetROBilledHours(CID, CompanyID, arrSched[i].ROListID, cnn, Web, ref err);
 						}
-						i++;
 					}
-					dr.Close();
 				}
 				pub.sdr_sql.CloseRead(cmdcmd, dr);
 			}
