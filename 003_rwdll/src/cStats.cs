@@ -815,7 +815,7 @@ namespace rw.dll
 				End = endDate.ToShortDateString();
 				YrMo = startDate.Year.ToString() + Month.ToString("00");
 				Goals = pub.cGoals.GetOneMonthGoals(arrCoAll,
-					arrGoals,startDate.Month,0);
+					ARRGoals,startDate.Month,0);
 			}
 			// These fields are read by the Calc methods below. They must be set before any of them
 			// is called.
@@ -894,6 +894,8 @@ namespace rw.dll
 								stats.trendsM,Month,Year,Start,End);
 							stats.storeStats = GetStats(arr,false,
 								stats.trendsM,Month,Year,Start,End);														
+							goals = Goals;
+							ResetGoalsToSales(ref goals,stats.storeStats);
 							// The freshly built daily sales replace the ones read from the
 							// database. Only these are written back in the loop below.
 							stats.trendsD = GetStoreSalesHx(arr,Start,End);										
@@ -1147,7 +1149,10 @@ namespace rw.dll
 					DateTime dt = Convert.ToDateTime(tmpDate.ToShortDateString());
 				if (pub.cHoliday.CheckHolidayClosed(dt, tmpDate.Year, arrHoliday))
 					{
-						Days = Days - 1;
+						if (!((dt.DayOfWeek == DayOfWeek.Saturday && ClosedSat) || (dt.DayOfWeek == DayOfWeek.Sunday && ClosedSun)))
+						{
+							Days = Days - 1;
+						}
 					}
 					tmpDate = tmpDate.AddDays(1);
 				}				
@@ -1369,8 +1374,8 @@ namespace rw.dll
 							subTotalTmp-tiresRateTmp)/100;			
 						stats[cntStats].GPMinusSublet = pub.cRW.CalcGrossProfit(LTSCost-subletCostTmp,
 							subTotalTmp-subletRateTmp)/100;
-						stats[cntStats].GPMinusST = pub.cRW.CalcGrossProfit(LTSCost-(subletCostTmp-tiresCostTmp),
-							subTotalTmp-(subletRateTmp-tiresRateTmp))/100;	
+						stats[cntStats].GPMinusST = pub.cRW.CalcGrossProfit(LTSCost-(subletCostTmp+tiresCostTmp),
+							subTotalTmp-(subletRateTmp+tiresRateTmp))/100;	
 						if (subTotalTmp != 0)
 						{
 							stats[cntStats].DiscountPercent = (float)(discountTmp/subTotalTmp);
@@ -1583,8 +1588,8 @@ namespace rw.dll
 					subTotalTmp-tiresRateTmp)/100;			
 				stats[cntStats].GPMinusSublet = pub.cRW.CalcGrossProfit(LTSCost-subletCostTmp,
 					subTotalTmp-subletRateTmp)/100;
-				stats[cntStats].GPMinusST = pub.cRW.CalcGrossProfit(LTSCost-(subletCostTmp-tiresCostTmp),
-					subTotalTmp-(subletRateTmp-tiresRateTmp))/100;	
+				stats[cntStats].GPMinusST = pub.cRW.CalcGrossProfit(LTSCost-(subletCostTmp+tiresCostTmp),
+					subTotalTmp-(subletRateTmp+tiresRateTmp))/100;	
 				if (subTotalTmp != 0)
 				{
 					stats[cntStats].DiscountPercent = (float)(discountTmp/subTotalTmp);

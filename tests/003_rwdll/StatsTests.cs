@@ -51,5 +51,22 @@ namespace Tests.Rw
 				Assert.Equal("", shop.Errors());
 			}
 		}
+
+		// December 2022 with Sundays closed: 31 days less 4 Sundays; Christmas, a closed holiday, is one of them
+		[Fact]
+		public void ClosedHolidayOnAClosedSundayCountsOnce()
+		{
+			using (var shop = new Shop())
+			{
+				var arrCoAll = pub.cCo.GetCompanyArray(Shop.CID, 0, shop.cnn, false, ref shop.err);
+				var arrGoals = pub.cGoals.GetMonthlyGoals(Shop.CID, -1, arrCoAll, true, shop.cnn, false, ref shop.err);
+				var goals = pub.cGoals.GetOneMonthGoals(arrCoAll, arrGoals, 12, 1);
+				var holiday = pub.cHoliday.GetHolidayArray(Shop.CID, shop.co.CompanyID, false, false, shop.cnn, false, ref shop.err);
+				cStats.CompanyStats coStats = pub.cStats.GetCoStats(Shop.CID, arrCoAll, new DateTime(2022, 12, 1).ToShortDateString(), new DateTime(2022, 12, 31).ToShortDateString(), 1, 12, 2022, " AND (Finished <> 0) ", arrGoals, goals, holiday,
+					shop.misc, shop.var, false, false, true, null, false, false, shop.cnn, shop.cnnHx, false, ref shop.err);
+
+				Assert.Equal(27, coStats.DaysInMo);
+			}
+		}
 	}
 }
