@@ -1021,11 +1021,11 @@ namespace rw.dll
             // Check for SQL Server connection
             if (!(cnn.ConnectionString.IndexOf("SQLOLEDB") == -1))
             {
-                strQry = "UPDATE tblFluidStat SET ThisMonth = ThisMonth + " + Qty + ", Updated = " + "CONVERT(DATETIME, '" + DateTime.Now + "') " + strWhere;
+                strQry = "UPDATE tblFluidStat SET ThisMonth = ThisMonth + " + Qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", Updated = " + "CONVERT(DATETIME, '" + DateTime.Now + "') " + strWhere;
             }
             else
             {
-                strQry = "UPDATE tblFluidStat SET ThisMonth = ThisMonth + " + Qty + ", Updated = " + "#" + DateTime.Now + "# " + strWhere;
+                strQry = "UPDATE tblFluidStat SET ThisMonth = ThisMonth + " + Qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", Updated = " + "#" + DateTime.Now + "# " + strWhere;
             }
 
             pub.sdr_sql.ExecuteQuery(CID, CompanyID, strQry, cnn, false, Web, ref err);
@@ -1706,11 +1706,11 @@ namespace rw.dll
 
             if (Decrease)
             {
-                strQry = "UPDATE tblFluidStat SET QOH = QOH - " + Qty + strWhere;
+                strQry = "UPDATE tblFluidStat SET QOH = QOH - " + Qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + strWhere;
             }
             else
             {
-                strQry = "UPDATE tblFluidStat SET QOH = QOH + " + Qty + strWhere;
+                strQry = "UPDATE tblFluidStat SET QOH = QOH + " + Qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + strWhere;
             }
 
             b = pub.sdr_sql.ExecuteQuery(strQry, cnn, false, Web, ref err);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Data;
 using System.Web.UI.WebControls;
+using System.Globalization;
 
 namespace rw.dll
 {
@@ -331,14 +332,14 @@ namespace rw.dll
 		}
 		private string GetSubletSQL(int CID, int CompanyID, bool AllLoc, string SelCrit)
 		{
-			string WhereSQL = null;
-			if (AllLoc == false) { WhereSQL += " WHERE tblSubletStat.CompanyID = " + CompanyID; }
+			string WhereSQL = " WHERE tblSublet.CID = " + CID;
+			if (AllLoc == false) { WhereSQL += " AND tblSubletStat.CompanyID = " + CompanyID; }
 			WhereSQL += SelCrit;
 			if (WhereSQL != null && WhereSQL != "" && WhereSQL.Substring(0, 4) == " AND")
 			{
 				WhereSQL = " WHERE" + WhereSQL.Substring(4);
 			}
-			string sql = "SELECT DISTINCT tblSublet.SubletID, CompanyID, Title, CoName, Retail FROM (tblSublet INNER JOIN tblSubletStat ON tblSublet.SubletID = tblSubletStat.SubletID) LEFT JOIN tblSupplier ON tblSubletStat.SupplierID = tblSupplier.SupplierID " + WhereSQL;
+			string sql = "SELECT DISTINCT tblSublet.SubletID, CompanyID, Title, CoName, Retail FROM (tblSublet INNER JOIN tblSubletStat ON (tblSublet.CID = tblSubletStat.CID AND tblSublet.SubletID = tblSubletStat.SubletID)) LEFT JOIN tblSupplier ON tblSubletStat.SupplierID = tblSupplier.SupplierID " + WhereSQL;
 			return sql;
 		}
 		public bool PopSubletDGV(int CID, int CompanyID, ref DataSet ds, ref DataView dv, bool AllLoc, ref string sql, OleDbConnection cnn)
@@ -444,8 +445,8 @@ namespace rw.dll
 		{
 			string sql = null;
 			string WhereSQL = " WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SubletID = " + SubletID;
-			if (!(cnn.ConnectionString.IndexOf("SQLOLEDB") == -1)) { sql = "UPDATE tblSubletStat SET ThisMonth = ThisMonth + " + Qty + ", Updated = CONVERT(DATETIME, '" + DateTime.Now + "') " + WhereSQL; }
-			else { sql = "UPDATE tblSubletStat SET ThisMonth = ThisMonth + " + Qty + ", Updated = #" + DateTime.Now + "# " + WhereSQL; }
+			if (!(cnn.ConnectionString.IndexOf("SQLOLEDB") == -1)) { sql = "UPDATE tblSubletStat SET ThisMonth = ThisMonth + " + Qty.ToString(CultureInfo.InvariantCulture) + ", Updated = CONVERT(DATETIME, '" + DateTime.Now + "') " + WhereSQL; }
+			else { sql = "UPDATE tblSubletStat SET ThisMonth = ThisMonth + " + Qty.ToString(CultureInfo.InvariantCulture) + ", Updated = #" + DateTime.Now + "# " + WhereSQL; }
 			pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
 			return true;
 		}
