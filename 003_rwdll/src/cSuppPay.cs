@@ -244,7 +244,7 @@ namespace rw.dll
             }
 
             if (AllLoc)
-                SQL = "SELECT CompanyID, PaymentID, TransDate, Amount, Info, Void FROM tblSuppPay WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID + Date + SelCrit + " ORDER BY TransDate, PaymentID";
+                SQL = "SELECT CompanyID, PaymentID, TransDate, Amount, Info, Void FROM tblSuppPay WHERE CID = " + CID + " AND SupplierID = " + SupplierID + Date + SelCrit + " ORDER BY TransDate, PaymentID";
             else
                 SQL = "SELECT CompanyID, PaymentID, TransDate, Amount, Info, Void FROM tblSuppPay WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID + Date + SelCrit + " ORDER BY TransDate, PaymentID";
 
