@@ -664,8 +664,9 @@ namespace rw.dll
             { strSQL = "SELECT tblSupplier.SupplierID, CompanyID, CoName, Contact, Phone, Ext, Balance, Active FROM tblSupplier INNER JOIN tblSuppStat ON tblSupplier.SupplierID = tblSuppStat.SupplierID WHERE EOrderMethod <> 0 AND tblSupplier.CID = " + CID + " AND CompanyID = " + CompanyID; }
             else
             {
+                where = where + " AND tblSupplier.CID = " + CID;
                 if (!AllLoc)
-                { where = where + " AND tblSupplier.CID = " + CID + " AND tblSuppStat.CompanyID = " + CompanyID; }
+                { where = where + " AND tblSuppStat.CompanyID = " + CompanyID; }
 
                 if (!Inactive)
                 { where = where + " AND Active <> 0 "; }
