@@ -442,7 +442,7 @@ namespace rw.dll {
                 }
                 else
                 {
-                    sql = "SELECT TimeClockID, tbl_TimeClock.CompanyID, ISNULL(tblROLine.ROLineID) AS ROLineID, tblROList.ROListID, tbl_Emp.EmpID, EstID, ROID, FirstName, LastName, EmpCode, tbl_TimeClock.DateIn, TimeIn, TimeOut, Hours, Desc2 FROM ((tbl_Emp INNER JOIN tbl_TimeClock ON tbl_Emp.EmpID = tbl_TimeClock.EmpID) INNER JOIN tblROList ON (tbl_TimeClock.ROListID = tblROList.ROListID) AND (tbl_TimeClock.CompanyID = tblROList.CompanyID)) LEFT JOIN tblROLine ON (tbl_TimeClock.ROLineID = tblROLine.ROLineID) AND (tbl_TimeClock.CompanyID = tblROLine.CompanyID) " + where;
+                    sql = "SELECT TimeClockID, tbl_TimeClock.CompanyID, IIF(ISNULL(tblROLine.ROLineID), 0, tblROLine.ROLineID) AS ROLineID, tblROList.ROListID, tbl_Emp.EmpID, EstID, ROID, FirstName, LastName, EmpCode, tbl_TimeClock.DateIn, TimeIn, TimeOut, Hours, Desc2 FROM ((tbl_Emp INNER JOIN tbl_TimeClock ON tbl_Emp.EmpID = tbl_TimeClock.EmpID) INNER JOIN tblROList ON (tbl_TimeClock.ROListID = tblROList.ROListID) AND (tbl_TimeClock.CompanyID = tblROList.CompanyID)) LEFT JOIN tblROLine ON (tbl_TimeClock.ROLineID = tblROLine.ROLineID) AND (tbl_TimeClock.CompanyID = tblROLine.CompanyID) " + where;
                 }
             }
             else
