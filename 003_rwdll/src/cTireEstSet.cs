@@ -300,9 +300,8 @@ namespace rw.dll
       HttpContext.Current.Session["TireEstSetDispFee"] = tireEstSet.DispFee;
       HttpContext.Current.Session["TireEstSetDispFeePercent"] = tireEstSet.DispFeePercent;
       HttpContext.Current.Session["TireEstSetDispFeeMax"] = tireEstSet.DispFeeMax;
-      // The cap and Updated are stored as they are, unlike the titles, so a null here throws on
-      // the next read from the session.
-      HttpContext.Current.Session["TireEstSetTireVarCap"] = tireEstSet.TireVarCap;
+      // The cap and Updated are stored like the titles, so an empty value comes back as "".
+      HttpContext.Current.Session["TireEstSetTireVarCap"] = pub.sr.EmptyToDBNull(tireEstSet.TireVarCap);
       HttpContext.Current.Session["TireEstSetTireVar"] = tireEstSet.TireVar;
       HttpContext.Current.Session["TireEstSetTireVarPercent"] = tireEstSet.TireVarPercent;
       HttpContext.Current.Session["TireEstSetTireVarMax"] = tireEstSet.TireVarMax;
@@ -318,7 +317,7 @@ namespace rw.dll
       HttpContext.Current.Session["TireEstSetSecSort"] = tireEstSet.SecSort;
       HttpContext.Current.Session["TireEstSetDefFocus"] = tireEstSet.DefFocus;
       HttpContext.Current.Session["TireEstSetCalcTireAttributes"] = tireEstSet.CalcTireAttributes;
-      HttpContext.Current.Session["TireEstSetUpdated"] = tireEstSet.Updated;
+      HttpContext.Current.Session["TireEstSetUpdated"] = pub.sr.EmptyToDBNull(tireEstSet.Updated);
     }
 
     /// <summary>
