@@ -100,7 +100,7 @@ namespace rw.dll
 
         /// <summary>
         /// Writes var into every row the adapter loaded. If nothing was loaded, it adds one new row
-        /// keyed by var.CID and var.CompanyID, not by the caller's CID and CompanyID.
+        /// keyed by var.CID and var.CompanyID, which SaveVariables sets to its CID and CompanyID.
         /// </summary>
         private void PopVariablesDataSet(ref DataSet ds, Variables var, bool Web)
         {
@@ -299,7 +299,10 @@ namespace rw.dll
                 OleDbCommandBuilder cb = new OleDbCommandBuilder(adapt);
 
                 adapt.Fill(ds, DB_TABLE);
-                PopVariablesDataSet(ref ds, var, Web);
+                Variables varKeyed = var;
+                varKeyed.CID = CID;
+                varKeyed.CompanyID = CompanyID;
+                PopVariablesDataSet(ref ds, varKeyed, Web);
                 // New rows are inserted and changed rows are updated in one call.
                 adapt.Update(ds, DB_TABLE);
 
