@@ -69,7 +69,8 @@ namespace rw.dll
 					GetVehPhotoPicDataSet(ref photo, drMain);
 
 					FileStream fs = new FileStream(Path + photo.ImgFile, FileMode.Open, FileAccess.Read);
-                    photo.img = Image.FromStream(fs);
+                    using (Image loaded = Image.FromStream(fs))
+                        photo.img = new Bitmap(loaded);
                     fs.Close();
                     fs.Dispose();
                     fs = null;

@@ -145,10 +145,8 @@ namespace almevan.dll
                                 float ix = 0;
 
                                 FileStream fs = new FileStream(ADIInfo[x].Img[i], FileMode.Open, FileAccess.Read);
-                                Image img = Image.FromStream(fs);
-                                // The stream is closed right after Image.FromStream. Drawing this
-                                // image later relies on the GDI+ image not needing the stream
-                                // again.
+                                Image img; using (Image src = Image.FromStream(fs)) img = new Bitmap(src);
+                                // A copy is drawn, as GDI+ needs the stream of an image it read.
                                 fs.Close();
                                 fs.Dispose();
                                 fs = null;
@@ -298,7 +296,7 @@ namespace almevan.dll
             if (File.Exists(sImageFile))
             {
                 FileStream fs = new FileStream(sImageFile, FileMode.Open, FileAccess.Read);
-                Image img = Image.FromStream(fs);
+                Image img; using (Image src = Image.FromStream(fs)) img = new Bitmap(src);
                 fs.Close();
                 fs.Dispose();
                 fs = null;
@@ -321,7 +319,7 @@ namespace almevan.dll
                 // This path has no existence check. A missing stock logo throws
                 // FileNotFoundException, which is caught by PrintSolar.
                 FileStream fs = new FileStream(sImageFile, FileMode.Open, FileAccess.Read);
-                Image img = Image.FromStream(fs);
+                Image img; using (Image src = Image.FromStream(fs)) img = new Bitmap(src);
                 fs.Close();
                 fs.Dispose();
                 fs = null;
