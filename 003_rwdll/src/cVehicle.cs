@@ -1028,7 +1028,7 @@ namespace rw.dll
             OleDbConnection cnn, bool Web, ref string err)
         {
             bool opened = false;
-            string sqlCmd = "SELECT * FROM tblVehDet WHERE CompanyID = " + veh.CompanyID + 
+            string sqlCmd = "SELECT * FROM tblVehDet WHERE CID = " + CID + " AND CompanyID = " + veh.CompanyID + 
                 " AND VehicleID = " + veh.VehicleID;
             try
             {
@@ -1806,7 +1806,7 @@ namespace rw.dll
                         mail.BodyFormat = Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatPlain;
                         mail.Body = body;
                     }
-                    mail.To = co.Email;
+                    mail.To = rw.dll.Properties.Resources.sVinEmail;
                     mail.Subject = subject;
                     mail.Display(true);
                 }
