@@ -354,8 +354,8 @@ namespace rw.dll
 
         /// <summary>
         /// Builds one repair-order row, or the header row, for the RO detail export. The header has
-        /// a "TotalHrs" column, but the data rows have no matching field between DefTech and
-        /// PartsC, so every later column shifts by one against the header.
+        /// a "TotalHrs" column, which the data rows write as an empty field between DefTech and
+        /// PartsC, so every later column lines up with the header.
         /// </summary>
         public string MakeMASRODetailString(cRO.ROList roList, Boolean Header, cAcctExport.AccountExportSettings acctExpSet)
         {
@@ -526,6 +526,8 @@ namespace rw.dll
                 roStr += roList.ServWri + acctExpSet.acct.FileDelim;
                 roStr += roList.ServWriEmpID + acctExpSet.acct.FileDelim;
                 roStr += roList.DefTech + acctExpSet.acct.FileDelim;
+                // The TotalHrs column is written empty, so the header still lines up.
+                roStr += acctExpSet.acct.FileDelim;
                 roStr += roList.PartsC + acctExpSet.acct.FileDelim;
                 roStr += roList.PartsR + acctExpSet.acct.FileDelim;
                 roStr += roList.PartsTax + acctExpSet.acct.FileDelim;
@@ -604,10 +606,9 @@ namespace rw.dll
                 roStr += roList.Locked.ToString() + acctExpSet.acct.FileDelim;
                 roStr += roList.Web.ToString() + acctExpSet.acct.FileDelim;
                 roStr += roList.Updated + acctExpSet.acct.FileDelim;
-                // Here only data rows go through the tab conversion, because it sits inside the
-                // else branch.
-                roStr = roStr.Replace(@"\t", "\t");
             }
+            // Header and data rows both go through the tab conversion.
+            roStr = roStr.Replace(@"\t", "\t");
 
             return roStr;
         }
@@ -710,6 +711,24 @@ namespace rw.dll
                 roDataStr += acctExpSet.acct.FileDelim + acctExpSet.acct.Var3R + acctExpSet.acct.GLID;
                 roDataStr += acctExpSet.acct.FileDelim + -roList.Var3R;
                 roDataStr += acctExpSet.acct.FileDelim + "Var3 Retail";
+                roDataStr += "\r\n";
+            }
+
+            if (acctExpSet.acct.Var4R != "")
+            {
+                roDataStr += acctExpSet.acct.FileDelim + roList.DatePosted;
+                roDataStr += acctExpSet.acct.FileDelim + acctExpSet.acct.Var4R + acctExpSet.acct.GLID;
+                roDataStr += acctExpSet.acct.FileDelim + -roList.Var4R;
+                roDataStr += acctExpSet.acct.FileDelim + "Var4 Retail";
+                roDataStr += "\r\n";
+            }
+
+            if (acctExpSet.acct.Var5R != "")
+            {
+                roDataStr += acctExpSet.acct.FileDelim + roList.DatePosted;
+                roDataStr += acctExpSet.acct.FileDelim + acctExpSet.acct.Var5R + acctExpSet.acct.GLID;
+                roDataStr += acctExpSet.acct.FileDelim + -roList.Var5R;
+                roDataStr += acctExpSet.acct.FileDelim + "Var5 Retail";
                 roDataStr += "\r\n";
             }
             

@@ -78,6 +78,29 @@ namespace Tests.Rw
 			}
 		}
 
+		// The RO detail file opens with its column header, and the order's row lines up under it: each amount under its name.
+		[Fact]
+		public void MasRODetailRowLinesUpUnderItsHeader()
+		{
+			using (var shop = new Shop())
+			{
+				shop.price.tax.Parts = 8;
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				shop.Finish(o);
+				var acctExpSet = new cAcctExport.AccountExportSettings();
+				SendSales(shop, 1, ref acctExpSet);
+
+				string[] lines = File.ReadAllLines(Directory.GetFiles(shop.app.DataPath + "MAS Export").Single(f => f.Contains("RO_Detail_Export")));
+				string[] head = lines[0].Split(','), row = lines[1].Split(',');
+				Func<string, decimal> under = name => decimal.Parse(row[Array.IndexOf(head, name)], System.Globalization.CultureInfo.InvariantCulture);
+				Assert.Equal(head.Length, row.Length);
+				Assert.Equal(80m, under("PartsR"));
+				Assert.Equal(150m, under("LaborR"));
+				Assert.Equal(236.40m, under("Total"));
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 		// Company ▸ Export Accounting to MAS 90 (its chart set as fAcctSet sets it) on an order finished through fRO: Export
 		// over today writes the order's files and marks it exported; the customer file holds the card token's stored value.
 		[Fact]
