@@ -423,6 +423,7 @@ namespace rw.dll
             misc.PodiumLoc = HttpContext.Current.Session["MiscPodiumLoc"].ToString();
             misc.PodiumAPIToken = HttpContext.Current.Session["MiscPodiumAPIToken"].ToString();
             misc.Help = Convert.ToInt32(HttpContext.Current.Session["MiscHelp"]);
+            misc.EnablePaperless = Convert.ToBoolean(HttpContext.Current.Session["MiscEnablePaperless"]);
             misc.Web = Convert.ToBoolean(HttpContext.Current.Session["MiscWeb"]);
             misc.Updated = HttpContext.Current.Session["MiscUpdated"].ToString();
 
@@ -477,6 +478,7 @@ namespace rw.dll
             if (misc.mask.Date == "") { misc.mask.Date = "99/99/9999"; }
 
             HttpContext.Current.Session["MiscCID"] = misc.CID;
+            HttpContext.Current.Session["MiscCompanyID"] = misc.CompanyID;
             HttpContext.Current.Session["MiscNextEstID"] = misc.NextEstID;
             HttpContext.Current.Session["MiscNextROID"] = misc.NextROID;
             HttpContext.Current.Session["MiscNextCTID"] = misc.NextCTID;
@@ -565,6 +567,7 @@ namespace rw.dll
             HttpContext.Current.Session["MiscPodiumLoc"] = pub.sr.EmptyToDBNull(misc.PodiumLoc);
             HttpContext.Current.Session["MiscPodiumAPIToken"] = pub.sr.EmptyToDBNull(misc.PodiumAPIToken);
             HttpContext.Current.Session["MiscUseSDRWebApp"] = misc.UseSDRWebApp;
+            HttpContext.Current.Session["MiscEnablePaperless"] = misc.EnablePaperless;
             HttpContext.Current.Session["MiscUpdated"] = pub.sr.EmptyToDBNull(misc.Updated);
         }
 
