@@ -1,5 +1,6 @@
 using System;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Reflection;
 
 namespace rw.dll
@@ -219,9 +220,8 @@ namespace rw.dll
 
 			try
 			{
-				// The file parameter is not used here. The workbook path is always DataPath plus
-				// LaborMatrix.xls.
-				OleDbConnection cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + pub.app.DataPath + "LaborMatrix.xls;Extended Properties=Excel 8.0;");
+				// The workbook is read from the path given in the file parameter.
+				OleDbConnection cnn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file + ";Extended Properties=Excel 8.0;");
 				cnn.Open();
 				var SQL = "SELECT * FROM [Level1$]";
 				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
@@ -382,7 +382,7 @@ namespace rw.dll
 			try
 			{
 				sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
-				SQL = "SELECT * FROM tbl_LaborMatrix WHERE CID = " + CID + " AND CompanyID = " + matrix.CompanyID + " ORDER BY CID, CompanyID, PriceLevelID, Hours";
+				SQL = "SELECT * FROM tbl_LaborMatrix WHERE CID = " + CID + " AND CompanyID = " + matrix.CompanyID + " AND PriceLevelID = " + matrix.PriceLevelID + " AND Hours = " + matrix.Hours + " ORDER BY CID, CompanyID, PriceLevelID, Hours";
 				OleDbDataAdapter da = new OleDbDataAdapter(SQL, cnn);
 				OleDbCommandBuilder cb = new OleDbCommandBuilder(da);
 				System.Data.DataSet ds = new System.Data.DataSet();
@@ -488,9 +488,9 @@ namespace rw.dll
 			// format "0.0", so 2.35 rounds to "2.4" and gives hour 2 and tenth 4. The cut position
 			// comes from the "f" format, which has two decimals, so in the usual case the integer
 			// part has the same length in both strings.
-			int period = HrsBilled.ToString("f").IndexOf(".");
-			int hour = Convert.ToInt32(HrsBilled.ToString("0.0").Substring(0, period));
-			int tenth = Convert.ToInt32(HrsBilled.ToString("0.0").Substring(period + 1));
+			int period = HrsBilled.ToString("f", CultureInfo.InvariantCulture).IndexOf(".");
+			int hour = Convert.ToInt32(HrsBilled.ToString("0.0", CultureInfo.InvariantCulture).Substring(0, period));
+			int tenth = Convert.ToInt32(HrsBilled.ToString("0.0", CultureInfo.InvariantCulture).Substring(period + 1));
 
 			// Row 20 is the last of 21 rows, so anything from 20 hours up is charged from that
 			// row. The tenth is kept, so 25.3 hours reads the cell at hour 20, tenth 3.
@@ -508,19 +508,19 @@ namespace rw.dll
 						// = 63.33 per hour. When hours were capped at 20, the divisor is the
 						// capped time, not HrsBilled. A value such as 0.04 rounds to 0.0 and
 						// divides by zero.
-						rate = (decimal) laborMatrix.Level1.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth);
+						rate = (decimal) laborMatrix.Level1.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth, CultureInfo.InvariantCulture);
 						break;
 					case 2:
-						rate = (decimal) laborMatrix.Level2.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth);
+						rate = (decimal) laborMatrix.Level2.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth, CultureInfo.InvariantCulture);
 						break;
 					case 3:
-						rate = (decimal) laborMatrix.Level3.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth);
+						rate = (decimal) laborMatrix.Level3.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth, CultureInfo.InvariantCulture);
 						break;
 					case 4:
-						rate = (decimal) laborMatrix.Retail.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth);
+						rate = (decimal) laborMatrix.Retail.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth, CultureInfo.InvariantCulture);
 						break;
 					case 5:
-						rate = (decimal) laborMatrix.List.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth);
+						rate = (decimal) laborMatrix.List.y[hour].x[tenth] / Convert.ToDecimal(hour + "." + tenth, CultureInfo.InvariantCulture);
 						break;
 				}
 			}
