@@ -220,7 +220,7 @@ namespace rw.dll
 							break;
 						case 3:
 							order = " ORDER BY tblROList.CompanyID, ROID, CTID";
-							where = " WHERE Void <> 0";
+							where = where + " AND Void <> 0";
 							break;
 						case 4:
 							if (cnn.ConnectionString.IndexOf("SQLOLEDB") != -1)
