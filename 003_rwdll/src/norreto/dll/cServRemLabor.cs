@@ -148,15 +148,15 @@ namespace rw.dll
 		public bool GetPrevLaborInfo(int CID, int CompanyID, int VehicleID, int LaborID, ref int Mileage, ref string Date, OleDbConnection cnn, bool Web, ref string err) 
 		{
 			bool ConnectionOpenBeforeTransaction = false;
-			string SQL = "SELECT DateOut, MileageOut FROM (tblROList INNER JOIN tblROLine ON (tblROList.ROListID = tblROLine.ROListID) AND (tblROList.CompanyID = tblROLine.CompanyID)) INNER JOIN tblROListDet ON (tblROList.ROListID = tblROListDet.ROListID) AND (tblROList.CompanyID = tblROListDet.CompanyID) WHERE tblROList.CID = " + CID + " AND CustCoID = " + CompanyID + " AND VehicleID = " + VehicleID + " AND ItemID = " + LaborID;
+			string SQL = "SELECT DateOut, MileageOut FROM (tblROList INNER JOIN tblROLine ON (tblROList.ROListID = tblROLine.ROListID) AND (tblROList.CompanyID = tblROLine.CompanyID)) INNER JOIN tblROListDet ON (tblROList.ROListID = tblROListDet.ROListID) AND (tblROList.CompanyID = tblROListDet.CompanyID) WHERE tblROList.CID = " + CID + " AND CustCoID = " + CompanyID + " AND VehicleID = " + VehicleID + " AND ItemID = " + LaborID + " ORDER BY DateOut DESC, MileageOut DESC";
 			try
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpenBeforeTransaction, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 				cmd.CommandTimeout = 120;
 				OleDbDataReader dr = cmd.ExecuteReader();
-				// Only the first row is used. The query has no ORDER BY, so the row taken is
-				// whichever the provider returns first. When nothing matches, Mileage and Date
+				// Only the first row is used. Rows are ordered newest DateOut first, so the row
+				// taken is the latest visit. When nothing matches, Mileage and Date
 				// keep the values passed in.
 				while ((dr.Read()))
 				{
