@@ -446,12 +446,12 @@ namespace rw.dll {
 				    }
 
 				    //AP
-				    text=acctExpInvRpt.acctExpSet.acct.AP;
+				    text=acctExpCreditRpt.acctExpSet.acct.AP;
 				    // With UseCoGLID the delimiter and GLID are added to the account number. For
 				    // example "2000", "-" and "10" give "2000-10". The same rule applies to every
 				    // account line below.
-				    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-					    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+				    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+					    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 				    }
 				    // The account number is drawn into a 145-wide box from top+430, so it stays
 				    // clear of the item text at top+580.
@@ -477,9 +477,9 @@ namespace rw.dll {
 				    // Each line adds one row height to y.
 				    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].LaborCount !=0) {
 					    //Labor
-					    text=acctExpInvRpt.acctExpSet.acct.LaborC;
-					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+					    text=acctExpCreditRpt.acctExpSet.acct.LaborC;
+					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
 					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -493,9 +493,9 @@ namespace rw.dll {
 				    }
 
 				    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].PartCount !=0) {
-					    text=acctExpInvRpt.acctExpSet.acct.PartsC;
-					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+					    text=acctExpCreditRpt.acctExpSet.acct.PartsC;
+					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
 					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -509,9 +509,9 @@ namespace rw.dll {
 				    }
 
 				    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].SubletCount !=0) {
-					    text=acctExpInvRpt.acctExpSet.acct.SubletC;
-					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+					    text=acctExpCreditRpt.acctExpSet.acct.SubletC;
+					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
 					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -525,9 +525,9 @@ namespace rw.dll {
 				    }
 
 				    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].FluidCount !=0) {
-					    text=acctExpInvRpt.acctExpSet.acct.FluidsC;
-					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+					    text=acctExpCreditRpt.acctExpSet.acct.FluidsC;
+					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
 					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -541,9 +541,9 @@ namespace rw.dll {
 				    }
 
 				    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].MPCount !=0) {
-					    text=acctExpInvRpt.acctExpSet.acct.MiscPartsC;
-					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+					    text=acctExpCreditRpt.acctExpSet.acct.MiscPartsC;
+					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
 					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -557,9 +557,9 @@ namespace rw.dll {
 				    }
 
 				    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].TireCount !=0) {
-					    text=acctExpInvRpt.acctExpSet.acct.TiresC;
-					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
-						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
+					    text=acctExpCreditRpt.acctExpSet.acct.TiresC;
+					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
+						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
 					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
