@@ -265,7 +265,7 @@ namespace rw.dll
                         pub.print.DrawStringL(s, pub.print.FONT_10, leftMargin + 150, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     } else
                     {
-                        s = receiptRpt.pay.CCNo;
+                        s = string.IsNullOrEmpty(receiptRpt.pay.CCNo) ? receiptRpt.pay.CCNo : "***" + receiptRpt.pay.CCNo.Substring(Math.Max(0, receiptRpt.pay.CCNo.Length - 4));
                         pub.print.DrawStringL(s, pub.print.FONT_10, leftMargin + 150, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
 
@@ -277,7 +277,7 @@ namespace rw.dll
                     y += lineHeight;
                     s = rw.dll.Properties.ResourcesPrint.pCID;
                     pub.print.DrawStringL(s, pub.print.FONT_10, leftMargin + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    s = receiptRpt.pay.CCCID;
+                    s = string.IsNullOrEmpty(receiptRpt.pay.CCCID) ? receiptRpt.pay.CCCID : "***";
                     pub.print.DrawStringL(s, pub.print.FONT_10, leftMargin + 150, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y += lineHeight;
                     s = rw.dll.Properties.ResourcesPrint.pApproval;
