@@ -34,10 +34,12 @@ public partial class pCust {
       System.Windows.Forms.Application.DoEvents();
       try {
         System.Drawing.Printing.PrintDocument pDoc = null;
+        bool countPages = pDocSet.CountPages;
         for (int i = 0; i <= arrStatRpt.Length - 1; i++) {
           // pDocStatement_PrintPage reads the current statement from this field, so it must be set
           // before the document is built.
           statRpt = arrStatRpt[i];
+          pDocSet.CountPages = countPages;
           // Each pass builds a fresh document. One pass counts pages, another previews or prints,
           // and a last one writes the PDF. The loop only ends through one of the breaks below.
           while (true) {
@@ -45,8 +47,8 @@ public partial class pCust {
             pDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pDocStatement_PrintPage);
             pub.pPrint.SetUpDocument(pDoc, ref pDocSet, Web);
             // Counting walks the whole document. The flag is cleared and the loop builds a new
-            // document for the real output. Because pDocSet is shared across statements, only the
-            // first statement is counted, and later ones reuse its MaxPage.
+            // document for the real output. The flag is restored for each statement, so every
+            // statement gets its own MaxPage.
             if (pDocSet.CountPages) {
               pDocSet.MaxPage = pub.print.GetPageCount(pDoc);
               pDocSet.CountPages = false;
