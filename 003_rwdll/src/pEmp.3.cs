@@ -600,9 +600,10 @@ namespace rw.dll
                             if (!Summ)
                                 LineInc += RecInc;
                         // LineInc grows down the page and is checked against PageTop less four
-                        // lines, for example 68 when RecInc is 17. The last record never triggers
-                        // a break, so the grand totals always land on the same page as it.
-                        if (LineInc >= PageTop - (RecInc * 4) && pDocSet.iRec != iu)
+                        // lines, for example 68 when RecInc is 17. Before the last record four more
+                        // lines are kept for the grand totals and footnotes. The last record never
+                        // triggers a break, so the grand totals always land on the same page as it.
+                        if (LineInc >= PageTop - (RecInc * (pDocSet.iRec == iu - 1 ? 8 : 4)) && pDocSet.iRec != iu)
                         {
                             // The column-group dividers for this page are closed from SectionTop
                             // down to the current line before moving on.
