@@ -421,8 +421,8 @@ namespace rw.dll
                 auxString = techRpt.tech[pDocSet.iRec].Desc2;
                 pub.print.DrawStringL(auxString, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                // On special lines the pSpl tag and the price shift left to 280 so they are clear
-                // of the quantity column. In that case cost and retail share the same x position.
+                // On special lines the pSpl tag and the cost shift left to 280 so they are clear
+                // of the quantity column. Retail keeps its own column at 180.
                 if (techRpt.PrintCost)
                 {
                     auxString = techRpt.tech[pDocSet.iRec].Cost.ToString("f");
@@ -437,7 +437,7 @@ namespace rw.dll
 
                 auxString = techRpt.tech[pDocSet.iRec].Retail.ToString("f");
                 if (Special)
-                    pub.print.DrawStringR(auxString, pub.print.FONT_10_ITAL, (rm - pub.print.pdf(280, pDocSet.PDF)), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(auxString, pub.print.FONT_10_ITAL, (rm - pub.print.pdf(180, pDocSet.PDF)), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 else
                     pub.print.DrawStringR(auxString, pub.print.FONT_10, (rm - pub.print.pdf(180, pDocSet.PDF)), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
