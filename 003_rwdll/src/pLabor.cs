@@ -518,9 +518,8 @@ namespace rw.dll
                 xpos = xpos + inc;
 
 
-                // Only the first part kit prices the parts line. pk is a field, so when this labor
-                // has no kits, the totals below get whatever pk holds, either the value from its
-                // initializer or a kit left from an earlier print.
+                // Only the first part kit prices the parts line. When this labor has no kits, pk
+                // is set to an empty kit, so the totals below use no part kit.
                 if (laborRpt.labor.pk != null)
                 {
                     pk = laborRpt.labor.pk[0];
@@ -532,6 +531,8 @@ namespace rw.dll
                 }
                 else
                 {
+                    pk = new cPartKit.PartKit();
+
                     s = ResourcesPrint.pEstParts;
                     pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 

@@ -86,5 +86,34 @@ namespace Tests.Rw
 				Assert.Equal(150m, techRpt.tech[0].LaborTotal);
 			}
 		}
+
+		// A labor item printed as fLaborEdit prints it, after another labor item whose part kit priced its parts.
+		[Fact]
+		public void LaborWithoutAPartKitPricesItsOwnEstimatedParts()
+		{
+			using (var shop = new Shop())
+			{
+				var printer = new pLabor();
+				var kit = new cPartKit.PartKit { PartKitID = 1, pkp = new[] { new cPartKit.PartKitPart { ItemTypeID = 2, Qty = 1, Retail = 30m } } };
+				var withKit = new cLabor.Labor { Title = "Brake job", Fixed = true, RateRetail = 100m, pk = new[] { kit } };
+				var noKit = new cLabor.Labor { Title = "Oil change", Fixed = true, RateRetail = 80m, EstParts = 50m };
+				string text = null;
+				foreach (var labor in new[] { withKit, noKit })
+				{
+					string file = shop.app.TmpPath + labor.Title + ".pdf";
+					shop.printSettings.PreviewPDF = true;
+					pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+					pds.PDF = true;
+					pds.Email = true;
+					printer.PrintLabor(pub.cLabor.GetLaborReport(labor, false, shop.price, false, 4, false, false), ref pds, false, ref shop.err);
+					text = PdfText(file);
+				}
+
+				Assert.Contains("Oil change", text);
+				Assert.Matches(@"Estimate parts\s+50\.00\s+130\.00", text);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 	}
 }
