@@ -226,7 +226,8 @@ namespace rw.dll {
                     rect.Y = y;
                     rect.Width = 270;
                     rect.Height = lineheight;
-                    // A record with a referring customer prints as referred. Any other record is
+                    // A record with a referring customer prints as referred, naming the job's own
+                    // customer: custRef is the customer this report is for. Any other record is
                     // described from its marketing entry, looked up against arrMarket.
                     if (marketRpt.marketRptDet[pDocSet.iRec].roMarket.custRef.CustID != 0)
                         s = Properties.ResourcesPrint.pReferred
@@ -459,10 +460,10 @@ namespace rw.dll {
                             s = marketRpt.marketRptDet[pDocSet.iRec].roMarket.market1.Title;
                         }
 
-                        // A summary for one location writes the title and its total on the same
-                        // line, so y is not moved. In every other case the title sits on its own
-                        // line.
-                        if (marketRpt.Summary && !pDocSet.AllLoc) {
+                        // A summary for one location with no store filter writes the title and
+                        // its total on the same line, so y is not moved. In every other case the
+                        // title sits on its own line.
+                        if (marketRpt.Summary && !pDocSet.AllLoc && pDocSet.ReportCoString == null) {
                             pub.print.DrawStringL(s, pub.print.FONT_10, xMargin, y, pub.print.BB,
                                 pDocSet.PDF, ref e, ref pDocSet.pdf);
                         } else {
@@ -581,13 +582,13 @@ namespace rw.dll {
                     // ------------ Print Item Total
                     if (pDocSet.iRec == selectionEnd || (SaveItemID != marketRpt.marketRptDet[pDocSet.iRec + 1]
                         .roMarket.market1.MarketingID)) {
-                        // A group total line, a rule and a gap appear in detail mode or for all
-                        // locations. A summary for one location shows only the amount on the title
-                        // line.
-                        if (!marketRpt.Summary || pDocSet.AllLoc)
+                        // A group total line, a rule and a gap appear in detail mode, for all
+                        // locations or with a store filter. A summary for one location with no
+                        // store filter shows only the amount on the title line.
+                        if (!marketRpt.Summary || pDocSet.AllLoc || pDocSet.ReportCoString != null)
                             y += lineheight;
 
-                        if (!marketRpt.Summary || pDocSet.AllLoc) {
+                        if (!marketRpt.Summary || pDocSet.AllLoc || pDocSet.ReportCoString != null) {
                             s = Properties.ResourcesPrint.pTotalMarket;
                             pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, rightMargin - pub.print.pdf(100, pDocSet.PDF), y,
                                 pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -596,7 +597,7 @@ namespace rw.dll {
                         // The group total comes from itemTotals, in step with the SaveItemID group
                         // changes.
                         s = marketRpt.itemTotals[iItemCount].TotalItem.ToString("f");
-                        if (!marketRpt.Summary || pDocSet.AllLoc) {
+                        if (!marketRpt.Summary || pDocSet.AllLoc || pDocSet.ReportCoString != null) {
                             pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, rightMargin, y, pub.print.BB,
                                 pDocSet.PDF, ref e, ref pDocSet.pdf);
                         } else {
@@ -604,7 +605,7 @@ namespace rw.dll {
                                 pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
-                        if (!marketRpt.Summary || pDocSet.AllLoc) {
+                        if (!marketRpt.Summary || pDocSet.AllLoc || pDocSet.ReportCoString != null) {
                             pub.print.DrawLine(pub.print.DrawPen, rightMargin - pub.print.pdf(250, pDocSet.PDF), y,
                                 rightMargin, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
@@ -616,7 +617,7 @@ namespace rw.dll {
                         iItemCount++;
                         iCoCount = 0;
 
-                        if (!marketRpt.Summary || pDocSet.AllLoc)
+                        if (!marketRpt.Summary || pDocSet.AllLoc || pDocSet.ReportCoString != null)
                             pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(xMargin, pDocSet.PDF), y,
                                 rightMargin, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
