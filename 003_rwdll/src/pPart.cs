@@ -1417,8 +1417,8 @@ namespace rw.dll
         }
 
         /// <summary>
-        /// Draws the return slips, one block per entry in arrOrder. arrROList is read with the same
-        /// index i, so it must be at least as long as arrOrder and kept in the same order.
+        /// Draws one return slip a page, for entry pDocSet.iRec of arrOrder. arrROList is read with
+        /// the same index i, so it must be at least as long as arrOrder and kept in the same order.
         /// </summary>
         private void pDocRetPart_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
@@ -1434,7 +1434,7 @@ namespace rw.dll
                 // Margins are set once, because every slip uses the same page geometry. yPos goes
                 // back to iTop at the start of each slip.
                 pub.pPrint.SetMargins(this.pDocSet, ref iTop, ref iBottom, ref iLeft, ref iRight, ref iLineH, e);
-                for (int i = 0; i <= (this.returnRpt.arrOrder.Length - 1); i++)
+                int i = this.pDocSet.iRec;
                 {
                     yPos = iTop;
                     pub.pPrint.PrintReturnLink(this.pDocSet.BackURL, iLeft, yPos, e);
@@ -1572,10 +1572,15 @@ namespace rw.dll
                         {
                             this.pDocSet.pdf.NewPage();
                         }
+                        this.pDocSet.iRec++;
                         e.HasMorePages = true;
                     }
+                    else
+                    {
+                        this.pDocSet.iRec = 0;
+                        e.HasMorePages = false;
+                    }
                 }
-                e.HasMorePages = false;
             }
             catch (Exception exception)
             {
