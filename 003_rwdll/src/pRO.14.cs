@@ -100,10 +100,11 @@ namespace rw.dll
         pub.print.DrawStringL(s, pub.print.FONT_10, lm+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
       }
       // The tire fees go on their own line below the shop fees, so y moves down first; in summary
-      // mode y still moves, even though nothing is drawn.
+      // mode y stays put, since nothing is drawn.
       if (salesTaxRpt.TireProg)
       {
-        y = y + LineHeight;
+        if (!salesTaxRpt.Summ)
+          y = y + LineHeight;
         s = ResourcesPrint.pRdHazCS;
         s = s + salesTaxRpt.det[iRec].roList.RdHazR.ToString("f");
         s = s + ", " + (salesTaxRpt.det[iRec].roList.RdHazTaxRate / 100.0f).ToString("p");
