@@ -260,7 +260,7 @@ namespace rw.dll
                 pY = y2;
 
                 // print questions
-                if (inspectRpt.qst != null)
+                if (inspectRpt.qst != null && inspectRpt.qst.Length > 0)
                 {
                     cInspectQst.PrintoutQuestions[] qstPrint = null;
                     string prevCat = null;
