@@ -146,6 +146,7 @@ namespace rw.dll
 					if (Flag) {
 						break;
 					}
+					if (pRecMax >= 0) {
 					if (pDocSet.AllLoc) {
 						s = salesHxRpt.roList[pDocSet.iRec].CompanyID.ToString();
 						pub.print.DrawStringL(s, pub.print.FONT_10, xAx, yPos,
@@ -256,13 +257,14 @@ namespace rw.dll
 					s = salesHxRpt.roList[pDocSet.iRec].Total.ToString("f");
 					pub.print.DrawStringR(s, pub.print.FONT_10, xLimit, yPos,
 								   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					}
 
 					yPos += interval;
 					// A page break is taken only when fewer than three line intervals remain and
 					// this is not the last record. The last record always stays on this page, so
 					// the totals row follows it. PrintContOnNext receives nEnd by ref, and that
 					// ends the loop for this page.
-					if ((yPos >= (yLimit - (interval * 3))) && (pDocSet.iRec != pRecMax)) {
+					if ((yPos >= (yLimit - (interval * 3))) && (pDocSet.iRec < pRecMax)) {
 						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nEnd, xAx, xLimit, ref yPos, interval, e);
 					} else {
 						nEnd = false;
@@ -271,7 +273,7 @@ namespace rw.dll
 					// pDocSet.iRec lives outside this handler, so the next PrintPage call resumes
 					// at the first record not yet printed. It only advances until it reaches
 					// pRecMax, which keeps every roList index in range.
-					if (pDocSet.iRec != pRecMax) {
+					if (pDocSet.iRec < pRecMax) {
 						pDocSet.iRec += 1;
 					} else {
 						yPos += (int)textSize.Height;
