@@ -894,9 +894,10 @@ namespace rw.dll
 
                         xpos = xpos + inc;
 
-                        // Breaks the page when fewer than two lines remain, but never on the last
-                        // record, which must reach FinishPrint on this page.
-                        if (xpos >= y - (inc * 2) && pDocSet.iRec != n)
+                        // Breaks the page when fewer than two lines remain, but not once the last
+                        // record and its description are done, which must reach FinishPrint on this
+                        // page.
+                        if (xpos >= y - (inc * 2) && (pDocSet.iRec != n || pDocSet.Desc))
                         {
                             pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, w, h, ref xpos, inc, e);
                         }

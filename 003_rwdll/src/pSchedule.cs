@@ -374,9 +374,9 @@ namespace rw.dll
                     }
                     yPos += lineHeight;
                     // A page ends when fewer than two lines remain above the bottom margin,
-                    // leaving room for the continuation notice. The last record never forces a new
-                    // page here.
-                    if (yPos >= bottom - lineHeight * 2 && pDocSet.iRec != LastLine)
+                    // leaving room for the continuation notice. The last record forces a new page
+                    // here only while its description lines remain.
+                    if (yPos >= bottom - lineHeight * 2 && (pDocSet.iRec != LastLine || pDocSet.Desc))
                     {
                         pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref drawn,
                          left, right, ref yPos, lineHeight, e);
