@@ -243,7 +243,7 @@ namespace rw.dll {
                         print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(590, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LP.ToString("p1");
-                            fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].LP, monthly_goal.LP, coStats.misc);
+                            fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].LP * 100, monthly_goal.LP, coStats.misc);
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LP.ToString("p1");
                             // LP is held as a fraction. It prints through "p1", which multiplies
