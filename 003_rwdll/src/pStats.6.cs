@@ -155,10 +155,7 @@ namespace rw.dll
 			
 						print.DrawLine(print.DrawPen, print.pdf(lx,pDocSet.PDF,7), y, rx, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						
-						if (pDocSet.AllLoc) 
-						{
-							y += u; // Extra Line Feed if we are looking at all locations
-						}
+						y += u; // Line Feed to the next store row
 			
 						print.DrawLine(print.DrawPen, print.pdf(lx,pDocSet.PDF,7), y, rx, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
