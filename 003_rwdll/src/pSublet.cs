@@ -97,7 +97,7 @@ namespace rw.dll
 			{
 				int intLeftEdge = 0,
 					intYPos = 17,
-					intMaxRows = subletRpt.arrSublet.Length - 1;
+					intMaxRows = subletRpt.arrSublet == null ? -1 : subletRpt.arrSublet.Length - 1;
 				string strText = null;
 				bool bMorePages = false,
 					bFinished = false;
@@ -117,7 +117,7 @@ namespace rw.dll
 				pDocSet.title = rw.dll.Properties.ResourcesPrint.pSubletListTitle;
 				pub.pPrint.PrintReportHeader (ref pDocSet, intLeftPos, intRightPos, ref intLeftEdge, intYPos, e);
 
-				strText = rw.dll.Properties.ResourcesPrint.pSubletCount + subletRpt.arrSublet.Length;
+				strText = rw.dll.Properties.ResourcesPrint.pSubletCount + (intMaxRows + 1);
 				pub.print.DrawStringL (strText, pub.print.FONT_10, intLeftPos, intLeftEdge, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				intLeftEdge += intYPos * 2;
 
@@ -155,6 +155,9 @@ namespace rw.dll
 				intLeftEdge += intYPos;
 
 				pub.print.DrawLine (pub.print.DrawPen, pub.print.pdf (intLeftPos, pDocSet.PDF, 7), intLeftEdge, intRightPos, intLeftEdge, pDocSet.PDF, ref e, ref pDocSet.pdf);
+
+				if (intMaxRows == -1)
+					pub.pPrint.FinishPrint (ref pDocSet, ref bFinished, true, intLeftPos, intRightPos, intLeftEdge, e);
 
 				// Each loop iteration prints exactly one row: either a record's main line or one
 				// wrapped line of its description.
@@ -261,9 +264,9 @@ namespace rw.dll
 					intLeftEdge += intYPos;
 				
 					// Two rows are kept free at the bottom for the "continued" line. The check is
-					// skipped on the last record so a report that fits ends without a continuation
-					// note.
-					if (intLeftEdge >= intBotPos - intYPos * 2 && pDocSet.iRec != intMaxRows)
+					// skipped once the last record and its description are done, so a report that
+					// fits ends without a continuation note.
+					if (intLeftEdge >= intBotPos - intYPos * 2 && (pDocSet.iRec != intMaxRows || pDocSet.Desc))
 						pub.pPrint.PrintContOnNext (ref pDocSet.PageNo, ref bMorePages, intLeftPos, intRightPos, ref intLeftEdge, intYPos, e);
 					else
 						bMorePages = false;

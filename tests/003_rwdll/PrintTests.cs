@@ -115,5 +115,25 @@ namespace Tests.Rw
 			}
 		}
 
+		// A shop with no sublets prints its sublet list as fSubletSel does: the headings and a count of 0.
+		[Fact]
+		public void EmptySubletListPrintsItsHeadings()
+		{
+			using (var shop = new Shop())
+			{
+				string file = shop.app.TmpPath + "sublets.pdf";
+				shop.printSettings.PreviewPDF = true;
+				pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+				pds.PDF = true;
+				pds.Email = true;
+				cSublet.Sublet[] arr = pub.cSublet.GetSubletArray(Shop.CID, false, shop.cnn, false, ref shop.err);
+				new pSublet().PrintSubletList(pub.cSublet.GetSubletReport(arr, true, true, false), ref pds, false, ref shop.err);
+
+				string text = PdfText(file);
+				Assert.Contains("Sublet count: 0", text);
+				Assert.Contains("Updated", text);
+				Assert.Equal("", shop.Errors());
+			}
+		}
 	}
 }
