@@ -58,7 +58,7 @@ namespace rw.dll
                 case pub.Software.QuickBooksAPI:
                     // If the QuickBooks connection fails, the method returns before the database
                     // connection is touched.
-                    if (pub.cQB.ConnectToQuickBooksOnline(ref service, acctExpSet.acct.qbConnect, Web, ref err) == false) return false;
+                    if (pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager) == false) return false;
                     break;
             }
 

@@ -65,8 +65,8 @@ namespace rw.dll
                     break;
                 case 2: // QB
                     // The QuickBooks connection is made before the database work. If it fails, the
-                    // method returns false with err set, and nothing is read or marked.
-                    if (!pub.cQB.ConnectToQuickBooksOnline(ref this.service, acctExpSet.acct.qbConnect, Web, ref err))
+                    // method returns false, and nothing is read or marked.
+                    if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
                     }
@@ -572,7 +572,7 @@ namespace rw.dll
                     strFilename = strFilename + ".txt";
                     break;
                 case 2: // QB
-                    if (!pub.cQB.ConnectToQuickBooksOnline(ref this.service, acctExpSet.acct.qbConnect, Web, ref err))
+                    if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
                     }
@@ -781,7 +781,7 @@ namespace rw.dll
                     strFilename = strFilename + ".txt";
                     break;
                 case 2: // QB
-                    if (!pub.cQB.ConnectToQuickBooksOnline(ref this.service, acctExpSet.acct.qbConnect, Web, ref err))
+                    if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
                     }

@@ -11,7 +11,6 @@ namespace rw.dll
 {
 	public partial class cAcctExport
 	{
-		private Intuit.Ipp.DataService.DataService service = null;
 		#region AccountExportSettings STRUCT
 		public struct AccountExportSettings
 		{

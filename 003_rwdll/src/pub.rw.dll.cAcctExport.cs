@@ -32,6 +32,7 @@ namespace rw.dll
             String sOutput = null;
             Int32 iRet=0;
             StreamWriter sw = null;
+            Boolean bRejected = false;
             switch (acctExpSet.acct.Software)
             {
                 case 1:
@@ -68,12 +69,14 @@ namespace rw.dll
                     sFileName = sFileName + ".txt";
                     break;
                 case 2:
-                    // If the connection fails, the method returns before anything is opened or
-                    // flagged, with err set by the connect call.
-                    if (pub.cQB.ConnectToQuickBooksOnline(ref service, acctExpSet.acct.qbConnect, Web, ref err) == false)
+                    // If the connection fails, the method returns false before anything is opened
+                    // or flagged.
+                    QBSessionManager qbSession = null;
+                    if (pub.cQB.ConnectToQuickBooksDesktop(ref qbSession) == false)
                     {
                         return false;
                     }
+                    pub.cQB.sessionManager = qbSession;
                     
                     break;
             }
@@ -133,6 +136,7 @@ namespace rw.dll
                         // method carries on.
                         if (statusCode != 0)
                         {
+                            bRejected = true;
                             String sHold = "Estimate #:" + roList.EstID + "\r\n";
                             sHold = sHold + "Error #: " + statusCode + "\r\n";
                             sHold = sHold + statusMessage + "\r\n";
@@ -145,8 +149,8 @@ namespace rw.dll
                 }
 
                 // The order is flagged with export state 1 and the batch number from above. This
-                // runs after the response is shown, whatever its status.
-                ChangeROExport(CID, roList.CompanyID, roList.ROListID, 1, iRet, cnn, Web, ref err);
+                // runs after the response is shown, unless accounting rejected the entry.
+                if (bRejected == false) ChangeROExport(CID, roList.CompanyID, roList.ROListID, 1, iRet, cnn, Web, ref err);
 
                 switch (acctExpSet.acct.Software)
                 {
@@ -234,10 +238,12 @@ namespace rw.dll
                     sFileName = sFileName + ".txt";
                     break;
                 case 2:
-                    if (pub.cQB.ConnectToQuickBooksOnline(ref service, acctExpSet.acct.qbConnect, Web, ref err) == false)
+                    QBSessionManager qbSession = null;
+                    if (pub.cQB.ConnectToQuickBooksDesktop(ref qbSession) == false)
                     {
                         return false;
                     }
+                    pub.cQB.sessionManager = qbSession;
                     break;
             }
 
@@ -356,8 +362,8 @@ namespace rw.dll
         /// Batch export over the rows of dgv. Each row with a DatePosted in the range, or every row
         /// when All is set, is loaded. The loaded orders are grouped by posting date, and customers
         /// are exported under one shared batch number. Software 2 is the desktop session, and
-        /// software 3 is online with items and accounts read first. Returns false only if
-        /// connecting fails.
+        /// software 3 is online with items and accounts read first. Returns false if connecting
+        /// fails or an exception is trapped.
         /// </summary>
         public Boolean ExportRODetailsNew(int CID,int CompanyID,int Software,DataGridView dgv,String StartDate,String EndDate,Boolean All,cAcctExport.AccountExportSettings acctExpSet,String TireVar, OleDbConnection cnn, Boolean Web, ref String err)
         {
@@ -451,6 +457,7 @@ namespace rw.dll
                         sFileName = pub.cMAS.GetMASFilename(2, DayStart.ToString("yyyy-MM-dd"), DayEnd.ToString("yyyy-MM-dd"), true, acctExpSet);
                         swRO = File.CreateText(sFileName);
                         sHold = pub.cMAS.MakeMASRODetailString(new cRO.ROList(), true, acctExpSet);
+                        swRO.WriteLine(sHold.Replace(@"\t", "\t"));
                     }
                     // One customer is exported per loaded order, all tagged with the batch number
                     // from above.
@@ -541,8 +548,10 @@ namespace rw.dll
             }
             catch (System.Exception ex)
             {
-                // Exceptions are swallowed after the desktop session is closed, and the method
-                // still returns bRet.
+                // Exceptions are trapped into err, the desktop session is closed, and the method
+                // returns false.
+                pub.sr.TrapError(ex, CID, CompanyID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                bRet = false;
                 if (sessionManager != null)
                 {
                     sessionManager.EndSession();
