@@ -484,10 +484,10 @@ namespace rw5
                                 GetRODetail(uROList.CompanyID, uROList.ROListID, ref uRODet0, ref defTech, convertSet.cnnRWSource.cnn, false, ref pub.err);
                                 uRODet0.CID = CID;
                                 pub.cRO.SaveRODetail(CID, uROList.CompanyID, ref uRODet0, convertSet.cnnRWHxDest.cnn, false, ref pub.err);
-                                // This passes the class-level CompanyID, not uROList.CompanyID.
+                                // This passes uROList.CompanyID, not the class-level CompanyID.
                                 // When CompanyID is 0, all companies are imported, so the two
                                 // values can differ for a given order.
-                                UpdateDefTech(CID, CompanyID, uROList.ROListID, defTech, convertSet.cnnRWHxDest.cnn);
+                                UpdateDefTech(CID, uROList.CompanyID, uROList.ROListID, defTech, convertSet.cnnRWHxDest.cnn);
                                 uROLine = GetROLineArray(uROList.CompanyID, uROList.ROListID, convertSet.cnnRWSource.cnn, false, ref pub.err);
                                 if (uROLine != null)
                                 {
@@ -511,7 +511,7 @@ namespace rw5
                                 GetRODetail(uROList.CompanyID, uROList.ROListID, ref uRODet, ref defTech, convertSet.cnnRWSource.cnn, false, ref pub.err);
                                 uRODet.CID = CID;
                                 pub.cRO.SaveRODetail(CID, uROList.CompanyID, ref uRODet, convertSet.cnnRWDest.cnn, false, ref pub.err);
-                                UpdateDefTech(CID, CompanyID, uROList.ROListID, defTech, convertSet.cnnRWDest.cnn);
+                                UpdateDefTech(CID, uROList.CompanyID, uROList.ROListID, defTech, convertSet.cnnRWDest.cnn);
                                 uROLineOne = GetROLineArray(uROList.CompanyID, uROList.ROListID, convertSet.cnnRWSource.cnn, false, ref pub.err);
                                 if (uROLineOne != null)
                                 {
@@ -584,12 +584,12 @@ namespace rw5
                             if (CheckROFinished(roFinished, uRODetail.CompanyID, uRODetail.ROListID))
                             {
                                 pub.cRO.SaveRODetail(CID, uRODetail.CompanyID, ref uRODetail, convertSet.cnnRWHxDest.cnn, false, ref pub.err);
-                                UpdateDefTech(CID, CompanyID, uRODetail.ROListID, defTech, convertSet.cnnRWHxDest.cnn);
+                                UpdateDefTech(CID, uRODetail.CompanyID, uRODetail.ROListID, defTech, convertSet.cnnRWHxDest.cnn);
                             }
                             else
                             {
                                 pub.cRO.SaveRODetail(CID, uRODetail.CompanyID, ref uRODetail, convertSet.cnnRWDest.cnn, false, ref pub.err);
-                                UpdateDefTech(CID, CompanyID, uRODetail.ROListID, defTech, convertSet.cnnRWDest.cnn);
+                                UpdateDefTech(CID, uRODetail.CompanyID, uRODetail.ROListID, defTech, convertSet.cnnRWDest.cnn);
                             }
                             dataCount = dataCount + 1;
                             pub.fImportRW45DataStat.pbCurrent.Value = dataCount;

@@ -1,7 +1,7 @@
 // Utilities ▸ Import RW4.5 Data (fMain → fConvertRW45Data → cImportRW45Data.ImportRW45Data): the older version's data
 // file, image file and local settings file, made in the test's temp folder from the blank databases with the older
-// version's columns and tables and one customer with a vehicle, come into the open database (its settings, library and
-// suppliers, then customers, vehicles and orders).
+// version's columns and tables and one customer with a vehicle and an open order, come into the open database (its
+// settings, library and suppliers, then customers, vehicles and orders).
 using System.ComponentModel;
 using System.Data.OleDb;
 using System.Reflection;
@@ -31,7 +31,7 @@ namespace Tests.Rw5
 						"tbl_Markup KeepPartRetail", "tbl_Markup Fluids", "tbl_Markup KeepTireRetail", "tbl_Pricing Var1",
 						"tbl_Pricing Var2", "tbl_Pricing Var3", "tbl_Pricing TireVar" })
 						new OleDbCommand("ALTER TABLE " + col.Replace(" ", " ADD COLUMN ") + " INT DEFAULT 0", cnn).ExecuteNonQuery();
-					foreach (string col in new[] { "tblROListDet EstSig", "tblROListDet ROSig", "tblPayment PaySig" })
+					foreach (string col in new[] { "tblROListDet EstSig", "tblROListDet ROSig", "tblPayment PaySig", "tblROListDet DefTech" })
 						new OleDbCommand("ALTER TABLE " + col.Replace(" ", " ADD COLUMN ") + " TEXT", cnn).ExecuteNonQuery();
 					// Without report and security rows, which the import would save one by one (400, most of a minute here).
 					new OleDbCommand("DELETE FROM tbl_Reports", cnn).ExecuteNonQuery();
@@ -47,6 +47,10 @@ namespace Tests.Rw5
 						"VALUES (1000, 1, 7, 'Grace', 'Hopper', '(916) 555-0142', 1)", cnn).ExecuteNonQuery();
 					new OleDbCommand("INSERT INTO tblVehicle (CID, CompanyID, VehicleID, CustID, ModelYear, Make, Model, Mileage, " +
 						"License, EngineConfigID, Active) VALUES (1000, 1, 3, 7, 2004, 'Honda', 'Civic', 98000, 'GH 1906', 412, 1)", cnn).ExecuteNonQuery();
+					// An open order of company 1 with its default technician, kept on the older version's order detail.
+					new OleDbCommand("INSERT INTO tblROList (CID, CompanyID, ROListID, ROID, CustID, VehicleID, DateIn) " +
+						"VALUES (1000, 1, 4, 1004, 7, 3, '2009-03-02 08:00:00')", cnn).ExecuteNonQuery();
+					new OleDbCommand("INSERT INTO tblROListDet (CID, CompanyID, ROListID, DefTech) VALUES (1000, 1, 4, 'MGR')", cnn).ExecuteNonQuery();
 				}
 				s.OnDialog<fConvertRW45Data>(f =>
 				{
@@ -68,6 +72,11 @@ namespace Tests.Rw5
 				Assert.Equal("GH 1906", veh.talviTia.License);
 				Assert.Equal("Civic", veh.talviTia.aaiaVeh.vehicle.baseVeh.model.Model);
 				Assert.Equal(98000 + 3000, veh.OilMileage);
+				using (var cnn = new OleDbConnection(pub.rwCnn.cnnStr))
+				{
+					cnn.Open();
+					Assert.Equal("MGR", new OleDbCommand("SELECT DefTech FROM tblROList WHERE CompanyID = 1 AND ROListID = 4", cnn).ExecuteScalar());
+				}
 				Assert.Equal("", s.Errors());
 			}
 		}
