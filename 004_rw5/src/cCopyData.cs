@@ -243,16 +243,14 @@ namespace rw5 {
       iTotal = iTotal + copy.counts.CoreCount;
       iTotal = iTotal + copy.counts.CoreCountHx;
 
-      // Customers are counted on the live connection, but CopyCust reads them from the history
-      // connection. The current bar maximum comes from this count, not from the rows the reader
-      // actually returns.
-      copy.counts.CustCount = pub.cCust.GetCustCount(CID, CompanyID, false, pub.rwCnn.cnn, false, ref pub.err);
+      // Customers are counted on the history connection, where CopyCust reads them. The current
+      // bar maximum comes from this count, not from the rows the reader actually returns.
+      copy.counts.CustCount = pub.cCust.GetCustCount(CID, CompanyID, false, pub.rwCnnHx.cnn, false, ref pub.err);
       pub.fCopyDataStat.tbCustTot.Text = copy.counts.CustCount.ToString();
       iTotal = iTotal + copy.counts.CustCount;
 
-      // Vehicles are likewise counted on the live connection but read from the history connection
-      // in CopyCust.
-      copy.counts.VehCount = pub.cVehicle.GetVehicleCount(CID, CompanyID, pub.rwCnn.cnn, false, ref pub.err);
+      // Vehicles are likewise counted on the history connection, where CopyCust reads them.
+      copy.counts.VehCount = pub.cVehicle.GetVehicleCount(CID, CompanyID, pub.rwCnnHx.cnn, false, ref pub.err);
       pub.fCopyDataStat.tbVehTot.Text = copy.counts.VehCount.ToString();
       iTotal = iTotal + copy.counts.VehCount;
 
