@@ -414,7 +414,7 @@ namespace rw5
             markup.MiscParts.Percentage = (float)Convert.ToDecimal(dr["MiscParts"]);
             markup.MiscParts.KeepMarkup = Convert.ToBoolean(dr["KeepMiscParts"]);
             markup.HazWaste.Percentage = (float)Convert.ToDecimal(dr["HazWaste"]);
-            markup.HazWaste.KeepMarkup = Convert.ToBoolean(dr["HazWaste"]);
+            markup.HazWaste.KeepMarkup = Convert.ToBoolean(dr["KeepHazWaste"]);
             markup.Var1.Percentage = (float)Convert.ToDecimal(dr["Var1"]);
             markup.Var1.KeepMarkup = Convert.ToBoolean(dr["KeepVar1"]);
             markup.Var2.Percentage = (float)Convert.ToDecimal(dr["Var2"]);
