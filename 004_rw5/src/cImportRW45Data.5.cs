@@ -487,9 +487,8 @@ namespace rw5
                     for (int l = 0; l <= LaborMatrixRecs.Length - 1; l++)
                     {
                         LaborMatrixRecs[l].CID = CID;
-                        // Labor matrix rows are saved under this import's CompanyID rather than a
-                        // company ID taken from each record.
-                        pub.cLaborMatrix.SaveLaborMatrix(CID, CompanyID, ref LaborMatrixRecs[l], convertSet.cnnRWDest.cnn, false, ref pub.err);
+                        // Labor matrix rows are saved under the company ID taken from each record.
+                        pub.cLaborMatrix.SaveLaborMatrix(CID, LaborMatrixRecs[l].CompanyID, ref LaborMatrixRecs[l], convertSet.cnnRWDest.cnn, false, ref pub.err);
                         pub.fImportRW45DataStat.pbCurrent.Value = l;
                         pub.fImportRW45DataStat.tbCurrent.Text = l.ToString();
                         Application.DoEvents();
@@ -778,8 +777,8 @@ namespace rw5
 
                         tVar.CID = CID;
                         // Time clock records are written only to the history destination, and
-                        // always under this import's CompanyID.
-                        pub.cTimeClock.SaveTimeClock(CID, CompanyID, ref tVar, convertSet.cnnRWHxDest.cnn, false, ref pub.err);
+                        // under the company ID read from each row.
+                        pub.cTimeClock.SaveTimeClock(CID, tVar.CompanyID, ref tVar, convertSet.cnnRWHxDest.cnn, false, ref pub.err);
 
                         iCount += 1;
 
