@@ -265,6 +265,7 @@ namespace rw5
                             }
                             Application.DoEvents();
                         }
+                        pub.sdr_sql.CloseRead(cmd, dr);
                     }
 
                     if (convertSet.counts.SigCountROTable != 0)
@@ -318,6 +319,7 @@ namespace rw5
                             }
                             Application.DoEvents();
                         }
+                        pub.sdr_sql.CloseRead(cmd, dr);
                     }
 
                     if (convertSet.counts.SigCountPayTable != 0)
