@@ -269,9 +269,8 @@ namespace rw5
             String[] delimitedStrs = null;
 
 
-            // The loop stops one short of the end, so the final character is never tested as a
-            // qualifier or delimiter and always lands in the last piece added below.
-            for (Int32 i = 0; i < expression.Length - 1; i++)
+            // Every character, including the final one, is tested as a qualifier or delimiter.
+            for (Int32 i = 0; i < expression.Length; i++)
             {
                 // A qualifier toggles quoted mode. Delimiters inside quotes are kept, so
                 // "a,\"b,c\",d" yields a, "b,c" (quotes still present) and d. The caller strips
@@ -290,7 +289,7 @@ namespace rw5
             }
             // This adds the text after the last delimiter. An empty expression adds nothing and
             // yields an empty array.
-            if (startPos < expression.Length)
+            if (startPos < expression.Length || outExpressions.Count > 0)
                 outExpressions.Add(expression.Substring(startPos, expression.Length - startPos));
 
             delimitedStrs = new String[outExpressions.Count];
