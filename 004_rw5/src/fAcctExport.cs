@@ -481,7 +481,7 @@ namespace rw5
 
 		private void dgv_DoubleClick(object sender, System.EventArgs e)
 		{
-			if (btOpen.Visible == true)
+			if (btOpen.Visible == true && dgv.SelectedRows.Count > 0)
 				btOpen_Click(sender, e);
 		}
 

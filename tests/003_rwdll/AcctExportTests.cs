@@ -131,6 +131,23 @@ namespace Tests.Rw
 			}
 		}
 
+		// Company ▸ Export Accounting, the supplier invoices tab with no invoice: a double-click on the grid (its header) opens
+		// nothing, and the window stays.
+		[Fact]
+		public void DoubleClickOnAnEmptySupplierTabKeepsTheWindow()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiExportAccounting_Click");
+				Get<TabControl>(P.fAcctExport, "tcExport").SelectedIndex = 2;
+				Application.DoEvents();
+				Assert.Equal(0, Get<DataGridView>(P.fAcctExport, "dgv").SelectedRows.Count);
+				Call(P.fAcctExport, "dgv_DoubleClick");
+				Assert.True(P.fAcctExport.Visible);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Send MechanicNet Data over today: the file, named by the day, lands in the data folder's ~tmp. Send Demandforce
 		// Data: each customer with his id and vehicle, his last visit the vehicle's last service date at midnight local time,
 		// and under the vehicle the labor and the part sold on its order, finished through fRO (which moves it to the history
