@@ -188,7 +188,7 @@ namespace rw5 {
 				string snd = null;
 
 				if (e.ColumnIndex == 0) {
-					if (printItem[e.RowIndex].Print) {
+					if (!Convert.ToBoolean(dgv.Rows[e.RowIndex].Cells["Print"].Value)) {
 						skip = true;
 						snd = pub.set.av.sound.Unselect.Filename;
 						dgv.Rows[e.RowIndex].Cells["Print"].Value = false;
