@@ -29,13 +29,16 @@ namespace rw5 {
         }
 
         private void btOK_Click(object sender, EventArgs e) {
+            // The selected row index doubles as the index into arrPay, because PopGrid adds
+            // exactly one row per element in array order. SelectedRows[0] exists here because OK
+            // is enabled only while a row is selected. It is read before the password dialog,
+            // since re-activating this form clears the selection.
+            int selIndex = dgv.SelectedRows[0].Index;
+
             // user authentication
             if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "creditCard", global::rw.dll.Properties.Resources.merchPartCreditCard)) return;
 
-            // The selected row index doubles as the index into arrPay, because PopGrid adds
-            // exactly one row per element in array order. SelectedRows[0] exists here because OK
-            // is enabled only while a row is selected.
-            pub.payToCredit = arrPay[dgv.SelectedRows[0].Index];
+            pub.payToCredit = arrPay[selIndex];
             DialogResult = DialogResult.OK;
             Close();
         }
