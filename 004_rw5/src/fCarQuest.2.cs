@@ -554,7 +554,8 @@ namespace rw5
 
     private void dgvNAPart_DoubleClick(object sender, EventArgs e)
     {
-      btOpenNAPart_Click(sender, e);
+      if (ChargeNAPart || dgvNAPart.SelectedRows.Count != 0)
+        btOpenNAPart_Click(sender, e);
     }
 
     private void dgvNAPart_SelectionChanged(object sender, EventArgs e)
