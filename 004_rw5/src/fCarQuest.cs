@@ -708,7 +708,7 @@ namespace rw5
 		/// Auto-completes the text from the row descriptions, then selects the row whose
 		/// Description matches exactly. skip is set before AutoSearch because changing the text box
 		/// fires TextChanged again. skip is always reset at the end of the handler. A row with a
-		/// null Description throws here; rows built by PopJobList always set index 2.
+		/// null Description, such as a blank spacer row, is treated as empty and never matches.
 		/// </summary>
 		private void tbSearchJob_TextChanged(object sender, EventArgs e)
 		{
@@ -718,7 +718,7 @@ namespace rw5
 			{
 				for (int i = 0; i <= dgvJob.RowCount - 1; i++)
 				{
-					strItems[i] = dgvJob.Rows[i].Cells["Description"].Value.ToString();
+					strItems[i] = Convert.ToString(dgvJob.Rows[i].Cells["Description"].Value);
 				}
 
 				if (skip == false && tbSearchJob.Text.Length != 0)
@@ -729,7 +729,8 @@ namespace rw5
 
 				for (int i = 0; i <= dgvJob.RowCount - 1; i++)
 				{
-					if (dgvJob.Rows[i].Cells["Description"].Value.ToString() == tbSearchJob.Text)
+					if (dgvJob.Rows[i].Cells["Description"].Value != null &&
+						dgvJob.Rows[i].Cells["Description"].Value.ToString() == tbSearchJob.Text)
 					{
 						dgvJob.Rows[i].Selected = true;
 						dgvJob.FirstDisplayedScrollingRowIndex = pub.sdr_forms.HighlightPosition(dgvJob.Rows.Count, i);
@@ -753,11 +754,15 @@ namespace rw5
 		}
 
 		/// <summary>
-		/// Assumes a row is selected. The button is enabled only while there is a selection, but a
-		/// double-click with no selection would still reach SelectedRows[0].
+		/// Does nothing when no row is selected. The button is enabled only while there is a
+		/// selection, but a double-click with no selection still reaches this handler.
 		/// </summary>
 		private void btOpenDiagram_Click(object sender, EventArgs e)
 		{
+			if (dgvDiagram.SelectedRows.Count == 0)
+			{
+				return;
+			}
 			string url = dgvDiagram.Rows[dgvDiagram.SelectedRows[0].Index].Cells["URL"].Value.ToString();
 			jalrivo.dll.fCarQuestWeb f = new jalrivo.dll.fCarQuestWeb(url);
 			f.ShowDialog(this);
