@@ -1154,6 +1154,7 @@ namespace rw5 {
             this.btVehHx2.Text = "Vehicle &History";
             this.btVehHx2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btVehHx2.UseVisualStyleBackColor = false;
+            this.btVehHx2.Click += new System.EventHandler(this.btVehHx_Click);
             // 
             // pbSearch
             // 

@@ -31,6 +31,13 @@ namespace Tests.Rw5
 				Assert.True(edit.Visible);
 				DataGridView dgvVeh = Get<DataGridView>(edit, "dgvVeh1");
 				Assert.Equal("7ABC123", dgvVeh.Rows[0].Cells["License"].Value);
+				// The Vehicles tab's Vehicle History button opens the vehicle on its history page.
+				Get<TabControl>(edit, "tcCust").SelectedTab = Get<TabPage>(edit, "tpVeh");
+				Get<DataGridView>(edit, "dgvVeh2").Rows[0].Selected = true;
+				Get<Button>(edit, "btVehHx2").PerformClick();
+				Assert.NotNull(pub.fVehEdit);
+				Assert.Equal(2, Get<TabControl>(pub.fVehEdit, "tcVeh").SelectedIndex);
+				Call(pub.fVehEdit, "btClose_Click");
 				Call(edit, "btClose_Click");
 				Assert.True(sel.Visible);
 				sel.tbSearch.Text = "Whit";
