@@ -350,6 +350,9 @@ namespace rw5 {
             // iLen, Del and skip are fields passed by ref so the state set by the tbSearch Enter,
             // KeyDown and Leave handlers carries into each filter pass. The returned count is
             // shown against the unfiltered row total.
+            if (dv.Table == null) {
+                return;
+            }
             RecCount = pub.sdr_forms.FilterSearch(dv, dgv, 0, tbSearch, ref iLen, ref Del, ref skip);
 
             // count
