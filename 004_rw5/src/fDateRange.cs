@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace rw5 {
@@ -562,6 +563,7 @@ namespace rw5 {
 				} else if(rbYesterday.Checked) {
 					ret = DateTime.Now.AddDays(-1).ToShortDateString();
 				} else ret = null;
+				if(rbLastMo.Checked || rbLastQtr.Checked || rbLastYear.Checked || rbThisMo.Checked || rbThisQtr.Checked || rbThisYear.Checked) { ret = DateTime.ParseExact(ret, "M/d/yyyy", CultureInfo.InvariantCulture).ToShortDateString(); }
 			}
 			return ret;
 		}
@@ -636,6 +638,7 @@ namespace rw5 {
 				} else if(rbYesterday.Checked) {
 					ret = DateTime.Now.AddDays(-1).ToShortDateString();
 				} else ret = null;
+				if(rbLastMo.Checked || rbLastQtr.Checked || rbLastYear.Checked || rbThisMo.Checked || rbThisQtr.Checked || rbThisYear.Checked) { ret = DateTime.ParseExact(ret, "M/d/yyyy", CultureInfo.InvariantCulture).ToShortDateString(); }
 			}
 			return ret;
 		}
