@@ -134,10 +134,10 @@ namespace rw5 {
 
 			if (!skip) {
 				if (chkOverride.Checked) {
-					// History orders skip the password. Anywhere else, a refused password clears
+					// Every order asks for the override password. A refused password clears
 					// the box again, with skip raised so that this handler does not run a second
 					// time.
-					if (hx || pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roDiscountOverride", rw.dll.Properties.Resources.roDiscountSecOverride)) {
+					if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roDiscountOverride", rw.dll.Properties.Resources.roDiscountSecOverride)) {
 						roList.discount.Override = true;
 						skipAction = true;
 					}
