@@ -209,6 +209,12 @@ public partial class fEmail : Form
 
         // HTML wins when both options are set. The pub.EmailType codes are 0 for text, 1 for HTML
         // and 2 for PDF, matching the radio handlers.
+        if (!rbHTML.Enabled)
+        {
+            pub.EmailType = 2;
+            rbPDF.Checked = true;
+        }
+        else
         if (pub.set.opt.EmailHTML)
         {
             pub.EmailType = 1;
