@@ -314,7 +314,7 @@ namespace rw5
 
             gbOther.Enabled = fluid.stat[0].Stocked;
 
-            pub.rw.SetCheckBox(chkDealer, fluid.Dealer, false, fluid.Locked, false, 0, admin, accessEdit, access);
+            pub.rw.SetCheckBox(chkDealer, fluid.Dealer, fluid.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoMiscPart, fluid.stat[0].NoMiscPart, fluid.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoHazWaste, fluid.stat[0].NoHazWaste, fluid.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetComboBox(cbVar, fluid.Variable, true, fluid.FluidID, fluid.Locked, false, false, 0, admin, 0, accessEdit, access);

@@ -314,10 +314,7 @@ namespace rw5
             pub.rw.SetCheckBox(chkStocked, tire.stat[0].Stocked, tire.Locked, false, false, 0, admin, accessEdit, access);
             chkStocked.Enabled = pub.sr.Opposite(tire.PKHolder);
             gbOther.Enabled = tire.stat[0].Stocked;
-            // chkDealer is set again here, after the call near the top of this method, with the
-            // Locked flag moved to a different argument position. This later call is the one that
-            // takes effect.
-            pub.rw.SetCheckBox(chkDealer, tire.Dealer, false, tire.Locked, false, 0, admin, accessEdit, access);
+            pub.rw.SetCheckBox(chkDealer, tire.Dealer, tire.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoMiscPart, tire.stat[0].NoMiscPart, tire.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoHazWaste, tire.stat[0].NoHazWaste, tire.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetComboBox(cbVar, tire.Variable, true, tire.TireID, tire.Locked, false, false, 0, admin, 0, accessEdit, access);
