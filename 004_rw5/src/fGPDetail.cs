@@ -267,9 +267,9 @@ namespace rw5
                 tbDiscount.Text = rw.dll.Properties.Resources.sDollarSign + roLine.roLineDisc.Value.ToString("f");
             }
 
-            // The stored markup is replaced by a value computed from cost and retail, using the
-            // shop's UseMargins setting.
-            roLine.Markup = pub.rw.CalcMarkup(roLine.Cost, roLine.Retail, pub.set.price.UseMargins);
+            // The stored markup is replaced by a value computed from cost and retail, on the same
+            // plain markup basis that CalcFromMarkup and CalcFromGP use.
+            roLine.Markup = pub.rw.CalcMarkup(roLine.Cost, roLine.Retail, false);
             pub.rw.SetTextBox(tbMarkup, roLine.Markup.ToString("0.0"), false, roLine.ItemID, roLine.Locked, 
                 hx, true, acctExport, false, 0, 0, 0);
             pub.rw.SetGPColor(tbMarkup, roLine.Cost, roLine.Retail, 
@@ -359,6 +359,7 @@ namespace rw5
         {
             pub.rw.TextBoxChanged(tbGP, ref GP, ref btOK, skip);
             CalcFromGP();
+            EnableSave();
         }
 
         private void tbMarkup_Enter(object sender, System.EventArgs e)
