@@ -481,6 +481,7 @@ namespace rw5
 
 			// reduce image to 2000 x 1000
 			pub.sr.ResizeImage(ref img, 2000, 1000, false, ref pub.err);
+			imgObj.img = img;
 
 			// create imaging object
 			pub.cImage.SaveImaging(pub.CID, pub.co.CompanyID, ref imgObj, pub.rwCnnImg.cnn, false, ref pub.err);
@@ -536,7 +537,10 @@ namespace rw5
 						}
 
 						// get image from file
-						arrPending[arrPending.Length - 1].img = Image.FromFile(f);
+						using (Image tmp = Image.FromFile(f))
+						{
+							arrPending[arrPending.Length - 1].img = new Bitmap(tmp);
+						}
 						arrPending[arrPending.Length - 1].File = f;
 					}
 					// run again to catch subdirectories
@@ -545,6 +549,11 @@ namespace rw5
 			}
 			catch
 			{
+				// drop a slot that was added for a file that could not be loaded
+				if (arrPending != null && arrPending.Length > 0 && arrPending[arrPending.Length - 1].File == null)
+				{
+					Array.Resize(ref arrPending, arrPending.Length - 1);
+				}
 			}
 
 			// operation successful
@@ -577,7 +586,9 @@ namespace rw5
 
 						// load image
 						FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
-						Image img = Image.FromStream(fs);
+						Image src = Image.FromStream(fs);
+						Image img = new Bitmap(src);
+						src.Dispose();
 
 						// store image information
 						arrPending[arrPending.Length - 1].img = img;
