@@ -136,7 +136,7 @@ namespace rw5 {
             tbSQL.Select(tbSQL.Text.Length, 0);
         }
 
-        private void fDBUtil_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
+        private void fDBUtil_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
             base.Dispose();
 
             // free memories
@@ -891,7 +891,7 @@ namespace rw5 {
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Database Viewer/Executer";
             Activated += new System.EventHandler(fDBUtil_Activated);
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(fDBUtil_FormClosing);
+            FormClosed += new System.Windows.Forms.FormClosedEventHandler(fDBUtil_FormClosed);
             Load += new System.EventHandler(fDBUtil_Load);
             SizeChanged += new System.EventHandler(fDBUtil_SizeChanged);
             pnlBottom.ResumeLayout(false);

@@ -68,6 +68,11 @@ namespace rw5
         // ------- FormClosing
         private void fLinks_FormClosing(object sender, FormClosingEventArgs e)
         {
+        }
+
+        // ------- FormClosed
+        private void fLinks_FormClosed(object sender, FormClosedEventArgs e)
+        {
             base.Dispose();
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
@@ -569,6 +574,7 @@ namespace rw5
             this.StartPosition = FormStartPosition.Manual;
             this.Text = "Links";
             this.FormClosing += new FormClosingEventHandler(this.fLinks_FormClosing);
+            this.FormClosed += new FormClosedEventHandler(this.fLinks_FormClosed);
             this.Load += new EventHandler(this.fLinks_Load);
             this.pnlMain.ResumeLayout(false);
             this.gbLinks.ResumeLayout(false);

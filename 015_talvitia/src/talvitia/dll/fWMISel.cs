@@ -193,7 +193,7 @@ namespace talvitia.dll
 
             dgv.ClearSelection();
         }
-        private void fWMISel_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void fWMISel_FormClosed(System.Object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             base.Dispose();
             // Clearing the shared reference makes the next request create a new instance rather
@@ -763,7 +763,7 @@ namespace talvitia.dll
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Select WMI";
             this.WindowState = FormWindowState.Maximized;
-            this.FormClosing += new FormClosingEventHandler(this.fWMISel_FormClosing);
+            this.FormClosed += new FormClosedEventHandler(this.fWMISel_FormClosed);
             this.Load += new EventHandler(this.fWMISel_Load);
             ((ISupportInitialize)(this.dgv)).EndInit();
             ((ISupportInitialize)(this.pbSearch)).EndInit();
