@@ -292,6 +292,18 @@ namespace rw5 {
 				this.Height -= 55;
 				pnlMain.Height -= 55;
 			}
+
+			if (!mpCreditApp[1].Show) {
+				btCreditApp2.Visible = false;
+				this.Height -= 55;
+				pnlMain.Height -= 55;
+			}
+
+			if (!mpCreditApp[0].Show) {
+				btCreditApp1.Visible = false;
+				this.Height -= 55;
+				pnlMain.Height -= 55;
+			}
 		}
 		#endregion
 
