@@ -712,7 +712,7 @@ namespace rw5 {
             // tsmiExportAccounting
             // 
             this.tsmiExportAccounting.Name = "tsmiExportAccounting";
-            this.tsmiExportAccounting.ShortcutKeys = ((global::System.Windows.Forms.Keys)((global::System.Windows.Forms.Keys.G | global::System.Windows.Forms.Keys.Control)));
+            this.tsmiExportAccounting.ShortcutKeys = global::System.Windows.Forms.Keys.None;
             this.tsmiExportAccounting.Size = new global::System.Drawing.Size(275, 28);
             this.tsmiExportAccounting.Text = "Export &Accounting";
             this.tsmiExportAccounting.Click += new global::System.EventHandler(this.tsmiExportAccounting_Click);
