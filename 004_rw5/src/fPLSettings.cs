@@ -178,8 +178,9 @@ namespace rw5 {
         }
 
         private void fPLSettings_FormClosing(object sender, FormClosingEventArgs e) {
-            // Closing writes misc back to pub.set.misc whether or not it was saved.
-            pub.set.misc = misc;
+            // Closing writes misc back to pub.set.misc only when no unsaved edits remain.
+            if (!btSave.Enabled)
+                pub.set.misc = misc;
             // Shows the main settings window again when this one closes.
             pub.fSettings.Visible = true;
             GC.Collect();

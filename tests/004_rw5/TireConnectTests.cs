@@ -24,6 +24,10 @@ namespace Tests.Rw5
 				Set(pl, "tbTireConnectAPIKey", "k3y-778");
 				Set(pl, "tbTireConnectLoc", "4410");
 				Call(pl, "btSave_Click");
+				// An edit closed unsaved leaves the shop's settings as saved.
+				Set(pl, "tbTireConnectAPIKey", "unsaved");
+				Call(pl, "btClose_Click");
+				Assert.Equal("k3y-778", pub.set.misc.TireConnectAPIKey);
 				// The next start reads the settings again from the database.
 				pub.set.misc = new rw.dll.cMisc.Miscellaneous();
 				Assert.True(pub.cMain.Initialize(pub.co.CompanyID, s.owner));
