@@ -67,10 +67,10 @@ namespace rw5
             {
                 var SaveOG = false;
                 SetPKPValues(ref SaveOG);
-                pub.cPartKit.SavePartKitPart(pub.CID, ref pkp, cnn, false, ref pub.err);
+                bool pkpSaved = pub.cPartKit.SavePartKitPart(pub.CID, ref pkp, cnn, false, ref pub.err);
                 if (!SaveOG)
                 {
-                    return true;
+                    return pkpSaved;
                 }
             }
 

@@ -149,11 +149,11 @@ namespace rw5 {
             bool SaveOGPart = false;
             SetPKPValues(ref SaveOGPart);
             //Save the PKP
-            pub.cPartKit.SavePartKitPart(pub.CID, ref pkp, cnn, false, ref pub.err);
+            bool pkpSaved = pub.cPartKit.SavePartKitPart(pub.CID, ref pkp, cnn, false, ref pub.err);
 
             if (!SaveOGPart) {
                //Datasource is a kit, don't save changes to the part at this time. Let the kit manager do it.
-               return true;
+               return pkpSaved;
             }
          }
          #endregion
