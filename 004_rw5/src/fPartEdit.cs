@@ -351,7 +351,7 @@ namespace rw5
             pub.rw.SetCheckBox(chkStocked, part.stat[0].Stocked, part.Locked, false, false, 0, admin, accessEdit, access);
             chkStocked.Enabled = pub.sr.Opposite(part.PKHolder);
             gbOther.Enabled = part.stat[0].Stocked;
-            pub.rw.SetCheckBox(chkDealer, part.Dealer, false, part.Locked, false, 0, admin, accessEdit, access);
+            pub.rw.SetCheckBox(chkDealer, part.Dealer, part.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoMiscPart, part.stat[0].NoMiscPart, part.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoHazWaste, part.stat[0].NoHazWaste, part.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetComboBox(cbVar, part.Variable, true, part.PartID, part.Locked, false, false, 0, admin, 0, accessEdit, access);
