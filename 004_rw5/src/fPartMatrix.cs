@@ -686,7 +686,7 @@ namespace rw5 {
         /// Plus2Numbers.
         /// </summary>
         private void tbMax0_Leave(object sender, EventArgs e) {
-            pub.rw.LeaveTextBox(tbMax0, matrix.item[0].List, "f", pub.set.opt.Plus2Currency);
+            pub.rw.LeaveTextBox(tbMax0, matrix.item[0].max, "f", pub.set.opt.Plus2Currency);
         }
 
         /// <summary>
