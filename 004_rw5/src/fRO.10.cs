@@ -86,7 +86,8 @@ namespace rw5
 
             // The estimate grid takes precedence. The two selection handlers clear each other's
             // grid, so normally only one of dgvEstRev or dgvRec1 has a selection. If neither does,
-            // the else branch reads SelectedRows[0] of an empty collection and throws.
+            // as on a double-click with no row selected, nothing is opened.
+            if (dgvEstRev.SelectedRows.Count == 0 && dgvRec1.SelectedRows.Count == 0) return;
             if (dgvEstRev.SelectedRows.Count != 0)
             {
                 rev.CompanyID = Convert.ToInt32(dgvEstRev.Rows[dgvEstRev.SelectedRows[0].Index].Cells["CompanyID"].Value);
@@ -134,9 +135,10 @@ namespace rw5
 
         private void btEditRev2_Click(object sender, EventArgs e)
         {
-            // This handler assumes dgvRec2 has a selection. The edit button is enabled only when
-            // exactly one row is selected, but a double-click reaches this method without
-            // checking.
+            // This handler returns early when dgvRec2 has no selection. The edit button is enabled
+            // only when exactly one row is selected, but a double-click reaches this method without
+            // that check.
+            if (dgvRec2.SelectedRows.Count == 0) return;
             cRevise.Revision rev = new cRevise.Revision();
 
             rev.CompanyID = Convert.ToInt32(dgvRec2.Rows[dgvRec2.SelectedRows[0].Index].Cells["CompanyID"].Value);

@@ -619,6 +619,7 @@ namespace rw5
 
         private void btEditPart_Click(object sender, EventArgs e)
         {
+            if (dgvPart.SelectedRows.Count == 0) return;
             cROLine.ROLine roLine = new cROLine.ROLine();
             cROLine.ROLine[] roLineArray = null;
             roLine.CompanyID = Convert.ToInt32(dgvPart.Rows[dgvPart.SelectedRows[0].Index].Cells["CompanyID"].Value);

@@ -57,6 +57,7 @@ namespace rw5 {
         }
 
         private void btEditSublet_Click(object sender, System.EventArgs e) {
+            if (dgvSublet.SelectedRows.Count == 0) return;
             rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
             rw.dll.cROLine.ROLine[] RO = pub.cROLine.GetROLineArray(roDet.roLine, 3);
 
@@ -538,6 +539,7 @@ namespace rw5 {
         }
 
         private void btEditFluid_Click(object sender, System.EventArgs e) {
+            if (dgvFluid.SelectedRows.Count == 0) return;
             rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
             rw.dll.cROLine.ROLine[] RO = null;
 

@@ -660,6 +660,7 @@ namespace rw5
 
         private void btEditMP_Click(object sender, EventArgs e)
         {
+            if (dgvMP.SelectedRows.Count == 0) return;
             cROLine.ROLine roLine = new cROLine.ROLine();
             roLine.CompanyID = Convert.ToInt32(dgvMP.Rows[dgvMP.SelectedRows[0].Index].Cells["CompanyID"].Value);
             roLine.ROLineID = Convert.ToInt32(dgvMP.Rows[dgvMP.SelectedRows[0].Index].Cells["ROLineID"].Value);

@@ -427,6 +427,7 @@ namespace rw5
         }
         private void btEditTire_Click(object sender, EventArgs e)
         {
+            if (this.dgvTire.SelectedRows.Count == 0) return;
             rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
             rw.dll.cROLine.ROLine[] arrROLine = null;
 

@@ -184,6 +184,7 @@ namespace rw5
         /// </summary>
         private void OpenDetail()
         {
+            if (dgvDetail.SelectedRows.Count == 0) return;
             rw.dll.cROLine.ROLine roLine = default(rw.dll.cROLine.ROLine);
 
             roLine.CompanyID = Convert.ToInt32(dgvDetail.Rows[dgvDetail.SelectedRows[0].Index].Cells["CompanyID"].Value);

@@ -128,6 +128,7 @@ namespace rw5
 		}
 		private void OpenServRemLabor()
 		{
+			if (dgvServRemLabor.SelectedRows.Count == 0) return;
 			if (Convert.ToInt32(dgvServRemLabor.Rows[dgvServRemLabor.SelectedRows[0].Index].Cells["ServRemLaborID"].Value) == 0) {
 				// Pending Labor from MPI Report
 				rw.dll.cROLine.ROLine tRoLine;
