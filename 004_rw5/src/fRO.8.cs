@@ -464,7 +464,7 @@ namespace rw5 {
 									} else {
 										roLine.roTech.TechAmount1 = roLine.HrsWorked;
 									}
-									pub.roLine.roTech.TechRate1 = pub.roLine.roTech.Tech1.HrRate;
+									roLine.roTech.TechRate1 = roLine.roTech.Tech1.HrRate;
 								} else {
 									roLine.roTech.TechAmount1 = 100;
 								}
@@ -554,6 +554,7 @@ namespace rw5 {
 		private void dgvDetail_SelectionChanged(object sender, EventArgs e) {
 			if (dgvDetail.SelectedRows.Count == 1) {
 				if (!hx) {
+					btDetOpen.Enabled = true;
 					if (dgvDetail.SelectedRows[0].Index != 0 && dgvDetail.Rows.Count > 1) {
 						btDetailsUp.Enabled = true;
 					} else {

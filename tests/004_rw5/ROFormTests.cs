@@ -229,6 +229,26 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Details page: a technician picked in a labor line's Tech cell is saved on that line at the technician's rate.
+		[Fact]
+		public void DetailsTechPickedIsSavedAtTheTechsRate()
+		{
+			using (var s = new Rw5Shop())
+			{
+				pub.arrEmp[0].HrRate = 25;
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Get<TabControl>(ro, "tcRO").SelectedTab = Get<TabPage>(ro, "tpAll");
+				DataGridViewRow line = Get<DataGridView>(ro, "dgvDetail").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Description"].Value == "Brake job");
+				line.Selected = true;
+				line.Cells["Tech"].Value = pub.arrEmp[0].EmpCode;
+				s.shop.Reload(o);
+				Assert.Equal(25m, o.det.roLine.Single(l => l.ItemTypeID == 1).roTech.TechRate1);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
 		// list (Invoice ▸ Technician List) shows the labor with its technician and hours. Tech ▸ Split: OK with hours
 		// left over is refused and keeps the split dialog open.
