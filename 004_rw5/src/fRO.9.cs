@@ -604,13 +604,14 @@ namespace rw5
                             break;
                         default:
 
-                            // An unknown item type gets a row with only the id cells and its index
-                            // set, so it is still listed and counted.
+                            // An unknown item type gets a row with only the id cells, its index
+                            // and its status set, so it is still listed and counted.
                             string[] other = new string[23];
                             other[0] = roDet.roLine[i].CompanyID.ToString();
                             other[1] = roDet.roLine[i].ROLineID.ToString();
                             other[2] = roDet.roLine[i].ItemTypeID.ToString();
                             other[3] = i.ToString();
+                            other[21] = pub.cROLine.GetStatusFromID(roDet.roLine[i].StatusID, false);
 
                             dgvDetail.Rows.Add(other);
 
