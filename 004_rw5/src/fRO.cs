@@ -448,9 +448,13 @@ namespace rw5 {
                     chkOverrideMP.Enabled = false;
                 }
                 pub.rw.SetCheckBox(chkDontChargeHazWaste, roDet.DontChargeHazWaste, false, hx, llEditHx.Visible, roList.AcctExport, true, accessHazDontCharge, access);
-                pub.@set.price.HazWasteAutoCharge = chkDontChargeHazWaste.Enabled;
+                if (!pub.@set.price.HazWasteAutoCharge) {
+                    chkDontChargeHazWaste.Enabled = false;
+                }
                 pub.rw.SetCheckBox(chkOverrideHazWaste, roDet.OverrideHazWaste, false, hx, llEditHx.Visible, roList.AcctExport, true, accessHazOverride, access);
-                pub.@set.price.HazWasteAutoCharge = chkDontChargeHazWaste.Enabled;
+                if (!pub.@set.price.HazWasteAutoCharge) {
+                    chkOverrideHazWaste.Enabled = false;
+                }
 
                 // Misc Fields
                 pub.rw.SetCheckBox(chkPrintHrsBilled, roDet.PrintHrsBilled, false, hx, llEditHx.Visible);
@@ -559,8 +563,8 @@ namespace rw5 {
                         pub.@set.price.tax, pub.@set.opt.CalcTaxOnEst);
                     lblOrigEstDollar.Text = rw.dll.Properties.Resources.sOrigEstDollar + pub.cRO.CalcOrigEst(roDet.OrigEst, roDet.EstAdj).ToString("f");
                     tbEst.Text = roDet.OrigEst.ToString("f");
-                    tbOrigEstRev.Text = roDet.OrigEst.ToString("f");
-                    tbOrigEstSumm.Text = roDet.OrigEst.ToString("f");
+                    tbOrigEstRev.Text = pub.cRO.CalcOrigEst(roDet.OrigEst, roDet.EstAdj).ToString("f");
+                    tbOrigEstSumm.Text = pub.cRO.CalcOrigEst(roDet.OrigEst, roDet.EstAdj).ToString("f");
                     if (Save)
                     {
                         pub.cRO.UpdateROList(pub.CID, roList.CompanyID, roList, cnn, false, ref pub.err);
