@@ -594,8 +594,8 @@ namespace rw5
             }
             else
             {
-                // Cancelling the date range still drops through to the print with Rep null.
-                if (pub.cMain.ShowDateRange(this, ref Start, ref End))
+                // Cancelling the date range returns without printing.
+                if (!pub.cMain.ShowDateRange(this, ref Start, ref End)) return true;
                 {
                     Dates = Start + Resources.sTo + End;
 
