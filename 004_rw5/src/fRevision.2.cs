@@ -673,7 +673,7 @@ namespace rw5
         {
             // For a recommendation this is the reverse of CalcNewTotal. Example: a total of 500.00
             // on an order total of 420.00 gives 80.00. For a revision the base subtracted is
-            // CalcOrigEst of the original estimate lines.
+            // rev.PrevAmount, the same base CalcNewTotal adds to.
             decimal Addition = 0;
             // new addition for recommendation is addition amount over current RO total
             if (rev.RevType == (int)rw.dll.ReviseType.Recommendation)
@@ -683,7 +683,7 @@ namespace rw5
             // new addition is addition over previous revision totals
             else
             {
-                Addition = rev.Total - pub.cRO.CalcOrigEst(roDet.OrigEst, roDet.EstAdj);
+                Addition = rev.Total - rev.PrevAmount;
             }
             return Addition;
         }

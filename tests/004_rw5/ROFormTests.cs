@@ -249,6 +249,35 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Revisions page: a second estimate revision whose new total is typed adds only what is over the earlier total.
+		[Fact]
+		public void SecondRevisionsTypedTotalGivesItsAddition()
+		{
+			using (var s = new Rw5Shop())
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Call(ro, "btAddRev1_Click");
+				fRevision rev = pub.fRevise;
+				Get<RadioButton>(rev, "rbEstRev").Checked = true;
+				Set(rev, "tbReason", "Rotors worn");
+				Set(rev, "tbAddition", "50");
+				Get<ComboBox>(rev, "cbMethod").SelectedIndex = 5;	// in person
+				Get<ComboBox>(rev, "cbEmp").SelectedIndex = 0;
+				Call(rev, "btSave_Click");
+				Get<Button>(rev, "btClose").PerformClick();
+
+				Call(ro, "btAddRev1_Click");
+				rev = pub.fRevise;
+				Get<RadioButton>(rev, "rbEstRev").Checked = true;
+				string prev = Get<TextBox>(rev, "tbPrev").Text;
+				Set(rev, "tbTotal", (decimal.Parse(prev) + 30).ToString("f"));
+				Assert.Equal("30.00", Get<TextBox>(rev, "tbAddition").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
 		// list (Invoice ▸ Technician List) shows the labor with its technician and hours. Tech ▸ Split: OK with hours
 		// left over is refused and keeps the split dialog open.
