@@ -142,12 +142,12 @@ namespace rw5
 				if (!Directory.Exists(pub.app.ExePath + UPDATE_PATH))
 				{
 					Directory.CreateDirectory(pub.app.ExePath + UPDATE_PATH);
-					// Grant full control of the update folder to all users
+					// Grant read and execute access on the update folder to all users
 					DirectoryInfo info = new DirectoryInfo(pub.app.ExePath + UPDATE_PATH);
 					try
 					{
 						System.Security.AccessControl.DirectorySecurity sec = info.GetAccessControl();
-						sec.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule("Users", System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+						sec.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule("Users", System.Security.AccessControl.FileSystemRights.ReadAndExecute, System.Security.AccessControl.AccessControlType.Allow));
 						info.SetAccessControl(sec);
 					}
 					// Mono keeps no folder ACLs: the folder keeps the program folder's permissions.

@@ -213,7 +213,7 @@ namespace rw5
           try
           {
             DirectorySecurity dSecurity = dInfo.GetAccessControl();
-            dSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
+            dSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.ReadAndExecute, AccessControlType.Allow));
             dInfo.SetAccessControl(dSecurity);
           }
           // Mono keeps no folder ACLs: the folder keeps the program folder's permissions.
