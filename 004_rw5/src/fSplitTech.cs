@@ -44,7 +44,7 @@ namespace rw5
 			// This compares the text rather than the float, so any remainder that rounds to zero
 			// at two decimals passes. For example, 8 hours split 3.33 + 3.33 + 1.34 may leave a
 			// tiny float remainder, but it shows as 0.00.
-			if (tbRem.Text != "0.00")
+			if (tbRem.Text != 0f.ToString("f"))
 			{
 				pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.splitTechRem, rw.dll.Properties.Resources.splitTechRemCap, MessageBoxButtons.OK,
 				   MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
