@@ -348,21 +348,23 @@ namespace rw5
         /// </summary>
         private void SetMoPaceListFormat()
         {
-            // This indexes grid rows by the storeMoPace position. Row i must therefore correspond
-            // to storeMoPace[i] and goals[i].
+            // Only stores that are shown advance count, so the grid row stays matched to the
+            // filtered list, as in SetSummListFormat.
+            int count = 0;
             if (this.coStats.storeMoPace != null)
             for (int i = 0; i <= (this.coStats.storeMoPace.Length - 1); i++) {
                 if (this.chkAllLoc.Checked | this.coStats.storeMoPace[i].co.CompanyID == pub.co.CompanyID) {
-                    this.dgvStats1.Rows[i].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].Sales, this.goals[i].Sales, this.coStats.misc);
-                    this.dgvStats1.Rows[i].Cells["CarCount"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].CarCount, (float)this.goals[i].CarCount, this.coStats.misc);
-                    this.dgvStats1.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].AvgTicket, this.goals[i].AvgTicket, this.coStats.misc);
-                    this.dgvStats1.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].HrsPerRO, this.goals[i].HrsPerRO, this.coStats.misc);
-                    this.dgvStats1.Rows[i].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].HoursCount, this.goals[i].HoursCount, this.coStats.misc);
-                    this.dgvStats1.Rows[i].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].SpiffsCount, (float)this.goals[i].SpiffsCount, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].Sales, this.goals[i].Sales, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["CarCount"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].CarCount, (float)this.goals[i].CarCount, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].AvgTicket, this.goals[i].AvgTicket, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].HrsPerRO, this.goals[i].HrsPerRO, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeMoPace[i].HoursCount, this.goals[i].HoursCount, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].SpiffsCount, (float)this.goals[i].SpiffsCount, this.coStats.misc);
                     // The net income percentage is scaled by 100 to match StatsNI, which is held
                     // as a whole percent.
-                    this.dgvStats1.Rows[i].Cells["NetIncomeP"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].NetIncomePercent * 100.0F, pub.set.misc.StatsNI, this.coStats.misc);
-                    this.dgvStats1.Rows[i].Cells["NetIncomeD"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].NetIncomePercent * 100.0F, pub.set.misc.StatsNI, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["NetIncomeP"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].NetIncomePercent * 100.0F, pub.set.misc.StatsNI, this.coStats.misc);
+                    this.dgvStats1.Rows[count].Cells["NetIncomeD"].Style.BackColor = pub.cStats.GetColor((float)this.coStats.storeMoPace[i].NetIncomePercent * 100.0F, pub.set.misc.StatsNI, this.coStats.misc);
+                    count++;
                 }
             }
             this.dgvStats1.ClearSelection();
@@ -374,37 +376,42 @@ namespace rw5
         /// </summary>
         private void SetStoreDevListFormat(DataGridView dgv)
         {
-            // Row i of the grid must line up with storeStats[i] and goals[i]. Both arrays need at
-            // least as many entries as the grid has rows.
+            // Row i of the grid lines up with storeStats[k] and goals[k]. With all locations shown
+            // k equals i; otherwise k is the current company's position.
             for (int i = 0; i <= (dgv.Rows.Count - 1); i++) {
+                int k = i;
+                if (!this.chkAllLoc.Checked) {
+                    k = 0;
+                    while (this.coStats.storeStats[k].co.CompanyID != pub.co.CompanyID) k++;
+                }
                 // Monthly goals are prorated to the days finished so far before comparing. With a
                 // goal of 30,000, 30 days in the month and 12 finished, the sales cell is compared
                 // against 12,000.
-                dgv.Rows[i].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].Sales, (goals[i].Sales / (decimal)coStats.DaysInMo) * (decimal)coStats.DaysFinishedInMo, this.coStats.misc);
-                dgv.Rows[i].Cells["CarCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].CarCount, ((float)goals[i].CarCount / (float)coStats.DaysInMo) * coStats.DaysFinishedInMo, this.coStats.misc);
+                dgv.Rows[i].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].Sales, (goals[k].Sales / (decimal)coStats.DaysInMo) * (decimal)coStats.DaysFinishedInMo, this.coStats.misc);
+                dgv.Rows[i].Cells["CarCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].CarCount, ((float)goals[k].CarCount / (float)coStats.DaysInMo) * coStats.DaysFinishedInMo, this.coStats.misc);
                 // Average ticket, hours per RO, ELR, ATR and the GP percentages are ratios, so
                 // their goals are compared as they stand and are not prorated.
-                dgv.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].AvgTicket, goals[i].AvgTicket, this.coStats.misc);
-                dgv.Rows[i].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].HoursCount, goals[i].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo, this.coStats.misc);
-                dgv.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].HrsPerRO, goals[i].HrsPerRO, this.coStats.misc);
-                dgv.Rows[i].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].SpiffsCount, ((float)goals[i].SpiffsCount / (float)coStats.DaysInMo) * coStats.DaysFinishedInMo, this.coStats.misc);
-                dgv.Rows[i].Cells["ELR"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].ELR, goals[i].ELR, this.coStats.misc);
-                dgv.Rows[i].Cells["ATR"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].ATR, goals[i].ATR, this.coStats.misc);
+                dgv.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].AvgTicket, goals[k].AvgTicket, this.coStats.misc);
+                dgv.Rows[i].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].HoursCount, goals[k].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo, this.coStats.misc);
+                dgv.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].HrsPerRO, goals[k].HrsPerRO, this.coStats.misc);
+                dgv.Rows[i].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].SpiffsCount, ((float)goals[k].SpiffsCount / (float)coStats.DaysInMo) * coStats.DaysFinishedInMo, this.coStats.misc);
+                dgv.Rows[i].Cells["ELR"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].ELR, goals[k].ELR, this.coStats.misc);
+                dgv.Rows[i].Cells["ATR"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].ATR, goals[k].ATR, this.coStats.misc);
                 // Actual percentages are held as fractions and the goals as whole percents.
                 // Multiplying by 100 puts both on one scale, so 0.42 becomes 42.
-                dgv.Rows[i].Cells["LP"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].LP * 100.0F, goals[i].LP, this.coStats.misc);
-                dgv.Rows[i].Cells["NetGP"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].NetGP * 100.0F, goals[i].NetGP, this.coStats.misc);
-                dgv.Rows[i].Cells["GPLabor"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].GPLabor * 100.0F, goals[i].GPLabor, this.coStats.misc);
-                dgv.Rows[i].Cells["GPParts"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].GPParts * 100.0F, goals[i].GPParts, this.coStats.misc);
-                dgv.Rows[i].Cells["GPSublet"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].GPSublet * 100.0F, goals[i].GPSublet, this.coStats.misc);
-                dgv.Rows[i].Cells["GPFluids"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].GPFluids * 100.0F, goals[i].GPFluids, this.coStats.misc);
-                dgv.Rows[i].Cells["GPTires"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[i].GPTires * 100.0F, goals[i].GPTires, this.coStats.misc);
+                dgv.Rows[i].Cells["LP"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].LP * 100.0F, goals[k].LP, this.coStats.misc);
+                dgv.Rows[i].Cells["NetGP"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].NetGP * 100.0F, goals[k].NetGP, this.coStats.misc);
+                dgv.Rows[i].Cells["GPLabor"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].GPLabor * 100.0F, goals[k].GPLabor, this.coStats.misc);
+                dgv.Rows[i].Cells["GPParts"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].GPParts * 100.0F, goals[k].GPParts, this.coStats.misc);
+                dgv.Rows[i].Cells["GPSublet"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].GPSublet * 100.0F, goals[k].GPSublet, this.coStats.misc);
+                dgv.Rows[i].Cells["GPFluids"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].GPFluids * 100.0F, goals[k].GPFluids, this.coStats.misc);
+                dgv.Rows[i].Cells["GPTires"].Style.BackColor = pub.cStats.GetColor(this.coStats.storeStats[k].GPTires * 100.0F, goals[k].GPTires, this.coStats.misc);
                 // Goal and actual are passed here in the opposite order from the cells above, for
                 // the misc parts, hazardous waste and discount percentages. Keep these three rows
                 // in that order as a group.
-                dgv.Rows[i].Cells["MiscPartsP"].Style.BackColor = pub.cStats.GetColor(this.goals[i].MiscPartsPercent, this.coStats.storeStats[i].MiscPartsPercent * 100.0F, this.coStats.misc);
-                dgv.Rows[i].Cells["HazWasteP"].Style.BackColor = pub.cStats.GetColor(this.goals[i].HazWastePercent, this.coStats.storeStats[i].HazWastePercent * 100.0F, this.coStats.misc);
-                dgv.Rows[i].Cells["DiscountP"].Style.BackColor = pub.cStats.GetColor(this.goals[i].DiscountPercent, this.coStats.storeStats[i].DiscountPercent * 100.0F, this.coStats.misc);
+                dgv.Rows[i].Cells["MiscPartsP"].Style.BackColor = pub.cStats.GetColor(this.goals[k].MiscPartsPercent, this.coStats.storeStats[k].MiscPartsPercent * 100.0F, this.coStats.misc);
+                dgv.Rows[i].Cells["HazWasteP"].Style.BackColor = pub.cStats.GetColor(this.goals[k].HazWastePercent, this.coStats.storeStats[k].HazWastePercent * 100.0F, this.coStats.misc);
+                dgv.Rows[i].Cells["DiscountP"].Style.BackColor = pub.cStats.GetColor(this.goals[k].DiscountPercent, this.coStats.storeStats[k].DiscountPercent * 100.0F, this.coStats.misc);
             }
             dgv.ClearSelection();
         }

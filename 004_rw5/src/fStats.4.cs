@@ -374,15 +374,17 @@ namespace rw5
 
         /// <summary>
         /// ServWri selects between service-writer rows, which take goals looked up by company, and
-        /// store rows, which take goals[i] by position.
+        /// store rows, which take goals[k], the store's own entry.
         /// </summary>
         private void SetStoreStatsListFormat(DataGridView dgv, bool ServWri)
         {
             rw.dll.cGoals.MonthlyGoals Goal;
-            // Rows are read by position, and every indexed array (storeStats, goals, servWriStats)
-            // is assumed to have at least as many entries as the grid has rows.
+            // Row i shows entry k of storeStats (or servWriStats), the i-th one listed: with all
+            // locations off, only the current company's entries are listed. goals is read by k too.
+            int k = -1;
             for (int i = 0; i <= dgv.Rows.Count - 1; i++)
             {
+                do k++; while (!chkAllLoc.Checked && (ServWri ? coStats.servWriStats[k].co.CompanyID : coStats.storeStats[k].co.CompanyID) != pub.co.CompanyID);
                 // A fresh goal object is made on every row, so a store-row pass never reads a goal
                 // left over from the previous row.
                 Goal = new rw.dll.cGoals.MonthlyGoals();
@@ -391,9 +393,9 @@ namespace rw5
                 {
                     // In the service-writer view, goals are looked up per row by the writer's
                     // CompanyID rather than by position. Row i must still line up with
-                    // servWriStats[i], so the grid rows have to be filled in the same order as
+                    // servWriStats[k], so the grid rows have to be filled in the same order as
                     // that array.
-                    Goal = pub.cStats.GetServWriStoreGoals(coStats.servWriStats[i].co.CompanyID, goals);
+                    Goal = pub.cStats.GetServWriStoreGoals(coStats.servWriStats[k].co.CompanyID, goals);
                 }
                 else {
                     // Each running total is judged against the share of the monthly goal due so
@@ -401,48 +403,48 @@ namespace rw5
                     // a 30-day month with 10 days finished gives a target of 10,000. Sales use
                     // decimal math, and the count goals are cast to float so the division keeps
                     // its fraction instead of truncating.
-                    dgv.Rows[i].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].Sales, goals[i].Sales / (decimal)coStats.DaysInMo * (decimal)coStats.DaysFinishedInMo, coStats.misc);
-                    dgv.Rows[i].Cells["CarCount"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].CarCount, (float)goals[i].CarCount / (float)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
-                    dgv.Rows[i].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].HoursCount, goals[i].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                    dgv.Rows[i].Cells["Sales"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].Sales, goals[k].Sales / (decimal)coStats.DaysInMo * (decimal)coStats.DaysFinishedInMo, coStats.misc);
+                    dgv.Rows[i].Cells["CarCount"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].CarCount, (float)goals[k].CarCount / (float)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                    dgv.Rows[i].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].HoursCount, goals[k].HoursCount / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].AvgTicket, Goal.AvgTicket, coStats.misc);
+                    dgv.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].AvgTicket, Goal.AvgTicket, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].AvgTicket, goals[i].AvgTicket, coStats.misc);
+                    dgv.Rows[i].Cells["AvgTicket"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].AvgTicket, goals[k].AvgTicket, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].HrsPerRO, Goal.HrsPerRO, coStats.misc);
+                    dgv.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].HrsPerRO, Goal.HrsPerRO, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].HrsPerRO, goals[i].HrsPerRO, coStats.misc);
+                    dgv.Rows[i].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].HrsPerRO, goals[k].HrsPerRO, coStats.misc);
                 }
 
                 // Spiffs are coloured only for store rows. In the service-writer view that cell
                 // keeps whatever colour it already had.
                 if (!ServWri)
                 {
-                    dgv.Rows[i].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].SpiffsCount, (float)goals[i].SpiffsCount / (float)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                    dgv.Rows[i].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].SpiffsCount, (float)goals[k].SpiffsCount / (float)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["ELR"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].ELR, Goal.ELR, coStats.misc);
+                    dgv.Rows[i].Cells["ELR"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].ELR, Goal.ELR, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["ELR"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].ELR, goals[i].ELR, coStats.misc);
+                    dgv.Rows[i].Cells["ELR"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].ELR, goals[k].ELR, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["ATR"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].ATR, Goal.ATR, coStats.misc);
+                    dgv.Rows[i].Cells["ATR"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].ATR, Goal.ATR, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["ATR"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].ATR, goals[i].ATR, coStats.misc);
+                    dgv.Rows[i].Cells["ATR"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].ATR, goals[k].ATR, coStats.misc);
                 }
 
                 if (ServWri)
@@ -450,164 +452,164 @@ namespace rw5
                     // Actual ratios are held as fractions and multiplied by 100 to compare with
                     // goals stored as whole percents. For example, an actual of 0.45 is compared
                     // with a goal of 45.
-                    dgv.Rows[i].Cells["LP"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].LP * 100, Goal.LP, coStats.misc);
+                    dgv.Rows[i].Cells["LP"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].LP * 100, Goal.LP, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["LP"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].LP * 100, goals[i].LP, coStats.misc);
+                    dgv.Rows[i].Cells["LP"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].LP * 100, goals[k].LP, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["NetGP"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].NetGP * 100, Goal.NetGP, coStats.misc);
+                    dgv.Rows[i].Cells["NetGP"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].NetGP * 100, Goal.NetGP, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["NetGP"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].NetGP * 100, goals[i].NetGP, coStats.misc);
+                    dgv.Rows[i].Cells["NetGP"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].NetGP * 100, goals[k].NetGP, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["GPLabor"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPLabor * 100, Goal.GPLabor, coStats.misc);
+                    dgv.Rows[i].Cells["GPLabor"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPLabor * 100, Goal.GPLabor, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPLabor"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPLabor * 100, goals[i].GPLabor, coStats.misc);
+                    dgv.Rows[i].Cells["GPLabor"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPLabor * 100, goals[k].GPLabor, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["LaborDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPLabor * 100, Goal.GPLabor, coStats.misc);
+                    dgv.Rows[i].Cells["LaborDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPLabor * 100, Goal.GPLabor, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["LaborDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPLabor * 100, goals[i].GPLabor, coStats.misc);
+                    dgv.Rows[i].Cells["LaborDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPLabor * 100, goals[k].GPLabor, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["GPParts"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPParts * 100, Goal.GPParts, coStats.misc);
+                    dgv.Rows[i].Cells["GPParts"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPParts * 100, Goal.GPParts, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPParts"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPParts * 100, goals[i].GPParts, coStats.misc);
+                    dgv.Rows[i].Cells["GPParts"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPParts * 100, goals[k].GPParts, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["PartsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPParts * 100, Goal.GPParts, coStats.misc);
+                    dgv.Rows[i].Cells["PartsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPParts * 100, Goal.GPParts, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["PartsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPParts * 100, goals[i].GPParts, coStats.misc);
+                    dgv.Rows[i].Cells["PartsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPParts * 100, goals[k].GPParts, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["GPSublet"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPSublet * 100, Goal.GPSublet, coStats.misc);
+                    dgv.Rows[i].Cells["GPSublet"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPSublet * 100, Goal.GPSublet, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPSublet"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPSublet * 100, goals[i].GPSublet, coStats.misc);
+                    dgv.Rows[i].Cells["GPSublet"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPSublet * 100, goals[k].GPSublet, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["SubletDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPSublet * 100, Goal.GPSublet, coStats.misc);
+                    dgv.Rows[i].Cells["SubletDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPSublet * 100, Goal.GPSublet, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["SubletDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPSublet * 100, goals[i].GPSublet, coStats.misc);
+                    dgv.Rows[i].Cells["SubletDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPSublet * 100, goals[k].GPSublet, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["GPFluids"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPFluids * 100, Goal.GPFluids, coStats.misc);
+                    dgv.Rows[i].Cells["GPFluids"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPFluids * 100, Goal.GPFluids, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPFluids"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPFluids * 100, goals[i].GPFluids, coStats.misc);
+                    dgv.Rows[i].Cells["GPFluids"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPFluids * 100, goals[k].GPFluids, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["FluidsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPFluids * 100, Goal.GPFluids, coStats.misc);
+                    dgv.Rows[i].Cells["FluidsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPFluids * 100, Goal.GPFluids, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["FluidsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPFluids * 100, goals[i].GPFluids, coStats.misc);
+                    dgv.Rows[i].Cells["FluidsDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPFluids * 100, goals[k].GPFluids, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["GPTires"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPTires * 100, Goal.GPTires, coStats.misc);
+                    dgv.Rows[i].Cells["GPTires"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPTires * 100, Goal.GPTires, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPTires"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPTires * 100, goals[i].GPTires, coStats.misc);
+                    dgv.Rows[i].Cells["GPTires"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPTires * 100, goals[k].GPTires, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["TiresDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[i].GPTires * 100, Goal.GPTires, coStats.misc);
+                    dgv.Rows[i].Cells["TiresDollar"].Style.BackColor = pub.cStats.GetColor(coStats.servWriStats[k].GPTires * 100, Goal.GPTires, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["TiresDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[i].GPTires * 100, goals[i].GPTires, coStats.misc);
+                    dgv.Rows[i].Cells["TiresDollar"].Style.BackColor = pub.cStats.GetColor(coStats.storeStats[k].GPTires * 100, goals[k].GPTires, coStats.misc);
                 }
 
                 if (ServWri)
                 {
                     // For these cost percentages the goal is passed as the first argument and the
                     // scaled actual as the second, the reverse order of the columns above.
-                    dgv.Rows[i].Cells["GPMiscParts"].Style.BackColor = pub.cStats.GetColor(Goal.MiscPartsPercent, coStats.servWriStats[i].MiscPartsPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["GPMiscParts"].Style.BackColor = pub.cStats.GetColor(Goal.MiscPartsPercent, coStats.servWriStats[k].MiscPartsPercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPMiscParts"].Style.BackColor = pub.cStats.GetColor(goals[i].MiscPartsPercent, coStats.storeStats[i].MiscPartsPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["GPMiscParts"].Style.BackColor = pub.cStats.GetColor(goals[k].MiscPartsPercent, coStats.storeStats[k].MiscPartsPercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["MiscPartsDollar"].Style.BackColor = pub.cStats.GetColor(Goal.MiscPartsPercent, coStats.servWriStats[i].MiscPartsPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["MiscPartsDollar"].Style.BackColor = pub.cStats.GetColor(Goal.MiscPartsPercent, coStats.servWriStats[k].MiscPartsPercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["MiscPartsDollar"].Style.BackColor = pub.cStats.GetColor(goals[i].MiscPartsPercent, coStats.storeStats[i].MiscPartsPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["MiscPartsDollar"].Style.BackColor = pub.cStats.GetColor(goals[k].MiscPartsPercent, coStats.storeStats[k].MiscPartsPercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["MiscPartsP"].Style.BackColor = pub.cStats.GetColor(Goal.MiscPartsPercent, coStats.servWriStats[i].MiscPartsPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["MiscPartsP"].Style.BackColor = pub.cStats.GetColor(Goal.MiscPartsPercent, coStats.servWriStats[k].MiscPartsPercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["MiscPartsP"].Style.BackColor = pub.cStats.GetColor(goals[i].MiscPartsPercent, coStats.storeStats[i].MiscPartsPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["MiscPartsP"].Style.BackColor = pub.cStats.GetColor(goals[k].MiscPartsPercent, coStats.storeStats[k].MiscPartsPercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["GPHazWaste"].Style.BackColor = pub.cStats.GetColor(Goal.HazWastePercent, coStats.servWriStats[i].HazWastePercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["GPHazWaste"].Style.BackColor = pub.cStats.GetColor(Goal.HazWastePercent, coStats.servWriStats[k].HazWastePercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["GPHazWaste"].Style.BackColor = pub.cStats.GetColor(goals[i].HazWastePercent, coStats.storeStats[i].HazWastePercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["GPHazWaste"].Style.BackColor = pub.cStats.GetColor(goals[k].HazWastePercent, coStats.storeStats[k].HazWastePercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["HazWasteDollar"].Style.BackColor = pub.cStats.GetColor(Goal.HazWastePercent, coStats.servWriStats[i].HazWastePercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["HazWasteDollar"].Style.BackColor = pub.cStats.GetColor(Goal.HazWastePercent, coStats.servWriStats[k].HazWastePercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["HazWasteDollar"].Style.BackColor = pub.cStats.GetColor(goals[i].HazWastePercent, coStats.storeStats[i].HazWastePercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["HazWasteDollar"].Style.BackColor = pub.cStats.GetColor(goals[k].HazWastePercent, coStats.storeStats[k].HazWastePercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["HazWasteP"].Style.BackColor = pub.cStats.GetColor(Goal.HazWastePercent, coStats.servWriStats[i].HazWastePercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["HazWasteP"].Style.BackColor = pub.cStats.GetColor(Goal.HazWastePercent, coStats.servWriStats[k].HazWastePercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["HazWasteP"].Style.BackColor = pub.cStats.GetColor(goals[i].HazWastePercent, coStats.storeStats[i].HazWastePercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["HazWasteP"].Style.BackColor = pub.cStats.GetColor(goals[k].HazWastePercent, coStats.storeStats[k].HazWastePercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["DiscountDollar"].Style.BackColor = pub.cStats.GetColor(Goal.DiscountPercent, coStats.servWriStats[i].DiscountPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["DiscountDollar"].Style.BackColor = pub.cStats.GetColor(Goal.DiscountPercent, coStats.servWriStats[k].DiscountPercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["DiscountDollar"].Style.BackColor = pub.cStats.GetColor(goals[i].DiscountPercent, coStats.storeStats[i].DiscountPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["DiscountDollar"].Style.BackColor = pub.cStats.GetColor(goals[k].DiscountPercent, coStats.storeStats[k].DiscountPercent * 100, coStats.misc);
                 }
 
                 if (ServWri)
                 {
-                    dgv.Rows[i].Cells["DiscountP"].Style.BackColor = pub.cStats.GetColor(Goal.DiscountPercent, coStats.servWriStats[i].DiscountPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["DiscountP"].Style.BackColor = pub.cStats.GetColor(Goal.DiscountPercent, coStats.servWriStats[k].DiscountPercent * 100, coStats.misc);
                 }
                 else {
-                    dgv.Rows[i].Cells["DiscountP"].Style.BackColor = pub.cStats.GetColor(goals[i].DiscountPercent, coStats.storeStats[i].DiscountPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["DiscountP"].Style.BackColor = pub.cStats.GetColor(goals[k].DiscountPercent, coStats.storeStats[k].DiscountPercent * 100, coStats.misc);
                 }
 
                 float HazShop;
@@ -616,11 +618,11 @@ namespace rw5
                     // The combined goal is the plain mean of the misc-parts and hazardous-waste
                     // goals. For example, goals of 4 and 6 give 5.
                     HazShop = (Goal.MiscPartsPercent + Goal.HazWastePercent) / 2f;
-                    dgv.Rows[i].Cells["HazShopP"].Style.BackColor = pub.cStats.GetColor(HazShop, coStats.servWriStats[i].HazShopPercent * 100, coStats.misc);
+                    dgv.Rows[i].Cells["HazShopP"].Style.BackColor = pub.cStats.GetColor(HazShop, coStats.servWriStats[k].HazShopPercent * 100, coStats.misc);
                 }
                 else {
-                    HazShop = (goals[i].MiscPartsPercent + goals[i].HazWastePercent) / 2f;
-                    dgv.Rows[i].Cells["HazShopP"].Style.BackColor = pub.cStats.GetColor(HazShop, coStats.storeStats[i].HazShopPercent * 100, coStats.misc);
+                    HazShop = (goals[k].MiscPartsPercent + goals[k].HazWastePercent) / 2f;
+                    dgv.Rows[i].Cells["HazShopP"].Style.BackColor = pub.cStats.GetColor(HazShop, coStats.storeStats[k].HazShopPercent * 100, coStats.misc);
                 }
 
             }
