@@ -307,8 +307,8 @@ namespace rw5
                 dgvStats1.Rows[district.Length * 2 + 2].Cells["HrsPerRO"].Style.BackColor = pub.cStats.GetColor(coStats.TotalsCoPace.HrsPerRO, coStats.TotalsCoGoals.HrsPerRO, coStats.misc);
                 dgvStats1.Rows[district.Length * 2 + 2].Cells["HoursCount"].Style.BackColor = pub.cStats.GetColor(coStats.TotalsCoPace.HoursCount, coStats.TotalsCoGoals.HoursCount, coStats.misc);
                 dgvStats1.Rows[district.Length * 2 + 2].Cells["SpiffsCount"].Style.BackColor = pub.cStats.GetColor(coStats.TotalsCoPace.SpiffsCount, coStats.TotalsCoGoals.SpiffsCount, coStats.misc);
-                dgvStats1.Rows[district.Length * 2 + 2].Cells["NetIncomeP"].Style.BackColor = pub.cStats.GetColor(coStats.TotalsCoPace.NetIncomePercent, pub.set.misc.StatsNI, coStats.misc);
-                dgvStats1.Rows[district.Length * 2 + 2].Cells["NetIncomeD"].Style.BackColor = pub.cStats.GetColor(coStats.TotalsCoPace.NetIncomePercent, pub.set.misc.StatsNI, coStats.misc);
+                dgvStats1.Rows[district.Length * 2 + 2].Cells["NetIncomeP"].Style.BackColor = pub.cStats.GetColor((float)coStats.TotalsCoPace.NetIncomePercent * 100f, pub.set.misc.StatsNI, coStats.misc);
+                dgvStats1.Rows[district.Length * 2 + 2].Cells["NetIncomeD"].Style.BackColor = pub.cStats.GetColor((float)coStats.TotalsCoPace.NetIncomePercent * 100f, pub.set.misc.StatsNI, coStats.misc);
             }
             // Clearing the selection keeps the default highlight on the first cell from hiding its
             // colour.
