@@ -47,14 +47,13 @@ namespace rw5 {
             pub.cMain.SetFont(this);
 
             System.DateTime dtEnd;
-            // The start and end dates are built as month/day/year text and later parsed, so they
-            // assume a culture that reads dates in that order.
-            pub.Start = System.DateTime.Now.Month + @"/1/" + System.DateTime.Now.Year;
+            // The start and end dates are passed as short date text in the current culture.
+            pub.Start = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1).ToShortDateString();
             // The last day of the current month: step one month forward, snap to the 1st, then
             // back one day. For a load on 15 March this gives 31 March, whose month and year go to
             // GetCoStats.
             dtEnd = System.DateTime.Now.AddMonths(1);
-            dtEnd = Convert.ToDateTime(dtEnd.Month + @"/1/" + dtEnd.Year);
+            dtEnd = new System.DateTime(dtEnd.Year, dtEnd.Month, 1);
             dtEnd = dtEnd.AddDays(-1);
             // The end date is yesterday, so today's incomplete figures are left out. On the 1st of
             // a month this falls in the previous month, before the start date.
