@@ -223,12 +223,12 @@ namespace rw5
 				{
 					bool SaveOG = false;
 					SetPKPValues(ref SaveOG);
-					pub.cPartKit.SavePartKitPart(pub.CID, ref this.pkp, this.cnn, false, ref pub.err);
-					// Returning true here reports success even though the tire and its stock data
-					// were not written. Only the kit part's own cost and retail changed.
+					bool pkpSaved = pub.cPartKit.SavePartKitPart(pub.CID, ref this.pkp, this.cnn, false, ref pub.err);
+					// The tire and its stock data are not written here. Only the kit part's own cost
+					// and retail changed, and its save decides the result.
 					if (SaveOG == false)
 					{
-						return true;
+						return pkpSaved;
 					}
 				}
 
