@@ -197,25 +197,25 @@ namespace rw5
                     // non-empty text becomes the article number, and focus moves to the next field
                     // still needing input.
                     case "QOH":
-                        // The QOH and ArtNo cases read the search box of pub.fPartSel, while the
-                        // other cases read pub.fTireSel.
-                        if (pub.sr.IsNumeric(pub.fPartSel.tbSearch.Text))
+                        // The QOH and ArtNo cases read the search box of pub.fTireSel, like the
+                        // other cases.
+                        if (pub.sr.IsNumeric(pub.fTireSel.tbSearch.Text))
                         {
-                            tbQOH.Text = pub.fPartSel.tbSearch.Text;
+                            tbQOH.Text = pub.fTireSel.tbSearch.Text;
                             tbArtNo.Focus();
                         }
-                        else if (pub.fPartSel.tbSearch.Text.Length != 0)
+                        else if (pub.fTireSel.tbSearch.Text.Length != 0)
                         {
-                            tbArtNo.Text = pub.fPartSel.tbSearch.Text;
+                            tbArtNo.Text = pub.fTireSel.tbSearch.Text;
                             tbSize.Focus();
                         }
                         else
                             tbArtNo.Focus();
                         break;
                     case "ArtNo":
-                        if (pub.fPartSel.tbSearch.Text.Length != 0)
+                        if (pub.fTireSel.tbSearch.Text.Length != 0)
                         {
-                            tbArtNo.Text = pub.fPartSel.tbSearch.Text;
+                            tbArtNo.Text = pub.fTireSel.tbSearch.Text;
                             tbSize.Focus();
                         }
                         else
