@@ -279,9 +279,9 @@ namespace rw5
             CalcDispFee();
 
             // tlevel 1 uses the standard rates and tlevel 2 uses the S-prefixed rates. Any other
-            // value adds no tax. Level 2 is reached only with no RO open, tax on estimates turned
-            // off, and the customer's Taxable set to 2.
-            if ((roList.ROListID == 0 && pub.set.opt.CalcTaxOnEst == true) || (roList.ROListID != 0 && roList.cust.Taxable != 0))
+            // value adds no tax. Level 2 is reached when the customer's Taxable is set to 2, with an
+            // RO open, or with no RO open and tax on estimates turned off.
+            if ((roList.ROListID == 0 && pub.set.opt.CalcTaxOnEst == true) || (roList.ROListID != 0 && roList.cust.Taxable != 0 && roList.cust.Taxable != 2))
             {
                 tlevel = 1;
             }

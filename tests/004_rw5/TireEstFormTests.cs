@@ -48,6 +48,29 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Tire Estimate opened on an order whose customer pays the second tax rates (Taxable 2): its tires are taxed at them.
+		[Fact]
+		public void TireEstimateOnAnOrderTaxesAtTheCustomersRates()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var tire = new cTire.Tire { ArtNo = "P-7", Size = "205/55R16", Type = "All season", Man = "Acme",
+					stat = new[] { new cPart.PFTStat { Cost = 60, Retail = 100, Stocked = true, QOH = 8 } } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				pub.set.price.tax.Tires = 8;
+				pub.set.price.tax.STires = 5;
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				o.list.cust.Taxable = 2;
+
+				fTireEst est = s.Open(pub.fTireEst = new fTireEst(o.list, o.det));
+				Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+				Set(est, "tbQty", "4");
+				Assert.Equal("400.00", Get<TextBox>(est, "tbTotalTires").Text);
+				Assert.Equal("20.00", Get<TextBox>(est, "tbTax").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Invoice ▸ Tire Estimate ▸ Start: the estimate's tires and total are on the order started in fStart, which opens on
 		// its tires tab (the tire demo key, as a new user types it).
 		[Fact]
