@@ -643,6 +643,7 @@ namespace rw5
 				// when the valve was picked.
 				tireEst.roValve.Qty = tireEst.roTire.Qty;
 
+				DoTireRO = true;
 				oldLine = new cROLine.ROLine();
 				oldLineIdx = 0;
 				if (pub.cROLine.CheckItemOnQuickEstimate(pub.quickEstDet.roLine, tireEst.roValve, ref oldLine, 2, ref oldLineIdx))
@@ -655,26 +656,30 @@ namespace rw5
 							break;
 						case DialogResult.No:
 							pub.quickEstDet.roLine[oldLineIdx].Qty += tireEst.roValve.Qty;
-							// This returns straight away, so the hazard, disposal, FET and
-							// variance fees below are not added when a duplicate valve is merged.
-							return true;
+							// The valve quantity is merged into the existing line; the hazard,
+							// disposal, FET and variance fees below are still added.
+							DoTireRO = false;
+							break;
 					}
 				}
 
-				if (pub.quickEstDet.roLine == null)
+				if (DoTireRO)
 				{
-					pub.quickEstDet.roLine = new cROLine.ROLine[1];
-				}
-				else
-				{
-					Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
-				}
+					if (pub.quickEstDet.roLine == null)
+					{
+						pub.quickEstDet.roLine = new cROLine.ROLine[1];
+					}
+					else
+					{
+						Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
+					}
 
-				tireEst.roValve.ItemTypeID = 2;
-				tireEst.roValve.ROReviseID = -1;
-				tireEst.roValve.ROLineIDTire = -1;
+					tireEst.roValve.ItemTypeID = 2;
+					tireEst.roValve.ROReviseID = -1;
+					tireEst.roValve.ROLineIDTire = -1;
 
-				pub.quickEstDet.roLine[pub.quickEstDet.roLine.Length - 1] = tireEst.roValve;
+					pub.quickEstDet.roLine[pub.quickEstDet.roLine.Length - 1] = tireEst.roValve;
+				}
 			}
 
 			//Add Haz, Disp, FET
