@@ -312,6 +312,7 @@ namespace rw5
                     pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.set.av.sound.Unselect.Filename);
                     // Clearing the body discards eng, the engine list built for the previous body.
                     this.eng = null;
+                    this.cbEngine.Items.Clear();
                 }
             }
         }
