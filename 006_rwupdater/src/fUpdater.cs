@@ -124,11 +124,11 @@ namespace rw_updater
 					Directory.CreateDirectory(exePath + UPDATE_PATH);
 
 					//
-					// Allow all users
+					// Allow all users to read
 					//
 					DirectoryInfo dInfo = new DirectoryInfo(exePath + UPDATE_PATH);
 					DirectorySecurity dSecurity = dInfo.GetAccessControl();
-					dSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.FullControl, AccessControlType.Allow));
+					dSecurity.AddAccessRule(new FileSystemAccessRule("Users", FileSystemRights.ReadAndExecute, AccessControlType.Allow));
 					dInfo.SetAccessControl(dSecurity);
 				}
 
