@@ -460,13 +460,34 @@ namespace sdr_forms.dll
                     {
                         // Single quotes are doubled so the typed text stays inside the filter
                         // literal; the trailing * makes it a prefix match.
-                        ret = "Convert(" + col[i].ColumnName + ", 'System.String') Like '" + text.Replace("'", "''") + "*'";
+                        ret = "Convert(" + col[i].ColumnName + ", 'System.String') Like '" + EscapeLikeText(text) + "*'";
                         break;
                     }
                 }
             }
 
             return ret;
+        }
+
+        private static String EscapeLikeText(String value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char ch in value)
+            {
+                if (ch == '*' || ch == '%' || ch == '[' || ch == ']')
+                {
+                    sb.Append('[').Append(ch).Append(']');
+                }
+                else if (ch == '\'')
+                {
+                    sb.Append("''");
+                }
+                else
+                {
+                    sb.Append(ch);
+                }
+            }
+            return sb.ToString();
         }
 
         public int Search(DataSet ds, DataView dv, DataGridView dgv, TextBox tb, ref int iLen,

@@ -48,5 +48,31 @@ namespace Tests
 			Assert.Equal("t", tb.Text);
 			form.Dispose();
 		}
+
+		// A bracket typed into a filtering search box is text to match, as in a part's title.
+		[Fact]
+		public void TypedBracketFiltersOnTheBracket()
+		{
+			var dt = new DataTable("Part");
+			dt.Columns.Add("Title", typeof(string));
+			foreach (string t in new[] { "Oil filter", "Wiper blade [18 in]", "Wiper blade [22 in]" }) dt.Rows.Add(t);
+			var dv = new DataView(dt);
+			dv.Sort = "[Title]";
+			var form = new Form();
+			var dgv = new DataGridView();
+			var tb = new TextBox();
+			form.Controls.Add(dgv);
+			form.Controls.Add(tb);
+			form.Show();
+			dgv.DataSource = dv;
+			int iLen = 0;
+			bool Del = false, skip = false;
+
+			tb.Text = "Wiper blade [2";
+			new cSDRForms(false).FilterSearch(dv, dgv, 0, tb, ref iLen, ref Del, ref skip);
+			Assert.Equal(1, dv.Count);
+			Assert.Equal("Wiper blade [22 in]", tb.Text);
+			form.Dispose();
+		}
 	}
 }
