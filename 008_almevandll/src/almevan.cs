@@ -501,16 +501,20 @@ namespace almevan.dll
             bool bCnn = false;
             try
             {
+                bool bSaved = true;
                 if (laborHx != null)
                 {
                     pub.sdr_sql.OpenCnn(cnn, ref bCnn, true);
 
                     for (int i = 0; i <= laborHx.Length - 1; ++i)
                     {
-                        SaveLaborHx(ref laborHx[i], cnn, ref err);
+                        if (!SaveLaborHx(ref laborHx[i], cnn, ref err))
+                        {
+                            bSaved = false;
+                        }
                     }
                 }
-                return true;
+                return bSaved;
             }
             catch (Exception ex)
             {
