@@ -278,7 +278,8 @@ namespace almevan.dll
                     // Positions are written even when no swap took place, which also repacks gaps,
                     // for example 0, 3, 7 becoming 0, 1, 2.
                     string SQL = "UPDATE tblQuestions SET CatPos = " + ix +
-                            " WHERE TemplateID = " + TemplateID +
+                            " WHERE CID = " + CID +
+                            " AND TemplateID = " + TemplateID +
                             " AND CategoryID = " + catId[ix];
                     pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
                 }
