@@ -228,7 +228,14 @@ namespace almevan.dll
             pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblCompany WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
             pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
-            System.IO.Directory.Delete(CoFolder, true);
+            try
+            {
+                System.IO.Directory.Delete(CoFolder, true);
+            }
+            catch (Exception e)
+            {
+                err = System.Reflection.MethodInfo.GetCurrentMethod().Name + ": " + e.Message;
+            }
         }
         public Company GetCompany(int CID, int ID, bool UseShopID, 
             OleDbConnection cnn, ref string err)
