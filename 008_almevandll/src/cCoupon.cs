@@ -152,9 +152,8 @@ namespace almevan.dll
                 {
                     coup.CouponID = pub.sdr_sql.GetMaxID(CID, true, DB_TABLE, "CouponID", 0, 0, cnn, true, ref err) + 1;
                 }
-                // Looks the row up by CouponID alone, not by CID, so IDs that repeat under
-                // different CIDs would hit another owner's row.
-                string SQL = "SELECT * FROM tblCoupon WHERE CouponID = " + coup.CouponID;
+                // Looks the row up by CID and CouponID, since IDs repeat under different CIDs.
+                string SQL = "SELECT * FROM tblCoupon WHERE CID = " + coup.CID + " AND CouponID = " + coup.CouponID;
                 OleDbDataAdapter adp = new OleDbDataAdapter(SQL, cnn);
                 OleDbCommandBuilder bld = new OleDbCommandBuilder(adp);
                 DataSet ds = new DataSet();
