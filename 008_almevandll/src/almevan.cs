@@ -164,6 +164,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, DB_TABLE);
+                brake.CID = CID;
                 PopInspectBrakeDataSet(ref ds, brake);
                 da.Update(ds, DB_TABLE);
 
@@ -348,6 +349,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, DB_TABLE);
+                fluid.CID = CID;
                 PopInspectFluidDataSet(ref ds, fluid);
                 da.Update(ds, DB_TABLE);
 
@@ -775,6 +777,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, DB_TABLE);
+                inspectQst.CID = CID;
                 PopInspectQuestionDataSet(ref ds, inspectQst);
                 da.Update(ds, DB_TABLE);
 

@@ -237,6 +237,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
                 adap.Fill(ds, DB_TABLE);
 
+                body.CID = CID;
                 PopInspectBodyDataSet(ref ds, body);
                 adap.Update(ds, DB_TABLE);
                 pub.sdr_sql.CloseSave(adap, cmdbldr, ds);

@@ -288,6 +288,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
                 //write data to dataset
                 da.Fill(ds, DB_TABLE);
+                tire.CID = CID;
                 // Filling before populating is required: an empty fill is what makes the populate
                 // step add a new row instead of editing one.
                 PopInspectTireDataSet(ref ds, tire);

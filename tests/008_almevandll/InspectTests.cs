@@ -61,6 +61,15 @@ namespace Tests.Almevan
         }
 
         [Fact]
+        public void NewBodyChecklistIsSavedUnderTheGivenCid()
+        {
+            string err = null;
+            var body = new cInspectBody.InspectBody { InspectID = 1, Hood = true };
+            Assert.True(pub.cInspectBody.SaveInspectBody(1, ref body, cnn, ref err), err);
+            Assert.True(pub.cInspectBody.GetInspectBody(1, 1, cnn, ref err).Hood);
+        }
+
+        [Fact]
         public void NewInspectionTakesNextIdAndResaveUpdatesInPlace()
         {
             string err = null;
