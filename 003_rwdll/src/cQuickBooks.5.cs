@@ -361,10 +361,9 @@ namespace rw.dll
                         journal.Line[i] = line;
                         i++;
                     }
-                    // The discount is posted as a debit with its own positive amount, while the
-                    // credit line above subtracts it, so for the entry to balance a positive
-                    // discount must be offset elsewhere; leave this sign pairing unchanged unless
-                    // the credit formula changes with it.
+                    // The discount is posted as a credit with its own positive amount, while the
+                    // receivable credit line below subtracts it, so the entry balances; keep this
+                    // sign pairing unless the credit formula changes with it.
                     if (acctExportValues.Discount != Convert.ToDecimal(0.00))
                     {
                         Line line = new Line();
@@ -376,7 +375,7 @@ namespace rw.dll
                         line.DetailTypeSpecified = true;
                         JournalEntryLineDetail lineDetail = new JournalEntryLineDetail();
                         lineDetail.PostingTypeSpecified = true;
-                        lineDetail.PostingType = PostingTypeEnum.Debit;
+                        lineDetail.PostingType = PostingTypeEnum.Credit;
                         lineDetail.AccountRef = new ReferenceType() { Value = GetAccountID(accts, pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.Discount)).ToString() };
                         line.AnyIntuitObject = lineDetail;
                         journal.Line[i] = line;
@@ -402,9 +401,8 @@ namespace rw.dll
 
                     // Receivable credit is the sum of every revenue and fee amount plus tax, minus
                     // the discount. Example: parts 100.00, labor 50.00, tax 12.00, discount 10.00
-                    // gives 152.00. The sum is cast to float before rounding, so very large totals
-                    // can lose cents; keeping it decimal would avoid that.
-                    float amountValue = (float)(acctExportValues.PartsR + acctExportValues.LaborR + acctExportValues.SubletR + acctExportValues.FluidsR 
+                    // gives 152.00. The sum stays decimal, so large totals keep their cents.
+                    decimal amountValue = (decimal)(acctExportValues.PartsR + acctExportValues.LaborR + acctExportValues.SubletR + acctExportValues.FluidsR 
                         + acctExportValues.MiscPartsR + acctExportValues.HazWasteR + acctExportValues.Var1R + acctExportValues.Var2R + acctExportValues.Var3R
                         + acctExportValues.Var4R + acctExportValues.Var5R
                         + acctExportValues.TiresR + acctExportValues.RdHazR + acctExportValues.StDispR + acctExportValues.DispFeeR + acctExportValues.FETR

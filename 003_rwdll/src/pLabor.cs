@@ -518,9 +518,8 @@ namespace rw.dll
                 xpos = xpos + inc;
 
 
-                // Only the first part kit prices the parts line. pk is a field, so when this labor
-                // has no kits, the totals below get whatever pk holds, either the value from its
-                // initializer or a kit left from an earlier print.
+                // Only the first part kit prices the parts line. When this labor has no kits, pk
+                // is set to an empty kit, so the totals below use no part kit.
                 if (laborRpt.labor.pk != null)
                 {
                     pk = laborRpt.labor.pk[0];
@@ -532,6 +531,8 @@ namespace rw.dll
                 }
                 else
                 {
+                    pk = new cPartKit.PartKit();
+
                     s = ResourcesPrint.pEstParts;
                     pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
@@ -893,9 +894,10 @@ namespace rw.dll
 
                         xpos = xpos + inc;
 
-                        // Breaks the page when fewer than two lines remain, but never on the last
-                        // record, which must reach FinishPrint on this page.
-                        if (xpos >= y - (inc * 2) && pDocSet.iRec != n)
+                        // Breaks the page when fewer than two lines remain, but not once the last
+                        // record and its description are done, which must reach FinishPrint on this
+                        // page.
+                        if (xpos >= y - (inc * 2) && (pDocSet.iRec != n || pDocSet.Desc))
                         {
                             pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, w, h, ref xpos, inc, e);
                         }

@@ -136,7 +136,7 @@ namespace rw5 {
             tbSQL.Select(tbSQL.Text.Length, 0);
         }
 
-        private void fDBUtil_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
+        private void fDBUtil_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
             base.Dispose();
 
             // free memories
@@ -350,6 +350,9 @@ namespace rw5 {
             // iLen, Del and skip are fields passed by ref so the state set by the tbSearch Enter,
             // KeyDown and Leave handlers carries into each filter pass. The returned count is
             // shown against the unfiltered row total.
+            if (dv.Table == null) {
+                return;
+            }
             RecCount = pub.sdr_forms.FilterSearch(dv, dgv, 0, tbSearch, ref iLen, ref Del, ref skip);
 
             // count
@@ -888,7 +891,7 @@ namespace rw5 {
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Database Viewer/Executer";
             Activated += new System.EventHandler(fDBUtil_Activated);
-            FormClosing += new System.Windows.Forms.FormClosingEventHandler(fDBUtil_FormClosing);
+            FormClosed += new System.Windows.Forms.FormClosedEventHandler(fDBUtil_FormClosed);
             Load += new System.EventHandler(fDBUtil_Load);
             SizeChanged += new System.EventHandler(fDBUtil_SizeChanged);
             pnlBottom.ResumeLayout(false);

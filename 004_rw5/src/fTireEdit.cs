@@ -197,25 +197,25 @@ namespace rw5
                     // non-empty text becomes the article number, and focus moves to the next field
                     // still needing input.
                     case "QOH":
-                        // The QOH and ArtNo cases read the search box of pub.fPartSel, while the
-                        // other cases read pub.fTireSel.
-                        if (pub.sr.IsNumeric(pub.fPartSel.tbSearch.Text))
+                        // The QOH and ArtNo cases read the search box of pub.fTireSel, like the
+                        // other cases.
+                        if (pub.sr.IsNumeric(pub.fTireSel.tbSearch.Text))
                         {
-                            tbQOH.Text = pub.fPartSel.tbSearch.Text;
+                            tbQOH.Text = pub.fTireSel.tbSearch.Text;
                             tbArtNo.Focus();
                         }
-                        else if (pub.fPartSel.tbSearch.Text.Length != 0)
+                        else if (pub.fTireSel.tbSearch.Text.Length != 0)
                         {
-                            tbArtNo.Text = pub.fPartSel.tbSearch.Text;
+                            tbArtNo.Text = pub.fTireSel.tbSearch.Text;
                             tbSize.Focus();
                         }
                         else
                             tbArtNo.Focus();
                         break;
                     case "ArtNo":
-                        if (pub.fPartSel.tbSearch.Text.Length != 0)
+                        if (pub.fTireSel.tbSearch.Text.Length != 0)
                         {
-                            tbArtNo.Text = pub.fPartSel.tbSearch.Text;
+                            tbArtNo.Text = pub.fTireSel.tbSearch.Text;
                             tbSize.Focus();
                         }
                         else
@@ -314,10 +314,7 @@ namespace rw5
             pub.rw.SetCheckBox(chkStocked, tire.stat[0].Stocked, tire.Locked, false, false, 0, admin, accessEdit, access);
             chkStocked.Enabled = pub.sr.Opposite(tire.PKHolder);
             gbOther.Enabled = tire.stat[0].Stocked;
-            // chkDealer is set again here, after the call near the top of this method, with the
-            // Locked flag moved to a different argument position. This later call is the one that
-            // takes effect.
-            pub.rw.SetCheckBox(chkDealer, tire.Dealer, false, tire.Locked, false, 0, admin, accessEdit, access);
+            pub.rw.SetCheckBox(chkDealer, tire.Dealer, tire.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoMiscPart, tire.stat[0].NoMiscPart, tire.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetCheckBox(chkNoHazWaste, tire.stat[0].NoHazWaste, tire.Locked, false, false, 0, admin, accessEdit, access);
             pub.rw.SetComboBox(cbVar, tire.Variable, true, tire.TireID, tire.Locked, false, false, 0, admin, 0, accessEdit, access);

@@ -164,6 +164,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, DB_TABLE);
+                brake.CID = CID;
                 PopInspectBrakeDataSet(ref ds, brake);
                 da.Update(ds, DB_TABLE);
 
@@ -348,6 +349,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, DB_TABLE);
+                fluid.CID = CID;
                 PopInspectFluidDataSet(ref ds, fluid);
                 da.Update(ds, DB_TABLE);
 
@@ -501,16 +503,20 @@ namespace almevan.dll
             bool bCnn = false;
             try
             {
+                bool bSaved = true;
                 if (laborHx != null)
                 {
                     pub.sdr_sql.OpenCnn(cnn, ref bCnn, true);
 
                     for (int i = 0; i <= laborHx.Length - 1; ++i)
                     {
-                        SaveLaborHx(ref laborHx[i], cnn, ref err);
+                        if (!SaveLaborHx(ref laborHx[i], cnn, ref err))
+                        {
+                            bSaved = false;
+                        }
                     }
                 }
-                return true;
+                return bSaved;
             }
             catch (Exception ex)
             {
@@ -771,6 +777,7 @@ namespace almevan.dll
                 DataSet ds = new DataSet();
 
                 da.Fill(ds, DB_TABLE);
+                inspectQst.CID = CID;
                 PopInspectQuestionDataSet(ref ds, inspectQst);
                 da.Update(ds, DB_TABLE);
 

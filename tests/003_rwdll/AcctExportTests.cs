@@ -78,6 +78,29 @@ namespace Tests.Rw
 			}
 		}
 
+		// The RO detail file opens with its column header, and the order's row lines up under it: each amount under its name.
+		[Fact]
+		public void MasRODetailRowLinesUpUnderItsHeader()
+		{
+			using (var shop = new Shop())
+			{
+				shop.price.tax.Parts = 8;
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				shop.Finish(o);
+				var acctExpSet = new cAcctExport.AccountExportSettings();
+				SendSales(shop, 1, ref acctExpSet);
+
+				string[] lines = File.ReadAllLines(Directory.GetFiles(shop.app.DataPath + "MAS Export").Single(f => f.Contains("RO_Detail_Export")));
+				string[] head = lines[0].Split(','), row = lines[1].Split(',');
+				Func<string, decimal> under = name => decimal.Parse(row[Array.IndexOf(head, name)], System.Globalization.CultureInfo.InvariantCulture);
+				Assert.Equal(head.Length, row.Length);
+				Assert.Equal(80m, under("PartsR"));
+				Assert.Equal(150m, under("LaborR"));
+				Assert.Equal(236.40m, under("Total"));
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 		// Company ▸ Export Accounting to MAS 90 (its chart set as fAcctSet sets it) on an order finished through fRO: Export
 		// over today writes the order's files and marks it exported; the customer file holds the card token's stored value.
 		[Fact]
@@ -104,6 +127,23 @@ namespace Tests.Rw
 				Assert.Equal(1, o.list.AcctExport);
 				string cust = File.ReadAllText(Directory.GetFiles(P.app.DataPath + "MAS Export", "*Cust_Export*").Single());
 				Assert.DoesNotContain("AcctTolken", cust);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Company ▸ Export Accounting, the supplier invoices tab with no invoice: a double-click on the grid (its header) opens
+		// nothing, and the window stays.
+		[Fact]
+		public void DoubleClickOnAnEmptySupplierTabKeepsTheWindow()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				Call(s.main, "tsmiExportAccounting_Click");
+				Get<TabControl>(P.fAcctExport, "tcExport").SelectedIndex = 2;
+				Application.DoEvents();
+				Assert.Equal(0, Get<DataGridView>(P.fAcctExport, "dgv").SelectedRows.Count);
+				Call(P.fAcctExport, "dgv_DoubleClick");
+				Assert.True(P.fAcctExport.Visible);
 				Assert.Equal("", s.Errors());
 			}
 		}
@@ -142,8 +182,10 @@ namespace Tests.Rw
 
 				s.Answer(rw.dll.Properties.Resources.dfSendCap, "Yes");
 				s.Answer(rw.dll.Properties.Resources.dfNoUploaderCap, "OK");	// DFLink, which sends the file, isn't installed
+				P.co.CoName = "Smith & Sons Auto";
 				Call(s.main, "tsmiDemandforce_Click");
 				var custs = System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract.xml").Descendants("Customer").ToList();
+				Assert.Equal("Smith & Sons Auto", System.Xml.Linq.XDocument.Load(P.app.TmpPath + "d3oneextract.xml").Descendants("Firmographics").Single().Attribute("name").Value);
 				Assert.Equal(new[] { "1-1:1-1", "1-2:1-2" }, custs.Select(c => c.Attribute("id").Value + ":" + string.Join(",", c.Elements("Vehicle").Select(v => v.Attribute("id").Value))));
 				Assert.Matches("^" + DateTime.Today.ToString("yyyy-MM-dd") + @"T00:00:00[+-]\d\d:\d\d$", custs[0].Attribute("lastVisit").Value);
 				Assert.All(custs, c => Assert.Contains(c.Descendants("Transaction"), t => t.Attribute("charge").Value == "40.00" && t.Attribute("description").Value == "BP-114 Brake pads"));
@@ -186,6 +228,8 @@ namespace Tests.Rw
 					Assert.Equal(new[] { 80.0, 150.0, 6.4 }, new[] { lines["Parts"], lines["Labor"], lines["Tax"] });
 					Assert.Equal(236.40, lines.Values.Sum(), 2);
 					Assert.Contains(sent.OfType<QBFC13Lib.ICustomerAdd>(), c => c.Name.GetValue() == "Lovelace, Ada");
+					// the shop exports tax (fAcctSet's Skip Tax Export off), so the customer is added taxable
+					Assert.Equal("Tax", sent.OfType<QBFC13Lib.ICustomerAdd>().Last(c => c.Name.GetValue() == "Lovelace, Ada").SalesTaxCodeRef.FullName.GetValue());
 					// the items the lines name were set up first (fAcctExport_Load: cQuickBooks.AddQBRequirements)
 					Assert.True(sent.OfType<QBFC13Lib.IItemOtherChargeAdd>().Count(i => lines.ContainsKey(i.Name.GetValue())) == 3);
 					Assert.Equal("", shop.Errors());

@@ -70,5 +70,70 @@ namespace Tests.Rw
 				Assert.Equal(70, Enumerable.Range(1, 70).Count(i => (one + two).Contains("PN-" + i + " ")));
 			}
 		}
+
+		// The technician report's data (cEmp.GetTechRpt): a labor line of 1.5 hours billed and worked at 100 an hour
+		[Fact]
+		public void TechReportLineLaborTotalIsTheLinesRetail()
+		{
+			using (var shop = new Shop())
+			{
+				var emp = new cEmp.Employee { EmpID = 1, EmpCode = "T1" };
+				var tech = new[] { new cEmp.ROTechnician { emp = emp, HrsBilled = 1.5f, HrsWorked = 1.5f, Amount = 1.5f, Rate = 100m, TechRate = 20m } };
+				cEmp.Payroll[] pr = null;
+				cEmp.TechnicianReport techRpt = pub.cEmp.GetTechRpt(Shop.CID, shop.co.CompanyID, tech, ref pr, new[] { emp }, 1, false, false, 0, false, true, 0, false);
+
+				Assert.Equal(150m, techRpt.TotalRetail);
+				Assert.Equal(150m, techRpt.tech[0].LaborTotal);
+			}
+		}
+
+		// A labor item printed as fLaborEdit prints it, after another labor item whose part kit priced its parts.
+		[Fact]
+		public void LaborWithoutAPartKitPricesItsOwnEstimatedParts()
+		{
+			using (var shop = new Shop())
+			{
+				var printer = new pLabor();
+				var kit = new cPartKit.PartKit { PartKitID = 1, pkp = new[] { new cPartKit.PartKitPart { ItemTypeID = 2, Qty = 1, Retail = 30m } } };
+				var withKit = new cLabor.Labor { Title = "Brake job", Fixed = true, RateRetail = 100m, pk = new[] { kit } };
+				var noKit = new cLabor.Labor { Title = "Oil change", Fixed = true, RateRetail = 80m, EstParts = 50m };
+				string text = null;
+				foreach (var labor in new[] { withKit, noKit })
+				{
+					string file = shop.app.TmpPath + labor.Title + ".pdf";
+					shop.printSettings.PreviewPDF = true;
+					pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+					pds.PDF = true;
+					pds.Email = true;
+					printer.PrintLabor(pub.cLabor.GetLaborReport(labor, false, shop.price, false, 4, false, false), ref pds, false, ref shop.err);
+					text = PdfText(file);
+				}
+
+				Assert.Contains("Oil change", text);
+				Assert.Matches(@"Estimate parts\s+50\.00\s+130\.00", text);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
+		// A shop with no sublets prints its sublet list as fSubletSel does: the headings and a count of 0.
+		[Fact]
+		public void EmptySubletListPrintsItsHeadings()
+		{
+			using (var shop = new Shop())
+			{
+				string file = shop.app.TmpPath + "sublets.pdf";
+				shop.printSettings.PreviewPDF = true;
+				pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+				pds.PDF = true;
+				pds.Email = true;
+				cSublet.Sublet[] arr = pub.cSublet.GetSubletArray(Shop.CID, false, shop.cnn, false, ref shop.err);
+				new pSublet().PrintSubletList(pub.cSublet.GetSubletReport(arr, true, true, false), ref pds, false, ref shop.err);
+
+				string text = PdfText(file);
+				Assert.Contains("Sublet count: 0", text);
+				Assert.Contains("Updated", text);
+				Assert.Equal("", shop.Errors());
+			}
+		}
 	}
 }
