@@ -107,13 +107,12 @@ namespace almevan.dll
         }
       }
 
-      // The compliant branch here takes its code from the tire readings for this wheel, not from
-      // the brake notes.
+      // The compliant branch here takes its code from the brake notes for this wheel.
       if (objInspect.brake.LFRet == 3)
       {
         if (objTemplate.MAPCompliant == true)
         {
-          S = pub.cMAP.GetMAPTireResponse(objInspect.tire.LFTreadDepth, objInspect.tire.LFWearPattern);
+          S = pub.cMAP.GetMAPBrakeResponse(objInspect.brake.LFNotes);
           pub.print.DrawPDFStringL(S, pub.print.FONT_14_BOLD, lm + 250, y - 3, pub.print.BB, ref pdf);
         }
         else
@@ -165,7 +164,7 @@ namespace almevan.dll
       {
         if (objTemplate.MAPCompliant == true)
         {
-          S = pub.cMAP.GetMAPTireResponse(objInspect.tire.RFTreadDepth, objInspect.tire.RFWearPattern);
+          S = pub.cMAP.GetMAPBrakeResponse(objInspect.brake.RFNotes);
           pub.print.DrawPDFStringL(S, pub.print.FONT_14_BOLD, lm + 250, y - 3, pub.print.BB, ref pdf);
         }
         else
@@ -215,7 +214,7 @@ namespace almevan.dll
       {
         if (objTemplate.MAPCompliant == true)
         {
-          S = pub.cMAP.GetMAPTireResponse(objInspect.tire.RRTreadDepth, objInspect.tire.RRWearPattern);
+          S = pub.cMAP.GetMAPBrakeResponse(objInspect.brake.RRNotes);
           pub.print.DrawPDFStringL(S, pub.print.FONT_14_BOLD, lm + 250, y - 3, pub.print.BB, ref pdf);
         }
         else
@@ -265,7 +264,7 @@ namespace almevan.dll
       {
         if (objTemplate.MAPCompliant == true)
         {
-          S = pub.cMAP.GetMAPTireResponse(objInspect.tire.LRTreadDepth, objInspect.tire.LRWearPattern);
+          S = pub.cMAP.GetMAPBrakeResponse(objInspect.brake.LRNotes);
           pub.print.DrawPDFStringL(S, pub.print.FONT_14_BOLD, lm + 250, y - 3, pub.print.BB, ref pdf);
         }
         else
