@@ -1050,16 +1050,17 @@ namespace almevan.dll {
 				pdf.DrawRectangle(blkPen, secondColumnX + 50, lastY, 10, 10);
 				pdf.FillRectangle(sRed, secondColumnX + 51, lastY + 1, 8, 8);
 
-				// Tread depth is classified by its first two characters. "1/" to "3/" mark red and
-				// "4/" to "6/" mark yellow; anything else, including "7/" or "10/", marks green. A
+				// Tread depth is classified by its first two characters. "0/" to "2/" mark red and
+				// "3/" to "6/" mark yellow; anything else, including "7/" or "10/", marks green. A
 				// value shorter than two characters throws.
 				switch (inspection.tire.LFTreadDepth.Substring(0, 2)) {
+					case "0/":
 					case "1/":
-					case "2/":
-					case "3/": // red
+					case "2/": // red
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 49, lastY - 1, secondColumnX + 60, lastY + 12);
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 60, lastY - 1, secondColumnX + 49, lastY + 12);
 						break;
+					case "3/":
 					case "4/":
 					case "5/":
 					case "6/": // yellow
@@ -1090,12 +1091,13 @@ namespace almevan.dll {
 				pdf.FillRectangle(sRed, secondColumnX + 171, lastY + 1, 8, 8);
 
 				switch (inspection.tire.RFTreadDepth.Substring(0, 2)) {
+					case "0/":
 					case "1/":
 					case "2/":
-					case "3/":
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 169, lastY - 1, secondColumnX + 180, lastY + 12);
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 180, lastY - 1, secondColumnX + 169, lastY + 12);
 						break;
+					case "3/":
 					case "4/":
 					case "5/":
 					case "6/":
@@ -1126,12 +1128,13 @@ namespace almevan.dll {
 				pdf.FillRectangle(sRed, secondColumnX + 51, lastY + 1, 8, 8);
 
 				switch (inspection.tire.LRTreadDepth.Substring(0, 2)) {
+					case "0/":
 					case "1/":
 					case "2/":
-					case "3/":
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 49, lastY - 1, secondColumnX + 60, lastY + 12);
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 60, lastY - 1, secondColumnX + 49, lastY + 12);
 						break;
+					case "3/":
 					case "4/":
 					case "5/":
 					case "6/":
@@ -1160,12 +1163,13 @@ namespace almevan.dll {
 				pdf.FillRectangle(sRed, secondColumnX + 171, lastY + 1, 8, 8);
 
 				switch (inspection.tire.RRTreadDepth.Substring(0, 2)) {
+					case "0/":
 					case "1/":
 					case "2/":
-					case "3/":
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 169, lastY - 1, secondColumnX + 180, lastY + 12);
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 180, lastY - 1, secondColumnX + 169, lastY + 12);
 						break;
+					case "3/":
 					case "4/":
 					case "5/":
 					case "6/":
@@ -1326,6 +1330,11 @@ namespace almevan.dll {
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 61, lastY - 1, secondColumnX + 44, lastY + 17);
 						break;
 				}
+				if (qsts[21].inspectQst.Notes != null && qsts[21].inspectQst.Notes != "") {
+					v = qsts[21].inspectQst.Notes;
+					rngNotes = new RectangleF(secondColumnX + 155, lastY + 2, 75, 12);
+					pdf.DrawString(v, pub.print.FONT_10, blkBrush, rngNotes);
+				}
 				lastY += 20;
 				pdf.DrawLine(pub.print.DrawPen, secondColumnX, lastY, secondColumnX + 275, lastY);
 				lastY += 5;
@@ -1375,8 +1384,8 @@ namespace almevan.dll {
 				v = "Wheel Alignment";
 				lp = new Point(secondColumnX + 65, lastY);
 				pdf.DrawString(v, pub.print.FONT_12_BOLD, blkBrush, lp);
-				// The Wheel Alignment mark comes from qsts[23], but the notes shown on this row
-				// are qsts[21]'s.
+				// The Wheel Alignment mark and the notes shown on this row both come from
+				// qsts[23].
 				switch (qsts[23].inspectQst.Result.Substring(0, 1)) {
 					case "1":
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 4, lastY - 1, secondColumnX + 21, lastY + 17);
@@ -1391,8 +1400,8 @@ namespace almevan.dll {
 						pdf.DrawLine(pub.print.DrawPen2, secondColumnX + 61, lastY - 1, secondColumnX + 44, lastY + 17);
 						break;
 				}
-				if (qsts[21].inspectQst.Notes != null && qsts[21].inspectQst.Notes != "") {
-					v = qsts[21].inspectQst.Notes;
+				if (qsts[23].inspectQst.Notes != null && qsts[23].inspectQst.Notes != "") {
+					v = qsts[23].inspectQst.Notes;
 					rngNotes = new RectangleF(secondColumnX + 155, lastY + 2, 75, 12);
 					pdf.DrawString(v, pub.print.FONT_10, blkBrush, rngNotes);
 				}
