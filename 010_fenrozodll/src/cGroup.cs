@@ -243,12 +243,9 @@ namespace fenrozo.dll
         {
             string SQL;
 
-            SQL = "SELECT GroupID, tblGroup.Group1ID, tblGroup.Group2ID, tblGroup.Group3ID, tblGroup.SubgroupID, ";
-            SQL = SQL + "tblGroup.Title AS GroupTitle, tblSubGroup.Title AS SubgroupTitle, ";
-            SQL = SQL + "tblGroup.Title AS GroupTitle ";
+            SQL = "SELECT GroupID, Title AS GroupTitle, RW, AllData, CarQuest, DST, EPart, Epicor, IAP, NexPart ";
             SQL = SQL + "FROM tblGroup ";
-            SQL = SQL + "INNER JOIN tblSubGroup ON tblGroup.GroupID = tblSubGroup.GroupID ";
-            SQL = SQL + "INNER JOIN tblGroup ON tblSubGroup.SubgroupID = tblGroup.SubgroupID";
+            SQL = SQL + "ORDER BY GroupID";
             return AppState.melrator_sql.PopDGV(SQL, ref ds, ref dv, cnn);
         }
 
