@@ -211,6 +211,7 @@ namespace fenrozo.dll
                 // create labortimes...
                 da.Fill(ds, "tblLaborTimes");
                 PopLaborTimeDataSet(ref ds, lt);
+                ds.Tables["tblLaborTimes"].Rows[0]["CID"] = CID;
                 da.Update(ds, "tblLaborTimes");
                 // close save...
                 AppState.melrator_sql.CloseSave(da, cb, ds);
