@@ -212,7 +212,7 @@ namespace fenrozo.dll
 
         public bool PopSubgroupDGV(ref DataSet ds, ref DataView dv, OleDbConnection cnn)
         {
-            string strSQL = "SELECT SubgroupID, tblSubgroup.Group1ID, tblSubgroup.Group2ID, tblSubgroup.Group3ID, tblSubgroup.SubgroupID, tblGroup.Title AS GroupTitle, tblSubGroup.Title AS SubgroupTitle, tblSubgroup.Title AS SubgroupTitle FROM tblGroup INNER JOIN tblSubGroup ON tblGroup.GroupID = tblSubGroup.GroupID INNER JOIN tblSubgroup ON tblSubGroup.SubgroupID = tblSubgroup.SubgroupID";
+            string strSQL = "SELECT tblSubgroup.SubgroupID, tblSubgroup.GroupID, tblGroup.Title AS GroupTitle, tblSubgroup.Title AS SubgroupTitle FROM tblGroup INNER JOIN tblSubgroup ON tblGroup.GroupID = tblSubgroup.GroupID";
 
             return AppState.melrator_sql.PopDGV(strSQL, ref ds, ref dv, cnn);
         }
