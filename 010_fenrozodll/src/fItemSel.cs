@@ -16,6 +16,7 @@ namespace fenrozo.dll
         private bool fromEdit = false;          // searchbox is being altered after return from edit form
         private int iLen = 0;
         private string SelCrit = null;          // = null to search all, need this to be declared outside of the routine below
+        private int fadeId = 0;                 // bumped by FadeIn so a running FadeOut stops
 
 
         public fItemSel()   // constructor to initialize pieces
@@ -66,11 +67,12 @@ namespace fenrozo.dll
         {
             AppState.cItem.item = AppState.cItem.GetItem(AppState.cItem.item.ItemID, AppState.PrimaryConnection.cnn, false, ref AppState.err);
 
-            if (e.ColumnIndex != 8)     // this will prevent the function from running if the check columns are sorted.
+            if (e.ColumnIndex != 8 && ItemGrid.Columns[e.ColumnIndex].SortMode != DataGridViewColumnSortMode.NotSortable)     // this will prevent the function from running if the check columns are sorted.
             {
                 // Adds ItemID as a second key after the column the grid just sorted on, so the
                 // sort still has two keys for the two-value Find in FindRecord.
                 dv.Sort = dv.Sort + ",[ItemID]";        // had to do this to get sort to highlight properly.
+                SetGridFormat();
                 FindRecord();
                 tbSearch.Focus();
                 tbSearch.Select(0, tbSearch.Text.Length);
@@ -139,12 +141,15 @@ namespace fenrozo.dll
         {
             object[] findTheseVals = new object[2];
 
-            // Only an ItemID sort fills the first key. For any other sorted column it stays null
-            // and is searched as DBNull below.
-            switch (ItemGrid.SortedColumn.Name)
+            // An ItemID sort fills the first key directly. Otherwise it is read from the current
+            // item's row for the first sort key.
+            switch (ItemGrid.SortedColumn?.Name)
             {
                 case "ItemID":
                     findTheseVals[0] = AppState.cItem.item.ItemID;
+                    break;
+                default:
+                    findTheseVals[0] = FirstSortKeyValue();
                     break;
             }
 
@@ -169,8 +174,22 @@ namespace fenrozo.dll
             else
             {
                 ItemGrid.ClearSelection();
+                SetButtons(false);
             }
             findTheseVals = null;
+        }
+
+        private object FirstSortKeyValue()
+        {
+            string key = dv.Sort.Split(',')[0].Trim();
+            if (key.EndsWith(" DESC", StringComparison.OrdinalIgnoreCase)) key = key.Substring(0, key.Length - 5);
+            else if (key.EndsWith(" ASC", StringComparison.OrdinalIgnoreCase)) key = key.Substring(0, key.Length - 4);
+            key = key.Trim().Trim('[', ']');
+            foreach (DataRowView r in dv)
+            {
+                if (Convert.ToInt32(r["ItemID"]) == AppState.cItem.item.ItemID) return r[key];
+            }
+            return null;
         }
 
         private void FormatGrid()
@@ -420,6 +439,7 @@ namespace fenrozo.dll
         private async void FadeIn(Form o, int interval = 80)
         {
             //Object is not fully invisible. Fade it in
+            fadeId++;
             while (o.Opacity < 1.0)
             {
                 await Task.Delay(interval);
@@ -436,9 +456,11 @@ namespace fenrozo.dll
         private async void FadeOut(Form o, int interval = 80)
         {
             //Object is fully visible. Fade it out
+            int id = fadeId;
             while (o.Opacity > 0.0)
             {
                 await Task.Delay(interval);
+                if (id != fadeId) return;
                 o.Opacity -= 0.05;
             }
             o.Opacity = 0; //make fully invisible
