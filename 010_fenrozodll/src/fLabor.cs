@@ -59,6 +59,7 @@ namespace fenrozo.dll
             // The list holds titles only, so the ID is looked up by title in the cached array the
             // list was filled from.
             GroupID = AppState.cFenroZo.GetGroupFromTitle(group,lbGroup.SelectedItem.ToString()).GroupID;
+            SubGroupID = 0;
 
             lbSubGroup1.Items.Clear();
             lbItems.Items.Clear();
@@ -91,8 +92,8 @@ namespace fenrozo.dll
         {
             cFenroZo.Items itm = new cFenroZo.Items();
 
-            // GroupID and SubGroupID keep their last selected values, and are 0 before any
-            // selection.
+            // GroupID and SubGroupID are the last selected values, and are 0 before any
+            // selection; picking a group resets SubGroupID to 0.
             itm.GroupID=GroupID;
             itm.SubgroupID=SubGroupID;
             itm.Title=tbLabor.Text;

@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
 using fenrozo.dll;
 using Xunit;
 
@@ -30,6 +31,32 @@ namespace Tests
 			Assert.Equal(1, dv.Count);
 			Assert.Equal(1.5m, System.Convert.ToDecimal(dv[0]["HrsBilled"]));
 			Assert.Equal(1.2f, AppState.cVehLabor.GetVehLabor(brakes.VehLaborID, AppState.PrimaryConnection.cnn, false, ref err).HrsWorked);
+			OleDbConnection.SqlServerDataFolder = server;
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void ItemAddedAfterAnotherGroupIsPickedIsNotFiledUnderTheFirstGroupsSubgroup()
+		{
+			// Labor: Brakes and its subgroup Front Brakes picked, then the group Engine, then Add before
+			// any of Engine's subgroups is picked.
+			string dir = TestData.CatalogFolder();
+			string server = OleDbConnection.SqlServerDataFolder;
+			OleDbConnection.SqlServerDataFolder = dir;
+			new cFenroZo(new sdr.dll.cSDR.Application(), false, new sdr_sql.dll.cSDRSql.Connection());
+			var f = new fLabor();
+			f.Show();
+			var group = (ListBox)f.Controls.Find("lbGroup", true)[0];
+			var subgroup = (ListBox)f.Controls.Find("lbSubGroup1", true)[0];
+			group.SelectedIndex = group.FindStringExact("Brakes");
+			subgroup.SelectedIndex = subgroup.FindStringExact("Front Brakes");
+			group.SelectedIndex = group.FindStringExact("Engine");
+			f.Controls.Find("tbLabor", true)[0].Text = "Radiator hose";
+			((Button)f.Controls.Find("btAdd", true)[0]).PerformClick();
+			f.Close();
+
+			Assert.Null(AppState.cFenroZo.GetItemArray(2, 1, AppState.PrimaryConnection.cnn));
+			Assert.Equal("Radiator hose", Assert.Single(AppState.cFenroZo.GetItemArray(2, 0, AppState.PrimaryConnection.cnn)).Title);
 			OleDbConnection.SqlServerDataFolder = server;
 			Directory.Delete(dir, true);
 		}
