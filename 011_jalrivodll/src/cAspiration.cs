@@ -170,9 +170,12 @@ namespace jalrivo.dll
                 pub.sdr_sql.CloseRead(cmd, dr);
                 // These steps sit inside the try, so if a read fails the progress window is left
                 // open.
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {

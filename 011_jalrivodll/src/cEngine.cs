@@ -337,9 +337,12 @@ namespace jalrivo.dll {
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
 
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sSQL, Web, ref err);
             } finally {

@@ -185,9 +185,8 @@ namespace jalrivo.dll
                 if (iNum != 0)
                 {
                     fuel = new FuelType[iNum];
-                    // The progress window is created only when there are rows, but it is closed
-                    // after the if block, so with zero rows those closing lines run with no window
-                    // created.
+                    // The progress window is created only when there are rows, and it is closed
+                    // after the if block only when one was created.
                     pub.fAAIAReadStat = new fAAIAReadStat();
                     pub.fAAIAReadStat.Show();
                     pub.fAAIAReadStat.pbCurrent.Maximum = fuel.Length;
@@ -210,9 +209,12 @@ namespace jalrivo.dll
                 }
 
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {

@@ -166,9 +166,12 @@ namespace jalrivo.dll
                 }
 
                 pub.sdr_sql.CloseRead(dc, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception e) { pub.sr.TrapError(e, this.ToString(), System.Reflection.MethodInfo.GetCurrentMethod().Name, strSQL, Web, ref err); }
             finally { pub.sdr_sql.CloseCnn(cnn, ref bDidWeOpen, Web); }

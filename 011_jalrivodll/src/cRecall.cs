@@ -890,11 +890,12 @@ namespace jalrivo.dll
                     dr.Close();
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
-                // This is reached only when the table has rows, because the form is created only
-                // inside the count branch above.
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {
@@ -943,9 +944,12 @@ namespace jalrivo.dll
                     dr.Close();
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {
@@ -993,9 +997,12 @@ namespace jalrivo.dll
                     dr.Close();
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {
@@ -1043,9 +1050,12 @@ namespace jalrivo.dll
                     dr.Close();
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {
@@ -1094,9 +1104,12 @@ namespace jalrivo.dll
                     dr.Close();
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {

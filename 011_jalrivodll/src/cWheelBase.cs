@@ -168,9 +168,12 @@ namespace jalrivo.dll
                 // If an exception is thrown after the form is shown, these lines are skipped and
                 // the form stays open with pub.fAAIAReadStat still set.
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {

@@ -153,8 +153,7 @@ namespace jalrivo.dll
                 if (count != 0)
                 {
                     year = new Years[count];
-                    // A status form is shown only when there are rows. On an empty table, the
-                    // Close call below runs on whatever pub.fAAIAReadStat already holds.
+                    // A status form is shown only when there are rows.
                     pub.fAAIAReadStat = new fAAIAReadStat();
                     pub.fAAIAReadStat.Show();
                     pub.fAAIAReadStat.pbCurrent.Maximum = year.Length;
@@ -173,9 +172,12 @@ namespace jalrivo.dll
                     dr.Close();
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {

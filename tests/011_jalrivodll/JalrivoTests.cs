@@ -95,5 +95,20 @@ namespace Tests
 				"</LineCode><Cost>" + cost + "</Cost><ListPrice>" + list + "</ListPrice><CoreCost>" + core +
 				"</CoreCost><Quantity>" + qty + "</Quantity></Item>";
 		}
+
+		// Exporting the vehicle database reads each table in turn; a table with no rows gives no
+		// array and no error, as no progress window was opened for it.
+		[Fact]
+		public void EmptyTableExportsWithoutError()
+		{
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			cnn.Open();
+			new OleDbCommand("DELETE FROM tblAspiration", cnn).ExecuteNonQuery();
+			cnn.Close();
+			string err = null;
+
+			Assert.Null(pub.cAspiration.GetAspirationArrayExport(cnn, true, ref err));
+			Assert.Null(err);
+		}
 	}
 }
