@@ -188,9 +188,12 @@ namespace jalrivo.dll
 				}
 				pub.sdr_sql.CloseRead(cmd, dr);
 
-				pub.fAAIAReadStat.Close();
-				pub.fAAIAReadStat.Dispose();
-				pub.fAAIAReadStat	= null;
+				if(pub.fAAIAReadStat != null)
+				{
+					pub.fAAIAReadStat.Close();
+					pub.fAAIAReadStat.Dispose();
+					pub.fAAIAReadStat	= null;
+				}
 			}
 			catch(Exception err1)
 			{
