@@ -288,9 +288,12 @@ namespace jalrivo.dll
                 //Close the reader
                 pub.sdr_sql.CloseRead(cmd, dr);
 
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {
@@ -344,12 +347,14 @@ namespace jalrivo.dll
                         DataSet ds = new DataSet();
 
                         da.Fill(ds, DB_TABLE);
-                        DataRow dr = ds.Tables[DB_TABLE].NewRow();
-                        ds.Tables[DB_TABLE].Rows.Add(dr);
+                        if (ds.Tables[DB_TABLE].Rows.Count == 0)
+                        {
+                            DataRow dr = ds.Tables[DB_TABLE].NewRow();
+                            ds.Tables[DB_TABLE].Rows.Add(dr);
+                        }
 
-                        // The adapter is filled with any existing row for this BodyID, but a new
-                        // row is always added, so a BodyID already in tblBody makes the update try
-                        // to insert a second row with the same ID.
+                        // The adapter is filled with any existing row for this BodyID, and a new
+                        // row is added only when none exists, so an existing row is updated.
                         ds.Tables[DB_TABLE].Rows[0]["BodyID"] = drAAIA["BodyID"];
                         ds.Tables[DB_TABLE].Rows[0]["Doors"] = drAAIA["Doors"];
                         ds.Tables[DB_TABLE].Rows[0]["Body"] = drAAIA["Body"];
