@@ -239,9 +239,12 @@ namespace jalrivo.dll
 					dr.Close();
 				}
 				pub.sdr_sql.CloseRead(cmd, dr);
-				pub.fAAIAReadStat.Close();
-				pub.fAAIAReadStat.Dispose();
-				pub.fAAIAReadStat = null;
+				if (pub.fAAIAReadStat != null)
+				{
+					pub.fAAIAReadStat.Close();
+					pub.fAAIAReadStat.Dispose();
+					pub.fAAIAReadStat = null;
+				}
 				return arrBrake;
 			}
 			catch (Exception ex)
