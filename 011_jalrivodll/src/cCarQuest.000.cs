@@ -363,7 +363,7 @@ namespace jalrivo.dll
 
             UsernameToken ut = new UsernameToken(Username, Password, PasswordOption.SendPlainText);
             string Nonce = Convert.ToBase64String(ut.Nonce);
-            string CreDate = ut.Created.ToString("yyyy/MM/dd") + "T" + ut.Created.ToString("HH:mm:ss");
+            string CreDate = ut.Created.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
             XmlElement eSec;
 
