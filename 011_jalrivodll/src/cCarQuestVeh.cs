@@ -794,6 +794,7 @@ namespace jalrivo.dll
                 // calls for Td and Tr.
                 writer2.WriteBeginTag("table");
                 writer2.WriteAttribute("border", "0");
+                writer2.Write('>');
                 writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
                 // AddStyleAttribute applies to the next RenderBeginTag, here the first Td.
                 writer2.AddStyleAttribute("vertical-align", "top");
@@ -865,6 +866,7 @@ namespace jalrivo.dll
             {
                 writer2.WriteBeginTag("table");
                 writer2.WriteAttribute("border", "0");
+                writer2.Write('>');
                 writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
                 writer2.AddStyleAttribute("vertical-align", "top");
                 writer2.AddStyleAttribute("font-size", "12pt");
@@ -923,6 +925,7 @@ namespace jalrivo.dll
             {
                 writer2.WriteBeginTag("table");
                 writer2.WriteAttribute("border", "0");
+                writer2.Write('>');
                 writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
                 writer2.AddStyleAttribute("vertical-align", "top");
                 writer2.AddStyleAttribute("font-size", "12pt");
@@ -979,6 +982,7 @@ namespace jalrivo.dll
             {
                 writer2.WriteBeginTag("table");
                 writer2.WriteAttribute("border", "0");
+                writer2.Write('>');
                 writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
                 writer2.AddStyleAttribute("vertical-align", "top");
                 writer2.AddStyleAttribute("font-size", "12pt");
@@ -1036,6 +1040,7 @@ namespace jalrivo.dll
             {
                 writer2.WriteBeginTag("table");
                 writer2.WriteAttribute("border", "0");
+                writer2.Write('>');
                 writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
                 writer2.AddStyleAttribute("vertical-align", "top");
                 writer2.AddStyleAttribute("font-size", "12pt");

@@ -81,6 +81,7 @@ namespace jalrivo.dll
 
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "0");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 
 					string sVehicle = aaiaVeh[iX].vehicle.baseVeh.year.YearID + "&nbsp;";
@@ -118,6 +119,7 @@ namespace jalrivo.dll
 					htm.WriteEndTag("table");
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "0");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 
 					// Trans
@@ -125,6 +127,7 @@ namespace jalrivo.dll
 					htm.RenderBeginTag(HtmlTextWriterTag.Td);
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "1");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 					htm.AddStyleAttribute("font-size", "10pt");
 					htm.AddStyleAttribute("width", "130px");
@@ -202,6 +205,7 @@ namespace jalrivo.dll
 					htm.RenderBeginTag(HtmlTextWriterTag.Td);
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "1");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 					htm.AddStyleAttribute("font-size", "10pt");
 					htm.AddStyleAttribute("width", "100px");
@@ -257,6 +261,7 @@ namespace jalrivo.dll
 					htm.RenderBeginTag(HtmlTextWriterTag.Td);
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "1");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 					htm.AddStyleAttribute("font-size", "10pt");
 					htm.AddStyleAttribute("width", "100px");
@@ -312,6 +317,7 @@ namespace jalrivo.dll
 					htm.RenderBeginTag(HtmlTextWriterTag.Td);
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "1");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 					htm.AddStyleAttribute("font-size", "10pt");
 					htm.AddStyleAttribute("width", "100px");
@@ -355,6 +361,7 @@ namespace jalrivo.dll
 					htm.RenderBeginTag(HtmlTextWriterTag.Td);
 					htm.WriteBeginTag("table");
 					htm.WriteAttribute("border", "1");	
+					htm.Write(">");
 					htm.RenderBeginTag(HtmlTextWriterTag.Tr);
 					htm.AddStyleAttribute("font-size", "10pt");
 					htm.AddStyleAttribute("width", "100px");
