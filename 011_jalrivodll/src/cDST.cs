@@ -200,6 +200,10 @@ namespace jalrivo.dll
                     return false;
                 }
             }
+            else
+            {
+                return false;
+            }
             return true;
         }
 
@@ -649,9 +653,10 @@ namespace jalrivo.dll
                     TDStart = bodyText.IndexOf("<TD><B>", i);
                     TDEnd = bodyText.IndexOf("<BR>", TDStart);
                     ListEnd = bodyText.IndexOf("</B></TD>", TDStart);
-                    if (ListEnd < TDEnd)
+                    if (TDEnd == -1 || ListEnd < TDEnd)
                     {
                         LaborData[LaborData.Length - 1].Item = pub.partners.FixMineData(bodyText.Substring(TDStart + 7, ListEnd - TDStart - 7));
+                        TDEnd = ListEnd;
                     }
                     else
                     {
