@@ -85,9 +85,9 @@ namespace rw5 {
         }
 
         int      iEOrderType       = 0;
-        // The match is case-sensitive. A code containing "epicor" forces type 9 and takes the
+        // A code containing "epicor" in any case forces type 9 and takes the
         // Epicor credentials from settings instead of the supplier's own.
-        if (roLines[0].SuppOrderCode.IndexOf("epicor") != -1) {
+        if (roLines[0].SuppOrderCode.ToLower().IndexOf("epicor") != -1) {
           // Default to Epicor if it is in the SuppOrderCode
           iEOrderType              = 9;
           supp.stat[0].EData1      = pub.set.misc.EpicorUser;

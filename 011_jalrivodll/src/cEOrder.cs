@@ -235,10 +235,10 @@ namespace jalrivo.dll
             //convert eorder code to individual type
             int eOrderType = 0;
 
-            // Matching is case-sensitive and looks anywhere in the code, not just at the start,
-            // unlike CheckEOrder which lower-cases and tests only the prefix. A code such as
-            // "EPART1" passes CheckEOrder but returns 0 here. A null code throws, because there is
-            // no null check.
+            // Matching looks anywhere in the code, not just at the start, unlike CheckEOrder which
+            // tests only the prefix. A code in upper or mixed case, which CheckEOrder also accepts,
+            // is matched again lower-cased when nothing matches. A null code throws, because there
+            // is no null check.
             if (SuppOrderCode.IndexOf("epart") != -1)
             {
                 eOrderType = 1;
@@ -274,6 +274,11 @@ namespace jalrivo.dll
             else if (SuppOrderCode.IndexOf("epicor") != -1)
             {
                 eOrderType = 9;
+            }
+
+            if (eOrderType == 0 && SuppOrderCode != SuppOrderCode.ToLower())
+            {
+                eOrderType = GetEOrderType(SuppOrderCode.ToLower());
             }
 
             return eOrderType;
@@ -386,10 +391,20 @@ namespace jalrivo.dll
                     return null;
 
                 //open a response stream and read what is sent back
-                var responseStream = new StreamReader(objResponse.GetResponseStream());
+                StreamReader responseStream = null;
+                try
+                {
+                    responseStream = new StreamReader(objResponse.GetResponseStream());
 
-                //return the raw response
-                sResult = responseStream.ReadToEnd().Trim();
+                    //return the raw response
+                    sResult = responseStream.ReadToEnd().Trim();
+                }
+                finally
+                {
+                    if (responseStream != null)
+                        responseStream.Close();
+                    objResponse.Close();
+                }
             }
             catch (WebException webError)
             {
