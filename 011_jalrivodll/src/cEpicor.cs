@@ -71,6 +71,7 @@ namespace jalrivo.dll
 			// The browser dialog works on the shared pub.eOrder and pub.err. They are set before
 			// the dialog opens and copied back into the ref parameters after it closes.
 			pub.eOrder = eOrder;
+			pub.err = null;
 
 			try
 			{
@@ -79,7 +80,7 @@ namespace jalrivo.dll
 				s = pub.sr.EncodeBase64String(s);
 				// create HTML page with form post
 				string html = pub.cEpicor.CreateEpicorPostHTML(this.defaultInitURL, s);
-                // The page is written next to the logs and overwritten on each connect.
+                // The page is written next to the logs and removed once the dialog closes.
                 string filePath = eOrder.log_path + HTM_FILE;
 
                 // Create & save results to .htm file.
@@ -95,6 +96,7 @@ namespace jalrivo.dll
 				// Dispose runs before Close, and the dialog has already returned by this point.
 				oForm.Dispose();
 				oForm.Close();
+				File.Delete(filePath);
 
 				// pub.Order is a shared flag. It is cleared after use so a later session does not
 				// mark all items to order again.
