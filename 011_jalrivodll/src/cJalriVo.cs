@@ -236,13 +236,14 @@ namespace jalrivo.dll
                 {
                     XElement el;
                     el = xDoc.Element("Data");
-                    // Entries appended this way get no Misc element, unlike those in a new file.
+                    // Entries appended this way get the same elements as those in a new file.
                     el.Add(new XElement("LaborTime",
                         new XElement("Partner", Partner),
                         new XElement("Item", data[x].Item),
                         new XElement("Desc", data[x].Desc),
                         new XElement("Hours", data[x].Hrs),
-                        new XElement("SkillLevel", data[x].SkillLevel)));
+                        new XElement("SkillLevel", data[x].SkillLevel),
+                        new XElement("Misc", data[x].Misc)));
 
                 }
                 xDoc.Save(path);
