@@ -650,19 +650,19 @@ namespace jalrivo.dll
 
 					if (Moto)
 					{
-						con += " WHERE Moto <> 0";
+						con += (con == null ? " WHERE" : " AND") + " Moto <> 0";
 					}
 
 					if (Boat)
 					{
-						con += " WHERE Boat <> 0";
+						con += (con == null ? " WHERE" : " AND") + " Boat <> 0";
 					}
 
 					if (VIN)
 					{
-						// The VIN filter starts with AND, so it assumes one of the flags above has
-						// already added a WHERE.
-						con += " AND VINDecode <> 0";
+						// The VIN filter starts with WHERE unless one of the flags above has
+						// already added it.
+						con += (con == null ? " WHERE" : " AND") + " VINDecode <> 0";
 					}
 
 					// With no flags set, con stays null and the query returns every make.
@@ -762,9 +762,12 @@ namespace jalrivo.dll
 				}
 
 				pub.sdr_sql.CloseRead(cmd, dr);
-				pub.fAAIAReadStat.Close();
-				pub.fAAIAReadStat.Dispose();
-				pub.fAAIAReadStat = null;
+				if (pub.fAAIAReadStat != null)
+				{
+					pub.fAAIAReadStat.Close();
+					pub.fAAIAReadStat.Dispose();
+					pub.fAAIAReadStat = null;
+				}
 
 			}
 
@@ -1311,19 +1314,19 @@ namespace jalrivo.dll
 
 				if (Moto)
 				{
-					con += " WHERE Moto <> 0";
+					con += (con == null ? " WHERE" : " AND") + " Moto <> 0";
 				}
 
 				if (Boat)
 				{
-					con += " WHERE Boat <> 0";
+					con += (con == null ? " WHERE" : " AND") + " Boat <> 0";
 				}
 
 				if (VIN)
 				{
-					// As in the Year overload, the VIN filter starts with AND and assumes an
-					// earlier flag has added a WHERE.
-					con += " AND VINDecode <> 0";
+					// As in the Year overload, the VIN filter starts with WHERE unless an
+					// earlier flag has already added it.
+					con += (con == null ? " WHERE" : " AND") + " VINDecode <> 0";
 				}
 
 				sql = "SELECT * FROM tblMake " + con + " ORDER BY Make";
