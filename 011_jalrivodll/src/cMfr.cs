@@ -174,7 +174,7 @@ namespace jalrivo.dll
                     // Show Progress form
                     pub.fAAIAReadStat = new fAAIAReadStat();
                     // The window is shown only when there are rows to read. With zero rows it is
-                    // never created, and the Close below runs on pub.fAAIAReadStat as it stands.
+                    // never created, and the Close below is skipped.
                     pub.fAAIAReadStat.Show();
                     pub.fAAIAReadStat.pbCurrent.Maximum = arrMfr.Length;
 
@@ -198,9 +198,12 @@ namespace jalrivo.dll
 
                 // These lines are skipped when an exception is thrown, so the progress window
                 // stays open in that case.
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception ex)
             {
@@ -251,12 +254,14 @@ namespace jalrivo.dll
                         DataSet ds = new DataSet();
                         da.Fill(ds, DB_TABLE);
 
-                        // A new row is always added, even if the fill found an existing row with
-                        // this MfrID. Rows[0] is then that existing row, so the new values
-                        // overwrite it, and the added blank row is also sent to Update.
-                        DataRow dr = ds.Tables[DB_TABLE].NewRow();
-                        ds.Tables[DB_TABLE].Rows.Add(dr);
-                        ds.Tables[DB_TABLE].Rows[0]["MfrID"] = drAAIA["MfrID"];
+                        // A new row is added only when the fill found no row with this MfrID.
+                        // Otherwise Rows[0] is that existing row, so the new name overwrites it.
+                        if (ds.Tables[DB_TABLE].Rows.Count == 0)
+                        {
+                            DataRow dr = ds.Tables[DB_TABLE].NewRow();
+                            ds.Tables[DB_TABLE].Rows.Add(dr);
+                            ds.Tables[DB_TABLE].Rows[0]["MfrID"] = drAAIA["MfrID"];
+                        }
 
                         ds.Tables[DB_TABLE].Rows[0]["Mfr"] = drAAIA["Mfr"].ToString();
                         da.Update(ds, DB_TABLE);
