@@ -295,7 +295,7 @@ namespace jalrivo.dll
                     //redim the array to the number of records
                     arr = new Models[recs];
                     // The status form is created only when there are rows. With zero rows it stays
-                    // null, and the Close call below throws, which TrapError then catches.
+                    // null, and the Close call below is skipped.
                     pub.fAAIAReadStat = new fAAIAReadStat();
                     pub.fAAIAReadStat.Show();
                     pub.fAAIAReadStat.pbCurrent.Maximum = arr.Length;
@@ -319,9 +319,12 @@ namespace jalrivo.dll
                 }
 
                 pub.sdr_sql.CloseRead(cmd, dr);
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
             catch (Exception e)
             {
@@ -378,12 +381,15 @@ namespace jalrivo.dll
                         DataSet ds = new DataSet();
                         da.Fill(ds, DB_TABLE);
 
-                        // A new row is always added, even if the fill above found an existing row
-                        // with this ModelID. Row 0 is therefore the existing row when there is
+                        // A new row is added only when the fill above found no row with this
+                        // ModelID. Row 0 is therefore the existing row when there is
                         // one, and the fresh row only when the table was empty.
-                        DataRow NewRow = ds.Tables[DB_TABLE].NewRow();
-                        ds.Tables[DB_TABLE].Rows.Add(NewRow);
-                        ds.Tables[DB_TABLE].Rows[0]["ModelID"] = dr["ModelID"];
+                        if (ds.Tables[DB_TABLE].Rows.Count == 0)
+                        {
+                            DataRow NewRow = ds.Tables[DB_TABLE].NewRow();
+                            ds.Tables[DB_TABLE].Rows.Add(NewRow);
+                            ds.Tables[DB_TABLE].Rows[0]["ModelID"] = dr["ModelID"];
+                        }
                         string model = dr["Model"].ToString();
                         // Names longer than 50 characters are cut to 50. For example, a
                         // 63-character name keeps its first 50 characters.
