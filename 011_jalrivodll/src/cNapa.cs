@@ -234,15 +234,15 @@ namespace jalrivo.dll
                     eOrderItem.Man = pub.cEOrder.TrimReturn(xmlDoc.GetElementsByTagName("LineCode").Item(0).InnerText, 30);
                     // May not need to save this but will leave for now
                     eOrderItem.SuppOrderCode = "napa" + eOrderItem.PartNo + "|" + eOrderItem.Man;
-                    // Convert.ToDecimal parses with the current culture; a missing Cost, ListPrice
+                    // Convert.ToDecimal parses with the invariant culture; a missing Cost, ListPrice
                     // or Quantity element throws a NullReferenceException, which the catch below
                     // records.
-                    eOrderItem.Cost = Convert.ToDecimal(xmlDoc.GetElementsByTagName("Cost").Item(0).InnerText);
-                    eOrderItem.Retail = Convert.ToDecimal(xmlDoc.GetElementsByTagName("ListPrice").Item(0).InnerText);
+                    eOrderItem.Cost = Convert.ToDecimal(xmlDoc.GetElementsByTagName("Cost").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture);
+                    eOrderItem.Retail = Convert.ToDecimal(xmlDoc.GetElementsByTagName("ListPrice").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture);
                     // An empty CoreCost leaves Core unchanged, but a missing CoreCost element
                     // throws.
                     if (xmlDoc.GetElementsByTagName("CoreCost").Item(0).InnerText != "")
-                        eOrderItem.Core = Convert.ToDecimal(xmlDoc.GetElementsByTagName("CoreCost").Item(0).InnerText);
+                        eOrderItem.Core = Convert.ToDecimal(xmlDoc.GetElementsByTagName("CoreCost").Item(0).InnerText, System.Globalization.CultureInfo.InvariantCulture);
                     eOrderItem.OrderQty = Convert.ToInt32(xmlDoc.GetElementsByTagName("Quantity").Item(0).InnerText);
 
                     return true;
@@ -262,7 +262,7 @@ namespace jalrivo.dll
         /// </summary>
         public bool OrderNAPA(string EData1, string EData2, ref cEOrder.EOrder eOrder, OleDbConnection cnn, bool Web, ref string err)
         {
-            // If the stock check fails this still returns true, with err set, and nothing is
+            // If the stock check fails this returns false, with err set, and nothing is
             // ordered.
             if (StockCheckNAPA(EData1, EData2, ref eOrder, Web, ref err))
             {
@@ -299,6 +299,8 @@ namespace jalrivo.dll
                     return false;
                 }
             }
+            else
+                return false;
 
             return true;
         }
@@ -414,12 +416,12 @@ namespace jalrivo.dll
                     {
                         if ((string)partOrderOut1.Element("PriceType") == "PRI")
                         {
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Cost = Convert.ToDecimal((string)partOrderOut1.Element("YourCost"));
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Retail = Convert.ToDecimal((string)partOrderOut1.Element("ListPrice"));
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Cost = Convert.ToDecimal((string)partOrderOut1.Element("YourCost"), System.Globalization.CultureInfo.InvariantCulture);
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Retail = Convert.ToDecimal((string)partOrderOut1.Element("ListPrice"), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if ((string)partOrderOut1.Element("PriceType") == "COR")
                         {
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Core = Convert.ToDecimal((string)partOrderOut1.Element("YourCost"));
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Core = Convert.ToDecimal((string)partOrderOut1.Element("YourCost"), System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
@@ -563,12 +565,12 @@ namespace jalrivo.dll
                     {
                         if ((string)partPriceAvailability1.Element("PriceType") == "PRI")
                         {
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Cost = Convert.ToDecimal((string)partPriceAvailability1.Element("YourCost"));
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Retail = Convert.ToDecimal((string)partPriceAvailability1.Element("ListPrice"));
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Cost = Convert.ToDecimal((string)partPriceAvailability1.Element("YourCost"), System.Globalization.CultureInfo.InvariantCulture);
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Retail = Convert.ToDecimal((string)partPriceAvailability1.Element("ListPrice"), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         else if ((string)partPriceAvailability1.Element("PriceType") == "COR")
                         {
-                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Core = Convert.ToDecimal((string)partPriceAvailability1.Element("YourCost"));
+                            arrEOrderLineOut[arrEOrderLineOut.Length - 1].Core = Convert.ToDecimal((string)partPriceAvailability1.Element("YourCost"), System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
