@@ -240,11 +240,14 @@ namespace jalrivo.dll
 
                 pub.sdr_sql.CloseRead(cmd, dr);
 
-                // The progress window is only created when rows exist, so with an empty table this
-                // line runs on whatever pub.fAAIAReadStat already holds.
-                pub.fAAIAReadStat.Close();
-                pub.fAAIAReadStat.Dispose();
-                pub.fAAIAReadStat = null;
+                // The progress window is only created when rows exist, so with an empty table
+                // there is nothing to close.
+                if (pub.fAAIAReadStat != null)
+                {
+                    pub.fAAIAReadStat.Close();
+                    pub.fAAIAReadStat.Dispose();
+                    pub.fAAIAReadStat = null;
+                }
             }
 
             catch (Exception exc)
@@ -343,7 +346,7 @@ namespace jalrivo.dll
 
         /// <summary>
         /// Matches the display text built by PopSteeringConfigCombo, e.g. "Power (Rack)". The match
-        /// is case sensitive, so text upper-cased by pub.UpperCaseVehicle does not match mixed-case
+        /// ignores case, so text upper-cased by pub.UpperCaseVehicle still matches mixed-case
         /// data. Returns 0 when nothing matches.
         /// </summary>
         public int GetSteeringConfigID(SteeringConfig[] arrSteeringConfig, string SteeringConfig)
@@ -354,7 +357,7 @@ namespace jalrivo.dll
             {
                 for (var i = 0; i <= arrSteeringConfig.Length - 1; i++)
                 {
-                    if (SteeringConfig == arrSteeringConfig[i].System + " (" + arrSteeringConfig[i].Type + ")")
+                    if (String.Equals(SteeringConfig, arrSteeringConfig[i].System + " (" + arrSteeringConfig[i].Type + ")", StringComparison.CurrentCultureIgnoreCase))
                     {
                         intSteeringConfigID = arrSteeringConfig[i].SteeringConfigID;
                         break;
