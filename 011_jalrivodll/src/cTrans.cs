@@ -157,9 +157,8 @@ namespace jalrivo.dll
 				int intCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if(intCnt > 0) {
                     arrTransmission = new Transmission[intCnt];
-					// The progress window is created only when there are rows, yet it is closed
-					// after this block, so an empty table makes the Close call below fail and land
-					// in the catch.
+					// The progress window is created only when there are rows, and it is closed
+					// inside this block.
 					pub.fAAIAReadStat = new fAAIAReadStat();
 					pub.fAAIAReadStat.Show();
 					pub.fAAIAReadStat.pbCurrent.Maximum = arrTransmission.Length;
@@ -177,11 +176,11 @@ namespace jalrivo.dll
 						Application.DoEvents();
 					}
 					dr.Close();
+					pub.fAAIAReadStat.Close();
+					pub.fAAIAReadStat.Dispose();
+					pub.fAAIAReadStat = null;
 				}
                 pub.sdr_sql.CloseRead(cmd, dr);
-				pub.fAAIAReadStat.Close();
-				pub.fAAIAReadStat.Dispose();
-				pub.fAAIAReadStat = null;
             } catch (System.Exception e) {
 				pub.sr.TrapError(e, ToString(), MethodBase.GetCurrentMethod().Name, sqlSelect, Web, ref err);
 			} finally {
@@ -270,11 +269,11 @@ namespace jalrivo.dll
 						Application.DoEvents();
 					}
 					dr.Close();
+					pub.fAAIAReadStat.Close();
+					pub.fAAIAReadStat.Dispose();
+					pub.fAAIAReadStat = null;
 				}
                 pub.sdr_sql.CloseRead(cmd, dr);
-				pub.fAAIAReadStat.Close();
-				pub.fAAIAReadStat.Dispose();
-				pub.fAAIAReadStat = null;
             } catch (System.Exception e) {
 				pub.sr.TrapError(e, ToString(), MethodBase.GetCurrentMethod().Name, sqlSelect, Web, ref err);
 			} finally {
@@ -335,13 +334,17 @@ namespace jalrivo.dll
                 for (int intCnt = 0; intCnt <= arrTransmission.Length - 1; intCnt++) {
                     // The name must match exactly, case included, the text PopTransmissionCombo
                     // builds, e.g. speeds "5", the sSpeed resource, type, then " (" + mfr code + "
-                    // " + mfr + ")". Text uppercased by the combo when UpperCaseVehicle is set
-                    // will not match here unless the stored values are already uppercase.
-                    if (Transmission ==
+                    // " + mfr + ")". When UpperCaseVehicle is set the built text is uppercased
+                    // the same way the combo does.
+                    string strItem =
 							arrTransmission[intCnt].transBase.TransSpeeds + jalrivo.dll.Properties.Resources.sSpeed 
 							+ arrTransmission[intCnt].transBase.TransControlType + 
 							" (" + arrTransmission[intCnt].TransMfrCode + " " + arrTransmission[intCnt].mfr.Mfr
-							+ ")") {
+							+ ")";
+                    if (pub.UpperCaseVehicle) {
+                        strItem = strItem.ToUpper();
+                    }
+                    if (Transmission == strItem) {
                         trans = arrTransmission[intCnt];
                         break;
                     }
