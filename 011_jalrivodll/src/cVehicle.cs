@@ -246,8 +246,11 @@ namespace jalrivo.dll
                         DataSet ds = new DataSet();
                         adp.Fill(ds, DB_TABLE);
 
-                        DataRow newRow = ds.Tables[DB_TABLE].NewRow();
-                        ds.Tables[DB_TABLE].Rows.Add(newRow);
+                        if (ds.Tables[DB_TABLE].Rows.Count == 0)
+                        {
+                            DataRow newRow = ds.Tables[DB_TABLE].NewRow();
+                            ds.Tables[DB_TABLE].Rows.Add(newRow);
+                        }
                         ds.Tables[DB_TABLE].Rows[0]["ID"] = count;
                         ds.Tables[DB_TABLE].Rows[0]["VehicleID"] = dr["VehicleID"];
                         ds.Tables[DB_TABLE].Rows[0]["BaseVehicleID"] = dr["BaseVehicleID"];
