@@ -123,6 +123,7 @@ namespace jalrivo.dll
 						// filled through ref on the array element itself, so the data lands in the
 						// array and not in a copy.
 						GetVehicleConfigDataSet(ref  arrV[I].legacyAAIA.vehConfig ,dr);
+						arrV[I].vehicle.VehicleID = arrV[I].legacyAAIA.vehConfig.VehicleID;
 
 						// Replaces the ID-only parts with full records loaded from the lookup
 						// tables.
@@ -401,9 +402,12 @@ namespace jalrivo.dll
 				pub.sdr_sql.CloseRead(cmdGet, dr);
 				// These lines are skipped if an exception is thrown above, so the progress form is
 				// closed only on the success path.
-				pub.fAAIAReadStat.Close();
-				pub.fAAIAReadStat.Dispose();
-				pub.fAAIAReadStat = null;
+				if (pub.fAAIAReadStat != null)
+				{
+					pub.fAAIAReadStat.Close();
+					pub.fAAIAReadStat.Dispose();
+					pub.fAAIAReadStat = null;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -1212,8 +1216,11 @@ namespace jalrivo.dll
 						DataSet ds = new DataSet(); 
 						da.Fill(ds, DB_TABLE);
 
-						DataRow nRow = ds.Tables[DB_TABLE].NewRow();
-						ds.Tables[DB_TABLE].Rows.Add(nRow);
+						if (ds.Tables[DB_TABLE].Rows.Count == 0)
+						{
+							DataRow nRow = ds.Tables[DB_TABLE].NewRow();
+							ds.Tables[DB_TABLE].Rows.Add(nRow);
+						}
 
 						ds.Tables[DB_TABLE].Rows[0]["VehicleConfigID"] = dr["VehicleConfigID"];
 						ds.Tables[DB_TABLE].Rows[0]["VehicleID"] = dr["VehicleID"];
