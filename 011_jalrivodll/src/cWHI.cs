@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using static jalrivo.dll.cJalriVo;
 using static jalrivo.dll.cEOrder;
@@ -76,14 +77,13 @@ namespace jalrivo.dll {
 
                 //next we parse the result and convert into eorder
                 EOrderLine[] arrEOrderLineOut = null;
-                DecodeNexpartCartResponse(result, eOrder, ref arrEOrderLineOut, pub.Order, eOrder.LaborRate, Web, ref err);
-
-                // Replaces the order's lines with the cart contents, which is null if the cart
-                // came back empty.
-                eOrder.arrEOrderLine = arrEOrderLineOut;
+                if (DecodeNexpartCartResponse(result, eOrder, ref arrEOrderLineOut, pub.Order, eOrder.LaborRate, Web, ref err) && arrEOrderLineOut != null) {
+                    // Replaces the order's lines with the cart contents.
+                    eOrder.arrEOrderLine = arrEOrderLineOut;
 
 
-                lGood = true;
+                    lGood = true;
+                }
 
             }
             // The form is disposed on every path that reaches here, including a cancelled dialog.
@@ -359,8 +359,7 @@ namespace jalrivo.dll {
                 doc.Save(eOrder.log_path + "nexpartCartResponse.xml");
 
                 // Labor lines come first, then part lines, and the output array grows by one slot
-                // per element; with no Labor or Part elements arrEOrderLineOut stays null and the
-                // order ends up with no lines.
+                // per element; with no Labor or Part elements arrEOrderLineOut stays null.
                 foreach (XElement xLaborGroup in doc.Root.Elements("Cart").Elements("LaborCart").Elements("Labor")) {
                     if (arrEOrderLineOut == null) {
                         arrEOrderLineOut = new EOrderLine[1];
@@ -373,10 +372,9 @@ namespace jalrivo.dll {
                     arrEOrderLineOut[arrEOrderLineOut.Length - 1].Transfer = true;
                     arrEOrderLineOut[arrEOrderLineOut.Length - 1].Title = pub.cEOrder.TrimReturn((string)xLaborGroup.Element("Group"), 60);
                     arrEOrderLineOut[arrEOrderLineOut.Length - 1].Rate = LaborRate;
-                    // Convert.ToDecimal uses the current culture, so a decimal point can misparse
-                    // on a machine whose decimal separator is a comma; a missing Hours element
+                    // Convert.ToDecimal uses the invariant culture; a missing Hours element
                     // converts to zero.
-                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].HrsBilled = (float)Convert.ToDecimal((string)xLaborGroup.Element("Hours"));
+                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].HrsBilled = (float)Convert.ToDecimal((string)xLaborGroup.Element("Hours"), CultureInfo.InvariantCulture);
                 }
 
                 foreach (XElement xPartGroup in doc.Root.Elements("Cart").Elements("BranchCart").Elements("Parts").Elements("Part")) {
@@ -405,9 +403,9 @@ namespace jalrivo.dll {
                     arrEOrderLineOut[arrEOrderLineOut.Length - 1].SuppOrderCode = "whi" + arrEOrderLineOut[arrEOrderLineOut.Length - 1].PartNo + "|" + arrEOrderLineOut[arrEOrderLineOut.Length - 1].Man;
 
 
-                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].Cost = Convert.ToDecimal((string)xPartGroup.Element("Mdse"));
-                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].Retail = Convert.ToDecimal((string)xPartGroup.Element("List"));
-                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].Core = Convert.ToDecimal((string)xPartGroup.Element("Core"));
+                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].Cost = Convert.ToDecimal((string)xPartGroup.Element("Mdse"), CultureInfo.InvariantCulture);
+                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].Retail = Convert.ToDecimal((string)xPartGroup.Element("List"), CultureInfo.InvariantCulture);
+                    arrEOrderLineOut[arrEOrderLineOut.Length - 1].Core = Convert.ToDecimal((string)xPartGroup.Element("Core"), CultureInfo.InvariantCulture);
                     arrEOrderLineOut[arrEOrderLineOut.Length - 1].OrderQty = Convert.ToInt32((string)xPartGroup.Element("OrderQty"));
                     // When several OrderDetails are present, the last ShipQty wins.
                     foreach (XElement xStock in xPartGroup.Elements("OrderDetails")) {

@@ -110,5 +110,37 @@ namespace Tests
 			Assert.Null(pub.cAspiration.GetAspirationArrayExport(cnn, true, ref err));
 			Assert.Null(err);
 		}
+
+		// The WHI cart comes back with prices and hours written with a decimal point; a shop whose
+		// Windows uses a comma for decimals gets the same cost, list, core and hours on its lines.
+		[Fact]
+		public void WhiCartReadsPricesOnACommaDecimalMachine()
+		{
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				string err = null;
+				pub.eOrder = new cEOrder.EOrder { SupplierID = 7 };
+				var eo = new cEOrder.EOrder { SupplierID = 7, log_path = Path.GetTempPath() };
+				cEOrder.EOrderLine[] lines = null;
+				string cart = "<Response><Cart><LaborCart><Labor><Group>Brakes</Group><Hours>1.5</Hours></Labor></LaborCart>" +
+					"<BranchCart><Parts><Part><PartNumber>BR-90</PartNumber><CatalogPartDesc>Brake pads</CatalogPartDesc>" +
+					"<LineCode>NBP</LineCode><Mdse>21.50</Mdse><List>45.00</List><Core>5.00</Core><OrderQty>1</OrderQty>" +
+					"</Part></Parts></BranchCart></Cart></Response>";
+
+				Assert.True(pub.cWHI.DecodeNexpartCartResponse(cart, eo, ref lines, true, 80m, false, ref err));
+				Assert.Equal(2, lines.Length);
+				Assert.Equal(1.5f, lines[0].HrsBilled);
+				Assert.Equal(21.50m, lines[1].Cost);
+				Assert.Equal(45.00m, lines[1].Retail);
+				Assert.Equal(5.00m, lines[1].Core);
+				Assert.Null(err);
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
 	}
 }
