@@ -82,6 +82,7 @@ namespace jalrivo.dll
                             e.Cancel = true;
                             return;
                         }
+                        DialogResult = DialogResult.OK;
                         break;
                     case DialogResult.No:
                         break;

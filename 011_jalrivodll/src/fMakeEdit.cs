@@ -110,6 +110,7 @@ namespace jalrivo.dll
 						e.Cancel = true;
 						return;
 					}
+					base.DialogResult = DialogResult.OK;
 					break;
 				}
 			}

@@ -97,6 +97,7 @@ namespace jalrivo.dll
                             e.Cancel = true;
                             return;
                         }
+                        this.DialogResult = DialogResult.OK;
                         break;
                     case System.Windows.Forms.DialogResult.No:
                         break;

@@ -44,6 +44,7 @@ namespace valvorio.dll {
 							e.Cancel = true;
 							return;
 						}
+						DialogResult = DialogResult.OK;
 						break;
 					}
 					case DialogResult.No : {

@@ -47,6 +47,7 @@ namespace valvorio.dll {
 							e.Cancel = true;
 							return;
 						}
+						DialogResult = DialogResult.OK;
 						break;
 					}
 					case DialogResult.No : {

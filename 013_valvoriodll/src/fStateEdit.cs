@@ -36,6 +36,7 @@ namespace valvorio.dll {
 							e.Cancel = true;
 							return;
 						}
+						DialogResult = DialogResult.OK;
 						break;
 					}
 					case DialogResult.No : {

@@ -115,6 +115,7 @@ namespace valvorio.dll
                             e.Cancel = true;
                             return;
                         }
+                        DialogResult = DialogResult.OK;
                         break;
                     case DialogResult.No:   // close form without saving
                         break;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using jalrivo.dll;
 using Xunit;
 
@@ -141,6 +142,39 @@ namespace Tests
 			{
 				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			}
+		}
+
+		// A new drive type typed in and closed with Close, then Yes to the save prompt, is saved
+		// and the dialog ends with OK, so the list reloads and selects it.
+		[Fact]
+		public void DriveTypeSavedOnCloseEndsWithOK()
+		{
+			pub.vehCnn.cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			string err = null;
+			var f = new fDriveTypeEdit(new cDriveType.DriveTypeConfig());
+			int prompts = 0;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().DeclaringType == typeof(MessageBox)).ToList())
+				{
+					prompts++;
+					m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+				}
+			};
+			f.Shown += (s, e) =>
+			{
+				f.Controls.Find("tbID", true)[0].Text = "77";
+				f.Controls.Find("tbDriveType", true)[0].Text = "6WD";
+				f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("btClose", true)[0]).PerformClick()));
+			};
+			timer.Start();
+
+			Assert.Equal(DialogResult.OK, f.ShowDialog());
+			timer.Dispose();
+			f.Dispose();
+			Assert.Equal(1, prompts);
+			Assert.Equal("6WD", pub.cDriveType.GetDriveType(77, pub.vehCnn.cnn, false, ref err).Type);
 		}
 	}
 }
