@@ -315,7 +315,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[CompanyID],[FluidID]";
+            if (!dv.Sort.EndsWith(",[CompanyID],[FluidID]"))
+            {
+                dv.Sort = dv.Sort + ",[CompanyID],[FluidID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

@@ -295,7 +295,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[LaborKitID]";
+            if (!dv.Sort.EndsWith(",[LaborKitID]"))
+            {
+                dv.Sort = dv.Sort + ",[LaborKitID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

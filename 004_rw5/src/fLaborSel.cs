@@ -357,7 +357,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[LaborID]";
+            if (!dv.Sort.EndsWith(",[LaborID]"))
+            {
+                dv.Sort = dv.Sort + ",[LaborID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

@@ -268,7 +268,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[MiscPartID]";
+            if (!dv.Sort.EndsWith(",[MiscPartID]"))
+            {
+                dv.Sort = dv.Sort + ",[MiscPartID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

@@ -295,7 +295,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[PartKitID]";
+            if (!dv.Sort.EndsWith(",[PartKitID]"))
+            {
+                dv.Sort = dv.Sort + ",[PartKitID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

@@ -405,7 +405,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[CompanyID],[PartID]";
+            if (!dv.Sort.EndsWith(",[CompanyID],[PartID]"))
+            {
+                dv.Sort = dv.Sort + ",[CompanyID],[PartID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

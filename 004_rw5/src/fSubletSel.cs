@@ -323,7 +323,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[CompanyID],[SubletID]";
+            if (!dv.Sort.EndsWith(",[CompanyID],[SubletID]"))
+            {
+                dv.Sort = dv.Sort + ",[CompanyID],[SubletID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

@@ -89,11 +89,17 @@ namespace rw5
 			switch (pub.set.tireEstSet.SecSort)
 			{
 				case 0:
-					dv.Sort += ",[Retail],[CompanyID],[TireID]";
+					if (!dv.Sort.EndsWith(",[Retail],[CompanyID],[TireID]"))
+					{
+						dv.Sort += ",[Retail],[CompanyID],[TireID]";
+					}
 					break;
 
 				case 1:
-					dv.Sort += ",[QOH],[CompanyID],[TireID]";
+					if (!dv.Sort.EndsWith(",[QOH],[CompanyID],[TireID]"))
+					{
+						dv.Sort += ",[QOH],[CompanyID],[TireID]";
+					}
 					break;
 			}
 

@@ -331,7 +331,10 @@ namespace rw5
         /// </summary>
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            dv.Sort = dv.Sort + ",[CompanyID],[TireID]";
+            if (!dv.Sort.EndsWith(",[CompanyID],[TireID]"))
+            {
+                dv.Sort = dv.Sort + ",[CompanyID],[TireID]";
+            }
             SaveSort();
             SetGridFormat();
             FindRecord();

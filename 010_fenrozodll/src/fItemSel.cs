@@ -71,7 +71,10 @@ namespace fenrozo.dll
             {
                 // Adds ItemID as a second key after the column the grid just sorted on, so the
                 // sort still has two keys for the two-value Find in FindRecord.
-                dv.Sort = dv.Sort + ",[ItemID]";        // had to do this to get sort to highlight properly.
+                if (!dv.Sort.EndsWith(",[ItemID]"))
+                {
+                    dv.Sort = dv.Sort + ",[ItemID]";        // had to do this to get sort to highlight properly.
+                }
                 SetGridFormat();
                 FindRecord();
                 tbSearch.Focus();

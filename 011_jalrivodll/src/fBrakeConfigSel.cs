@@ -63,7 +63,10 @@ namespace jalrivo.dll
             // Clicking a header leaves Sort holding only the clicked column. Appending the ID
             // restores the two-part sort that FindRecord's two-value key depends on, and orders
             // ties by ID.
-            this.dv.Sort = this.dv.Sort + ",[BrakeConfigID]";
+            if (!this.dv.Sort.EndsWith(",[BrakeConfigID]"))
+            {
+                this.dv.Sort = this.dv.Sort + ",[BrakeConfigID]";
+            }
             this.FindRecord();
             this.tbSearch.Focus();
             this.tbSearch.Select(0, this.tbSearch.Text.Length);

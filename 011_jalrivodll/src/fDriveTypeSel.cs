@@ -83,7 +83,10 @@ namespace jalrivo.dll
             pub.cDriveType.driveType = pub.cDriveType.GetDriveType(pub.cDriveType.driveType.DriveTypeID, pub.vehCnn.cnn, false, ref pub.err);
             // Append DriveTypeID as a second sort key so dv.Find always takes two values. Sorting
             // by name gives keys like "DriveType ASC,[DriveTypeID]".
-            dv.Sort += ",[DriveTypeID]";
+            if (!dv.Sort.EndsWith(",[DriveTypeID]"))
+            {
+                dv.Sort += ",[DriveTypeID]";
+            }
             FindRecord();
             tbSearch.Focus();
             tbSearch.Select(0, tbSearch.Text.Length);

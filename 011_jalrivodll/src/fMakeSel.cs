@@ -44,7 +44,10 @@ namespace jalrivo.dll
             // Reloads the current record so FindRecord compares against its stored values, and
             // appends the ID so the sort keeps the two keys FindRecord passes to dv.Find.
             pub.cMake.make = pub.cMake.GetMake(pub.cMake.make.MakeID, pub.vehCnn.cnn, false, ref pub.err);
-            this.dv.Sort = this.dv.Sort + ",[MakeID]";
+            if (!this.dv.Sort.EndsWith(",[MakeID]"))
+            {
+                this.dv.Sort = this.dv.Sort + ",[MakeID]";
+            }
             this.FindRecord();
             this.tbSearch.Focus();
             this.tbSearch.Select(0, this.tbSearch.Text.Length);

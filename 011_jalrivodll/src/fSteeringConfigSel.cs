@@ -44,7 +44,10 @@ namespace jalrivo.dll
             // Reloads the current record so FindRecord compares against its stored values, and
             // appends the ID so the sort keeps the two keys FindRecord passes to dv.Find.
             pub.cSteering.steering = pub.cSteering.GetSteeringConfig(pub.cSteering.steering.SteeringConfigID, pub.vehCnn.cnn, false, ref pub.err);
-            this.dv.Sort = this.dv.Sort + ",[SteeringConfigID]";
+            if (!this.dv.Sort.EndsWith(",[SteeringConfigID]"))
+            {
+                this.dv.Sort = this.dv.Sort + ",[SteeringConfigID]";
+            }
             this.FindRecord();
             this.tbSearch.Focus();
             this.tbSearch.Select(0, this.tbSearch.Text.Length);

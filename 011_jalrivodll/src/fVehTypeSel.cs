@@ -35,7 +35,10 @@ namespace jalrivo.dll
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Appends the ID so the sort keeps the two keys Search passes to dv.Find.
-            this.dv.Sort = this.dv.Sort + ",[VehicleTypeID]";
+            if (!this.dv.Sort.EndsWith(",[VehicleTypeID]"))
+            {
+                this.dv.Sort = this.dv.Sort + ",[VehicleTypeID]";
+            }
         }
 
         private void fVehTypeSel_FormClosing(object sender, FormClosingEventArgs e)

@@ -32,7 +32,10 @@ namespace valvorio.dll
 
         private void dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            this.dv.Sort = this.dv.Sort + ",[AreaCodeID]";
+            if (!this.dv.Sort.EndsWith(",[AreaCodeID]"))
+            {
+                this.dv.Sort = this.dv.Sort + ",[AreaCodeID]";
+            }
             this.dgv.ClearSelection();
             this.SetButtons(false);
             this.tbSearch.Focus();

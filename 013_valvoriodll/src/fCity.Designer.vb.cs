@@ -236,7 +236,10 @@ namespace valvorio.dll
             // A header click replaces dv.Sort with the clicked column alone. Appending CityID
             // restores the two-key sort that dv.Find needs, and it keeps rows with equal values in
             // a fixed order.
-            dv.Sort += ",[CityID]";
+            if (!dv.Sort.EndsWith(",[CityID]"))
+            {
+                dv.Sort += ",[CityID]";
+            }
             FindRecord();
             tbSearch.Focus();
             tbSearch.Select(0, tbSearch.Text.Length);

@@ -90,7 +90,10 @@ namespace valvorio.dll
             // The grid sets dv.Sort to the clicked column alone. Appending CountryID gives the two
             // sort keys that FindRecord's two-value Find needs, and it orders rows that share the
             // same value.
-            dv.Sort += ",[CountryID]";
+            if (!dv.Sort.EndsWith(",[CountryID]"))
+            {
+                dv.Sort += ",[CountryID]";
+            }
             FindRecord();
             tbSearch.Focus();
             tbSearch.Select(0, tbSearch.Text.Length);

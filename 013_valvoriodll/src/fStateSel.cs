@@ -72,7 +72,10 @@ namespace valvorio.dll
             AppServices.cState.state = AppServices.cState.GetState(AppServices.cState.state.StateID, AppServices.regCnn.cnn, false, ref AppServices.err);
             // Header sorting leaves a single-column sort; appending StateID gives the two keys
             // FindRecord passes to dv.Find.
-            this.dv.Sort = this.dv.Sort + ",[StateID]";
+            if (!this.dv.Sort.EndsWith(",[StateID]"))
+            {
+                this.dv.Sort = this.dv.Sort + ",[StateID]";
+            }
             this.FindRecord();
             this.tbSearch.Focus();
             this.tbSearch.Select(0, this.tbSearch.Text.Length);

@@ -82,7 +82,10 @@ namespace valvorio.dll
             // By this point the view is sorted on the clicked column alone. Appending ZipID gives
             // the two-part key that FindRecord passes to dv.Find, and it breaks ties between rows
             // that share a name.
-            dv.Sort += ",[ZipID]";
+            if (!dv.Sort.EndsWith(",[ZipID]"))
+            {
+                dv.Sort += ",[ZipID]";
+            }
             FindRecord();
             tbSearch.Focus();
             tbSearch.Select(0, tbSearch.Text.Length);

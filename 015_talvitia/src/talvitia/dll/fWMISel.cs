@@ -368,7 +368,10 @@ namespace talvitia.dll
                 // The grid's own header sort leaves a one-column sort, and DataView.Find needs
                 // exactly one key per sort column. Appending [ID] restores the two-column sort
                 // that matches FindRecord's two-element key.
-                dv.Sort = dv.Sort + ",[ID]";
+                if (!dv.Sort.EndsWith(",[ID]"))
+                {
+                    dv.Sort = dv.Sort + ",[ID]";
+                }
                 FindRecord();
                 tbSearch.Focus();
                 tbSearch.Select(0, tbSearch.Text.Length);
