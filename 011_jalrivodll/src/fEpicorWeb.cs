@@ -122,8 +122,8 @@ namespace jalrivo.dll
     }
     private void web_Navigating(object sender, System.Windows.Forms.WebBrowserNavigatingEventArgs e)
     {
-      // Back is disabled while no page is shown or the shown page is the start page.
-      if(this.web.Url == null || this.uri == this.web.Url)
+      // Back is disabled while no page is being opened or the page being opened is the start page.
+      if(e.Url == null || this.uri == e.Url)
         this.btBack.Enabled = false;
       else
        this.btBack.Enabled = true;

@@ -212,7 +212,7 @@ namespace jalrivo.dll
     }
     private void web_Navigating(object sender, System.Windows.Forms.WebBrowserNavigatingEventArgs e)
     {
-      if(this.web.Url == null || this.uri == this.web.Url)
+      if(e.Url == null || this.uri == e.Url)
         this.btBack.Enabled = false;
       else
        this.btBack.Enabled = true;
