@@ -235,10 +235,10 @@ namespace jalrivo.dll
             PageProcessed = false;
 
             // Disable back button on main page, enable it on child pages
-            if (web.Url == null || uri == web.Url)
+            if (e.Url == null || uri == e.Url)
             {
-                // Navigating fires before web.Url changes, so this tests the page being left
-                // rather than the page being loaded.
+                // Navigating fires before web.Url changes, so e.Url is tested to check the page
+                // being loaded rather than the page being left.
                 btBack.Enabled = false;
             }
             else
