@@ -241,9 +241,9 @@ namespace jalrivo.dll
         private void web_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
             // Disable back button on main page, enable it on child pages
-            if (web.Url == null || uri == web.Url)
+            if (e.Url == null || uri == e.Url)
             {
-                // Navigating fires before web.Url changes, so this tests the page being left.
+                // Navigating fires before web.Url changes, so e.Url gives the page being opened.
                 btBack.Enabled = false;
             }
             else
