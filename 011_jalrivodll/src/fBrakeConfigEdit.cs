@@ -139,7 +139,7 @@ namespace jalrivo.dll
                 return Invalid(Properties.Resources.msgIDReq, tbID);
             else if (!pub.sr.IsNumeric(tbID.Text))
                 return Invalid(Properties.Resources.msgIDReqNo, tbID);
-            else if (Convert.ToInt32(tbID.Text) < 1)
+            else if (!int.TryParse(tbID.Text, out int idValue) || idValue < 1)
                 return Invalid(Properties.Resources.msgIDReqNoZero, tbID);
             else if (brake.BrakeConfigID == 0 && pub.cBrake.CheckDupBrakeConfigID(Convert.ToInt32(tbID.Text), pub.vehCnn.cnn, false, ref pub.err))
                 return Invalid(Properties.Resources.msgIDDup, tbID);

@@ -124,9 +124,8 @@ namespace jalrivo.dll
                 tbID.Focus();
                 return false;
             }
-            // Runs only after IsNumeric has passed, so Convert.ToInt32 is not handed empty or
-            // non-numeric text.
-            if (Convert.ToInt32(tbID.Text) < 1)
+            // IsNumeric also passes numbers too large for an Int32; TryParse refuses them here.
+            if (!Int32.TryParse(tbID.Text, out Int32 idValue) || idValue < 1)
             {
                 pub.sdr_forms.avMessageBox(this, jalrivo.dll.Properties.Resources.msgIDReqNoZero, jalrivo.dll.Properties.Resources.msgInvalidData, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);

@@ -139,7 +139,7 @@ namespace jalrivo.dll
 				tbID.Focus();
 				return false;
 			}
-			if (Convert.ToInt32(tbID.Text) < 1)
+			if (!int.TryParse(tbID.Text, out int idValue) || idValue < 1)
 			{
 				pub.sdr_forms.avMessageBox(this, Resources.msgIDReqNoZero, Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, true);
 				base.DialogResult = DialogResult.None;

@@ -138,7 +138,7 @@ namespace jalrivo.dll
                 tbID.Focus();
                 return false;
             }
-            else if (Convert.ToInt32(tbID.Text) < 1)
+            else if (!int.TryParse(tbID.Text, out int idValue) || idValue < 1)
             {
                 pub.sdr_forms.avMessageBox(this, Properties.Resources.msgIDReqNoZero, Properties.Resources.msgInvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning, true);
                 DialogResult = DialogResult.None;

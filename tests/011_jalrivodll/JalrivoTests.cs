@@ -176,5 +176,34 @@ namespace Tests
 			Assert.Equal(1, prompts);
 			Assert.Equal("6WD", pub.cDriveType.GetDriveType(77, pub.vehCnn.cnn, false, ref err).Type);
 		}
+
+		// An all-digit ID too long for an int is refused with a message like any other bad ID,
+		// and the steering config editor stays open.
+		[Fact]
+		public void SteeringConfigLongIDIsRefused()
+		{
+			pub.vehCnn.cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			var f = new fSteeringConfigEdit(new cSteering.SteeringConfig());
+			string shown = null;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().DeclaringType == typeof(MessageBox)).ToList())
+				{
+					shown = m.Text;
+					m.Close();
+				}
+			};
+			f.Show();
+			f.Controls.Find("tbID", true)[0].Text = "12345678901";
+			timer.Start();
+
+			((Button)f.Controls.Find("btSave", true)[0]).PerformClick();
+
+			timer.Dispose();
+			Assert.Equal(jalrivo.dll.Properties.Resources.msgInvalidData, shown);
+			Assert.True(f.Visible);
+			f.Dispose();
+		}
 	}
 }
