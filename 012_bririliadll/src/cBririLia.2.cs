@@ -1050,20 +1050,22 @@ namespace bririlia.dll
         }
         /// <summary>
         /// Runs the document once through a preview controller to count PrintPage events, so
-        /// nothing reaches the printer. The controller stays attached to printDocument, and each
-        /// call adds another counting handler to it.
+        /// nothing reaches the printer. The previous controller is restored afterwards, and each
+        /// call adds another counting handler to printDocument.
         /// </summary>
         public int GetPageCount(PrintDocument printDocument)
         {
             int pageCount = 0;
             // PreviewPrintController renders pages in memory, so no progress dialog appears and no
             // output is produced.
+            PrintController previousController = printDocument.PrintController;
             printDocument.PrintController = new PreviewPrintController(); //make PrintController to not pop-up printing progress dialog            
             printDocument.PrintPage += (sender, e) =>
             {
                 pageCount++;
             };
             printDocument.Print();
+            printDocument.PrintController = previousController;
             return pageCount;
         }
         /// <summary>
@@ -1231,13 +1233,6 @@ namespace bririlia.dll
             {
                 if (GetPDFFileNameFromDialog(PrintJobState.app.Owner, ref PDFFile))
                 {
-                    if (Web)
-                    {
-                        // On the web path the pdf passed in is replaced with a new, empty document
-                        // before it is saved. PrintToFile also deletes PDFFile once it finishes.
-                        pdf = new C1.C1Pdf.C1PdfDocument();
-                        PrintToFile(pDoc, PDFFile, Web, ref err);
-                    }
                     pdf.Save(PDFFile);
                 }
             }
