@@ -35,8 +35,8 @@ namespace valvorio.dll
 				cAreaCode.AreaCode[] arrAreaCode = AppServices.cAreaCode.GetAreaCodeArray(0, null, cnnSource, false, ref AppServices.err);
 				cCountry.Country[] arrCountry = AppServices.cCountry.GetCountryArray(cnnSource, false, false, ref AppServices.err);
 				cState.State[] arrState = AppServices.cState.GetStateArray(false, cnnSource, false, ref AppServices.err);
-				cCity.City[] arrCity = AppServices.cCity.GetCityArray(cnnSource, false, ref AppServices.err);
-				cZip.ZipCode[] arrZip = AppServices.cZip.GetZipArray(cnnSource,  false, ref AppServices.err);
+				cCity.City[] arrCity = AppServices.cCity.GetCityArray(cnnSource, false, ref AppServices.err) ?? new cCity.City[0];
+				cZip.ZipCode[] arrZip = AppServices.cZip.GetZipArray(cnnSource,  false, ref AppServices.err) ?? new cZip.ZipCode[0];
 
 				// Five steps for the five table deletions plus one step per record copied; for
 				// example 10 area codes, 2 countries, 50 states, 300 cities and 900 postal codes
@@ -174,6 +174,7 @@ namespace valvorio.dll
 				AppServices.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
 				sql = "DELETE FROM tblCity";
 				AppServices.sdr_sql.ExecuteQuery(sql, cnn, false, Web, ref err);
+				arrCity = null;
 
 				// Create State Array
 				cState.State[] arrState = AppServices.cState.GetStateArray(true, cnn, Web, ref AppServices.err);

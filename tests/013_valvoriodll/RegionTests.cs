@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using valvorio.dll;
 using Xunit;
@@ -48,6 +50,31 @@ namespace Tests
 			Assert.Equal(DialogResult.OK, f.DialogResult);
 			cCity.City city = AppServices.cCity.GetCityFromName(AppServices.cCity.GetCityArray(regCnn.cnn, false, ref err), "Fresno", 1, 1);
 			Assert.Equal(6, city.CityID);
+		}
+
+		// A detail line of the USPS city-state file: D, the zip, the city from column 13, the state at column 99.
+		static string Detail(string zip, string city)
+		{
+			return ("D" + zip + "       " + city.PadRight(28)).PadRight(99) + "CA";
+		}
+
+		[Fact]
+		public void ImportingTheCityFileAgainKeepsItsCities()
+		{
+			string err = null;
+			var regCnn = RegCnn();
+			new cValvoRio(default(sdr.dll.cSDR.Application), regCnn);
+			AppServices.fImporter = new fImporter();
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, new[] { Detail("95814", "SACRAMENTO"), Detail("93721", "FRESNO") });
+			var import = new cImportExport();
+
+			Assert.True(import.ImportData(file, regCnn.cnn, false, ref err));
+			Assert.True(import.ImportData(file, regCnn.cnn, false, ref err));
+
+			cCity.City[] cities = AppServices.cCity.GetCityArray(regCnn.cnn, false, ref err);
+			Assert.NotNull(cities);
+			Assert.Equal(new[] { "Fresno", "Sacramento" }, Array.ConvertAll(cities, c => c.Name));
 		}
 	}
 }
