@@ -29,7 +29,7 @@ namespace valvorio.dll {
       btClose.Enabled   = false;
 
       regCnn.provider = @"Provider=SQLOLEDB;";
-      regCnn.db       = @"DataSource=" + tbInstance.Text + ";Initial Catalog=valvorio;";
+      regCnn.db       = @"Data Source=" + tbInstance.Text + ";Initial Catalog=valvorio;";
       regCnn.user     = @"";
       regCnn.pass     = @"Integrated Security=SSPI";
 
