@@ -438,9 +438,9 @@ namespace valvorio.dll {
             arr[arr.Length - 1].Init = (string)xe.Element("CountryInit");
             arr[arr.Length - 1].Name = (string)xe.Element("Country");
             arr[arr.Length - 1].Init3 = (string)xe.Element("CountryInit3");
-            // This reads a CountryCode element, while CreateCountryArrayResponse writes the code
-            // under Code, so a response built by this class decodes with Code left null.
-            arr[arr.Length - 1].Code = (string)xe.Element("CountryCode");
+            // CreateCountryArrayResponse writes the code under Code; a CountryCode element is
+            // still read when Code is absent.
+            arr[arr.Length - 1].Code = (string)xe.Element("Code") ?? (string)xe.Element("CountryCode");
           }
         }
       }
