@@ -1,7 +1,7 @@
 // Stand-in for SQL Server Management Objects (Microsoft.SqlServer.Management.Smo / .Common) and the SQL Server host
 // they drive. The host is the folder OleDbConnection.SqlServerDataFolder: a catalog is the file <catalog>.db there
-// (the file a SQLOLEDB connection opens). Attach copies a data file in, Drop deletes it, Backup copies it out,
-// Restore copies a backup back in; the server name and login are not called.
+// (the file a SQLOLEDB connection opens). Attach copies a data file in, Detach leaves it as <catalog>.mdf, Drop
+// deletes it, Backup copies it out, Restore copies a backup back in; the server name and login are not called.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -57,6 +57,14 @@ namespace Microsoft.SqlServer.Management.Smo
 				throw new InvalidOperationException("Database '" + name + "' already exists.");
 			Directory.CreateDirectory(OleDbConnection.SqlServerDataFolder);
 			File.Copy(files[0].Replace('\\', '/'), target);
+		}
+
+		/// <summary>Takes the catalog off the host and leaves its data file in the data folder as &lt;name&gt;.mdf.</summary>
+		public void DetachDatabase(string name, bool updateStatistics)
+		{
+			string dataFile = Path.Combine(OleDbConnection.SqlServerDataFolder, name + ".mdf");
+			File.Delete(dataFile);
+			File.Move(OleDbConnection.CatalogFile(name), dataFile);
 		}
 	}
 

@@ -225,6 +225,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DetachedCatalogAttachesAgainFromItsDataFile()
+		{
+			string data = OleDbConnection.SqlServerDataFolder = NewFolder();
+			File.Copy(TestData.NewDataFolder() + "rw5.mdb", OleDbConnection.CatalogFile("rw"));
+			Assert.True(sql.DetachDatabase("DBSERVER", false, "", "", "rw", true, ref err));
+			Assert.False(CatalogHoldsTheShop());
+			Assert.True(sql.AttachDatabases(null, "DBSERVER", false, "", "", "rw", data, data + "rw.mdf", data + "rw_log.ldf"));
+			Assert.True(CatalogHoldsTheShop());
+		}
+
+		[Fact]
 		public void MenuAttachesADataFileAsACatalog()
 		{
 			OleDbConnection.SqlServerDataFolder = NewFolder();

@@ -1288,7 +1288,7 @@ namespace sdr_sql.dll
             Connection conn = default(Connection);
 
             conn.provider = "Provider=SQLOLEDB;";
-            conn.db = "DataSource=" + Instance + ";Initial Catalog=" + DB + ";";
+            conn.db = "Data Source=" + Instance + ";Initial Catalog=" + DB + ";";
             conn.user = "";
             conn.pass = "Integrated Security=SSPI";
             conn.cnnStr = conn.provider + conn.db + conn.user + conn.pass;
@@ -1426,7 +1426,7 @@ namespace sdr_sql.dll
                 if (obj.Databases[DB] != null)
                 {
                     obj.KillAllProcesses(DB);
-                    obj.Databases[DB].Drop();
+                    obj.DetachDatabase(DB, false);
                 }
                 obj = null;
                 return true;
@@ -1508,12 +1508,13 @@ namespace sdr_sql.dll
 
                 res = null;
                 obj = null;
+                return true;
             }
             catch (Exception ex)
             {
                 GlobalState.SdrClient.TrapError(ex, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref GlobalState.err);
             }
-            return true;
+            return false;
         }
 
         public bool ShrinkData(Form Owner, string Instance, bool SQLAuth, string Username, string Password, string DB)
