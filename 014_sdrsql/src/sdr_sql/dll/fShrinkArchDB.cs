@@ -271,6 +271,14 @@ public class fShrinkArchDB : Form
 						tbStat.Text = "Archiving Complete";
 						Application.DoEvents();
 					}
+					else
+					{
+						btShrinkArch.Enabled = true;
+						gbDB.Enabled = true;
+						gbData.Enabled = true;
+						gbDest.Enabled = true;
+						return;
+					}
 				}
 				MessageBox.Show(this, sdr_sql.dll.Properties.Resources.msgArchiveComplete,
 					sdr_sql.dll.Properties.Resources.msgArchiveCompleteCap, MessageBoxButtons.OK, MessageBoxIcon.Information);
