@@ -214,7 +214,7 @@ namespace talvitia.dll {
             OleDbDataAdapter adp = null;
             OleDbCommandBuilder cmd = null;
             DataSet ds = null;
-            String strSQL = "SELECT VINID, " + "VINCode1, " + "VINCode2, " + "VINCode3, " + "VINCode4, " + "VINCode5, VINCode5, " +
+            String strSQL = "SELECT VINID, " + "VINCode1, " + "VINCode2, " + "VINCode3, " + "VINCode4, " + "VINCode5, " +
                             "VINCode6, " + "VINCode7, " + "VINCode8, " + "VinCodeSR, " + "Pattern " + "FROM tblVIN WHERE VINID = " + VINID;
             var CnnOpen = false;
             try {
@@ -316,7 +316,9 @@ namespace talvitia.dll {
                 pub.fDBExporter.pbCurrent.Maximum = vin.Length;
                 adp.Fill(ds, DB_TABLE);
                 for (var intLoop = 0; intLoop <= vin.Length - 1; intLoop++) {
-                    PopVINDataSet(ref ds, vin[intLoop]);
+                    var dsRow = ds.Clone();
+                    PopVINDataSet(ref dsRow, vin[intLoop]);
+                    ds.Tables[DB_TABLE].ImportRow(dsRow.Tables[DB_TABLE].Rows[0]);
                     // The progress value here is the loop index, so it runs from 0 to Length - 1.
                     pub.fDBExporter.pbCurrent.Value = intLoop;
                     pub.fDBExporter.tbStatus.Text = "Exporting VIN (" + intLoop + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
