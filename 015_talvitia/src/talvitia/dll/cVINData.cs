@@ -206,6 +206,38 @@ namespace talvitia.dll
 			ds.Tables[DB_TABLE].Rows[0]["VehicleConfigID"] = vinData.VehicleConfigID;
 		}
 		/// <summary>
+		/// Like PopVINDataDataSetExport, but writes into the row whose ID matches the record,
+		/// adding a new row with the record's ID when none matches.
+		/// </summary>
+		private void PopVINDataRowExport(DataTable dt, VINData vinData)
+		{
+			DataRow[] rows = dt.Select("ID = " + vinData.ID);
+			DataRow row;
+			if(rows.Length == 0)
+			{
+				row = dt.NewRow();
+				row["ID"] = vinData.ID;
+				dt.Rows.Add(row);
+			}
+			else
+			{
+				row = rows[0];
+			}
+
+			row["WMIID"] = vinData.WMIID;
+			row["YearID"] = vinData.YearID;
+			row["MakeID"] = vinData.MakeID;
+			row["ModelID"] = vinData.ModelID;
+			row["SubmodelID"] = vinData.SubmodelID;
+			row["BodyID"] = vinData.BodyID;
+			row["EngineID"] = vinData.EngineID;
+			row["WMI"] = vinData.WMI;
+			row["Vin5"] = vinData.Vin5;
+			row["AAIANo"] = vinData.AAIANo;
+			row["AAIAVehID"] = vinData.AAIAVehID;
+			row["VehicleConfigID"] = vinData.VehicleConfigID;
+		}
+		/// <summary>
 		/// Returns only ID, YearID, MakeID, VIN and Validated; the other fields are left at their
 		/// defaults. Rows with a null or zero YearID are skipped, and a MakeID of 0 means all
 		/// makes. Returns null when nothing matches or on error.
@@ -503,11 +535,10 @@ namespace talvitia.dll
 
 				da.Fill(ds, DB_TABLE);
 
-				// Every record writes into row 0 of the same table, so after the loop only the
-				// last record's values are pending for the update.
+				// Each record writes into the row with its ID, or into a new row when none matches.
 				for(int x = 0; x <= vinData.Length - 1; x++)
 				{
-					PopVINDataDataSetExport(ref ds, vinData[x]);
+					PopVINDataRowExport(ds.Tables[DB_TABLE], vinData[x]);
 					pub.fDBExporter.pbCurrent.Value = x;
 					pub.fDBExporter.tbStatus.Text = "Exporting VINData (" + x.ToString() + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
 					Application.DoEvents();
