@@ -343,6 +343,11 @@ namespace talvitia.dll
                 Adp.Fill(ds, "tblVehMaintenance");
                 for (int ndx = 0; ndx <= vehMaint.Length - 1; ndx++)
                 {
+                    DataSet dsRow = new DataSet();
+                    dsRow.Tables.Add(ds.Tables["tblVehMaintenance"].Clone());
+                    PopVehMaintenanceDataSet(ref dsRow, vehMaint[ndx]);
+                    ds.Tables["tblVehMaintenance"].ImportRow(dsRow.Tables["tblVehMaintenance"].Rows[0]);
+
                     pub.fDBExporter.pbCurrent.Value = ndx;
                     pub.fDBExporter.tbStatus.Text = "Exporting VehMaintenance (" +
                         ndx.ToString() + " of " +
