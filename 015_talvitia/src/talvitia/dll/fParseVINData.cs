@@ -59,6 +59,7 @@ namespace talvitia.dll
 
 		private void fParseAT_Load(object sender, System.EventArgs e)
 		{
+			this.webAT.Url = new Uri(this.urlAT);
 		}
 
 		private void llParse_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -491,7 +492,8 @@ namespace talvitia.dll
 					arrModel = pub.cModel.GetModelArray(talviTia.aaiaVeh.vehicle.baseVeh.make.Make, true, false, false, pub.vehCnn.cnn, false, ref pub.err);
 				}
 
-				if (makeString.IndexOf(" ")!=-1)
+				string catalogueMake = talviTia.aaiaVeh.vehicle.baseVeh.make.Make;
+				if (catalogueMake!=null && catalogueMake.IndexOf(" ")!=-1 && desc.Substring(startpos).Trim().StartsWith(catalogueMake, StringComparison.OrdinalIgnoreCase))
 				{
 					startpos=desc.IndexOf(" ", endpos+1);
 				}
