@@ -292,5 +292,65 @@ namespace Tests.Talvitia
                 OleDbConnection.SqlServerDataFolder = server;
             }
         }
+
+        [Fact]
+        public void VehicleEntryDropsTheEnginesOfABodyThatIsCleared()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                object[] engines = null;
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
+                Assert.Null(Dialogs(() => Click(pub.fMenu, "btVehEntry_Click"), f =>
+                {
+                    if (!(f is fVehEntry))
+                        return;
+                    // a decoded VIN, its sole body picked (which lists its engines), then Delete in the body box
+                    Get<TextBox>(f, "tbVIN").Text = "1HGCM82633A004352";
+                    Click(f, "btDecode_Click");
+                    Click(f, "cbBody_Enter");
+                    Get<ComboBox>(f, "cbBody").SelectedIndex = -1;
+                    Click(f, "cbEngine_Enter");
+                    engines = Get<ComboBox>(f, "cbEngine").Items.Cast<object>().ToArray();
+                }));
+                Assert.Empty(engines);
+                pub.fMenu.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
+        public void VehicleEntryTellsAWebDecodeThatGetsNoAnswer()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                bool told = false;
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
+                Assert.Null(Dialogs(() => Click(pub.fMenu, "btVehEntry_Click"), f =>
+                {
+                    if (f is fVehEntry)
+                    {
+                        // the web decode's service (an .example host) never answers
+                        Get<TextBox>(f, "tbVIN").Text = "1HGCM82633A004352";
+                        Get<CheckBox>(f, "chkWeb").Checked = true;
+                        Click(f, "btDecode_Click");
+                    }
+                    else if (f.GetType().DeclaringType == typeof(MessageBox))
+                        told = true;
+                }));
+                Assert.True(told);
+                pub.fMenu.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
     }
 }

@@ -887,7 +887,7 @@ namespace talvitia.dll {
         /// </summary>
         public void GetVINDecodeReturn(string VIN, string Company, ref cAAIA.AAIAVehicle[] arrAAIAVeh, ref string err) {
             var inXML = sr.EncodeBase64String(CreateVINDecodeRequest(VIN, Company));
-            var outXML = sr.DecodeBase64String(pub.sdr_web.HttpPost("http://svc.vinservice.example/vin.veh", inXML, true, ref err));
+            var outXML = sr.DecodeBase64String(pub.sdr_web.HttpPost("http://svc.vinservice.example/vin.veh", inXML, true, ref err) ?? "");
             arrAAIAVeh = DecodeVINDecodeResponse(outXML, ref err);
         }
     }

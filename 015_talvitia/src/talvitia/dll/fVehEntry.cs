@@ -22,6 +22,7 @@ namespace talvitia.dll
         bool Auto = false;
         bool Moto = false;
         bool Boat = false;
+        bool CarQuestEnabled = true;
         /// <summary>
         /// The same location ID is passed to the state-and-plate decode and to the service history
         /// call.
@@ -91,6 +92,7 @@ namespace talvitia.dll
             if (CQUser == null || CQUser == "" || CQPass == null || CQPass == "")
             {
                 rbCarQuest.Enabled = false;
+                CarQuestEnabled = false;
             }
 
             switch (VINDecoder)
@@ -190,6 +192,12 @@ namespace talvitia.dll
                         if (chkWeb.Checked)
                         {
                             pub.cVIN.GetVINDecodeReturn(s, Company, ref arrVeh, ref pub.err);
+                            if (arrVeh == null)
+                            {
+                                MessageBox.Show(this, Properties.Resources.msgCantDecode);
+                                tbVIN.Focus();
+                                return;
+                            }
                         }
                         // ** MELRATOR
                         else
@@ -243,8 +251,8 @@ namespace talvitia.dll
             }
             else
             {
-                rbCarFax.Enabled = true;
-                rbCarQuest.Enabled = true;
+                rbCarFax.Enabled = pub.EnableCarFax;
+                rbCarQuest.Enabled = CarQuestEnabled;
                 rbNHTSA.Enabled = true;
             }
         }
@@ -359,6 +367,7 @@ namespace talvitia.dll
                 // With no body there is no engine list to index. cbEngine_Enter refills only when
                 // the combo is empty.
                 eng = null;
+                cbEngine.Items.Clear();
             }
         }
 
