@@ -877,6 +877,7 @@ namespace jalrivo.dll
                 }
                 var sr = new StreamReader(resp.GetResponseStream());
                 retval = sr.ReadToEnd().Trim();
+                sr.Close();
             }
             catch (WebException ex) {
                 pub.sr.TrapError(ex, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name + "- Response", null, Web, ref err);

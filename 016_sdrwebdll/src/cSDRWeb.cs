@@ -451,17 +451,19 @@ namespace sdr_web.dll
             {   //Get and load the response
  
                 //Get the web response
-                WebResponse Resp = r.GetResponse();
- 
-                //Exit if there is no response.
-                if (Resp == null)
-                    return null;
- 
-                //Convert the response to a stream
-                StreamReader sr = new StreamReader(Resp.GetResponseStream());
- 
-                //Read the stream to the end
-                res = sr.ReadToEnd().Trim();
+                using (WebResponse Resp = r.GetResponse())
+                {
+                    //Exit if there is no response.
+                    if (Resp == null)
+                        return null;
+
+                    //Convert the response to a stream
+                    using (StreamReader sr = new StreamReader(Resp.GetResponseStream()))
+                    {
+                        //Read the stream to the end
+                        res = sr.ReadToEnd().Trim();
+                    }
+                }
             }
             catch (WebException ex)
             {
