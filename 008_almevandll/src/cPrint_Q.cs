@@ -488,9 +488,8 @@ namespace almevan.dll
                     }
 
                     // When Ret is 0 and there are notes, the notes are printed large in place of
-                    // the three result boxes. Null Notes throws here, because Length is read
-                    // before any null check.
-                    if (qst1.inspectQst.Ret == 0 && qst1.inspectQst.Notes.Length > 0)
+                    // the three result boxes. Null Notes falls through to the result boxes.
+                    if (qst1.inspectQst.Ret == 0 && qst1.inspectQst.Notes != null && qst1.inspectQst.Notes.Length > 0)
                     {
                         s = qst1.inspectQst.Notes;
                         pub.print.DrawPDFStringC(s, pub.print.FONT_18_BOLD, lm + 400, rm, y - 3, pub.print.BB, ref pdf);
