@@ -280,11 +280,13 @@ namespace jalrivo.dll
                         DataSet ds = new DataSet();
                         da.Fill(ds, DB_TABLE);
 
-                        // A new row is always added, even if the select found an existing one with
-                        // this ID, so an import into a table that already holds the ID depends on
-                        // the database accepting or rejecting the duplicate.
-                        DataRow dr2 = ds.Tables[DB_TABLE].NewRow();
-                        ds.Tables[DB_TABLE].Rows.Add(dr2);
+                        // A new row is added only when the select found no row with this ID, so
+                        // an ID the table already holds is updated.
+                        if (ds.Tables[DB_TABLE].Rows.Count == 0)
+                        {
+                            DataRow dr2 = ds.Tables[DB_TABLE].NewRow();
+                            ds.Tables[DB_TABLE].Rows.Add(dr2);
+                        }
                         ds.Tables[DB_TABLE].Rows[0]["SubmodelID"] = dr["SubmodelID"];
                         ds.Tables[DB_TABLE].Rows[0]["Submodel"] = dr["Submodel"];
 
