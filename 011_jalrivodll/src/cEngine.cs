@@ -337,8 +337,7 @@ namespace jalrivo.dll {
                 }
                 pub.sdr_sql.CloseRead(cmd, dr);
 
-                if (pub.fAAIAReadStat != null)
-                {
+                if (pub.fAAIAReadStat != null) {
                     pub.fAAIAReadStat.Close();
                     pub.fAAIAReadStat.Dispose();
                     pub.fAAIAReadStat = null;
@@ -441,11 +440,12 @@ namespace jalrivo.dll {
 
                         DataSet ds = new DataSet();
                         da.Fill(ds, DB_TABLE);
-                        // A fresh row is always added and written through Update. Each source
-                        // engine therefore becomes an insert with the source EngineConfigID as its
-                        // EngineID.
-                        DataRow r = ds.Tables[DB_TABLE].NewRow();
-                        ds.Tables[DB_TABLE].Rows.Add(r);
+                        // A fresh row is added only when no row has this EngineID; it is written
+                        // through Update with the source EngineConfigID as its EngineID.
+                        if (ds.Tables[DB_TABLE].Rows.Count == 0) {
+                            DataRow r = ds.Tables[DB_TABLE].NewRow();
+                            ds.Tables[DB_TABLE].Rows.Add(r);
+                        }
                         ds.Tables[DB_TABLE].Rows[0]["EngineID"] = dr["EngineID"];
                         ds.Tables[DB_TABLE].Rows[0]["Liters"] = dr["Liters"];
                         ds.Tables[DB_TABLE].Rows[0]["CC"] = dr["CC"];
