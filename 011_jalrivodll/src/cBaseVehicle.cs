@@ -213,10 +213,13 @@ namespace jalrivo.dll
 							DataSet ds					= new DataSet();
 							da.Fill(ds, DB_TABLE);
 
-							// A new row is always added, so da.Update sends an insert for every
-							// matching catalogue row.
-							DataRow dr				= ds.Tables[DB_TABLE].NewRow();
-							ds.Tables[DB_TABLE].Rows.Add(dr);
+							// A new row is added only when no row has this ID, so da.Update sends an
+							// insert for a new catalogue row and an update for an existing one.
+							if(ds.Tables[DB_TABLE].Rows.Count == 0)
+							{
+								DataRow dr				= ds.Tables[DB_TABLE].NewRow();
+								ds.Tables[DB_TABLE].Rows.Add(dr);
+							}
 
 							ds.Tables[DB_TABLE].Rows[0]["BaseVehicleID"]	= drAAIA["BaseVehicleID"];
 							ds.Tables[DB_TABLE].Rows[0]["YearID"]			= drAAIA["YearID"];
