@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using jalrivo.dll;
 using Xunit;
 
@@ -94,6 +95,115 @@ namespace Tests
 			return "<Item><PartNumber>" + partNo + "</PartNumber><Description>" + desc + "</Description><LineCode>" + line +
 				"</LineCode><Cost>" + cost + "</Cost><ListPrice>" + list + "</ListPrice><CoreCost>" + core +
 				"</CoreCost><Quantity>" + qty + "</Quantity></Item>";
+		}
+
+		// Exporting the vehicle database reads each table in turn; a table with no rows gives no
+		// array and no error, as no progress window was opened for it.
+		[Fact]
+		public void EmptyTableExportsWithoutError()
+		{
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			cnn.Open();
+			new OleDbCommand("DELETE FROM tblAspiration", cnn).ExecuteNonQuery();
+			cnn.Close();
+			string err = null;
+
+			Assert.Null(pub.cAspiration.GetAspirationArrayExport(cnn, true, ref err));
+			Assert.Null(err);
+		}
+
+		// The WHI cart comes back with prices and hours written with a decimal point; a shop whose
+		// Windows uses a comma for decimals gets the same cost, list, core and hours on its lines.
+		[Fact]
+		public void WhiCartReadsPricesOnACommaDecimalMachine()
+		{
+			var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				string err = null;
+				pub.eOrder = new cEOrder.EOrder { SupplierID = 7 };
+				var eo = new cEOrder.EOrder { SupplierID = 7, log_path = Path.GetTempPath() };
+				cEOrder.EOrderLine[] lines = null;
+				string cart = "<Response><Cart><LaborCart><Labor><Group>Brakes</Group><Hours>1.5</Hours></Labor></LaborCart>" +
+					"<BranchCart><Parts><Part><PartNumber>BR-90</PartNumber><CatalogPartDesc>Brake pads</CatalogPartDesc>" +
+					"<LineCode>NBP</LineCode><Mdse>21.50</Mdse><List>45.00</List><Core>5.00</Core><OrderQty>1</OrderQty>" +
+					"</Part></Parts></BranchCart></Cart></Response>";
+
+				Assert.True(pub.cWHI.DecodeNexpartCartResponse(cart, eo, ref lines, true, 80m, false, ref err));
+				Assert.Equal(2, lines.Length);
+				Assert.Equal(1.5f, lines[0].HrsBilled);
+				Assert.Equal(21.50m, lines[1].Cost);
+				Assert.Equal(45.00m, lines[1].Retail);
+				Assert.Equal(5.00m, lines[1].Core);
+				Assert.Null(err);
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		// A new drive type typed in and closed with Close, then Yes to the save prompt, is saved
+		// and the dialog ends with OK, so the list reloads and selects it.
+		[Fact]
+		public void DriveTypeSavedOnCloseEndsWithOK()
+		{
+			pub.vehCnn.cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			string err = null;
+			var f = new fDriveTypeEdit(new cDriveType.DriveTypeConfig());
+			int prompts = 0;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().DeclaringType == typeof(MessageBox)).ToList())
+				{
+					prompts++;
+					m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+				}
+			};
+			f.Shown += (s, e) =>
+			{
+				f.Controls.Find("tbID", true)[0].Text = "77";
+				f.Controls.Find("tbDriveType", true)[0].Text = "6WD";
+				f.BeginInvoke((Action)(() => ((Button)f.Controls.Find("btClose", true)[0]).PerformClick()));
+			};
+			timer.Start();
+
+			Assert.Equal(DialogResult.OK, f.ShowDialog());
+			timer.Dispose();
+			f.Dispose();
+			Assert.Equal(1, prompts);
+			Assert.Equal("6WD", pub.cDriveType.GetDriveType(77, pub.vehCnn.cnn, false, ref err).Type);
+		}
+
+		// An all-digit ID too long for an int is refused with a message like any other bad ID,
+		// and the steering config editor stays open.
+		[Fact]
+		public void SteeringConfigLongIDIsRefused()
+		{
+			pub.vehCnn.cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			var f = new fSteeringConfigEdit(new cSteering.SteeringConfig());
+			string shown = null;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().DeclaringType == typeof(MessageBox)).ToList())
+				{
+					shown = m.Text;
+					m.Close();
+				}
+			};
+			f.Show();
+			f.Controls.Find("tbID", true)[0].Text = "12345678901";
+			timer.Start();
+
+			((Button)f.Controls.Find("btSave", true)[0]).PerformClick();
+
+			timer.Dispose();
+			Assert.Equal(jalrivo.dll.Properties.Resources.msgInvalidData, shown);
+			Assert.True(f.Visible);
+			f.Dispose();
 		}
 	}
 }
