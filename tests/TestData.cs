@@ -1,4 +1,4 @@
-// Test data helper: fresh copies of the databases the program installs (blank.zip, built by 004_rw5/data/data.targets
+// Test data helper: fresh copies of the databases the program installs (blank.zip, built by rw5/data/data.targets
 // beside the test output), of the content files and of the SQL Server catalogs, each in its own temp folder, and the
 // Jet connection string cMain.GetConnectionStrings builds for a file.
 using System;

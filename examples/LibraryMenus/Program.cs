@@ -1,7 +1,7 @@
 // The library parts' own upkeep menus, over the shipped data: rw5 uses valvorio, talvitia, fenrozo, jalrivo and sdr_sql
 // as libraries and opens none of their menus. This program creates their classes and calls each ShowMenu. Their
 // screens read the SQL Server catalogs talvitiaicle, valvorio and fenrozo: through the OleDb stand-in, the files
-// sqlserver/<catalog>.db that the build puts beside this program (004_rw5/data/data.targets).
+// sqlserver/<catalog>.db that the build puts beside this program (rw5/data/data.targets).
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -28,7 +28,7 @@ namespace rw.dll
 
         #region SCHEMA
         /// <summary>
-        /// The tables of the shipped schema (004_rw5/data/&lt;Schema&gt;.sql, embedded in this
+        /// The tables of the shipped schema (rw5/data/&lt;Schema&gt;.sql, embedded in this
         /// assembly): the CREATE TABLE statements, their columns split at the top-level commas.
         /// </summary>
         private List<SchemaTable> GetSchema(string Schema)

@@ -1,4 +1,4 @@
-// rw5 as its start sets it up, on Shop's fresh copy of the blank databases (tests/003_rwdll/Shop.cs): the objects
+// rw5 as its start sets it up, on Shop's fresh copy of the blank databases (tests/rw/Shop.cs): the objects
 // fMain's constructor builds into pub, then StartProgram's cMain.PreInitialize and cMain.Initialize (companies,
 // settings, regions, employees) and the login of a store without passwords. An MDI window stands in for fMain as
 // pub.app.Owner (fMain itself is made only when a test asks for it). The modules are left as no product key sets them
