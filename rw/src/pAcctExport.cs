@@ -61,7 +61,7 @@ namespace rw.dll {
                             // Print can set PDF to true by ref, for example when a PDF is asked
                             // for from the preview. In that case the loop runs again with preview
                             // off and takes the PDF branch.
-                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                             if (!pDocSet.PDF) break;
                             else this.pDocSet.Preview = false;
                      }
@@ -111,7 +111,7 @@ namespace rw.dll {
                             break;
                         }
                         else {
-                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                             // If Print switched the job to PDF, the loop repeats without preview
                             // so the PDF branch writes the file.
                             if (!pDocSet.PDF) break;
@@ -159,7 +159,7 @@ namespace rw.dll {
                             break;
                         }
                         else {
-                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                             // A switch to PDF made inside Print repeats the loop with preview off.
                             if (!pDocSet.PDF) break;
                             else this.pDocSet.Preview = false;
@@ -208,7 +208,7 @@ namespace rw.dll {
                             break;
                         }
                         else {
-                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                             // A switch to PDF made inside Print repeats the loop with preview off.
                             if (!pDocSet.PDF) break;
                             else this.pDocSet.Preview = false;
@@ -253,7 +253,7 @@ namespace rw.dll {
                             break;
                         }
                         else {
-                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                             // A switch to PDF made inside Print repeats the loop with preview off.
                             if(!pDocSet.PDF) break;
                             else this.pDocSet.Preview = false;
@@ -298,7 +298,7 @@ namespace rw.dll {
                             break;
                         }
                         else {
-                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            pub.print.Print(pub.app.Owner, PD, ref this.pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                             // A switch to PDF made inside Print repeats the loop with preview off.
                             if (!pDocSet.PDF) break;
                             else this.pDocSet.Preview = false;

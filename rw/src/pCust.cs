@@ -64,7 +64,7 @@ public partial class pCust {
               }
               else {
                 pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                    false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                 // Print can switch PDF on when the user picks PDF from the preview. Preview is
                 // then turned off so the next pass goes straight to the file. Otherwise the job is
                 // done.
@@ -120,7 +120,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -171,7 +171,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -228,7 +228,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -272,7 +272,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -320,7 +320,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -364,7 +364,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -419,7 +419,7 @@ public partial class pCust {
           else {
             // receiptRpt.Copies is passed where every other report passes 1.
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, receiptRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }
@@ -464,7 +464,7 @@ public partial class pCust {
           }
           else {
             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email,
-                false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
             if (!pDocSet.PDF) break;
             pDocSet.Preview = false;
           }

@@ -56,7 +56,7 @@ namespace rw.dll {
                       // Prints either to preview, a printer, or a PDF file
                       pub.print.Print(pub.app.Owner, print_grp, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage,
                         1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false,
-                        (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        pDocSet.printSettings.PreviewZoom, Web, ref err);
                       // Print sets PDF when the user picks PDF output from the preview. Only then
                       // does the loop go round again to render to file.
                       if (!pDocSet.PDF) {       // Not printing to PDF file

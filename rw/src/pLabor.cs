@@ -88,7 +88,7 @@ namespace rw.dll
                             ref pDocSet.Email,
                             false,
                             false,
-                            (float)pDocSet.printSettings.PreviewZoom,
+                            pDocSet.printSettings.PreviewZoom,
                             Web,
                             ref err);
 
@@ -188,7 +188,7 @@ namespace rw.dll
                             ref pDocSet.Email,
                             false,
                             false,
-                            (float)pDocSet.printSettings.PreviewZoom,
+                            pDocSet.printSettings.PreviewZoom,
                             Web,
                             ref err);
 
@@ -279,7 +279,7 @@ namespace rw.dll
                             ref pDocSet.Email,
                             false,
                             false,
-                            (float)pDocSet.printSettings.PreviewZoom,
+                            pDocSet.printSettings.PreviewZoom,
                             Web,
                             ref err);
 

@@ -43,7 +43,7 @@ namespace rw.dll
 						}
 						else
 						{
-							pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+							pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
 							if (!pDocSet.PDF)
 								break;
 							else

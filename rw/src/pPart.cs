@@ -49,7 +49,7 @@ namespace rw.dll
                     }
                     // Print takes Preview, PDF and Email by ref. The user can switch to PDF from
                     // the preview window, and that choice comes back through these flags.
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     // If PDF is still false, the job finished on the printer or preview and the
                     // loop ends. If PDF came back true, the loop runs again with Preview off, so
                     // the next pass takes the PDF branch above.
@@ -123,7 +123,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -180,7 +180,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -229,7 +229,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -279,7 +279,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;

@@ -404,7 +404,7 @@ namespace rw.dll {
                     else
                     {
                         pub.print.Print(pub.app.Owner, pDoc, ref chartSet.Preview, chartSet.printer, chartSet.MaxPage, 1, false,
-                            ref chartSet.PDF, ref chartSet.Email, false, false, (float)chartSet.printSettings.PreviewZoom, Web, ref err);
+                            ref chartSet.PDF, ref chartSet.Email, false, false, chartSet.printSettings.PreviewZoom, Web, ref err);
                         if (!chartSet.PDF)
                         {
                             break;

@@ -76,7 +76,7 @@ namespace rw.dll
                         // RO prints and estimates pass roRpt.Copies as the copy count; most other
                         // reports here pass 1. PDF and Email go by ref, so a choice made while
                         // printing or previewing, such as a switch to PDF, comes back in pDocSet.
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, this.roRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, this.roRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         // When the print call turned PDF on, Preview is cleared and the loop runs
                         // again. The next pass goes to the PDF branch and does not reopen the
                         // preview.
@@ -138,7 +138,7 @@ namespace rw.dll
                     else
                     {
                         // The copy count is fixed at 1 here, not taken from the report.
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -201,7 +201,7 @@ namespace rw.dll
                     else
                     {
                         // The repair order passes roRpt.Copies as the copy count.
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, this.roRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, this.roRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -254,7 +254,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -320,7 +320,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -394,7 +394,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -447,7 +447,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -501,7 +501,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -554,7 +554,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -618,7 +618,7 @@ namespace rw.dll
                     else
                     {
                         // The worksheet prints one copy whatever the report's copy count is.
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -672,7 +672,7 @@ namespace rw.dll
                     else
                     {
                         // The copy count comes from the tire report, not from roRpt.
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, tireEstRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, tireEstRpt.Copies, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -725,7 +725,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;
@@ -778,7 +778,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        print.Print (app.Owner, printDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (pDocSet.PDF == true)
                         {
                             pDocSet.Preview = false;

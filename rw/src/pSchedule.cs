@@ -72,7 +72,7 @@ namespace rw.dll
                             // print document
                             pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview,
                              pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF,
-                             ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom,
+                             ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom,
                              Web, ref err);
                             // Print takes PDF by ref. The user can switch to PDF from there, which
                             // sends the loop round again.

@@ -73,7 +73,7 @@ namespace rw.dll
                     // branch above.
                     pub.print.Print(pub.app.Owner, document, ref pDocSet.Preview, pDocSet.printer,
                         pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false,
-                        (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!pDocSet.PDF)
                     {
                         break;
@@ -135,7 +135,7 @@ namespace rw.dll
                     }
                     pub.print.Print(  pub.app.Owner, document, ref pDocSet.Preview, pDocSet.printer,
                         pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false,
-                        (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!pDocSet.PDF)
                     {
                         break;
@@ -193,7 +193,7 @@ namespace rw.dll
                     }
                     pub.print.Print(pub.app.Owner, document, ref pDocSet.Preview, pDocSet.printer,
                         pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false,
-                        (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!pDocSet.PDF)
                     {
                         break;
@@ -249,7 +249,7 @@ namespace rw.dll
                     }
                     pub.print.Print(pub.app.Owner, document, ref pDocSet.Preview, pDocSet.printer,
                         pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false,
-                        (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!pDocSet.PDF)
                     {
                         break;
@@ -307,7 +307,7 @@ namespace rw.dll
                     }
                     pub.print.Print(pub.app.Owner, document, ref pDocSet.Preview, pDocSet.printer,
                         pDocSet.MaxPage, 1, false, ref pDocSet.PDF, ref pDocSet.Email, false, false,
-                        (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                        pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!pDocSet.PDF)
                     {
                         break;

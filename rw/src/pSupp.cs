@@ -56,7 +56,7 @@ namespace rw.dll {
                             break;
                         }
                         pub.print.Print(pub.app.Owner, pDoc, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false,
-                            ref pDocSet.PDF, ref pDocSet.Email, false, false, (float)pDocSet.printSettings.PreviewZoom, Web, ref err);
+                            ref pDocSet.PDF, ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
                         if (!pDocSet.PDF) break;
                         pDocSet.Preview = false;
                     }
