@@ -59,7 +59,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = intCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -560,7 +560,7 @@ namespace rw.dll
             }
             catch (Exception exc)
             {
-                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, (string)null, true, ref err);
+                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, true, ref err);
             }
             finally
             {
@@ -601,7 +601,7 @@ namespace rw.dll
             }
             catch (Exception exc)
             {
-                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, (string)null, true, ref err);
+                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, true, ref err);
             }
             finally
             {
@@ -661,7 +661,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = intCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -803,7 +803,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = intCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }

@@ -56,7 +56,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = Count;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100f).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100f).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }

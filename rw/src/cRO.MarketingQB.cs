@@ -64,7 +64,7 @@ namespace rw.dll {
                             pub.fStatus.pbCurrent.Value = i;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
                             pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value /
-                                (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                                pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -185,7 +185,7 @@ namespace rw.dll {
                             pub.fStatus.pbCurrent.Value = i;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
                             pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value /
-                                (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                                pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }

@@ -322,7 +322,7 @@ namespace rw.dll
 
                         pub.fStatus.pbCurrent.Value = i;
                         pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                        pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100f).ToString("0") + "%";
+                        pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100f).ToString("0") + "%";
                         System.Windows.Forms.Application.DoEvents();
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     }

@@ -461,7 +461,7 @@ namespace rw.dll {
 						i++;
 						pub.fStatus.pbCurrent.Value = i;
 						pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 						System.Windows.Forms.Application.DoEvents();
 
 						System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

@@ -471,7 +471,7 @@ namespace rw.dll {
             if(!Web) {
               pub.fStatus.pbCurrent.Value = count;
               pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
               System.Windows.Forms.Application.DoEvents();
               System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             }
@@ -533,7 +533,7 @@ namespace rw.dll {
             if(!Web) {
               pub.fStatus.pbCurrent.Value = count;
               pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
               System.Windows.Forms.Application.DoEvents();
               System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             }
