@@ -372,7 +372,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = i;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -390,7 +390,7 @@ namespace rw.dll
             }
             catch (Exception ex)
             {
-                pub.sr.TrapError((Exception)ex, CID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
+                pub.sr.TrapError(ex, CID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
             }
             finally
             {
@@ -419,7 +419,7 @@ namespace rw.dll
             }
             catch (Exception ex)
             {
-                pub.sr.TrapError((Exception)ex, CID, CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
+                pub.sr.TrapError(ex, CID, CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
             }
             finally
             {

@@ -62,7 +62,7 @@ namespace rw.dll
 			// as '?' and cannot be read back as it was.
 			ds.Tables[DB_TABLE].Rows[0]["Sig"] = System.Text.Encoding.ASCII.GetBytes(sig.Sig);
 			// An empty Updated string is stored as a database null rather than as an empty value.
-			ds.Tables[DB_TABLE].Rows[0]["Updated"] = (object)pub.sr.EmptyToDBNull(sig.Updated);
+			ds.Tables[DB_TABLE].Rows[0]["Updated"] = pub.sr.EmptyToDBNull(sig.Updated);
 		}
 
 		public cSig.Signature GetSig(int CID, int CompanyID, int SigID, OleDbConnection cnn, bool Web, ref string err)

@@ -91,7 +91,7 @@ namespace rw.dll {
             } catch (Exception exc) {
                 err = exc.Message;
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, Web, ref err);
+                    null, Web, ref err);
             }
         }
 
@@ -296,7 +296,7 @@ namespace rw.dll {
                 pub.pPrint.SetNextPage(ref pDocSet, bDone, e);
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, pDocSet.Web, ref pDocSet.err);
+                    null, pDocSet.Web, ref pDocSet.err);
             }
         }
 
@@ -351,7 +351,7 @@ namespace rw.dll {
             } catch (Exception exc) {
                 err = exc.Message;
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, Web, ref err);
+                    null, Web, ref err);
             }
         }
 
@@ -672,7 +672,7 @@ namespace rw.dll {
                 pub.pPrint.SetNextPage(ref pDocSet, bDone, e);
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, pDocSet.Web, ref pDocSet.err);
+                    null, pDocSet.Web, ref pDocSet.err);
             }
         }
 
@@ -917,7 +917,7 @@ namespace rw.dll {
                 pub.pPrint.SetNextPage(ref pDocSet, bDone, e);
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, pDocSet.Web, ref pDocSet.err);
+                    null, pDocSet.Web, ref pDocSet.err);
             }
         }
 
@@ -963,7 +963,7 @@ namespace rw.dll {
             } catch (Exception exc) {
                 err = exc.Message;
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, Web, ref err);
+                    null, Web, ref err);
             }
         }
 
@@ -1077,7 +1077,7 @@ namespace rw.dll {
                 pub.pPrint.SetNextPage(ref pDocSet, bDone, e);
             } catch (Exception exc) {
                 pub.sr.TrapError(exc, this.ToString(), (System.Reflection.MethodBase.GetCurrentMethod().Name),
-                    (string)null, pDocSet.Web, ref pDocSet.err);
+                    null, pDocSet.Web, ref pDocSet.err);
             }
         }
     }

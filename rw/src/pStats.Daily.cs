@@ -210,7 +210,7 @@ namespace rw.dll
             {
                 // Errors are trapped here and recorded in pDocSet.err rather than passed up to the
                 // print framework.
-                sr.TrapError(exc, this.ToString(), MethodInfo.GetCurrentMethod().Name, (string)null, pDocSet.Web, ref pDocSet.err);
+                sr.TrapError(exc, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, pDocSet.Web, ref pDocSet.err);
             }
         }
     }
