@@ -215,55 +215,55 @@ namespace rw.dll
 				// Gross profit in dollars is sales less cost; for example 500 sales and 300 cost
 				// give a GPD of 200. The percentage comes from CalcGrossProfit with cost first and
 				// sales second, and is stored as float.
-				sum.Labor.GPP = (float)pub.cRW.CalcGrossProfit(sum.Labor.Cost, sum.Labor.Sales);
+				sum.Labor.GPP = pub.cRW.CalcGrossProfit(sum.Labor.Cost, sum.Labor.Sales);
 
 				sum.Part.GPD = sum.Part.Sales - sum.Part.Cost;
-				sum.Part.GPP = (float)pub.cRW.CalcGrossProfit(sum.Part.Cost, sum.Part.Sales);
+				sum.Part.GPP = pub.cRW.CalcGrossProfit(sum.Part.Cost, sum.Part.Sales);
 
 				sum.Sublet.GPD = sum.Sublet.Sales - sum.Sublet.Cost;
-				sum.Sublet.GPP = (float)pub.cRW.CalcGrossProfit(sum.Sublet.Cost, sum.Sublet.Sales);
+				sum.Sublet.GPP = pub.cRW.CalcGrossProfit(sum.Sublet.Cost, sum.Sublet.Sales);
 
 				sum.Fluid.GPD = sum.Fluid.Sales - sum.Fluid.Cost;
-				sum.Fluid.GPP = (float)pub.cRW.CalcGrossProfit(sum.Fluid.Cost, sum.Fluid.Sales);
+				sum.Fluid.GPP = pub.cRW.CalcGrossProfit(sum.Fluid.Cost, sum.Fluid.Sales);
 
 				sum.MiscPart.GPD = sum.MiscPart.Sales - sum.MiscPart.Cost;
-				sum.MiscPart.GPP = (float)pub.cRW.CalcGrossProfit(sum.MiscPart.Cost, sum.MiscPart.Sales);
+				sum.MiscPart.GPP = pub.cRW.CalcGrossProfit(sum.MiscPart.Cost, sum.MiscPart.Sales);
 
 				sum.HazWaste.GPD = sum.HazWaste.Sales - sum.HazWaste.Cost;
-				sum.HazWaste.GPP = (float)pub.cRW.CalcGrossProfit(sum.HazWaste.Cost, sum.HazWaste.Sales);
+				sum.HazWaste.GPP = pub.cRW.CalcGrossProfit(sum.HazWaste.Cost, sum.HazWaste.Sales);
 
 				sum.Tire.GPD = sum.Tire.Sales - sum.Tire.Cost;
-				sum.Tire.GPP = (float)pub.cRW.CalcGrossProfit(sum.Tire.Cost, sum.Tire.Sales);
+				sum.Tire.GPP = pub.cRW.CalcGrossProfit(sum.Tire.Cost, sum.Tire.Sales);
 
 				sum.RdHaz.GPD = sum.RdHaz.Sales - sum.RdHaz.Cost;
-				sum.RdHaz.GPP = (float)pub.cRW.CalcGrossProfit(sum.RdHaz.Cost, sum.RdHaz.Sales);
+				sum.RdHaz.GPP = pub.cRW.CalcGrossProfit(sum.RdHaz.Cost, sum.RdHaz.Sales);
 
 				sum.StDisp.GPD = sum.StDisp.Sales - sum.StDisp.Cost;
-				sum.StDisp.GPP = (float)pub.cRW.CalcGrossProfit(sum.StDisp.Cost, sum.StDisp.Sales);
+				sum.StDisp.GPP = pub.cRW.CalcGrossProfit(sum.StDisp.Cost, sum.StDisp.Sales);
 
 				sum.DispFee.GPD = sum.DispFee.Sales - sum.DispFee.Cost;
-				sum.DispFee.GPP = (float)pub.cRW.CalcGrossProfit(sum.DispFee.Cost, sum.DispFee.Sales);
+				sum.DispFee.GPP = pub.cRW.CalcGrossProfit(sum.DispFee.Cost, sum.DispFee.Sales);
 
 				sum.FET.GPD = sum.FET.Sales - sum.FET.Cost;
-				sum.FET.GPP = (float)pub.cRW.CalcGrossProfit(sum.FET.Cost, sum.FET.Sales);
+				sum.FET.GPP = pub.cRW.CalcGrossProfit(sum.FET.Cost, sum.FET.Sales);
 
 				sum.TireVar.GPD = sum.TireVar.Sales - sum.TireVar.Cost;
-				sum.TireVar.GPP = (float)pub.cRW.CalcGrossProfit(sum.TireVar.Cost, sum.TireVar.Sales);
+				sum.TireVar.GPP = pub.cRW.CalcGrossProfit(sum.TireVar.Cost, sum.TireVar.Sales);
 
                 sum.Var1.GPD = sum.Var1.Sales - sum.Var1.Cost;
-				sum.Var1.GPP = (float)pub.cRW.CalcGrossProfit(sum.Var1.Cost, sum.Var1.Sales);
+				sum.Var1.GPP = pub.cRW.CalcGrossProfit(sum.Var1.Cost, sum.Var1.Sales);
 
 				sum.Var2.GPD = sum.Var2.Sales - sum.Var2.Cost;
-				sum.Var2.GPP = (float)pub.cRW.CalcGrossProfit(sum.Var2.Cost, sum.Var2.Sales);
+				sum.Var2.GPP = pub.cRW.CalcGrossProfit(sum.Var2.Cost, sum.Var2.Sales);
 
 				sum.Var3.GPD = sum.Var3.Sales - sum.Var3.Cost;
-				sum.Var3.GPP = (float)pub.cRW.CalcGrossProfit(sum.Var3.Cost, sum.Var3.Sales);
+				sum.Var3.GPP = pub.cRW.CalcGrossProfit(sum.Var3.Cost, sum.Var3.Sales);
 
 				sum.Var4.GPD = sum.Var4.Sales - sum.Var4.Cost;
-				sum.Var4.GPP = (float)pub.cRW.CalcGrossProfit(sum.Var4.Cost, sum.Var4.Sales);
+				sum.Var4.GPP = pub.cRW.CalcGrossProfit(sum.Var4.Cost, sum.Var4.Sales);
 
 				sum.Var5.GPD = sum.Var5.Sales - sum.Var5.Cost;
-				sum.Var5.GPP = (float)pub.cRW.CalcGrossProfit(sum.Var5.Cost, sum.Var5.Sales);
+				sum.Var5.GPP = pub.cRW.CalcGrossProfit(sum.Var5.Cost, sum.Var5.Sales);
 
 				// The taxable discount is taxed at the parts rate; for example a 40.00 taxable
 				// discount at a parts rate of 6.5 gives 2.60.
@@ -283,7 +283,7 @@ namespace rw.dll
 					sum.Var3.Cost + sum.Var4.Cost + sum.Var5.Cost + sum.TireVar.Cost;
 
 				sum.Total.GPD = sum.Total.Sales - sum.Total.Cost;
-				sum.Total.GPP = (float)pub.cRW.CalcGrossProfit(sum.Total.Cost, sum.Total.Sales);
+				sum.Total.GPP = pub.cRW.CalcGrossProfit(sum.Total.Cost, sum.Total.Sales);
 
 				sum.Total.TaxableSales = sum.Labor.TaxableSales + sum.Part.TaxableSales + sum.Sublet.TaxableSales + sum.Fluid.TaxableSales +
 					sum.MiscPart.TaxableSales + sum.Tire.TaxableSales + sum.HazWaste.TaxableSales + sum.RdHaz.TaxableSales + sum.StDisp.TaxableSales +
@@ -348,8 +348,8 @@ namespace rw.dll
 				{
 					// On SQL Server the dates are passed as strings and converted by the server. A
 					// null date becomes an empty string.
-					cmd.Parameters.AddWithValue("@Start", (object)Start ?? string.Empty);
-					cmd.Parameters.AddWithValue("@End", (object)End ?? string.Empty);
+					cmd.Parameters.AddWithValue("@Start", Start ?? string.Empty);
+					cmd.Parameters.AddWithValue("@End", End ?? string.Empty);
 				}
 				else
 				{

@@ -269,7 +269,7 @@ namespace rw.dll
                                 case 1: // 1 tech
                                     // For one tech, cost is TechAmount1 * TechRate1. For example,
                                     // 2.5 hours at 30 gives 75.
-                                    decimal Rate = (decimal)warItem[i].roLine.roTech.TechRate1;
+                                    decimal Rate = warItem[i].roLine.roTech.TechRate1;
                                     WarrantyReport.warItem[i].roLine.Cost =
                                         (decimal)warItem[i].roLine.roTech.TechAmount1 * Rate;
                                     break;

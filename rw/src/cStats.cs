@@ -1392,14 +1392,14 @@ namespace rw.dll
 						stats[cntStats].TiresDollar = tiresRateTmp;
 						stats[cntStats].HazWasteDollar = hazWasteRateTmp;
 						stats[cntStats].DiscountDollar = discountTmp;
-						stats[cntStats].SpiffsCount = (Int32)spiffSWTmp ;
-						stats[cntStats].TiresCount = (Int32)tiresCntTmp ;
-						stats[cntStats].LaborType1Count = (Int32)type1LaborCntTmp ;
-						stats[cntStats].LaborType2Count = (Int32)type2LaborCntTmp ;
-						stats[cntStats].LaborType3Count = (Int32)type3LaborCntTmp ;
-						stats[cntStats].LaborType4Count = (Int32)type4LaborCntTmp ;
-						stats[cntStats].LaborType5Count = (Int32)type5LaborCntTmp ;
-						stats[cntStats].LaborType6Count = (Int32)type6LaborCntTmp ;
+						stats[cntStats].SpiffsCount = spiffSWTmp ;
+						stats[cntStats].TiresCount = tiresCntTmp ;
+						stats[cntStats].LaborType1Count = type1LaborCntTmp ;
+						stats[cntStats].LaborType2Count = type2LaborCntTmp ;
+						stats[cntStats].LaborType3Count = type3LaborCntTmp ;
+						stats[cntStats].LaborType4Count = type4LaborCntTmp ;
+						stats[cntStats].LaborType5Count = type5LaborCntTmp ;
+						stats[cntStats].LaborType6Count = type6LaborCntTmp ;
 
 						CompanyIDTmp = roStat[i].roList.CompanyID ;
 						cntStats ++;
@@ -1606,14 +1606,14 @@ namespace rw.dll
 				stats[cntStats].TiresDollar = tiresRateTmp;
 				stats[cntStats].HazWasteDollar = hazWasteRateTmp;
 				stats[cntStats].DiscountDollar = discountTmp;
-				stats[cntStats].SpiffsCount = (Int32)spiffSWTmp ;
-				stats[cntStats].TiresCount = (Int32)tiresCntTmp ;
-				stats[cntStats].LaborType1Count = (Int32)type1LaborCntTmp ;
-				stats[cntStats].LaborType2Count = (Int32)type2LaborCntTmp ;
-				stats[cntStats].LaborType3Count = (Int32)type3LaborCntTmp ;
-				stats[cntStats].LaborType4Count = (Int32)type4LaborCntTmp ;
-				stats[cntStats].LaborType5Count = (Int32)type5LaborCntTmp ;
-				stats[cntStats].LaborType6Count = (Int32)type6LaborCntTmp ;
+				stats[cntStats].SpiffsCount = spiffSWTmp ;
+				stats[cntStats].TiresCount = tiresCntTmp ;
+				stats[cntStats].LaborType1Count = type1LaborCntTmp ;
+				stats[cntStats].LaborType2Count = type2LaborCntTmp ;
+				stats[cntStats].LaborType3Count = type3LaborCntTmp ;
+				stats[cntStats].LaborType4Count = type4LaborCntTmp ;
+				stats[cntStats].LaborType5Count = type5LaborCntTmp ;
+				stats[cntStats].LaborType6Count = type6LaborCntTmp ;
 
 				/*
 				 * get the last year sales

@@ -479,7 +479,7 @@ namespace rw.dll
 						Count++;
 						pub.fStatus.pbCurrent.Value = Count;
 						pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 						Application.DoEvents();
 						Cursor.Current = Cursors.WaitCursor;
 					}
@@ -525,7 +525,7 @@ namespace rw.dll
 					while (dr.Read())
 					{
 						GetSubletStatDataSet(ref stat[Count], dr);
-						stat[Count].Markup = (float)pub.cRW.CalcMarkup(stat[Count].Cost, stat[Count].Retail, UseMargins);
+						stat[Count].Markup = pub.cRW.CalcMarkup(stat[Count].Cost, stat[Count].Retail, UseMargins);
 						Count++;
 					}
 					dr.Close();

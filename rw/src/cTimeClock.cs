@@ -27,7 +27,7 @@ namespace rw.dll {
             tc.TimeIn = dr["TimeIn"].ToString();
             tc.DateOut = dr["DateOut"].ToString();
             tc.TimeOut = dr["TimeOut"].ToString();
-            tc.Hours = (float)pub.sr.DBNullToZero(dr["Hours"]);
+            tc.Hours = pub.sr.DBNullToZero(dr["Hours"]);
             tc.Rate = pub.sr.DBNullToZeroDecimal(dr["Rate"]);
             tc.Notes = dr["Notes"].ToString();
             tc.Web = Convert.ToBoolean(dr["Web"]);
@@ -248,7 +248,7 @@ namespace rw.dll {
                         {
                             pub.fStatus.pbCurrent.Value = Count;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                         }

@@ -264,7 +264,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = Count;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -910,7 +910,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = RecCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -1043,11 +1043,11 @@ namespace rw.dll
                     {
                         GetTireStatDataSet(ref stat[RecCount], dr);
                         //
-                        stat[RecCount].Level1MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level1, UseMargins);
-                        stat[RecCount].Level2MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level2, UseMargins);
-                        stat[RecCount].Level3MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level3, UseMargins);
-                        stat[RecCount].RetailMU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Retail, UseMargins);
-                        stat[RecCount].ListMU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].List, UseMargins);
+                        stat[RecCount].Level1MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level1, UseMargins);
+                        stat[RecCount].Level2MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level2, UseMargins);
+                        stat[RecCount].Level3MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level3, UseMargins);
+                        stat[RecCount].RetailMU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Retail, UseMargins);
+                        stat[RecCount].ListMU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].List, UseMargins);
                         //
                         RecCount++;
                     }
