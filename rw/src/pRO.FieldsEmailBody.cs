@@ -138,7 +138,7 @@ namespace rw.dll
             EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
             // The grand total appears here near the top and again after tax at the bottom. Both
             // use the same Total field, so the two figures always match.
-            EmailBody += r.pGTotal + " " + ((decimal)roRpt.roList.Total).ToString("c");
+            EmailBody += r.pGTotal + " " + roRpt.roList.Total.ToString("c");
             EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             EmailBody += pub.cRW.GetReturnChar(HTML);
             EmailBody += pub.cRW.GetReturnChar(HTML);
@@ -164,7 +164,7 @@ namespace rw.dll
                     EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
                     // The cast to decimal happens before the multiply, so the extended price is
                     // computed in decimal and not in the original numeric type.
-                    EmailBody += ((decimal)roTire[i].Retail * (decimal)roTire[i].Qty).ToString("c");
+                    EmailBody += (roTire[i].Retail * (decimal)roTire[i].Qty).ToString("c");
                     EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
                     EmailBody += pub.cRW.GetReturnChar(HTML);
                 }
@@ -182,9 +182,9 @@ namespace rw.dll
                     // A fixed labor line bills its Rate as a flat amount. Otherwise the amount is
                     // Rate times HrsBilled, so a rate of 95 with 1.5 hours gives 142.50.
                     if (roLabor[i].Fixed == true)
-                        EmailBody += ((decimal)roLabor[i].Rate).ToString("c");
+                        EmailBody += roLabor[i].Rate.ToString("c");
                     else
-                        EmailBody += ((decimal)roLabor[i].Rate * (decimal)roLabor[i].HrsBilled).ToString("c");
+                        EmailBody += (roLabor[i].Rate * (decimal)roLabor[i].HrsBilled).ToString("c");
                     EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
                     EmailBody += pub.cRW.GetReturnChar(HTML);
                 }
@@ -202,7 +202,7 @@ namespace rw.dll
                         sPart = "";
                     EmailBody += "   (" + roPart[i].Qty.ToString() + ") - " + sPart + " " + roPart[i].Desc2;
                     EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                    EmailBody += " - " + ((decimal)roPart[i].Retail * (decimal)roPart[i].Qty).ToString("c");
+                    EmailBody += " - " + (roPart[i].Retail * (decimal)roPart[i].Qty).ToString("c");
                     EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
                     EmailBody += pub.cRW.GetReturnChar(HTML);
                 }
@@ -222,7 +222,7 @@ namespace rw.dll
                     // quantity.
                     EmailBody += "   " + roSublet[i].LaborTitle;
                     EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                    EmailBody += " - " + ((decimal)roSublet[i].Retail).ToString("c");
+                    EmailBody += " - " + roSublet[i].Retail.ToString("c");
                     EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
                     EmailBody += pub.cRW.GetReturnChar(HTML);
                 }
@@ -240,7 +240,7 @@ namespace rw.dll
                     // For example, 4.5 prints as (4.500).
                     EmailBody += "   (" + roFluid[i].Qty.ToString("0.000") + ") - " + roFluid[i].Desc2;
                     EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                    EmailBody += " - " + ((decimal)roFluid[i].Retail * (decimal)roFluid[i].Qty).ToString("c");
+                    EmailBody += " - " + (roFluid[i].Retail * (decimal)roFluid[i].Qty).ToString("c");
                     EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
                     EmailBody += pub.cRW.GetReturnChar(HTML);
                 }
@@ -258,7 +258,7 @@ namespace rw.dll
                     // multiply.
                     EmailBody += "   " + roMP[i].Desc2;
                     EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                    EmailBody += " - " + ((decimal)roMP[i].Retail).ToString("c");
+                    EmailBody += " - " + roMP[i].Retail.ToString("c");
                     EmailBody += pub.cRW.GetReturnChar(HTML);
                     EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
                 }
@@ -270,42 +270,42 @@ namespace rw.dll
             {
                 EmailBody += r.pTotalLabor;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.LaborR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.LaborR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.PartsR != 0)
             {
                 EmailBody += r.pTotalParts;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.PartsR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.PartsR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.SubletR != 0)
             {
                 EmailBody += r.pTotalSublet;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.SubletR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.SubletR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.FluidsR != 0)
             {
                 EmailBody += r.pTotalFluids;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.FluidsR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.FluidsR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.MiscPartsR != 0)
             {
                 EmailBody += r.pTotalMP;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.MiscPartsR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.MiscPartsR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.HazWasteR != 0)
             {
                 EmailBody += r.pTotalHazWaste;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.HazWasteR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.HazWasteR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.Var1R != 0)
@@ -314,70 +314,70 @@ namespace rw.dll
                 // after the shared total caption.
                 EmailBody += r.pTotalCAP + roRpt.var.Var1;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.Var1R).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.Var1R.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.Var2R != 0)
             {
                 EmailBody += r.pTotalCAP + roRpt.var.Var2;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.Var2R).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.Var2R.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.Var3R != 0)
             {
                 EmailBody += r.pTotalCAP + roRpt.var.Var3;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.Var3R).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.Var3R.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.Var4R != 0)
             {
                 EmailBody += r.pTotalCAP + roRpt.var.Var4;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.Var4R).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.Var4R.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.Var5R != 0)
             {
                 EmailBody += r.pTotalCAP + roRpt.var.Var5;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.Var5R).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.Var5R.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.TiresR != 0)
             {
                 EmailBody += r.pTotalTires;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.TiresR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.TiresR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.RdHazR != 0)
             {
                 EmailBody += r.pTotalRdHaz;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.RdHazR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.RdHazR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.StDispR != 0)
             {
                 EmailBody += r.pTotalStDisp;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.StDispR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.StDispR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.DispFeeR != 0)
             {
                 EmailBody += r.pTotalDispFee;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.DispFeeR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.DispFeeR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.FETR != 0)
             {
                 EmailBody += r.pTotalFET;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.FETR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.FETR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             if (roRpt.roList.TireVarR != 0)
@@ -386,14 +386,14 @@ namespace rw.dll
                 // roRpt.var.
                 EmailBody += r.pTotalCAP + roRpt.TireVarCap;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.TireVarR).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.TireVarR.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             EmailBody += pub.cRW.GetReturnChar(HTML);
             EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
             // Subtotal, discount and tax are taken as stored in roList and are not computed from
             // the lines above.
-            EmailBody += r.pSubtotal + " - " + ((decimal)roRpt.roList.Subtotal).ToString("c") + pub.cRW.GetReturnChar(HTML);
+            EmailBody += r.pSubtotal + " - " + roRpt.roList.Subtotal.ToString("c") + pub.cRW.GetReturnChar(HTML);
             EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             // The discount line appears only when the dollar discount is nonzero, while the tax
             // line always appears, even when tax is zero.
@@ -401,16 +401,16 @@ namespace rw.dll
             {
                 EmailBody += r.pDiscount;
                 EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-                EmailBody += " - " + ((decimal)roRpt.roList.discount.DiscountDollarTotal).ToString("c") + pub.cRW.GetReturnChar(HTML);
+                EmailBody += " - " + roRpt.roList.discount.DiscountDollarTotal.ToString("c") + pub.cRW.GetReturnChar(HTML);
                 EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             }
             EmailBody += r.pTaxC;
             EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-            EmailBody += " - " + ((decimal)roRpt.roList.Tax).ToString("c") + pub.cRW.GetReturnChar(HTML);
+            EmailBody += " - " + roRpt.roList.Tax.ToString("c") + pub.cRW.GetReturnChar(HTML);
             EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             EmailBody += pub.cRW.GetReturnChar(HTML);
             EmailBody += pub.pPrint.AddHTMLtoString("<b>", HTML);
-            EmailBody += r.pGTotal + " - " + ((decimal)roRpt.roList.Total).ToString("c");
+            EmailBody += r.pGTotal + " - " + roRpt.roList.Total.ToString("c");
             EmailBody += pub.pPrint.AddHTMLtoString("</b>", HTML);
             EmailBody += pub.cRW.GetReturnChar(HTML);
             EmailBody += pub.cRW.GetReturnChar(HTML);
