@@ -229,11 +229,11 @@ private void PrintRODetail(int LineHeight, int lm, int rm, int bm, ref int y, re
 	 	iLaborCount+=1;
 	   }
 	  }else 
-	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,(float)rm,pDocSet.Web,ref pDocSet.err); 
+	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,rm,pDocSet.Web,ref pDocSet.err); 
 	   if (numberOfLines==0)
 	   {pDocSet.arrDesc=null;
 	   }else
-	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,(float)rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
+	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
 	   }
 	   pDocSet.iDescCount=0;
 	   // The title clip is 625 wide, which runs across the hours and technician columns drawn
@@ -534,11 +534,11 @@ private void PrintRODetail(int LineHeight, int lm, int rm, int bm, ref int y, re
 	 	iSubletCount+=1;
 	   }
 	  }else 
-	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,(float)rm,pDocSet.Web,ref pDocSet.err); 
+	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,rm,pDocSet.Web,ref pDocSet.err); 
 	   if (numberOfLines==0)
 	   {pDocSet.arrDesc=null;
 	   }else
-	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,(float)rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
+	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
 	   }
 	   pDocSet.iDescCount=0;
 	   r.X=lm;r.Y=y;

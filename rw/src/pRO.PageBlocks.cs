@@ -218,7 +218,7 @@ namespace rw.dll
             for (int i = pDocSet.arrDesc.Length - 1; i >= 0; i--)
             {
                 pub.print.DrawStringL(pDocSet.arrDesc[i], pub.print.FONT_8, lm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                y -= (int)((float)LineHeight * .8);
+                y -= (int)(LineHeight * .8);
             }
         }
 

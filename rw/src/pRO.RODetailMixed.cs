@@ -170,17 +170,17 @@ namespace rw.dll
                                         {
                                             case 2:	//Part
                                                 dLaborRetail = dLaborRetail + (decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail;
-                                                dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)((float)roRpt.roDet.roLine[i].TaxRate / 100f));
+                                                dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
                                             case 3:	//Sublet Labour
                                                 dLaborRetail = dLaborRetail + roRpt.roDet.roLine[i].Retail;
-                                                dLaborRetail = dLaborRetail + (roRpt.roDet.roLine[i].Retail * (decimal)((float)roRpt.roDet.roLine[i].TaxRate / 100f));
+                                                dLaborRetail = dLaborRetail + (roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
                                             case 4:	//Fluids
                                                 dLaborRetail = dLaborRetail + (decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail;
-                                                dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)((float)roRpt.roDet.roLine[i].TaxRate / 100f));
+                                                dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
                                             case 5:	//Misc

@@ -67,7 +67,7 @@ namespace rw.dll
 					if (pDocSet.description != null && pDocSet.description != "")
 					{
 						// Spacing of 1.2 rows, truncated. With ItemHeight 17 this is 20.
-						y += (int)((float)ItemHeight * 1.2);
+						y += (int)(ItemHeight * 1.2);
 						print.DrawStringC(pDocSet.description, print.FONT_10, left, right, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					y += ItemHeight;
@@ -336,12 +336,12 @@ namespace rw.dll
 									print.DrawStringL(s, print.FONT_7, left, ROy0, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									// Terms lines are spaced at 0.8 of a row. For example, 17 *
 									// 0.8 = 13.6, which truncates to 13.
-									ROy0 -= (int)((float)ItemHeight * .8);
+									ROy0 -= (int)(ItemHeight * .8);
 								}
 							}
 						}
 
-						ROy0 -= (int)((float)ItemHeight * .8);
+						ROy0 -= (int)(ItemHeight * .8);
 						s = rw.dll.Properties.ResourcesPrint.pCCDisclaimer;
 						print.DrawStringL(s, print.FONT_7, left, ROy0, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						ROy0 -= ItemHeight;

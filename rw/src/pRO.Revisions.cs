@@ -60,22 +60,22 @@ namespace rw.dll
 									// y falls as each line is drawn, so this page coordinate runs
 									// upward; the reason lines are drawn last to first so the
 									// first line ends up topmost.
-									y -= (int)LineHeight;
+									y -= LineHeight;
 								}
 								// Undo the final decrement so the next label shares the row of the
 								// reason's top line.
-								y += (int)LineHeight;
+								y += LineHeight;
 							}
 
 							// The signature is optional; an empty string is treated the same as
 							// null.
 							if (roRpt.roDet.rev[i].RevSig != null && roRpt.roDet.rev[i].RevSig != "")
 							{
-								pRect.X = (float)pub.print.pdf(lm, pDocSet.PDF, 7.5F);
+								pRect.X = pub.print.pdf(lm, pDocSet.PDF, 7.5F);
 								// The signature box starts two line heights below the current y.
 								pRect.Y = y - LineHeight * 2;
-								pRect.Width = (float)pub.print.pdf(80, pDocSet.PDF, 7);
-								pRect.Height = (float)pub.print.pdf(25, pDocSet.PDF, 7);
+								pRect.Width = pub.print.pdf(80, pDocSet.PDF, 7);
+								pRect.Height = pub.print.pdf(25, pDocSet.PDF, 7);
 
 								pub.pPrint.PrintSignature(roRpt.roDet.rev[i].RevSig, pRect, pDocSet.PDF, true, ref e, ref pDocSet.pdf);
 							}
@@ -84,7 +84,7 @@ namespace rw.dll
 							pText = ResourcesPrint.pReasonC;
 							pub.print.DrawStringL(pText, pub.print.FONT_10, lm + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-							y -= (int)LineHeight;
+							y -= LineHeight;
 
 
 							pText = ResourcesPrint.pContactC;
@@ -104,7 +104,7 @@ namespace rw.dll
 							pub.print.DrawStringL(pText, pub.print.FONT_10, lm + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 							pText = pub.sr.FormatTime(roRpt.roDet.rev[i].Time);
 							pub.print.DrawStringL(pText, pub.print.FONT_10, lm + 640, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-							y -= (int)LineHeight;
+							y -= LineHeight;
 
 							pText = ResourcesPrint.pRevAmount;
 							pub.print.DrawStringL(pText, pub.print.FONT_10, lm + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -133,7 +133,7 @@ namespace rw.dll
 							pub.print.DrawStringL(pText, pub.print.FONT_10, lm + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 							pText = pub.sr.FormatDate(roRpt.roDet.rev[i].Date);
 							pub.print.DrawStringL(pText, pub.print.FONT_10, lm + 640, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-							y -= (int)LineHeight;
+							y -= LineHeight;
 
 							// Separator drawn one line above the new y, closing off this revision.
 							pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(lm, pDocSet.PDF, 7), y + LineHeight, rm, y + LineHeight, pDocSet.PDF, ref e, ref pDocSet.pdf);

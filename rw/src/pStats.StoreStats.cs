@@ -181,7 +181,7 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].CarCount.ToString();
                             // Store car count goals are cast to float to match the actual value
                             // type expected by GetBrush.
-                            fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].CarCount, (float)goals[pDocSet.iRec].CarCount, coStats.misc);
+                            fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].CarCount, goals[pDocSet.iRec].CarCount, coStats.misc);
                             print.FillRectangle(fill, margin_x2 + print.pdf(195, pDocSet.PDF, 7), y, print.pdf(50, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), (margin_x2 + print.pdf(245, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
@@ -216,10 +216,10 @@ namespace rw.dll {
                             header = coStats.servWriStats[pDocSet.iRec].SpiffsCount.ToString();
                             // Spiff counts are integers. Both sides are cast to float to match the
                             // GetBrush signature.
-                            fill = pub.cStats.GetBrush((float)coStats.servWriStats[pDocSet.iRec].SpiffsCount, (float)monthly_goal.SpiffsCount, coStats.misc);
+                            fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].SpiffsCount, monthly_goal.SpiffsCount, coStats.misc);
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].SpiffsCount.ToString();
-                            fill = pub.cStats.GetBrush((float)coStats.storeStats[pDocSet.iRec].SpiffsCount, (float)goals[pDocSet.iRec].SpiffsCount, coStats.misc);
+                            fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].SpiffsCount, goals[pDocSet.iRec].SpiffsCount, coStats.misc);
                         }
                         print.FillRectangle(fill, margin_x2 + print.pdf(425, pDocSet.PDF, 7), y, print.pdf(45, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(425, pDocSet.PDF, 7)), (margin_x2 + print.pdf(470, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);

@@ -58,7 +58,7 @@ namespace rw.dll
 					else
 					{
 						pub.print.Print (pub.app.Owner, pDocSublet, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF,  
-							ref pDocSet.Email, false, false, (float) pDocSet.printSettings.PreviewZoom, Web, ref err);
+							ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
 						// Print can set PDF to true when the user picks PDF output from the dialog
 						// or preview. In that case the loop goes round again and takes the PDF
 						// branch. Otherwise the job is done.
@@ -227,7 +227,7 @@ namespace rw.dll
 						}
 						rect.X = intLeftPos + 250;
 						rect.Y = intLeftEdge;
-						rect.Width = (int) 245;
+						rect.Width = 245;
 						rect.Height = intYPos;
 									
 						strText = subletRpt.arrSublet[pDocSet.iRec].stat[0].supp.CoName;
@@ -245,7 +245,7 @@ namespace rw.dll
 						{
 							// Markup is divided by 100 because the "p" format multiplies by 100.
 							// For example, a Markup of 35 becomes 0.35 and prints as "35.00 %".
-							strText = ((float)subletRpt.arrSublet[pDocSet.iRec].stat[0].Markup / 100F).ToString ("p");
+							strText = (subletRpt.arrSublet[pDocSet.iRec].stat[0].Markup / 100F).ToString ("p");
 							pub.print.DrawStringR (strText, pub.print.FONT_10, intLeftPos + pub.print.pdf (650, pDocSet.PDF, 7), intLeftEdge, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						}
 
@@ -340,7 +340,7 @@ namespace rw.dll
 					else
 					{
 						pub.print.Print (pub.app.Owner, pDocROSubletLaborHx, ref pDocSet.Preview, pDocSet.printer, pDocSet.MaxPage, 1, false, ref pDocSet.PDF, 
-							ref pDocSet.Email, false, false, (float) pDocSet.printSettings.PreviewZoom, Web, ref err);
+							ref pDocSet.Email, false, false, pDocSet.printSettings.PreviewZoom, Web, ref err);
 						if (!pDocSet.PDF)
 							break;
 
