@@ -272,19 +272,19 @@ private void PrintRODetail(int LineHeight, int lm, int rm, int bm, ref int y, re
 	    for (System.Int32 OL=0; OL<=roRpt.roDet.roLine.Length-1;OL+=1)
 	    {if (roRpt.roDet.roLine[OL].PartKitID!=0 && roRpt.roDet.roLine[OL].PartKitID==roLabor[iLaborCount].PartKitID)
 	     {switch (roRpt.roDet.roLine[OL].ItemTypeID)
-		  {case 2:
+		  {case cPart.PartType:
 		    dLabor+=(System.Decimal)roRpt.roDet.roLine[OL].Qty*roRpt.roDet.roLine[OL].Retail;
 		    break;
-		   case 3:
+		   case cSublet.SubletType:
 		    dLabor+=roRpt.roDet.roLine[OL].Retail;
 		    break;
-		   case 4:
+		   case cFluid.FluidType:
 		    dLabor+=(System.Decimal)roRpt.roDet.roLine[OL].Qty*roRpt.roDet.roLine[OL].Retail;
 		    break;
-		   case 5:
+		   case cMiscPart.MiscPartType:
 			dLabor+=roRpt.roDet.roLine[OL].Retail;
 			break;
-		   case 6:
+		   case cTire.TireType:
 		    dLabor+=(System.Decimal)roRpt.roDet.roLine[OL].Qty*roRpt.roDet.roLine[OL].Retail;
 		    break;
 		  }

@@ -103,7 +103,7 @@ namespace rw.dll
                     pub.cROLine.SaveROLine(CID, CompanyID, ref quickEstDet.roLine[i], false, cnn, cnnHx, Web, ref err);
                     // ItemTypeID 6 is a tire line. Its ID is what later lines marked -1 get linked
                     // to, so the order of lines in the array decides which tire each one follows.
-                    if (quickEstDet.roLine[i].ItemTypeID == 6)
+                    if (quickEstDet.roLine[i].ItemTypeID == cTire.TireType)
                     {
                         ROLineIDTire = quickEstDet.roLine[i].ROLineID;
                     }
@@ -553,7 +553,7 @@ namespace rw.dll
                                 // keeps its current rate.
                                 switch (roDet.roLine[j].ItemTypeID)
                                 {
-                                    case 1: // Labor
+                                    case cLabor.LaborType: // Labor
                                         if (roList.cust.Taxable == 1)
                                         {
                                             roDet.roLine[j].TaxRate = tax.Labor;
@@ -563,7 +563,7 @@ namespace rw.dll
                                             roDet.roLine[j].TaxRate = tax.SLabor;
                                         }
                                         break;
-                                    case 2: // Parts
+                                    case cPart.PartType: // Parts
                                         if (roList.cust.Taxable == 1)
                                         {
                                             roDet.roLine[j].TaxRate = tax.Parts;
@@ -573,7 +573,7 @@ namespace rw.dll
                                             roDet.roLine[j].TaxRate = tax.SParts;
                                         }
                                         break;
-                                    case 3: // Sublet
+                                    case cSublet.SubletType: // Sublet
                                         if (roList.cust.Taxable == 1)
                                         {
                                             roDet.roLine[j].TaxRate = tax.Sublet;
@@ -583,7 +583,7 @@ namespace rw.dll
                                             roDet.roLine[j].TaxRate = tax.SSublet;
                                         }
                                         break;
-                                    case 4: // Fluids
+                                    case cFluid.FluidType: // Fluids
                                         if (roList.cust.Taxable == 1)
                                         {
                                             roDet.roLine[j].TaxRate = tax.Fluids;
@@ -593,7 +593,7 @@ namespace rw.dll
                                             roDet.roLine[j].TaxRate = tax.SFluids;
                                         }
                                         break;
-                                    case 5: // Misc
+                                    case cMiscPart.MiscPartType: // Misc
                                         if (roList.cust.Taxable == 1)
                                         {
                                             roDet.roLine[j].TaxRate = tax.MiscParts;
@@ -603,7 +603,7 @@ namespace rw.dll
                                             roDet.roLine[j].TaxRate = tax.SMiscParts;
                                         }
                                         break;
-                                    case 6: // Tires
+                                    case cTire.TireType: // Tires
                                         if (roList.cust.Taxable == 1)
                                         {
                                             roDet.roLine[j].TaxRate = tax.Tires;

@@ -303,7 +303,7 @@ namespace rw.dll {
                             switch (roStat[i].roLine[j].ItemTypeID) {
 
                                 //Labor
-                                case 1:
+                                case cLabor.LaborType:
                                     if (roStat[i].roLine[j].Fixed == true) {
                                         lineAmount = roStat[i].roLine[j].Rate;
                                     }
@@ -335,7 +335,7 @@ namespace rw.dll {
                                     break;
 
                                 //Parts
-                                case 2:
+                                case cPart.PartType:
                                     lineAmount = roStat[i].roLine[j].Retail *
                                         (decimal)roStat[i].roLine[j].Qty;
 
@@ -375,7 +375,7 @@ namespace rw.dll {
                                     break;
 
                                 //Sublets
-                                case 3:
+                                case cSublet.SubletType:
                                     lineAmount = roStat[i].roLine[j].Retail;
 
                                     discValue = new decimal();
@@ -401,7 +401,7 @@ namespace rw.dll {
                                     break;
 
                                 //Fluids
-                                case 4:
+                                case cFluid.FluidType:
                                     lineAmount = roStat[i].roLine[j].Retail *
                                         (decimal)roStat[i].roLine[j].Qty;
 
@@ -428,7 +428,7 @@ namespace rw.dll {
                                     break;
 
                                 //Misc
-                                case 5:
+                                case cMiscPart.MiscPartType:
                                     lineAmount = roStat[i].roLine[j].Retail;
 
                                     discValue = new decimal();
@@ -454,7 +454,7 @@ namespace rw.dll {
                                     setMiscSales = true;
                                     break;
                                 //Tires
-                                case 6:
+                                case cTire.TireType:
                                     lineAmount = roStat[i].roLine[j].Retail *
                                         (decimal)roStat[i].roLine[j].Qty;
 

@@ -633,7 +633,7 @@ namespace rw.dll
 										// Type IDs 2, 4 and 6 are handled as part, fluid and tire.
 										// Part and tire quantities are cast to int, which drops
 										// any fraction, while fluid keeps its fractional quantity.
-										case 2:
+										case cPart.PartType:
 											pub.cPart.UpdatePartLastSold(CID, co.CompanyID, roDet.roLine[count].ItemID, roList.DateOut, cnn, Web, ref err);
 											pub.cPart.UpdatePartSalesHx(CID, co.CompanyID, roDet.roLine[count].ItemID, (int)roDet.roLine[count].Qty, cnn, Web, ref err);
 
@@ -647,7 +647,7 @@ namespace rw.dll
 
 											break;
 
-										case 4:
+										case cFluid.FluidType:
 											pub.cFluid.UpdateFluidLastSold(CID, co.CompanyID, roDet.roLine[count].ItemID, roList.DateOut, cnn, Web, ref err);
 											pub.cFluid.UpdateFluidSalesHx(CID, co.CompanyID, roDet.roLine[count].ItemID, roDet.roLine[count].Qty, cnn, Web, ref err);
 
@@ -658,7 +658,7 @@ namespace rw.dll
 
 											break;
 
-										case 6:
+										case cTire.TireType:
 											pub.cTire.UpdateTireLastSold(CID, co.CompanyID, roDet.roLine[count].ItemID, roList.DateOut, cnn, Web, ref err);
 											pub.cTire.UpdateTireSalesHx(CID, co.CompanyID, roDet.roLine[count].ItemID, (int)roDet.roLine[count].Qty, cnn, Web, ref err);
 

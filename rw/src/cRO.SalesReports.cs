@@ -141,26 +141,26 @@ namespace rw.dll
 
                     switch (report.det[i].roLine.ItemTypeID)
                     {
-                        case 1:
+                        case cLabor.LaborType:
                             if (report.det[i].roLine.Fixed)
                                 report.det[i].roLine.Total = report.det[i].roLine.Rate;
                             else
                                 report.det[i].roLine.Total = report.det[i].roLine.Rate * (decimal)report.det[i].roLine.HrsBilled;
                             break;
-                        case 2:
+                        case cPart.PartType:
                             report.det[i].roLine.Total = (decimal)report.det[i].roLine.Qty * report.det[i].roLine.Retail;
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             report.det[i].roLine.Total = report.det[i].roLine.Retail;
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             report.det[i].roLine.Total = (decimal)report.det[i].roLine.Qty * report.det[i].roLine.Retail;
                             break;
-                        case 5:
+                        case cMiscPart.MiscPartType:
                             report.det[i].roLine.Total = report.det[i].roLine.Retail;
                             report.roTaxDet[report.roTaxDet.Length - 1].iMPCount += 1;
                             break;
-                        case 6:
+                        case cTire.TireType:
                             report.det[i].roLine.Total = (decimal)report.det[i].roLine.Qty * report.det[i].roLine.Retail;
                             break;
                     }

@@ -519,9 +519,9 @@ namespace rw.dll
                     {
                         switch (roLine[arr].ItemTypeID)
                         {
-                            case 2: pub.cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 4: pub.cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 6: pub.cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case cPart.PartType: pub.cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case cFluid.FluidType: pub.cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case cTire.TireType: pub.cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, true, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
                         }
                     }
                 }
@@ -538,9 +538,9 @@ namespace rw.dll
                     {
                         switch (roLine[arr].ItemTypeID)
                         {
-                            case 2: pub.cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 4: pub.cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
-                            case 6: pub.cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case cPart.PartType: pub.cPart.UpdatePartQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case cFluid.FluidType: pub.cFluid.UpdateFluidQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
+                            case cTire.TireType: pub.cTire.UpdateTireQOH(CID, CompanyID, roLine[arr].ItemID, roLine[arr].ROLineID, (int)roLine[arr].Qty, false, false, cnn, MethodBase.GetCurrentMethod().Name, Web, ref err); break;
                         }
                     }
                 }

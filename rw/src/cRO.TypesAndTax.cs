@@ -573,7 +573,7 @@ namespace rw.dll
                     // applied elsewhere. Item types outside 1 to 6 add nothing to either total.
                     switch (roLine[i].ItemTypeID)
                     {
-                        case 1: //LABOR
+                        case cLabor.LaborType: //LABOR
                             // Fixed labor bills Rate once. Other labor bills Rate times HrsBilled,
                             // so a rate of 90.00 at 1.5 hours adds 135.00.
                             if (roLine[i].TaxRate != 0)
@@ -597,7 +597,7 @@ namespace rw.dll
 
                         // A part order is Retail times Qty. A part from inventory, case 3, adds
                         // Retail alone with no quantity factor.
-                        case 2: //PART ORDER
+                        case cPart.PartType: //PART ORDER
                             if (roLine[i].TaxRate != 0)
                             { Tax += roLine[i].Retail * (decimal)roLine[i].Qty; }
                             else
@@ -605,14 +605,14 @@ namespace rw.dll
                             break;
 
                         // Retail is added as it is, with no Qty factor, unlike cases 2, 4 and 6.
-                        case 3: //PART INV
+                        case cSublet.SubletType: //PART INV
                             if (roLine[i].TaxRate != 0)
                             { Tax += roLine[i].Retail; }
                             else
                             { NoTax += roLine[i].Retail; }
                             break;
 
-                        case 4: //SUBLET
+                        case cFluid.FluidType: //SUBLET
                             if (roLine[i].TaxRate != 0)
                             { Tax += roLine[i].Retail * (decimal)roLine[i].Qty; }
                             else
@@ -621,7 +621,7 @@ namespace rw.dll
 
                         // A misc line adds its own Retail and sets foundMP, which stops
                         // roList.MiscPartsR from being added a second time below.
-                        case 5: //MISC
+                        case cMiscPart.MiscPartType: //MISC
                             if (roLine[i].TaxRate != 0)
                             { Tax += roLine[i].Retail; }
                             else
@@ -630,7 +630,7 @@ namespace rw.dll
                             foundMP = true;
                             break;
 
-                        case 6: //FLUID
+                        case cTire.TireType: //FLUID
                             if (roLine[i].TaxRate != 0)
                             { Tax += roLine[i].Retail * (decimal)roLine[i].Qty; }
                             else

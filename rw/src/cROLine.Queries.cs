@@ -199,7 +199,7 @@ namespace rw.dll {
 						roLine[i].ItemTypeID = System.Convert.ToInt32(oDR["ItemTypeID"]);
 						roLine[i].order.InvoiceID = System.Convert.ToInt32(oDR["InvoiceID"]);
 						roLine[i].Cost = System.Convert.ToDecimal(oDR["Cost"]);
-						if (roLine[i].ItemTypeID == 1) {
+						if (roLine[i].ItemTypeID == cLabor.LaborType) {
 							roLine[i].HrsBilled = (float)System.Convert.ToDecimal(oDR["Qty"]);
 							roLine[i].Rate = System.Convert.ToDecimal(oDR["Retail"]);
 							roLine[i].Fixed = System.Convert.ToBoolean(oDR["FromStock"]);
@@ -355,7 +355,7 @@ namespace rw.dll {
 						roRow["StatusID"] = roLine[i].StatusID;
 						roRow["Complete"] = roLine[i].Complete;
 						roRow["Index"] = i;
-						if (roLine[i].ItemTypeID == 4) {
+						if (roLine[i].ItemTypeID == cFluid.FluidType) {
 							roRow["Qty"] = roLine[i].Qty.ToString("0.000");
 						} else {
 							roRow["Qty"] = roLine[i].Qty.ToString();
@@ -365,7 +365,7 @@ namespace rw.dll {
 						roRow["HrsBilled"] = roLine[i].HrsBilled.ToString("f");
 						roRow["Rate"] = roLine[i].Rate.ToString("f");
 						roRow["Each"] = roLine[i].Retail.ToString("f");
-						if (roLine[i].ItemTypeID == 1) {
+						if (roLine[i].ItemTypeID == cLabor.LaborType) {
 							if (roLine[i].Fixed) {
 								roRow["Total"] = roLine[i].Rate.ToString("f");
 							} else {

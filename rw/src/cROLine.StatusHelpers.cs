@@ -155,7 +155,7 @@ namespace rw.dll
          {
             for (int i=0; i<=roLine.Length-1; i++)
             {
-               if (roLine[i].ItemTypeID == 1)
+               if (roLine[i].ItemTypeID == cLabor.LaborType)
                {
                   Billed = Billed + roLine[i].HrsBilled;
                   Worked = Worked + roLine[i].HrsWorked;
@@ -219,22 +219,22 @@ namespace rw.dll
          string s = null;
          switch (roLine.ItemTypeID)
          {
-            case 1:
+            case cLabor.LaborType:
                s = roLine.LaborTitle;
                break;
-            case 2:
+            case cPart.PartType:
                s = roLine.Desc2;
                break;
-            case 3:
+            case cSublet.SubletType:
                s = roLine.LaborTitle;
                break;
-            case 4:
+            case cFluid.FluidType:
                s = roLine.Desc2;
                break;
-            case 5:
+            case cMiscPart.MiscPartType:
                s = roLine.Desc2;
                break;
-            case 6:
+            case cTire.TireType:
                s = roLine.Desc2 + " - " + roLine.Desc3;
                break;
          }

@@ -449,26 +449,26 @@ namespace rw.dll {
     public decimal CalcItemTotal(cROLine.ROLine roLine) {
       decimal d = default(decimal);
       switch (roLine.ItemTypeID) {
-        case 1:
+        case cLabor.LaborType:
           if (roLine.Fixed) {
             d = roLine.Rate;
           } else {
             d = (roLine.Rate * (decimal)roLine.HrsBilled);
           }
           break;
-        case 2:
+        case cPart.PartType:
           d = roLine.Retail * (decimal)roLine.Qty;
           break;
-        case 3:
+        case cSublet.SubletType:
           d = roLine.Retail;
           break;
-        case 4:
+        case cFluid.FluidType:
           d = roLine.Retail * (decimal)roLine.Qty;
           break;
-        case 5:
+        case cMiscPart.MiscPartType:
           d = roLine.Retail;
           break;
-        case 6:
+        case cTire.TireType:
           d = roLine.Retail * (decimal)roLine.Qty;
           break;
       }
@@ -482,22 +482,22 @@ namespace rw.dll {
     public float GetItemGoalGP(cROLine.ROLine roLine, cGoals.MonthlyGoals[] goals) {
       float retVal = 0;
       switch (roLine.ItemTypeID) {
-        case 1:
+        case cLabor.LaborType:
           retVal = (float)Convert.ToDecimal(goals[0].GPLabor);
           break;
-        case 2:
+        case cPart.PartType:
           retVal = (float)Convert.ToDecimal(goals[0].GPParts);
           break;
-        case 3:
+        case cSublet.SubletType:
           retVal = (float)Convert.ToDecimal(goals[0].GPSublet);
           break;
-        case 4:
+        case cFluid.FluidType:
           retVal = (float)Convert.ToDecimal(goals[0].GPFluids);
           break;
-        case 5:
+        case cMiscPart.MiscPartType:
           retVal = (float)Convert.ToDecimal(goals[0].GPMiscParts);
           break;
-        case 6:
+        case cTire.TireType:
           retVal = (float)Convert.ToDecimal(goals[0].GPTires);
           break;
       }
@@ -607,7 +607,7 @@ namespace rw.dll {
           // lines with that ROReviseID.
           if (RevID == -1 || arrROLine[i].ROReviseID == RevID) {
             switch (arrROLine[i].ItemTypeID) {
-              case 1: // Labor
+              case cLabor.LaborType: // Labor
                 Disc = 0;
                 if ((arrROLine[i].roTech.Tech1.EmpCode == null || arrROLine[i].roTech.Tech1.EmpCode == "")
                   && (arrROLine[i].roTech.Tech2.EmpCode == null || arrROLine[i].roTech.Tech2.EmpCode == "")
@@ -662,7 +662,7 @@ namespace rw.dll {
                   roList.LaborR += sr.Round2((arrROLine[i].Rate * (decimal)arrROLine[i].HrsBilled) - Disc);
                 }
                 break;
-              case 2:
+              case cPart.PartType:
                 // Lines tied to a credit memo add nothing to parts cost or retail. The same rule
                 // holds for sublet and tires, but not for fluids or shop supplies.
                 if (arrROLine[i].order.CreditMemoID == 0) {
@@ -679,7 +679,7 @@ namespace rw.dll {
                   roList.PartsR += sr.Round2((arrROLine[i].Retail * (decimal)arrROLine[i].Qty) - Disc);
                 }
                 break;
-              case 3:
+              case cSublet.SubletType:
                 if (arrROLine[i].order.CreditMemoID == 0) {
                   roList.SubletC += arrROLine[i].Cost;
                   Disc = 0;
@@ -691,7 +691,7 @@ namespace rw.dll {
                   roList.SubletR += (arrROLine[i].Retail - Disc);
                 }
                 break;
-              case 4:
+              case cFluid.FluidType:
                 roList.FluidsC += arrROLine[i].Cost * (decimal)arrROLine[i].Qty;
                 Disc = 0;
                 if (arrROLine[i].roLineDisc.DiscountType == 0) {
@@ -701,7 +701,7 @@ namespace rw.dll {
                 }
                 roList.FluidsR += sr.Round2((arrROLine[i].Retail * (decimal)arrROLine[i].Qty) - Disc);
                 break;
-              case 5:
+              case cMiscPart.MiscPartType:
                 roList.MiscPartsC += arrROLine[i].Cost;
                 Disc = 0;
                 if (arrROLine[i].roLineDisc.DiscountType == 0) {
@@ -711,7 +711,7 @@ namespace rw.dll {
                 }
                 roList.MiscPartsR += (arrROLine[i].Retail - Disc);
                 break;
-              case 6:
+              case cTire.TireType:
                 if (arrROLine[i].order.CreditMemoID == 0) {
                   roList.TiresC += arrROLine[i].Cost * (decimal)arrROLine[i].Qty;
                   Disc = 0;

@@ -55,7 +55,7 @@ namespace rw.dll
             roLine.ItemTypeID = Convert.ToInt32(dr["ItemTypeID"]);
             roLine.ItemID = Convert.ToInt32(dr["ItemID"]);
             roLine.ItemCatID = Convert.ToInt32(dr["ItemCatID"]);
-            if (roLine.ItemTypeID == 1) 
+            if (roLine.ItemTypeID == cLabor.LaborType) 
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Fixed = Convert.ToBoolean(dr["FromStock"]);
@@ -63,7 +63,7 @@ namespace rw.dll
                 roLine.HrsBilled = (float)Convert.ToDecimal(dr["Qty"]);
                 roLine.HrsWorked = (float)Convert.ToDecimal(dr["InvQty"]);
             }
-            else if (roLine.ItemTypeID == 3)
+            else if (roLine.ItemTypeID == cSublet.SubletType)
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Retail = Convert.ToDecimal(dr["Retail"]);
@@ -155,7 +155,7 @@ namespace rw.dll
             ds.Tables[DB_TABLE].Rows[Pos]["ItemTypeID"] = roLine.ItemTypeID;
             ds.Tables[DB_TABLE].Rows[Pos]["ItemID"] = roLine.ItemID;
             ds.Tables[DB_TABLE].Rows[Pos]["ItemCatID"] = roLine.ItemCatID;
-            if (roLine.ItemTypeID == 1)
+            if (roLine.ItemTypeID == cLabor.LaborType)
             {
                 ds.Tables[DB_TABLE].Rows[Pos]["Desc2"] = pub.sr.EmptyToDBNull(roLine.LaborTitle);
                 ds.Tables[DB_TABLE].Rows[Pos]["FromStock"] = roLine.Fixed;
@@ -163,7 +163,7 @@ namespace rw.dll
                 ds.Tables[DB_TABLE].Rows[Pos]["Qty"] = roLine.HrsBilled;
                 ds.Tables[DB_TABLE].Rows[Pos]["InvQty"] = roLine.HrsWorked;
             }
-            else if (roLine.ItemTypeID == 3)
+            else if (roLine.ItemTypeID == cSublet.SubletType)
             {
                 ds.Tables[DB_TABLE].Rows[Pos]["Desc2"] = pub.sr.EmptyToDBNull(roLine.LaborTitle);
                 ds.Tables[DB_TABLE].Rows[Pos]["FromStock"] = false;

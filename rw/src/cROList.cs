@@ -34,22 +34,22 @@ namespace rw.dll {
           if(roDetail.roLine!=null) {
             for(int i = 0; i<=roDetail.roLine.Length-1; i++) {
               switch(roDetail.roLine[i].ItemTypeID) {
-                case 1:
+                case cLabor.LaborType:
                   roDetail.laborCount++;
                   break;
-                case 2:
+                case cPart.PartType:
                   roDetail.partCount++;
                   break;
-                case 3:
+                case cSublet.SubletType:
                   roDetail.subletCount++;
                   break;
-                case 4:
+                case cFluid.FluidType:
                   roDetail.fluidCount++;
                   break;
-                case 5:
+                case cMiscPart.MiscPartType:
                   roDetail.mpCount++;
                   break;
-                case 6:
+                case cTire.TireType:
                   roDetail.tireCount++;
                   break;
               }

@@ -222,18 +222,18 @@ namespace rw.dll {
                             // SaveQty is passed in alongside Qty for that check.
                             if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, arrROLine[l], arrROLine[l].StatusID, arrROLine[l].SaveQty, false)) {
                                 switch (arrROLine[l].ItemTypeID) {
-                                    case 2:  // parts
+                                    case cPart.PartType:  // parts
                                         // Quantity is truncated to a whole number for parts and
                                         // tires. For example, 2.7 becomes 2. Fluids keep the
                                         // decimal quantity. Other item types are not touched.
                                         pub.cPart.UpdatePartQOH(CID, CompanyID, arrROLine[l].ItemID, arrROLine[l].ROLineID, (int)arrROLine[l].Qty, true, false, cnn,
                                             System.Reflection.MethodBase.GetCurrentMethod().Name, Web, ref err);
                                         break;
-                                    case 4:  // fluids
+                                    case cFluid.FluidType:  // fluids
                                         pub.cFluid.UpdateFluidQOH(CID, CompanyID, arrROLine[l].ItemID, arrROLine[l].ROLineID, arrROLine[l].Qty, true, false, cnn,
                                             System.Reflection.MethodBase.GetCurrentMethod().Name, Web, ref err);
                                         break;
-                                    case 6:  // tires
+                                    case cTire.TireType:  // tires
                                         pub.cTire.UpdateTireQOH(CID, CompanyID, arrROLine[l].ItemID, arrROLine[l].ROLineID, (int)arrROLine[l].Qty, true, false, cnn,
                                             System.Reflection.MethodBase.GetCurrentMethod().Name, Web, ref err);
                                         break;

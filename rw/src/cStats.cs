@@ -1457,7 +1457,7 @@ namespace rw.dll
 								// Item type 1 adds the four tech amounts to hours. Type 2 counts
 								// service-writer commission lines with a positive value. Type 6
 								// adds tire quantity, truncated to a whole number.
-								case 1:												
+								case cLabor.LaborType:												
 									/*
 									 * labor
 									 */
@@ -1507,7 +1507,7 @@ namespace rw.dll
 											break;
 									}							
 									break;
-								case 2:									
+								case cPart.PartType:									
 									/*
 									 * Service Writers Comm
 									 */															
@@ -1516,7 +1516,7 @@ namespace rw.dll
 										spiffSWTmp ++;
 									}
 									break;
-								case 6:
+								case cTire.TireType:
 									/*
 									 * Tires count
 									 */

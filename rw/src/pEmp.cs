@@ -276,13 +276,13 @@ namespace rw.dll
 					pDoc=new System.Drawing.Printing.PrintDocument();
 					switch (techRpt.ItemTypeID)
 					{
-						case 1:
+						case cLabor.LaborType:
 							pDoc.PrintPage+=new System.Drawing.Printing.PrintPageEventHandler(this.pDocTechHxLabor_PrintPage);
 							break;
-						case 2:
+						case cPart.PartType:
 							pDoc.PrintPage+=new System.Drawing.Printing.PrintPageEventHandler(this.pDocTechHxPart_PrintPage);
 							break;
-						case 6:
+						case cTire.TireType:
 							pDoc.PrintPage+=new System.Drawing.Printing.PrintPageEventHandler(this.pDocTechHxTire_PrintPage);
 							break;
 					}

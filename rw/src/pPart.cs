@@ -1365,7 +1365,7 @@ namespace rw.dll
                     cell.Height = iLineH;
                     // ItemTypeID 6 joins Desc2 and Desc3 with " - ". Other item types show Desc2
                     // alone.
-                    if (this.returnRpt.arrOrder[this.pDocSet.iRec].ItemTypeID == 6)
+                    if (this.returnRpt.arrOrder[this.pDocSet.iRec].ItemTypeID == cTire.TireType)
                     {
                         text = this.returnRpt.arrOrder[this.pDocSet.iRec].Desc2 + " - " + this.returnRpt.arrOrder[this.pDocSet.iRec].Desc3;
                     }
@@ -1442,19 +1442,19 @@ namespace rw.dll
                     // slip's title, or null on the first slip.
                     switch (this.returnRpt.arrOrder[i].ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             text = rw.dll.Properties.ResourcesPrint.pRetPart;
                             break;
 
-                        case 3:
+                        case cSublet.SubletType:
                             text = rw.dll.Properties.ResourcesPrint.pRetSublet;
                             break;
 
-                        case 4:
+                        case cFluid.FluidType:
                             text = rw.dll.Properties.ResourcesPrint.pRetFluid;
                             break;
 
-                        case 6:
+                        case cTire.TireType:
                             text = rw.dll.Properties.ResourcesPrint.pRetTire;
                             break;
 
@@ -1506,7 +1506,7 @@ namespace rw.dll
                     text = rw.dll.Properties.ResourcesPrint.pNum;
                     pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, iLeft, yPos, pub.print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                     // Type 3 items print the number label with no value.
-                    if (this.returnRpt.arrOrder[i].ItemTypeID != 3)
+                    if (this.returnRpt.arrOrder[i].ItemTypeID != cSublet.SubletType)
                     {
                         text = this.returnRpt.arrOrder[i].Desc1;
                         pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, iLeft + 100, yPos, pub.print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
@@ -1514,7 +1514,7 @@ namespace rw.dll
                     yPos += iLineH;
                     text = rw.dll.Properties.ResourcesPrint.pDescC;
                     pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, iLeft, yPos, pub.print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                    if (this.returnRpt.arrOrder[i].ItemTypeID == 6)
+                    if (this.returnRpt.arrOrder[i].ItemTypeID == cTire.TireType)
                     {
                         text = this.returnRpt.arrOrder[i].Desc2 + " - " + this.returnRpt.arrOrder[i].Desc3;
                     }

@@ -133,31 +133,31 @@ namespace rw.dll
                         decimal total = 0;
                         switch (pkp.ItemTypeID)
                         {
-                            case 2:
+                            case cPart.PartType:
                                 type = Resources.sPart;
                                 item = pkp.part.PartNo + " / " + pkp.part.Desc;
                                 each = pkp.part.stat[0].Retail;
                                 total = pkp.part.stat[0].TotalRetail;
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 type = Resources.sSublet;
                                 item = pkp.sublet.Title;
                                 each = pkp.sublet.stat[0].Retail;
                                 total = each;
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 type = Resources.sFluid;
                                 item = pkp.fluid.Title;
                                 each = pkp.fluid.stat[0].Retail;
                                 total = pkp.fluid.stat[0].TotalRetail;
                                 break;
-                            case 5:
+                            case cMiscPart.MiscPartType:
                                 type = Resources.sMiscPart;
                                 item = pkp.mp.Title;
                                 each = pkp.mp.Retail;
                                 total = each;
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 type = Resources.sTire;
                                 item = pkp.tire.ArtNo + " / " + pkp.tire.Size;
                                 each = pkp.tire.stat[0].Retail;

@@ -334,7 +334,7 @@ namespace rw.dll {
 								//'type
 								if(roPart!=null && iRecP < RecCountP + 1) {        //'Part
 									//'qty
-									if(roPart[iRecP].ItemTypeID==2) {
+									if(roPart[iRecP].ItemTypeID==cPart.PartType) {
 										s = roPart[iRecP].Qty.ToString();
 									} else {
 										s = roPart[iRecP].Qty.ToString("f");
@@ -377,7 +377,7 @@ namespace rw.dll {
 									if(roRpt.ShowPricing==true) {
 										// ItemTypeID 5 shows its retail amount unmultiplied. Other
 										// parts show retail × qty, e.g. 12.50 × 4 = 50.00.
-										if(roPart[iRecP].ItemTypeID==5) {
+										if(roPart[iRecP].ItemTypeID==cMiscPart.MiscPartType) {
 											s = roPart[iRecP].Retail.ToString("f");
 										} else {
 											s = (roPart[iRecP].Retail * (decimal)roPart[iRecP].Qty).ToString("f");

@@ -80,7 +80,7 @@ namespace rw.dll
                     // Only labour (1) and sublet (3) lines get wrapped descriptions. Sublet wraps
                     // narrower (rm - 75 against rm - 50) to leave room for its wider right-hand
                     // text.
-                    if (roRpt.roDet.roLine[pDocSet.iRec].ItemTypeID == 1)
+                    if (roRpt.roDet.roLine[pDocSet.iRec].ItemTypeID == cLabor.LaborType)
                     {
                         iCount = pub.print.GetMultiLineCount(e, y, roRpt.roDet.roLine[pDocSet.iRec].Desc, pub.print.FONT_10, lm + 25, rm - 50, pDocSet.Web, ref pDocSet.err);
                         // A count of zero stores null, which the description branch above treats
@@ -96,7 +96,7 @@ namespace rw.dll
                         // The wrap index restarts for every new labour or sublet record.
                         pDocSet.iDescCount = 0;
                     }
-                    else if (roRpt.roDet.roLine[pDocSet.iRec].ItemTypeID == 3)
+                    else if (roRpt.roDet.roLine[pDocSet.iRec].ItemTypeID == cSublet.SubletType)
                     {
                         iCount = pub.print.GetMultiLineCount(e, y, roRpt.roDet.roLine[pDocSet.iRec].Desc, pub.print.FONT_10, lm + 25, rm - 75, pDocSet.Web, ref pDocSet.err);
                         if (iCount == 0)
@@ -112,7 +112,7 @@ namespace rw.dll
 
                     switch (roRpt.roDet.roLine[pDocSet.iRec].ItemTypeID)
                     {
-                        case 1:		//Labour
+                        case cLabor.LaborType:		//Labour
                             // A labour line starts a new group: one line of space, then a dotted
                             // separator, except above the first record.
                             y += LineHeight;
@@ -168,27 +168,27 @@ namespace rw.dll
                                     {
                                         switch (roRpt.roDet.roLine[i].ItemTypeID)
                                         {
-                                            case 2:	//Part
+                                            case cPart.PartType:	//Part
                                                 dLaborRetail = dLaborRetail + (decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail;
                                                 dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
-                                            case 3:	//Sublet Labour
+                                            case cSublet.SubletType:	//Sublet Labour
                                                 dLaborRetail = dLaborRetail + roRpt.roDet.roLine[i].Retail;
                                                 dLaborRetail = dLaborRetail + (roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
-                                            case 4:	//Fluids
+                                            case cFluid.FluidType:	//Fluids
                                                 dLaborRetail = dLaborRetail + (decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail;
                                                 dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
-                                            case 5:	//Misc
+                                            case cMiscPart.MiscPartType:	//Misc
                                                 dLaborRetail = dLaborRetail + roRpt.roDet.roLine[i].Retail;
                                                 dLaborRetail = dLaborRetail + (roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
 
                                                 break;
-                                            case 6:	//Tires
+                                            case cTire.TireType:	//Tires
                                                 dLaborRetail = dLaborRetail + (decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail;
                                                 dLaborRetail = dLaborRetail + ((decimal)roRpt.roDet.roLine[i].Qty * roRpt.roDet.roLine[i].Retail * (decimal)(roRpt.roDet.roLine[i].TaxRate / 100f));
                                                 break;
@@ -248,7 +248,7 @@ namespace rw.dll
                                 pDocSet.NextRecord = false;
                             }
                             break;
-                        case 2:     //Part
+                        case cPart.PartType:     //Part
                             // Split marks a part that starts its own group. It gets the same
                             // spacing and dotted separator as a labour line.
                             if (roRpt.roDet.roLine[pDocSet.iRec].Split == true)
@@ -400,7 +400,7 @@ namespace rw.dll
                                 }
                             }
                             break;
-                        case 3:		//Sublet Labour
+                        case cSublet.SubletType:		//Sublet Labour
                             y += LineHeight;
                             if (pDocSet.iRec != 0)
                             {
@@ -498,7 +498,7 @@ namespace rw.dll
                                 pDocSet.NextRecord = false;
                             }
                             break;
-                        case 4:		//Fluids
+                        case cFluid.FluidType:		//Fluids
                             if (roRpt.roDet.roLine[pDocSet.iRec].Split)
                             {
                                 y = y + LineHeight;
@@ -580,7 +580,7 @@ namespace rw.dll
                                 }
                             }
                             break;
-                        case 5:		//Misc Parts
+                        case cMiscPart.MiscPartType:		//Misc Parts
                             if (roRpt.roDet.roLine[pDocSet.iRec].Split)
                             {
                                 y += LineHeight;
@@ -652,7 +652,7 @@ namespace rw.dll
                                 }
                             }
                             break;
-                        case 6:     //Tires
+                        case cTire.TireType:     //Tires
                             if (roRpt.roDet.roLine[pDocSet.iRec].Split)
                             {
                                 y += LineHeight;

@@ -178,7 +178,7 @@ namespace rw.dll
 						// columns below are still drawn.
 						switch (salesTaxRpt.det[pDocSet.iRec].roLine.ItemTypeID)
 						{
-							case 1:
+							case cLabor.LaborType:
 								stmp = rw.dll.Properties.ResourcesPrint.pLabor;
 								print.DrawStringL(stmp, print.FONT_10, iLM + 10, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								strCont.X = iLM + 100;
@@ -189,7 +189,7 @@ namespace rw.dll
 								print.DrawStringL(stmp, print.FONT_10, strCont, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								break;
 
-							case 2:
+							case cPart.PartType:
 								stmp = rw.dll.Properties.ResourcesPrint.pPart;
 								print.DrawStringL(stmp, print.FONT_10, iLM + 10, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								strCont.X = iLM + 100;
@@ -206,7 +206,7 @@ namespace rw.dll
 								print.DrawStringL(stmp, print.FONT_10, strCont, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								break;
 
-							case 3:
+							case cSublet.SubletType:
 								stmp = rw.dll.Properties.ResourcesPrint.pSublet;
 								print.DrawStringL(stmp, print.FONT_10, iLM + 10, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								strCont.X = iLM + 100;
@@ -217,7 +217,7 @@ namespace rw.dll
 								print.DrawStringL(stmp, print.FONT_10, strCont, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								break;
 
-							case 4:
+							case cFluid.FluidType:
 								stmp = rw.dll.Properties.ResourcesPrint.pFluid;
 								print.DrawStringL(stmp, print.FONT_10, iLM + 10, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								strCont.X = iLM + 100;
@@ -228,7 +228,7 @@ namespace rw.dll
 								print.DrawStringL(stmp, print.FONT_10, strCont, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								break;
 
-							case 5:
+							case cMiscPart.MiscPartType:
 								stmp = rw.dll.Properties.ResourcesPrint.pMiscPart;
 								print.DrawStringL(stmp, print.FONT_10, iLM + 10, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								strCont.X = iLM + 100;
@@ -239,7 +239,7 @@ namespace rw.dll
 								print.DrawStringL(stmp, print.FONT_10, strCont, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								break;
 
-							case 6:
+							case cTire.TireType:
 								stmp = rw.dll.Properties.ResourcesPrint.pTire;
 								print.DrawStringL(stmp, print.FONT_10, iLM + 10, iLeft, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								strCont.X = iLM + 100;
@@ -477,23 +477,23 @@ namespace rw.dll
 					// quantity switch below.
 					switch (techListRpt.arrTechList[pDocSet.iRec].ItemTypeID)
 					{
-						case 1:
+						case cLabor.LaborType:
 							stmp = rw.dll.Properties.ResourcesPrint.pLabor;
 							break;
 
-						case 2:
+						case cPart.PartType:
 							stmp = rw.dll.Properties.ResourcesPrint.pPart;
 							break;
 
-						case 3:
+						case cSublet.SubletType:
 							stmp = rw.dll.Properties.ResourcesPrint.pSublet;
 							break;
 
-						case 4:
+						case cFluid.FluidType:
 							stmp = rw.dll.Properties.ResourcesPrint.pFluid;
 							break;
 
-						case 6:
+						case cTire.TireType:
 							stmp = rw.dll.Properties.ResourcesPrint.pTire;
 							break;
 					}
@@ -522,23 +522,23 @@ namespace rw.dll
 					// tire quantity in default format. Sublet shows nothing.
 					switch (techListRpt.arrTechList[pDocSet.iRec].ItemTypeID)
 					{
-						case 1:
+						case cLabor.LaborType:
 							stmp = techListRpt.arrTechList[pDocSet.iRec].HrsQty.ToString("f");
 							break;
 
-						case 2:
+						case cPart.PartType:
 							stmp = techListRpt.arrTechList[pDocSet.iRec].HrsQty.ToString();
 							break;
 
-						case 3:
+						case cSublet.SubletType:
 							stmp = "";
 							break;
 
-						case 4:
+						case cFluid.FluidType:
 							stmp = techListRpt.arrTechList[pDocSet.iRec].HrsQty.ToString("0.000");
 							break;
 
-						case 6:
+						case cTire.TireType:
 							stmp = techListRpt.arrTechList[pDocSet.iRec].HrsQty.ToString();
 							break;
 					}

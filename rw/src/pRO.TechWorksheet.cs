@@ -538,7 +538,7 @@ namespace rw.dll
 								{
 									// Items with ItemTypeID 2 show the raw quantity. Everything
 									// else shows two decimals, for example 1.5 becomes 1.50.
-									if (roPart[iRecP].ItemTypeID == 2)
+									if (roPart[iRecP].ItemTypeID == cPart.PartType)
 										s = "___" + roPart[iRecP].Qty;
 									else
 										s = "___" + roPart[iRecP].Qty.ToString("f");
