@@ -95,8 +95,7 @@ namespace rw.dll
         /// <returns>SQL query</returns>
         private string GetROHxSQL(int CID, int CompanyID, int VehicleID)
         {
-            string strQuery = "SELECT tblROList.CompanyID, tblROList.ROListID, EstID, ROID, DateOut, MileageOut, LaborR, PartsR, SubletR, FluidsR, TiresR, Total FROM tblROList INNER JOIN tblROListDet ON tblROList.CID = tblROListDet.CID AND tblROList.CompanyID = tblROListDet.CompanyID AND tblROList.ROListID = tblROListDet.ROListID WHERE tblROList.CID = " + CID + " AND CustCoID = " + CompanyID + " AND VehicleID = " + VehicleID + " ORDER BY DatePosted, ROListID";
-            return strQuery;
+            return "SELECT tblROList.CompanyID, tblROList.ROListID, EstID, ROID, DateOut, MileageOut, LaborR, PartsR, SubletR, FluidsR, TiresR, Total FROM tblROList INNER JOIN tblROListDet ON tblROList.CID = tblROListDet.CID AND tblROList.CompanyID = tblROListDet.CompanyID AND tblROList.ROListID = tblROListDet.ROListID WHERE tblROList.CID = " + CID + " AND CustCoID = " + CompanyID + " AND VehicleID = " + VehicleID + " ORDER BY DatePosted, ROListID";
         }
 
         /// <summary>

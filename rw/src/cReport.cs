@@ -278,8 +278,7 @@ namespace rw.dll
             {
                 sCatID = " AND ReportCatID = " + CatID;
             }
-            string sql = "SELECT ReportID, ReportCatID, Title, Code, PrintRpt, ExportRpt, Labels, ML, ShowAddPhone, ShowTechServWri, ShowTechOpt, ShowGroup, ShowSelCrit, SelCrit1, SelCrit2, SelCrit3, SelCrit4, SelCrit5, SelCritDef, AccessLevel, Def FROM tbl_Reports WHERE CID = " + CID + " AND Show <> 0 " + sCatID + " ORDER BY ReportCatID, Pos, Code";
-            return sql;
+            return "SELECT ReportID, ReportCatID, Title, Code, PrintRpt, ExportRpt, Labels, ML, ShowAddPhone, ShowTechServWri, ShowTechOpt, ShowGroup, ShowSelCrit, SelCrit1, SelCrit2, SelCrit3, SelCrit4, SelCrit5, SelCritDef, AccessLevel, Def FROM tbl_Reports WHERE CID = " + CID + " AND Show <> 0 " + sCatID + " ORDER BY ReportCatID, Pos, Code";
         }
 
         public bool PopReportDGV(int CID, ref DataSet ds, ref DataView dv, int CatID, OleDbConnection cnn)

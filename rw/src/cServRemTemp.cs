@@ -293,8 +293,7 @@ namespace rw.dll
                 }
             }
 
-            string SelSQL = "SELECT ServRemTempID, Title FROM tbl_ServRemTemp " + SQLSelCrit;
-            return SelSQL;
+            return "SELECT ServRemTempID, Title FROM tbl_ServRemTemp " + SQLSelCrit;
         }
 
         /// <summary>

@@ -339,8 +339,7 @@ namespace rw.dll
 			{
 				WhereSQL = " WHERE" + WhereSQL.Substring(4);
 			}
-			string sql = "SELECT DISTINCT tblSublet.SubletID, CompanyID, Title, CoName, Retail FROM (tblSublet INNER JOIN tblSubletStat ON (tblSublet.CID = tblSubletStat.CID AND tblSublet.SubletID = tblSubletStat.SubletID)) LEFT JOIN tblSupplier ON tblSubletStat.SupplierID = tblSupplier.SupplierID " + WhereSQL;
-			return sql;
+			return "SELECT DISTINCT tblSublet.SubletID, CompanyID, Title, CoName, Retail FROM (tblSublet INNER JOIN tblSubletStat ON (tblSublet.CID = tblSubletStat.CID AND tblSublet.SubletID = tblSubletStat.SubletID)) LEFT JOIN tblSupplier ON tblSubletStat.SupplierID = tblSupplier.SupplierID " + WhereSQL;
 		}
 		public bool PopSubletDGV(int CID, int CompanyID, ref DataSet ds, ref DataView dv, bool AllLoc, ref string sql, OleDbConnection cnn)
 		{
@@ -595,8 +594,7 @@ namespace rw.dll
 		}
 		private string GetSubletStatSQL(int CID, int SubletID)
 		{
-			string sql = "SELECT * FROM tblSubletStat WHERE CID = " + CID + " AND SubletID = " + SubletID + " ORDER BY CompanyID";
-			return sql;
+			return "SELECT * FROM tblSubletStat WHERE CID = " + CID + " AND SubletID = " + SubletID + " ORDER BY CompanyID";
 		}
 		public void PopSubletStatGV(int CID, int SubletID, GridView gv, OleDbConnection cnn, ref string err)
 		{

@@ -214,10 +214,7 @@ namespace rw.dll
 
 		public string GetVehPhotoPicFileName(VehiclePhotoPic pic)
 		{
-			string FileName = null;
-
-			FileName = pic.CID + "-" + pic.CompanyID + "-" + pic.VehPhotoID + ".png";
-			return FileName;
+			return pic.CID + "-" + pic.CompanyID + "-" + pic.VehPhotoID + ".png";
 		}
 	}
 

@@ -67,20 +67,16 @@ namespace rw.dll
 
         public bool CheckDupSMS(int CID, int SMSID, string Carrier, OleDbConnection cnn, bool Web, ref string err)
         {
-            bool bRet = false;
             string sql = "SELECT * FROM tbl_SMS WHERE CID = " + CID + " AND " + "Carrier = " + "'" +
                          (Carrier ?? "").Replace("'", "''") + "' AND NOT SMSID = " + SMSID + "";
-            bRet = pub.sdr_sql.CheckSQLTrue(CID, sql, cnn, Web, ref err);
-            return bRet;
+            return pub.sdr_sql.CheckSQLTrue(CID, sql, cnn, Web, ref err);
         }
 
         public bool CheckDupURLString(int CID, int SMSID, string URLString, OleDbConnection cnn, bool Web, ref string err)
         {
-            bool bRet = false;
             string sql = "SELECT * FROM tbl_SMS WHERE CID = " + CID + " AND " + "URLString = " + "'" +
                          (URLString ?? "").Replace("'", "''") + "' AND NOT SMSID = " + SMSID + "";
-            bRet = pub.sdr_sql.CheckSQLTrue(CID, sql, cnn, Web, ref err);
-            return bRet;
+            return pub.sdr_sql.CheckSQLTrue(CID, sql, cnn, Web, ref err);
         }
 
         public bool DeleteSMS(int CID, int SMSID, OleDbConnection cnn, bool Web, ref string err)
