@@ -193,7 +193,7 @@ namespace rw.dll {
                     PD = new System.Drawing.Printing.PrintDocument();
 				    // Landscape is set before SetUpDocument, so the counting pass and the printing
 				    // pass measure the same page width. The RO report places columns as far right
-				    // as top+850.
+				    // as left+850.
 				    PD.DefaultPageSettings.Landscape=true;
 				    PD.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pDocROExport_PrintPage);	
                     pub.pPrint.SetUpDocument(PD, ref this.pDocSet, Web);
@@ -328,14 +328,11 @@ namespace rw.dll {
 			    string text=null;
 			    bool stopPrint=false,pageExit=false;
                 RectangleF rect=new RectangleF(); 
-                int left=0, right=0, top=0, bottom=0;
-                // SetMargins fills the four values by ref and can also change r. In this handler y
-                // starts from "left" and is checked against "right", while x positions are
-                // measured from "top" and "bottom". So left and right act as the vertical limits,
-                // and top and bottom act as the horizontal ones.
-                pub.pPrint.SetMargins(pDocSet, ref left, ref right, ref top, ref bottom, ref r, e); 
-                y=left;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, top, y, e);
+                int top=0, bottom=0, left=0, right=0;
+                // SetMargins fills the four values by ref and can also change r.
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref r, e); 
+                y=top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 // PreExport switches both the title and the set of columns: status, export date
                 // and batch in one case, estimate, RO and CT numbers in the other.
                 if (acctExpCreditRpt.PreExport) {
@@ -344,51 +341,51 @@ namespace rw.dll {
                     text=Properties.ResourcesPrint.pCreditMemoExport;
                 }
 			    pDocSet.title=text;
-			    pub.pPrint.PrintReportHeader(ref pDocSet, top, bottom, ref y, r, e); 
+			    pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, r, e); 
 
 			    y+=r*2;
 				text=Properties.ResourcesPrint.pDate;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pCreditMemoNo;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 if (acctExpCreditRpt.PreExport) {
 				    text=Properties.ResourcesPrint.pStatus;
-				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pExportDate;
-				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pExportBatchNo;
 				    // Right-aligned columns go through pub.print.pdf, which takes the PDF flag, so
 				    // the same offset can place text differently in PDF output.
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 } else {
 				    text=Properties.ResourcesPrint.pEstNo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pRONo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pCTNo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
 				text=Properties.ResourcesPrint.pAccountNo;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+430, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+430, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pItem;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pItemAmt;
-				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pTotalD;
-				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    y+=r;
 
-			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    while (!stopPrint) {
                     if (pageExit) break;
 				    // A supplier heading is printed only when the supplier changes from the last
@@ -403,7 +400,7 @@ namespace rw.dll {
 					    else {
 						    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].supp.CoName;
 					    }
-					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    // This is stored before the look-ahead further down, which compares the
 					    // next record with it to decide where the group ends.
 					    SaveSuppID = acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].supp.SupplierID;
@@ -411,37 +408,37 @@ namespace rw.dll {
 				    }
 
 				    text=pub.sr.FormatDate(acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].Date);
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].CreditNo;
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    if (acctExpCreditRpt.PreExport) {
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].AcctExport.ToString();
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].AcctExportDate;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].AcctBatchNo.ToString();
-					    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    } else {
 					    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].Stock) {
 						    text=Properties.ResourcesPrint.pStock;
-						    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    } else {
 						    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].EstID != 0) {
 							    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].EstID.ToString();
-							    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+							    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						    }
 					    }
 					    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].ROID != 0) {
 						    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].ROID.ToString();
-						    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    }
 					    if (acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].CTID != 0) {
 						    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].CTID.ToString();
-						    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    }
 				    }
 
@@ -453,13 +450,13 @@ namespace rw.dll {
 				    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 					    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 				    }
-				    // The account number is drawn into a 145-wide box from top+430, so it stays
-				    // clear of the item text at top+580.
-				    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+				    // The account number is drawn into a 145-wide box from left+430, so it stays
+				    // clear of the item text at left+580.
+				    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pAP;
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    // An AcctExport value of 2 prints the never-export text in place of the
 				    // amount.
@@ -470,7 +467,7 @@ namespace rw.dll {
 					    // decimals, for example 1234.5 becomes "1234.50".
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].Total.ToString("f");
 				    }
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=r;
 
 				    // An allocation line is drawn only for a category whose count is not zero.
@@ -481,14 +478,14 @@ namespace rw.dll {
 					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pLabor;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].LaborTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -497,14 +494,14 @@ namespace rw.dll {
 					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pParts;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].PartTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -513,14 +510,14 @@ namespace rw.dll {
 					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pSublet;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].SubletTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -529,14 +526,14 @@ namespace rw.dll {
 					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pFluids;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].FluidTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -545,14 +542,14 @@ namespace rw.dll {
 					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pMiscParts;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].MPTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -561,14 +558,14 @@ namespace rw.dll {
 					    if (acctExpCreditRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpCreditRpt.acctExpSet.acct.AcctNoDelim+acctExpCreditRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pTires;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec].TireTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -579,20 +576,20 @@ namespace rw.dll {
 				    // the next record has a different supplier.
 				    if ((pDocSet.iRec == maxR)
 				    || acctExpCreditRpt.arrAcctExpCredit[pDocSet.iRec+1].supp.SupplierID != SaveSuppID) {
-					    pub.print.DrawLine(pub.print.DrawPen, bottom-pub.print.pdf(130,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, right-pub.print.pdf(130,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    // suppTotals is read by group position, not by SupplierID, so it needs
 					    // exactly one entry per supplier group, in the same order as the records.
 					    text=Properties.ResourcesPrint.pTotalDC+"  "+acctExpCreditRpt.suppTotals[iSuppCount].Total.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
-					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    iSuppCount++;
 				    }
                     // A new page is started once y comes within two rows of the bottom limit,
                     // unless this is the last record. With r of 17 that is 34 units.
                     // PrintContOnNext sets stopPrint, which ends this page event.
-                    if (y >= right-r*2 && pDocSet.iRec != maxR) {
-					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, top, bottom, ref y, r, e);
+                    if (y >= bottom-r*2 && pDocSet.iRec != maxR) {
+					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, left, right, ref y, r, e);
 			        } else {
 				        stopPrint=false;
 			        }
@@ -600,10 +597,10 @@ namespace rw.dll {
 				    if (pDocSet.iRec != maxR) pDocSet.iRec++;
 				    else {
 					    //print end of report total
-					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7), y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 					    text=Properties.ResourcesPrint.pGTotalDC+"  "+acctExpCreditRpt.GrandTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    y+=r;
 					    // Both group fields are reset after the grand total. The counting pass and
@@ -613,7 +610,7 @@ namespace rw.dll {
 					    iSuppCount=0;
 					    // FinishPrint receives pageExit by ref. Once it is set, the loop ends and
 					    // SetNextPage stops further pages.
-					    pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, false, top, bottom, y, e);
+					    pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, false, left, right, y, e);
 				    }
 			    }
 			    // SetNextPage decides from pageExit whether the document asks for another page.
@@ -633,49 +630,49 @@ namespace rw.dll {
                 int y=0, r=17, maxR=acctExpCustRpt.arrCust.Length-1;
 			    string text=null;
 			    bool stopPrint=false,pageExit=false;
-                int left=0, right=0, top=0, bottom=0;
-                pub.pPrint.SetMargins(pDocSet, ref left, ref right, ref top, ref bottom, ref r, e); 
-                y=left;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, top, y, e);
+                int top=0, bottom=0, left=0, right=0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref r, e); 
+                y=top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 pDocSet.title=Properties.ResourcesPrint.pCustExport;
-			    pub.pPrint.PrintReportHeader(ref pDocSet, top, bottom, ref y, r, e); 
+			    pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, r, e); 
 
 			    // The count shows the full array length on every page, not the rows on this page.
 			    text=Properties.ResourcesPrint.pCountC+acctExpCustRpt.arrCust.Length;
-			    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			    y+=r*2;
 				text=Properties.ResourcesPrint.pCust;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// HxRpt adds the export date and batch columns and moves the status column from
-				// top+400 to top+300.
+				// left+400 to left+300.
 				if (acctExpCustRpt.HxRpt) {
 					text=Properties.ResourcesPrint.pStatus;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					text=Properties.ResourcesPrint.pAcctDate;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					text=Properties.ResourcesPrint.pAcctBatchNo;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				} else {
 					text=Properties.ResourcesPrint.pStatus;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				}
 			    y+=r;
 
-			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    while (!stopPrint) {
                     if (pageExit) break;
 				    // GetCustString takes FirstLast, which selects how the customer name is
 				    // formed.
 				    text=pub.cCust.GetCustString(acctExpCustRpt.arrCust[pDocSet.iRec],acctExpCustRpt.FirstLast);
 				    RectangleF rect=new RectangleF(); 
-				    rect.X=top; rect.Y=y;
+				    rect.X=left; rect.Y=y;
                     if (acctExpCustRpt.HxRpt) {
-                        // The name box is 290 wide when the status column is at top+300 and 390
-                        // wide when it is at top+400, so the name stays clear of the status
+                        // The name box is 290 wide when the status column is at left+300 and 390
+                        // wide when it is at left+400, so the name stays clear of the status
                         // column.
                         rect.Width=290;
                     } else {
@@ -686,23 +683,23 @@ namespace rw.dll {
 
 				    if (acctExpCustRpt.HxRpt) {
 					    text=acctExpCustRpt.arrCust[pDocSet.iRec].AcctExport.ToString();
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCustRpt.arrCust[pDocSet.iRec].AcctExportDate;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpCustRpt.arrCust[pDocSet.iRec].AcctBatchNo.ToString();
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    } else {
 					    text=acctExpCustRpt.arrCust[pDocSet.iRec].AcctExportStatus;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    }
 
 				    y+=r;
                     // The break test matches the other handlers: two rows above the bottom limit,
                     // never on the last record.
-                    if (y >= right-r*2 && pDocSet.iRec != maxR) {
-					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, top, bottom, ref y, r, e);
+                    if (y >= bottom-r*2 && pDocSet.iRec != maxR) {
+					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, left, right, ref y, r, e);
 			        } else {
 				        stopPrint=false;
 			        }
@@ -710,7 +707,7 @@ namespace rw.dll {
 				    else {
 				        // The true argument differs from the grouped reports, which pass false; it
 				        // is passed on to FinishPrint.
-				        pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, true, top, bottom, y, e);
+				        pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, true, left, right, y, e);
 			        }
 			    }
 			    pub.pPrint.SetNextPage(ref pDocSet, pageExit, e);
@@ -731,15 +728,15 @@ namespace rw.dll {
                 int y=0, r=17, maxR=acctExpPayRpt.arrPay.Length-1; 
 			    string text=null;
 			    bool stopPrint=false,pageExit=false;
-			    int left=0, right=0, top=0, bottom=0;
-                pub.pPrint.SetMargins(pDocSet, ref left, ref right, ref top, ref bottom, ref r, e); 
-                y=left;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, top, y, e);
+			    int top=0, bottom=0, left=0, right=0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref r, e); 
+                y=top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 pDocSet.title=Properties.ResourcesPrint.pPayDetailExport;
-			    pub.pPrint.PrintReportHeader(ref pDocSet, top, bottom, ref y, r, e); 
+			    pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, r, e); 
 			
 			    text=Properties.ResourcesPrint.pCountC+acctExpPayRpt.arrPay.Length;
-				pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    // The cast truncates, so with r of 17 this adds 25 rather than 25.5.
 			    y+=(int)(r*1.5);
 
@@ -748,57 +745,57 @@ namespace rw.dll {
                 if (pDocSet.FirstPage) {
 			        //print allocation totals
 			        text=Properties.ResourcesPrint.pAcctDist;
-                    pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, top, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y+=(int)(r*1.5);
 				    text=Properties.ResourcesPrint.pAccount;
-				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=Properties.ResourcesPrint.pCredit;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=Properties.ResourcesPrint.pDebit;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=r;
-				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                     //Method
                     for (int j=0; j<=acctExpPayRpt.vals.payMethods.Length-1; j++) {
 					    // Each payment method is drawn with its amount in the right-hand column,
-					    // bottom. TotalAR is drawn in the column 100 to its left.
+					    // right. TotalAR is drawn in the column 100 to its left.
 					    text=acctExpPayRpt.vals.payMethods[j].payMethod.Title;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpPayRpt.vals.payMethods[j].Amount.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     //AR
 				    text=acctExpPayRpt.acctExpSet.acct.AR;
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=acctExpPayRpt.TotalAR.ToString("f");
-				    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=r;
-				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pTotalsDC;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    // The totals line shows TotalAR in both columns, so the block balances only
 				    // when the method amounts add up to TotalAR.
 				    text=acctExpPayRpt.TotalAR.ToString("f");
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=acctExpPayRpt.TotalAR.ToString("f");
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=(int)(r*1.5);
                 }
 
 			    //print ro details
 			    text=Properties.ResourcesPrint.pRODetails;
-                pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, top, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    y+=(int)(r*1.5);
 
 			    int iCount=0;
 			    // iCount stays 0 on every page and is passed on as it stands.
-			    pub.pCust.PrintPayDetailHeader(r, top, bottom, ref y, iCount, e);
+			    pub.pCust.PrintPayDetailHeader(r, left, right, ref y, iCount, e);
 
 			    while (!stopPrint) {
                     if (pageExit) break;
@@ -807,30 +804,30 @@ namespace rw.dll {
 				    // the records are ordered by payment method.
 				    if (SaveMethodID != acctExpPayRpt.arrPay[pDocSet.iRec].payMethod.PayMethodID) {
 					    if (pDocSet.iRec !=0) {
-						    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    }
 					    SaveMethodID=acctExpPayRpt.arrPay[pDocSet.iRec].payMethod.PayMethodID;
 				    }
 
-				    pub.pCust.PrintPayHxDetail(r, top, bottom, ref y, iCount, acctExpPayRpt.arrPay, pDocSet.iRec, acctExpPayRpt.FirstLast, acctExpPayRpt.ROComplete, e);
+				    pub.pCust.PrintPayHxDetail(r, left, right, ref y, iCount, acctExpPayRpt.arrPay, pDocSet.iRec, acctExpPayRpt.FirstLast, acctExpPayRpt.ROComplete, e);
 				    // Each detail row takes three units more than one row height, so with r of 17
 				    // it advances 20.
 				    y+=r+3;
 
-                    if (y >= right-r*2 && pDocSet.iRec != maxR) {
-					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, top, bottom, ref y, r, e);
+                    if (y >= bottom-r*2 && pDocSet.iRec != maxR) {
+					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, left, right, ref y, r, e);
 			        } else {
 				        stopPrint=false;
 			        }
 				    if (pDocSet.iRec != maxR) pDocSet.iRec++;
 				    else {
 					    //print end of report total
-					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    text=Properties.ResourcesPrint.pTotalDC;
-					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+700, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+700, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpPayRpt.TotalAR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    // SaveMethodID is cleared so the next pass starts again with 0 and draws
 					    // no line before the first record.
@@ -839,9 +836,9 @@ namespace rw.dll {
 					    text=Properties.ResourcesPrint.pPartialPayment;
 					    // The partial payment note is drawn two rows below the total in the small
 					    // font.
-					    pub.print.DrawStringR(text, pub.print.FONT_8, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_8, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-					    pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, false, top, bottom, y, e);
+					    pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, false, left, right, y, e);
 				    }
 			    }				
                 pub.pPrint.SetNextPage(ref pDocSet, pageExit, e);
@@ -865,244 +862,244 @@ namespace rw.dll {
 			    // TireProg selects the column width passed on to the detail header and rows.
 			    if (acctExpRORpt.TireProg) hxWd=38;		//tire width
 			    else hxWd=50;					        //service width
-			    int left=0, right=0, top=0, bottom=0;
-                pub.pPrint.SetMargins(pDocSet, ref left, ref right, ref top, ref bottom, ref r, e); 
-                y=left;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, top, y, e);
+			    int top=0, bottom=0, left=0, right=0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref r, e); 
+                y=top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 pDocSet.title=Properties.ResourcesPrint.pRODetailExport;
-			    pub.pPrint.PrintReportHeader(ref pDocSet, top, bottom, ref y, r, e); 
+			    pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, r, e); 
 			
 			    text=Properties.ResourcesPrint.pCountC+acctExpRORpt.arrROList.Length;
-				pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    y+=(int)(r*1.5);
 
                 if (pDocSet.FirstPage) {
 			        //print allocation totals
 			        text=Properties.ResourcesPrint.pAcctDist;
-                    pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, top, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y+=(int)(r*1.5);
 				    text=Properties.ResourcesPrint.pAccount;
-				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=Properties.ResourcesPrint.pCredit;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=Properties.ResourcesPrint.pDebit;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=r;
-				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     // A distribution line is drawn only for an account with a non-zero value. Zero
                     // amounts are left out, while negative amounts are still drawn. All these
                     // lines use the left-hand amount column.
                     if (acctExpRORpt.vals.PartsR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.PartsR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.PartsR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.LaborR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.LaborR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.LaborR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.SubletR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.SubletR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.SubletR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.FluidsR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.FluidsR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.FluidsR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.MiscPartsR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.MiscPartsR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.MiscPartsR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.HazWasteR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.HazWasteR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.HazWasteR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.Var1R !=0) {
                         text=acctExpRORpt.acctExpSet.acct.Var1R;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.Var1R.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.Var2R !=0) {
                         text=acctExpRORpt.acctExpSet.acct.Var2R;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.Var2R.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.Var3R !=0) {
                         text=acctExpRORpt.acctExpSet.acct.Var3R;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.Var3R.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.Var4R !=0) {
                         text=acctExpRORpt.acctExpSet.acct.Var4R;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.Var4R.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.Var5R !=0) {
                         text=acctExpRORpt.acctExpSet.acct.Var5R;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.Var5R.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.TiresR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.TiresR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.TiresR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.RdHazR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.RdHazR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.RdHazR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.StDispR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.StDispR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.StDispR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.DispFeeR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.DispFeeR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.DispFeeR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.FETR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.FETR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.FETR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.TireVarR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.TireVarR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.TireVarR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.Discount !=0) {
                         text=acctExpRORpt.acctExpSet.acct.Discount;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.Discount.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
                     if (acctExpRORpt.vals.SalesTax !=0) {
                         text=acctExpRORpt.acctExpSet.acct.SalesTax;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.vals.SalesTax.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
-                    // AR is the only distribution line drawn in the right-hand column, bottom,
+                    // AR is the only distribution line drawn in the right-hand column, right,
                     // while the others sit 100 to its left.
                     if (acctExpRORpt.TotalAR !=0) {
                         text=acctExpRORpt.acctExpSet.acct.AR;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpRORpt.TotalAR.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
                     }
 
-				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=Properties.ResourcesPrint.pTotalsDC;
-				    // The totals label is placed at top+850, which needs the landscape width set
+				    // The totals label is placed at left+850, which needs the landscape width set
 				    // in PrintROExport.
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+850, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+850, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    text=acctExpRORpt.TotalAR.ToString("f");
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right-pub.print.pdf(100,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    // The same TotalAR is drawn in both total columns.
 				    text=acctExpRORpt.TotalAR.ToString("f");
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=(int)(r*1.5);
                 }
 
 			    //print ro details
 			    text=Properties.ResourcesPrint.pRODetails;
-                pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, top, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(text, pub.print.FONT_10_BOLD_UNDER, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    y+=(int)(r*1.5);
 
 			    int iCount=0;
                 // iCount is passed by ref to the header, and its result is then passed to every
                 // detail row.
-                pub.pRO.PrintSalesHxDetailHeader(r, top, bottom, ref y, ref iCount, hxWd, e);
+                pub.pRO.PrintSalesHxDetailHeader(r, left, right, ref y, ref iCount, hxWd, e);
 			    while (!stopPrint) {
                     if (pageExit) break;
                     // Each call draws rows and advances the record itself. The loop ends only
                     // through stopPrint or pageExit set by that call.
-                    pub.pRO.PrintSalesHxDetail(r, top, bottom, right, ref y, iCount, hxWd, ref stopPrint, ref pageExit, acctExpRORpt.arrROList, maxR, e);
+                    pub.pRO.PrintSalesHxDetail(r, left, right, bottom, ref y, iCount, hxWd, ref stopPrint, ref pageExit, acctExpRORpt.arrROList, maxR, e);
                 }			
                 pub.pPrint.SetNextPage(ref pDocSet, pageExit, e);
 			    return;
@@ -1122,69 +1119,69 @@ namespace rw.dll {
 			    string text=null;
 			    bool stopPrint=false,pageExit=false;
                 RectangleF rect=new RectangleF(); 
-                int left=0, right=0, top=0, bottom=0;
-                pub.pPrint.SetMargins(pDocSet, ref left, ref right, ref top, ref bottom, ref r, e); 
-                y=left;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, top, y, e);
+                int top=0, bottom=0, left=0, right=0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref r, e); 
+                y=top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 pDocSet.title=Properties.ResourcesPrint.pSuppExport;
-			    pub.pPrint.PrintReportHeader(ref pDocSet, top, bottom, ref y, r, e); 
+			    pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, r, e); 
 
 			    text=Properties.ResourcesPrint.pCountC+acctExpSuppRpt.arrSupp.Length;
-			    pub.print.DrawStringL(text, pub.print.FONT_10, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			    pub.print.DrawStringL(text, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 			    y+=r*2;
 				text=Properties.ResourcesPrint.pSupp;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				if (acctExpSuppRpt.HxRpt) {
 					text=Properties.ResourcesPrint.pStatus;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					text=Properties.ResourcesPrint.pAcctDate;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					text=Properties.ResourcesPrint.pAcctBatchNo;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				} else {
 					text=Properties.ResourcesPrint.pStatus;
-					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				}
 			    y+=r;
 
-			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    while (!stopPrint) {
                     if (pageExit) break;
 				    text=acctExpSuppRpt.arrSupp[pDocSet.iRec].CoName;
 				    // The name box is 200 wide so long names stop before the first status column
-				    // at top+300.
-				    rect.X=top; rect.Y=y; rect.Width=200; rect.Height=r;
+				    // at left+300.
+				    rect.X=left; rect.Y=y; rect.Width=200; rect.Height=r;
 				    pub.print.DrawStringL(text, pub.print.FONT_10, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    if (acctExpSuppRpt.HxRpt) {
 					    text=acctExpSuppRpt.arrSupp[pDocSet.iRec].stat[0].AcctExport.ToString();
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+300, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpSuppRpt.arrSupp[pDocSet.iRec].stat[0].AcctExportDate;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpSuppRpt.arrSupp[pDocSet.iRec].stat[0].AcctBatchNo.ToString();
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    } else {
 					    text=acctExpSuppRpt.arrSupp[pDocSet.iRec].stat[0].AcctExportStatus;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    }
 
 				    y+=r;
                     // Same page break rule as the customer report: two rows above the bottom
                     // limit, never on the last record.
-                    if (y >= right-r*2 && pDocSet.iRec != maxR) {
-					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, top, bottom, ref y, r, e);
+                    if (y >= bottom-r*2 && pDocSet.iRec != maxR) {
+					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, left, right, ref y, r, e);
 			        } else {
 				        stopPrint=false;
 			        }
 				    if (pDocSet.iRec != maxR)  pDocSet.iRec++;
 				    else {
-				        pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, true, top, bottom, y, e);
+				        pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, true, left, right, y, e);
 			        }
 			    }
 			    pub.pPrint.SetNextPage(ref pDocSet, pageExit, e);
@@ -1205,60 +1202,60 @@ namespace rw.dll {
 			    string text=null;
 			    bool stopPrint=false,pageExit=false;
                 RectangleF rect=new RectangleF(); 
-                int left=0, right=0, top=0, bottom=0;
-                pub.pPrint.SetMargins(pDocSet, ref left, ref right, ref top, ref bottom, ref r, e); 
-                y=left;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, top, y, e);
+                int top=0, bottom=0, left=0, right=0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref r, e); 
+                y=top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 if (acctExpInvRpt.PreExport) {
                     pDocSet.title=Properties.ResourcesPrint.pSuppInvoicePreExport;
                 } else {
                     pDocSet.title=Properties.ResourcesPrint.pSuppInvoiceExport;
                 }
-			    pub.pPrint.PrintReportHeader(ref pDocSet, top, bottom, ref y, r, e); 
+			    pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, r, e); 
 
 			    y+=r*2;
 				text=Properties.ResourcesPrint.pDate;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pInvNo;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 		        // HxRpt selects the status, export date and batch columns, while PreExport selects
 		        // only the title.
 		        if (acctExpInvRpt.HxRpt) {
 				    text=Properties.ResourcesPrint.pStatus;
-				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pExportDate;
-				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pExportBatchNo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 } else {
 				    text=Properties.ResourcesPrint.pEstNo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pRONo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pCTNo;
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, top+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, left+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
 				text=Properties.ResourcesPrint.pAccountNo;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+430, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+430, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pItem;
-				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pItemAmt;
-				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				text=Properties.ResourcesPrint.pTotalD;
-				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    y+=r;
 
-			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+			    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 			    while (!stopPrint) {
                     if (pageExit) break;
 				    // With iRec at 0 the first supplier heading is always drawn, even if
@@ -1271,43 +1268,43 @@ namespace rw.dll {
 					    else {
 						    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].supp.CoName;
 					    }
-					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, top, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    SaveSuppID = acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].supp.SupplierID;
 					    y+=r;
 				    }
 
 				    text=pub.sr.FormatDate(acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].Date);
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left+10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].InvNo;
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left+80, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    if (acctExpInvRpt.HxRpt) {
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].AcctExport.ToString();
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].AcctExportDate;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].AcctBatchNo.ToString();
-					    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(425,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    } else {
 					    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].Stock) {
 						    text=Properties.ResourcesPrint.pStock;
-						    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    } else {
 						    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].EstID != 0) {
 							    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].EstID.ToString();
-							    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+							    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(250,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						    }
 					    }
 					    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].ROID != 0) {
 						    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].ROID.ToString();
-						    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(330,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    }
 					    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].CTID != 0) {
 						    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].CTID.ToString();
-						    pub.print.DrawStringR(text, pub.print.FONT_10, top+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, left+pub.print.pdf(410,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    }
 				    }
 
@@ -1316,11 +1313,11 @@ namespace rw.dll {
 				    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 					    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 				    }
-				    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+				    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 				    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    text=Properties.ResourcesPrint.pAP;
-				    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				    // An AcctExport value of 2 prints the never-export text in place of the total.
 				    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].AcctExport == 2) {
@@ -1328,7 +1325,7 @@ namespace rw.dll {
 				    } else {
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].Total.ToString("f");
 				    }
-				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				    y+=r;
 				    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].PartCount !=0) {
 					    //Parts
@@ -1336,14 +1333,14 @@ namespace rw.dll {
 					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pParts;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].PartTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -1353,14 +1350,14 @@ namespace rw.dll {
 					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pSublet;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].SubletTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -1370,14 +1367,14 @@ namespace rw.dll {
 					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pFluids;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].FluidTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
@@ -1389,14 +1386,14 @@ namespace rw.dll {
 					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pMiscParts;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].Total.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    } else {
 					    if (acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].MPCount !=0) {
@@ -1405,14 +1402,14 @@ namespace rw.dll {
 						    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 							    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 						    }
-						    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+						    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 						    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 						    text=Properties.ResourcesPrint.pMiscParts;
-						    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 						    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].MPTotal.ToString("f");
-						    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						    y+=r;
 					    }
 				    }
@@ -1423,50 +1420,50 @@ namespace rw.dll {
 					    if (acctExpInvRpt.acctExpSet.acct.UseCoGLID) {
 						    text=text+acctExpInvRpt.acctExpSet.acct.AcctNoDelim+acctExpInvRpt.acctExpSet.acct.GLID;
 					    }
-					    rect.X=top+430; rect.Y=y; rect.Width=145; rect.Height=r;
+					    rect.X=left+430; rect.Y=y; rect.Width=145; rect.Height=r;
 					    pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, rect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=Properties.ResourcesPrint.pTires;
-					    pub.print.DrawStringL(text, pub.print.FONT_10, top+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringL(text, pub.print.FONT_10, left+580, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    text=acctExpInvRpt.arrAcctExpInv[pDocSet.iRec].TireTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10, bottom-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10, right-pub.print.pdf(80,pDocSet.PDF,7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 				    }
 
 				    //print last line of supplier section
 				    if ((pDocSet.iRec==maxR)
 				    || acctExpInvRpt.arrAcctExpInv[pDocSet.iRec+1].supp.SupplierID != SaveSuppID) {
-					    pub.print.DrawLine(pub.print.DrawPen, bottom-pub.print.pdf(130,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, right-pub.print.pdf(130,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    // suppTotals must hold one entry per supplier group, in record order,
 					    // because iSuppCount counts groups as they close.
 					    text=Properties.ResourcesPrint.pTotalDC+"  "+acctExpInvRpt.suppTotals[iSuppCount].Total.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
-					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7),y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7),y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    iSuppCount++;
 				    }
                     // The break comes five rows above the bottom limit, 85 units with r of 17,
                     // because one invoice can add a heading, up to six allocation rows and a
                     // subtotal.
-                    if (y >= right-r*5 && pDocSet.iRec != maxR) {
-					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, top, bottom, ref y, r, e);
+                    if (y >= bottom-r*5 && pDocSet.iRec != maxR) {
+					    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref stopPrint, left, right, ref y, r, e);
 			        } else {
 				        stopPrint=false;
 			        }
 				    if (pDocSet.iRec != maxR) pDocSet.iRec++;
 				    else {
 					    //print end of report total
-					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(top,pDocSet.PDF,7), y, bottom, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left,pDocSet.PDF,7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					    y+=r;
 					    text=Properties.ResourcesPrint.pGTotalDC+"  "+acctExpInvRpt.GrandTotal.ToString("f");
-					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, bottom, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					    pub.print.DrawStringR(text, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					    // Group state is cleared after the grand total so the next pass starts
 					    // with no supplier and the first subtotal slot.
 					    SaveSuppID=0;
 					    iSuppCount=0;
-					    pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, false, top, bottom, y, e);
+					    pub.pPrint.FinishPrint(ref pDocSet, ref pageExit, false, left, right, y, e);
 				    }
 			    }
 			    pub.pPrint.SetNextPage(ref pDocSet, pageExit, e);

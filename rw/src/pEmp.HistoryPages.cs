@@ -29,18 +29,17 @@ namespace rw.dll
                     RecCount = servWriRpt.servWri.Length - 1;
                 }
 
-                int lm = 0;
-                int tm = 0;
-                int rm = 0;
-                int bm = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
                 // SetMargins overwrites every margin and LineHeight, so the 17 above only holds if
                 // SetMargins leaves LineHeight alone.
-                pub.pPrint.SetMargins(pDocSet, ref lm, ref tm, ref rm, ref bm, ref LineHeight, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref LineHeight, e);
 
-                // The top of the page starts from lm, the left margin, not from tm, so changing
-                // the left margin also moves the first printed line down.
-                y = lm;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, rm, y, e);
+                // The first printed line starts at the top margin.
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 // The title resource is picked from two flags: WIP (in-progress vs. finished) and
                 // Summ (summary vs. detail). That gives four titles.
@@ -70,12 +69,10 @@ namespace rw.dll
                 // The title has to be set before PrintReportHeader, because the header reads it
                 // from pDocSet.
                 pDocSet.title = s;
-                pub.pPrint.PrintReportHeader(ref pDocSet, rm, bm, ref y, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, LineHeight, e);
 
-                // lm is not passed here. The header's first two parameters receive rm and bm,
-                // which PrintServWriHeaders names lm and rm, so its "left" column base is this
-                // page's right margin value.
-                PrintServWriHeaders(LineHeight, rm, bm, ref y, e);
+                // PrintServWriHeaders takes the left and right margins as its lm and rm.
+                PrintServWriHeaders(LineHeight, left, right, ref y, e);
 
                 // Detail mode leaves one blank line under the column headers before the first row.
                 if (!Summ)
@@ -89,7 +86,7 @@ namespace rw.dll
                 {
                     y += LineHeight;
                     s = rw.dll.Properties.ResourcesPrint.pNoServWriDet;
-                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
@@ -102,7 +99,7 @@ namespace rw.dll
                             break;
                         }
 
-                        PrintServWriDetail(LineHeight, rm,bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                        PrintServWriDetail(LineHeight, left,right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                     }
 
                     // This reports to the print system, through pDocSet, whether another page
@@ -138,14 +135,14 @@ namespace rw.dll
                     RecCount = techRpt.tech.Length - 1;
                 }
 
-                int lm = 0;
-                int tm = 0;
-                int rm = 0;
-                int bm = 0;
-                pub.pPrint.SetMargins(pDocSet, ref lm, ref tm, ref rm, ref bm, ref LineHeight, e);
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref LineHeight, e);
 
-                y = lm;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, rm, y, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 // When DR is set, a daily-report banner with the description prints above the
                 // title and pushes y down by one line plus 5. The title then ignores WIP, Summ and
@@ -153,7 +150,7 @@ namespace rw.dll
                 if (techRpt.DR)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pDailyReport + pDocSet.description;
-                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y += LineHeight + 5;
 
                     s = rw.dll.Properties.ResourcesPrint.pTechLaborComp;
@@ -240,7 +237,7 @@ namespace rw.dll
                 }
 
                 pDocSet.title = s;
-                pub.pPrint.PrintReportHeader(ref pDocSet, rm, bm, ref y, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, LineHeight, e);
 
                 // One blank line separates the report header from the column headers here. The
                 // service writer report gets its spacing inside PrintServWriHeaders instead.
@@ -251,15 +248,15 @@ namespace rw.dll
                 switch (techRpt.ReportType)
                 {
                     case 1:
-                        PrintTechLaborCommHeaders(LineHeight, rm, bm, ref y, e);
+                        PrintTechLaborCommHeaders(LineHeight, left, right, ref y, e);
                         break;
 
                     case 2:
-                        PrintTechLaborGPHeaders(LineHeight, rm, bm, ref y, e);
+                        PrintTechLaborGPHeaders(LineHeight, left, right, ref y, e);
                         break;
 
                     default:
-                        PrintTechLaborHeaders(LineHeight, rm, bm, ref y, e);
+                        PrintTechLaborHeaders(LineHeight, left, right, ref y, e);
                         break;
                 }
                 // Detail mode leaves one blank line under the column headers, as in the other
@@ -273,7 +270,7 @@ namespace rw.dll
                 {
                     y += LineHeight;
                     s = rw.dll.Properties.ResourcesPrint.pNoTechLaborComp;
-                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
@@ -289,15 +286,15 @@ namespace rw.dll
                         switch (techRpt.ReportType)
                         {
                             case 1:
-                                PrintTechLaborCommDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                                PrintTechLaborCommDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                                 break;
 
                             case 2:
-                                PrintTechLaborGPDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                                PrintTechLaborGPDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                                 break;
 
                             default:
-                                PrintTechLaborDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                                PrintTechLaborDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                                 break;
                         }
                     }
@@ -331,21 +328,21 @@ namespace rw.dll
                     RecCount = techRpt.tech.Length - 1;
                 }
 
-                int lm = 0;
-                int tm = 0;
-                int rm = 0;
-                int bm = 0;
-                pub.pPrint.SetMargins(pDocSet, ref lm, ref tm, ref rm, ref bm, ref LineHeight, e);
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref LineHeight, e);
 
-                y = lm;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, rm, y, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 // For a daily report, the banner goes above the title and the title is fixed,
                 // whatever WIP, Summ or ReportType say.
                 if (techRpt.DR)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pDailyReport + pDocSet.description;
-                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y += LineHeight + 5;
 
                     s = rw.dll.Properties.ResourcesPrint.pTechPartInst;
@@ -405,7 +402,7 @@ namespace rw.dll
                 }
 
                 pDocSet.title = s;
-                pub.pPrint.PrintReportHeader(ref pDocSet, rm, bm, ref y, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, LineHeight, e);
 
                 // The count is the full array length, not RecCount, so 3 rows print as 3. A null
                 // array prints 0.
@@ -419,17 +416,17 @@ namespace rw.dll
                 }
                 // The count line is drawn at the y left by the report header. The y += LineHeight
                 // * 3 below then leaves two blank lines before the column headers.
-                pub.print.DrawStringL(s, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 y += LineHeight * 3;
 
                 if (techRpt.ReportType == 1)
                 {
-                    PrintTechPartCommHeaders(LineHeight, rm, bm, ref y, e);
+                    PrintTechPartCommHeaders(LineHeight, left, right, ref y, e);
                 }
                 else
                 {
-                    PrintTechPartHeaders(LineHeight, rm, bm, ref y, e);
+                    PrintTechPartHeaders(LineHeight, left, right, ref y, e);
                 }
                 if (!Summ)
                 {
@@ -440,7 +437,7 @@ namespace rw.dll
                 {
                     y += LineHeight;
                     s = rw.dll.Properties.ResourcesPrint.pNoTechPartInst;
-                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
@@ -455,11 +452,11 @@ namespace rw.dll
                         // tests must stay identical so headers and rows agree.
                         if (techRpt.ReportType == 1)
                         {
-                            PrintTechPartCommDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                            PrintTechPartCommDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                         }
                         else
                         {
-                            PrintTechPartDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                            PrintTechPartDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                         }
                     }
 
@@ -492,19 +489,19 @@ namespace rw.dll
                     RecCount = techRpt.tech.Length - 1;
                 }
 
-                int lm = 0;
-                int tm = 0;
-                int rm = 0;
-                int bm = 0;
-                pub.pPrint.SetMargins(pDocSet, ref lm, ref tm, ref rm, ref bm, ref LineHeight, e);
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref LineHeight, e);
 
-                y = lm;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, rm, y, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 if (techRpt.DR)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pDailyReport + pDocSet.description;
-                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y += LineHeight + 5;
 
                     s = rw.dll.Properties.ResourcesPrint.pTechTireInst;
@@ -564,7 +561,7 @@ namespace rw.dll
                 }
 
                 pDocSet.title = s;
-                pub.pPrint.PrintReportHeader(ref pDocSet, rm, bm, ref y, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, LineHeight, e);
 
                 // The count shows the number of tire rows, tech.Length, or 0 when the array is
                 // null.
@@ -576,18 +573,18 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pTireHxCount + "0";
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, rm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // Two blank lines follow the count line before the column headers, matching the
                 // parts report.
                 y += LineHeight * 3;
 
                 if (techRpt.ReportType == 1)
                 {
-                    PrintTechTireCommHeaders(LineHeight, rm, bm, ref y, e);
+                    PrintTechTireCommHeaders(LineHeight, left, right, ref y, e);
                 }
                 else
                 {
-                    PrintTechTireHeaders(LineHeight, rm, bm, ref y, e);
+                    PrintTechTireHeaders(LineHeight, left, right, ref y, e);
                 }
                 if (!Summ)
                 {
@@ -598,7 +595,7 @@ namespace rw.dll
                 {
                     y += LineHeight;
                     s = rw.dll.Properties.ResourcesPrint.pNoTechTireInst;
-                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, rm, bm, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
@@ -611,11 +608,11 @@ namespace rw.dll
 
                         if (techRpt.ReportType == 1)
                         {
-                            PrintTechTireCommDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                            PrintTechTireCommDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                         }
                         else
                         {
-                            PrintTechTireDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                            PrintTechTireDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                         }
                     }
 
@@ -646,14 +643,14 @@ namespace rw.dll
                 bool NextPage = false;
                 bool StopPrinting = false;
 
-                int lm = 0;
-                int tm = 0;
-                int rm = 0;
-                int bm = 0;
-                pub.pPrint.SetMargins(pDocSet, ref lm, ref tm, ref rm, ref bm, ref LineHeight, e);
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref LineHeight, e);
 
-                y = lm;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, rm, y, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 if (Summ)
                 {
@@ -679,9 +676,9 @@ namespace rw.dll
                 }
 
                 pDocSet.title = s;
-                pub.pPrint.PrintReportHeader(ref pDocSet, rm, bm, ref y, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, LineHeight, e);
 
-                PrintTimeClockHeaders(LineHeight, rm, bm, ref y, e);
+                PrintTimeClockHeaders(LineHeight, left, right, ref y, e);
 
                 if (!Summ)
                 {
@@ -697,7 +694,7 @@ namespace rw.dll
                         break;
                     }
 
-                    PrintTimeClockDetail(LineHeight, rm, bm, tm, ref y, ref StopPrinting, ref NextPage, RecCount, e);
+                    PrintTimeClockDetail(LineHeight, left, right, bottom, ref y, ref StopPrinting, ref NextPage, RecCount, e);
                 }
 
                 pub.pPrint.SetNextPage(ref pDocSet, NextPage, e);

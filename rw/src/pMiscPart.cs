@@ -80,30 +80,30 @@ namespace rw.dll
 				string prt = null;
 				bool fin = false;
 				bool last = false;
-				int le = 0, to = 0, ri = 0, bo = 0;
+				int top = 0, bottom = 0, left = 0, right = 0;
 
-				pub.pPrint.SetMargins(pDocSet, ref le, ref to, ref ri, ref bo, ref fontHeight, e);
-				y = le;
-				pub.pPrint.PrintReturnLink(pDocSet.BackURL, ri, y, e);
+				pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref fontHeight, e);
+				y = top;
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
 				// print your title
 				pDocSet.title = rw.dll.Properties.ResourcesPrint.pMiscPartListTitle;
-				pub.pPrint.PrintReportHeader(ref pDocSet, ri, bo, ref y, fontHeight, e);
+				pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, fontHeight, e);
 
 				// print column headers
 				prt = rw.dll.Properties.ResourcesPrint.pMiscPartCount + mpRpt.arrMP.Length;
-				pub.print.DrawStringL(prt, pub.print.FONT_10, ri, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(prt, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + fontHeight * 2;
 				prt = rw.dll.Properties.ResourcesPrint.pTitle;
-				pub.print.DrawStringL(prt, pub.print.FONT_10_BOLD, ri, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(prt, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				if (mpRpt.PrintCost)
 				{
 					prt = rw.dll.Properties.ResourcesPrint.pCostD;
-					pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, bo - pub.print.pdf(300, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, right - pub.print.pdf(300, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				}
 				prt = rw.dll.Properties.ResourcesPrint.pRetailD;
-				pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, bo - pub.print.pdf(225, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, right - pub.print.pdf(225, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				
 				if (mpRpt.PrintCost)
 				{
@@ -112,20 +112,20 @@ namespace rw.dll
 					if (mpRpt.UseMargins)
 					{
 						prt = rw.dll.Properties.ResourcesPrint.pProfit;
-						pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, bo - pub.print.pdf(150, pDocSet.PDF, 7), y - fontHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, right - pub.print.pdf(150, pDocSet.PDF, 7), y - fontHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						prt = rw.dll.Properties.ResourcesPrint.pMargin;
 					}
 					else
 						prt = rw.dll.Properties.ResourcesPrint.pMarkup;
-					pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, bo - pub.print.pdf(150, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, right - pub.print.pdf(150, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				}
 
 				prt = rw.dll.Properties.ResourcesPrint.pLocked;
-				pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, bo - pub.print.pdf(75, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, right - pub.print.pdf(75, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				prt = rw.dll.Properties.ResourcesPrint.pUpdated;
-				pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, bo, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(prt, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + fontHeight;
-				pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(ri, pDocSet.PDF, 7), y, bo, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// enter the detail loop, the beginnning of the main print event
 				while (fin == false)
@@ -134,36 +134,36 @@ namespace rw.dll
 						break;
 
 					prt = mpRpt.arrMP[pDocSet.iRec].Title;
-					pub.print.DrawStringL(prt, pub.print.FONT_10, ri, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(prt, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					if (mpRpt.PrintCost)
 					{
 						prt = mpRpt.arrMP[pDocSet.iRec].Cost.ToString("f"); 
-						pub.print.DrawStringR(prt, pub.print.FONT_10, bo - pub.print.pdf(300, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(prt, pub.print.FONT_10, right - pub.print.pdf(300, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 
 					prt = mpRpt.arrMP[pDocSet.iRec].Retail.ToString("f");
-					pub.print.DrawStringR(prt, pub.print.FONT_10, bo - pub.print.pdf(225, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(prt, pub.print.FONT_10, right - pub.print.pdf(225, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					if (mpRpt.PrintCost)
 					{
 						// The same Markup value is printed whether the heading reads markup or
 						// margin.
 						prt = mpRpt.arrMP[pDocSet.iRec].Markup.ToString("0.0") + "%"; 
-						pub.print.DrawStringR(prt, pub.print.FONT_10, bo - pub.print.pdf(150, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(prt, pub.print.FONT_10, right - pub.print.pdf(150, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					if (mpRpt.arrMP[pDocSet.iRec].Locked)
 						prt = rw.dll.Properties.ResourcesPrint.pYesCap;
 					else
 						prt = rw.dll.Properties.ResourcesPrint.pNoCap;
-					pub.print.DrawStringR(prt, pub.print.FONT_10, bo - pub.print.pdf(75, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(prt, pub.print.FONT_10, right - pub.print.pdf(75, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					prt = pub.sr.FormatDate(mpRpt.arrMP[pDocSet.iRec].Updated);
-					pub.print.DrawStringR(prt, pub.print.FONT_10, bo, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(prt, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					y = y + fontHeight;
 					// The row count is checked against the bottom margin less two lines, leaving
 					// room for the continuation note; on the last record no continuation is
 					// printed, since FinishPrint ends the page.
-					if (y >= to - fontHeight * 2 && pDocSet.iRec != recCount)
-						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref fin, ri, bo, ref y, fontHeight, e);
+					if (y >= bottom - fontHeight * 2 && pDocSet.iRec != recCount)
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref fin, left, right, ref y, fontHeight, e);
 					else
 						fin = false;
 
@@ -173,7 +173,7 @@ namespace rw.dll
 					if (pDocSet.iRec != recCount)
 						pDocSet.iRec += 1;
 					else
-						pub.pPrint.FinishPrint(ref pDocSet, ref last, true, ri, bo, y, e);
+						pub.pPrint.FinishPrint(ref pDocSet, ref last, true, left, right, y, e);
 				}
 				// Tells the document whether more pages follow, based on whether the last record
 				// was reached.
