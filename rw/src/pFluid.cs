@@ -182,14 +182,14 @@ namespace rw.dll
                 bool pSetup = false;
                 RectangleF pdfRect = new RectangleF();
                 
-                int marginXL = 0; int marginXR = 0; int marginYT = 0; int marginYB = 0;
-                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXR, ref marginXL, ref LineHeight, e);
+                int marginXR = 0; int marginXL = 0; int marginYT = 0; int marginYB = 0;
+                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXL, ref marginXR, ref LineHeight, e);
                 // Layout runs top down from the top margin. R is the y position of the current
                 // line and grows by LineHeight for each row.
                 R = marginYT;
 
                 //back to estimate screen over link
-                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXR, R, e);
+                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXL, R, e);
                 
                 //title
                 switch (fluidRpt.Type)
@@ -233,47 +233,47 @@ namespace rw.dll
                         break;
                 }
                 pDocSet.title = sRec;
-                pub.pPrint.PrintReportHeader(ref pDocSet, marginXR, marginXL, ref R, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, marginXL, marginXR, ref R, LineHeight, e);
 
                 //count
                 sRec = rw.dll.Properties.ResourcesPrint.pCountC + fluidRpt.arrFluid.Length;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 //headers
                 R += LineHeight * 2;
                 int iAdd = 0;
                 if (pDocSet.AllLoc)
                 {
                     sRec = rw.dll.Properties.ResourcesPrint.pNum;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // With all locations, a location number column comes first and pushes the
                     // title column right by iAdd.
                     iAdd = pub.print.pdf(40, pDocSet.PDF);
                 }
                 sRec = rw.dll.Properties.ResourcesPrint.pTitle;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pMan;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 300, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 300, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pLoc;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 375, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 375, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pLastSold;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(270, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(270, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pCostD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pRetailD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(150, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(150, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pQtyOn;
                 // Two-word headings are split over two lines. The first word goes one line above
                 // R, and the row rule sits under the second.
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(75, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(75, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pHand;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(75, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(75, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pInv;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pCostD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                 R += LineHeight;
-                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXR, pDocSet.PDF)), R, marginXL, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXL, pDocSet.PDF)), R, marginXR, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 while (!(pSetup))
                 {
                     if (contOnNextPage)
@@ -284,11 +284,11 @@ namespace rw.dll
                             sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].CompanyID.ToString();
                         else
                             sRec = (fluidRpt.arrFluid[pDocSet.iRec].stat[0].CompanyID).ToString();
-                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         
                     }
 
-                    pdfRect.X = marginXR + iAdd;
+                    pdfRect.X = marginXL + iAdd;
                     pdfRect.Y = R;
                     // The title box shrinks by iAdd, so the manufacturer column stays at +300
                     // whether or not the location column is shown.
@@ -297,14 +297,14 @@ namespace rw.dll
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].Title;
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    pdfRect.X = marginXR + 300 ;
+                    pdfRect.X = marginXL + 300 ;
                     pdfRect.Y = R;
                     pdfRect.Width = 75f;
                     pdfRect.Height = LineHeight;
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].Man;
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    pdfRect.X = marginXR + 375 ;
+                    pdfRect.X = marginXL + 375 ;
                     pdfRect.Y = R;
                     pdfRect.Width = 75f;
                     pdfRect.Height = LineHeight;
@@ -316,25 +316,25 @@ namespace rw.dll
                         sRec = rw.dll.Properties.ResourcesPrint.pNever;
                     else
                         sRec = pub.sr.FormatDate(fluidRpt.arrFluid[pDocSet.iRec].stat[0].LastSold);
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(270, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(270, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].Cost.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].Retail.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(150, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(150, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // QOH is shown with three decimals because fluids are stocked in fractional
                     // amounts.
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].QOH.ToString("0.000");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(75, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(75, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].InvCost.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     R  += LineHeight;
 
 
 
                     //check total lines (lines/pg + lines to detect stock)
                     if (R >= marginYB - LineHeight * 2 && pDocSet.iRec != iMax)
-                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXR, marginXL, ref R, LineHeight, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXL, marginXR, ref R, LineHeight, e);
                     else
                         pSetup = false; ;
                     // Advance only when more records remain. Otherwise FinishPrint sets
@@ -343,15 +343,15 @@ namespace rw.dll
                         pDocSet.iRec++;
                     else
                     {
-                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, true, marginXR, marginXL, R, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, true, marginXL, marginXR, R, e);
                         //cost of all
                         if (fluidRpt.Type != 5)
                         {
                             sRec = rw.dll.Properties.ResourcesPrint.pTotalDC;
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(100, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(100, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             sRec = fluidRpt.InvTotal.ToString("f");
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
 
@@ -390,12 +390,12 @@ namespace rw.dll
                 bool pSetup = false;
                 RectangleF pdfRect = new RectangleF();
                 
-                int marginXL = 0; int marginXR = 0; int marginYT = 0; int marginYB = 0;
-                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXR, ref marginXL, ref LineHeight, e);
+                int marginXR = 0; int marginXL = 0; int marginYT = 0; int marginYB = 0;
+                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXL, ref marginXR, ref LineHeight, e);
                 R = marginYT;
                 
                 //back to estimate screen over link
-                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXR, R, e);
+                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXL, R, e);
                 
                 //title
                 switch (fluidRpt.Type)
@@ -426,59 +426,59 @@ namespace rw.dll
                         break;
                 }
                 pDocSet.title = sRec;
-                pub.pPrint.PrintReportHeader(ref pDocSet, marginXR, marginXL, ref R, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, marginXL, marginXR, ref R, LineHeight, e);
                 //count
                 sRec = rw.dll.Properties.ResourcesPrint.pCountC + fluidRpt.arrFluid.Length;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 //headers
                 R += LineHeight * 2;
                 int iAdd = 0;
                 if (pDocSet.AllLoc)
                 {
                     sRec = rw.dll.Properties.ResourcesPrint.pNum;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // The title box here is a fixed 300 wide and is not reduced by iAdd, so long
                     // titles can reach under the manufacturer column at +280.
                     iAdd = pub.print.pdf(40, pDocSet.PDF);
                 }
                 sRec = rw.dll.Properties.ResourcesPrint.pTitle;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pMan;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 280, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 280, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pLoc;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 330, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 330, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pLastSold;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(350, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(350, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pCostD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(300, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(300, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pRetailD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(250, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(250, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pQtyOn;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(200, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(200, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pHand;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 sRec = rw.dll.Properties.ResourcesPrint.pReorder;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(143, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(143, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pPoint;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(148, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(148, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 sRec = rw.dll.Properties.ResourcesPrint.pStocking;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL  - pub.print.pdf(85, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR  - pub.print.pdf(85, pDocSet.PDF), R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pLevel;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL  - pub.print.pdf(95, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR  - pub.print.pdf(95, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                 sRec = rw.dll.Properties.ResourcesPrint.pNeeded;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf (45, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf (45, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                 sRec = rw.dll.Properties.ResourcesPrint.pStocking;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R- LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R- LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pCostD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 R += LineHeight;
-                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXR, pDocSet.PDF)), R, marginXL, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXL, pDocSet.PDF)), R, marginXR, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 while (!(pSetup))
                 {
                     if (contOnNextPage)
@@ -491,25 +491,25 @@ namespace rw.dll
                             sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].CompanyID.ToString();
                         else
                             sRec = (fluidRpt.arrFluid[pDocSet.iRec].stat[0].CompanyID).ToString();
-                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       
                     }
 
-                    pdfRect.X = marginXR + iAdd;
+                    pdfRect.X = marginXL + iAdd;
                     pdfRect.Y = R;
                     pdfRect.Width = 300 ;
                     pdfRect.Height = LineHeight;
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].Title;
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    pdfRect.X = marginXR + 280 ;
+                    pdfRect.X = marginXL + 280 ;
                     pdfRect.Y = R;
                     pdfRect.Width = 50f;
                     pdfRect.Height = LineHeight;
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].Man;
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    pdfRect.X = marginXR + 330;
+                    pdfRect.X = marginXL + 330;
                     pdfRect.Y = R;
                     pdfRect.Width = 50f;
                     pdfRect.Height = LineHeight;
@@ -517,49 +517,49 @@ namespace rw.dll
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     sRec = pub.sr.FormatDate(fluidRpt.arrFluid[pDocSet.iRec].stat[0].LastSold);
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(350, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(350, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].Cost.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(300, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(300, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].Retail.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(250, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(250, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // Reorder quantities are printed as whole numbers, unlike the three decimals
                     // used on the title list.
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].QOH.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].ReorderPt.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(150, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(150, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].StockingLevel.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(110, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(110, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].QtyNeeded.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10,  marginXL - pub.print.pdf(60, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10,  marginXR - pub.print.pdf(60, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].NeedDollar.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     R  += LineHeight;
 
 
 
                     //check total lines (lines/pg + lines to detect stock)
                     if (R >= marginYB - LineHeight * 2 && pDocSet.iRec != iMax)
-                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXR, marginXL, ref R, LineHeight, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXL, marginXR, ref R, LineHeight, e);
                     else
                         pSetup = false; ;
                     if (pDocSet.iRec != iMax)
                         pDocSet.iRec++;
                     else
                     {
-                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, true, marginXR, marginXL, R, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, true, marginXL, marginXR, R, e);
                         //cost of all
                         if (fluidRpt.Type != 5)
                         {
                             sRec = rw.dll.Properties.ResourcesPrint.pTotalDC;
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(100, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(100, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             // The reorder total is StockTotal, the cost of the needed quantities,
                             // not the InvTotal used by the title list.
                             sRec = fluidRpt.StockTotal.ToString("f");
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
 
@@ -592,20 +592,20 @@ namespace rw.dll
                 
                 int iMax = fluidRpt.arrFluid.Length - 1;
                 // Month columns are right aligned, stepping left from the right margin by
-                // iMonthWidth. Example: with 35, the January column ends at marginXL - 385 and
-                // This Month at marginXL - 420, before pdf() scaling.
+                // iMonthWidth. Example: with 35, the January column ends at marginXR - 385 and
+                // This Month at marginXR - 420, before pdf() scaling.
                 int iMonthWidth=35;
                 string sRec = null;
                 bool contOnNextPage = false;
                 bool pSetup = false;
                 RectangleF pdfRect = new RectangleF();
                 
-                int marginXL = 0; int marginXR = 0; int marginYT = 0; int marginYB = 0;
-                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXR, ref marginXL, ref LineHeight, e);
+                int marginXR = 0; int marginXL = 0; int marginYT = 0; int marginYB = 0;
+                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXL, ref marginXR, ref LineHeight, e);
                 R = marginYT;
 
                 //back to estimate screen over link
-                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXR, R, e);
+                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXL, R, e);
                 
                 //title
                 switch (fluidRpt.Type)
@@ -645,50 +645,50 @@ namespace rw.dll
                 }
                 
                 pDocSet.title = sRec;
-                pub.pPrint.PrintReportHeader(ref pDocSet, marginXR, marginXL, ref R, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, marginXL, marginXR, ref R, LineHeight, e);
                 //count
                 sRec =  rw.dll.Properties.ResourcesPrint.pCountC   +fluidRpt.arrFluid.Length;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 //headers
                 R += LineHeight * 2;
                 int iAdd = 0;
                 if (pDocSet.AllLoc)
                 {
                     sRec = rw.dll.Properties.ResourcesPrint.pNum;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     iAdd = pub.print.pdf(40, pDocSet.PDF);
                 }
                 sRec = rw.dll.Properties.ResourcesPrint.pTitle;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pThisMo;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 12, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 12, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pJan; ;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 11, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 11, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =rw.dll.Properties.ResourcesPrint.pFeb;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 10, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 10, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pMar;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 9, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 9, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pApr;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 8, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 8, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pMay;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 7, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 7, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pJun;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 6, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 6, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pJul;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 5, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 5, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pAug;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 4, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 4, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pSep;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 3, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 3, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pOct;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth * 2, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth * 2, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pNov ;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(iMonthWidth, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(iMonthWidth, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =  rw.dll.Properties.ResourcesPrint.pDec;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 R += LineHeight;
-                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXR, pDocSet.PDF)), R, marginXL, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXL, pDocSet.PDF)), R, marginXR, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 while (!(pSetup))
                 {
@@ -702,11 +702,11 @@ namespace rw.dll
                             sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].CompanyID.ToString();
                         else
                             sRec = (fluidRpt.arrFluid[pDocSet.iRec].stat[0].CompanyID).ToString();
-                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     }
 
-                    pdfRect.X = marginXR + iAdd;
+                    pdfRect.X = marginXL + iAdd;
                     pdfRect.Y = R;
                     pdfRect.Width = 300 - iAdd;
                     pdfRect.Height = LineHeight;
@@ -714,31 +714,31 @@ namespace rw.dll
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.ThisMonth.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 12, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 12, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Jan.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 11, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 11, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Feb.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 10, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 10, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Mar.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 9, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 9, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Apr.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 8, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 8, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.May.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 7, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 7, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Jun.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 6, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 6, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Jul.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 5, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 5, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Aug.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 4, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 4, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Sep.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 3, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 3, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Oct.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth * 2, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth * 2, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Nov.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(iMonthWidth, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(iMonthWidth, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = fluidRpt.arrFluid[pDocSet.iRec].stat[0].salesHx.Dec.ToString("0");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     R += LineHeight;
 
@@ -746,7 +746,7 @@ namespace rw.dll
 
                     //check total lines (lines/pg + lines to detect stock)
                     if (R >= marginYB - LineHeight * 2 && pDocSet.iRec != iMax)
-                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXR, marginXL, ref R, LineHeight, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXL, marginXR, ref R, LineHeight, e);
                     else
                         pSetup = false; ;
                     if (pDocSet.iRec != iMax)
@@ -755,7 +755,7 @@ namespace rw.dll
                     {
                         // This report has no grand total, so only the finish block follows the
                         // last row.
-                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, true, marginXR, marginXL, R, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, true, marginXL, marginXR, R, e);
                       
 
                     }
@@ -790,12 +790,12 @@ namespace rw.dll
                 bool contOnNextPage = false;
                 bool pSetup = false;
                 RectangleF pdfRect = new RectangleF();
-                int marginXL = 0; int marginXR = 0; int marginYT = 0; int marginYB = 0;
-                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXR, ref marginXL, ref LineHeight, e);
+                int marginXR = 0; int marginXL = 0; int marginYT = 0; int marginYB = 0;
+                pub.pPrint.SetMargins(pDocSet, ref marginYT, ref marginYB, ref marginXL, ref marginXR, ref LineHeight, e);
                 R = marginYT;
 
                 //back to estimate screen over link
-                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXR, R, e);
+                    pub.pPrint.PrintReturnLink(pDocSet.BackURL, marginXL, R, e);
                 
                 //title
                 switch (itemsSoldRpt.Type)
@@ -826,31 +826,31 @@ namespace rw.dll
                         break;
                 }
                 pDocSet.title = sRec;
-                pub.pPrint.PrintReportHeader(ref pDocSet, marginXR, marginXL, ref R, LineHeight, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, marginXL, marginXR, ref R, LineHeight, e);
                 //count
                 sRec = rw.dll.Properties.ResourcesPrint.pCountC + itemsSoldRpt.items.Length;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 //headers
                 R += LineHeight * 2;
                 int iAdd = 0;
                 if (pDocSet.AllLoc)
                 {
                     sRec = rw.dll.Properties.ResourcesPrint.pNum; 
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     iAdd = pub.print.pdf(40, pDocSet.PDF);
                 }
                 sRec = rw.dll.Properties.ResourcesPrint.pDate; 
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pEstNo;
                 // The estimate, RO and CT numbers are right aligned at offsets from the left, past
                 // the date column.
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd + pub.print.pdf(110, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd + pub.print.pdf(110, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pRONo;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd + pub.print.pdf(160, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd + pub.print.pdf(160, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pCTNo;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd + pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd + pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pTitle;
-                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + iAdd + 225, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + iAdd + 225, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 int iTitleAdd = 0;
 
                 if (itemsSoldRpt.PrintSuppInv)
@@ -859,25 +859,25 @@ namespace rw.dll
                     // the supplier columns.
                     iTitleAdd = 250;
                     sRec = rw.dll.Properties.ResourcesPrint.pSupp;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 500, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 500, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = rw.dll.Properties.ResourcesPrint.pInvNo;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 650, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 650, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = rw.dll.Properties.ResourcesPrint.pInvoice;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 720, R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 720, R - LineHeight, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = rw.dll.Properties.ResourcesPrint.pDate;
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 720, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 720, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
                 sRec = rw.dll.Properties.ResourcesPrint.pCostD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec =rw.dll.Properties.ResourcesPrint.pRetailD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pQty;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(60, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(60, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 sRec = rw.dll.Properties.ResourcesPrint.pTotalD;
-                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL , R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR , R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 R += LineHeight;
-                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXR, pDocSet.PDF)), R, marginXL, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXL, pDocSet.PDF)), R, marginXR, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 while (!(pSetup))
                 {
                     if (contOnNextPage)
@@ -887,30 +887,30 @@ namespace rw.dll
                     if (pDocSet.AllLoc)
                     {
                         sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.CompanyID.ToString();
-                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
 
                     sRec = pub.sr.FormatDate2(itemsSoldRpt.items[pDocSet.iRec].roList.DatePosted);
-                    pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL + iAdd, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // A zero id leaves its column blank, so a row shows only the documents it
                     // belongs to.
                     if (itemsSoldRpt.items[pDocSet.iRec].roList.EstID != 0)
                     {
                         sRec = itemsSoldRpt.items[pDocSet.iRec].roList.EstID.ToString();
-                        pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR + iAdd + pub.print.pdf(110, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL + iAdd + pub.print.pdf(110, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
                     if (itemsSoldRpt.items[pDocSet.iRec].roList.ROID != 0)
                     {
                         sRec = itemsSoldRpt.items[pDocSet.iRec].roList.ROID.ToString();
-                        pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR + iAdd + pub.print.pdf(160, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL + iAdd + pub.print.pdf(160, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
                     if ((itemsSoldRpt.items[pDocSet.iRec].roList.CTID) != 0)
                     {
                         sRec = itemsSoldRpt.items[pDocSet.iRec].roList.CTID.ToString();
-                        pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR + iAdd + pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL + iAdd + pub.print.pdf(210, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
 
-                    pdfRect.X = marginXR + iAdd +  225   ;
+                    pdfRect.X = marginXL + iAdd +  225   ;
                     pdfRect.Y = R;
                     pdfRect.Width = 290 - iAdd ;
                     pdfRect.Height = LineHeight;
@@ -921,45 +921,45 @@ namespace rw.dll
                     pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     if (itemsSoldRpt.PrintSuppInv)
                     {
-                        pdfRect.X = marginXR + 500   ;
+                        pdfRect.X = marginXL + 500   ;
                         pdfRect.Y = R;
                         pdfRect.Width = 145;
                         pdfRect.Height = LineHeight;
                         sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.order.supp.CoName;
                         pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        pdfRect.X = marginXR + 650   ;
+                        pdfRect.X = marginXL + 650   ;
                         pdfRect.Y = R;
                         pdfRect.Width = 65;
                         pdfRect.Height = LineHeight;
                         sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.order.InvNo;
                         pub.print.DrawStringL(sRec, pub.print.FONT_10, pdfRect, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sRec = pub.sr.FormatDate2(itemsSoldRpt.items[pDocSet.iRec].roLine.order.RecDate);
-                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXR + 720, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_10, marginXL + 720, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
                     sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.Cost.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.Retail.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.Qty.ToString("0.000");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL - pub.print.pdf(60, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR - pub.print.pdf(60, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     sRec = itemsSoldRpt.items[pDocSet.iRec].roLine.Total.ToString("f");
-                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(sRec, pub.print.FONT_10, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     R += LineHeight;
 
                     //totals for each company
                     if (pDocSet.iRec == iMax || SaveCoID != itemsSoldRpt.items[pDocSet.iRec + 1].roLine.CompanyID)
                     {
-                        pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXR, pDocSet.PDF)), R, marginXL, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawLine(pub.print.DrawPen, Convert.ToInt32(pub.print.pdf(marginXL, pDocSet.PDF)), R, marginXR, R, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sRec = rw.dll.Properties.ResourcesPrint.pTotalsCD;
-                        pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + 425, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + 425, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sRec = itemsSoldRpt.coTotals[iCoCount].TotalCostCo.ToString("f");
-                        pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         sRec = itemsSoldRpt.coTotals[iCoCount].TotalRetailCo.ToString("f");
-                        pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // GP is printed with the "p" format, so TotalGPCo is a fraction. For
                         // example, 0.35 shows as 35.00 %.
                         sRec = rw.dll.Properties.ResourcesPrint.pGPC + itemsSoldRpt.coTotals[iCoCount].TotalGPCo.ToString("p");
-                        pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         R += LineHeight * 2;
                         iCoCount++;
                     }
@@ -968,7 +968,7 @@ namespace rw.dll
 
                     //check total lines (lines/pg + lines to detect stock)
                     if (R >= marginYB - LineHeight * 4 && pDocSet.iRec != iMax)
-                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXR, marginXL, ref R, LineHeight, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref pSetup, marginXL, marginXR, ref R, LineHeight, e);
                     else
                         pSetup = false; ;
                     if (pDocSet.iRec != iMax)
@@ -977,22 +977,22 @@ namespace rw.dll
                     {
                         // false here, unlike the other reports, and the dealer note and grand
                         // total are drawn at R after it.
-                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, false, marginXR, marginXL, R, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref contOnNextPage, false, marginXL, marginXR, R, e);
                         sRec = rw.dll.Properties.ResourcesPrint.pDealerDisc;
-                        pub.print.DrawStringL(sRec, pub.print.FONT_8, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(sRec, pub.print.FONT_8, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The grand total is printed only for all locations. With one location,
                         // its group subtotal already covers the whole report.
                         if (pDocSet.AllLoc)
                         {
                             //grand total
                             sRec = rw.dll.Properties.ResourcesPrint.pGrandTotalDC;
-                            pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXR + iTitleAdd + 425, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(sRec, pub.print.FONT_10_BOLD, marginXL + iTitleAdd + 425, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             sRec = itemsSoldRpt.TotalCost.ToString("f");
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(200, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             sRec = itemsSoldRpt.TotalRetail.ToString("f");
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR - pub.print.pdf(125, pDocSet.PDF), R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             sRec = rw.dll.Properties.ResourcesPrint.pGPC + itemsSoldRpt.TotalGP.ToString("p");
-                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXL, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(sRec, pub.print.FONT_10_BOLD, marginXR, R, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
                         // Reset so the next print or page count pass starts from the first group

@@ -347,30 +347,30 @@ namespace rw.dll
             string s = null;
             bool contOnNext = false;
             bool done = false;
-            int top_right = 0;
-            int bottom_right = 0;
-            int right = 0;
+            int top = 0;
+            int bottom = 0;
             int left = 0;
+            int right = 0;
 
-            pub.pPrint.SetMargins(pDocSet, ref top_right, ref bottom_right, ref right, ref left, ref x, e);
-            y = top_right;
-            pub.pPrint.PrintReturnLink(pDocSet.BackURL, right, y, e);
+            pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref x, e);
+            y = top;
+            pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
             // The title must be set before PrintReportHeader, which reads it from pDocSet.
             pDocSet.title = rw.dll.Properties.ResourcesPrint.pCategoryListTitle;
-            pub.pPrint.PrintReportHeader(ref pDocSet, right, left, ref y, x, e);
+            pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, x, e);
 
             // The count is the label text followed by the total number of entries, so every page
             // shows the same count.
             s = rw.dll.Properties.ResourcesPrint.pCatCount + arrCat.Length;
-            pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x * 2;
             
             s = rw.dll.Properties.ResourcesPrint.pTitle;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pUpdated;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x;
-            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(right, pDocSet.PDF, 7), y, left, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
             
             // The loop ends when a page break sets contOnNext, or when FinishPrint sets done after
             // the last record.
@@ -378,16 +378,16 @@ namespace rw.dll
             {
                 if (done) { break; }
                 s = arrCat[pDocSet.iRec].Title;
-                pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = pub.sr.FormatDate(arrCat[pDocSet.iRec].Updated);
-                pub.print.DrawStringR(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 y = y + x;
-                // Page break check. With x = 17 and bottom_right = 1000, a row that moves y to 966
+                // Page break check. With x = 17 and bottom = 1000, a row that moves y to 966
                 // or more starts a new page. The last record never breaks, so FinishPrint always
                 // runs on the page that holds it.
-                if (y >= bottom_right - x * 2 && pDocSet.iRec != n)
+                if (y >= bottom - x * 2 && pDocSet.iRec != n)
                 {
-                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, right, left, ref y, x, e);
+                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, left, right, ref y, x, e);
                 } else {
                     contOnNext = false;
                 }
@@ -399,7 +399,7 @@ namespace rw.dll
                 pDocSet.iRec++;
             } else
             {
-                pub.pPrint.FinishPrint(ref pDocSet, ref done, true, right, left, y, e);
+                pub.pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
             }
 
                 }
@@ -426,19 +426,19 @@ namespace rw.dll
             string s = null;
             bool contOnNext = false;
             bool done = false;
-            int top_right = 0;
-            int bottom_right = 0;
-            int right = 0;
+            int top = 0;
+            int bottom = 0;
             int left = 0;
+            int right = 0;
       
-            pub.pPrint.SetMargins(pDocSet, ref top_right, ref bottom_right, ref right, ref left, ref x, e);
-            y = top_right;
-            pub.pPrint.PrintReturnLink(pDocSet.BackURL, right, y, e);
+            pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref x, e);
+            y = top;
+            pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
             pDocSet.title = rw.dll.Properties.ResourcesPrint.pQuestionListTitle;
-            pub.pPrint.PrintReportHeader(ref pDocSet, right, left, ref y, x, e);
+            pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, x, e);
 
             s = rw.dll.Properties.ResourcesPrint.pQuestionCount + arrQuestion.Length;
-            pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x * 2;
 
             // With AllLoc a locations column is added, right-aligned to the same offset used for
@@ -446,16 +446,16 @@ namespace rw.dll
             if (pDocSet.AllLoc)
             {
                 s = rw.dll.Properties.ResourcesPrint.pNum;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right + pub.print.pdf(240, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(240, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             }
             s = rw.dll.Properties.ResourcesPrint.pCategory;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pTitle;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pUpdated;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x;
-            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(right, pDocSet.PDF, 7), y, left, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
       
             // This is reset on every page, so the first row on each page repeats its category
             // heading, even when that heading continued from the previous page.
@@ -468,7 +468,7 @@ namespace rw.dll
                 if (CatPrevious != arrQuestion[pDocSet.iRec].cat.Title)
                 {
                     s = arrQuestion[pDocSet.iRec].cat.Title;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     CatPrevious = arrQuestion[pDocSet.iRec].cat.Title;
                     y = y + x;
                 }
@@ -476,18 +476,18 @@ namespace rw.dll
                 if (pDocSet.AllLoc)
                 {
                     s = pub.cCo.GetCompanyStringFromStores(arrQuestion[pDocSet.iRec].Stores);
-                    pub.print.DrawStringR(s, pub.print.FONT_8, right + pub.print.pdf(240, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_8, left + pub.print.pdf(240, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 s = arrQuestion[pDocSet.iRec].Title;
-                pub.print.DrawStringL(s, pub.print.FONT_10, right + 250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 250, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = pub.sr.FormatDate(arrQuestion[pDocSet.iRec].Updated);
-                pub.print.DrawStringR(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 y = y + x;
                 // The margin here is three lines, not two, because the next row may add a category
                 // heading line before its own line.
-                if (y >= bottom_right - x * 3 && pDocSet.iRec != n)
+                if (y >= bottom - x * 3 && pDocSet.iRec != n)
                 {
-                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, right, left, ref y, x, e);
+                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, left, right, ref y, x, e);
                 }
                 else
                 {
@@ -500,7 +500,7 @@ namespace rw.dll
                 }
                 else
                 {
-                    pub.pPrint.FinishPrint(ref pDocSet, ref done, true, right, left, y, e);
+                    pub.pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
                 }
 
             }
@@ -526,37 +526,37 @@ namespace rw.dll
             string s = null;
             bool contOnNext = false;
             bool done = false;
-            int top_right = 0;
-            int bottom_right = 0;
-            int right = 0;
+            int top = 0;
+            int bottom = 0;
             int left = 0;
+            int right = 0;
       
-            pub.pPrint.SetMargins(pDocSet, ref top_right, ref bottom_right, ref right, ref left, ref x, e);
-            y = top_right;
-            pub.pPrint.PrintReturnLink(pDocSet.BackURL, right, y, e);
+            pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref x, e);
+            y = top;
+            pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
             pDocSet.title = rw.dll.Properties.ResourcesPrint.pHolidayTitle;
-            pub.pPrint.PrintReportHeader(ref pDocSet, right, left, ref y, x, e);
+            pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, x, e);
 
             s = rw.dll.Properties.ResourcesPrint.pHolidayCount + arrHoliday.Length;
-            pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x * 2;
       
             s = rw.dll.Properties.ResourcesPrint.pClosed;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pHoliday;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pShortName;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pDate;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right + pub.print.pdf(480, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(480, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pRecurring;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left - pub.print.pdf(220, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(220, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pLocked;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left - pub.print.pdf(120, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(120, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pUpdated;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x;
-            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(right, pDocSet.PDF, 7), y, left, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
       
             while (!contOnNext)
             {
@@ -571,20 +571,20 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pNo;
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = arrHoliday[pDocSet.iRec].Holiday;
                 // With AllLoc the holiday name is bold, which sets it apart from the stores line
                 // beneath it.
                 if (pDocSet.AllLoc)
                 {
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
-                    pub.print.DrawStringL(s, pub.print.FONT_10, right + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10, left + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 s = arrHoliday[pDocSet.iRec].ShortName;
-                pub.print.DrawStringL(s, pub.print.FONT_10, right + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // Recurring holidays get their date from GetHolidayDate using the ID and the
                 // stored date. Others show the stored date as it is.
                 if (arrHoliday[pDocSet.iRec].Recurring)
@@ -595,7 +595,7 @@ namespace rw.dll
                 {
                     s = pub.sr.FormatDate2(arrHoliday[pDocSet.iRec].Date);
                 }
-                pub.print.DrawStringR(s, pub.print.FONT_10, right + pub.print.pdf(480, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(480, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 if (arrHoliday[pDocSet.iRec].Recurring)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pYes;
@@ -604,7 +604,7 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pNo;
                 }
-                pub.print.DrawStringR(s, pub.print.FONT_10, left - pub.print.pdf(220, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right - pub.print.pdf(220, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 if (arrHoliday[pDocSet.iRec].Locked)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pYes;
@@ -613,23 +613,23 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pNo;
                 }
-                pub.print.DrawStringR(s, pub.print.FONT_10, left - pub.print.pdf(120, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right - pub.print.pdf(120, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = pub.sr.FormatDate(arrHoliday[pDocSet.iRec].Updated);
-                pub.print.DrawStringR(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // The stores line is drawn one line lower and indented under the name. The page
                 // break check below still reserves only two lines of margin.
                 if (pDocSet.AllLoc)
                 {
                     y = y + x;
                     s = pub.cCo.GetCompanyStringFromStores(arrHoliday[pDocSet.iRec].Stores);
-                    pub.print.DrawStringL(s, pub.print.FONT_8, right + 60, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_8, left + 60, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 y = y + x;
                 // Uses the same two-line margin as the other lists. For example, with x = 17 and
-                // bottom_right = 1000, the break comes at y >= 966.
-                if (y >= bottom_right - x * 2 && pDocSet.iRec != n)
+                // bottom = 1000, the break comes at y >= 966.
+                if (y >= bottom - x * 2 && pDocSet.iRec != n)
                 {
-                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, right, left, ref y, x, e);
+                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, left, right, ref y, x, e);
                 }
                 else
                 {
@@ -642,7 +642,7 @@ namespace rw.dll
                 }
                 else
                 {
-                    pub.pPrint.FinishPrint(ref pDocSet, ref done, true, right, left, y, e);
+                    pub.pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
                 }
 
             }
@@ -670,29 +670,29 @@ namespace rw.dll
             string s = null;
             bool contOnNext = false;
             bool done = false;
-            int top_right = 0;
-            int bottom_right = 0;
-            int right = 0;
+            int top = 0;
+            int bottom = 0;
             int left = 0;
+            int right = 0;
         
-            pub.pPrint.SetMargins(pDocSet, ref top_right, ref bottom_right, ref right, ref left, ref x, e);
-            y = top_right;
-            pub.pPrint.PrintReturnLink(pDocSet.BackURL, right, y, e);
+            pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref x, e);
+            y = top;
+            pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
             pDocSet.title = rw.dll.Properties.ResourcesPrint.pItemCatTitle;
-            pub.pPrint.PrintReportHeader(ref pDocSet, right, left, ref y, x, e);
+            pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, x, e);
 
             s = rw.dll.Properties.ResourcesPrint.pItemCatCount + arrItemCat.Length;
-            pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x * 2;
             
             s = rw.dll.Properties.ResourcesPrint.pTitle;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pLocked;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pUpdated;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x;
-            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(right, pDocSet.PDF, 7), y, left, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
             
             // Each row takes exactly one line, so the two-line margin below is always enough for
             // the next row.
@@ -700,7 +700,7 @@ namespace rw.dll
             {
                 if (done) { break; }
                 s = arrItemCat[pDocSet.iRec].Title;
-                pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 if (arrItemCat[pDocSet.iRec].Locked)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pYes;
@@ -709,13 +709,13 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pNo;
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, right + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = pub.sr.FormatDate(arrItemCat[pDocSet.iRec].Updated);
-                pub.print.DrawStringR(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 y = y + x;
-                if (y >= bottom_right - x * 2 && pDocSet.iRec != n)
+                if (y >= bottom - x * 2 && pDocSet.iRec != n)
                 {
-                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, right, left, ref y, x, e);
+                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, left, right, ref y, x, e);
                 } else {
                     contOnNext = false;
                 }
@@ -725,7 +725,7 @@ namespace rw.dll
                 pDocSet.iRec++;
             } else
             {
-                pub.pPrint.FinishPrint(ref pDocSet, ref done, true, right, left, y, e);
+                pub.pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
             }
 
                 }
@@ -751,33 +751,33 @@ namespace rw.dll
             string s = null;
             bool contOnNext = false;
             bool done = false;
-            int top_right = 0;
-            int bottom_right = 0;
-            int right = 0;
+            int top = 0;
+            int bottom = 0;
             int left = 0;
+            int right = 0;
         
-            pub.pPrint.SetMargins(pDocSet, ref top_right, ref bottom_right, ref right, ref left, ref x, e);
-            y = top_right;
-            pub.pPrint.PrintReturnLink(pDocSet.BackURL, right, y, e);
+            pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref x, e);
+            y = top;
+            pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
             pDocSet.title = rw.dll.Properties.ResourcesPrint.pPayMethodTitle;
-            pub.pPrint.PrintReportHeader(ref pDocSet, right, left, ref y, x, e);
+            pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, x, e);
 
             s = rw.dll.Properties.ResourcesPrint.pPayMethodCount + arrPayMethod.Length;
-            pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x * 2;
             
             s = rw.dll.Properties.ResourcesPrint.pTitle;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pPayType;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pLocked;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pHide;
-            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             s = rw.dll.Properties.ResourcesPrint.pUpdated;
-            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
             y = y + x;
-            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(right, pDocSet.PDF, 7), y, left, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
             
             while (!contOnNext)
             {
@@ -787,11 +787,11 @@ namespace rw.dll
                 // line.
                 if (pDocSet.AllLoc)
                 {
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
-                    pub.print.DrawStringL(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 // Maps PayType 0 to 5 to label text. Any other value matches no case, so s keeps
                 // the title assigned above and that text is drawn in this column.
@@ -816,7 +816,7 @@ namespace rw.dll
                         s = rw.dll.Properties.ResourcesPrint.pOther;
                         break;
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, right + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 280, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 if (arrPayMethod[pDocSet.iRec].Locked)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pYes;
@@ -825,7 +825,7 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pNo;
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, right + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 if (arrPayMethod[pDocSet.iRec].Hide)
                 {
                     s = rw.dll.Properties.ResourcesPrint.pYes;
@@ -834,21 +834,21 @@ namespace rw.dll
                 {
                     s = rw.dll.Properties.ResourcesPrint.pNo;
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, right + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = pub.sr.FormatDate(arrPayMethod[pDocSet.iRec].Updated);
-                pub.print.DrawStringR(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // The stores line goes one line lower, slightly indented. The page break check
                 // below still reserves two lines of margin.
                 if (pDocSet.AllLoc)
                 {
                     y = y + x;
                     s = pub.cCo.GetCompanyStringFromStores(arrPayMethod[pDocSet.iRec].Stores);
-                    pub.print.DrawStringL(s, pub.print.FONT_8, right + 10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_8, left + 10, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 y = y + x;
-                if (y >= bottom_right - x * 2 && pDocSet.iRec != n)
+                if (y >= bottom - x * 2 && pDocSet.iRec != n)
                 {
-                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, right, left, ref y, x, e);
+                    pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref contOnNext, left, right, ref y, x, e);
                 } else {
                     contOnNext = false;
                 }
@@ -860,7 +860,7 @@ namespace rw.dll
                 pDocSet.iRec++;
             } else
             {
-                pub.pPrint.FinishPrint(ref pDocSet, ref done, true, right, left, y, e);
+                pub.pPrint.FinishPrint(ref pDocSet, ref done, true, left, right, y, e);
             }
 
                 }

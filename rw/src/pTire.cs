@@ -134,7 +134,7 @@ namespace rw.dll
         {
             try
             {
-                int x = 0;
+                int y = 0;
                 int yStep = 17;
                 // Rows are read at arrTire[iRec] with no length check, so the report expects at
                 // least one tire. maxRec is the index of the last entry, so 10 tires give maxRec =
@@ -146,16 +146,15 @@ namespace rw.dll
 
                 RectangleF rec = new RectangleF();
 
-                int LM = 0, RM = 0, TM = 0, BM = 0;
+                int top = 0, left = 0, bottom = 0, right = 0;
 
                 // yStep is passed by ref, so 17 is only a starting value, and all spacing below
                 // uses whatever comes back.
-                pub.pPrint.SetMargins(pDocSet, ref LM, ref TM, ref RM, ref BM, ref yStep, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref yStep, e);
 
-                // x is the vertical position on the page, starting at the top margin LM. The names
-                // LM, TM, RM and BM are used as SetMargins sets them: RM is the left edge of the
-                // text, BM the right edge, and TM the lowest y allowed for rows.
-                x = LM; pub.pPrint.PrintReturnLink(pDocSet.BackURL, RM, x, e);
+                // y is the vertical position on the page, starting at the top margin; bottom is
+                // the lowest y allowed for rows.
+                y = top; pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 switch (tireRpt.Type)
                 {
@@ -178,46 +177,46 @@ namespace rw.dll
                 }
                 pDocSet.title = str;
 
-                pub.pPrint.PrintReportHeader(ref pDocSet, RM, BM, ref x, yStep, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, yStep, e);
 
                 // The count covers the whole report, not just this page. It is printed again at
                 // the top of every page.
-                str = ResourcesPrint.pCountC + tireRpt.arrTire.Length; pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); x += (yStep * 2);
+                str = ResourcesPrint.pCountC + tireRpt.arrTire.Length; pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); y += (yStep * 2);
 
                 int NumLeft = 0;
                 // When AllLoc is set, a company-number column is placed first, and NumLeft pushes
                 // the next columns right by the scaled width of that column.
-                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
+                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
 
-                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 70 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 160 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pMan; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 300 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pLoc; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 375, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 70 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 160 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pMan; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 300 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pLoc; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 375, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 if (tireRpt.Type != (int)cDefine.TireReport.RPT_TIRE_GROUP)
                 {
-                    str = ResourcesPrint.pLastSold; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(280, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(230, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pRetailD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(165, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pFETDollar; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(120, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pLastSold; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(280, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(230, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pRetailD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(165, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pFETDollar; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(120, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // Two-line headings put the first word one step above the baseline shared by
                     // the other headings.
-                    str = ResourcesPrint.pQtyOn; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(75, pDocSet.PDF, 7), x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pHand; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(75, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pInv; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pQtyOn; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(75, pDocSet.PDF, 7), y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pHand; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(75, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pInv; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
-                    str = ResourcesPrint.pTireGroup; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 500, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pLastSold; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pTireGroup; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pLastSold; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
-                x += yStep;
+                y += yStep;
                 // The rule's start passes through pdf() like the column offsets, while the end at
-                // BM does not. The right-hand columns are all measured back from BM as it is.
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(RM, pDocSet.PDF, 7), x, BM, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                // right does not. The right-hand columns are all measured back from right as it is.
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 #region records
 
@@ -227,27 +226,27 @@ namespace rw.dll
                     // though nextPage is still false.
                     if (isFinished) { break; }
 
-                    if (pDocSet.AllLoc) { str = tireRpt.arrTire[pDocSet.iRec].stat[0].CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (pDocSet.AllLoc) { str = tireRpt.arrTire[pDocSet.iRec].stat[0].CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
 
                     // Rectangles bound the text columns, so long values are held to the column
                     // width and do not run into the next column.
-                    rec.X = RM + NumLeft; rec.Y = x; rec.Width = 70; rec.Height = yStep;
+                    rec.X = left + NumLeft; rec.Y = y; rec.Width = 70; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].ArtNo;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 70 + NumLeft; rec.Y = x; rec.Width = 90; rec.Height = yStep;
+                    rec.X = left + 70 + NumLeft; rec.Y = y; rec.Width = 90; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Size;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 160 + NumLeft; rec.Y = x; rec.Width = 140; rec.Height = yStep;
+                    rec.X = left + 160 + NumLeft; rec.Y = y; rec.Width = 140; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Type;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 300 + NumLeft; rec.Y = x; rec.Width = 75; rec.Height = yStep;
+                    rec.X = left + 300 + NumLeft; rec.Y = y; rec.Width = 75; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Man;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 375; rec.Y = x; rec.Width = 75; rec.Height = yStep;
+                    rec.X = left + 375; rec.Y = y; rec.Width = 75; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].stat[0].Location;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
@@ -256,36 +255,36 @@ namespace rw.dll
                         // Never-sold reports print fixed text instead of the LastSold date.
                         if (tireRpt.Type == (int)cDefine.TireReport.RPT_TIRE_NEVER_SOLD) { str = ResourcesPrint.pNever; }
                         else { str = pub.sr.FormatDate(tireRpt.arrTire[pDocSet.iRec].stat[0].LastSold); }
-                        pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(280, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(280, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         // "f" formats with two decimals in the current culture, so a cost of 12.5
                         // prints as 12.50.
-                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].Cost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(230, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].Retail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(165, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].FET.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(120, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].QOH.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(75, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].InvCost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].Cost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(230, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].Retail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(165, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].FET.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(120, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].QOH.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(75, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = tireRpt.arrTire[pDocSet.iRec].stat[0].InvCost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
                     else
                     {
-                        str = tireRpt.arrTire[pDocSet.iRec].grp.Title; pub.print.DrawStringL(str, pub.print.FONT_10, RM + 500, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = tireRpt.arrTire[pDocSet.iRec].grp.Title; pub.print.DrawStringL(str, pub.print.FONT_10, left + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // This branch only runs for the group report, so the never-sold test here
                         // does not match.
                         if (tireRpt.Type == (int)cDefine.TireReport.RPT_TIRE_NEVER_SOLD) { str = ResourcesPrint.pNever; }
                         else { str = pub.sr.FormatDate(tireRpt.arrTire[pDocSet.iRec].stat[0].LastSold); }
-                        pub.print.DrawStringR(str, pub.print.FONT_10, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(str, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
 
-                    x += yStep;
+                    y += yStep;
 
                     #region Finish print
 
                     // A page break is only considered while more records remain. The last record
                     // never starts a continuation page, even at the bottom margin, so the closing
                     // total always prints on the page that holds the last row. The row has already
-                    // been drawn and x advanced, so the check is made against where the next row
+                    // been drawn and y advanced, so the check is made against where the next row
                     // would go.
-                    if (x >= TM - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, RM, BM, ref x, yStep, e); } else { nextPage = false; }
+                    if (y >= bottom - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, left, right, ref y, yStep, e); } else { nextPage = false; }
 
                     // iRec lives in pDocSet, not in a local, so it survives from one PrintPage
                     // call to the next. Each new page carries on from the record where the
@@ -294,14 +293,14 @@ namespace rw.dll
                     if (pDocSet.iRec != maxRec) { pDocSet.iRec++; }
                     else
                     {
-                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, true, RM, BM, x, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, true, left, right, y, e);
 
                         if (tireRpt.Type != (int)cDefine.TireReport.RPT_TIRE_GROUP)
                         {
-                            // Only the last page gets the inventory total. It is drawn at the x
+                            // Only the last page gets the inventory total. It is drawn at the y
                             // that was reached after the last row.
-                            str = ResourcesPrint.pTotalC; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            str = tireRpt.InvTotal.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = ResourcesPrint.pTotalC; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = tireRpt.InvTotal.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                     }
 
@@ -327,7 +326,7 @@ namespace rw.dll
         {
             try
             {
-                int x = 0;
+                int y = 0;
                 int yStep = 17;
                 int maxRec = tireRpt.arrTire.Length - 1;
                 string str = null;
@@ -336,11 +335,11 @@ namespace rw.dll
 
                 RectangleF rec = new RectangleF();
 
-                int LM = 0, RM = 0, TM = 0, BM = 0;
+                int top = 0, left = 0, bottom = 0, right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref LM, ref TM, ref RM, ref BM, ref yStep, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref yStep, e);
 
-                x = LM; pub.pPrint.PrintReturnLink(pDocSet.BackURL, RM, x, e);
+                y = top; pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 switch (tireRpt.Type)
                 {
@@ -355,35 +354,35 @@ namespace rw.dll
                 }
                 pDocSet.title = str;
 
-                pub.pPrint.PrintReportHeader(ref pDocSet, RM, BM, ref x, yStep, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, yStep, e);
 
-                str = ResourcesPrint.pCountC + tireRpt.arrTire.Length; pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); x += (yStep * 2);
+                str = ResourcesPrint.pCountC + tireRpt.arrTire.Length; pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); y += (yStep * 2);
 
                 int NumLeft = 0;
-                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
+                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
 
-                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 70 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 160 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 70 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 160 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // Man and Loc have fixed positions in this layout and do not move with NumLeft.
-                str = ResourcesPrint.pMan; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 270, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pLoc; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 320, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pMan; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 270, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pLoc; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 320, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                str = ResourcesPrint.pLastSold; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(300, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pRetailD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(250, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pQtyOn; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(200, pDocSet.PDF, 7), x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pHand; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pReorder; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(143, pDocSet.PDF, 7), x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pPoint; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(148, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pStocking; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(85, pDocSet.PDF, 7), x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pLevel; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(95, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pNeeded; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(45, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pStocking; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pLastSold; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(300, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pRetailD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(250, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pQtyOn; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(200, pDocSet.PDF, 7), y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pHand; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pReorder; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(143, pDocSet.PDF, 7), y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pPoint; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(148, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pStocking; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(85, pDocSet.PDF, 7), y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pLevel; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(95, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pNeeded; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(45, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pStocking; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
-                x += yStep;
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(RM, pDocSet.PDF, 7), x, BM, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                y += yStep;
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                 #region records
 
@@ -391,58 +390,58 @@ namespace rw.dll
                 {
                     if (isFinished) { break; }
 
-                    if (pDocSet.AllLoc) { str = tireRpt.arrTire[pDocSet.iRec].stat[0].CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (pDocSet.AllLoc) { str = tireRpt.arrTire[pDocSet.iRec].stat[0].CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
 
-                    rec.X = RM + NumLeft; rec.Y = x; rec.Width = 70; rec.Height = yStep;
+                    rec.X = left + NumLeft; rec.Y = y; rec.Width = 70; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].ArtNo;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 70 + NumLeft; rec.Y = x; rec.Width = 90; rec.Height = yStep;
+                    rec.X = left + 70 + NumLeft; rec.Y = y; rec.Width = 90; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Size;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    // Type's width shrinks by NumLeft, so the column always ends at RM + 270,
+                    // Type's width shrinks by NumLeft, so the column always ends at left + 270,
                     // where Man begins. For example, with NumLeft 40 the column is 70 wide.
-                    rec.X = RM + 160 + NumLeft; rec.Y = x; rec.Width = 110 - NumLeft; rec.Height = yStep;
+                    rec.X = left + 160 + NumLeft; rec.Y = y; rec.Width = 110 - NumLeft; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Type;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 270; rec.Y = x; rec.Width = 50; rec.Height = yStep;
+                    rec.X = left + 270; rec.Y = y; rec.Width = 50; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Man;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 320; rec.Y = x; rec.Width = 50; rec.Height = yStep;
+                    rec.X = left + 320; rec.Y = y; rec.Width = 50; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].stat[0].Location;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     str = pub.sr.FormatDate(tireRpt.arrTire[pDocSet.iRec].stat[0].LastSold);
-                    pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].Cost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(300, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].Retail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(250, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].QOH.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].Cost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(300, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].Retail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(250, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].QOH.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // Reorder point, stocking level and needed are set slightly to the right of
                     // their headings: 150 against 143/148, 110 against 85/95, and 60 against 45.
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].ReorderPt.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(150, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].StockingLevel.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(110, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].QtyNeeded.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(60, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].NeedDollar.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].ReorderPt.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(150, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].StockingLevel.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(110, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].QtyNeeded.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(60, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].NeedDollar.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     #region Finish print
 
-                    x += yStep;
+                    y += yStep;
 
-                    if (x >= TM - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, RM, BM, ref x, yStep, e); } else { nextPage = false; }
+                    if (y >= bottom - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, left, right, ref y, yStep, e); } else { nextPage = false; }
 
                     if (pDocSet.iRec != maxRec) { pDocSet.iRec++; }
                     else
                     {
-                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, true, RM, BM, x, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, true, left, right, y, e);
 
                         if (tireRpt.Type != (int)cDefine.TireReport.RPT_TIRE_GROUP)
                         {
-                            str = ResourcesPrint.pTotalC; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            str = tireRpt.StockTotal.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = ResourcesPrint.pTotalC; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = tireRpt.StockTotal.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                     }
 
@@ -468,11 +467,11 @@ namespace rw.dll
         {
             try
             {
-                int x = 0;
+                int y = 0;
                 int yStep = 17;
                 int maxRec = tireRpt.arrTire.Length - 1;
-                // Month columns are right-aligned every 35 units back from BM. This Month sits 12
-                // steps in (420), Jan 11 (385) and so on to Dec at BM itself. Changing the step
+                // Month columns are right-aligned every 35 units back from right. This Month sits 12
+                // steps in (420), Jan 11 (385) and so on to Dec at right itself. Changing the step
                 // moves every month column together, both headings and values.
                 int rightOffset = 35;
                 string str = null;
@@ -481,11 +480,11 @@ namespace rw.dll
 
                 RectangleF rec = new RectangleF();
 
-                int LM = 0, RM = 0, TM = 0, BM = 0;
+                int top = 0, left = 0, bottom = 0, right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref LM, ref TM, ref RM, ref BM, ref yStep, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref yStep, e);
 
-                x = LM; pub.pPrint.PrintReturnLink(pDocSet.BackURL, RM, x, e);
+                y = top; pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 switch (tireRpt.Type)
                 {
@@ -502,33 +501,33 @@ namespace rw.dll
                 }
                 pDocSet.title = str;
 
-                pub.pPrint.PrintReportHeader(ref pDocSet, RM, BM, ref x, yStep, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, yStep, e);
 
-                str = ResourcesPrint.pCountC + tireRpt.arrTire.Length; pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); x += (yStep * 2);
+                str = ResourcesPrint.pCountC + tireRpt.arrTire.Length; pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); y += (yStep * 2);
 
                 int NumLeft = 0;
-                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
+                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
 
-                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 70 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 160 + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 70 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 160 + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                str = ResourcesPrint.pThisMo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 12, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pJan; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 11, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pFeb; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 10, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pMar; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 9, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pApr; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 8, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pMay; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 7, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pJun; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 6, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pJul; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 5, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pAug; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 4, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pSep; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 3, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pOct; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset * 2, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pNov; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(rightOffset, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pDec; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pThisMo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 12, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pJan; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 11, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pFeb; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 10, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pMar; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 9, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pApr; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 8, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pMay; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 7, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pJun; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 6, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pJul; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 5, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pAug; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 4, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pSep; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 3, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pOct; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset * 2, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pNov; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(rightOffset, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pDec; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x += yStep;
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(RM, pDocSet.PDF, 7), x, BM, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                y += yStep;
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                 #region records
 
@@ -536,44 +535,44 @@ namespace rw.dll
                 {
                     if (isFinished) { break; }
 
-                    if (pDocSet.AllLoc) { str = tireRpt.arrTire[pDocSet.iRec].stat[0].CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (pDocSet.AllLoc) { str = tireRpt.arrTire[pDocSet.iRec].stat[0].CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
 
-                    rec.X = RM + NumLeft; rec.Y = x; rec.Width = 70; rec.Height = yStep;
+                    rec.X = left + NumLeft; rec.Y = y; rec.Width = 70; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].ArtNo;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 70 + NumLeft; rec.Y = x; rec.Width = 90; rec.Height = yStep;
+                    rec.X = left + 70 + NumLeft; rec.Y = y; rec.Width = 90; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Size;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + 160 + NumLeft; rec.Y = x; rec.Width = 140; rec.Height = yStep;
+                    rec.X = left + 160 + NumLeft; rec.Y = y; rec.Width = 140; rec.Height = yStep;
                     str = tireRpt.arrTire[pDocSet.iRec].Type;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.ThisMonth.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 12, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Jan.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 11, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Feb.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 10, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Mar.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 9, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Apr.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 8, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.May.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 7, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Jun.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 6, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Jul.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 5, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Aug.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 4, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Sep.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 3, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Oct.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset * 2, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Nov.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(rightOffset, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Dec.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.ThisMonth.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 12, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Jan.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 11, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Feb.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 10, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Mar.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 9, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Apr.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 8, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.May.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 7, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Jun.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 6, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Jul.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 5, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Aug.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 4, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Sep.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 3, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Oct.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset * 2, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Nov.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(rightOffset, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = tireRpt.arrTire[pDocSet.iRec].stat[0].salesHx.Dec.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     #region Finish print
 
-                    x += yStep;
+                    y += yStep;
 
-                    if (x >= TM - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, RM, BM, ref x, yStep, e); } else { nextPage = false; }
+                    if (y >= bottom - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, left, right, ref y, yStep, e); } else { nextPage = false; }
 
                     if (pDocSet.iRec != maxRec) { pDocSet.iRec++; }
                     else
                     {
-                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, true, RM, BM, x, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, true, left, right, y, e);
                     }
 
                     #endregion
@@ -600,7 +599,7 @@ namespace rw.dll
         {
             try
             {
-                int x = 0;
+                int y = 0;
                 int yStep = 17;
                 int maxRec = itemsSoldRpt.items.Length - 1;
                 string str = null;
@@ -609,11 +608,11 @@ namespace rw.dll
 
                 RectangleF rec = new RectangleF();
 
-                int LM = 0, RM = 0, TM = 0, BM = 0;
+                int top = 0, left = 0, bottom = 0, right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref LM, ref TM, ref RM, ref BM, ref yStep, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref yStep, e);
 
-                x = LM; pub.pPrint.PrintReturnLink(pDocSet.BackURL, RM, x, e);
+                y = top; pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 switch (itemsSoldRpt.Type)
                 {
@@ -632,22 +631,22 @@ namespace rw.dll
                 }
                 pDocSet.title = str;
 
-                pub.pPrint.PrintReportHeader(ref pDocSet, RM, BM, ref x, yStep, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, yStep, e);
 
-                str = ResourcesPrint.pCountC + itemsSoldRpt.items.Length; pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); x += (yStep * 2);
+                str = ResourcesPrint.pCountC + itemsSoldRpt.items.Length; pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); y += (yStep * 2);
 
                 int NumLeft = 0;
-                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
+                if (pDocSet.AllLoc) { str = ResourcesPrint.pNum; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); NumLeft = pub.print.pdf(40, pDocSet.PDF, 7); }
 
-                str = ResourcesPrint.pDate; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pDate; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // Estimate, RO and CT numbers are right-aligned on scaled offsets, while the
                 // description columns from 215 on use fixed offsets.
-                str = ResourcesPrint.pEstNo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, RM + NumLeft + pub.print.pdf(110, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pRONo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, RM + NumLeft + pub.print.pdf(160, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pCTNo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, RM + NumLeft + pub.print.pdf(210, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft + 215, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft + 285, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + NumLeft + 375, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pEstNo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, left + NumLeft + pub.print.pdf(110, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pRONo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, left + NumLeft + pub.print.pdf(160, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pCTNo; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, left + NumLeft + pub.print.pdf(210, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pArtNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft + 215, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pSize; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft + 285, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pType; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + NumLeft + 375, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // With supplier columns shown, supp moves the "totals" labels right by 250, so
                 // they clear the supplier, invoice number and date columns.
@@ -655,18 +654,18 @@ namespace rw.dll
                 if (itemsSoldRpt.PrintSuppInv)
                 {
                     supp = 250;
-                    str = ResourcesPrint.pSupp; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 500, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pInvNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 650, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pInvoice; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 720, x - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = ResourcesPrint.pDate; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + 720, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pSupp; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pInvNo; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pInvoice; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 720, y - yStep, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = ResourcesPrint.pDate; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + 720, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
-                str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pRetailD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(125, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pQty; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(85, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                str = ResourcesPrint.pTotalD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pCostD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pRetailD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(125, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pQty; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(85, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                str = ResourcesPrint.pTotalD; pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x += yStep;
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(RM, pDocSet.PDF, 7), x, BM, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                y += yStep;
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 
                 #region records
 
@@ -677,53 +676,53 @@ namespace rw.dll
                     // test further down compares it with the next row's CompanyID.
                     if (SaveCoID != itemsSoldRpt.items[pDocSet.iRec].roLine.CompanyID) { SaveCoID = itemsSoldRpt.items[pDocSet.iRec].roLine.CompanyID; }
 
-                    if (pDocSet.AllLoc) { str = itemsSoldRpt.items[pDocSet.iRec].roLine.CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (pDocSet.AllLoc) { str = itemsSoldRpt.items[pDocSet.iRec].roLine.CompanyID.ToString(); pub.print.DrawStringL(str, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
 
-                    str = pub.sr.FormatDate2(itemsSoldRpt.items[pDocSet.iRec].roList.DatePosted); pub.print.DrawStringL(str, pub.print.FONT_10, RM + NumLeft, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = pub.sr.FormatDate2(itemsSoldRpt.items[pDocSet.iRec].roList.DatePosted); pub.print.DrawStringL(str, pub.print.FONT_10, left + NumLeft, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     // A zero id leaves its cell blank, so a row shows only the documents that
                     // really exist.
-                    if (itemsSoldRpt.items[pDocSet.iRec].roList.EstID != 0) { str = itemsSoldRpt.items[pDocSet.iRec].roList.EstID.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, RM + NumLeft + pub.print.pdf(110, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
-                    if (itemsSoldRpt.items[pDocSet.iRec].roList.ROID != 0) { str = itemsSoldRpt.items[pDocSet.iRec].roList.ROID.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, RM + NumLeft + pub.print.pdf(160, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
-                    if (itemsSoldRpt.items[pDocSet.iRec].roList.CTID != 0) { str = itemsSoldRpt.items[pDocSet.iRec].roList.CTID.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, RM + NumLeft + pub.print.pdf(210, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (itemsSoldRpt.items[pDocSet.iRec].roList.EstID != 0) { str = itemsSoldRpt.items[pDocSet.iRec].roList.EstID.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, left + NumLeft + pub.print.pdf(110, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (itemsSoldRpt.items[pDocSet.iRec].roList.ROID != 0) { str = itemsSoldRpt.items[pDocSet.iRec].roList.ROID.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, left + NumLeft + pub.print.pdf(160, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
+                    if (itemsSoldRpt.items[pDocSet.iRec].roList.CTID != 0) { str = itemsSoldRpt.items[pDocSet.iRec].roList.CTID.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, left + NumLeft + pub.print.pdf(210, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf); }
 
-                    rec.X = RM + NumLeft + 215; rec.Y = x; rec.Width = 70; rec.Height = yStep;
+                    rec.X = left + NumLeft + 215; rec.Y = y; rec.Width = 70; rec.Height = yStep;
                     // An asterisk marks dealer lines. The note printed after the last row,
                     // pDealerDisc, explains the mark.
                     str = itemsSoldRpt.items[pDocSet.iRec].roLine.Desc1; if (itemsSoldRpt.items[pDocSet.iRec].roLine.Dealer) { str = "*" + str; }
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    rec.X = RM + NumLeft + 285; rec.Y = x; rec.Width = 90; rec.Height = yStep;
+                    rec.X = left + NumLeft + 285; rec.Y = y; rec.Width = 90; rec.Height = yStep;
                     str = itemsSoldRpt.items[pDocSet.iRec].roLine.Desc2;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    // Width shrinks by NumLeft, so the column always ends at RM + 495, before the
-                    // supplier column at RM + 500.
-                    rec.X = RM + NumLeft + 375; rec.Y = x; rec.Width = 120 - NumLeft; rec.Height = yStep;
+                    // Width shrinks by NumLeft, so the column always ends at left + 495, before the
+                    // supplier column at left + 500.
+                    rec.X = left + NumLeft + 375; rec.Y = y; rec.Width = 120 - NumLeft; rec.Height = yStep;
                     str = itemsSoldRpt.items[pDocSet.iRec].roLine.Desc3;
                     pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     if (itemsSoldRpt.PrintSuppInv)
                     {
-                        rec.X = RM + 500; rec.Y = x; rec.Width = 145; rec.Height = yStep;
+                        rec.X = left + 500; rec.Y = y; rec.Width = 145; rec.Height = yStep;
                         str = itemsSoldRpt.items[pDocSet.iRec].roLine.order.supp.CoName;
                         pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                        rec.X = RM + 650; rec.Y = x; rec.Width = 65; rec.Height = yStep;
+                        rec.X = left + 650; rec.Y = y; rec.Width = 65; rec.Height = yStep;
                         str = itemsSoldRpt.items[pDocSet.iRec].roLine.order.InvNo;
                         pub.print.DrawStringL(str, pub.print.FONT_10, rec, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         str = pub.sr.FormatDate2(itemsSoldRpt.items[pDocSet.iRec].roLine.order.RecDate);
-                        pub.print.DrawStringL(str, pub.print.FONT_10, RM + 720, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(str, pub.print.FONT_10, left + 720, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
 
-                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Cost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Retail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(125, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Qty.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, BM - pub.print.pdf(85, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Total.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Cost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Retail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(125, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Qty.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10, right - pub.print.pdf(85, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    str = itemsSoldRpt.items[pDocSet.iRec].roLine.Total.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     #region Last item for a CO
 
-                    x += yStep;
+                    y += yStep;
 
                     // Closes a company block on the last record or when the next record has a
                     // different CompanyID. The maxRec test must stay first: the || stops the iRec
@@ -733,20 +732,20 @@ namespace rw.dll
                     // block.
                     if (pDocSet.iRec == maxRec || SaveCoID != itemsSoldRpt.items[pDocSet.iRec + 1].roLine.CompanyID)
                     {
-                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(RM, pDocSet.PDF, 7), x, BM, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                        str = ResourcesPrint.pTotalsCD; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + supp + 425, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = ResourcesPrint.pTotalsCD; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + supp + 425, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // iCoCount indexes coTotals by the order of the blocks printed so far, not
                         // by CompanyID.
-                        str = itemsSoldRpt.coTotals[iCoCount].TotalCostCo.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        str = itemsSoldRpt.coTotals[iCoCount].TotalRetailCo.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(125, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        str = itemsSoldRpt.coTotals[iCoCount].TotalQtyCo.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(85, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = itemsSoldRpt.coTotals[iCoCount].TotalCostCo.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = itemsSoldRpt.coTotals[iCoCount].TotalRetailCo.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(125, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = itemsSoldRpt.coTotals[iCoCount].TotalQtyCo.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(85, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         // "p" multiplies by 100 and adds the culture's percent sign, so 0.25
                         // prints as about 25.00 %.
-                        str = ResourcesPrint.pGPC + itemsSoldRpt.coTotals[iCoCount].TotalGPCo.ToString("p"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = ResourcesPrint.pGPC + itemsSoldRpt.coTotals[iCoCount].TotalGPCo.ToString("p"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // This leaves a blank step between company blocks.
-                        x += (yStep * 2); iCoCount++;
+                        y += (yStep * 2); iCoCount++;
                     }
 
                     #endregion Last item for a CO
@@ -756,27 +755,27 @@ namespace rw.dll
                     // The page-break margin here is four steps, not the two used in the tire
                     // lists. A company block can add a rule, a totals line and a further two-step
                     // gap after the row, so the page needs more room left before it breaks.
-                    if (x >= TM - yStep - yStep - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, RM, BM, ref x, yStep, e); } else { nextPage = false; }
+                    if (y >= bottom - yStep - yStep - yStep - yStep && pDocSet.iRec != maxRec) { pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref nextPage, left, right, ref y, yStep, e); } else { nextPage = false; }
 
                     if (pDocSet.iRec != maxRec) { pDocSet.iRec++; }
                     else
                     {
                         // The false argument differs from the tire lists, which pass true at this
                         // point.
-                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, false, RM, BM, x, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref isFinished, false, left, right, y, e);
 
-                        str = ResourcesPrint.pDealerDisc; pub.print.DrawStringL(str, pub.print.FONT_8, RM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        str = ResourcesPrint.pDealerDisc; pub.print.DrawStringL(str, pub.print.FONT_8, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         // The grand total is only printed when AllLoc is set. A single location
                         // already has its one company block.
                         if (pDocSet.AllLoc)
                         {
-                            str = ResourcesPrint.pGrandTotalDC; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, RM + supp + 425, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            str = itemsSoldRpt.TotalCost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            str = itemsSoldRpt.TotalRetail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(125, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            str = itemsSoldRpt.TotalQty.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM - pub.print.pdf(85, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = ResourcesPrint.pGrandTotalDC; pub.print.DrawStringL(str, pub.print.FONT_10_BOLD, left + supp + 425, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = itemsSoldRpt.TotalCost.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = itemsSoldRpt.TotalRetail.ToString("f"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(125, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = itemsSoldRpt.TotalQty.ToString(); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right - pub.print.pdf(85, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                            str = ResourcesPrint.pGPC + itemsSoldRpt.TotalGP.ToString("p"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, BM, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            str = ResourcesPrint.pGPC + itemsSoldRpt.TotalGP.ToString("p"); pub.print.DrawStringR(str, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
                         // SaveCoID and iCoCount are fields, so they keep their values between
