@@ -14,13 +14,13 @@ namespace rw.dll
                 string[] sArr = { };
                 var lineHeight = 17;
                 var pos_Topbottom = default(System.Drawing.RectangleF);
-                var printHeight = 0;
+                var topMargin = 0;
                 var bottomMargin = 0;
                 var leftMargin = 0;
                 var rightMargin = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref printHeight, ref bottomMargin, ref leftMargin, ref rightMargin, ref lineHeight, e);
-                y = printHeight;
+                pub.pPrint.SetMargins(pDocSet, ref topMargin, ref bottomMargin, ref leftMargin, ref rightMargin, ref lineHeight, e);
+                y = topMargin;
 
                 pub.pPrint.PrintReturnLink(pDocSet.BackURL, leftMargin, y, e);
 

@@ -57,26 +57,26 @@ namespace rw.dll
                     iSalaryCnt = salaryRpt.arrEmp.Length - 1;
                 }
 
-                int left_margin = 0;
-                int right_margin = 0;
                 int top_margin = 0;
+                int left_margin = 0;
                 int bottom_margin = 0;
+                int right_margin = 0;
 
                 // The margins and the line height are filled in from pDocSet. The zeros above and
                 // 17 are only starting values.
-                pub.pPrint.SetMargins(pDocSet, ref left_margin, ref top_margin, ref right_margin, ref bottom_margin, ref lh, e);
+                pub.pPrint.SetMargins(pDocSet, ref top_margin, ref bottom_margin, ref left_margin, ref right_margin, ref lh, e);
 
-                y = left_margin;
+                y = top_margin;
 
                 //***************************************************
                 //Print the back return only on the first page
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, right_margin, y, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left_margin, y, e);
 
                 //********************************************
                 //REPORT HEADER
 
                 pDocSet.title = Properties.ResourcesPrint.pPayroll;
-                pub.pPrint.PrintReportHeader(ref pDocSet, right_margin, bottom_margin, ref y, lh, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left_margin, right_margin, ref y, lh, e);
 
                 // Leaves two blank lines between the report header and the first section.
                 y += (lh*2);
@@ -129,7 +129,7 @@ namespace rw.dll
                             }
                             else if (iPrintServWriHeaders == 2)
                             {
-                                PrintServWriHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintServWriHeaders(lh, left_margin, right_margin, ref y, e);
 
                                 iPrintServWriHeaders = 0;
                             }
@@ -145,7 +145,7 @@ namespace rw.dll
                                     y += lh;
 
                                     str = Properties.ResourcesPrint.pNoServWriDet;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintServWriSumm = false;
                                     PrintServWriDet = true;
@@ -157,7 +157,7 @@ namespace rw.dll
                                     // The detail routine moves through the rows. It sets
                                     // bFinishPrintLoop when the page is full and bNoMorePages when
                                     // it has finished.
-                                    PrintServWriDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iServWriCnt, e);
+                                    PrintServWriDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iServWriCnt, e);
                                 }
                             }
                         }
@@ -194,7 +194,7 @@ namespace rw.dll
                             }
                             else if (iPrintServWriHeaders == 2)
                             {
-                                PrintServWriHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintServWriHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintServWriHeaders = 0;
                             }
                             else
@@ -205,7 +205,7 @@ namespace rw.dll
                                 if (servWriRpt.servWri == null)
                                 {
                                     str = Properties.ResourcesPrint.pNoServWriDet;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintServWriDet = false;
                                     PrintTechSumm = true;
@@ -214,7 +214,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintServWriDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iServWriCnt, e);
+                                    PrintServWriDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iServWriCnt, e);
                                 }
                             }
                         }
@@ -263,7 +263,7 @@ namespace rw.dll
                             }
                             else if (iPrintTechHeaders == 2)
                             {
-                                PrintTechLaborCommHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintTechLaborCommHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintTechHeaders = 0;
                             }
                             else
@@ -273,7 +273,7 @@ namespace rw.dll
                                     y += lh;
 
                                     str = Properties.ResourcesPrint.pNoLaborComp;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintTechSumm = false;
                                     PrintTechDet = true;
@@ -282,7 +282,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintTechLaborCommDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTechCnt, e);
+                                    PrintTechLaborCommDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTechCnt, e);
                                 }
                             }
                         }
@@ -319,7 +319,7 @@ namespace rw.dll
                             }
                             else if (iPrintTechHeaders == 2)
                             {
-                                PrintTechLaborCommHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintTechLaborCommHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintTechHeaders = 0;
                             }
                             else
@@ -327,7 +327,7 @@ namespace rw.dll
                                 if (techRpt.tech == null)
                                 {
                                     str = Properties.ResourcesPrint.pNoLaborComp;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintTechDet = false;
                                     PrintTCSumm = true;
@@ -336,7 +336,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintTechLaborCommDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTechCnt, e);
+                                    PrintTechLaborCommDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTechCnt, e);
                                 }
                             }
                         }
@@ -383,7 +383,7 @@ namespace rw.dll
                             }
                             else if (iPrintTCHeaders == 2)
                             {
-                                PrintTimeClockHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintTimeClockHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintTCHeaders = 0;                                
                             }
                             else
@@ -393,7 +393,7 @@ namespace rw.dll
                                     y += lh;
 
                                     str = Properties.ResourcesPrint.pNoTimeClockData;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintTCSumm = false;
                                     PrintTCDet = true;
@@ -402,7 +402,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintTimeClockDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTCCnt, e);
+                                    PrintTimeClockDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTCCnt, e);
                                 }
                             }
 
@@ -438,7 +438,7 @@ namespace rw.dll
                             }
                             else if (iPrintTCHeaders == 2)
                             {
-                                PrintTimeClockHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintTimeClockHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintTCHeaders = 0;
                             }
                             else
@@ -446,7 +446,7 @@ namespace rw.dll
                                 if (tcRpt.arrTC == null)
                                 {
                                     str = Properties.ResourcesPrint.pNoTimeClockData;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintTCDet = false;
                                     PrintSalarySumm = true;
@@ -455,7 +455,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintTimeClockDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTCCnt, e);
+                                    PrintTimeClockDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iTCCnt, e);
                                 }
                             }
                         }
@@ -503,7 +503,7 @@ namespace rw.dll
                             }
                             else if (iPrintSalaryHeaders == 2)
                             {
-                                PrintSalaryHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintSalaryHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintSalaryHeaders = 0;
                             }
                             else
@@ -513,7 +513,7 @@ namespace rw.dll
                                     y += lh;
 
                                     str = Properties.ResourcesPrint.pNoSalaryData;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     PrintSalarySumm = false;
                                     PrintSalaryDet = true;
@@ -522,7 +522,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintSalaryDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iSalaryCnt, e);
+                                    PrintSalaryDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iSalaryCnt, e);
                                 }
                             }
 
@@ -559,7 +559,7 @@ namespace rw.dll
                             }
                             else if (iPrintSalaryHeaders == 2)
                             {
-                                PrintSalaryHeaders(lh, right_margin, bottom_margin, ref y, e);
+                                PrintSalaryHeaders(lh, left_margin, right_margin, ref y, e);
                                 iPrintSalaryHeaders = 0;
                             }
                             else
@@ -567,7 +567,7 @@ namespace rw.dll
                                 if (salaryRpt.arrEmp == null)
                                 {
                                     str = Properties.ResourcesPrint.pNoSalaryData;
-                                    print.DrawStringC(str, print.FONT_10_BOLD, right_margin, bottom_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                    print.DrawStringC(str, print.FONT_10_BOLD, left_margin, right_margin, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                     // With no salary rows, the report ends here. Every header
                                     // state is set to 2 so that the next print run starts with
@@ -586,7 +586,7 @@ namespace rw.dll
                                 }
                                 else
                                 {
-                                    PrintSalaryDetail(lh, right_margin, bottom_margin, top_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iSalaryCnt, e);
+                                    PrintSalaryDetail(lh, left_margin, right_margin, bottom_margin, ref y, ref bFinishPrintLoop, ref bNoMorePages, iSalaryCnt, e);
                                 }
                             }
                         }

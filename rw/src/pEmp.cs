@@ -403,39 +403,39 @@ namespace rw.dll
 				string sString;
 				bool printComplete = false;
 				bool lastPage = false;
-                int leftMargin = 0;
                 int topMargin = 0;
-                int rightMargin = 0;
                 int bottomMargin = 0;
+                int leftMargin = 0;
+                int rightMargin = 0;
                 // SetMargins can also change iLineSP, so the 17 set above is only a starting
                 // value.
-                pub.pPrint.SetMargins(pDocSet, ref leftMargin, ref topMargin, ref rightMargin, ref bottomMargin, ref iLineSP, e);
-				iPrintLine = leftMargin;
-				pub.pPrint.PrintReturnLink(pDocSet.BackURL, rightMargin, iPrintLine, e);
+                pub.pPrint.SetMargins(pDocSet, ref topMargin, ref bottomMargin, ref leftMargin, ref rightMargin, ref iLineSP, e);
+				iPrintLine = topMargin;
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, leftMargin, iPrintLine, e);
 				pDocSet.title = rw.dll.Properties.ResourcesPrint.pEmpListTitle;
-				pub.pPrint.PrintReportHeader(ref pDocSet, rightMargin, bottomMargin, ref iPrintLine, iLineSP, e);
+				pub.pPrint.PrintReportHeader(ref pDocSet, leftMargin, rightMargin, ref iPrintLine, iLineSP, e);
 				// The count shows the whole array length on every page, not just the rows on that
 				// page.
 				sString = rw.dll.Properties.ResourcesPrint.pEmpCount + empRpt.arrEmp.Length;
-				pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				iPrintLine = iPrintLine + (iLineSP * 2);
 				sString = rw.dll.Properties.ResourcesPrint.pEmpName;
-				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				sString = rw.dll.Properties.ResourcesPrint.pEmpCode;
 				// Column offsets from the left x: name at 0, code at +210, home at +310, cell at
-				// +430 and alternate at +550. The updated date is right-aligned at bottomMargin.
+				// +430 and alternate at +550. The updated date is right-aligned at rightMargin.
 				// The data rows below must use the same offsets.
-				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 210, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 210, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				sString = rw.dll.Properties.ResourcesPrint.pHomePhone;
-				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 310, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 310, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				sString = rw.dll.Properties.ResourcesPrint.pCell;
-				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 430, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 430, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				sString = rw.dll.Properties.ResourcesPrint.pAlternate;
-				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 550, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 550, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				sString = rw.dll.Properties.ResourcesPrint.pUpdated;
-				pub.print.DrawStringR(sString, pub.print.FONT_10_BOLD, bottomMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(sString, pub.print.FONT_10_BOLD, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				iPrintLine = iPrintLine + iLineSP;
-				pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(rightMargin, pDocSet.PDF, 7), iPrintLine, bottomMargin, iPrintLine, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(leftMargin, pDocSet.PDF, 7), iPrintLine, rightMargin, iPrintLine, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				// The loop ends either when PrintContOnNext sets printComplete at a page break, or
 				// when FinishPrint sets lastPage after the final record.
 				while (!(printComplete))
@@ -452,32 +452,32 @@ namespace rw.dll
 					{
 						sString = empRpt.arrEmp[pDocSet.iRec].Last + ", " + empRpt.arrEmp[pDocSet.iRec].First;
 					}
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].EmpCode;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 210, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 210, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Home;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 310, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 310, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Cell;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 430, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 430, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Alt;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 550, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 550, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = pub.sr.FormatDate(empRpt.arrEmp[pDocSet.iRec].Updated);
-					pub.print.DrawStringR(sString, pub.print.FONT_10, bottomMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// When AllLoc is set, each employee takes a second line for the store list, so
 					// one row uses two line spacings.
 					if (pDocSet.AllLoc)
 					{
 						iPrintLine = iPrintLine + iLineSP;
 						sString = pub.cCo.GetCompanyStringFromStores(empRpt.arrEmp[pDocSet.iRec].Stores);
-						pub.print.DrawStringL(sString, pub.print.FONT_8, rightMargin + 25, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(sString, pub.print.FONT_8, leftMargin + 25, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					iPrintLine = iPrintLine + iLineSP;
-					// A break comes once the line is within two spacings of the topMargin limit.
+					// A break comes once the line is within two spacings of the bottomMargin limit.
 					// That room is left for the continuation note. The final record never breaks
 					// here, so it always prints on the current page.
-					if (iPrintLine >= topMargin - (iLineSP * 2) && (!(pDocSet.iRec == maxIndex)))
+					if (iPrintLine >= bottomMargin - (iLineSP * 2) && (!(pDocSet.iRec == maxIndex)))
 					{
-						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref printComplete, rightMargin, bottomMargin, ref iPrintLine, iLineSP, e);
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref printComplete, leftMargin, rightMargin, ref iPrintLine, iLineSP, e);
 					}
 					else
 					{
@@ -491,7 +491,7 @@ namespace rw.dll
 					}
 					else
 					{
-						pub.pPrint.FinishPrint(ref pDocSet, ref lastPage, true, rightMargin, bottomMargin, iPrintLine, e);
+						pub.pPrint.FinishPrint(ref pDocSet, ref lastPage, true, leftMargin, rightMargin, iPrintLine, e);
 					}
 				}
 				// SetNextPage uses lastPage to decide whether another PrintPage event follows.
@@ -518,19 +518,19 @@ namespace rw.dll
 				string sString;
 				bool printComplete = false;
 				bool lastPage = false;
-                int leftMargin = 0;
                 int topMargin = 0;
-                int rightMargin = 0;
                 int bottomMargin = 0;
-                pub.pPrint.SetMargins(pDocSet, ref leftMargin, ref topMargin, ref rightMargin, ref bottomMargin, ref iLineSP, e);
-				iPrintLine = leftMargin;
-				pub.pPrint.PrintReturnLink(pDocSet.BackURL, rightMargin, iPrintLine, e);
+                int leftMargin = 0;
+                int rightMargin = 0;
+                pub.pPrint.SetMargins(pDocSet, ref topMargin, ref bottomMargin, ref leftMargin, ref rightMargin, ref iLineSP, e);
+				iPrintLine = topMargin;
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, leftMargin, iPrintLine, e);
 				pDocSet.title = rw.dll.Properties.ResourcesPrint.pEmpListTitleDet;
-				pub.pPrint.PrintReportHeader(ref pDocSet, rightMargin, bottomMargin, ref iPrintLine, iLineSP, e);
+				pub.pPrint.PrintReportHeader(ref pDocSet, leftMargin, rightMargin, ref iPrintLine, iLineSP, e);
 				sString = rw.dll.Properties.ResourcesPrint.pEmpCount + empRpt.arrEmp.Length;
-				pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				iPrintLine = iPrintLine + (iLineSP * 2);
-				pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(rightMargin, pDocSet.PDF, 7), iPrintLine, bottomMargin, iPrintLine, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(leftMargin, pDocSet.PDF, 7), iPrintLine, rightMargin, iPrintLine, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				while (!(printComplete))
 				{
 					if (lastPage)
@@ -549,7 +549,7 @@ namespace rw.dll
 						sString = empRpt.arrEmp[pDocSet.iRec].Last + ", " + empRpt.arrEmp[pDocSet.iRec].First;
 					}
 					sString = sString + " (" + empRpt.arrEmp[pDocSet.iRec].EmpCode + ")";
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					// Add2 is joined only when it is not empty, which avoids a trailing ", ".
 					if (empRpt.arrEmp[pDocSet.iRec].Add2 == "")
@@ -560,34 +560,34 @@ namespace rw.dll
 					{
 						sString = empRpt.arrEmp[pDocSet.iRec].Add1 + ", " + empRpt.arrEmp[pDocSet.iRec].Add2;
 					}
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = empRpt.arrEmp[pDocSet.iRec].City + ", " + empRpt.arrEmp[pDocSet.iRec].State + " " + empRpt.arrEmp[pDocSet.iRec].Zip;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pEmailC;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Email;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 50, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 50, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// Going back to the block top starts the phone column beside the address.
 					iPrintLine = iPrintLine2;
 					sString = rw.dll.Properties.ResourcesPrint.pHomeShort;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Home;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pCellShort;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Cell;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pAltC;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					sString = empRpt.arrEmp[pDocSet.iRec].Alt;
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pActiveCS;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 300, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					if (empRpt.arrEmp[pDocSet.iRec].Active)
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pYes;
@@ -596,11 +596,11 @@ namespace rw.dll
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pNo;
 					}
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 350, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					iPrintLine = iPrintLine2;
 					sString = rw.dll.Properties.ResourcesPrint.pServWriC;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 460, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 460, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					if (empRpt.arrEmp[pDocSet.iRec].ServWri)
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pYes;
@@ -609,10 +609,10 @@ namespace rw.dll
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pNo;
 					}
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 560, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 560, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pTechnicianC;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 460, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 460, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					if (empRpt.arrEmp[pDocSet.iRec].Tech)
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pYes;
@@ -623,59 +623,59 @@ namespace rw.dll
 					}
 					// The technician value sits at +540 while the service writer value sits at
 					// +560. The two labels differ in width.
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 540, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 540, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pHrRate;
-					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, rightMargin + 460, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10_BOLD, leftMargin + 460, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// "f" gives a fixed two decimals, and the rate below uses "c" for the current
 					// culture's currency. For example, 12.5 prints as "12.50".
 					sString = empRpt.arrEmp[pDocSet.iRec].HrRate.ToString("f");
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 530, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 530, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					// The rate line starts at +400, left of the +460 role column, so the longer
 					// pay-type text fits.
 					sString = "(" + pub.cEmp.GetEmpPayTypeFromID(empRpt.arrEmp[pDocSet.iRec].PayTypeID) + " - " + pub.cEmp.GetRateTypeFromID(empRpt.arrEmp[pDocSet.iRec].RateTypeID) + ") ";
 					sString = sString + empRpt.arrEmp[pDocSet.iRec].Rate.ToString("c");
-					pub.print.DrawStringL(sString, pub.print.FONT_10, rightMargin + 400, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(sString, pub.print.FONT_10, leftMargin + 400, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					iPrintLine = iPrintLine2;
 					// AccessLevelID is one-based, while GetAccessLevel is given a zero-based
 					// index. For example, level 1 reads entry 0.
 					sString = rw.dll.Properties.ResourcesPrint.pAccessLevelC + pub.cSecurity.GetAccessLevel(empRpt.arrEmp[pDocSet.iRec].AccessLevelID - 1);
-					pub.print.DrawStringR(sString, pub.print.FONT_10_BOLD, bottomMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(sString, pub.print.FONT_10_BOLD, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					iPrintLine = iPrintLine + iLineSP;
 					// Hire and release lines are skipped when the date is empty, but the line is
 					// still advanced so later lines keep their place.
 					if (empRpt.arrEmp[pDocSet.iRec].HireDate != "")
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pHire + pub.sr.FormatDate(empRpt.arrEmp[pDocSet.iRec].HireDate);
-						pub.print.DrawStringR(sString, pub.print.FONT_10, bottomMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					iPrintLine = iPrintLine + iLineSP;
 					if (empRpt.arrEmp[pDocSet.iRec].ReleaseDate != "")
 					{
 						sString = rw.dll.Properties.ResourcesPrint.pRelease + pub.sr.FormatDate(empRpt.arrEmp[pDocSet.iRec].ReleaseDate);
-						pub.print.DrawStringR(sString, pub.print.FONT_10, bottomMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					iPrintLine = iPrintLine + iLineSP;
 					sString = rw.dll.Properties.ResourcesPrint.pUpdatedC + pub.sr.FormatDate(empRpt.arrEmp[pDocSet.iRec].Updated);
-					pub.print.DrawStringR(sString, pub.print.FONT_10, bottomMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(sString, pub.print.FONT_10, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					if (pDocSet.AllLoc)
 					{
 						iPrintLine = iPrintLine + iLineSP;
 						sString = pub.cCo.GetCompanyStringFromStores(empRpt.arrEmp[pDocSet.iRec].Stores);
-						pub.print.DrawStringL(sString, pub.print.FONT_8, rightMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(sString, pub.print.FONT_8, leftMargin, iPrintLine, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					// The next block always starts five spacings below the block top. If AllLoc
 					// pushes the store line lower, the separator is drawn at this fixed position
 					// anyway.
 					iPrintLine = iPrintLine2 + (iLineSP*5);
-					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(rightMargin, pDocSet.PDF, 7), iPrintLine, bottomMargin, iPrintLine, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(leftMargin, pDocSet.PDF, 7), iPrintLine, rightMargin, iPrintLine, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// Blocks are five lines tall, so four spacings are kept free before a page
 					// break, compared with two in the short list.
-					if (iPrintLine >= topMargin - (iLineSP * 4) && (!(pDocSet.iRec == maxIndex)))
+					if (iPrintLine >= bottomMargin - (iLineSP * 4) && (!(pDocSet.iRec == maxIndex)))
 					{
-						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref printComplete, rightMargin, bottomMargin, ref iPrintLine, iLineSP, e);
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref printComplete, leftMargin, rightMargin, ref iPrintLine, iLineSP, e);
 					}
 					else
 					{
@@ -689,7 +689,7 @@ namespace rw.dll
 					{
 						// The false argument differs from the true passed by the short list. It is
 						// the only difference in how the two layouts finish.
-						pub.pPrint.FinishPrint(ref pDocSet, ref lastPage, false, rightMargin, bottomMargin, iPrintLine, e);
+						pub.pPrint.FinishPrint(ref pDocSet, ref lastPage, false, leftMargin, rightMargin, iPrintLine, e);
 					}
 				}
 				pub.pPrint.SetNextPage(ref pDocSet, lastPage, e);

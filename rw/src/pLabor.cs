@@ -726,7 +726,7 @@ namespace rw.dll
         {
             try
             {
-                int xpos = 0;
+                int y = 0;
                 int inc = 17;
 
                 int n = 0;
@@ -734,26 +734,24 @@ namespace rw.dll
                 bool docIncomplete = false;
                 bool LastRec = false;
 
-                int xAdj = 0;
-                int y = 0;
-                int w = 0;
-                int h = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
-                // Here the slots are named y (bottom limit), w (left edge) and h (right edge), a
-                // different naming from the single-labor handler.
-                pub.pPrint.SetMargins(pDocSet, ref xAdj, ref y, ref w, ref h, ref inc, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref inc, e);
 
-                xpos = xAdj;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, w, xpos, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 pDocSet.title = ResourcesPrint.pLaborKitTitle;
-                pub.pPrint.PrintReportHeader(ref pDocSet, w, h, ref xpos, inc, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, inc, e);
 
-                xpos = xpos + (inc * 2);
+                y = y + (inc * 2);
 
                 s = lkRpt.lk.Title;
-                pub.print.DrawStringC(s, pub.print.FONT_16_BOLD, w, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_16_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + (inc * 2);
+                y = y + (inc * 2);
 
                 // The group line and the item count print only on the first page; the kit title
                 // and header repeat on every page.
@@ -762,22 +760,22 @@ namespace rw.dll
                     if (lkRpt.lk.grp.GroupID != 0)
                     {
                         s = ResourcesPrint.pLaborKitGroup;
-                        pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         s = lkRpt.lk.grp.Title;
-                        pub.print.DrawStringL(s, pub.print.FONT_10, w + 120, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10, left + 120, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     }
                 }
 
                 if (lkRpt.lk.Updated != null && lkRpt.lk.Updated != "")
                 {
                     s = ResourcesPrint.pUpdatedC + pub.sr.FormatDate(lkRpt.lk.Updated);
-                    pub.print.DrawStringR(s, pub.print.FONT_10, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
                 if (lkRpt.lk.grp.GroupID != 0 || (lkRpt.lk.Updated != null && lkRpt.lk.Updated != ""))
                 {
-                    xpos = xpos + (inc * 2);
+                    y = y + (inc * 2);
                 }
 
                 // A kit with no labor lines prints only the header. SetNextPage is not called in
@@ -789,16 +787,16 @@ namespace rw.dll
                     if (pDocSet.FirstPage)
                     {
                         s = ResourcesPrint.pLaborItems + " (" + lkRpt.lk.lkl.Length + ")";
-                        pub.print.DrawStringL(s, pub.print.FONT_10, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                        xpos = xpos + (2 * inc);
+                        y = y + (2 * inc);
                     }
 
                     s = ResourcesPrint.pTitle;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
-                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(w, pDocSet.PDF, 7), xpos, h, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    y = y + inc;
+                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     while (!docIncomplete)
                     {
@@ -812,14 +810,14 @@ namespace rw.dll
                         if (pDocSet.Desc)
                         { 
                             //we dont want to print the desc if
-                            //we are at the end of the xpos
+                            //we are at the end of the page
                             //so we will print the desc at the
                             //top of the next page just like crystal
                             
                             if (pDocSet.arrDesc != null)
                             {
                                 s = pDocSet.arrDesc[pDocSet.iDescCount];
-                                pub.print.DrawStringL(s, pub.print.FONT_10, w + 25, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringL(s, pub.print.FONT_10, left + 25, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                                 // After the last description line, the flags move the loop on to
                                 // the next record.
@@ -841,11 +839,11 @@ namespace rw.dll
                         {
                             int l;
                             l = pub.print.GetMultiLineCount(e,
-                                xpos,
+                                y,
                                 lkRpt.lk.lkl[pDocSet.iRec].labor.Desc,
                                 pub.print.FONT_10 ,
-                                w + 25,
-                                h,
+                                left + 25,
+                                right,
                                 pDocSet.Web,
                                 ref pDocSet.err);
 
@@ -856,11 +854,11 @@ namespace rw.dll
                             else
                             {
                                 pDocSet.arrDesc = pub.print.GetMultiLineArray(e,
-                                    xpos,
+                                    y,
                                     lkRpt.lk.lkl[pDocSet.iRec].labor.Desc,
                                     pub.print.FONT_10,
-                                    w + 25,
-                                    h,
+                                    left + 25,
+                                    right,
                                     l,
                                     pDocSet.Web,
                                     ref pDocSet.err);
@@ -875,15 +873,15 @@ namespace rw.dll
                             // title is bold; without them, titles are listed plainly one per line.
                             if (lkRpt.PrintDesc)
                             {
-                                xpos += inc;
+                                y += inc;
                                 s = lkRpt.lk.lkl[pDocSet.iRec].labor.Title;
-                                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             }
                             else
                             {
                                 s = lkRpt.lk.lkl[pDocSet.iRec].labor.Title;
-                                pub.print.DrawStringL(s, pub.print.FONT_10, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             }
                             if (lkRpt.PrintDesc)
                             {
@@ -892,14 +890,14 @@ namespace rw.dll
                             }
                         }
 
-                        xpos = xpos + inc;
+                        y = y + inc;
 
                         // Breaks the page when fewer than two lines remain, but not once the last
                         // record and its description are done, which must reach FinishPrint on this
                         // page.
-                        if (xpos >= y - (inc * 2) && (pDocSet.iRec != n || pDocSet.Desc))
+                        if (y >= bottom - (inc * 2) && (pDocSet.iRec != n || pDocSet.Desc))
                         {
-                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, w, h, ref xpos, inc, e);
+                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, left, right, ref y, inc, e);
                         }
                         else docIncomplete = false;
 
@@ -921,9 +919,9 @@ namespace rw.dll
                                 pub.pPrint.FinishPrint(ref pDocSet,
                                     ref LastRec,
                                     true,
-                                    w,
-                                    h,
-                                    xpos,
+                                    left,
+                                    right,
+                                    y,
                                     e);
                             }
                         }
@@ -943,7 +941,7 @@ namespace rw.dll
         {
             try
             {
-                int xpos = 0;
+                int y = 0;
                 int inc = 17;
 
                 // n stays -1 when there are no items; that value selects the "no labor completed"
@@ -961,15 +959,15 @@ namespace rw.dll
 
                 var r = new RectangleF();
 
-                int xAdj = 0;
-                int y = 0;
-                int w = 0;
-                int h = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref xAdj, ref y, ref w, ref h, ref inc, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref inc, e);
 
-                xpos = xAdj;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, w, xpos, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 // laborRpt is the field filled only by PrintLabor; this history report reads its
                 // DR flag, so the value left over from the last single-labor print decides whether
@@ -977,9 +975,9 @@ namespace rw.dll
                 if (laborRpt.DR)
                 {
                     s = ResourcesPrint.pDailyReport + pDocSet.description;
-                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, w, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc + 5;
+                    y = y + inc + 5;
 
                     s = ResourcesPrint.pLaborCompTitle;
                 }
@@ -996,7 +994,7 @@ namespace rw.dll
                 }
 
                 pDocSet.title = s;
-                pub.pPrint.PrintReportHeader(ref pDocSet, w, h, ref xpos, inc, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, inc, e);
 
                 if (itemsSoldRpt.items == null)
                 {
@@ -1006,15 +1004,15 @@ namespace rw.dll
                 {
                     s = ResourcesPrint.pLaborCount + itemsSoldRpt.items.Length;
                 }
-                pub.print.DrawStringL(s, pub.print.FONT_10, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + (inc * 2);
+                y = y + (inc * 2);
 
                 int locW = 0;
                 if (pDocSet.AllLoc)
                 {
                     s = ResourcesPrint.pNum;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     // locW shifts every column after the location number right by 40 (scaled for
                     // PDF output); it stays 0 when only one location is printed.
@@ -1022,51 +1020,51 @@ namespace rw.dll
                 }
 
                 s = ResourcesPrint.pDate;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w + locW, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + locW, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pEstNo;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, w + locW + pub.print.pdf(110, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left + locW + pub.print.pdf(110, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pRONo;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, w + locW + pub.print.pdf(160, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left + locW + pub.print.pdf(160, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pCTNo;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, w + locW + pub.print.pdf(210, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left + locW + pub.print.pdf(210, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pTitle;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w + locW + 225, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + locW + 225, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pTech;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w + 485, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 485, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pRateD;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(190, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(190, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pHours;
                 // Two-line column headings: the first word is drawn one line above the header row,
                 // the second on the header row itself.
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(130, pDocSet.PDF, 7), xpos - inc, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(130, pDocSet.PDF, 7), y - inc, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pBilled;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(130, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(130, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pHours;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(70, pDocSet.PDF, 7), xpos - inc, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(70, pDocSet.PDF, 7), y - inc, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pWorked;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(70, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(70, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pTotalD;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(w, pDocSet.PDF, 7), xpos, h, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                y = y + inc;
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 if (n == -1)
                 {
-                    xpos = xpos + inc;
+                    y = y + inc;
                     s = ResourcesPrint.pNoLaborComp;
-                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, w, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
                 else
                 {
@@ -1087,33 +1085,33 @@ namespace rw.dll
                         if (pDocSet.AllLoc)
                         {
                             s = itemsSoldRpt.items[pDocSet.iRec].roLine.CompanyID.ToString();
-                            pub.print.DrawStringL(s, pub.print.FONT_10, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
                         s = pub.sr.FormatDate2(itemsSoldRpt.items[pDocSet.iRec].roList.DatePosted);
-                        pub.print.DrawStringL(s, pub.print.FONT_10, w + locW, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10, left + locW, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         if (itemsSoldRpt.items[pDocSet.iRec].roList.EstID != 0)
                         {
                             s = itemsSoldRpt.items[pDocSet.iRec].roList.EstID.ToString();
-                            pub.print.DrawStringR(s, pub.print.FONT_10, w + locW + pub.print.pdf(110, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(s, pub.print.FONT_10, left + locW + pub.print.pdf(110, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
                         if (itemsSoldRpt.items[pDocSet.iRec].roList.ROID != 0)
                         {
                             s = itemsSoldRpt.items[pDocSet.iRec].roList.ROID.ToString();
-                            pub.print.DrawStringR(s, pub.print.FONT_10, w + locW + pub.print.pdf(160, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(s, pub.print.FONT_10, left + locW + pub.print.pdf(160, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
                         if (itemsSoldRpt.items[pDocSet.iRec].roList.CTID != 0)
                         {
                             s = itemsSoldRpt.items[pDocSet.iRec].roList.CTID.ToString();
-                            pub.print.DrawStringR(s, pub.print.FONT_10, w + locW + pub.print.pdf(210, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(s, pub.print.FONT_10, left + locW + pub.print.pdf(210, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
 
                         s = itemsSoldRpt.items[pDocSet.iRec].roLine.LaborTitle;
-                        r.X = w + locW + 225;
-                        r.Y = xpos;
+                        r.X = left + locW + 225;
+                        r.Y = y;
                         // The title cell shrinks by the location column width, so titles are
                         // clipped into the same span whether or not the # column is shown: 260
                         // wide without locations, 220 with them.
@@ -1122,10 +1120,10 @@ namespace rw.dll
                         pub.print.DrawStringL(s, pub.print.FONT_10, r, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         s = pub.cROLine.GetTechFromROLine(itemsSoldRpt.items[pDocSet.iRec].roLine);
-                        pub.print.DrawStringL(s, pub.print.FONT_10, w + 485, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10, left + 485, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         s = itemsSoldRpt.items[pDocSet.iRec].roLine.Rate.ToString("f");
-                        pub.print.DrawStringR(s, pub.print.FONT_10, h - pub.print.pdf(190, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(s, pub.print.FONT_10, right - pub.print.pdf(190, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         if (itemsSoldRpt.items[pDocSet.iRec].roLine.Fixed)
                         {
@@ -1133,15 +1131,15 @@ namespace rw.dll
                         }
                         else s = itemsSoldRpt.items[pDocSet.iRec].roLine.HrsBilled.ToString("f");
 
-                        pub.print.DrawStringR(s, pub.print.FONT_10, h - pub.print.pdf(130, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(s, pub.print.FONT_10, right - pub.print.pdf(130, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         s = itemsSoldRpt.items[pDocSet.iRec].roLine.HrsWorked.ToString("f");
-                        pub.print.DrawStringR(s, pub.print.FONT_10, h - pub.print.pdf(70, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(s, pub.print.FONT_10, right - pub.print.pdf(70, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         s = itemsSoldRpt.items[pDocSet.iRec].roLine.Total.ToString("f");
-                        pub.print.DrawStringR(s, pub.print.FONT_10, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                        xpos = xpos + inc;
+                        y = y + inc;
 
                         // Short-circuit matters here: when iRec is the last index (n) the
                         // look-ahead at iRec + 1 is never evaluated, so it cannot run past the end
@@ -1151,17 +1149,17 @@ namespace rw.dll
                         if (pDocSet.iRec == n || SaveCoID !=
                             itemsSoldRpt.items[pDocSet.iRec + 1].roLine.CompanyID)
                         {
-                            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(w, pDocSet.PDF, 7), xpos, h, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             s = ResourcesPrint.pTotalsC;
-                            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w + 485, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 485, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             s = itemsSoldRpt.coTotals[iCoCount].TotalHrsBilledCo.ToString("f");
-                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(130, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(130, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             s = itemsSoldRpt.coTotals[iCoCount].TotalHrsWorkedCo.ToString("f");
-                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(70, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(70, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             s = itemsSoldRpt.coTotals[iCoCount].TotalRetailCo.ToString("f");
-                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            xpos = xpos + (inc * 2);
+                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            y = y + (inc * 2);
                             // iCoCount indexes coTotals and advances once per printed company
                             // subtotal, so coTotals must hold one entry per company group in the
                             // order the groups appear in items.
@@ -1172,9 +1170,9 @@ namespace rw.dll
                         // 17) because a row may be followed by a subtotal line plus a blank line
                         // before the continuation notice. No page break is forced on the last
                         // record, since the grand total follows it.
-                        if (xpos >= y - (inc * 4) && pDocSet.iRec != n)
+                        if (y >= bottom - (inc * 4) && pDocSet.iRec != n)
                         {
-                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, w, h, ref xpos, inc, e);
+                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, left, right, ref y, inc, e);
                         }
                         else docIncomplete = false;
 
@@ -1189,9 +1187,9 @@ namespace rw.dll
                             pub.pPrint.FinishPrint(ref pDocSet,
                                 ref LastRec,
                                 false,
-                                w,
-                                h,
-                                xpos,
+                                left,
+                                right,
+                                y,
                                 e);
 
                             // The grand total is printed only when all locations are shown; with a
@@ -1199,13 +1197,13 @@ namespace rw.dll
                             if (pDocSet.AllLoc)
                             {
                                 s = ResourcesPrint.pGrandTotalC;
-                                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w + 485, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 485, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                                 s = itemsSoldRpt.TotalHrsBilled.ToString("f");
-                                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(130, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(130, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                                 s = itemsSoldRpt.TotalHrsWorked.ToString("f");
-                                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h - pub.print.pdf(70, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right - pub.print.pdf(70, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                                 s = itemsSoldRpt.TotalRetail.ToString("f");
-                                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             }
 
                             // SaveCoID and iCoCount are class fields that persist across PrintPage

@@ -79,45 +79,45 @@ namespace rw.dll
         {
             try
             {
-                int xpos = 0;
+                int y = 0;
                 int inc = 17;
                 int n = 0;
                 string s = null;
                 bool docIncomplete = false;
                 bool LastRec = false;
-                int xAdj = 0;
-                int y = 0;
-                int w = 0;
-                int h = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref xAdj, ref y, ref w, ref h, ref inc, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref inc, e);
 
-                xpos = xAdj;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, w, xpos, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 pDocSet.title = ResourcesPrint.pPartKit;
-                pub.pPrint.PrintReportHeader(ref pDocSet, w, h, ref xpos, inc, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, inc, e);
 
-                xpos = xpos + (inc * 2);
-                pub.print.DrawStringC(pkRpt.pk.Title, pub.print.FONT_16_BOLD, w, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                xpos = xpos + (inc * 2);
+                y = y + (inc * 2);
+                pub.print.DrawStringC(pkRpt.pk.Title, pub.print.FONT_16_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                y = y + (inc * 2);
 
                 if (pDocSet.FirstPage && pkRpt.pk.grp.GroupID != 0)
                 {
-                    pub.print.DrawStringL(pkRpt.pk.grp.Title, pub.print.FONT_10, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    xpos = xpos + (inc * 2);
+                    pub.print.DrawStringL(pkRpt.pk.grp.Title, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    y = y + (inc * 2);
                 }
 
                 if (pkRpt.pk.pkp != null && pkRpt.pk.pkp.Length != 0)
                 {
                     n = pkRpt.pk.pkp.Length - 1;
 
-                    pub.print.DrawStringL(ResourcesPrint.pType, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    pub.print.DrawStringL(ResourcesPrint.pItem, pub.print.FONT_10_BOLD, w + 90, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    pub.print.DrawStringR(ResourcesPrint.pQty, pub.print.FONT_10_BOLD, h - 200, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    pub.print.DrawStringR(pkRpt.PriceCpation, pub.print.FONT_10_BOLD, h - 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    pub.print.DrawStringR(ResourcesPrint.pTotal, pub.print.FONT_10_BOLD, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    xpos = xpos + inc;
-                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(w, pDocSet.PDF, 7), xpos, h, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(ResourcesPrint.pType, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(ResourcesPrint.pItem, pub.print.FONT_10_BOLD, left + 90, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(ResourcesPrint.pQty, pub.print.FONT_10_BOLD, right - 200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(pkRpt.PriceCpation, pub.print.FONT_10_BOLD, right - 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(ResourcesPrint.pTotal, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    y = y + inc;
+                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     while (!docIncomplete)
                     {
@@ -165,17 +165,17 @@ namespace rw.dll
                                 break;
                         }
 
-                        xpos = xpos + inc;
-                        pub.print.DrawStringL(type, pub.print.FONT_10, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        pub.print.DrawStringL(item, pub.print.FONT_10, w + 90, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        pub.print.DrawStringR(pkp.Qty.ToString(), pub.print.FONT_10, h - 200, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        pub.print.DrawStringR(each.ToString("f"), pub.print.FONT_10, h - 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        pub.print.DrawStringR(total.ToString("f"), pub.print.FONT_10, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        y = y + inc;
+                        pub.print.DrawStringL(type, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(item, pub.print.FONT_10, left + 90, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(pkp.Qty.ToString(), pub.print.FONT_10, right - 200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(each.ToString("f"), pub.print.FONT_10, right - 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringR(total.ToString("f"), pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         // A page breaks when fewer than two lines remain, never on the last item.
-                        if (xpos >= y - (inc * 2) && pDocSet.iRec != n)
+                        if (y >= bottom - (inc * 2) && pDocSet.iRec != n)
                         {
-                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, w, h, ref xpos, inc, e);
+                            pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref docIncomplete, left, right, ref y, inc, e);
                         }
                         else docIncomplete = false;
 
@@ -185,17 +185,17 @@ namespace rw.dll
                         }
                         else
                         {
-                            xpos = xpos + (inc * 2);
+                            y = y + (inc * 2);
                             if (pkRpt.PrintCost)
                             {
                                 s = ResourcesPrint.pCostC + pkRpt.TotalCost.ToString("c");
-                                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                                 s = ResourcesPrint.pGPC + pkRpt.GP.ToString("0.0%");
-                                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, w, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             }
                             s = ResourcesPrint.pTotal + " " + pkRpt.TotalRetail.ToString("c");
-                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            pub.pPrint.FinishPrint(ref pDocSet, ref LastRec, true, w, h, xpos, e);
+                            pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.pPrint.FinishPrint(ref pDocSet, ref LastRec, true, left, right, y, e);
                         }
                     }
 
