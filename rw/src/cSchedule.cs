@@ -168,16 +168,16 @@ namespace rw.dll
 				// OpenCnn reports through isOpen whether it opened the connection, and CloseCnn in
 				// finally uses that flag.
 				pub.sdr_sql.OpenCnn(cnn, ref isOpen, Web);
-				OleDbCommand cmdcmd = new OleDbCommand(sql, cnn);
-				cmdcmd.CommandTimeout = 120;
-				OleDbDataReader dr = cmdcmd.ExecuteReader();
+				OleDbCommand cmd = new OleDbCommand(sql, cnn);
+				cmd.CommandTimeout = 120;
+				OleDbDataReader dr = cmd.ExecuteReader();
 				
 				while (dr.Read())
 				{
 					GetScheduleDataSet(ref tmpSched, dr);
 					break;
 				}
-				pub.sdr_sql.CloseRead(cmdcmd, dr);
+				pub.sdr_sql.CloseRead(cmd, dr);
 
 				if (Labors)
 				{

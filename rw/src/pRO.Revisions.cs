@@ -22,17 +22,17 @@ namespace rw.dll
 
 				// True when at least one revision has RevType 1; without one, nothing is drawn,
 				// not even the separator line.
-				bool rmEsS = false;
+				bool hasType1Revision = false;
 				for (int i = 0; i <= roRpt.roDet.rev.Length - 1; i++)
 				{
 					if (roRpt.roDet.rev[i].RevType == 1)
 					{
-						rmEsS = true;
+						hasType1Revision = true;
 						break;
 					}
 				}
 
-				if (rmEsS)
+				if (hasType1Revision)
 				{
 
 
