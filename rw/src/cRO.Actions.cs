@@ -168,7 +168,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr;
                 dr = cmd.ExecuteReader();
                 // Only the first matching row is read. It stays 0 when there is no row or the
@@ -202,7 +202,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr;
                 dr = cmd.ExecuteReader();
                 // Same as GetEstID: the first row only, and 0 when there is no row or an error.
@@ -268,7 +268,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr;
                 dr = cmd.ExecuteReader();                
                 // Starts at 0, so the first row always opens a new entry; this assumes no order
@@ -495,7 +495,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr;
                 dr = cmd.ExecuteReader();
                 while (dr.Read())

@@ -31,7 +31,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -121,7 +121,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROBalTotal = new OleDbCommand(strQuery, cnn);
-                cmdROBalTotal.CommandTimeout = 120;
+                cmdROBalTotal.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROBalTotal = cmdROBalTotal.ExecuteReader();
                 while (drROBalTotal.Read())
                 {
@@ -133,7 +133,7 @@ namespace rw.dll
                 strQuery = "SELECT SUM(Amount - Change) AS TotalPay FROM tblPayment WHERE CustID = " + CustID + " AND CustCoID = " + CustCoID
                     + " AND Void = 0";
                 cmdROBalTotal = new OleDbCommand(strQuery, cnn);
-                cmdROBalTotal.CommandTimeout = 120;
+                cmdROBalTotal.CommandTimeout = pub.COMMAND_TIMEOUT;
                 drROBalTotal = cmdROBalTotal.ExecuteReader();
                 while (drROBalTotal.Read())
                 {
@@ -172,7 +172,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdRO = new OleDbCommand(strQuery, cnn);
-                cmdRO.CommandTimeout = 120;
+                cmdRO.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRO = cmdRO.ExecuteReader();
                 combo.Items.Clear();
                 while (drRO.Read())
@@ -209,7 +209,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdRO = new OleDbCommand(strQuery, cnn);
-                cmdRO.CommandTimeout = 120;
+                cmdRO.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRO = cmdRO.ExecuteReader();
                 ddl.Items.Clear();
                 ddl.Items.Add("");
@@ -327,7 +327,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 while (drROList.Read())
                 {
@@ -388,7 +388,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 while (drROList.Read())
                 {
@@ -439,7 +439,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -501,7 +501,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -633,7 +633,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -707,7 +707,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -766,7 +766,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)

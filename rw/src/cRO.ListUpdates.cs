@@ -26,7 +26,7 @@ namespace rw.dll
                 
                 cROLine.ROLine[] lineArray = pub.cROLine.GetROLineArrayStats(CID, where, cnn, Web, ref err);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader sdr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(sdr);
 
@@ -180,7 +180,7 @@ namespace rw.dll
 				pub.sdr_sql.OpenCnn(cnnHx, ref hxCloseCnn, Web);
 				
                 OleDbCommand cmd = new OleDbCommand(sql, cnnHx);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader sdr = cmd.ExecuteReader();
 				while(sdr.Read())
 				{
@@ -198,7 +198,7 @@ namespace rw.dll
 					pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
 					cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     sdr = cmd.ExecuteReader();
 					while(sdr.Read())
 					{
@@ -239,7 +239,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref closeCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader sdr = cmd.ExecuteReader();
 				while(sdr.Read())
 				{
@@ -271,7 +271,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref closeCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader sdr = cmd.ExecuteReader();
                 while (sdr.Read())
                 {
@@ -303,7 +303,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader sdr = cmd.ExecuteReader();
 				while(sdr.Read())
 				{
@@ -669,7 +669,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader sdr = cmd.ExecuteReader();
                 while (sdr.Read())
                 {

@@ -26,7 +26,7 @@ namespace rw.dll {
                 pub.sdr_sql.OpenCnn(cnn, ref setCnn, true);
 
                 OleDbCommand cmdDB = new OleDbCommand(szSQL, cnn);
-                cmdDB.CommandTimeout = 120;
+                cmdDB.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmdDB.ExecuteReader();
 
@@ -109,7 +109,7 @@ namespace rw.dll {
                 pub.sdr_sql.OpenCnn(cnn, ref setCnn, Web);
 
                 OleDbCommand cmdDB = new OleDbCommand(szSQL, cnn);
-                cmdDB.CommandTimeout = 120;
+                cmdDB.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmdDB.ExecuteReader();
 
@@ -234,7 +234,7 @@ namespace rw.dll {
                 pub.sdr_sql.OpenCnn(cnn, ref setCnn, Web);
 
                 OleDbCommand cmdDB = new OleDbCommand(szSQL, cnn);
-                cmdDB.CommandTimeout = 120;
+                cmdDB.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmdDB.ExecuteReader();
 

@@ -342,7 +342,7 @@ namespace rw.dll
 				pub.sdr_sql.OpenCnn(cnn, ref open, Web);
 
 				var cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
 				if (sqlServer)
 				{

@@ -288,7 +288,7 @@ namespace rw.dll
                 cROLine.ROLine[] arrRL = pub.cROLine.GetROLineArraySalesTaxReport(CID, where, cnn, false, ref pub.err);
 
                 OleDbCommand cmd = new OleDbCommand(strSelect, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader rdr = cmd.ExecuteReader();
                 int i = 0;
                 while (rdr.Read())

@@ -506,7 +506,7 @@ namespace rw.dll {
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // Allows 120 seconds because the query joins three tables for the vehicle's whole
                 // history.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int cnt = pub.sdr_sql.GetDataReaderCount(dr);

@@ -8,7 +8,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				while (oDR.Read()) {
 					GetROLineDataSet(ref roLine, oDR);
@@ -48,7 +48,7 @@ namespace rw.dll {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.Parameters.AddWithValue("@SuppOrderCode", SuppOrderCode ?? "");
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				while (oDR.Read()) {
 					GetROLineDataSet(ref roLine, oDR);
@@ -72,7 +72,7 @@ namespace rw.dll {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -112,7 +112,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -152,7 +152,7 @@ namespace rw.dll {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -185,7 +185,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -229,7 +229,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -257,7 +257,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -439,7 +439,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {

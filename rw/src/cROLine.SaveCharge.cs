@@ -64,7 +64,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 foreach (object value in values)
                 {
                     cmd.Parameters.AddWithValue("?", value);
@@ -317,7 +317,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("?", CID);
                 cmd.Parameters.AddWithValue("?", co.CompanyID);
                 cmd.Parameters.AddWithValue("?", cLabor.LaborType);

@@ -15,7 +15,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           GetRODetailDataSet(ref roDetail, read);
@@ -192,7 +192,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
 
         int i = pub.sdr_sql.GetDataReaderCount(read);
@@ -226,7 +226,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
 
         int i = pub.sdr_sql.GetDataReaderCount(read);
@@ -341,7 +341,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           cust.CompanyID = Convert.ToInt32(read["CustMarketCoID"]);
@@ -387,7 +387,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           cust.CompanyID = Convert.ToInt32(read["CustMarketCoID"]);
@@ -414,7 +414,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           roMarket.market1 = pub.cMarket.GetMarketingFromID(arrMarket, Convert.ToInt32(read["Marketing1ID"]));
@@ -446,7 +446,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, true);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         int count = pub.sdr_sql.GetDataReaderCount(read);
         if(count!=0) {
@@ -508,7 +508,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, true);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         int count = pub.sdr_sql.GetDataReaderCount(read);
         if(count!=0) {

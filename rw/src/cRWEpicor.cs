@@ -70,7 +70,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Reads at most one row. Any other rows with the same key are ignored.
@@ -118,7 +118,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The reader is counted first to size the array. The command is then executed a

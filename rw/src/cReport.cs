@@ -172,7 +172,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref scnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int pos = pub.sdr_sql.GetDataReaderCount(dr);
                 if (pos != 0)
@@ -244,7 +244,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref scnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int pos = pub.sdr_sql.GetDataReaderCount(dr);
                 if (pos != 0)

@@ -319,7 +319,7 @@ namespace rw.dll {
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand dCmd = new OleDbCommand(sSQL, cnn);
-                dCmd.CommandTimeout = 120;
+                dCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = dCmd.ExecuteReader();
                 while (dr.Read()) {
                     GetRORevDataSet(ref newRev, dr);
@@ -367,7 +367,7 @@ namespace rw.dll {
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand dCmd = new OleDbCommand(sSQL, cnn);
-                dCmd.CommandTimeout = 120;
+                dCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = dCmd.ExecuteReader();
                 // The count is taken by reading through the first reader. The command is then run
                 // again to fill the array. Rows added between the two runs would overflow the

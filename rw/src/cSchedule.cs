@@ -169,7 +169,7 @@ namespace rw.dll
 				// finally uses that flag.
 				pub.sdr_sql.OpenCnn(cnn, ref isOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				
 				while (dr.Read())
@@ -225,7 +225,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref isOpen, Web);
 				OleDbCommand cmdcmd = new OleDbCommand(sql, cnn);
-				cmdcmd.CommandTimeout = 120;
+				cmdcmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmdcmd.ExecuteReader();
 				// The reader is counted first to size the array, then the query runs again to read
 				// the rows. A row added between the two runs would overflow the array.

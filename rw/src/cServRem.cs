@@ -57,7 +57,7 @@ namespace rw.dll
         // Open the Cnn if local.
         pub.sdr_sql.OpenCnn(cnn, ref bLocalCnn, Web);
         OleDbCommand cmdRO = new OleDbCommand(cmd, cnn);
-        cmdRO.CommandTimeout = 120;
+        cmdRO.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader dr = cmdRO.ExecuteReader();
         // Grows the array by one per row, so a vehicle with no revisions leaves servRemLabor as it
         // was, which may still be null.
@@ -232,7 +232,7 @@ namespace rw.dll
         // Open the Cnn if local.
         pub.sdr_sql.OpenCnn(cnn, ref bLocalCnn, Web);
         OleDbCommand cmdSR = new OleDbCommand(sql, cnn);
-        cmdSR.CommandTimeout = 120;
+        cmdSR.CommandTimeout = pub.COMMAND_TIMEOUT;
         foreach (string prm in prms) {
           cmdSR.Parameters.AddWithValue("?", prm);
         }

@@ -179,7 +179,7 @@ namespace rw.dll
                 // closes only connections this method opened.
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web); 
                 OleDbCommand cmd = new OleDbCommand(GetSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader rs = cmd.ExecuteReader();
                 // Only the first matching row is read. If nothing matches, a default template with
                 // ServRemTempID 0 is returned.
@@ -225,7 +225,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web); 
 
                 OleDbCommand cmd = new OleDbCommand(GetSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader rs = cmd.ExecuteReader();
 
                 // Counting the rows uses up this reader, so the command is executed a second time

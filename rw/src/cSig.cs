@@ -76,7 +76,7 @@ namespace rw.dll
 			{						
 				pub.sdr_sql.OpenCnn(cnn, ref dbopened, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first matching row is used; with no match the caller gets a default
 				// Signature whose SigID is 0.
@@ -128,7 +128,7 @@ namespace rw.dll
 			{						
 				pub.sdr_sql.OpenCnn(cnn, ref dbopened, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
@@ -183,7 +183,7 @@ namespace rw.dll
 			{						
 				pub.sdr_sql.OpenCnn(cnn, ref dbopened, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// The reader is counted first to size the array, then the query runs a second time
 				// to fill it. Rows added between the two runs can push cnt past the array's

@@ -321,7 +321,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn,ref wasClosed,Web);
 				OleDbCommand CMD = new OleDbCommand(q,cnn);
-				CMD.CommandTimeout=120;
+				CMD.CommandTimeout=pub.COMMAND_TIMEOUT;
 				CMD.Parameters.AddWithValue("@YearMo", YearMo ?? String.Empty);
 				CMD.Parameters.Add("@Updated", OleDbType.Date).Value = Convert.ToDateTime(End);
 				OleDbDataReader dr = CMD.ExecuteReader();
@@ -417,7 +417,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn,ref wasClosed,Web);
 				OleDbCommand CMD = new OleDbCommand(q,cnn);
-				CMD.CommandTimeout=120;
+				CMD.CommandTimeout=pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = CMD.ExecuteReader();
 				Int32 Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -612,7 +612,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn,ref wasClosed,Web);
 				OleDbCommand CMD = new OleDbCommand(q,cnn);
-				CMD.CommandTimeout=120;
+				CMD.CommandTimeout=pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = CMD.ExecuteReader();
 				Int32 Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)

@@ -212,7 +212,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
@@ -247,7 +247,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -459,7 +459,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -513,7 +513,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)

@@ -100,7 +100,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bWeb, Web);
 				OleDbCommand cmd = new OleDbCommand(sqlStr, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while(dr.Read())
 				{
@@ -152,7 +152,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bWeb, Web);
 				OleDbCommand cmd = new OleDbCommand(sqlStr, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while(dr.Read())
 				{
@@ -195,7 +195,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bWeb, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlStr, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (Count != 0)
@@ -247,7 +247,7 @@ namespace rw.dll
 				pub.sdr_sql.OpenCnn(cnn, ref bWeb, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sqlStr, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Counting reads through the reader, so the query is executed again further down
 				// to fill an array sized to exactly that count.
@@ -375,7 +375,7 @@ namespace rw.dll
 
 				sqlStr = "SELECT SUM(Amount) AS Total FROM " + DB_TABLE + " WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID + " AND PaymentID = 0 AND CreditMemoID = 0 AND Void = 0";
 				OleDbCommand cmd = new OleDbCommand(sqlStr, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while(dr.Read())
 				{
@@ -389,7 +389,7 @@ namespace rw.dll
 
 				sqlStr = "SELECT SUM(Amount) AS Total FROM " + DB_TABLE + " WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND SupplierID = " + SupplierID + " AND (NOT PaymentID = 0 OR NOT CreditMemoID = 0) AND Void = 0";
 				cmd = new OleDbCommand(sqlStr, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				dr = cmd.ExecuteReader();
 				while(dr.Read())
 				{

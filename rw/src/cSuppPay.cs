@@ -97,7 +97,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref isOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -146,7 +146,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref isOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

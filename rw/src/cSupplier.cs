@@ -272,7 +272,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 while (objDR.Read())
                 {
@@ -317,7 +317,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 while (objDR.Read())
                 {
@@ -354,7 +354,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -392,7 +392,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -456,7 +456,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -496,7 +496,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -814,7 +814,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -882,7 +882,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)

@@ -304,7 +304,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bools, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -362,7 +362,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bools, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The array is sized from a first pass over the results, and the command is then

@@ -76,7 +76,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnnHx, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnnHx) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnnHx) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -126,7 +126,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -174,7 +174,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (Count != 0)
@@ -214,7 +214,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (Count != 0)
@@ -399,7 +399,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -503,7 +503,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -338,7 +338,7 @@ namespace rw.dll
         sdr_sql.OpenCnn(cnn, ref blnCloseCnn, Web);
         OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
         // Timeout is in seconds.
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader dr = cmd.ExecuteReader();
         // Only the first matching row is used; the loop breaks after one pass.
         while (dr.Read())
@@ -387,7 +387,7 @@ namespace rw.dll
       {
         sdr_sql.OpenCnn(cnn, ref blnCloseCnn, Web);
         OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader dr = cmd.ExecuteReader();
         // The count pass uses up the forward-only reader, so the command runs a second time to
         // fill the sized array. Rows added between the two runs would overrun it.

@@ -172,7 +172,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand oCmd = new OleDbCommand(strSQL, cnn);
-                oCmd.CommandTimeout = 120;
+                oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRow = oCmd.ExecuteReader();
 
                 // Only the first matching row is read. The break stops any later duplicates from
@@ -232,7 +232,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand oCmd = new OleDbCommand(strSQL, cnn);
-                oCmd.CommandTimeout = 120;
+                oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRow = oCmd.ExecuteReader();
 
                 // Counting is expected to consume drRow, so the command is run a second time below

@@ -119,7 +119,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref IsOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drMain = cmd.ExecuteReader();
 				while (drMain.Read())
 				{
@@ -149,7 +149,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref IsOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drMain = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(drMain);
 
@@ -203,7 +203,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref IsOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drMain = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(drMain);
 

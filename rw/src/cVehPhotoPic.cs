@@ -61,7 +61,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref IsOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drMain = cmd.ExecuteReader();
 
 				while (drMain.Read())
@@ -122,7 +122,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref IsOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drMain = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(drMain);
 

@@ -582,7 +582,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -616,7 +616,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
@@ -660,7 +660,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
@@ -748,7 +748,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -837,7 +837,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
@@ -866,7 +866,7 @@ namespace rw.dll
                         "Var2 IS NOT NULL AND (CompanyID = 0 OR CompanyID = " + CompanyID + ") ORDER BY Var2";
                 }
                 cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 dr = cmd.ExecuteReader();
                 RecCount = pub.sdr_sql.GetDataReaderCount(dr);
@@ -908,7 +908,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -1034,7 +1034,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -1480,7 +1480,7 @@ namespace rw.dll
             try
             {
                 OleDbCommand cmd = new OleDbCommand(sqlCmd, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -106,7 +106,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand oCmd = new OleDbCommand(strSQL, cnn);
-                oCmd.CommandTimeout = 120;
+                oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRow = oCmd.ExecuteReader();
 
                 // The break keeps the first matching row if there are duplicates.
@@ -163,7 +163,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
                 OleDbCommand oCmd = new OleDbCommand(strSQL, cnn);
-                oCmd.CommandTimeout = 120;
+                oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRow = oCmd.ExecuteReader();
 
                 // The count reads through the first reader, so the query is executed again before

@@ -658,7 +658,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bFlag, Web);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The rows are counted first so the array can be sized. The query is then run a
@@ -712,7 +712,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bFlag, Web);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -778,7 +778,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bFlag, Web);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Counts the rows first to size the array, then runs the query again to fill it.

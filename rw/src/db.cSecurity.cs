@@ -105,7 +105,7 @@ namespace rw.dll
 				pub.sdr_sql.OpenCnn( cnn, ref bJustOpenedCnn, Web );
 
 				OleDbCommand cmd = new OleDbCommand( sql, cnn );
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount( dr );
 				if( count != 0 )

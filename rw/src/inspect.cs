@@ -92,7 +92,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref cnnNew, Web);
                 OleDbCommand cmdReader = new OleDbCommand(query, cnn);
                 // 120 seconds.
-                cmdReader.CommandTimeout = 120;
+                cmdReader.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmdReader.ExecuteReader();
                 while (dr.Read())
                 {
@@ -479,7 +479,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnNew, Web);
                 OleDbCommand cmdReader = new OleDbCommand(query, cnn);
-                cmdReader.CommandTimeout = 120;
+                cmdReader.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmdReader.ExecuteReader();
                 while (dr.Read())
                 {
@@ -513,7 +513,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnNew, Web);
                 OleDbCommand cmdReader = new OleDbCommand(query, cnn);
-                cmdReader.CommandTimeout = 120;
+                cmdReader.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmdReader.ExecuteReader();
                 while (dr.Read())
                 {
@@ -565,7 +565,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref cnnNew, Web);
 
                 OleDbCommand cmdReader = new OleDbCommand(query, cnn);
-                cmdReader.CommandTimeout = 120;
+                cmdReader.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmdReader.ExecuteReader();
 				// Count first, then run the command again to fill the array, as in
 				// GetCategoryArray.
