@@ -229,11 +229,11 @@ private void PrintRODetail(int LineHeight, int lm, int rm, int bm, ref int y, re
 	 	iLaborCount+=1;
 	   }
 	  }else 
-	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,(float)rm,pDocSet.Web,ref pDocSet.err); 
+	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,rm,pDocSet.Web,ref pDocSet.err); 
 	   if (numberOfLines==0)
 	   {pDocSet.arrDesc=null;
 	   }else
-	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,(float)rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
+	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roLabor[iLaborCount].Desc,pub.print.FONT_10,lm+25,rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
 	   }
 	   pDocSet.iDescCount=0;
 	   // The title clip is 625 wide, which runs across the hours and technician columns drawn
@@ -272,19 +272,19 @@ private void PrintRODetail(int LineHeight, int lm, int rm, int bm, ref int y, re
 	    for (System.Int32 OL=0; OL<=roRpt.roDet.roLine.Length-1;OL+=1)
 	    {if (roRpt.roDet.roLine[OL].PartKitID!=0 && roRpt.roDet.roLine[OL].PartKitID==roLabor[iLaborCount].PartKitID)
 	     {switch (roRpt.roDet.roLine[OL].ItemTypeID)
-		  {case 2:
+		  {case cPart.PartType:
 		    dLabor+=(System.Decimal)roRpt.roDet.roLine[OL].Qty*roRpt.roDet.roLine[OL].Retail;
 		    break;
-		   case 3:
+		   case cSublet.SubletType:
 		    dLabor+=roRpt.roDet.roLine[OL].Retail;
 		    break;
-		   case 4:
+		   case cFluid.FluidType:
 		    dLabor+=(System.Decimal)roRpt.roDet.roLine[OL].Qty*roRpt.roDet.roLine[OL].Retail;
 		    break;
-		   case 5:
+		   case cMiscPart.MiscPartType:
 			dLabor+=roRpt.roDet.roLine[OL].Retail;
 			break;
-		   case 6:
+		   case cTire.TireType:
 		    dLabor+=(System.Decimal)roRpt.roDet.roLine[OL].Qty*roRpt.roDet.roLine[OL].Retail;
 		    break;
 		  }
@@ -534,11 +534,11 @@ private void PrintRODetail(int LineHeight, int lm, int rm, int bm, ref int y, re
 	 	iSubletCount+=1;
 	   }
 	  }else 
-	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,(float)rm,pDocSet.Web,ref pDocSet.err); 
+	  {int numberOfLines = pub.print.GetMultiLineCount(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,rm,pDocSet.Web,ref pDocSet.err); 
 	   if (numberOfLines==0)
 	   {pDocSet.arrDesc=null;
 	   }else
-	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,(float)rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
+	   {pDocSet.arrDesc=pub.print.GetMultiLineArray(e,y,roSublet[iSubletCount].Desc,pub.print.FONT_10,lm+25,rm,numberOfLines,pDocSet.Web,ref pDocSet.err);
 	   }
 	   pDocSet.iDescCount=0;
 	   r.X=lm;r.Y=y;

@@ -55,7 +55,7 @@ namespace rw.dll
             roLine.ItemTypeID = Convert.ToInt32(dr["ItemTypeID"]);
             roLine.ItemID = Convert.ToInt32(dr["ItemID"]);
             roLine.ItemCatID = Convert.ToInt32(dr["ItemCatID"]);
-            if (roLine.ItemTypeID == 1) 
+            if (roLine.ItemTypeID == cLabor.LaborType) 
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Fixed = Convert.ToBoolean(dr["FromStock"]);
@@ -63,7 +63,7 @@ namespace rw.dll
                 roLine.HrsBilled = (float)Convert.ToDecimal(dr["Qty"]);
                 roLine.HrsWorked = (float)Convert.ToDecimal(dr["InvQty"]);
             }
-            else if (roLine.ItemTypeID == 3)
+            else if (roLine.ItemTypeID == cSublet.SubletType)
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Retail = Convert.ToDecimal(dr["Retail"]);
@@ -155,7 +155,7 @@ namespace rw.dll
             ds.Tables[DB_TABLE].Rows[Pos]["ItemTypeID"] = roLine.ItemTypeID;
             ds.Tables[DB_TABLE].Rows[Pos]["ItemID"] = roLine.ItemID;
             ds.Tables[DB_TABLE].Rows[Pos]["ItemCatID"] = roLine.ItemCatID;
-            if (roLine.ItemTypeID == 1)
+            if (roLine.ItemTypeID == cLabor.LaborType)
             {
                 ds.Tables[DB_TABLE].Rows[Pos]["Desc2"] = pub.sr.EmptyToDBNull(roLine.LaborTitle);
                 ds.Tables[DB_TABLE].Rows[Pos]["FromStock"] = roLine.Fixed;
@@ -163,7 +163,7 @@ namespace rw.dll
                 ds.Tables[DB_TABLE].Rows[Pos]["Qty"] = roLine.HrsBilled;
                 ds.Tables[DB_TABLE].Rows[Pos]["InvQty"] = roLine.HrsWorked;
             }
-            else if (roLine.ItemTypeID == 3)
+            else if (roLine.ItemTypeID == cSublet.SubletType)
             {
                 ds.Tables[DB_TABLE].Rows[Pos]["Desc2"] = pub.sr.EmptyToDBNull(roLine.LaborTitle);
                 ds.Tables[DB_TABLE].Rows[Pos]["FromStock"] = false;
@@ -336,7 +336,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref error, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -372,7 +372,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = i;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -390,7 +390,7 @@ namespace rw.dll
             }
             catch (Exception ex)
             {
-                pub.sr.TrapError((Exception)ex, CID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
+                pub.sr.TrapError(ex, CID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
             }
             finally
             {
@@ -409,7 +409,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref error, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -419,7 +419,7 @@ namespace rw.dll
             }
             catch (Exception ex)
             {
-                pub.sr.TrapError((Exception)ex, CID, CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
+                pub.sr.TrapError(ex, CID, CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, sql, Web, ref err);
             }
             finally
             {

@@ -15,7 +15,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           GetRODetailDataSet(ref roDetail, read);
@@ -34,22 +34,22 @@ namespace rw.dll {
           if(roDetail.roLine!=null) {
             for(int i = 0; i<=roDetail.roLine.Length-1; i++) {
               switch(roDetail.roLine[i].ItemTypeID) {
-                case 1:
+                case cLabor.LaborType:
                   roDetail.laborCount++;
                   break;
-                case 2:
+                case cPart.PartType:
                   roDetail.partCount++;
                   break;
-                case 3:
+                case cSublet.SubletType:
                   roDetail.subletCount++;
                   break;
-                case 4:
+                case cFluid.FluidType:
                   roDetail.fluidCount++;
                   break;
-                case 5:
+                case cMiscPart.MiscPartType:
                   roDetail.mpCount++;
                   break;
-                case 6:
+                case cTire.TireType:
                   roDetail.tireCount++;
                   break;
               }
@@ -192,7 +192,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
 
         int i = pub.sdr_sql.GetDataReaderCount(read);
@@ -226,7 +226,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
 
         int i = pub.sdr_sql.GetDataReaderCount(read);
@@ -341,7 +341,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           cust.CompanyID = Convert.ToInt32(read["CustMarketCoID"]);
@@ -387,7 +387,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           cust.CompanyID = Convert.ToInt32(read["CustMarketCoID"]);
@@ -414,7 +414,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         while(read.Read()) {
           roMarket.market1 = pub.cMarket.GetMarketingFromID(arrMarket, Convert.ToInt32(read["Marketing1ID"]));
@@ -446,7 +446,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, true);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         int count = pub.sdr_sql.GetDataReaderCount(read);
         if(count!=0) {
@@ -471,7 +471,7 @@ namespace rw.dll {
             if(!Web) {
               pub.fStatus.pbCurrent.Value = count;
               pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
               System.Windows.Forms.Application.DoEvents();
               System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             }
@@ -508,7 +508,7 @@ namespace rw.dll {
       try {
         pub.sdr_sql.OpenCnn(cnn, ref pop, true);
         OleDbCommand cmd = new OleDbCommand(sql, cnn);
-        cmd.CommandTimeout = 120;
+        cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
         OleDbDataReader read = cmd.ExecuteReader();
         int count = pub.sdr_sql.GetDataReaderCount(read);
         if(count!=0) {
@@ -533,7 +533,7 @@ namespace rw.dll {
             if(!Web) {
               pub.fStatus.pbCurrent.Value = count;
               pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+              pub.fStatus.lblCurrentPercent.Text = (((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
               System.Windows.Forms.Application.DoEvents();
               System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             }

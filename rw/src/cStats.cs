@@ -321,7 +321,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn,ref wasClosed,Web);
 				OleDbCommand CMD = new OleDbCommand(q,cnn);
-				CMD.CommandTimeout=120;
+				CMD.CommandTimeout=pub.COMMAND_TIMEOUT;
 				CMD.Parameters.AddWithValue("@YearMo", YearMo ?? String.Empty);
 				CMD.Parameters.Add("@Updated", OleDbType.Date).Value = Convert.ToDateTime(End);
 				OleDbDataReader dr = CMD.ExecuteReader();
@@ -417,7 +417,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn,ref wasClosed,Web);
 				OleDbCommand CMD = new OleDbCommand(q,cnn);
-				CMD.CommandTimeout=120;
+				CMD.CommandTimeout=pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = CMD.ExecuteReader();
 				Int32 Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -612,7 +612,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn,ref wasClosed,Web);
 				OleDbCommand CMD = new OleDbCommand(q,cnn);
-				CMD.CommandTimeout=120;
+				CMD.CommandTimeout=pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = CMD.ExecuteReader();
 				Int32 Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -1392,14 +1392,14 @@ namespace rw.dll
 						stats[cntStats].TiresDollar = tiresRateTmp;
 						stats[cntStats].HazWasteDollar = hazWasteRateTmp;
 						stats[cntStats].DiscountDollar = discountTmp;
-						stats[cntStats].SpiffsCount = (Int32)spiffSWTmp ;
-						stats[cntStats].TiresCount = (Int32)tiresCntTmp ;
-						stats[cntStats].LaborType1Count = (Int32)type1LaborCntTmp ;
-						stats[cntStats].LaborType2Count = (Int32)type2LaborCntTmp ;
-						stats[cntStats].LaborType3Count = (Int32)type3LaborCntTmp ;
-						stats[cntStats].LaborType4Count = (Int32)type4LaborCntTmp ;
-						stats[cntStats].LaborType5Count = (Int32)type5LaborCntTmp ;
-						stats[cntStats].LaborType6Count = (Int32)type6LaborCntTmp ;
+						stats[cntStats].SpiffsCount = spiffSWTmp ;
+						stats[cntStats].TiresCount = tiresCntTmp ;
+						stats[cntStats].LaborType1Count = type1LaborCntTmp ;
+						stats[cntStats].LaborType2Count = type2LaborCntTmp ;
+						stats[cntStats].LaborType3Count = type3LaborCntTmp ;
+						stats[cntStats].LaborType4Count = type4LaborCntTmp ;
+						stats[cntStats].LaborType5Count = type5LaborCntTmp ;
+						stats[cntStats].LaborType6Count = type6LaborCntTmp ;
 
 						CompanyIDTmp = roStat[i].roList.CompanyID ;
 						cntStats ++;
@@ -1457,7 +1457,7 @@ namespace rw.dll
 								// Item type 1 adds the four tech amounts to hours. Type 2 counts
 								// service-writer commission lines with a positive value. Type 6
 								// adds tire quantity, truncated to a whole number.
-								case 1:												
+								case cLabor.LaborType:												
 									/*
 									 * labor
 									 */
@@ -1507,7 +1507,7 @@ namespace rw.dll
 											break;
 									}							
 									break;
-								case 2:									
+								case cPart.PartType:									
 									/*
 									 * Service Writers Comm
 									 */															
@@ -1516,7 +1516,7 @@ namespace rw.dll
 										spiffSWTmp ++;
 									}
 									break;
-								case 6:
+								case cTire.TireType:
 									/*
 									 * Tires count
 									 */
@@ -1606,14 +1606,14 @@ namespace rw.dll
 				stats[cntStats].TiresDollar = tiresRateTmp;
 				stats[cntStats].HazWasteDollar = hazWasteRateTmp;
 				stats[cntStats].DiscountDollar = discountTmp;
-				stats[cntStats].SpiffsCount = (Int32)spiffSWTmp ;
-				stats[cntStats].TiresCount = (Int32)tiresCntTmp ;
-				stats[cntStats].LaborType1Count = (Int32)type1LaborCntTmp ;
-				stats[cntStats].LaborType2Count = (Int32)type2LaborCntTmp ;
-				stats[cntStats].LaborType3Count = (Int32)type3LaborCntTmp ;
-				stats[cntStats].LaborType4Count = (Int32)type4LaborCntTmp ;
-				stats[cntStats].LaborType5Count = (Int32)type5LaborCntTmp ;
-				stats[cntStats].LaborType6Count = (Int32)type6LaborCntTmp ;
+				stats[cntStats].SpiffsCount = spiffSWTmp ;
+				stats[cntStats].TiresCount = tiresCntTmp ;
+				stats[cntStats].LaborType1Count = type1LaborCntTmp ;
+				stats[cntStats].LaborType2Count = type2LaborCntTmp ;
+				stats[cntStats].LaborType3Count = type3LaborCntTmp ;
+				stats[cntStats].LaborType4Count = type4LaborCntTmp ;
+				stats[cntStats].LaborType5Count = type5LaborCntTmp ;
+				stats[cntStats].LaborType6Count = type6LaborCntTmp ;
 
 				/*
 				 * get the last year sales

@@ -212,7 +212,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
@@ -247,7 +247,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -339,8 +339,7 @@ namespace rw.dll
 			{
 				WhereSQL = " WHERE" + WhereSQL.Substring(4);
 			}
-			string sql = "SELECT DISTINCT tblSublet.SubletID, CompanyID, Title, CoName, Retail FROM (tblSublet INNER JOIN tblSubletStat ON (tblSublet.CID = tblSubletStat.CID AND tblSublet.SubletID = tblSubletStat.SubletID)) LEFT JOIN tblSupplier ON tblSubletStat.SupplierID = tblSupplier.SupplierID " + WhereSQL;
-			return sql;
+			return "SELECT DISTINCT tblSublet.SubletID, CompanyID, Title, CoName, Retail FROM (tblSublet INNER JOIN tblSubletStat ON (tblSublet.CID = tblSubletStat.CID AND tblSublet.SubletID = tblSubletStat.SubletID)) LEFT JOIN tblSupplier ON tblSubletStat.SupplierID = tblSupplier.SupplierID " + WhereSQL;
 		}
 		public bool PopSubletDGV(int CID, int CompanyID, ref DataSet ds, ref DataView dv, bool AllLoc, ref string sql, OleDbConnection cnn)
 		{
@@ -460,7 +459,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -479,7 +478,7 @@ namespace rw.dll
 						Count++;
 						pub.fStatus.pbCurrent.Value = Count;
 						pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 						Application.DoEvents();
 						Cursor.Current = Cursors.WaitCursor;
 					}
@@ -514,7 +513,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(dr);
 				if (Count != 0)
@@ -525,7 +524,7 @@ namespace rw.dll
 					while (dr.Read())
 					{
 						GetSubletStatDataSet(ref stat[Count], dr);
-						stat[Count].Markup = (float)pub.cRW.CalcMarkup(stat[Count].Cost, stat[Count].Retail, UseMargins);
+						stat[Count].Markup = pub.cRW.CalcMarkup(stat[Count].Cost, stat[Count].Retail, UseMargins);
 						Count++;
 					}
 					dr.Close();
@@ -595,8 +594,7 @@ namespace rw.dll
 		}
 		private string GetSubletStatSQL(int CID, int SubletID)
 		{
-			string sql = "SELECT * FROM tblSubletStat WHERE CID = " + CID + " AND SubletID = " + SubletID + " ORDER BY CompanyID";
-			return sql;
+			return "SELECT * FROM tblSubletStat WHERE CID = " + CID + " AND SubletID = " + SubletID + " ORDER BY CompanyID";
 		}
 		public void PopSubletStatGV(int CID, int SubletID, GridView gv, OleDbConnection cnn, ref string err)
 		{

@@ -272,7 +272,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 while (objDR.Read())
                 {
@@ -317,7 +317,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 while (objDR.Read())
                 {
@@ -354,7 +354,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -392,7 +392,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -420,7 +420,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = NoRecords;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -456,7 +456,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -496,7 +496,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -525,7 +525,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = NoRecords;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -814,7 +814,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)
@@ -841,7 +841,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = NoRecords;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -882,7 +882,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand objCmd = new OleDbCommand(strSQL, cnn);
-                objCmd.CommandTimeout = 120;
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader objDR = objCmd.ExecuteReader();
                 int NoRecords = pub.sdr_sql.GetDataReaderCount(objDR);
                 if (NoRecords != 0)

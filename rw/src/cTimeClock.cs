@@ -27,7 +27,7 @@ namespace rw.dll {
             tc.TimeIn = dr["TimeIn"].ToString();
             tc.DateOut = dr["DateOut"].ToString();
             tc.TimeOut = dr["TimeOut"].ToString();
-            tc.Hours = (float)pub.sr.DBNullToZero(dr["Hours"]);
+            tc.Hours = pub.sr.DBNullToZero(dr["Hours"]);
             tc.Rate = pub.sr.DBNullToZeroDecimal(dr["Rate"]);
             tc.Notes = dr["Notes"].ToString();
             tc.Web = Convert.ToBoolean(dr["Web"]);
@@ -76,7 +76,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnnHx, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnnHx) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnnHx) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -126,7 +126,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -174,7 +174,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (Count != 0)
@@ -214,7 +214,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (Count != 0)
@@ -248,7 +248,7 @@ namespace rw.dll {
                         {
                             pub.fStatus.pbCurrent.Value = Count;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                         }
@@ -399,7 +399,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -503,7 +503,7 @@ namespace rw.dll {
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(sqlExecute, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -158,7 +158,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -230,7 +230,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (Count != 0)
@@ -264,7 +264,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = Count;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -533,7 +533,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@ArtNo", ArtNo ?? "");
                 if (!noMan)
                 {
@@ -581,7 +581,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, false);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@ArtNo", ArtNo ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -621,7 +621,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@Barcode", Barcode ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -841,7 +841,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@LastSold", Date ?? "");
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
@@ -886,7 +886,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)
@@ -910,7 +910,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = RecCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((float)((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -1031,7 +1031,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)
@@ -1043,11 +1043,11 @@ namespace rw.dll
                     {
                         GetTireStatDataSet(ref stat[RecCount], dr);
                         //
-                        stat[RecCount].Level1MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level1, UseMargins);
-                        stat[RecCount].Level2MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level2, UseMargins);
-                        stat[RecCount].Level3MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level3, UseMargins);
-                        stat[RecCount].RetailMU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Retail, UseMargins);
-                        stat[RecCount].ListMU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].List, UseMargins);
+                        stat[RecCount].Level1MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level1, UseMargins);
+                        stat[RecCount].Level2MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level2, UseMargins);
+                        stat[RecCount].Level3MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level3, UseMargins);
+                        stat[RecCount].RetailMU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Retail, UseMargins);
+                        stat[RecCount].ListMU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].List, UseMargins);
                         //
                         RecCount++;
                     }

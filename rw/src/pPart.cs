@@ -49,7 +49,7 @@ namespace rw.dll
                     }
                     // Print takes Preview, PDF and Email by ref. The user can switch to PDF from
                     // the preview window, and that choice comes back through these flags.
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     // If PDF is still false, the job finished on the printer or preview and the
                     // loop ends. If PDF came back true, the loop runs again with Preview off, so
                     // the next pass takes the PDF branch above.
@@ -123,7 +123,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -180,7 +180,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -229,7 +229,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -279,7 +279,7 @@ namespace rw.dll
                         pub.print.PrintPDF(document, this.pDocSet.printer, ref this.pDocSet.PDF, this.pDocSet.Email, ref this.pDocSet.PdfFile, this.pDocSet.printSettings.PreviewPDF, this.pDocSet.printSettings.PDFViewer, this.pDocSet.pdf, Web, ref err);
                         break;
                     }
-                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, (float) this.pDocSet.printSettings.PreviewZoom, Web, ref err);
+                    pub.print.Print(pub.app.Owner, document, ref this.pDocSet.Preview, this.pDocSet.printer, this.pDocSet.MaxPage, 1, false, ref this.pDocSet.PDF, ref this.pDocSet.Email, false, false, this.pDocSet.printSettings.PreviewZoom, Web, ref err);
                     if (!this.pDocSet.PDF)
                     {
                         break;
@@ -1365,7 +1365,7 @@ namespace rw.dll
                     cell.Height = iLineH;
                     // ItemTypeID 6 joins Desc2 and Desc3 with " - ". Other item types show Desc2
                     // alone.
-                    if (this.returnRpt.arrOrder[this.pDocSet.iRec].ItemTypeID == 6)
+                    if (this.returnRpt.arrOrder[this.pDocSet.iRec].ItemTypeID == cTire.TireType)
                     {
                         text = this.returnRpt.arrOrder[this.pDocSet.iRec].Desc2 + " - " + this.returnRpt.arrOrder[this.pDocSet.iRec].Desc3;
                     }
@@ -1442,19 +1442,19 @@ namespace rw.dll
                     // slip's title, or null on the first slip.
                     switch (this.returnRpt.arrOrder[i].ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             text = rw.dll.Properties.ResourcesPrint.pRetPart;
                             break;
 
-                        case 3:
+                        case cSublet.SubletType:
                             text = rw.dll.Properties.ResourcesPrint.pRetSublet;
                             break;
 
-                        case 4:
+                        case cFluid.FluidType:
                             text = rw.dll.Properties.ResourcesPrint.pRetFluid;
                             break;
 
-                        case 6:
+                        case cTire.TireType:
                             text = rw.dll.Properties.ResourcesPrint.pRetTire;
                             break;
 
@@ -1506,7 +1506,7 @@ namespace rw.dll
                     text = rw.dll.Properties.ResourcesPrint.pNum;
                     pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, iLeft, yPos, pub.print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                     // Type 3 items print the number label with no value.
-                    if (this.returnRpt.arrOrder[i].ItemTypeID != 3)
+                    if (this.returnRpt.arrOrder[i].ItemTypeID != cSublet.SubletType)
                     {
                         text = this.returnRpt.arrOrder[i].Desc1;
                         pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, iLeft + 100, yPos, pub.print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
@@ -1514,7 +1514,7 @@ namespace rw.dll
                     yPos += iLineH;
                     text = rw.dll.Properties.ResourcesPrint.pDescC;
                     pub.print.DrawStringL(text, pub.print.FONT_10_BOLD, iLeft, yPos, pub.print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                    if (this.returnRpt.arrOrder[i].ItemTypeID == 6)
+                    if (this.returnRpt.arrOrder[i].ItemTypeID == cTire.TireType)
                     {
                         text = this.returnRpt.arrOrder[i].Desc2 + " - " + this.returnRpt.arrOrder[i].Desc3;
                     }

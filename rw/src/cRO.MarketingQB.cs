@@ -26,7 +26,7 @@ namespace rw.dll {
                 pub.sdr_sql.OpenCnn(cnn, ref setCnn, true);
 
                 OleDbCommand cmdDB = new OleDbCommand(szSQL, cnn);
-                cmdDB.CommandTimeout = 120;
+                cmdDB.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmdDB.ExecuteReader();
 
@@ -64,7 +64,7 @@ namespace rw.dll {
                             pub.fStatus.pbCurrent.Value = i;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
                             pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value /
-                                (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                                pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -109,7 +109,7 @@ namespace rw.dll {
                 pub.sdr_sql.OpenCnn(cnn, ref setCnn, Web);
 
                 OleDbCommand cmdDB = new OleDbCommand(szSQL, cnn);
-                cmdDB.CommandTimeout = 120;
+                cmdDB.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmdDB.ExecuteReader();
 
@@ -185,7 +185,7 @@ namespace rw.dll {
                             pub.fStatus.pbCurrent.Value = i;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
                             pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value /
-                                (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+                                pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -234,7 +234,7 @@ namespace rw.dll {
                 pub.sdr_sql.OpenCnn(cnn, ref setCnn, Web);
 
                 OleDbCommand cmdDB = new OleDbCommand(szSQL, cnn);
-                cmdDB.CommandTimeout = 120;
+                cmdDB.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmdDB.ExecuteReader();
 
@@ -303,7 +303,7 @@ namespace rw.dll {
                             switch (roStat[i].roLine[j].ItemTypeID) {
 
                                 //Labor
-                                case 1:
+                                case cLabor.LaborType:
                                     if (roStat[i].roLine[j].Fixed == true) {
                                         lineAmount = roStat[i].roLine[j].Rate;
                                     }
@@ -335,7 +335,7 @@ namespace rw.dll {
                                     break;
 
                                 //Parts
-                                case 2:
+                                case cPart.PartType:
                                     lineAmount = roStat[i].roLine[j].Retail *
                                         (decimal)roStat[i].roLine[j].Qty;
 
@@ -375,7 +375,7 @@ namespace rw.dll {
                                     break;
 
                                 //Sublets
-                                case 3:
+                                case cSublet.SubletType:
                                     lineAmount = roStat[i].roLine[j].Retail;
 
                                     discValue = new decimal();
@@ -401,7 +401,7 @@ namespace rw.dll {
                                     break;
 
                                 //Fluids
-                                case 4:
+                                case cFluid.FluidType:
                                     lineAmount = roStat[i].roLine[j].Retail *
                                         (decimal)roStat[i].roLine[j].Qty;
 
@@ -428,7 +428,7 @@ namespace rw.dll {
                                     break;
 
                                 //Misc
-                                case 5:
+                                case cMiscPart.MiscPartType:
                                     lineAmount = roStat[i].roLine[j].Retail;
 
                                     discValue = new decimal();
@@ -454,7 +454,7 @@ namespace rw.dll {
                                     setMiscSales = true;
                                     break;
                                 //Tires
-                                case 6:
+                                case cTire.TireType:
                                     lineAmount = roStat[i].roLine[j].Retail *
                                         (decimal)roStat[i].roLine[j].Qty;
 

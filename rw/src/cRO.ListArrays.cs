@@ -31,7 +31,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -59,7 +59,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = intCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -95,8 +95,7 @@ namespace rw.dll
         /// <returns>SQL query</returns>
         private string GetROHxSQL(int CID, int CompanyID, int VehicleID)
         {
-            string strQuery = "SELECT tblROList.CompanyID, tblROList.ROListID, EstID, ROID, DateOut, MileageOut, LaborR, PartsR, SubletR, FluidsR, TiresR, Total FROM tblROList INNER JOIN tblROListDet ON tblROList.CID = tblROListDet.CID AND tblROList.CompanyID = tblROListDet.CompanyID AND tblROList.ROListID = tblROListDet.ROListID WHERE tblROList.CID = " + CID + " AND CustCoID = " + CompanyID + " AND VehicleID = " + VehicleID + " ORDER BY DatePosted, ROListID";
-            return strQuery;
+            return "SELECT tblROList.CompanyID, tblROList.ROListID, EstID, ROID, DateOut, MileageOut, LaborR, PartsR, SubletR, FluidsR, TiresR, Total FROM tblROList INNER JOIN tblROListDet ON tblROList.CID = tblROListDet.CID AND tblROList.CompanyID = tblROListDet.CompanyID AND tblROList.ROListID = tblROListDet.ROListID WHERE tblROList.CID = " + CID + " AND CustCoID = " + CompanyID + " AND VehicleID = " + VehicleID + " ORDER BY DatePosted, ROListID";
         }
 
         /// <summary>
@@ -122,7 +121,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROBalTotal = new OleDbCommand(strQuery, cnn);
-                cmdROBalTotal.CommandTimeout = 120;
+                cmdROBalTotal.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROBalTotal = cmdROBalTotal.ExecuteReader();
                 while (drROBalTotal.Read())
                 {
@@ -134,7 +133,7 @@ namespace rw.dll
                 strQuery = "SELECT SUM(Amount - Change) AS TotalPay FROM tblPayment WHERE CustID = " + CustID + " AND CustCoID = " + CustCoID
                     + " AND Void = 0";
                 cmdROBalTotal = new OleDbCommand(strQuery, cnn);
-                cmdROBalTotal.CommandTimeout = 120;
+                cmdROBalTotal.CommandTimeout = pub.COMMAND_TIMEOUT;
                 drROBalTotal = cmdROBalTotal.ExecuteReader();
                 while (drROBalTotal.Read())
                 {
@@ -173,7 +172,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdRO = new OleDbCommand(strQuery, cnn);
-                cmdRO.CommandTimeout = 120;
+                cmdRO.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRO = cmdRO.ExecuteReader();
                 combo.Items.Clear();
                 while (drRO.Read())
@@ -210,7 +209,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdRO = new OleDbCommand(strQuery, cnn);
-                cmdRO.CommandTimeout = 120;
+                cmdRO.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drRO = cmdRO.ExecuteReader();
                 ddl.Items.Clear();
                 ddl.Items.Add("");
@@ -328,7 +327,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 while (drROList.Read())
                 {
@@ -389,7 +388,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 while (drROList.Read())
                 {
@@ -440,7 +439,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -502,7 +501,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -560,7 +559,7 @@ namespace rw.dll
             }
             catch (Exception exc)
             {
-                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, (string)null, true, ref err);
+                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, true, ref err);
             }
             finally
             {
@@ -601,7 +600,7 @@ namespace rw.dll
             }
             catch (Exception exc)
             {
-                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, (string)null, true, ref err);
+                pub.sr.TrapError(exc, CID, CompanyID, this.ToString(), MethodInfo.GetCurrentMethod().Name, null, true, ref err);
             }
             finally
             {
@@ -634,7 +633,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -661,7 +660,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = intCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }
@@ -708,7 +707,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -767,7 +766,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
                 OleDbCommand cmdROList = new OleDbCommand(strQuery, cnn);
-                cmdROList.CommandTimeout = 120;
+                cmdROList.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader drROList = cmdROList.ExecuteReader();
                 int intCount = pub.sdr_sql.GetDataReaderCount(drROList);
                 if (intCount != 0)
@@ -803,7 +802,7 @@ namespace rw.dll
                         {
                             pub.fStatus.pbCurrent.Value = intCount;
                             pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
+                            pub.fStatus.lblCurrentPercent.Text = ((((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum) * 100).ToString("0")) + "%";
                             Application.DoEvents();
                             Cursor.Current = Cursors.WaitCursor;
                         }

@@ -8,7 +8,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				while (oDR.Read()) {
 					GetROLineDataSet(ref roLine, oDR);
@@ -48,7 +48,7 @@ namespace rw.dll {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
 				oCmd.Parameters.AddWithValue("@SuppOrderCode", SuppOrderCode ?? "");
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				while (oDR.Read()) {
 					GetROLineDataSet(ref roLine, oDR);
@@ -72,7 +72,7 @@ namespace rw.dll {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -112,7 +112,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -152,7 +152,7 @@ namespace rw.dll {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -185,7 +185,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -199,7 +199,7 @@ namespace rw.dll {
 						roLine[i].ItemTypeID = System.Convert.ToInt32(oDR["ItemTypeID"]);
 						roLine[i].order.InvoiceID = System.Convert.ToInt32(oDR["InvoiceID"]);
 						roLine[i].Cost = System.Convert.ToDecimal(oDR["Cost"]);
-						if (roLine[i].ItemTypeID == 1) {
+						if (roLine[i].ItemTypeID == cLabor.LaborType) {
 							roLine[i].HrsBilled = (float)System.Convert.ToDecimal(oDR["Qty"]);
 							roLine[i].Rate = System.Convert.ToDecimal(oDR["Retail"]);
 							roLine[i].Fixed = System.Convert.ToBoolean(oDR["FromStock"]);
@@ -229,7 +229,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -257,7 +257,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -355,7 +355,7 @@ namespace rw.dll {
 						roRow["StatusID"] = roLine[i].StatusID;
 						roRow["Complete"] = roLine[i].Complete;
 						roRow["Index"] = i;
-						if (roLine[i].ItemTypeID == 4) {
+						if (roLine[i].ItemTypeID == cFluid.FluidType) {
 							roRow["Qty"] = roLine[i].Qty.ToString("0.000");
 						} else {
 							roRow["Qty"] = roLine[i].Qty.ToString();
@@ -365,7 +365,7 @@ namespace rw.dll {
 						roRow["HrsBilled"] = roLine[i].HrsBilled.ToString("f");
 						roRow["Rate"] = roLine[i].Rate.ToString("f");
 						roRow["Each"] = roLine[i].Retail.ToString("f");
-						if (roLine[i].ItemTypeID == 1) {
+						if (roLine[i].ItemTypeID == cLabor.LaborType) {
 							if (roLine[i].Fixed) {
 								roRow["Total"] = roLine[i].Rate.ToString("f");
 							} else {
@@ -439,7 +439,7 @@ namespace rw.dll {
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand oCmd = new OleDbCommand(sql, cnn);
-				oCmd.CommandTimeout = 120;
+				oCmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader oDR = oCmd.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(oDR);
 				if (i != 0) {
@@ -461,7 +461,7 @@ namespace rw.dll {
 						i++;
 						pub.fStatus.pbCurrent.Value = i;
 						pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
+						pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 						System.Windows.Forms.Application.DoEvents();
 
 						System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
