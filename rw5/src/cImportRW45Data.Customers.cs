@@ -723,7 +723,7 @@ namespace rw5
             }
             catch (System.Exception e)
             {
-                pub.sr.TrapError(e, CID, pub.co.CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, (string)null, false, ref pub.err);
+                pub.sr.TrapError(e, CID, pub.co.CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref pub.err);
                 pbFunctionReturnValue = false;
             }
             return pbFunctionReturnValue;

@@ -113,7 +113,7 @@ namespace rw5 {
 				// F1 opens the same help page as the Help link. Returning true stops the key from
 				// going any further.
 				case Keys.F1:
-					pub.rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, (string)null);
+					pub.rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, null);
 					return true;
 
 			} // switch (keyData)
@@ -205,7 +205,7 @@ namespace rw5 {
 		}
 
 		private void llHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			pub.rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, (string)null);
+			pub.rw.ShowHelp(pub.app.HelpURLRoot, HELP_FILE, null);
 		} // void llHelp_LinkClicked
 
 		#endregion
