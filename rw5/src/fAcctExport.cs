@@ -1006,20 +1006,20 @@ namespace rw5
 					dgv.Columns["CompanyID"].Visible = false;
 					if (!chkShowExported.Checked)
 					{
-						pub.sdr_forms.SetDGVColumn(dgv, "FirstName", rw.dll.Properties.Resources.sFirst, true, false, false, 100, (int)DGVContentAlign.Left, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "LastName", rw.dll.Properties.Resources.sLast, true, false, false, 110, (int)DGVContentAlign.Left, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "Co", rw.dll.Properties.Resources.sCoName, true, false, false, 190, (int)DGVContentAlign.Left, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "FirstName", rw.dll.Properties.Resources.sFirst, true, false, false, 100, DGVContentAlign.Left, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "LastName", rw.dll.Properties.Resources.sLast, true, false, false, 110, DGVContentAlign.Left, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "Co", rw.dll.Properties.Resources.sCoName, true, false, false, 190, DGVContentAlign.Left, null);
 					}
-					pub.sdr_forms.SetDGVColumn(dgv, "DatePosted", rw.dll.Properties.Resources.acctExportDate, true, false, false, 100, (int)DGVContentAlign.Right, "d");
-					pub.sdr_forms.SetDGVColumn(dgv, "EstID", rw.dll.Properties.Resources.sEstNo, true, false, false, 80, (int)DGVContentAlign.Right, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "ROID", rw.dll.Properties.Resources.sRONum, true, false, false, 80, (int)DGVContentAlign.Right, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "CTID", rw.dll.Properties.Resources.sCTNum, true, false, false, 80, (int)DGVContentAlign.Right, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Total", rw.dll.Properties.Resources.sTotalD, true, false, false, 100, (int)DGVContentAlign.Right, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "DatePosted", rw.dll.Properties.Resources.acctExportDate, true, false, false, 100, DGVContentAlign.Right, "d");
+					pub.sdr_forms.SetDGVColumn(dgv, "EstID", rw.dll.Properties.Resources.sEstNo, true, false, false, 80, DGVContentAlign.Right, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "ROID", rw.dll.Properties.Resources.sRONum, true, false, false, 80, DGVContentAlign.Right, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "CTID", rw.dll.Properties.Resources.sCTNum, true, false, false, 80, DGVContentAlign.Right, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Total", rw.dll.Properties.Resources.sTotalD, true, false, false, 100, DGVContentAlign.Right, "f");
 					if (chkShowExported.Checked)
 					{
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 100, (int)DGVContentAlign.Center, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 190, (int)DGVContentAlign.Right, "d");
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 110, (int)DGVContentAlign.Right, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 100, DGVContentAlign.Center, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 190, DGVContentAlign.Right, "d");
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 110, DGVContentAlign.Right, null);
 					}
 					break;
 				case 1:		// Format grid
@@ -1029,45 +1029,45 @@ namespace rw5
 					{
 						// PayMethodID is hidden only in this branch.
 						dgv.Columns["PayMethodID"].Visible = false;
-						pub.sdr_forms.SetDGVColumn(dgv, "FirstName", rw.dll.Properties.Resources.sFirst, true, false, false, 80, (int)DGVContentAlign.Left, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "LastName", rw.dll.Properties.Resources.sLast, true, false, false, 90, (int)DGVContentAlign.Left, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "Co", rw.dll.Properties.Resources.sCoName, true, false, false, 130, (int)DGVContentAlign.Left, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "FirstName", rw.dll.Properties.Resources.sFirst, true, false, false, 80, DGVContentAlign.Left, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "LastName", rw.dll.Properties.Resources.sLast, true, false, false, 90, DGVContentAlign.Left, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "Co", rw.dll.Properties.Resources.sCoName, true, false, false, 130, DGVContentAlign.Left, null);
 					}
-					pub.sdr_forms.SetDGVColumn(dgv, "TransDate", rw.dll.Properties.Resources.sDate, true, false, false, 100, (int)DGVContentAlign.Right, "d");
-					pub.sdr_forms.SetDGVColumn(dgv, "EstID", rw.dll.Properties.Resources.sEstNo, true, false, false, 80, (int)DGVContentAlign.Right, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "ROID", rw.dll.Properties.Resources.sRONum, true, false, false, 80, (int)DGVContentAlign.Right, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "CTID", rw.dll.Properties.Resources.sCTNum, true, false, false, 80, (int)DGVContentAlign.Right, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Amount", rw.dll.Properties.Resources.sAmountD, true, false, false, 100, (int)DGVContentAlign.Right, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "TransDate", rw.dll.Properties.Resources.sDate, true, false, false, 100, DGVContentAlign.Right, "d");
+					pub.sdr_forms.SetDGVColumn(dgv, "EstID", rw.dll.Properties.Resources.sEstNo, true, false, false, 80, DGVContentAlign.Right, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "ROID", rw.dll.Properties.Resources.sRONum, true, false, false, 80, DGVContentAlign.Right, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "CTID", rw.dll.Properties.Resources.sCTNum, true, false, false, 80, DGVContentAlign.Right, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Amount", rw.dll.Properties.Resources.sAmountD, true, false, false, 100, DGVContentAlign.Right, "f");
 					if (chkShowExported.Checked)
 					{
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 100, (int)DGVContentAlign.Center, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 190, (int)DGVContentAlign.Right, "d");
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 110, (int)DGVContentAlign.Right, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 100, DGVContentAlign.Center, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 190, DGVContentAlign.Right, "d");
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 110, DGVContentAlign.Right, null);
 					}
 					break;
 				case 2:		// Format grid
 					dgv.Columns["InvoiceID"].Visible = false;
 					dgv.Columns["CompanyID"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Export", rw.dll.Properties.Resources.acctExport, false, false, false, 75, (int)DGVContentAlign.Center, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "NoExport", rw.dll.Properties.Resources.acctSkipExport, false, false, false, 75, (int)DGVContentAlign.Center, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Export", rw.dll.Properties.Resources.acctExport, false, false, false, 75, DGVContentAlign.Center, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "NoExport", rw.dll.Properties.Resources.acctSkipExport, false, false, false, 75, DGVContentAlign.Center, null);
 
 					if (chkShowExported.Checked)
 						width = 145;
 					else
 						width = 300;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "CoName", rw.dll.Properties.Resources.sCoName, true, false, false, width, (int)DGVContentAlign.Left, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "InvDate", rw.dll.Properties.Resources.sDate, true, false, false, 100, (int)DGVContentAlign.Right, "d");
-					pub.sdr_forms.SetDGVColumn(dgv, "InvNo", rw.dll.Properties.Resources.sInvoiceNo, true, false, false, 130, (int)DGVContentAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "CoName", rw.dll.Properties.Resources.sCoName, true, false, false, width, DGVContentAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "InvDate", rw.dll.Properties.Resources.sDate, true, false, false, 100, DGVContentAlign.Right, "d");
+					pub.sdr_forms.SetDGVColumn(dgv, "InvNo", rw.dll.Properties.Resources.sInvoiceNo, true, false, false, 130, DGVContentAlign.Left, null);
 					if (!chkShowExported.Checked)
-						pub.sdr_forms.SetDGVColumn(dgv, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, (int)DGVContentAlign.Right, "f");
-					pub.sdr_forms.SetDGVColumn(dgv, "Total", rw.dll.Properties.Resources.sTotalD, true, false, false, 90, (int)DGVContentAlign.Right, "f");
+						pub.sdr_forms.SetDGVColumn(dgv, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, DGVContentAlign.Right, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "Total", rw.dll.Properties.Resources.sTotalD, true, false, false, 90, DGVContentAlign.Right, "f");
 					if (chkShowExported.Checked)
 					{
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 45, (int)DGVContentAlign.Center, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 100, (int)DGVContentAlign.Right, "d");
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 80, (int)DGVContentAlign.Right, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 45, DGVContentAlign.Center, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 100, DGVContentAlign.Right, "d");
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 80, DGVContentAlign.Right, null);
 					}
 					break;
 				case 3:		// Format grid
@@ -1077,36 +1077,36 @@ namespace rw5
 						width = 70;
 					else
 						width = 75;
-					pub.sdr_forms.SetDGVColumn(dgv, "Export", rw.dll.Properties.Resources.acctExport, false, false, false, width, (int)DGVContentAlign.Center, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "NoExport", rw.dll.Properties.Resources.acctSkipExport, false, false, false, width, (int)DGVContentAlign.Center, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Export", rw.dll.Properties.Resources.acctExport, false, false, false, width, DGVContentAlign.Center, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "NoExport", rw.dll.Properties.Resources.acctSkipExport, false, false, false, width, DGVContentAlign.Center, null);
 
 					if (chkShowExported.Checked)
 						width = 135;
 					else
 						width = 260;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "CoName", rw.dll.Properties.Resources.sCoName, true, false, false, width, (int)DGVContentAlign.Left, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "CreditDate", rw.dll.Properties.Resources.sDate, true, false, false, 100, (int)DGVContentAlign.Right, "d");
+					pub.sdr_forms.SetDGVColumn(dgv, "CoName", rw.dll.Properties.Resources.sCoName, true, false, false, width, DGVContentAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "CreditDate", rw.dll.Properties.Resources.sDate, true, false, false, 100, DGVContentAlign.Right, "d");
 
 					if (chkShowExported.Checked)
 						width = 95;
 					else
 						width = 125;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "InvNo", rw.dll.Properties.Resources.sInvoiceNo, true, false, false, width, (int)DGVContentAlign.Left, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "CreditNo", rw.dll.Properties.Resources.sCreditNo, true, false, false, width, (int)DGVContentAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "InvNo", rw.dll.Properties.Resources.sInvoiceNo, true, false, false, width, DGVContentAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "CreditNo", rw.dll.Properties.Resources.sCreditNo, true, false, false, width, DGVContentAlign.Left, null);
 
 					if (chkShowExported.Checked)
 						width = 70;
 					else
 						width = 80;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Amount", rw.dll.Properties.Resources.sAmountD, true, false, false, width, (int)DGVContentAlign.Right, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "Amount", rw.dll.Properties.Resources.sAmountD, true, false, false, width, DGVContentAlign.Right, "f");
 					if (chkShowExported.Checked)
 					{
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 45, (int)DGVContentAlign.Center, null);
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 100, (int)DGVContentAlign.Right, "d");
-						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 60, (int)DGVContentAlign.Right, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExport", rw.dll.Properties.Resources.sStatus, true, false, false, 45, DGVContentAlign.Center, null);
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctExportDate", rw.dll.Properties.Resources.acctExportDate, true, false, false, 100, DGVContentAlign.Right, "d");
+						pub.sdr_forms.SetDGVColumn(dgv, "AcctBatchNo", rw.dll.Properties.Resources.acctBatchNo, true, false, false, 60, DGVContentAlign.Right, null);
 					}
 					break;
 			}
