@@ -181,7 +181,7 @@ namespace rw5 {
 			}
 			pub.sdr_forms.GetDataGridViewStyle(dgv);
 			dgv.Columns["ServItemID"].Visible = false;
-			pub.sdr_forms.SetDGVColumn(dgv, "Title", navLevel[iLevel].Title ?? "", true, false, false, 680, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Title", navLevel[iLevel].Title ?? "", true, false, false, 680, sdr_forms.ColAlign.Left, null);
 			foreach (DataGridViewRow r in dgv.Rows) {
 				r.DefaultCellStyle.ForeColor = pub.set.av.colors.Labor.color;
 			}

@@ -359,9 +359,9 @@ namespace rw5 {
 				case 1:
 					dgv.Columns["LaborID"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sLabor, true, true, false, 420, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "HrsBilled", rw.dll.Properties.Resources.sHrsBilled, true, true, false, 080, 2, "f");
-					pub.sdr_forms.SetDGVColumn(dgv, "Fixed", rw.dll.Properties.Resources.sFixed, true, true, false, 040, 1, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sLabor, true, true, false, 420, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "HrsBilled", rw.dll.Properties.Resources.sHrsBilled, true, true, false, 080, sdr_forms.ColAlign.Right, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "Fixed", rw.dll.Properties.Resources.sFixed, true, true, false, 040, sdr_forms.ColAlign.Center, null);
 					
 					break;
 				case 2:
@@ -380,21 +380,21 @@ namespace rw5 {
 					dgv.Columns["NeedDollar"].Visible = false;
 					dgv.Columns["Stocked"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, true, false, 050, 1, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "PartNo", rw.dll.Properties.Resources.sPartNo, true, true, false, 200, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Description", rw.dll.Properties.Resources.sDesc, true, true, false, 220, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Application", rw.dll.Properties.Resources.sApp, true, true, false, 105, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Man", rw.dll.Properties.Resources.sMfg, true, true, false, 100, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, true, false, 080, 0, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, true, false, 050, sdr_forms.ColAlign.Center, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "PartNo", rw.dll.Properties.Resources.sPartNo, true, true, false, 200, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Description", rw.dll.Properties.Resources.sDesc, true, true, false, 220, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Application", rw.dll.Properties.Resources.sApp, true, true, false, 105, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Man", rw.dll.Properties.Resources.sMfg, true, true, false, 100, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, true, false, 080, sdr_forms.ColAlign.Left, null);
 
 					break;
 				case 3:
 					dgv.Columns["CompanyID"].Visible = false;
 					dgv.Columns["SubletID"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sSubletLabor, true, true, false, 280, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "CoName", rw.dll.Properties.Resources.sSupplier, true, true, false, 280, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, false, 080, 2, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sSubletLabor, true, true, false, 280, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "CoName", rw.dll.Properties.Resources.sSupplier, true, true, false, 280, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, false, 080, sdr_forms.ColAlign.Right, "f");
 
 					break;
 				case 4:
@@ -413,18 +413,18 @@ namespace rw5 {
 					dgv.Columns["NeedDollar"].Visible = false;
 					dgv.Columns["Stocked"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, true, false, 80, 2, "0.000");
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sFluid, true, true, false, 270, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Application", rw.dll.Properties.Resources.sApp, true, true, false, 140, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Man", rw.dll.Properties.Resources.sMfg, true, true, false, 120, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, true, false, 090, 0, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, true, false, 80, sdr_forms.ColAlign.Right, "0.000");
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sFluid, true, true, false, 270, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Application", rw.dll.Properties.Resources.sApp, true, true, false, 140, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Man", rw.dll.Properties.Resources.sMfg, true, true, false, 120, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, true, false, 090, sdr_forms.ColAlign.Left, null);
 
 					break;
 				case 5:
 					dgv.Columns["MiscPartID"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sMiscPart, true, true, false, 280, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, false, 080, 2, "f");
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sMiscPart, true, true, false, 280, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, false, 080, sdr_forms.ColAlign.Right, "f");
 
 					break;
 				case 6:
@@ -443,27 +443,27 @@ namespace rw5 {
 					dgv.Columns["NeedDollar"].Visible = false;
 					dgv.Columns["Stocked"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, true, false, 050, 1, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "ArtNo", rw.dll.Properties.Resources.sArtNo, true, true, false, 095, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "TireSize", rw.dll.Properties.Resources.sSize, true, true, false, 125, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Type", rw.dll.Properties.Resources.sType, true, true, false, 210, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Man", rw.dll.Properties.Resources.sMfg, true, true, false, 040, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Speed", rw.dll.Properties.Resources.sSpeed, true, true, false, 050, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "TireLoad", rw.dll.Properties.Resources.sLoad, true, true, false, 050, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Warranty", rw.dll.Properties.Resources.sWarranty, true, true, false, 65, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, true, false, 070, 0, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "QOH", rw.dll.Properties.Resources.sQOH, true, true, false, 050, sdr_forms.ColAlign.Center, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "ArtNo", rw.dll.Properties.Resources.sArtNo, true, true, false, 095, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "TireSize", rw.dll.Properties.Resources.sSize, true, true, false, 125, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Type", rw.dll.Properties.Resources.sType, true, true, false, 210, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Man", rw.dll.Properties.Resources.sMfg, true, true, false, 040, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Speed", rw.dll.Properties.Resources.sSpeed, true, true, false, 050, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "TireLoad", rw.dll.Properties.Resources.sLoad, true, true, false, 050, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Warranty", rw.dll.Properties.Resources.sWarranty, true, true, false, 65, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, true, false, 070, sdr_forms.ColAlign.Left, null);
 
 					break;
 				case 7:
 					dgv.Columns["PartKitID"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sPartKit, true, true, false, 540, 0, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sPartKit, true, true, false, 540, sdr_forms.ColAlign.Left, null);
 
 					break;
 				case 8:
 					dgv.Columns["LaborKitID"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sLaborKit, true, true, false, 540, 0, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sLaborKit, true, true, false, 540, sdr_forms.ColAlign.Left, null);
 
 					break;
 				case 9:
@@ -472,9 +472,9 @@ namespace rw5 {
 					dgv.Columns["Cost"].Visible = false;
 					dgv.Columns["Stores"].Visible = false;
 
-					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sMarketingItem, true, true, false, 350, 0, null);
-					pub.sdr_forms.SetDGVColumn(dgv, "StartDate", rw.dll.Properties.Resources.marketStartDate, true, true, false, 100, 2, "MM/dd/yy");
-					pub.sdr_forms.SetDGVColumn(dgv, "EndDate", rw.dll.Properties.Resources.marketEndDate, true, true, false, 100, 2, "MM/dd/yy");
+					pub.sdr_forms.SetDGVColumn(dgv, "Title", rw.dll.Properties.Resources.sMarketingItem, true, true, false, 350, sdr_forms.ColAlign.Left, null);
+					pub.sdr_forms.SetDGVColumn(dgv, "StartDate", rw.dll.Properties.Resources.marketStartDate, true, true, false, 100, sdr_forms.ColAlign.Right, "MM/dd/yy");
+					pub.sdr_forms.SetDGVColumn(dgv, "EndDate", rw.dll.Properties.Resources.marketEndDate, true, true, false, 100, sdr_forms.ColAlign.Right, "MM/dd/yy");
 
 					break;
 				}

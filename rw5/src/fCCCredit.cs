@@ -94,12 +94,12 @@ namespace rw5 {
             dgv.Columns["CompanyID"].Visible = false;
             dgv.Columns["PaymentID"].Visible = false;
 
-            pub.sdr_forms.SetDGVColumn(dgv, "Date", global::rw.dll.Properties.Resources.sDate, true, false, false, 100, 1, "d");
-            pub.sdr_forms.SetDGVColumn(dgv, "PayMethod", global::rw.dll.Properties.Resources.sPayMethod, true, false, false, 180, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "Amount", global::rw.dll.Properties.Resources.sTotalD, true, false, false, 90, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgv, "ROID", global::rw.dll.Properties.Resources.sRONum, true, false, false, 90, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "CTID", global::rw.dll.Properties.Resources.sCTNum, true, false, false, 80, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "EstID", global::rw.dll.Properties.Resources.sEstNum, true, false, false, 90, 2, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Date", global::rw.dll.Properties.Resources.sDate, true, false, false, 100, sdr_forms.ColAlign.Center, "d");
+            pub.sdr_forms.SetDGVColumn(dgv, "PayMethod", global::rw.dll.Properties.Resources.sPayMethod, true, false, false, 180, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Amount", global::rw.dll.Properties.Resources.sTotalD, true, false, false, 90, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(dgv, "ROID", global::rw.dll.Properties.Resources.sRONum, true, false, false, 90, sdr_forms.ColAlign.Right, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "CTID", global::rw.dll.Properties.Resources.sCTNum, true, false, false, 80, sdr_forms.ColAlign.Right, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "EstID", global::rw.dll.Properties.Resources.sEstNum, true, false, false, 90, sdr_forms.ColAlign.Right, null);
         }
 
         private void PopGrid() {

@@ -163,7 +163,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  250, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvFluid, 
                                  "Measurement", 
@@ -172,7 +172,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  100, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvFluid, 
                                  "Notes", 
@@ -181,7 +181,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  440, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
 
       SetFluidGridFormat();
@@ -295,7 +295,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  140, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvTire, 
                                  "FrontPSI", 
@@ -304,7 +304,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  75, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvTire, 
                                  "RearPSI", 
@@ -313,7 +313,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  75, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvTire, 
                                  "Torque", 
@@ -322,7 +322,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  100, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvTire, 
                                  "Load", 
@@ -331,7 +331,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  100, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvTire, 
                                  "Speed", 
@@ -340,7 +340,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  100, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvTire, 
                                  "Notes", 
@@ -349,7 +349,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  200, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
 
       SetTireGridFormat();
@@ -600,7 +600,7 @@ namespace rw5
                                  false,
                                  false,
                                  840,
-                                 0,
+                                 sdr_forms.ColAlign.Left,
                                  null);
 
       SetNAPartGridFormat(true);
@@ -622,7 +622,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  60, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "PerCar", 
@@ -631,7 +631,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  60,
-                                 0,
+                                 sdr_forms.ColAlign.Left,
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "PartNo", 
@@ -640,7 +640,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  120, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Description", 
@@ -649,7 +649,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  195, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Line", 
@@ -658,7 +658,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  50, 
-                                 0, 
+                                 sdr_forms.ColAlign.Left, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Cost", 
@@ -667,7 +667,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  70,
-                                 2,
+                                 sdr_forms.ColAlign.Right,
                                  "f");
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Retail", 
@@ -676,7 +676,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  70,
-                                 2,
+                                 sdr_forms.ColAlign.Right,
                                  "f");
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Core", 
@@ -685,7 +685,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  50,
-                                 2,
+                                 sdr_forms.ColAlign.Right,
                                  "f");
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Store", 
@@ -694,7 +694,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  55, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "Network", 
@@ -703,7 +703,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  55, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
       pub.sdr_forms.SetDGVColumn(dgvNAPart, 
                                  "DC", 
@@ -712,7 +712,7 @@ namespace rw5
                                  false, 
                                  false, 
                                  55, 
-                                 1, 
+                                 sdr_forms.ColAlign.Center, 
                                  null);
 
       SetNAPartGridFormat(false);

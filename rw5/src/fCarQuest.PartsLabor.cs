@@ -274,7 +274,7 @@ namespace rw5
             pub.sdr_forms.GetDataGridViewStyle(g);
             g.Columns["CatID"].Visible = false;
             g.Columns["HasChildren"].Visible = false;
-            pub.sdr_forms.SetDGVColumn(g, "Description", Resources.carQuestCategory, true, false, false, 840, 0, null);
+            pub.sdr_forms.SetDGVColumn(g, "Description", Resources.carQuestCategory, true, false, false, 840, sdr_forms.ColAlign.Left, null);
             foreach (DataGridViewRow r in g.Rows)
             {
                 r.DefaultCellStyle.ForeColor = pub.set.av.colors.UseGrpItmColor ? pub.set.av.colors.Part.color : pub.set.av.colors.Group.color;
@@ -337,17 +337,17 @@ namespace rw5
             dgvPart.Columns["ID"].Visible = false;
             dgvPart.Columns["URL"].Visible = false;
             dgvPart.Columns["SuperSession"].Visible = false;
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Pic", "", true, false, false, 60, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "PerCar", Resources.carQuestPerCar, true, false, false, 60, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "PartNo", Resources.sPartNo, true, false, false, 120, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Description", Resources.sDesc, true, false, false, 195, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Line", Resources.carQuestLine, true, false, false, 50, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Cost", Resources.sCostD, true, false, false, 70, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Retail", Resources.sRetailD, true, false, false, 70, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Core", Resources.sCoreD, true, false, false, 50, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Store", Resources.carQuestStore, true, false, false, 55, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "Network", Resources.carQuestNetwork, true, false, false, 55, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvPart, "DC", Resources.carQuestDC, true, false, false, 55, 1, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Pic", "", true, false, false, 60, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "PerCar", Resources.carQuestPerCar, true, false, false, 60, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "PartNo", Resources.sPartNo, true, false, false, 120, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Description", Resources.sDesc, true, false, false, 195, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Line", Resources.carQuestLine, true, false, false, 50, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Cost", Resources.sCostD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Retail", Resources.sRetailD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Core", Resources.sCoreD, true, false, false, 50, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Store", Resources.carQuestStore, true, false, false, 55, sdr_forms.ColAlign.Center, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "Network", Resources.carQuestNetwork, true, false, false, 55, sdr_forms.ColAlign.Center, null);
+            pub.sdr_forms.SetDGVColumn(dgvPart, "DC", Resources.carQuestDC, true, false, false, 55, sdr_forms.ColAlign.Center, null);
             foreach (DataGridViewRow r in dgvPart.Rows)
             {
                 r.DefaultCellStyle.ForeColor = pub.set.av.colors.Part.color;
@@ -540,11 +540,11 @@ namespace rw5
 
             pub.sdr_forms.GetDataGridViewStyle(dgvLabor);
             dgvLabor.Columns["Type"].Visible = false;
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Description", Resources.carQuestDescription, true, false, false, 480, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "SkillLevel", Resources.carQuestSkillLevel, true, false, false, 90, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Warranty", Resources.carQuestWarranty, true, false, false, 90, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Hours", Resources.sHours, true, false, false, 80, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Total", Resources.sTotalD, true, false, false, 90, 2, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Description", Resources.carQuestDescription, true, false, false, 480, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "SkillLevel", Resources.carQuestSkillLevel, true, false, false, 90, sdr_forms.ColAlign.Center, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Warranty", Resources.carQuestWarranty, true, false, false, 90, sdr_forms.ColAlign.Right, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Hours", Resources.sHours, true, false, false, 80, sdr_forms.ColAlign.Right, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Total", Resources.sTotalD, true, false, false, 90, sdr_forms.ColAlign.Right, null);
             foreach (DataGridViewRow r in dgvLabor.Rows)
             {
                 r.DefaultCellStyle.ForeColor = pub.set.av.colors.Labor.color;

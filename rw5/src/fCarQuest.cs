@@ -114,7 +114,7 @@ namespace rw5
 			dgvJob.Columns["CatID"].Visible = false;
 			dgvJob.Columns["HasChildren"].Visible = false;
 
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Description", rw.dll.Properties.Resources.carQuestCategory, true, false, false, 840, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Description", rw.dll.Properties.Resources.carQuestCategory, true, false, false, 840, sdr_forms.ColAlign.Left, null);
 		}
 
 		private void FormatJobGrid()
@@ -125,15 +125,15 @@ namespace rw5
 			dgvJob.Columns["Supersession"].Visible = false;
 			dgvJob.Columns["PerCar"].Visible = false;
 
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Link", "", true, false, false, 60, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Description", rw.dll.Properties.Resources.sDesc, true, false, false, 400, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Line", rw.dll.Properties.Resources.carQuestLine, true, false, false, 70, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Cost", rw.dll.Properties.Resources.sCostD, true, false, false, 70, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Retail", rw.dll.Properties.Resources.sRetailD, true, false, false, 70, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Store", rw.dll.Properties.Resources.carQuestStore, true, false, false, 70, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgvJob, "Network", rw.dll.Properties.Resources.carQuestNetwork, true, false, false, 70, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgvJob, "DC", rw.dll.Properties.Resources.carQuestDC, true, false, false, 70, 1, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Link", "", true, false, false, 60, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Description", rw.dll.Properties.Resources.sDesc, true, false, false, 400, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Line", rw.dll.Properties.Resources.carQuestLine, true, false, false, 70, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Cost", rw.dll.Properties.Resources.sCostD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Retail", rw.dll.Properties.Resources.sRetailD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 70, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Store", rw.dll.Properties.Resources.carQuestStore, true, false, false, 70, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "Network", rw.dll.Properties.Resources.carQuestNetwork, true, false, false, 70, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgvJob, "DC", rw.dll.Properties.Resources.carQuestDC, true, false, false, 70, sdr_forms.ColAlign.Center, null);
 
 			SetJobGridFormat();
 		}
@@ -794,7 +794,7 @@ namespace rw5
 			dgvDiagram.Columns["Type"].Visible = false;
 			dgvDiagram.Columns["URL"].Visible = false;
 
-			pub.sdr_forms.SetDGVColumn(dgvDiagram, "Description", rw.dll.Properties.Resources.carQuestTitle, true, false, false, 710, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgvDiagram, "Description", rw.dll.Properties.Resources.carQuestTitle, true, false, false, 710, sdr_forms.ColAlign.Left, null);
 		}
 	}
 }

@@ -476,14 +476,14 @@ namespace rw5
             this.dgv.Columns["Amount"].Visible = false;
             this.dgv.Columns["Void"].Visible = false;
 
-            pub.sdr_forms.SetDGVColumn(this.dgv, "PettyCash", Resources.cashPettyCash, true, false, true, Properties.Settings.Default.cashTransDGVPettyCash, 1, null);
-            pub.sdr_forms.SetDGVColumn(this.dgv, "CloseDay", Resources.cashCloseDay, true, false, true, Properties.Settings.Default.cashTransDGVCloseDay, 1, null);
-            pub.sdr_forms.SetDGVColumn(this.dgv, "TransDate", Resources.sDate, true, false, true, Properties.Settings.Default.cashTransDGVDate, 2, "MM/dd/yy");
-            pub.sdr_forms.SetDGVColumn(this.dgv, "Notes", Resources.sNotes, true, false, true, Properties.Settings.Default.cashTransDGVNotes, 0, null);
-            pub.sdr_forms.SetDGVColumn(this.dgv, "PayIn", Resources.cashPayIn, true, false, true, Properties.Settings.Default.cashTransDGVPayIn, 2, "f");
-            pub.sdr_forms.SetDGVColumn(this.dgv, "PayOut", Resources.cashPayOut, true, false, true, Properties.Settings.Default.cashTransDGVPayOut, 2, "f");
-            pub.sdr_forms.SetDGVColumn(this.dgv, "Change", Resources.sChangeD, true, false, true, Properties.Settings.Default.cashTransDGVChange, 2, "f");
-            pub.sdr_forms.SetDGVColumn(this.dgv, "Balance", Resources.sBalanceD, true, false, true, Properties.Settings.Default.cashTransDGVBalance, 2, "f");
+            pub.sdr_forms.SetDGVColumn(this.dgv, "PettyCash", Resources.cashPettyCash, true, false, true, Properties.Settings.Default.cashTransDGVPettyCash, sdr_forms.ColAlign.Center, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "CloseDay", Resources.cashCloseDay, true, false, true, Properties.Settings.Default.cashTransDGVCloseDay, sdr_forms.ColAlign.Center, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "TransDate", Resources.sDate, true, false, true, Properties.Settings.Default.cashTransDGVDate, sdr_forms.ColAlign.Right, "MM/dd/yy");
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Notes", Resources.sNotes, true, false, true, Properties.Settings.Default.cashTransDGVNotes, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(this.dgv, "PayIn", Resources.cashPayIn, true, false, true, Properties.Settings.Default.cashTransDGVPayIn, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(this.dgv, "PayOut", Resources.cashPayOut, true, false, true, Properties.Settings.Default.cashTransDGVPayOut, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Change", Resources.sChangeD, true, false, true, Properties.Settings.Default.cashTransDGVChange, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(this.dgv, "Balance", Resources.sBalanceD, true, false, true, Properties.Settings.Default.cashTransDGVBalance, sdr_forms.ColAlign.Right, "f");
 
             this.SetGridFormat();
             this.skip = false;

@@ -198,10 +198,10 @@ namespace rw5
             pnlNoData.Visible = dgv.Rows.Count == 0;
             pub.sdr_forms.GetDataGridViewStyle(dgv);
             dgv.Columns["FluidID"].Visible = false;
-            pub.sdr_forms.SetDGVColumn(dgv, "PartNo", Resources.sPartNo, true, true, true, 110, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "Title", Resources.sTitle, true, true, true, 230, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "Retail", Resources.sRetailD, true, true, false, 75, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgv, "QOH", Resources.sQOH, true, true, false, 75, 2, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgv, "PartNo", Resources.sPartNo, true, true, true, 110, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Title", Resources.sTitle, true, true, true, 230, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Retail", Resources.sRetailD, true, true, false, 75, sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(dgv, "QOH", Resources.sQOH, true, true, false, 75, sdr_forms.ColAlign.Right, "0.000");
             for (int i = 0; i <= dgv.Rows.Count - 1; i++)
             {
                 dgv.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.Fluid.color;

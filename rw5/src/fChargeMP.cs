@@ -157,8 +157,8 @@ namespace rw5
             pnlNoData.Visible = dgv.Rows.Count == 0;
             pub.sdr_forms.GetDataGridViewStyle(dgv);
             dgv.Columns["MiscPartID"].Visible = false;
-            pub.sdr_forms.SetDGVColumn(dgv, "Title", Resources.sTitle, true, true, true, 340, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "Retail", Resources.sRetailD, true, true, false, 75, 2, "f");
+            pub.sdr_forms.SetDGVColumn(dgv, "Title", Resources.sTitle, true, true, true, 340, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Retail", Resources.sRetailD, true, true, false, 75, sdr_forms.ColAlign.Right, "f");
             for (int i = 0; i <= dgv.Rows.Count - 1; i++)
             {
                 dgv.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.MiscPart.color;

@@ -119,11 +119,11 @@ namespace rw5 {
 			dgv.DataSource = dv;
 			pub.sdr_forms.GetDataGridViewStyle(dgv);
 			dgv.Columns["OrderID"].Visible = false;
-			pub.sdr_forms.SetDGVColumn(dgv, "Desc1", Resources.sPartNo, true, false, false, 130, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Description", Resources.sDesc, true, false, false, 300, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "QtyRet", Resources.sQty, true, false, false, 60, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Cost", Resources.sCostD, true, false, false, 80, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgv, "Total", Resources.sTotalD, true, false, false, 90, 2, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Desc1", Resources.sPartNo, true, false, false, 130, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Description", Resources.sDesc, true, false, false, 300, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "QtyRet", Resources.sQty, true, false, false, 60, sdr_forms.ColAlign.Right, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Cost", Resources.sCostD, true, false, false, 80, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Total", Resources.sTotalD, true, false, false, 90, sdr_forms.ColAlign.Right, "f");
 			dgv.ClearSelection();
 			credit.ItemTotal = total;
 			tbItemTotal.Text = total.ToString("f");

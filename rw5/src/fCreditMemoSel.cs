@@ -77,16 +77,16 @@ namespace rw5 {
 			dgv.DataSource = dv;
 			pub.sdr_forms.GetDataGridViewStyle(dgv);
 			foreach (DataGridViewColumn c in dgv.Columns) c.Visible = false;
-			pub.sdr_forms.SetDGVColumn(dgv, "CreditDate", Resources.sDate, true, true, true, 90, 2, "d");
-			pub.sdr_forms.SetDGVColumn(dgv, "CoName", Resources.sSupplier, true, true, true, 200, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "CreditNo", Resources.sCreditNo, true, true, true, 110, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Amount", Resources.sAmountD, true, true, true, 90, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgv, "Complete", Resources.sComplete, true, true, true, 70, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Comments", Resources.sComments, true, true, true, 250, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "CreditDate", Resources.sDate, true, true, true, 90, sdr_forms.ColAlign.Right, "d");
+			pub.sdr_forms.SetDGVColumn(dgv, "CoName", Resources.sSupplier, true, true, true, 200, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "CreditNo", Resources.sCreditNo, true, true, true, 110, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Amount", Resources.sAmountD, true, true, true, 90, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Complete", Resources.sComplete, true, true, true, 70, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Comments", Resources.sComments, true, true, true, 250, sdr_forms.ColAlign.Left, null);
 			foreach (string c in new string[] { "CreditDate", "CoName", "CreditNo", "Amount", "Complete", "Comments" }) dgv.Columns[c].Visible = true;
 			if (chkAllLoc.Checked) {
 				dgv.Columns["CompanyID"].Visible = true;
-				pub.sdr_forms.SetDGVColumn(dgv, "CompanyID", Resources.sNum, true, true, true, 40, 1, null);
+				pub.sdr_forms.SetDGVColumn(dgv, "CompanyID", Resources.sNum, true, true, true, 40, sdr_forms.ColAlign.Center, null);
 			}
 			for (int i = 0; i <= dgv.Rows.Count - 1; i++) {
 				dgv.Rows[i].DefaultCellStyle.Font = Convert.ToBoolean(pub.sr.DBNullToZero(dgv.Rows[i].Cells["Void"].Value)) ? pub.print.FONTMS_11_BOLD_STRIKE : pub.print.FONTMS_11_BOLD;

@@ -266,22 +266,22 @@ namespace rw5 {
             foreach (DataGridViewColumn c in dgvStat.Columns) c.Visible = Array.IndexOf(shown, c.Name) != -1;
             switch (type) {
                 case 0:
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "TransDate", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Description", Resources.sDesc, true, false, false, 330, 0, null);
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Payment", Resources.sPayCredD, true, false, false, 90, 2, "f");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Charge", Resources.sChargeD, true, false, false, 90, 2, "f");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Balance", Resources.sBalanceD, true, false, false, 90, 2, "f");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "TransDate", Resources.sDate, true, false, false, 90, sdr_forms.ColAlign.Right, "MM/dd/yy");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Description", Resources.sDesc, true, false, false, 330, sdr_forms.ColAlign.Left, null);
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Payment", Resources.sPayCredD, true, false, false, 90, sdr_forms.ColAlign.Right, "f");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Charge", Resources.sChargeD, true, false, false, 90, sdr_forms.ColAlign.Right, "f");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Balance", Resources.sBalanceD, true, false, false, 90, sdr_forms.ColAlign.Right, "f");
                     break;
                 case 1:
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "DatePosted", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "ROID", Resources.sRONo, true, false, false, 80, 2, null);
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "CTID", Resources.sCTNo, true, false, false, 80, 2, null);
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Total", Resources.sTotalD, true, false, false, 90, 2, "f");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "DatePosted", Resources.sDate, true, false, false, 90, sdr_forms.ColAlign.Right, "MM/dd/yy");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "ROID", Resources.sRONo, true, false, false, 80, sdr_forms.ColAlign.Right, null);
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "CTID", Resources.sCTNo, true, false, false, 80, sdr_forms.ColAlign.Right, null);
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Total", Resources.sTotalD, true, false, false, 90, sdr_forms.ColAlign.Right, "f");
                     break;
                 case 2:
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "TransDate", Resources.sDate, true, false, false, 90, 2, "MM/dd/yy");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "Amt", Resources.sAmountD, true, false, false, 110, 2, "f");
-                    pub.sdr_forms.SetDGVColumn(dgvStat, "PayMethodTitle", Resources.sPayMethod, true, false, false, 390, 0, null);
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "TransDate", Resources.sDate, true, false, false, 90, sdr_forms.ColAlign.Right, "MM/dd/yy");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "Amt", Resources.sAmountD, true, false, false, 110, sdr_forms.ColAlign.Right, "f");
+                    pub.sdr_forms.SetDGVColumn(dgvStat, "PayMethodTitle", Resources.sPayMethod, true, false, false, 390, sdr_forms.ColAlign.Left, null);
                     break;
             }
             SetGridFormatStat();

@@ -130,17 +130,17 @@ namespace rw5 {
 				if (dgv.Columns.Contains(c)) dgv.Columns[c].Visible = false;
 			}
 			if (chkAllLoc.Checked) {
-				pub.sdr_forms.SetDGVColumn(dgv, "CompanyID", Resources.sNum, true, true, true, 40, 1, null);
+				pub.sdr_forms.SetDGVColumn(dgv, "CompanyID", Resources.sNum, true, true, true, 40, sdr_forms.ColAlign.Center, null);
 			} else {
 				dgv.Columns["CompanyID"].Visible = false;
 			}
-			pub.sdr_forms.SetDGVColumn(dgv, "Cust", Resources.sCustomer, true, true, true, 230, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Home", Resources.sHome, true, true, true, 110, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "WorkPhoneExt", Resources.sWork, true, true, true, 150, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Cell", Resources.sCell, true, true, true, 110, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "City", Resources.sCity, true, true, true, 110, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Email", Resources.sEmail, true, true, true, 160, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Balance", Resources.sBalanceD, true, true, true, 90, 2, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Cust", Resources.sCustomer, true, true, true, 230, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Home", Resources.sHome, true, true, true, 110, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "WorkPhoneExt", Resources.sWork, true, true, true, 150, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Cell", Resources.sCell, true, true, true, 110, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "City", Resources.sCity, true, true, true, 110, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Email", Resources.sEmail, true, true, true, 160, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Balance", Resources.sBalanceD, true, true, true, 90, sdr_forms.ColAlign.Right, "f");
 			for (int i = 0; i <= dgv.Rows.Count - 1; i++) {
 				if (!Convert.ToBoolean(pub.sr.DBNullToZero(dgv.Rows[i].Cells["Active"].Value))) {
 					dgv.Rows[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;

@@ -224,9 +224,9 @@ namespace rw5
             pub.sdr_forms.GetDataGridViewStyle(dgv);
 
             dgv.Columns["FluidID"].Visible = false; 
-            pub.sdr_forms.SetDGVColumn(dgv, "Title",rw.dll.Properties.Resources.sTitle, true, true, false, 260, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgv, "Retail",rw.dll.Properties.Resources.sRetailD, true, true, false, 75,2, "f");
-            pub.sdr_forms.SetDGVColumn(dgv, "QOH",rw.dll.Properties.Resources.sQOH, true, true, false, 75, 2, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgv, "Title",rw.dll.Properties.Resources.sTitle, true, true, false, 260, sdr_forms.ColAlign.Left, null);
+            pub.sdr_forms.SetDGVColumn(dgv, "Retail",rw.dll.Properties.Resources.sRetailD, true, true, false, 75,sdr_forms.ColAlign.Right, "f");
+            pub.sdr_forms.SetDGVColumn(dgv, "QOH",rw.dll.Properties.Resources.sQOH, true, true, false, 75, sdr_forms.ColAlign.Right, "0.000");
             
             SetGridFormat();
 		}

@@ -230,12 +230,12 @@ namespace rw5 {
       pub.sdr_forms.GetDataGridViewStyle(dgv);
       dgv.Columns["CompanyID"].Visible  = false;
       dgv.Columns["ROLineID"].Visible   = false;
-      pub.sdr_forms.SetDGVColumn(this.dgv, "Order", rw.dll.Properties.Resources.ePartOrder, false, true, false, 50, 1);
-      pub.sdr_forms.SetDGVColumn(this.dgv, "Desc1", rw.dll.Properties.Resources.sPartNo, true, true, false, 110, 0);
-      pub.sdr_forms.SetDGVColumn(this.dgv, "Desc2", rw.dll.Properties.Resources.sDesc, true, true, false, 180, 0);
-      pub.sdr_forms.SetDGVColumn(this.dgv, "EstID", rw.dll.Properties.Resources.sEstNo, true, true, false, 80, 2);
-      pub.sdr_forms.SetDGVColumn(this.dgv, "Vehicle", rw.dll.Properties.Resources.sVehicle, true, true, false, 200, 0);
-      pub.sdr_forms.SetDGVColumn(this.dgv, "License", rw.dll.Properties.Resources.sLicense, true, true, false, 80, 0);
+      pub.sdr_forms.SetDGVColumn(this.dgv, "Order", rw.dll.Properties.Resources.ePartOrder, false, true, false, 50, sdr_forms.ColAlign.Center);
+      pub.sdr_forms.SetDGVColumn(this.dgv, "Desc1", rw.dll.Properties.Resources.sPartNo, true, true, false, 110, sdr_forms.ColAlign.Left);
+      pub.sdr_forms.SetDGVColumn(this.dgv, "Desc2", rw.dll.Properties.Resources.sDesc, true, true, false, 180, sdr_forms.ColAlign.Left);
+      pub.sdr_forms.SetDGVColumn(this.dgv, "EstID", rw.dll.Properties.Resources.sEstNo, true, true, false, 80, sdr_forms.ColAlign.Right);
+      pub.sdr_forms.SetDGVColumn(this.dgv, "Vehicle", rw.dll.Properties.Resources.sVehicle, true, true, false, 200, sdr_forms.ColAlign.Left);
+      pub.sdr_forms.SetDGVColumn(this.dgv, "License", rw.dll.Properties.Resources.sLicense, true, true, false, 80, sdr_forms.ColAlign.Left);
     }
 
     private void PopGrid() {

@@ -191,14 +191,14 @@ namespace rw5 {
 			dgv.Columns["EOrderID"].Visible = false;
 			dgv.Columns["ItemTypeID"].Visible = false;
 
-			pub.sdr_forms.SetDGVColumn(dgv, "Order", rw.dll.Properties.Resources.sOrder, pub.sr.Opposite(AllowOrder), false, false, 50, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Transfer", rw.dll.Properties.Resources.sTransfer, false, false, false, 50, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Supplier", rw.dll.Properties.Resources.sSupplier, true, false, false, 140, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Qty", rw.dll.Properties.Resources.sQty, true, false, false, 40, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Desc", rw.dll.Properties.Resources.sDesc, true, false, false, 350, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Cost", rw.dll.Properties.Resources.sCostHrs, true, false, false, 75, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgv, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 60, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, false, false, 80, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Order", rw.dll.Properties.Resources.sOrder, pub.sr.Opposite(AllowOrder), false, false, 50, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Transfer", rw.dll.Properties.Resources.sTransfer, false, false, false, 50, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Supplier", rw.dll.Properties.Resources.sSupplier, true, false, false, 140, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Qty", rw.dll.Properties.Resources.sQty, true, false, false, 40, sdr_forms.ColAlign.Center, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Desc", rw.dll.Properties.Resources.sDesc, true, false, false, 350, sdr_forms.ColAlign.Left, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Cost", rw.dll.Properties.Resources.sCostHrs, true, false, false, 75, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Core", rw.dll.Properties.Resources.sCoreD, true, false, false, 60, sdr_forms.ColAlign.Right, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Location", rw.dll.Properties.Resources.sLoc, true, false, false, 80, sdr_forms.ColAlign.Left, null);
 			// Mono began the EditOnEnter edit of the first row's Order cell when the row was added: the first click elsewhere
 			// wrote its False over the row's tick. Drop that edit.
 			dgv.CancelEdit();
