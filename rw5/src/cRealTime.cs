@@ -51,13 +51,13 @@ namespace rw5
                     // Column 9 is the Type field. Any value other than "Labor" is treated as a
                     // part row. A row with fewer than ten fields throws here and ends the whole
                     // import in the catch below.
-                    if ((String)arr[9].Trim() == "Labor")
+                    if (arr[9].Trim() == "Labor")
                     {
                         ///labor
                         // Labor Title,Labor ID,Duration Minutes,Scheduled Start Date,Scheduled End Date,
                         // Real Start Date,Real End Date,Hrs Billed,Rate,Type,Desc1
                         arrRO[arrRO.Length - 1].ItemTypeID = 1;
-                        arrRO[arrRO.Length - 1].LaborTitle = (String)pub.cEOrder.TrimReturn(arr[0], 60);
+                        arrRO[arrRO.Length - 1].LaborTitle = pub.cEOrder.TrimReturn(arr[0], 60);
                         // Convert.ToDecimal follows the current culture, so the decimal separator
                         // in the export must match it.
                         arrRO[arrRO.Length - 1].HrsBilled = (float)Convert.ToDecimal(arr[7]);
@@ -68,12 +68,12 @@ namespace rw5
                         //Part Desc,Part SKU,Part PartCore,Part Available Qty,Part Discrep Qty,
                         // Part Order Qty,Part Recv Qty,Part Extended Qty,Part Unit Cost,Type,Part Desc1
                         arrRO[arrRO.Length - 1].ItemTypeID = 2;
-                        arrRO[arrRO.Length - 1].Desc2 = (String)pub.cEOrder.TrimReturn(arr[0], 60);
+                        arrRO[arrRO.Length - 1].Desc2 = pub.cEOrder.TrimReturn(arr[0], 60);
                         // Convert.ToInt32 on a string rejects fractional text such as "2.5", which
                         // throws and stops the import.
                         arrRO[arrRO.Length - 1].Qty = Convert.ToInt32(arr[7]);
                         arrRO[arrRO.Length - 1].Retail = Convert.ToDecimal(arr[8]);
-                        arrRO[arrRO.Length - 1].Desc1 = (String)pub.cEOrder.TrimReturn(arr[10], 25);
+                        arrRO[arrRO.Length - 1].Desc1 = pub.cEOrder.TrimReturn(arr[10], 25);
                     }
                 }
 
