@@ -38,27 +38,27 @@ namespace rw5
             if (pkp.part.PartID != 0)
             {
                 pkp.ItemID = pkp.part.PartID;
-                pkp.ItemTypeID = 2;
+                pkp.ItemTypeID = pub.ORD_PART;
             }
             else if (pkp.sublet.SubletID != 0)
             {
                 pkp.ItemID = pkp.sublet.SubletID;
-                pkp.ItemTypeID = 3;
+                pkp.ItemTypeID = pub.ORD_SUBL;
             }
             else if (pkp.fluid.FluidID != 0)
             {
                 pkp.ItemID = pkp.fluid.FluidID;
-                pkp.ItemTypeID = 4;
+                pkp.ItemTypeID = pub.ORD_FLUID;
             }
             else if (pkp.mp.MiscPartID != 0)
             {
                 pkp.ItemID = pkp.mp.MiscPartID;
-                pkp.ItemTypeID = 5;
+                pkp.ItemTypeID = pub.ORD_MISC;
             }
             else if (pkp.tire.TireID != 0)
             {
                 pkp.ItemID = pkp.tire.TireID;
-                pkp.ItemTypeID = 6;
+                pkp.ItemTypeID = pub.ORD_TIRE;
             }
         }
 

@@ -32,7 +32,7 @@ namespace rw5
 			// for labor lines.
 			roLine.ItemCatID			= Convert.ToInt32(dr["LaborType"]);
 			//get line item, and if it's tire, labor, sublet, let's check others
-			if (roLine.ItemTypeID==1)
+			if (roLine.ItemTypeID==pub.ORD_LABOR)
 			{
 				roLine.LaborTitle	= dr["Desc2"].ToString(); //for labor
 				// This reads the FromStock column on purpose. For labor rows it means a
@@ -44,7 +44,7 @@ namespace rw5
 				roLine.HrsBilled	= (float)Convert.ToDecimal(dr["Qty"]);
 				roLine.HrsWorked	= (float)Convert.ToDecimal(dr["InvQty"]);
 			}
-			else if (roLine.ItemTypeID==3)
+			else if (roLine.ItemTypeID==pub.ORD_SUBL)
 			{
 				roLine.LaborTitle	= dr["Desc2"].ToString(); //for special labor
 				roLine.Retail		= Convert.ToDecimal(dr["Retail"]);

@@ -56,7 +56,7 @@ namespace rw5
                         ///labor
                         // Labor Title,Labor ID,Duration Minutes,Scheduled Start Date,Scheduled End Date,
                         // Real Start Date,Real End Date,Hrs Billed,Rate,Type,Desc1
-                        arrRO[arrRO.Length - 1].ItemTypeID = 1;
+                        arrRO[arrRO.Length - 1].ItemTypeID = pub.ORD_LABOR;
                         arrRO[arrRO.Length - 1].LaborTitle = pub.cEOrder.TrimReturn(arr[0], 60);
                         // Convert.ToDecimal follows the current culture, so the decimal separator
                         // in the export must match it.
@@ -67,7 +67,7 @@ namespace rw5
                         ///part
                         //Part Desc,Part SKU,Part PartCore,Part Available Qty,Part Discrep Qty,
                         // Part Order Qty,Part Recv Qty,Part Extended Qty,Part Unit Cost,Type,Part Desc1
-                        arrRO[arrRO.Length - 1].ItemTypeID = 2;
+                        arrRO[arrRO.Length - 1].ItemTypeID = pub.ORD_PART;
                         arrRO[arrRO.Length - 1].Desc2 = pub.cEOrder.TrimReturn(arr[0], 60);
                         // Convert.ToInt32 on a string rejects fractional text such as "2.5", which
                         // throws and stops the import.
@@ -88,7 +88,7 @@ namespace rw5
                 {
                     for (Int32 ii = 0; ii <= arrRO.Length - 1; ii++)
                     {
-                        if (arrRO[ii].ItemTypeID == 1)
+                        if (arrRO[ii].ItemTypeID == pub.ORD_LABOR)
                         {
                             ///labor
                             ///convert RO line to labor
