@@ -61,26 +61,26 @@ namespace rw5
             {
                 End = System.DateTime.Now;
                 ts = End - Start;
-                float ifloat = 0;
+                float recPerSec = 0;
                 // Elapsed milliseconds divided by 1000 gives seconds, so the rate is 1000 records
                 // over that time. For example, 4000 ms gives 4 s and 250 records per second. If no
                 // time has passed, the rate stays 0.
-                if ((ts.TotalMilliseconds / 1000) > 0) ifloat = (float)(1000 / (ts.TotalMilliseconds / 1000));
-                else if (ts.Seconds > 0) ifloat = 1000 / ts.Seconds;
+                if ((ts.TotalMilliseconds / 1000) > 0) recPerSec = (float)(1000 / (ts.TotalMilliseconds / 1000));
+                else if (ts.Seconds > 0) recPerSec = 1000 / ts.Seconds;
 
-                tbRecPerSec.Text = ifloat.ToString();
+                tbRecPerSec.Text = recPerSec.ToString();
                 // Records per minute is the per-second rate times 60. For example, 250 per second
                 // shows 15000.
-                tbRecPerMin.Text = (ifloat * 60).ToString();
+                tbRecPerMin.Text = (recPerSec * 60).ToString();
 
                 // Below 50 per second shows red, 50 to under 150 shows yellow, and 150 or more
                 // shows blue. Both boxes always share one colour.
-                if (ifloat < 50)
+                if (recPerSec < 50)
                 {
                     tbRecPerSec.BackColor = System.Drawing.Color.Red;
                     tbRecPerMin.BackColor = System.Drawing.Color.Red;
                 }
-                else if (ifloat < 150)
+                else if (recPerSec < 150)
                 {
                     tbRecPerSec.BackColor = System.Drawing.Color.Yellow;
                     tbRecPerMin.BackColor = System.Drawing.Color.Yellow;
@@ -93,14 +93,14 @@ namespace rw5
 
                 // The number of records left comes from the last Total seen on tbTotalTot and the
                 // current value of tbTotalCur.
-                var Record = Total - iCur;
-                float RecordsLeft = 0;
-                // Despite its name, RecordsLeft holds seconds. For example, 9000 records left at
+                var RecordsLeft = Total - iCur;
+                float SecondsLeft = 0;
+                // For example, 9000 records left at
                 // 250 per second gives 36 s. At a rate of 0 it stays 0, so the estimated end shows
                 // the present moment.
-                if (ifloat != 0) RecordsLeft = (Record / ifloat);
+                if (recPerSec != 0) SecondsLeft = (RecordsLeft / recPerSec);
 
-                tbEnd.Text = System.DateTime.Now.AddSeconds(RecordsLeft).ToString();
+                tbEnd.Text = System.DateTime.Now.AddSeconds(SecondsLeft).ToString();
 
                 // Setting -1 means the increment below leaves 0, so the next update records a new
                 // Start and begins another 1000-update window.
