@@ -531,12 +531,12 @@ namespace rw5
                     pub.fImportRW45DataStat.pbCurrent.Maximum = payMethod.Length - 1;
                     pub.fImportRW45DataStat.tbTotal.Text = pub.fImportRW45DataStat.pbCurrent.Maximum.ToString();
 
-                    for (int java = 0; java <= payMethod.Length - 1; java++)
+                    for (int pm = 0; pm <= payMethod.Length - 1; pm++)
                     {
-                        payMethod[java].CID = CID;
-                        pub.cPayMethod.SavePayMethod(CID, ref payMethod[java], convertSet.cnnRWDest.cnn, false, ref pub.err);
-                        pub.fImportRW45DataStat.pbCurrent.Value = java;
-                        pub.fImportRW45DataStat.tbCurrent.Text = java.ToString();
+                        payMethod[pm].CID = CID;
+                        pub.cPayMethod.SavePayMethod(CID, ref payMethod[pm], convertSet.cnnRWDest.cnn, false, ref pub.err);
+                        pub.fImportRW45DataStat.pbCurrent.Value = pm;
+                        pub.fImportRW45DataStat.tbCurrent.Text = pm.ToString();
                         Application.DoEvents();
                     }
                 }
