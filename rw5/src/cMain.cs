@@ -763,8 +763,8 @@ namespace rw5
 			}
 			else
 			{
-				string ass = System.Reflection.Assembly.GetExecutingAssembly().Location;
-				vInfo = FileVersionInfo.GetVersionInfo(ass).FileVersion;
+				string exePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
+				vInfo = FileVersionInfo.GetVersionInfo(exePath).FileVersion;
 			}
 			return vInfo;
 		}
