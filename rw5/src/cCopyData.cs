@@ -3138,7 +3138,7 @@ namespace rw5 {
             sQuery = "SELECT Store" + CoID + " FROM tbl_StoreSalesHx";
             cmd = new OleDbCommand(sQuery, cnn);
             // Allows up to 120 seconds for the probe.
-            cmd.CommandTimeout = 120;
+            cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
             rd = cmd.ExecuteReader();
             // The reader is closed straight away, because the probe only checks that the column
             // exists.

@@ -89,7 +89,7 @@ namespace rw5
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // The wait is 120 seconds per command, since all-company reads of large tables can
                 // be slow.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Counting walks the reader to its end, so the rows can't be read from it again.
@@ -174,7 +174,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref OpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // This is the same count-then-requery pattern as the CRM read. Zero rows gives
@@ -257,7 +257,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref OpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Zero rows here also returns null rather than an empty array.
@@ -369,7 +369,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref OpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Zero rows returns null, and the array length matches the first count.
@@ -474,7 +474,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref OpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Zero rows returns null here as well.
@@ -621,7 +621,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref OpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The main options rows set the array size. The RO and SI tables below write into
@@ -660,7 +660,7 @@ namespace rw5
                     // A new command is built for each secondary table, and the reader variable is
                     // reused.
                     cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     dr = cmd.ExecuteReader();
 
                     while (dr.Read())
@@ -686,7 +686,7 @@ namespace rw5
                     }
 
                     cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     dr = cmd.ExecuteReader();
 
                     while (dr.Read())

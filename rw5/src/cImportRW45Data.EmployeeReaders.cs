@@ -157,7 +157,7 @@ namespace rw5
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
                 // 120 seconds, so large tables on a slow shared file still finish during an
                 // upgrade.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // GetDataReaderCount is called with the first reader, and that reader is then
@@ -268,7 +268,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref SubCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Count = sdr_sql.GetDataReaderCount(dr);
@@ -379,7 +379,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref SubCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Count = sdr_sql.GetDataReaderCount(dr);
@@ -465,7 +465,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref SubCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Count = sdr_sql.GetDataReaderCount(dr);
@@ -540,7 +540,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref SubCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Count = sdr_sql.GetDataReaderCount(dr);
@@ -634,7 +634,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref SubCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Count = sdr_sql.GetDataReaderCount(dr);
@@ -697,7 +697,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref SubCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(Query, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Count = sdr_sql.GetDataReaderCount(dr);

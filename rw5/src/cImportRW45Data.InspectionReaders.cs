@@ -48,7 +48,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The first reader is used only to count rows for sizing the array. The command is
@@ -117,7 +117,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -180,7 +180,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -258,7 +258,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -324,7 +324,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -400,7 +400,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -488,7 +488,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -598,7 +598,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);
@@ -712,7 +712,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // FieldCount is taken from the first reader. It bounds how many StoreN names the
@@ -826,7 +826,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref wasClosed, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSel, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int count = sdr_sql.GetDataReaderCount(dr);

@@ -555,7 +555,7 @@ namespace rw5
                 // connection alone.
                 pub.sdr_sql.OpenCnn(cnn, ref openedConnectionInMethod, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -645,7 +645,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref openedConnectionInMethod, Web);
                 pub.sdr_sql.OpenCnn(cnn, ref openedConnectionInMethod, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The rows are counted first so the array can be sized exactly. The command is

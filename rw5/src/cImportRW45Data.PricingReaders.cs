@@ -224,7 +224,7 @@ namespace rw5
                 sdr_sql.OpenCnn(cnn, ref ConnectionAlreadyOpened, Web);
                 OleDbCommand c = new OleDbCommand(sqlstr, cnn);
                 // The timeout is in seconds, so each query may run for up to two minutes.
-                c.CommandTimeout = 120;
+                c.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = c.ExecuteReader();
 
                 // Counting the rows consumes this reader, since an OleDbDataReader only moves
@@ -378,7 +378,7 @@ namespace rw5
             {
                 sdr_sql.OpenCnn(cnn, ref ConnectionAlreadyOpened, Web);
                 OleDbCommand c = new OleDbCommand(sqlstr, cnn);
-                c.CommandTimeout = 120;
+                c.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = c.ExecuteReader();
 
                 // Counting the rows uses up this reader, so the command runs again before the
@@ -486,7 +486,7 @@ namespace rw5
             {
                 sdr_sql.OpenCnn(cnn, ref ConnectionAlreadyOpened, Web);
                 OleDbCommand c = new OleDbCommand(sqlstr, cnn);
-                c.CommandTimeout = 120;
+                c.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = c.ExecuteReader();
 
                 // The row count is taken from a reader that it consumes, so the command is

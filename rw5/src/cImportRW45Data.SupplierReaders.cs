@@ -373,7 +373,7 @@ namespace rw5
                 pub.sdr_sql.OpenCnn(cnn, ref bClosed, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
                 // The timeout is in seconds and covers both executions of this command.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Counting reads through the first reader, so the array can be sized exactly
@@ -504,7 +504,7 @@ namespace rw5
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bClosed, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Counter = pub.sdr_sql.GetDataReaderCount(dr);
@@ -631,7 +631,7 @@ namespace rw5
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bClosed, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Counter = pub.sdr_sql.GetDataReaderCount(dr);
@@ -713,7 +713,7 @@ namespace rw5
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bClosed, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Counter = pub.sdr_sql.GetDataReaderCount(dr);

@@ -218,7 +218,7 @@ namespace rw5
             {
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // COUNT returns exactly one row, so the loop reads it once and breaks.
                 while (dr.Read())
@@ -256,7 +256,7 @@ namespace rw5
             {
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -295,7 +295,7 @@ namespace rw5
             {
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -361,7 +361,7 @@ namespace rw5
                 // ROListID, Est and PaymentID, so a second save of the same signature overwrites
                 // it instead of adding a duplicate row.
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -213,7 +213,7 @@ namespace rw5 {
 
                 // establish cnn
                 OleDbCommand objCmd = new OleDbCommand(sql, cnn); // establish cnn
-                objCmd.CommandTimeout = 120; // 2 minutes
+                objCmd.CommandTimeout = pub.COMMAND_TIMEOUT; // 2 minutes
 
                 objCmd.ExecuteNonQuery();
 
