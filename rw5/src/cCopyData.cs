@@ -610,7 +610,7 @@ namespace rw5 {
         arrLaborMatrix = null;
         // Both branches make the same call. The modules.ML setting does not change how the labor
         // matrix is read here.
-        if(pub.@set.modules.ML == true) {
+        if(pub.set.modules.ML == true) {
           arrLaborMatrix = pub.cLaborMatrix.GetLaborMatrix(CID, CompanyID, pub.rwCnn.cnn, false, ref pub.err);
         } else {
           arrLaborMatrix = pub.cLaborMatrix.GetLaborMatrix(CID, CompanyID, pub.rwCnn.cnn, false, ref pub.err);
@@ -625,7 +625,7 @@ namespace rw5 {
         System.Windows.Forms.Application.DoEvents();
         // Employees are read for company 0 rather than CompanyID, and each one is written to both
         // the live and the history targets. This matches DeleteAll clearing tbl_Emp on both.
-        arrEmp = pub.cEmp.GetEmpArray(CID, 0, true, true, pub.@set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
+        arrEmp = pub.cEmp.GetEmpArray(CID, 0, true, true, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
         if(arrEmp != null) {
           // For these per-list loops, the maximum is Length - 1 because Value is set to the
           // zero-based index i. The last row then lands exactly on the maximum. For example, 5
@@ -664,7 +664,7 @@ namespace rw5 {
         System.Windows.Forms.Application.DoEvents();
         // Holidays and inspection questions pass modules.ML into the read. The read's result can
         // therefore depend on that setting, even though the save does not use it.
-        arrHoliday = pub.cHoliday.GetHolidayArray(CID, CompanyID, true, pub.@set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
+        arrHoliday = pub.cHoliday.GetHolidayArray(CID, CompanyID, true, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
         if(arrHoliday != null) {
           pub.fCopyDataStat.pbCurrent.Maximum = arrHoliday.Length - 1;
           pub.fCopyDataStat.tbTotal.Text = pub.fCopyDataStat.pbCurrent.Maximum.ToString();
@@ -698,7 +698,7 @@ namespace rw5 {
         System.Windows.Forms.Application.DoEvents();
         // Questions are read using the category held in pub.set.inspectCat, not the categories
         // copied just above.
-        arrInspQst = pub.cInspectQst.GetQuestionArray(CID, CompanyID, 0, pub.@set.inspectCat, true, pub.@set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
+        arrInspQst = pub.cInspectQst.GetQuestionArray(CID, CompanyID, 0, pub.set.inspectCat, true, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
         if(arrInspQst != null) {
           pub.fCopyDataStat.pbCurrent.Maximum = arrInspQst.Length - 1;
           pub.fCopyDataStat.tbTotal.Text = pub.fCopyDataStat.pbCurrent.Maximum.ToString();
@@ -1247,7 +1247,7 @@ namespace rw5 {
             pub.cPayment.GetPaymentDataSet(ref pay[0], rd);
             // Payments are saved with pub.set.arrPayMethodAll, which comes from the current
             // session's settings, not from the payment methods just copied.
-            pub.cPayment.SavePayment(pay[0].CID, pay[0].CompanyID, ref pay[0], pub.@set.arrPayMethodAll, copy.cnnHx, false, ref pub.err);
+            pub.cPayment.SavePayment(pay[0].CID, pay[0].CompanyID, ref pay[0], pub.set.arrPayMethodAll, copy.cnnHx, false, ref pub.err);
             j = j + 1;
             pub.fCopyDataStat.pbCurrent.Value = j;
             pub.fCopyDataStat.tbCurrent.Text = j.ToString();

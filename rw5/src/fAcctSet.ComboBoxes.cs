@@ -27,7 +27,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbStDispR);
 		}
 		private void cbStDispR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbStDispR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbStDispR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbSubletC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -43,7 +43,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbSubletC);
 		}
 		private void cbSubletC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbSubletC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbSubletC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbSubletR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -59,7 +59,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbSubletR);
 		}
 		private void cbSubletR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbSubletR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbSubletR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbTax_SelectedIndexChanged(object sender, EventArgs e) {
@@ -75,7 +75,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbTax);
 		}
 		private void cbTax_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbTax, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbTax, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbTireVarC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -91,7 +91,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbTireVarC);
 		}
 		private void cbTireVarC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbTireVarC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbTireVarC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbTireVarR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -107,7 +107,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbTireVarR);
 		}
 		private void cbTireVarR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbTireVarR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbTireVarR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbTiresC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -123,7 +123,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbTiresC);
 		}
 		private void cbTiresC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbTiresC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbTiresC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbTiresR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -139,7 +139,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbTiresR);
 		}
 		private void cbTiresR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbTiresR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbTiresR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbUnDepFunds_SelectedIndexChanged(object sender, EventArgs e) {
@@ -155,7 +155,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbUnDepFunds);
 		}
 		private void cbUnDepFunds_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbUnDepFunds, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbUnDepFunds, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar1C_SelectedIndexChanged(object sender, EventArgs e) {
@@ -171,7 +171,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar1C);
 		}
 		private void cbVar1C_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar1C, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar1C, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar1R_SelectedIndexChanged(object sender, EventArgs e) {
@@ -187,7 +187,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar1R);
 		}
 		private void cbVar1R_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar1R, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar1R, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar2C_SelectedIndexChanged(object sender, EventArgs e) {
@@ -203,7 +203,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar2C);
 		}
 		private void cbVar2C_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar2C, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar2C, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar2R_SelectedIndexChanged(object sender, EventArgs e) {
@@ -219,7 +219,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar2R);
 		}
 		private void cbVar2R_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar2R, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar2R, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar3C_SelectedIndexChanged(object sender, EventArgs e) {
@@ -235,7 +235,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar3C);
 		}
 		private void cbVar3C_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar3C, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar3C, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar3R_SelectedIndexChanged(object sender, EventArgs e) {
@@ -251,7 +251,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar3R);
 		}
 		private void cbVar3R_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar3R, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar3R, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar4C_SelectedIndexChanged(object sender, EventArgs e) {
@@ -267,7 +267,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar4C);
 		}
 		private void cbVar4C_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar4C, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar4C, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar4R_SelectedIndexChanged(object sender, EventArgs e) {
@@ -283,7 +283,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar4R);
 		}
 		private void cbVar4R_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar4R, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar4R, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar5C_SelectedIndexChanged(object sender, EventArgs e) {
@@ -299,7 +299,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar5C);
 		}
 		private void cbVar5C_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar5C, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar5C, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbVar5R_SelectedIndexChanged(object sender, EventArgs e) {
@@ -315,7 +315,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbVar5R);
 		}
 		private void cbVar5R_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbVar5R, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbVar5R, pub.set.av.colors.ControlFocus.color);
 		}
 
 		/// <summary>

@@ -201,7 +201,7 @@ namespace rw5 {
 			dgv.EndEdit();
 			if (SaveInfo()) {
 				btSave.Enabled = false;
-				if (pub.@set.opt.AutoCloseSet) {
+				if (pub.set.opt.AutoCloseSet) {
 					Close();
 				} else {
 					// The updated label is refreshed from acct.Updated after the save, so it
@@ -248,7 +248,7 @@ namespace rw5 {
 			}
 			// The sound depends on the new check state: the select sound when checked, the
 			// unselect sound when cleared. It is muted while skip is set.
-			if (!skip) pub.sdr_forms.PlaySound(pub.@set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkUseCoGLID.Checked, pub.@set.av.sound.Select.Filename, pub.@set.av.sound.Unselect.Filename));
+			if (!skip) pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkUseCoGLID.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		/// <summary>
@@ -261,7 +261,7 @@ namespace rw5 {
 			// The GL ID controls are usable only when the ML module is on and software 1 is
 			// selected. Any other software value, or ML off, disables all five together, even if
 			// acct.UseCoGLID was saved as true.
-			if (pub.@set.modules.ML==false || acct.Software!=1) {
+			if (pub.set.modules.ML==false || acct.Software!=1) {
 				chkUseCoGLID.Enabled = false;
 				lblAcctNoDelim.Enabled = false;
 				tbAcctNoDelim.Enabled = false;
@@ -322,12 +322,12 @@ namespace rw5 {
 		/// </summary>
 		private void chkPrintSales_CheckedChanged(object sender, EventArgs e) {
 			pub.rw.CheckBoxChanged(chkPrintSales, ref acct.PrintARSales, btSave, skip);
-			if (!skip) pub.sdr_forms.PlaySound(pub.@set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkPrintSales.Checked, pub.@set.av.sound.Select.Filename, pub.@set.av.sound.Unselect.Filename));
+			if (!skip) pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkPrintSales.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 
 		private void chkPrintPay_CheckedChanged(object sender, EventArgs e) {
 			pub.rw.CheckBoxChanged(chkPrintPay, ref acct.PrintARPay, btSave, skip);
-			if (!skip) pub.sdr_forms.PlaySound(pub.@set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkPrintPay.Checked, pub.@set.av.sound.Select.Filename, pub.@set.av.sound.Unselect.Filename));
+			if (!skip) pub.sdr_forms.PlaySound(pub.set.av.sound.Select.Play, pub.sdr_forms.GetChkSound(chkPrintPay.Checked, pub.set.av.sound.Select.Filename, pub.set.av.sound.Unselect.Filename));
 		}
 		#endregion Control
 
@@ -345,7 +345,7 @@ namespace rw5 {
 		private void cbAcctSoftware_Enter(object sender, EventArgs e) {
 			// Enter paints the combo with the focus colour from settings; LeaveCombo is called
 			// when focus moves away.
-			pub.rw.EnterCombo(cbAcctSoftware, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbAcctSoftware, pub.set.av.colors.ControlFocus.color);
 		}
 
 	// --ColumnC--
@@ -365,7 +365,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbLaborC);
 		}
 		private void cbLaborC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbLaborC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbLaborC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbPartsC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -381,7 +381,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbPartsC);
 		}
 		private void cbPartsC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbPartsC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbPartsC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbMiscPartsC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -397,7 +397,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbMiscPartsC);
 		}
 		private void cbMiscPartsC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbMiscPartsC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbMiscPartsC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbHazWasteC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -413,7 +413,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbHazWasteC);
 		}
 		private void cbHazWasteC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbHazWasteC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbHazWasteC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbRdHazC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -429,7 +429,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbRdHazC);
 		}
 		private void cbRdHazC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbRdHazC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbRdHazC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbFluidsC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -445,7 +445,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbFluidsC);
 		}
 		private void cbFluidsC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbFluidsC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbFluidsC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbDispFeeC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -461,7 +461,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbDispFeeC);
 		}
 		private void cbDispFeeC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbDispFeeC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbDispFeeC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbStDispC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -474,7 +474,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbStDispC);
 		}
 		private void cbStDispC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbStDispC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbStDispC, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbFETC_SelectedIndexChanged(object sender, EventArgs e) {
@@ -490,7 +490,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbFETC);
 		}
 		private void cbFETC_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbFETC, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbFETC, pub.set.av.colors.ControlFocus.color);
 		}
 
 	// --ColumnR--
@@ -509,7 +509,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbLaborR);
 		}
 		private void cbLaborR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbLaborR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbLaborR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbPartsR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -525,7 +525,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbPartsR);
 		}
 		private void cbPartsR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbPartsR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbPartsR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbMiscPartsR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -541,7 +541,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbMiscPartsR);
 		}
 		private void cbMiscPartsR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbMiscPartsR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbMiscPartsR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbHazWasteR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -557,7 +557,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbHazWasteR);
 		}
 		private void cbHazWasteR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbHazWasteR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbHazWasteR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbRdHazR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -573,7 +573,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbRdHazR);
 		}
 		private void cbRdHazR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbRdHazR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbRdHazR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbFluidsR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -589,7 +589,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbFluidsR);
 		}
 		private void cbFluidsR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbFluidsR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbFluidsR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbDispFeeR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -605,7 +605,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbDispFeeR);
 		}
 		private void cbDispFeeR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbDispFeeR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbDispFeeR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbFETR_SelectedIndexChanged(object sender, EventArgs e) {
@@ -621,7 +621,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbFETR);
 		}
 		private void cbFETR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbFETR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbFETR, pub.set.av.colors.ControlFocus.color);
 		}
 
 	// --Receiveables--
@@ -640,7 +640,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbAR);
 		}
 		private void cbAR_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbAR, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbAR, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbAPOffset_SelectedIndexChanged(object sender, EventArgs e) {
@@ -656,7 +656,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbAPOffset);
 		}
 		private void cbAPOffset_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbAPOffset, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbAPOffset, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbAP_SelectedIndexChanged(object sender, EventArgs e) {
@@ -672,7 +672,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbAP);
 		}
 		private void cbAP_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbAP, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbAP, pub.set.av.colors.ControlFocus.color);
 		}
 
 		private void cbDiscount_SelectedIndexChanged(object sender, EventArgs e) {
@@ -688,7 +688,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbDiscount);
 		}
 		private void cbDiscount_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbDiscount, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbDiscount, pub.set.av.colors.ControlFocus.color);
 		}
 
 		/// <summary>
@@ -702,7 +702,7 @@ namespace rw5 {
 			pub.rw.LeaveCombo(cbARType);
 		}
 		private void cbARType_Enter(object sender, EventArgs e) {
-			pub.rw.EnterCombo(cbARType, pub.@set.av.colors.ControlFocus.color);
+			pub.rw.EnterCombo(cbARType, pub.set.av.colors.ControlFocus.color);
 		}
 		#endregion ComboBoxes
 		#endregion Events
