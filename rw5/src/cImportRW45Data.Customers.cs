@@ -36,7 +36,7 @@ namespace rw5
             rw.dll.cRevise.Revision uRev;
             rw.dll.cROLine.ROLine uROLine2;
             string defTech;
-            bool pbFunctionReturnValue;
+            bool result;
             try
             {
                 pub.fImportRW45DataStat.lblStat.Text = "Copying Customers";
@@ -719,14 +719,14 @@ namespace rw5
                     pub.fImportRW45DataStat.chkROLine.Checked = true;
                     pub.fImportRW45DataStat.chkROLine.Enabled = false;
                 }
-                pbFunctionReturnValue = true;
+                result = true;
             }
             catch (System.Exception e)
             {
                 pub.sr.TrapError(e, CID, pub.co.CompanyID, ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref pub.err);
-                pbFunctionReturnValue = false;
+                result = false;
             }
-            return pbFunctionReturnValue;
+            return result;
         }
     }
 }
