@@ -82,7 +82,7 @@ namespace rw5
 		{
 			// Stays false unless every step up to the final copy finishes, so any trapped
 			// exception makes the method report failure.
-			bool b = false;
+			bool success = false;
 
 			// backup files
 			pub.fStatus = new fStatus(false, true, true);
@@ -332,7 +332,7 @@ namespace rw5
 				pub.fStatus.pbTotal.Value += 1;
 				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + " %";
 				Application.DoEvents();
-				b = true;
+				success = true;
 			}
 			catch (Exception ex)
 			{
@@ -352,7 +352,7 @@ namespace rw5
 			pub.fStatus.Dispose();
 			pub.fStatus = null;
 
-			return b;
+			return success;
 		}
 
 		/// -------------------------------------------------------------
