@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using rw.dll;
 using sdr_forms;
+using Resources = rw.dll.Properties.Resources;
 
 namespace rw5
 {
@@ -20,7 +21,7 @@ public partial class fMain : Form
     {
         // The string key selects which access setting is checked against the employee's
         // AccessLevelID. The resource string is the message shown when access is refused.
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "reportsMain", global::rw.dll.Properties.Resources.reportsSecMain))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "reportsMain", Resources.reportsSecMain))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fReports = new fReports(0);
@@ -30,7 +31,7 @@ public partial class fMain : Form
     }
     private void tsmiStats_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "statsMain", global::rw.dll.Properties.Resources.statsSecMain))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "statsMain", Resources.statsSecMain))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fStats = new fStats();
@@ -40,7 +41,7 @@ public partial class fMain : Form
     }
     private void tsmiEmpInfo_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "empNoAccess", global::rw.dll.Properties.Resources.empSecNoAccessEmp))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "empNoAccess", Resources.empSecNoAccessEmp))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fEmpSel = new fEmpSel(false);
@@ -58,14 +59,14 @@ public partial class fMain : Form
             // This window is modal, so the handler blocks until it closes. That makes it safe to
             // dispose the form right after ShowDialog returns, which is not possible for the
             // modeless windows in the other handlers.
-            fTimeClock.ShowDialog((IWin32Window)pub.app.Owner);
+            fTimeClock.ShowDialog(pub.app.Owner);
             fTimeClock.Dispose();
             fTimeClock = null;
         }
     }
     private void tsmiTimeClockInfo_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "timeClockInfo", global::rw.dll.Properties.Resources.tcSecInfo))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "timeClockInfo", Resources.tcSecInfo))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fTimeClockSel = new fTimeClockSel(false);
@@ -75,7 +76,7 @@ public partial class fMain : Form
     }
     private void tsmiROTimeClockInfo_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "timeClockInfoRO", global::rw.dll.Properties.Resources.tcSecROInfo))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "timeClockInfoRO", Resources.tcSecROInfo))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fTimeClockSelRO = new fTimeClockSel(true);
@@ -118,7 +119,7 @@ public partial class fMain : Form
     }
     private void tsmiMarket_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "marketNoAccess", global::rw.dll.Properties.Resources.marketSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "marketNoAccess", Resources.marketSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fMarketSel = new fMarketSel();
@@ -131,9 +132,9 @@ public partial class fMain : Form
         // The yes/no confirmation is asked only when no vehicle edit window is open. When
         // pub.fVehEdit is set, the export goes straight to the access check. The default button is
         // No, so pressing Enter cancels.
-        if (pub.fVehEdit == null && pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.carFaxSend, global::rw.dll.Properties.Resources.carFaxSendCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes)
+        if (pub.fVehEdit == null && pub.sdr_forms.avMessageBox(this, Resources.carFaxSend, Resources.carFaxSendCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes)
             return;
-        if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "carFaxSend", global::rw.dll.Properties.Resources.carFaxSecSend))
+        if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "carFaxSend", Resources.carFaxSecSend))
             return;
         string EndDate = DateTime.Now.ToShortDateString();
         // The start date is passed by ref to the stored last-sent value. Whatever start date the
@@ -145,11 +146,11 @@ public partial class fMain : Form
         jalrivo.dll.cCarFax.CarFaxVehicleHistoryItem[] vehHistoryItems = pub.cROLine.GetCarFaxVehHxItems(this, pub.CID, pub.co, pub.set.misc.CarFaxLastSent, EndDate, pub.rwCnnHx.cnn, false, ref pub.err);
         if (vehHistoryItems == null)
         {
-            pub.sdr_forms.avMessageBox(pub.app.Owner, global::rw.dll.Properties.Resources.msgNoCarFaxData, global::rw.dll.Properties.Resources.msgNoCarFaxDataCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
+            pub.sdr_forms.avMessageBox(pub.app.Owner, Resources.msgNoCarFaxData, Resources.msgNoCarFaxDataCap, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, pub.set.av.EnableSpeech);
         }
         else
         {
-            string outFileName = (string)null;
+            string outFileName = null;
             // If the file cannot be created, the handler returns before the last-sent date moves,
             // so the next run covers the same range again.
             if (!pub.cCarFax.CreateCarFaxFile(vehHistoryItems, pub.co.Phone, pub.app.TmpPath, ref outFileName, false, false, ref pub.err))
@@ -163,7 +164,7 @@ public partial class fMain : Form
             pub.fStatusBW.Show();
             // The progress bar is scaled to 0–100, so the worker reports progress as a percentage.
             pub.fStatusBW.pbCurrent.Maximum = 100;
-            pub.fStatusBW.lblStat.Text = global::rw.dll.Properties.Resources.mdiUploadCarFaxStat;
+            pub.fStatusBW.lblStat.Text = Resources.mdiUploadCarFaxStat;
             // This places the status window at the owner's left edge, 155 px above the bottom
             // edge, where the calculation is the owner's height minus the status window's height
             // minus 155. For example, an 800 px owner and a 100 px status window put its top at y
@@ -177,35 +178,35 @@ public partial class fMain : Form
     }
     public void tsmiDemandforce_Click(object sender, EventArgs e)
     {
-        if (pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.dfSend, global::rw.dll.Properties.Resources.dfSendCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes)
+        if (pub.sdr_forms.avMessageBox(this, Resources.dfSend, Resources.dfSendCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes)
             return;
-        if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "dfLinkSend", global::rw.dll.Properties.Resources.dfSecSend))
+        if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "dfLinkSend", Resources.dfSecSend))
             return;
         string EndDate = DateTime.Now.ToShortDateString();
-        string outFileName = (string)null;
+        string outFileName = null;
         // A null start date is passed, and the end date is today. Unlike the other two exports,
         // this one asks for no date range.
-        if (!pub.cDemandforce.CreateDemandforceFile(pub.CID, pub.co, (string)null, EndDate, pub.set.modules.ML, pub.app.TmpPath, ref outFileName, pub.set.crm, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
+        if (!pub.cDemandforce.CreateDemandforceFile(pub.CID, pub.co, null, EndDate, pub.set.modules.ML, pub.app.TmpPath, ref outFileName, pub.set.crm, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
             return;
         // The sent date is updated only after the file is created successfully. It is then saved
         // to the database through SaveCRM.
         pub.set.crm.DFLastSent = EndDate;
         pub.cCRM.SaveCRM(pub.CID, pub.co.CompanyID, ref pub.set.crm, false, pub.rwCnn.cnn, false, ref pub.err);
         // The success message appears whatever SaveCRM returns, because its result is not checked.
-        pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.dfCreateSuccess, global::rw.dll.Properties.Resources.sSuccess, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, pub.set.av.EnableSpeech);
+        pub.sdr_forms.avMessageBox(this, Resources.dfCreateSuccess, Resources.sSuccess, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, pub.set.av.EnableSpeech);
     }
     public void tsmiMechNet_Click(object sender, EventArgs e)
     {
-        if (pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.mechNetSend, global::rw.dll.Properties.Resources.mechNetSendCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes)
+        if (pub.sdr_forms.avMessageBox(this, Resources.mechNetSend, Resources.mechNetSendCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, pub.set.av.EnableSpeech) != DialogResult.Yes)
             return;
-        if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "mechNetSend", global::rw.dll.Properties.Resources.mechNetSecSend))
+        if (!pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "mechNetSend", Resources.mechNetSecSend))
             return;
         string EndDate = DateTime.Now.ToShortDateString();
         // The start comes from the stored last-sent value, by ref. Any edit the user makes there
         // is kept in pub.set.crm even if file creation then fails.
         if (!pub.cMain.ShowDateRange(this, ref pub.set.crm.MechNetLastSent, ref EndDate))
             return;
-        string outFileName = (string)null;
+        string outFileName = null;
         if (pub.cMechanicNet.CreateMechanicNetFile(pub.CID, pub.co, pub.set.crm.MechNetLastSent, EndDate, pub.set.ROComplete, pub.set.price, pub.set.crm.MechNetSendServRemData, pub.app.DebugPath, pub.app.TmpPath, ref outFileName, pub.rwCnnHx.cnn, false, ref pub.err))
         {
             // The next start is one day after the end date, so ranges do not overlap. For example,
@@ -214,12 +215,12 @@ public partial class fMain : Form
             // same.
             pub.set.crm.MechNetLastSent = Convert.ToDateTime(EndDate).AddDays(1.0).ToShortDateString();
             pub.cCRM.SaveCRM(pub.CID, pub.co.CompanyID, ref pub.set.crm, false, pub.rwCnn.cnn, false, ref pub.err);
-            pub.sdr_forms.avMessageBox(this, global::rw.dll.Properties.Resources.mechNetCreateSuccess, global::rw.dll.Properties.Resources.sSuccess, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, pub.set.av.EnableSpeech);
+            pub.sdr_forms.avMessageBox(this, Resources.mechNetCreateSuccess, Resources.sSuccess, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, pub.set.av.EnableSpeech);
         }
     }
     private void tsmiExportAccounting_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "acctExportNoAccess", global::rw.dll.Properties.Resources.acctExportSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "acctExportNoAccess", Resources.acctExportSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fAcctExport = new fAcctExport();
@@ -229,7 +230,7 @@ public partial class fMain : Form
     }
     private void tsmiCustInfo_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "custNoAccess", global::rw.dll.Properties.Resources.custSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "custNoAccess", Resources.custSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // fCustSel is opened in three modes by its two flags: (false, false) here, (false,
@@ -242,7 +243,7 @@ public partial class fMain : Form
     }
     private void tsmiVeh_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "vehSearchNoAccess", global::rw.dll.Properties.Resources.vehSearchSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "vehSearchNoAccess", Resources.vehSearchSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // The search window is not stored in a pub field, so only its MdiParent link keeps
@@ -254,7 +255,7 @@ public partial class fMain : Form
     }
     private void tsmiHistory_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "hxNoAccess", global::rw.dll.Properties.Resources.hxSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "hxNoAccess", Resources.hxSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fCustSel = new fCustSel(false, true);
@@ -264,7 +265,7 @@ public partial class fMain : Form
     }
     private void tsmiCashier_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "cashierNoAccess", global::rw.dll.Properties.Resources.cashierSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "cashierNoAccess", Resources.cashierSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fCustSel = new fCustSel(true, false);
@@ -274,7 +275,7 @@ public partial class fMain : Form
     }
     private void tsmiInspect_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "vehInspect", global::rw.dll.Properties.Resources.vehInspectSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "vehInspect", Resources.vehInspectSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 fVehInspect fVehInspect = new fVehInspect(0);
@@ -284,11 +285,11 @@ public partial class fMain : Form
     }
     private void tsmiMsg_Click(object sender, EventArgs e)
     {
-        pub.rw.ShowMsg((Form)this, pub.co.TimeZone, pub.co.DaylightSavings, (string)null, pub.set.misc);
+        pub.rw.ShowMsg(this, pub.co.TimeZone, pub.co.DaylightSavings, null, pub.set.misc);
     }
     private void tsmiStart_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "startNoAccess", global::rw.dll.Properties.Resources.startSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "startNoAccess", Resources.startSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // The start screen gets a new empty list and detail record, so it never carries
@@ -300,7 +301,7 @@ public partial class fMain : Form
     }
     private void tsmiQuickEst_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "quickEstNoAccess", global::rw.dll.Properties.Resources.quickEstSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "quickEstNoAccess", Resources.quickEstSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // Both pub.roList and pub.quickEst are reset before the estimate opens. The new
@@ -315,7 +316,7 @@ public partial class fMain : Form
     }
     private void tsmiTireEst_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "tireEstNoAccess", global::rw.dll.Properties.Resources.tireEstSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "tireEstNoAccess", Resources.tireEstSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fTireEst = new fTireEst();
@@ -325,7 +326,7 @@ public partial class fMain : Form
     }
     private void tsmiEstList_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", global::rw.dll.Properties.Resources.roListSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", Resources.roListSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // The estimate list, repair order list, CT list and all-pending list all open
@@ -338,7 +339,7 @@ public partial class fMain : Form
     }
     private void tsmiROList_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", global::rw.dll.Properties.Resources.roListSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", Resources.roListSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fROList = new fROList(1);
@@ -348,7 +349,7 @@ public partial class fMain : Form
     }
     private void tsmiTechList_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "techListAccess", global::rw.dll.Properties.Resources.roListTechSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "techListAccess", Resources.roListTechSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fROListTech = new fROListTech();
@@ -358,7 +359,7 @@ public partial class fMain : Form
     }
     private void tsmiCTList_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", global::rw.dll.Properties.Resources.roListSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", Resources.roListSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fROList = new fROList(2);
@@ -368,7 +369,7 @@ public partial class fMain : Form
     }
     private void tsmiAllPending_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", global::rw.dll.Properties.Resources.roListSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roListNoAccess", Resources.roListSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fROList = new fROList(4);
@@ -378,7 +379,7 @@ public partial class fMain : Form
     }
     private void tsmiSchedule_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "schedNoAccess", global::rw.dll.Properties.Resources.schedSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "schedNoAccess", Resources.schedSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fSchedule = new fSchedule();
@@ -390,7 +391,7 @@ public partial class fMain : Form
     {
         // The checks short-circuit. The access check runs first, and then if ShowReminderNoClose
         // is true, open forms are left open and CloseOpenForms is not called at all.
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "followUpNoAccess", global::rw.dll.Properties.Resources.followUpSecNoAccess) && (this.ShowReminderNoClose || pub.cMain.CloseOpenForms()))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "followUpNoAccess", Resources.followUpSecNoAccess) && (this.ShowReminderNoClose || pub.cMain.CloseOpenForms()))
         {
             pub.fReminderList = new fReminderList();
             pub.fReminderList.MdiParent = pub.app.Owner;
@@ -399,7 +400,7 @@ public partial class fMain : Form
     }
     private void tsmiReprintView_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roReprintNoAccess", global::rw.dll.Properties.Resources.roReprintSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "roReprintNoAccess", Resources.roReprintSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fReprint = new fReprint();
@@ -409,7 +410,7 @@ public partial class fMain : Form
     }
     private void tsmiPaperless_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "paperlessNoAccess", global::rw.dll.Properties.Resources.paperlessSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "paperlessNoAccess", Resources.paperlessSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 fPaperless fPaperless = new fPaperless();
@@ -419,7 +420,7 @@ public partial class fMain : Form
     }
     private void tsmiParts_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "partsNoAccess", global::rw.dll.Properties.Resources.partsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "partsNoAccess", Resources.partsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // The ShowPartGroups setting decides whether a group picker opens first or the
@@ -441,7 +442,7 @@ public partial class fMain : Form
     }
     private void tsmiStockOrder_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "stockOrderNoAccess", global::rw.dll.Properties.Resources.stockOrderSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "stockOrderNoAccess", Resources.stockOrderSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // A new purchase order gets a one-slot supplier stat array before the supplier
@@ -456,7 +457,7 @@ public partial class fMain : Form
     }
     private void tsmiOrderParts_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "orderPartsNoAccess", global::rw.dll.Properties.Resources.orderPartsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "orderPartsNoAccess", Resources.orderPartsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cPO.PurchaseOrder po = new cPO.PurchaseOrder();
@@ -468,7 +469,7 @@ public partial class fMain : Form
     }
     private void tsmiRecParts_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recPartsNoAccess", global::rw.dll.Properties.Resources.recPartsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recPartsNoAccess", Resources.recPartsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // Receiving opens the supplier picker through its single-flag constructor, with no
@@ -480,7 +481,7 @@ public partial class fMain : Form
     }
     private void tsmiRetParts_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "retPartsNoAccess", global::rw.dll.Properties.Resources.retPartsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "retPartsNoAccess", Resources.retPartsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // Returns start from a new, empty credit memo, which is handed to whichever
@@ -502,7 +503,7 @@ public partial class fMain : Form
     }
     private void tsmiPartCores_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "coreNoAccess", global::rw.dll.Properties.Resources.coreSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "coreNoAccess", Resources.coreSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fPartCoreSel = new fPartCoreSel(false);
@@ -512,7 +513,7 @@ public partial class fMain : Form
     }
     private void tsmiPendingRet_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "pendingRetNoAccess", global::rw.dll.Properties.Resources.pendingRetSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "pendingRetNoAccess", Resources.pendingRetSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fPendingRet = new fPendingRet();
@@ -522,7 +523,7 @@ public partial class fMain : Form
     }
     private void tsmiTires_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "tiresNoAccess", global::rw.dll.Properties.Resources.tiresSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "tiresNoAccess", Resources.tiresSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // ShowTireGroups plays the same role for tires that ShowPartGroups plays for
@@ -543,7 +544,7 @@ public partial class fMain : Form
     }
     private void tsmiOrderTires_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "orderTiresNoAccess", global::rw.dll.Properties.Resources.orderTiresSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "orderTiresNoAccess", Resources.orderTiresSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cPO.PurchaseOrder cPurchaseOrder = new cPO.PurchaseOrder();
@@ -555,7 +556,7 @@ public partial class fMain : Form
     }
     private void tsmiRecTires_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recTiresNoAccess", global::rw.dll.Properties.Resources.recTiresSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recTiresNoAccess", Resources.recTiresSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cInvoice.SupplierInvoice invoice = new cInvoice.SupplierInvoice();
@@ -567,7 +568,7 @@ public partial class fMain : Form
     }
     private void tsmiRetTires_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "retTiresNoAccess", global::rw.dll.Properties.Resources.retTiresSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "retTiresNoAccess", Resources.retTiresSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cCredit.CreditMemo cm = new cCredit.CreditMemo();
@@ -589,7 +590,7 @@ public partial class fMain : Form
     }
     private void tsmiFluids_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "fluidsNoAccess", global::rw.dll.Properties.Resources.fluidsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "fluidsNoAccess", Resources.fluidsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fFluidSel = new fFluidSel(false);
@@ -599,7 +600,7 @@ public partial class fMain : Form
     }
     private void tsmiOrderFluids_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "orderFluidsNoAccess", global::rw.dll.Properties.Resources.orderFluidsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "orderFluidsNoAccess", Resources.orderFluidsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cPO.PurchaseOrder cPurchaseOrder = new cPO.PurchaseOrder();
@@ -612,7 +613,7 @@ public partial class fMain : Form
     }
     private void tsmiRecFluids_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recFluidsNoAccess", global::rw.dll.Properties.Resources.recFluidsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recFluidsNoAccess", Resources.recFluidsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cInvoice.SupplierInvoice invoice = new cInvoice.SupplierInvoice();
@@ -624,7 +625,7 @@ public partial class fMain : Form
     }
     private void tsmiRetFluids_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "retFluidsNoAccess", global::rw.dll.Properties.Resources.retFluidsSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "retFluidsNoAccess", Resources.retFluidsSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 // Fluid returns use the fFluidSel constructor that takes a credit memo; the plain
@@ -636,18 +637,18 @@ public partial class fMain : Form
     }
     private void tsmiMiscPart_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "mpNoAccess", global::rw.dll.Properties.Resources.mpSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "mpNoAccess", Resources.mpSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 pub.fMiscPartSel = new fMiscPartSel();
                 // This selector is parented to this form directly rather than to pub.app.Owner.
-                pub.fMiscPartSel.MdiParent = (Form)this;
+                pub.fMiscPartSel.MdiParent = this;
                 pub.fMiscPartSel.Show();
             }
     }
     private void tsmiRecMiscPart_Click(object sender, EventArgs e)
     {
-        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recMPNoAccess", global::rw.dll.Properties.Resources.recMPSecNoAccess))
+        if (pub.cMain.ShowPassword(this, pub.login.emp.AccessLevelID, "recMPNoAccess", Resources.recMPSecNoAccess))
             if (pub.cMain.CloseOpenForms())
             {
                 cInvoice.SupplierInvoice invoice = new cInvoice.SupplierInvoice();
