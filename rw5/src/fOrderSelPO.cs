@@ -176,9 +176,9 @@ namespace rw5 {
 				// The quantity it put on order is taken off the item again.
 				int qty = -(int)(o.StockQty + o.CustQty);
 				switch (o.ItemTypeID) {
-					case 2: if (o.ItemID != 0) pub.cPart.UpdatePartQtyOnOrder(pub.CID, o.CompanyID, o.ItemID, qty, pub.rwCnn.cnn, false, ref pub.err); break;
-					case 4: if (o.ItemID != 0) pub.cFluid.UpdateFluidQtyOnOrder(pub.CID, o.CompanyID, o.ItemID, qty, pub.rwCnn.cnn, false, ref pub.err); break;
-					case 6: if (o.ItemID != 0) pub.cTire.UpdateTireQtyOnOrder(pub.CID, o.CompanyID, o.ItemID, qty, pub.rwCnn.cnn, false, ref pub.err); break;
+					case cPart.PartType: if (o.ItemID != 0) pub.cPart.UpdatePartQtyOnOrder(pub.CID, o.CompanyID, o.ItemID, qty, pub.rwCnn.cnn, false, ref pub.err); break;
+					case cFluid.FluidType: if (o.ItemID != 0) pub.cFluid.UpdateFluidQtyOnOrder(pub.CID, o.CompanyID, o.ItemID, qty, pub.rwCnn.cnn, false, ref pub.err); break;
+					case cTire.TireType: if (o.ItemID != 0) pub.cTire.UpdateTireQtyOnOrder(pub.CID, o.CompanyID, o.ItemID, qty, pub.rwCnn.cnn, false, ref pub.err); break;
 				}
 				pub.cOrder.DeleteOrder(pub.CID, o.CompanyID, o.OrderID, o.ROLineID, pub.rwCnn.cnn, false, ref pub.err);
 			}

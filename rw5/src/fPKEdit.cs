@@ -241,31 +241,31 @@ namespace rw5
             fromItem = true;
             switch (pkp.ItemTypeID)
             {
-                case 2:
+                case cPart.PartType:
                     Visible = false;
                     pub.fPartEdit = new fPartEdit(pkp.part, pkp);
                     pub.fPartEdit.MdiParent = pub.app.Owner;
                     pub.fPartEdit.Show();
                     break;
-                case 3:
+                case cSublet.SubletType:
                     Visible = false;
                     pub.fSubletEdit = new fSubletEdit(pkp.sublet);
                     pub.fSubletEdit.MdiParent = pub.app.Owner;
                     pub.fSubletEdit.Show();
                     break;
-                case 4:
+                case cFluid.FluidType:
                     Visible = false;
                     pub.fFluidEdit = new fFluidEdit(pkp.fluid, pkp);
                     pub.fFluidEdit.MdiParent = pub.app.Owner;
                     pub.fFluidEdit.Show();
                     break;
-                case 5:
+                case cMiscPart.MiscPartType:
                     Visible = false;
                     pub.fMiscPartEdit = new fMiscPartEdit(pkp.mp);
                     pub.fMiscPartEdit.MdiParent = pub.app.Owner;
                     pub.fMiscPartEdit.Show();
                     break;
-                case 6:
+                case cTire.TireType:
                     Visible = false;
                     pub.fTireEdit = new fTireEdit(pkp.tire, pkp);
                     pub.fTireEdit.MdiParent = pub.app.Owner;
@@ -631,33 +631,33 @@ namespace rw5
                 decimal each = p.Retail;
                 switch (p.ItemTypeID)
                 {
-                    case 2:
+                    case cPart.PartType:
                         type = Resources.sPart;
                         item = p.part.PartNo + " / " + p.part.Desc;
                         if (each == 0 && p.part.stat != null) each = pub.cPart.GetPFTPrice(p.part.stat[0], level);
                         break;
-                    case 3:
+                    case cSublet.SubletType:
                         type = Resources.sSublet;
                         item = p.sublet.Title;
                         if (each == 0 && p.sublet.stat != null) each = p.sublet.stat[0].Retail;
                         break;
-                    case 4:
+                    case cFluid.FluidType:
                         type = Resources.sFluid;
                         item = p.fluid.Title;
                         if (each == 0 && p.fluid.stat != null) each = pub.cPart.GetPFTPrice(p.fluid.stat[0], level);
                         break;
-                    case 5:
+                    case cMiscPart.MiscPartType:
                         type = Resources.sMiscPart;
                         item = p.mp.Title;
                         if (each == 0) each = p.mp.Retail;
                         break;
-                    case 6:
+                    case cTire.TireType:
                         type = Resources.sTire;
                         item = p.tire.ArtNo + " / " + p.tire.Size;
                         if (each == 0 && p.tire.stat != null) each = pub.cPart.GetPFTPrice(p.tire.stat[0], level);
                         break;
                 }
-                decimal total = p.ItemTypeID == 3 || p.ItemTypeID == 5 ? each : each * (decimal)p.Qty;
+                decimal total = p.ItemTypeID == cSublet.SubletType || p.ItemTypeID == cMiscPart.MiscPartType ? each : each * (decimal)p.Qty;
                 dgvPart.Rows.Add(p.PartKitPartID.ToString(), p.ItemTypeID.ToString(), p.ItemID.ToString(), type, item, p.Qty.ToString(), each.ToString("f"), total.ToString("f"));
                 if (p.ItemTypeID == ItemTypeID && p.ItemID == ItemID)
                 {

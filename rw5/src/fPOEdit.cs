@@ -277,9 +277,9 @@ namespace rw5 {
 			// The quantity it put on order is taken off the item again.
 			float qty = order.StockQty + order.CustQty;
 			switch (order.ItemTypeID) {
-				case 2: if (order.ItemID != 0) pub.cPart.UpdatePartQtyOnOrder(pub.CID, po.CompanyID, order.ItemID, -(int)qty, pub.rwCnn.cnn, false, ref pub.err); break;
-				case 4: if (order.ItemID != 0) pub.cFluid.UpdateFluidQtyOnOrder(pub.CID, po.CompanyID, order.ItemID, -(int)qty, pub.rwCnn.cnn, false, ref pub.err); break;
-				case 6: if (order.ItemID != 0) pub.cTire.UpdateTireQtyOnOrder(pub.CID, po.CompanyID, order.ItemID, -(int)qty, pub.rwCnn.cnn, false, ref pub.err); break;
+				case cPart.PartType: if (order.ItemID != 0) pub.cPart.UpdatePartQtyOnOrder(pub.CID, po.CompanyID, order.ItemID, -(int)qty, pub.rwCnn.cnn, false, ref pub.err); break;
+				case cFluid.FluidType: if (order.ItemID != 0) pub.cFluid.UpdateFluidQtyOnOrder(pub.CID, po.CompanyID, order.ItemID, -(int)qty, pub.rwCnn.cnn, false, ref pub.err); break;
+				case cTire.TireType: if (order.ItemID != 0) pub.cTire.UpdateTireQtyOnOrder(pub.CID, po.CompanyID, order.ItemID, -(int)qty, pub.rwCnn.cnn, false, ref pub.err); break;
 			}
 			pub.cOrder.DeleteOrder(pub.CID, po.CompanyID, order.OrderID, order.ROLineID, pub.rwCnn.cnn, false, ref pub.err);
 			pub.sdr_forms.PlaySound(pub.set.av.sound.Delete.Play, pub.set.av.sound.Delete.Filename);
