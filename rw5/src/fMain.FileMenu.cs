@@ -175,7 +175,7 @@ namespace rw5 {
 				} else {
 					// With passwords disabled everyone gets access level 5. ShowPassword checks
 					// that level for every protected menu item.
-					pub.login.emp.AccessLevelID = 5;
+					pub.login.emp.AccessLevelID = (int)rw.dll.cEmp.AccessLevel.Backdoor;
 				}
 
 				CheckContentVersion();
