@@ -227,7 +227,7 @@ namespace rw5
                     ChargeItem(FluidID);
                     break;
                 case MODE_RET:
-                    cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), fluid, 4);
+                    cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), fluid, (int)cVariables.PriceCode.Retail);
                     // to the supplier the fluid was last bought from
                     order.supp = pub.cSupp.GetSupplierFromID(pub.arrSupp, fluid.stat[0].suppHx1.supp.SupplierID);
                     order.QtyRet = 1;
@@ -246,7 +246,7 @@ namespace rw5
                     FindRecord();
                     break;
                 case MODE_ORDER:
-                    pub.roLine.order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, po, fluid, 4);
+                    pub.roLine.order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, po, fluid, (int)cVariables.PriceCode.Retail);
                     fromEdit = true;
                     Visible = false;
                     pub.fOrderEdit = new fOrderEdit(pub.roLine.order, false, false);

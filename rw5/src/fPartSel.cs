@@ -313,7 +313,7 @@ namespace rw5
                     ChargeItem(PartID);
                     break;
                 case MODE_RET:
-                    cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), part, 4);
+                    cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), part, (int)cVariables.PriceCode.Retail);
                     // to the supplier the part was last bought from
                     order.supp = pub.cSupp.GetSupplierFromID(pub.arrSupp, part.stat[0].suppHx1.supp.SupplierID);
                     order.QtyRet = 1;
@@ -332,7 +332,7 @@ namespace rw5
                     FindRecord();
                     break;
                 case MODE_ORDER:
-                    pub.roLine.order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, po, part, 4);
+                    pub.roLine.order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, po, part, (int)cVariables.PriceCode.Retail);
                     fromEdit = true;
                     Visible = false;
                     pub.fOrderEdit = new fOrderEdit(pub.roLine.order, false, false);
