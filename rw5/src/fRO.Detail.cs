@@ -40,22 +40,22 @@ namespace rw5
                 // A line whose ItemTypeID is not 1 to 6 is skipped and not counted.
                 switch (pub.roLine.ItemTypeID)
                 {
-                    case 1:
+                    case pub.ORD_LABOR:
                         this.DeleteLabor(pub.roLine, pub.roLine.LaborTitle, ref c);
                         break;
-                    case 2:
+                    case pub.ORD_PART:
                         this.DeletePart(pub.roLine, pub.roLine.Desc1 + " / " + pub.roLine.Desc2, ref c);
                         break;
-                    case 3:
+                    case pub.ORD_SUBL:
                         this.DeleteSublet(pub.roLine, pub.roLine.LaborTitle, ref c);
                         break;
-                    case 4:
+                    case pub.ORD_FLUID:
                         this.DeleteFluid(pub.roLine, pub.roLine.Desc2, ref c);
                         break;
-                    case 5:
+                    case pub.ORD_MISC:
                         this.DeleteMiscPart(pub.roLine, pub.roLine.Desc2, ref c);
                         break;
-                    case 6:
+                    case pub.ORD_TIRE:
                         this.DeleteTire(pub.roLine, pub.roLine.Desc1 + " / " + pub.roLine.Desc2 + " " + pub.roLine.Desc3, ref c);
                         break;
                 }
@@ -207,20 +207,20 @@ namespace rw5
 
             switch (roLine.ItemTypeID)
             {
-                case 1: // labor
-                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, 1);
+                case pub.ORD_LABOR: // labor
+                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_LABOR);
                     fROLabor fLabor = new fROLabor(roList, altROLine, roLine, 0, true, roList.AcctExport, hx);
                     fLabor.MdiParent = pub.app.Owner;
                     fLabor.Show();
                     break;
-                case 2: // parts
-                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, 2);
+                case pub.ORD_PART: // parts
+                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_PART);
                     pub.fROPart = new fROPart(roList, altROLine, roLine, 0, true, roList.AcctExport, hx);
                     pub.fROPart.MdiParent = pub.app.Owner;
                     pub.fROPart.Show();
                     break;
-                case 3: // sublet
-                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, 3);
+                case pub.ORD_SUBL: // sublet
+                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_SUBL);
                     // The sublet editor takes the ROListID rather than the whole roList.
                     pub.fROSublet = new fROSublet(roList.ROListID, altROLine, roLine, 0, true, roList.AcctExport, hx);
                     pub.fROSublet.MdiParent = pub.app.Owner;
@@ -228,20 +228,20 @@ namespace rw5
                     break;
                 // Fluids (4) and tires (6) reuse the parts editor. Only altROLine, filtered by
                 // type, tells it which kind of line it holds.
-                case 4: // fluids
-                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, 4);
+                case pub.ORD_FLUID: // fluids
+                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_FLUID);
                     pub.fROPart = new fROPart(roList, altROLine, roLine, 0, true, roList.AcctExport, hx);
                     pub.fROPart.MdiParent = pub.app.Owner;
                     pub.fROPart.Show();
                     break;
-                case 5: // MiscPart
-                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, 5);
+                case pub.ORD_MISC: // MiscPart
+                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_MISC);
                     fROMiscPart fMiscPart = new fROMiscPart(altROLine, roLine, 0, true, roList.AcctExport, hx);
                     fMiscPart.MdiParent = pub.app.Owner;
                     fMiscPart.Show();
                     break;
-                case 6:
-                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, 6);
+                case pub.ORD_TIRE:
+                    altROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_TIRE);
                     pub.fROPart = new fROPart(roList, altROLine, roLine, 0, true, roList.AcctExport, hx);
                     pub.fROPart.MdiParent = pub.app.Owner;
                     pub.fROPart.Show();
@@ -272,7 +272,7 @@ namespace rw5
                 {
                     switch (roDet.roLine[i].ItemTypeID)
                     {
-                        case 1: // labor
+                        case pub.ORD_LABOR: // labor
                             // Labor fills HrsBilled and Rate instead of Qty and Each. A
                             // fixed-price line shows the sFixed text and totals its Rate.
                             // Otherwise the total is hours × rate, e.g. 1.50 × 80.00 = 120.00.
@@ -339,7 +339,7 @@ namespace rw5
                             dgvDetail.Rows.Add(labor);
 
                             break;
-                        case 2: // parts
+                        case pub.ORD_PART: // parts
 
                             // Parts total is Qty × Retail, e.g. 4 × 12.50 = 50.00. Supplier,
                             // order, invoice and credit-memo ids fill the hidden cells used for
@@ -397,7 +397,7 @@ namespace rw5
                             dgvDetail.Rows.Add(parts);
 
                             break;
-                        case 3: // sublets
+                        case pub.ORD_SUBL: // sublets
 
                             // Sublets have no quantity, so Each and Total both show Retail. Tech
                             // is an empty string here, not null, and no tech is looked up.
@@ -446,7 +446,7 @@ namespace rw5
 
                          
                             break;
-                        case 4: // fluids
+                        case pub.ORD_FLUID: // fluids
 
                             // Fluid quantities are shown to three decimals, e.g. 2.5 becomes
                             // "2.500". Fluids carry no supplier or order ids, only "0".
@@ -503,7 +503,7 @@ namespace rw5
                             dgvDetail.Rows.Add(fluids);
 
                             break;
-                        case 5: // MiscPart
+                        case pub.ORD_MISC: // MiscPart
 
                             // Misc parts are totalled at Retail with no quantity and have no tech
                             // or service-writer cell.
@@ -547,7 +547,7 @@ namespace rw5
                             dgvDetail.Rows.Add(miscParts);
 
                             break;
-                        case 6: // Tires
+                        case pub.ORD_TIRE: // Tires
 
                             // The tire description joins the three descriptions with " - ", while
                             // the delete confirmation uses " / " and a space.
@@ -649,22 +649,22 @@ namespace rw5
             {
                 switch (Convert.ToInt32(dgvDetail.Rows[i].Cells["ItemTypeID"].Value))
                 {
-                    case 1:
+                    case pub.ORD_LABOR:
                         dgvDetail.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.Labor.color;
                         break;
-                    case 2:
+                    case pub.ORD_PART:
                         dgvDetail.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.Part.color;
                         break;
-                    case 3:
+                    case pub.ORD_SUBL:
                         dgvDetail.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.Sublet.color;
                         break;
-                    case 4:
+                    case pub.ORD_FLUID:
                         dgvDetail.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.Fluid.color;
                         break;
-                    case 5:
+                    case pub.ORD_MISC:
                         dgvDetail.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.MiscPart.color;
                         break;
-                    case 6:
+                    case pub.ORD_TIRE:
                         dgvDetail.Rows[i].DefaultCellStyle.ForeColor = pub.set.av.colors.Tire.color;
                         break;
                 }

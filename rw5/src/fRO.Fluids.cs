@@ -51,7 +51,7 @@ namespace rw5
                             // Item type 4 is the type PopFluidList keeps for this grid, so the
                             // order is marked as a fluid before any order, invoice or return path
                             // uses it.
-                            pub.roLine.order.ItemTypeID = 4;
+                            pub.roLine.order.ItemTypeID = pub.ORD_FLUID;
                         // skipSave is set by paths whose own dialog records the outcome, so the
                         // shared save below does not also write the status.
                         bool skipSave = false;
@@ -481,7 +481,7 @@ namespace rw5
             {
                 for (int ii = 0; ii <= roDet.roLine.Length - 1; ii++)
                 {
-                    if (roDet.roLine[ii].ItemTypeID == 4)
+                    if (roDet.roLine[ii].ItemTypeID == pub.ORD_FLUID)
                     {
                         // The 18 entries follow the column order built by SetUpFluidColumns,
                         // including the inserted Status, Tech and Warranty columns.
@@ -546,7 +546,7 @@ namespace rw5
             skip = wasSkip;
             // The count and total boxes are updated only while the fluids tab, index 4, is
             // selected.
-            if (tcRO.SelectedIndex == 4)
+            if (tcRO.SelectedIndex == (int)ROTabs.tpFluids)
             {
                 tbItemCount.Text = i.ToString();
                 tbItemTotal.Text = roList.FluidsR.ToString("f");
@@ -674,7 +674,7 @@ namespace rw5
             pub.roList = roList;
             cROLine.ROLine[] roLines = null;
             // Item type 5 picks the misc part lines out of the cached array.
-            roLines = pub.cROLine.GetROLineArray(roDet.roLine, 5);
+            roLines = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_MISC);
             Visible = false;
             pub.fROMiscPart = new fROMiscPart(roLines, roLine, 0, false, roList.AcctExport, hx);
             pub.fROMiscPart.MdiParent = pub.app.Owner;

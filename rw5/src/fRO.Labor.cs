@@ -420,7 +420,7 @@ namespace rw5
             {
                 for (int i = 0; i <= (roDet.roLine.Length - 1); i++)
                 {
-                    if (roDet.roLine[i].ItemTypeID == 1) //labor
+                    if (roDet.roLine[i].ItemTypeID == pub.ORD_LABOR) //labor
                     {
                         object[] row;
                         // 13 cells, in the same order as the columns from SetUpLaborColumns, with
@@ -504,7 +504,7 @@ namespace rw5
             skip = wasSkip;
             // The count and total boxes are updated only while the labor tab (index 1) is
             // selected.
-            if (tcRO.SelectedIndex == 1)
+            if (tcRO.SelectedIndex == (int)ROTabs.tpLabor)
             {
                 tbItemCount.Text = count.ToString();
                 tbItemTotal.Text = roList.LaborR.ToString("f");
@@ -632,7 +632,7 @@ namespace rw5
             fActivate = true;
             pub.roList = roList;
             // Passes only the lines of item type 2 to the part editor.
-            roLineArray = pub.cROLine.GetROLineArray(roDet.roLine, 2);
+            roLineArray = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_PART);
             this.Visible = false;
             pub.fROPart = new fROPart(roList, roLineArray, roLine, 0, false, roList.AcctExport, hx);
             pub.fROPart.MdiParent = pub.app.Owner;

@@ -302,7 +302,7 @@ namespace rw5
                 for (int i = 0; i <= this.roDet.roLine.Length - 1; i++)
                 {
                     // Item type 5 marks a miscellaneous part line.
-                    if (this.roDet.roLine[i].ItemTypeID == 5)
+                    if (this.roDet.roLine[i].ItemTypeID == pub.ORD_MISC)
                     {
                         object[] row0 = new object[]
                         {
@@ -442,7 +442,7 @@ namespace rw5
             this.fActivate = true;
             pub.roList = this.roList;
             // Only tire lines (type 6) are passed, so that row position indexes this array.
-            arrROLine = pub.cROLine.GetROLineArray(roDet.roLine, 6); // Tires
+            arrROLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_TIRE); // Tires
             this.Visible = false;
             pub.fROTire = new fROTire(this.roList, arrROLine, roLine, 0, false, this.roList.AcctExport, this.hx);
             pub.fROTire.MdiParent = pub.app.Owner;
@@ -502,7 +502,7 @@ namespace rw5
                             {
                                 // Item type 6 marks a tire line; the order built for cases 2 and 4
                                 // carries this type.
-                                pub.roLine.order.ItemTypeID = 6;
+                                pub.roLine.order.ItemTypeID = pub.ORD_TIRE;
                                 // Ordered and Returned clear this flag because the order or return
                                 // dialog owns the status save; the other cases save the new status
                                 // after the switch.

@@ -59,7 +59,7 @@ namespace rw5
                             {
                                 // Status ids used below: 0 back ordered, 1 not ordered, 2 ordered,
                                 // 3 received, 4 return core.
-                                pub.roLine.order.ItemTypeID = 2;
+                                pub.roLine.order.ItemTypeID = pub.ORD_PART;
                                 bool skipSave = false;
 
                                 // QOH Updating
@@ -591,7 +591,7 @@ namespace rw5
                 {
                     // Only lines with ItemTypeID 2 are parts, and the no-data panel stays visible
                     // until one is added.
-                    if (roDet.roLine[intLine].ItemTypeID == 2)
+                    if (roDet.roLine[intLine].ItemTypeID == pub.ORD_PART)
                     {
                         // The slots follow the column order from SetUpPartColumns. Desc1 fills
                         // PartNo and Desc2 fills Description.
@@ -657,7 +657,7 @@ namespace rw5
             skip = wasSkip;
             // The count and total boxes are updated only while the parts tab, index 2, is
             // selected.
-            if (tcRO.SelectedIndex == 2)
+            if (tcRO.SelectedIndex == (int)ROTabs.tpParts)
             {
                 tbItemCount.Text = rows.ToString();
                 tbItemTotal.Text = roList.PartsR.ToString("f");

@@ -16,38 +16,38 @@ namespace rw5
 		{
 			string tReason = null;
 			switch (tabpage) {
-				case 1:
+				case (int)ROTabs.tpLabor:
 					for (int i = 0; i <= dgvLabor.SelectedRows.Count - 1; i++) {
 						tReason += dgvLabor.SelectedRows[i].Cells["Title"].Value.ToString() + ", ";
 					}
 					break;
-				case 2:
+				case (int)ROTabs.tpParts:
 					for (int i = 0; i <= dgvPart.SelectedRows.Count - 1; i++) {
 						tReason += dgvPart.SelectedRows[i].Cells["PartNo"].Value.ToString() + " / " + dgvPart.SelectedRows[i].Cells["Description"].Value.ToString() + ", ";
 					}
 					break;
-				case 3:
+				case (int)ROTabs.tpSublet:
 					for (int i = 0; i <= dgvSublet.SelectedRows.Count - 1; i++) {
 						tReason += dgvSublet.SelectedRows[i].Cells["Title"].Value.ToString() + ", ";
 					}
 					break;
-				case 4:
+				case (int)ROTabs.tpFluids:
 					for (int i = 0; i <= dgvFluid.SelectedRows.Count - 1; i++) {
 						tReason += dgvFluid.SelectedRows[i].Cells["Title"].Value.ToString() + ", ";
 					}
 					break;
 
-				case 5:
+				case (int)ROTabs.tpMiscParts:
 					for (int i = 0; i <= dgvMP.SelectedRows.Count - 1; i++) {
 						tReason += dgvMP.SelectedRows[i].Cells["Title"].Value.ToString() + ", ";
 					}
 					break;
-				case 6:
+				case (int)ROTabs.tpTires:
 					for (int i = 0; i <= dgvTire.SelectedRows.Count - 1; i++) {
 						tReason += dgvTire.SelectedRows[i].Cells["ArtNo"].Value.ToString() + " / " + dgvTire.SelectedRows[i].Cells["TireSize"].Value.ToString() + " / " + dgvTire.SelectedRows[i].Cells["Type"].Value.ToString() + ", ";
 					}
 					break;
-				case 7:
+				case (int)ROTabs.tpMenuPricing:
 					for (int i = 0; i <= dgvDetail.SelectedRows.Count - 1; i++) {
 						tReason += dgvDetail.SelectedRows[i].Cells["Description"].Value.ToString() + ", ";
 					}
@@ -142,7 +142,7 @@ namespace rw5
 				fromLabor = true;
 				fActivate = true;
 				pub.roList = roList;
-				tl = pub.cROLine.GetROLineArray(roDet.roLine, 1);
+				tl = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_LABOR);
 				this.Visible = false;
 				pub.fROLabor = new fROLabor(roList, tl, tRoLine, 0, false, roList.AcctExport, hx);
 				pub.fROLabor.MdiParent = pub.app.Owner;
@@ -372,25 +372,25 @@ namespace rw5
 		{
 			DataGridView dgv = new DataGridView();
 			switch (tabpage) {
-				case 1:
+				case (int)ROTabs.tpLabor:
 					dgv = dgvLabor;
 					break;
-				case 2:
+				case (int)ROTabs.tpParts:
 					dgv = dgvPart;
 					break;
-				case 3:
+				case (int)ROTabs.tpSublet:
 					dgv = dgvSublet;
 					break;
-				case 4:
+				case (int)ROTabs.tpFluids:
 					dgv = dgvFluid;
 					break;
-				case 5:
+				case (int)ROTabs.tpMiscParts:
 					dgv = dgvMP;
 					break;
-				case 6:
+				case (int)ROTabs.tpTires:
 					dgv = dgvTire;
 					break;
-				case 7:
+				case (int)ROTabs.tpMenuPricing:
 					dgv = dgvDetail;
 					break;
 			}
@@ -400,21 +400,21 @@ namespace rw5
 				if (pub.cRevise.TxLineToRev(pub.CID, roList.CompanyID, tRoLine.ROLineID, pub.cRevise.rev.ROReviseID, pub.rwCnn.cnn, false, ref pub.err)) {
 					// Add back to Part and Qty (other)
 					switch (tRoLine.ItemTypeID) {
-						case 2:
+						case pub.ORD_PART:
 							if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, tRoLine, tRoLine.StatusID, tRoLine.SaveQty, false)) {
 								if (pub.cPart.UpdatePartQOH(pub.CID, pub.co.CompanyID, tRoLine.ItemID, tRoLine.ROLineID, (int)tRoLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err)) {
 									pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 								}
 							}
 							break;
-						case 4:
+						case pub.ORD_FLUID:
 							if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, tRoLine, tRoLine.StatusID, tRoLine.SaveQty, false)) {
 								if (pub.cFluid.UpdateFluidQOH(pub.CID, pub.co.CompanyID, tRoLine.ItemID, tRoLine.ROLineID, tRoLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err)) {
 									pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
 								}
 							}
 							break;
-						case 6:
+						case pub.ORD_TIRE:
 							if (pub.cROLine.CheckValidQOHUpdate(roList.StatusID, tRoLine, tRoLine.StatusID, tRoLine.SaveQty, false)) {
 								if (pub.cTire.UpdateTireQOH(pub.CID, pub.co.CompanyID, tRoLine.ItemID, tRoLine.ROLineID, (int)tRoLine.Qty, false, false, pub.rwCnn.cnn, System.Reflection.MethodBase.GetCurrentMethod().Name, false, ref pub.err)) {
 									pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
@@ -441,25 +441,25 @@ namespace rw5
 				roDet.rev = pub.cRevise.GetRORevArray(pub.CID, roList.CompanyID, roList.ROListID, false, -1, pub.rwCnn.cnn, false, ref pub.err);
                 switch (tabpage)
                 {
-                    case 1:
+                    case (int)ROTabs.tpLabor:
                         PopLaborList();
                         break;
-                    case 2:
+                    case (int)ROTabs.tpParts:
                         PopPartList();
                         break;
-                    case 3:
+                    case (int)ROTabs.tpSublet:
                         PopSubletList();
                         break;
-                    case 4:
+                    case (int)ROTabs.tpFluids:
                         PopFluidList();
                         break;
-                    case 5:
+                    case (int)ROTabs.tpMiscParts:
                         PopMiscPartList();
                         break;
-                    case 6:
+                    case (int)ROTabs.tpTires:
                         PopTireList();
                         break;
-                    case 7:
+                    case (int)ROTabs.tpMenuPricing:
                         PopDetailList();
                         break;
                 }

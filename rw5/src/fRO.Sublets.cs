@@ -24,7 +24,7 @@ namespace rw5 {
             Visible = false;
 
             // 3 selects the sublet lines from the order, for the selection form.
-            rw.dll.cROLine.ROLine[] roLine = pub.cROLine.GetROLineArray(roDet.roLine, 3);
+            rw.dll.cROLine.ROLine[] roLine = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_SUBL);
             pub.fSubletSel = new fSubletSel(roList, roLine, 0);
             pub.fSubletSel.MdiParent = pub.app.Owner;
             pub.fSubletSel.Show();
@@ -59,7 +59,7 @@ namespace rw5 {
         private void btEditSublet_Click(object sender, System.EventArgs e) {
             if (dgvSublet.SelectedRows.Count == 0) return;
             rw.dll.cROLine.ROLine roLine = new rw.dll.cROLine.ROLine();
-            rw.dll.cROLine.ROLine[] RO = pub.cROLine.GetROLineArray(roDet.roLine, 3);
+            rw.dll.cROLine.ROLine[] RO = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_SUBL);
 
             roLine.CompanyID = Convert.ToInt32(dgvSublet.Rows[dgvSublet.SelectedRows[0].Index].Cells["CompanyID"].Value);
             roLine.ROLineID = Convert.ToInt32(dgvSublet.Rows[dgvSublet.SelectedRows[0].Index].Cells["ROLineID"].Value);
@@ -426,7 +426,7 @@ namespace rw5 {
                 for (int i = 0; i <= roDet.roLine.Length - 1; i++) {
                     // Only lines with ItemTypeID 3 belong in this grid. The same number is passed
                     // to GetROLineArray when the sublet lines alone are wanted.
-                    if (roDet.roLine[i].ItemTypeID == 3) {
+                    if (roDet.roLine[i].ItemTypeID == pub.ORD_SUBL) {
                         // Values are positional and must follow the column order created in
                         // SetUpSubletColumns, 15 entries in all.
                         object[] row = { roDet.roLine[i].CompanyID.ToString(),
@@ -455,7 +455,7 @@ namespace rw5 {
 
             // The shared count and total boxes are written only while the sublet tab, index 3, is
             // the one shown, so another tab's figures are not overwritten.
-            if (tcRO.SelectedIndex == 3) {
+            if (tcRO.SelectedIndex == (int)ROTabs.tpSublet) {
                 tbItemCount.Text = labCount.ToString();
                 tbItemTotal.Text = roList.SubletR.ToString("f");
             }
@@ -553,7 +553,7 @@ namespace rw5 {
             fActivate = true;
             pub.roList = roList;
             // 4 selects the fluid lines from the order.
-            RO = pub.cROLine.GetROLineArray(roDet.roLine, 4);
+            RO = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_FLUID);
             Visible = false;
 
             pub.fROFluid = new fROFluid(roList, RO, roLine, 0, false, roList.AcctExport, hx);

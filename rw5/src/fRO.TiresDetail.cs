@@ -153,7 +153,7 @@ namespace rw5 {
 			skip = true;
 			if (roDet.roLine != null) {
 				for (int i = 0; i <= roDet.roLine.Length - 1; i++) {
-					if (roDet.roLine[i].ItemTypeID == 6) {
+					if (roDet.roLine[i].ItemTypeID == pub.ORD_TIRE) {
 						// The array is filled by position and must follow the column order built
 						// in SetUpTireColumns: CompanyID, ROLineID, Status, Qty, ArtNo, TireSize,
 						// Type, Each, Total, SuppOrderCode, SupplierID, OrderID, InvoiceID,
@@ -366,7 +366,7 @@ namespace rw5 {
 			ButtonFocus = 5;
 			pub.roList = roList;
 			Visible = false;
-			rw.dll.cROLine.ROLine[] Sublet = pub.cROLine.GetROLineArray(roDet.roLine, 3);
+			rw.dll.cROLine.ROLine[] Sublet = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_SUBL);
 			pub.fSubletSel = new fSubletSel(roList, Sublet);
 			pub.fSubletSel.MdiParent = pub.app.Owner;
 			pub.fSubletSel.Show();
@@ -458,7 +458,7 @@ namespace rw5 {
 								// Labor lines (ItemTypeID 1) credit the tech with billed or worked
 								// hours, depending on LaborCostCalcFrom. Other lines give Tech1 an
 								// amount of 100.
-								if (roLine.ItemTypeID == 1) {
+								if (roLine.ItemTypeID == pub.ORD_LABOR) {
 									if (pub.@set.price.LaborCostCalcFrom == 0) {
 										roLine.roTech.TechAmount1 = roLine.HrsBilled;
 									} else {

@@ -362,7 +362,7 @@ namespace rw5
         private void btAddSublet_Click(object sender, EventArgs e)
         {
             HideForAdd();
-            pub.fSubletSel = new fSubletSel(roList, pub.cROLine.GetROLineArray(roDet.roLine, 3), rev.ROReviseID);
+            pub.fSubletSel = new fSubletSel(roList, pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_SUBL), rev.ROReviseID);
             pub.fSubletSel.MdiParent = pub.app.Owner;
             pub.fSubletSel.Show();
         }

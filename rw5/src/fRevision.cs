@@ -716,7 +716,7 @@ namespace rw5
                     // to 9 empty.
                     switch (roDet.roLine[i].ItemTypeID)
                     {
-                        case 1:
+                        case pub.ORD_LABOR:
                             {
                                 items[4] = "";
                                 items[5] = roDet.roLine[i].LaborTitle;
@@ -746,7 +746,7 @@ namespace rw5
 
                                 break;
                             }
-                        case 2:
+                        case pub.ORD_PART:
                             {
                                 items[4] = roDet.roLine[i].Qty.ToString();
                                 items[5] = roDet.roLine[i].Desc1 + " / " + roDet.roLine[i].Desc2;
@@ -757,7 +757,7 @@ namespace rw5
 
                                 break;
                             }
-                        case 3:
+                        case pub.ORD_SUBL:
                             {
                                 items[4] = "";
                                 items[5] = roDet.roLine[i].LaborTitle;
@@ -768,7 +768,7 @@ namespace rw5
 
                                 break;
                             }
-                        case 4:
+                        case pub.ORD_FLUID:
                             {
                                 items[4] = roDet.roLine[i].Qty.ToString("f");
                                 items[5] = roDet.roLine[i].Desc2;
@@ -779,7 +779,7 @@ namespace rw5
 
                                 break;
                             }
-                        case 5:
+                        case pub.ORD_MISC:
                             {
                                 items[4] = "";
                                 items[5] = roDet.roLine[i].Desc2;
@@ -790,7 +790,7 @@ namespace rw5
 
                                 break;
                             }
-                        case 6:
+                        case pub.ORD_TIRE:
                             {
                                 items[4] = roDet.roLine[i].Qty.ToString();
                                 items[5] = roDet.roLine[i].Desc1 + " - " + roDet.roLine[i].Desc2 + " - " + roDet.roLine[i].Desc3;

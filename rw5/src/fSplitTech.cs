@@ -282,7 +282,7 @@ namespace rw5
 				pub.set.tt.RemoveAll();
 				// This matches the item-type test in SetUpForm: type 1 gets labor wording, and
 				// every other type gets part wording.
-				if (roLine.ItemTypeID == 1)
+				if (roLine.ItemTypeID == pub.ORD_LABOR)
 				{
 					pub.set.tt.SetToolTip(btOK, rw.dll.Properties.ResourcesTT.ttSplitOKLabor);
 					pub.set.tt.SetToolTip(btClose, rw.dll.Properties.ResourcesTT.ttSplitCloseLabor);
@@ -317,7 +317,7 @@ namespace rw5
 			skip = true;
 
 			//get total from config options
-			if (roLine.ItemTypeID == 1)
+			if (roLine.ItemTypeID == pub.ORD_LABOR)
 			{
 				if (pub.set.price.LaborCostCalcFrom == 0) //OPTION Hrs Billed
 				{

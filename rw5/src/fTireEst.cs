@@ -460,7 +460,7 @@ namespace rw5
 					Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
 				}
 
-				tireEst.roTire.ItemTypeID = 6;
+				tireEst.roTire.ItemTypeID = pub.ORD_TIRE;
 				tireEst.roTire.ROReviseID = -1;
 
 				pub.quickEstDet.roLine[pub.quickEstDet.roLine.Length - 1] = tireEst.roTire;
@@ -508,7 +508,7 @@ namespace rw5
 						Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
 					}
 
-					tireEst.roAlign.ItemTypeID = 1;
+					tireEst.roAlign.ItemTypeID = pub.ORD_LABOR;
 					tireEst.roAlign.ROReviseID = -1;
 					tireEst.roAlign.ROLineIDTire = -1;
 
@@ -560,7 +560,7 @@ namespace rw5
 						Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
 					}
 
-					tireEst.roBalance.ItemTypeID = 1;
+					tireEst.roBalance.ItemTypeID = pub.ORD_LABOR;
 					tireEst.roBalance.ROReviseID = -1;
 					tireEst.roBalance.ROLineIDTire = -1;
 
@@ -622,7 +622,7 @@ namespace rw5
 							Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
 						}
 
-						WeightLine.ItemTypeID = 2;
+						WeightLine.ItemTypeID = pub.ORD_PART;
 						WeightLine.ROReviseID = -1;
 						WeightLine.ROLineIDTire = -1;
 
@@ -680,7 +680,7 @@ namespace rw5
 						Array.Resize(ref pub.quickEstDet.roLine, pub.quickEstDet.roLine.Length + 1);
 					}
 
-					tireEst.roValve.ItemTypeID = 2;
+					tireEst.roValve.ItemTypeID = pub.ORD_PART;
 					tireEst.roValve.ROReviseID = -1;
 					tireEst.roValve.ROLineIDTire = -1;
 
