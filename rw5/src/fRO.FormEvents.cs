@@ -595,7 +595,7 @@ namespace rw5
 
         private void llScanBarcode_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            fScanBarcode f = new fScanBarcode(roList, roDet, 0, 1);
+            fScanBarcode f = new fScanBarcode(roList, roDet, 0, (int)pub.vbGlobalCls.BarcodeParts.SCAN_RO);
             f.ShowDialog(this);
             f.Dispose();
             SetToolTips();

@@ -67,37 +67,37 @@ namespace rw5
                 pub.set.tt.SetToolTip(llPrintTech, ResourcesTT.ttROPrintTech);
                 pub.set.tt.SetToolTip(llPrintInspect, ResourcesTT.ttROPrintInspect);
 
-                // The case numbers are the pages' fixed positions (tabpage), whatever pages
+                // The cases are the pages' fixed positions (tabpage), whatever pages
                 // SetUpForm removed by shop settings and modules.
                 switch (tabpage)
                 {
                     // Any index with no case here, including 0, leaves tbItemCount and tbItemTotal
                     // without a hint, because RemoveAll has already cleared them.
-                    case 1: // Labor
+                    case (int)ROTabs.tpLabor: // Labor
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttROLaborCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttROLaborTot);
                         break;
-                    case 2: // Parts
+                    case (int)ROTabs.tpParts: // Parts
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttROPartCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttROPartTot);
                         break;
-                    case 3: // Sublet
+                    case (int)ROTabs.tpSublet: // Sublet
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttROSubletCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttROSubletTot);
                         break;
-                    case 4: // Fluids
+                    case (int)ROTabs.tpFluids: // Fluids
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttROFluidCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttROFluidTot);
                         break;
-                    case 5: // MiscParts
+                    case (int)ROTabs.tpMiscParts: // MiscParts
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttROMiscPartCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttROMiscPartTot);
                         break;
-                    case 6: // Tires
+                    case (int)ROTabs.tpTires: // Tires
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttROTireCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttROTireTot);
                         break;
-                    case 7: // Details
+                    case (int)ROTabs.tpMenuPricing: // Details
                         pub.set.tt.SetToolTip(tbItemCount, ResourcesTT.ttRODetailCount);
                         pub.set.tt.SetToolTip(tbItemTotal, ResourcesTT.ttRODetailTot);
                         break;
@@ -284,7 +284,7 @@ namespace rw5
 
             // A SigCapture value of 0 turns signature capture off, so the estimate signature link
             // is hidden. Any other value leaves it visible.
-            if (pub.set.misc.SigCapture == 0)
+            if (pub.set.misc.SigCapture == (int)SigCaptureTypes.None)
             {
                 llSig.Visible = false;
             }

@@ -170,7 +170,7 @@ namespace rw5
 
         private void llScanBarcode_LinkClicked(object s, LinkLabelLinkClickedEventArgs e)
         {
-            fScanBarcode fSc = new fScanBarcode(roList, roDet, rev.ROReviseID, 2); // revise
+            fScanBarcode fSc = new fScanBarcode(roList, roDet, rev.ROReviseID, (int)pub.vbGlobalCls.BarcodeParts.SCAN_Revise);
             fSc.ShowDialog();
 
             fSc.Dispose();

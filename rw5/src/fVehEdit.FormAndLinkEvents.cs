@@ -681,7 +681,7 @@ btSave.Enabled = true;
 
 private void llScanBarcode_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 {
-var form = new fScanBarcode(veh, 9);
+var form = new fScanBarcode(veh, (int)pub.vbGlobalCls.BarcodeParts.SCAN_VehServLabor);
 form.ShowDialog();
 form.Dispose();
 form = null;
@@ -692,7 +692,7 @@ private void llScanVINBarcode_LinkClicked(object sender, LinkLabelLinkClickedEve
 // The scan form reports its result through pub.veh, so the current VIN is copied there first and
 // read back from there on OK.
 pub.veh.talviTia.VIN = veh.talviTia.VIN;
-var form = new fScanBarcode(veh, 0);
+var form = new fScanBarcode(veh, (int)pub.vbGlobalCls.BarcodeParts.SCAN_VIN);
 if (form.ShowDialog() == DialogResult.OK)
 {
 tbVIN.Text = pub.veh.talviTia.VIN;
