@@ -419,11 +419,11 @@ namespace rw5
 			pub.sdr_forms.GetDataGridViewStyle(dgvTotals);
 			// The Title column is 165 wide with no header text. Retail and Cost are 90 wide and
 			// display with two decimals through "f".
-			pub.sdr_forms.SetDGVColumn(dgvTotals, "Title", "", true, false, false, 165, 0, null);
+			pub.sdr_forms.SetDGVColumn(dgvTotals, "Title", "", true, false, false, 165, EnumDGVColumnStyle.LEFT, null);
 			pub.sdr_forms.SetDGVColumn(dgvTotals, "Retail", rw.dll.Properties.Resources.sRetailD, 
-                true, false, false, 90, 2, "f");
+                true, false, false, 90, EnumDGVColumnStyle.RIGHT, "f");
 			pub.sdr_forms.SetDGVColumn(dgvTotals, "Cost", rw.dll.Properties.Resources.sCostD, 
-                true, false, false, 90, 2, "f");
+                true, false, false, 90, EnumDGVColumnStyle.RIGHT, "f");
 			SetTotalsGridFormat();
 			skip = false;
 		}

@@ -155,23 +155,23 @@ namespace rw5
             dgvDetail.Columns["Status"].Visible = false;
             dgvDetail.Columns["Split"].Visible = false;
 
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Qty", rw.dll.Properties.Resources.sQty, true, true, true, rw5.Properties.Settings.Default.roDetailDGVQty, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Description", rw.dll.Properties.Resources.sDesc, true, true, true, rw5.Properties.Settings.Default.roDetailDGVDesc, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "HrsBilled", rw.dll.Properties.Resources.sHrsBilled, true, true, true, rw5.Properties.Settings.Default.roDetailDGVHrsBilled, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Rate", rw.dll.Properties.Resources.sRate, true, true, true, rw5.Properties.Settings.Default.roDetailDGVRate, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Each", rw.dll.Properties.Resources.sEachD, true, true, true, rw5.Properties.Settings.Default.roDetailDGVEach, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Total", rw.dll.Properties.Resources.sTotalD, true, true, true, rw5.Properties.Settings.Default.roDetailDGVTotal, 2, "f");
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Qty", rw.dll.Properties.Resources.sQty, true, true, true, rw5.Properties.Settings.Default.roDetailDGVQty, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Description", rw.dll.Properties.Resources.sDesc, true, true, true, rw5.Properties.Settings.Default.roDetailDGVDesc, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "HrsBilled", rw.dll.Properties.Resources.sHrsBilled, true, true, true, rw5.Properties.Settings.Default.roDetailDGVHrsBilled, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Rate", rw.dll.Properties.Resources.sRate, true, true, true, rw5.Properties.Settings.Default.roDetailDGVRate, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Each", rw.dll.Properties.Resources.sEachD, true, true, true, rw5.Properties.Settings.Default.roDetailDGVEach, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Total", rw.dll.Properties.Resources.sTotalD, true, true, true, rw5.Properties.Settings.Default.roDetailDGVTotal, EnumDGVColumnStyle.RIGHT, "f");
 
             // Tech and Warranty are shown only when hx is set and llEditHx is visible. All other
             // shown columns are always visible.
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Tech", rw.dll.Properties.Resources.sTech, (hx && llEditHx.Visible), true, true, rw5.Properties.Settings.Default.roDetailDGVTech, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "HrsWorked", rw.dll.Properties.Resources.sHrsWorked, true, true, true, rw5.Properties.Settings.Default.roDetailDGVHrsWorked, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "ServWri", rw.dll.Properties.Resources.sServWri, true, true, true, rw5.Properties.Settings.Default.roDetailDGVServWri, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Warranty", rw.dll.Properties.Resources.sWarranty, (hx && llEditHx.Visible), true, true, rw5.Properties.Settings.Default.roDetailDGVWarranty, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, rw5.Properties.Settings.Default.roDetailDGVDiscount, 2, null);
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Tech", rw.dll.Properties.Resources.sTech, (hx && llEditHx.Visible), true, true, rw5.Properties.Settings.Default.roDetailDGVTech, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "HrsWorked", rw.dll.Properties.Resources.sHrsWorked, true, true, true, rw5.Properties.Settings.Default.roDetailDGVHrsWorked, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "ServWri", rw.dll.Properties.Resources.sServWri, true, true, true, rw5.Properties.Settings.Default.roDetailDGVServWri, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Warranty", rw.dll.Properties.Resources.sWarranty, (hx && llEditHx.Visible), true, true, rw5.Properties.Settings.Default.roDetailDGVWarranty, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, rw5.Properties.Settings.Default.roDetailDGVDiscount, EnumDGVColumnStyle.RIGHT, null);
             // TaxRate uses three decimals to match the "p3" text placed in the cell, e.g. 8.25
             // becomes "8.250 %".
-            pub.sdr_forms.SetDGVColumn(dgvDetail, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, rw5.Properties.Settings.Default.roDetailDGVTax, 2, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgvDetail, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, rw5.Properties.Settings.Default.roDetailDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
 
             this.SetDetailListFormat();
 

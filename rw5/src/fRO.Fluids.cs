@@ -450,17 +450,17 @@ namespace rw5
             dgvFluid.Columns["CreditMemoID"].Visible = false;
             // Status, Tech and Warranty are editable only when hx and llEditHx.Visible are both
             // true.
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Status", Resources.sStatus, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVStatus, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Qty", Resources.sQty, true, true, true, Settings.Default.roFluidDGVQty, 1, "0.000");
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Title", Resources.sTitle, true, true, true, Settings.Default.roFluidDGVTitle, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Each", Resources.sEachD, true, true, true, Settings.Default.roFluidDGVEach, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Total", Resources.sTotalD, true, true, true, Settings.Default.roFluidDGVTotal, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Tech", Resources.sTech, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVTech, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "CoName", Resources.sSupplier, true, true, true, Settings.Default.roFluidDGVCoName, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "ServWri", Resources.sServWri, true, true, true, Settings.Default.roFluidDGVServWri, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Warranty", Resources.sWarranty, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVWarranty, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roFluidDGVDiscount, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgvFluid, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roFluidDGVTax, 2, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Status", Resources.sStatus, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVStatus, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Qty", Resources.sQty, true, true, true, Settings.Default.roFluidDGVQty, EnumDGVColumnStyle.CENTER, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Title", Resources.sTitle, true, true, true, Settings.Default.roFluidDGVTitle, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Each", Resources.sEachD, true, true, true, Settings.Default.roFluidDGVEach, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Total", Resources.sTotalD, true, true, true, Settings.Default.roFluidDGVTotal, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Tech", Resources.sTech, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVTech, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "CoName", Resources.sSupplier, true, true, true, Settings.Default.roFluidDGVCoName, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "ServWri", Resources.sServWri, true, true, true, Settings.Default.roFluidDGVServWri, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Warranty", Resources.sWarranty, hx && llEditHx.Visible, true, true, Settings.Default.roFluidDGVWarranty, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roFluidDGVDiscount, EnumDGVColumnStyle.RIGHT, null);
+            pub.sdr_forms.SetDGVColumn(dgvFluid, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roFluidDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
             // Mono's edit of the first Status cell, begun before its value (see FormatPartGrid), is dropped
             dgvFluid.CancelEdit();
             SetFluidGridFormat();

@@ -387,17 +387,17 @@ namespace rw5
             dgvLabor.Columns["CompanyID"].Visible = false;
             // Complete, Tech and Warranty get (hx && llEditHx.Visible) as a flag, while the other
             // columns get true.
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Complete", Resources.sComplete, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVComplete, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Title", Resources.sLaborTitle, true, true, true, Settings.Default.roLaborDGVTitle, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "HrsBilled", Resources.sHrsBilled, true, true, true, Settings.Default.roLaborDGVHrsBilled, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Rate", Resources.sRate, true, true, true, Settings.Default.roLaborDGVRate, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Total", Resources.sTotalD, true, true, true, Settings.Default.roLaborDGVTotal, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Tech", Resources.sTech, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVTech, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "HrsWorked", Resources.sHrsWorked, true, true, true, Settings.Default.roLaborDGVHrsWorked, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "ServWri", Resources.sServWri, true, true, true, Settings.Default.roLaborDGVServWri, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Warranty", Resources.sWarranty, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVWarranty, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roLaborDGVDiscount, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgvLabor, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roLaborDGVTax, 2, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Complete", Resources.sComplete, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVComplete, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Title", Resources.sLaborTitle, true, true, true, Settings.Default.roLaborDGVTitle, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "HrsBilled", Resources.sHrsBilled, true, true, true, Settings.Default.roLaborDGVHrsBilled, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Rate", Resources.sRate, true, true, true, Settings.Default.roLaborDGVRate, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Total", Resources.sTotalD, true, true, true, Settings.Default.roLaborDGVTotal, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Tech", Resources.sTech, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVTech, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "HrsWorked", Resources.sHrsWorked, true, true, true, Settings.Default.roLaborDGVHrsWorked, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "ServWri", Resources.sServWri, true, true, true, Settings.Default.roLaborDGVServWri, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Warranty", Resources.sWarranty, (hx && llEditHx.Visible), true, true, Settings.Default.roLaborDGVWarranty, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "Discount", Resources.sDiscount, true, true, true, Settings.Default.roLaborDGVDiscount, EnumDGVColumnStyle.RIGHT, null);
+            pub.sdr_forms.SetDGVColumn(dgvLabor, "TaxRate", Resources.sTaxRate, true, true, true, Settings.Default.roLaborDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
             // Mono's edit of the first Complete cell, begun before its value (see FormatPartGrid), is dropped
             dgvLabor.CancelEdit();
             SetLaborGridFormat();

@@ -254,16 +254,16 @@ namespace rw5
             this.dgvMP.Columns["CompanyID"].Visible = false;
             this.dgvMP.Columns["ROLineID"].Visible = false;
             pub.sdr_forms.SetDGVColumn(this.dgvMP, "Title", rw.dll.Properties.Resources.sTitle, true, true, true,
-                Settings.Default.roMPDGVTitle, 0);
+                Settings.Default.roMPDGVTitle, EnumDGVColumnStyle.LEFT);
             pub.sdr_forms.SetDGVColumn(this.dgvMP, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, true,
-                Settings.Default.roMPDGVRetail, 2, "f");
+                Settings.Default.roMPDGVRetail, EnumDGVColumnStyle.RIGHT, "f");
             // The Warranty column is editable only for history orders in edit mode.
             pub.sdr_forms.SetDGVColumn(this.dgvMP, "Warranty", rw.dll.Properties.Resources.sWarranty,
-                this.hx && this.llEditHx.Visible, true, true, Settings.Default.roMPDGVWarranty, 1);
+                this.hx && this.llEditHx.Visible, true, true, Settings.Default.roMPDGVWarranty, EnumDGVColumnStyle.CENTER);
             pub.sdr_forms.SetDGVColumn(this.dgvMP, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true,
-                Settings.Default.roMPDGVDiscount, 2);
+                Settings.Default.roMPDGVDiscount, EnumDGVColumnStyle.RIGHT);
             pub.sdr_forms.SetDGVColumn(this.dgvMP, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true,
-                Settings.Default.roMPDGVTax, 2, "0.000");
+                Settings.Default.roMPDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
 
             this.SetMiscPartGridFormat();
             skip = false;

@@ -66,12 +66,12 @@ namespace rw5
 			dgvEstRev.Columns["CompanyID"].Visible = false;
 
 			// Set Column ReadOnly/Format/Width/Alignment
-			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Reason", Resources.sReason, true, false, false, 450, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Date", Resources.sDate, true, false, false, 90, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Time", Resources.sTime, true, false, false, 80, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Addition", Resources.vehAdditionD, true, false, false, 80, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvEstRev, "NewTotal", Resources.sNewTotal, true, false, false, 80, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Revision", Resources.sRevision, true, false, false, 70, 1, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Reason", Resources.sReason, true, false, false, 450, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Date", Resources.sDate, true, false, false, 90, EnumDGVColumnStyle.RIGHT, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Time", Resources.sTime, true, false, false, 80, EnumDGVColumnStyle.RIGHT, null);
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Addition", Resources.vehAdditionD, true, false, false, 80, EnumDGVColumnStyle.RIGHT, "f");
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "NewTotal", Resources.sNewTotal, true, false, false, 80, EnumDGVColumnStyle.RIGHT, "f");
+			pub.sdr_forms.SetDGVColumn(dgvEstRev, "Revision", Resources.sRevision, true, false, false, 70, EnumDGVColumnStyle.CENTER, null);
 			if (hx == true) {
 				dgvEstRev.Columns["Revision"].ReadOnly = true;
 			}
@@ -89,10 +89,10 @@ namespace rw5
 			dgv.Columns["CompanyID"].Visible = false;
 
 			// Set Column ReadOnly/Format/Width/Alignment
-			pub.sdr_forms.SetDGVColumn(dgv, "Reason", Resources.sReason, true, false, false, 530, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Date", Resources.sDate, true, false, false, 100, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Time", Resources.sTime, true, false, false, 100, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgv, "Total", Resources.sTotalD, true, false, false, 100, 2, "f");
+			pub.sdr_forms.SetDGVColumn(dgv, "Reason", Resources.sReason, true, false, false, 530, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Date", Resources.sDate, true, false, false, 100, EnumDGVColumnStyle.RIGHT, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Time", Resources.sTime, true, false, false, 100, EnumDGVColumnStyle.RIGHT, null);
+			pub.sdr_forms.SetDGVColumn(dgv, "Total", Resources.sTotalD, true, false, false, 100, EnumDGVColumnStyle.RIGHT, "f");
 
 			// Set Row Format for Non-Revisions
 			SetGridFormatEstRev();
@@ -113,15 +113,15 @@ namespace rw5
 				tMLWidth = 40;
 			} else {
 				dgvServRemLabor.Columns["CompanyID"].Visible = true;
-				pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "CompanyID", Resources.sNum, true, false, false, 40, 1, null);
+				pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "CompanyID", Resources.sNum, true, false, false, 40, EnumDGVColumnStyle.CENTER, null);
 			}
 
 			// Set Column ReadOnly/Format/Width/Alignment
-			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "Title", Resources.sTitle, true, false, false, 310 + tMLWidth, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "LSD", Resources.sLastService, true, false, false, 100, 2, "d");
-			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "LSM", Resources.sLastMileage, true, false, false, 90, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "NSD", Resources.sNextService, true, false, false, 100, 2, "d");
-			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "NSM", Resources.sNextMileage, true, false, false, 90, 2, null);
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "Title", Resources.sTitle, true, false, false, 310 + tMLWidth, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "LSD", Resources.sLastService, true, false, false, 100, EnumDGVColumnStyle.RIGHT, "d");
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "LSM", Resources.sLastMileage, true, false, false, 90, EnumDGVColumnStyle.RIGHT, null);
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "NSD", Resources.sNextService, true, false, false, 100, EnumDGVColumnStyle.RIGHT, "d");
+			pub.sdr_forms.SetDGVColumn(dgvServRemLabor, "NSM", Resources.sNextMileage, true, false, false, 90, EnumDGVColumnStyle.RIGHT, null);
 
 			// Set Row Format for Pending Service Reminders
 			SetGridFormatServRemLabor();

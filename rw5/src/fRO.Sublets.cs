@@ -398,14 +398,14 @@ namespace rw5 {
 
             // Complete and Warranty take hx && llEditHx.Visible as their third argument, while the
             // other columns pass true.
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "Complete", rw.dll.Properties.Resources.sComplete, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roSubletDGVComplete, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "Title", rw.dll.Properties.Resources.sTitle, true, true, true, Properties.Settings.Default.roSubletDGVTitle, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "Supplier", rw.dll.Properties.Resources.sSupplier, true, true, true, Properties.Settings.Default.roSubletDGVSupp, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, true, Properties.Settings.Default.roSubletDGVRetail, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "ServWri", rw.dll.Properties.Resources.sServWri, true, true, true, Properties.Settings.Default.roSubletDGVServWri, 0, null);
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "Warranty", rw.dll.Properties.Resources.sWarranty, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roSubletDGVWarranty, 1, null);
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, Properties.Settings.Default.roSubletDGVDiscount, 2, null);
-            pub.sdr_forms.SetDGVColumn(dgvSublet, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, Properties.Settings.Default.roSubletDGVTax, 2, "0.000");
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "Complete", rw.dll.Properties.Resources.sComplete, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roSubletDGVComplete, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "Title", rw.dll.Properties.Resources.sTitle, true, true, true, Properties.Settings.Default.roSubletDGVTitle, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "Supplier", rw.dll.Properties.Resources.sSupplier, true, true, true, Properties.Settings.Default.roSubletDGVSupp, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "Retail", rw.dll.Properties.Resources.sRetailD, true, true, true, Properties.Settings.Default.roSubletDGVRetail, EnumDGVColumnStyle.RIGHT, "f");
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "ServWri", rw.dll.Properties.Resources.sServWri, true, true, true, Properties.Settings.Default.roSubletDGVServWri, EnumDGVColumnStyle.LEFT, null);
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "Warranty", rw.dll.Properties.Resources.sWarranty, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roSubletDGVWarranty, EnumDGVColumnStyle.CENTER, null);
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, Properties.Settings.Default.roSubletDGVDiscount, EnumDGVColumnStyle.RIGHT, null);
+            pub.sdr_forms.SetDGVColumn(dgvSublet, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, Properties.Settings.Default.roSubletDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
 
             // Mono's edit of the first Complete cell, begun before its value (see FormatPartGrid), is dropped
             dgvSublet.CancelEdit();
