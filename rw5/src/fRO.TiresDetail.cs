@@ -122,19 +122,19 @@ namespace rw5 {
 			dgvTire.Columns["OrderID"].Visible = false;
 			dgvTire.Columns["InvoiceID"].Visible = false;
 			dgvTire.Columns["CreditMemoID"].Visible = false;
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Status", rw.dll.Properties.Resources.sStatus, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVStatus, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Qty", rw.dll.Properties.Resources.sQty, true, true, true, Properties.Settings.Default.roTireDGVQty, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "ArtNo", rw.dll.Properties.Resources.sArtNo, true, true, true, Properties.Settings.Default.roTireDGVArtNo, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "TireSize", rw.dll.Properties.Resources.sSize, true, true, true, Properties.Settings.Default.roTireDGVSize, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Type", rw.dll.Properties.Resources.sType, true, true, true, Properties.Settings.Default.roTireDGVType, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Each", rw.dll.Properties.Resources.sEachD, true, true, true, Properties.Settings.Default.roTireDGVEach, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Total", rw.dll.Properties.Resources.sTotalD, true, true, true, Properties.Settings.Default.roTireDGVTotal, 2, "f");
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Tech", rw.dll.Properties.Resources.sTech, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVTech, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "CoName", rw.dll.Properties.Resources.sSupplier, true, true, true, Properties.Settings.Default.roTireDGVCoName, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "ServWri", rw.dll.Properties.Resources.sServWri, true, true, true, Properties.Settings.Default.roTireDGVServWri, 0, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Warranty", rw.dll.Properties.Resources.sWarranty, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVWarranty, 1, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, Properties.Settings.Default.roTireDGVDiscount, 2, null);
-			pub.sdr_forms.SetDGVColumn(dgvTire, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, Properties.Settings.Default.roTireDGVTax, 2, "0.000");
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Status", rw.dll.Properties.Resources.sStatus, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVStatus, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Qty", rw.dll.Properties.Resources.sQty, true, true, true, Properties.Settings.Default.roTireDGVQty, EnumDGVColumnStyle.CENTER, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "ArtNo", rw.dll.Properties.Resources.sArtNo, true, true, true, Properties.Settings.Default.roTireDGVArtNo, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "TireSize", rw.dll.Properties.Resources.sSize, true, true, true, Properties.Settings.Default.roTireDGVSize, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Type", rw.dll.Properties.Resources.sType, true, true, true, Properties.Settings.Default.roTireDGVType, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Each", rw.dll.Properties.Resources.sEachD, true, true, true, Properties.Settings.Default.roTireDGVEach, EnumDGVColumnStyle.RIGHT, "f");
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Total", rw.dll.Properties.Resources.sTotalD, true, true, true, Properties.Settings.Default.roTireDGVTotal, EnumDGVColumnStyle.RIGHT, "f");
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Tech", rw.dll.Properties.Resources.sTech, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVTech, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "CoName", rw.dll.Properties.Resources.sSupplier, true, true, true, Properties.Settings.Default.roTireDGVCoName, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "ServWri", rw.dll.Properties.Resources.sServWri, true, true, true, Properties.Settings.Default.roTireDGVServWri, EnumDGVColumnStyle.LEFT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Warranty", rw.dll.Properties.Resources.sWarranty, hx && llEditHx.Visible, true, true, Properties.Settings.Default.roTireDGVWarranty, EnumDGVColumnStyle.CENTER, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "Discount", rw.dll.Properties.Resources.sDiscount, true, true, true, Properties.Settings.Default.roTireDGVDiscount, EnumDGVColumnStyle.RIGHT, null);
+			pub.sdr_forms.SetDGVColumn(dgvTire, "TaxRate", rw.dll.Properties.Resources.sTaxRate, true, true, true, Properties.Settings.Default.roTireDGVTax, EnumDGVColumnStyle.RIGHT, "0.000");
 			// Mono's edit of the first Status cell, begun before its value (see FormatPartGrid), is dropped
 			dgvTire.CancelEdit();
 			SetTireGridFormat();
@@ -153,7 +153,7 @@ namespace rw5 {
 			skip = true;
 			if (roDet.roLine != null) {
 				for (int i = 0; i <= roDet.roLine.Length - 1; i++) {
-					if (roDet.roLine[i].ItemTypeID == 6) {
+					if (roDet.roLine[i].ItemTypeID == pub.ORD_TIRE) {
 						// The array is filled by position and must follow the column order built
 						// in SetUpTireColumns: CompanyID, ROLineID, Status, Qty, ArtNo, TireSize,
 						// Type, Each, Total, SuppOrderCode, SupplierID, OrderID, InvoiceID,
@@ -366,7 +366,7 @@ namespace rw5 {
 			ButtonFocus = 5;
 			pub.roList = roList;
 			Visible = false;
-			rw.dll.cROLine.ROLine[] Sublet = pub.cROLine.GetROLineArray(roDet.roLine, 3);
+			rw.dll.cROLine.ROLine[] Sublet = pub.cROLine.GetROLineArray(roDet.roLine, pub.ORD_SUBL);
 			pub.fSubletSel = new fSubletSel(roList, Sublet);
 			pub.fSubletSel.MdiParent = pub.app.Owner;
 			pub.fSubletSel.Show();
@@ -458,7 +458,7 @@ namespace rw5 {
 								// Labor lines (ItemTypeID 1) credit the tech with billed or worked
 								// hours, depending on LaborCostCalcFrom. Other lines give Tech1 an
 								// amount of 100.
-								if (roLine.ItemTypeID == 1) {
+								if (roLine.ItemTypeID == pub.ORD_LABOR) {
 									if (pub.@set.price.LaborCostCalcFrom == 0) {
 										roLine.roTech.TechAmount1 = roLine.HrsBilled;
 									} else {
