@@ -39,7 +39,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionWasOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader r = cmd.ExecuteReader();
 
 				while(r.Read())

@@ -67,7 +67,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 0x3e8;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The loop takes only the first row; if no row matches, the returned struct keeps
                 // ID 0 and a null name.
@@ -100,7 +100,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 0x3e8;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -142,7 +142,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 0x3e8;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)

@@ -68,7 +68,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -112,7 +112,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Returns null, not an empty array, when no rows match or an error is trapped.
@@ -194,7 +194,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 // A null make or model is sent as an empty string, which matches only rows with an
                 // empty name.
                 cmd.Parameters.AddWithValue("@Make", make ?? "");
@@ -252,7 +252,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -323,7 +323,7 @@ namespace jalrivo.dll
                 // Only the target connection is opened here; cnnAAIA must already be open when
                 // this is called.
                 OleDbCommand cmdAAIA = new OleDbCommand(strSQL, cnnAAIA);
-                cmdAAIA.CommandTimeout = 1000;
+                cmdAAIA.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader drAAIA = cmdAAIA.ExecuteReader();
                 // Counting consumes this reader, so the loop below runs the query again to read
                 // the rows.
@@ -778,7 +778,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 if (ShowAll != true)
                 {
                     cmd.Parameters.AddWithValue("@Make", make ?? "");

@@ -87,7 +87,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
 				OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// The loop stops after the first row; when no row matches, the result keeps
 				// default values with BrakeConfigID 0.
@@ -121,7 +121,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
 				OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int I = pub.sdr_sql.GetDataReaderCount(dr);
@@ -169,7 +169,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
 				OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int I = pub.sdr_sql.GetDataReaderCount(dr);
@@ -210,7 +210,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
 				OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int I = pub.sdr_sql.GetDataReaderCount(dr);

@@ -72,7 +72,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cJalriVo.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -108,7 +108,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cJalriVo.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Counts with a first read, then runs the query again to fill the array sized by
                 // that count.
@@ -151,7 +151,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cJalriVo.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int iAdd = pub.sdr_sql.GetDataReaderCount(dr);
                 if (iAdd != 0)

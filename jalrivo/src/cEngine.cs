@@ -99,7 +99,7 @@ namespace jalrivo.dll {
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 // CommandTimeout is in seconds, so large joins may run for about 16 minutes before
                 // failing.
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Only the first row is used. With no matching row, the caller gets a default
                 // struct whose EngineID is 0 and whose strings are null.
@@ -127,7 +127,7 @@ namespace jalrivo.dll {
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -232,7 +232,7 @@ namespace jalrivo.dll {
 
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The count is taken before the array is sized. The reader is then run again so
                 // the rows can be copied from the first one. The array length and the number of
@@ -308,7 +308,7 @@ namespace jalrivo.dll {
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -366,7 +366,7 @@ namespace jalrivo.dll {
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read()) { 
                     // The label is built the same way as the display string, minus the VIN. For
@@ -423,7 +423,7 @@ namespace jalrivo.dll {
                 // The column aliases (EngineID, Liters, Block and so on) are chosen to match
                 // tblEngine column names. The row copy below indexes both sides by the same name.
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnnAAIA);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
@@ -906,7 +906,7 @@ namespace jalrivo.dll {
 
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
@@ -971,7 +971,7 @@ namespace jalrivo.dll {
 
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0) {
@@ -1010,7 +1010,7 @@ namespace jalrivo.dll {
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

@@ -89,7 +89,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -130,7 +130,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int iNum = pub.sdr_sql.GetDataReaderCount(dr);
@@ -178,7 +178,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int iNum = pub.sdr_sql.GetDataReaderCount(dr);
@@ -290,7 +290,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int iNum = pub.sdr_sql.GetDataReaderCount(dr);
@@ -357,7 +357,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int iNum = pub.sdr_sql.GetDataReaderCount(dr);

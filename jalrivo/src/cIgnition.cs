@@ -72,7 +72,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bDidWeOpen, Web);
                 OleDbCommand dc = new OleDbCommand(strSQL, cnn);
                 // CommandTimeout is in seconds.
-                dc.CommandTimeout = 1000;
+                dc.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = dc.ExecuteReader();
                 while (dr.Read())
                 {
@@ -99,7 +99,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bDidWeOpen, Web);
                 OleDbCommand dc = new OleDbCommand(strSQL, cnn);
-                dc.CommandTimeout = 1000;
+                dc.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = dc.ExecuteReader();
                 int n = pub.sdr_sql.GetDataReaderCount(dr);
                 // With no rows the method returns null, not an empty array, and the drop-down
@@ -138,7 +138,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bDidWeOpen, Web);
                 OleDbCommand dc = new OleDbCommand(strSQL, cnn);
-                dc.CommandTimeout = 1000;
+                dc.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = dc.ExecuteReader();
                 int n = pub.sdr_sql.GetDataReaderCount(dr);
                 if (n != 0)

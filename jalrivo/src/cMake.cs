@@ -468,7 +468,7 @@ namespace jalrivo.dll
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // OLE DB command timeouts are in seconds, so 1000 allows a little under 17
                 // minutes.
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				while (dr.Read())
@@ -519,7 +519,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				// Counting reads through the rows, so the command runs a second time to fill the
@@ -672,7 +672,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int count = pub.sdr_sql.GetDataReaderCount(dr);
@@ -730,7 +730,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int count = pub.sdr_sql.GetDataReaderCount(dr);
@@ -1335,7 +1335,7 @@ namespace jalrivo.dll
 				pub.sdr_sql.OpenCnn(cnn, ref opened, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int count = pub.sdr_sql.GetDataReaderCount(dr);

@@ -69,7 +69,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The break keeps only the first row. MfrID is expected to match at most one row.
@@ -110,7 +110,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // GetDataReaderCount consumes this reader to count rows, so the command is run a
@@ -163,7 +163,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -235,7 +235,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmdAAIA = new OleDbCommand(strSQL, cnnAAIA);
-                cmdAAIA.CommandTimeout = 1000;
+                cmdAAIA.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader drAAIA = cmdAAIA.ExecuteReader();
 
                 int m = pub.sdr_sql.GetDataReaderCount(drAAIA);

@@ -68,7 +68,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -111,7 +111,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Counting uses up this reader, so the query is run again to fill the array. The
@@ -164,7 +164,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

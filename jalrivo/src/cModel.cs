@@ -65,7 +65,7 @@ namespace jalrivo.dll
 
                 //get the dr
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first matching row is used. If nothing matches, the result is the
@@ -107,7 +107,7 @@ namespace jalrivo.dll
 
                 //get the dr
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Nothing found gives null, not an empty array. Callers and the Pop and
@@ -220,7 +220,7 @@ namespace jalrivo.dll
 
                 //get the dr
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 // The "?" marker appears only in the two make queries. The plain table query takes
                 // no parameter, so the parameter is added only when a make is given.
                 if (make != "")
@@ -281,7 +281,7 @@ namespace jalrivo.dll
 
                 //get the dr
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int recs = pub.sdr_sql.GetDataReaderCount(dr);
@@ -355,7 +355,7 @@ namespace jalrivo.dll
 
                 //get the dr
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnnAAIA);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int recs = pub.sdr_sql.GetDataReaderCount(dr);
@@ -800,7 +800,7 @@ namespace jalrivo.dll
 
                 //get the dr
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 // A null make is sent as "", which matches only a make stored as an empty string.
                 cmd.Parameters.AddWithValue("?", make ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();

@@ -247,7 +247,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 // OleDb binds "?" placeholders by position, not by name. These Add calls must stay
                 // in the same order as the placeholders in the SQL: Make first, then Model.
                 cmd.Parameters.AddWithValue("@Make", (object)Make ?? DBNull.Value);
@@ -323,7 +323,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@Make", (object)make ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@Model", (object)model ?? DBNull.Value);
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -360,7 +360,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -402,7 +402,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@Make", (object)Make ?? DBNull.Value);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -445,7 +445,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -868,7 +868,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
@@ -922,7 +922,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
@@ -975,7 +975,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
@@ -1028,7 +1028,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)
@@ -1082,7 +1082,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref flg, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int cnt = pub.sdr_sql.GetDataReaderCount(dr);
                 if (cnt != 0)

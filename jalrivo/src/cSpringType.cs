@@ -61,7 +61,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -103,7 +103,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

@@ -110,7 +110,7 @@ namespace jalrivo.dll
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // The timeout is in seconds, so this waits about 16.7 minutes.
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first row is read; with no match the returned struct keeps its defaults
@@ -154,7 +154,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Zero rows leaves the array null, so callers get null rather than an empty array
@@ -208,7 +208,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnCnnOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

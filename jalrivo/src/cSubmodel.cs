@@ -52,7 +52,7 @@ namespace jalrivo.dll
 			try {
 				pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
 				OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read()) {
                     GetSubmodelDataSet(ref submodel, dr);
@@ -82,7 +82,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Rows are counted before any are read so the array can be sized exactly; a count
@@ -144,7 +144,7 @@ namespace jalrivo.dll
 								
                 pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 // OleDb parameters are matched by position, not name; a null make or model is sent
                 // as an empty string.
                 cmd.Parameters.AddWithValue("Make", make ?? "");
@@ -189,7 +189,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -254,7 +254,7 @@ namespace jalrivo.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnnAAIA);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -623,7 +623,7 @@ namespace jalrivo.dll
                     
                 pub.sdr_sql.OpenCnn(cnn, ref bNew, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("Make", make ?? "");
                 if (!SkipModel)
                 {

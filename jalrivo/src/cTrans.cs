@@ -75,7 +75,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sqlSelect, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first row is read; if no row matches, the returned struct has id 0 and
 				// null strings.
@@ -111,7 +111,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSelect, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int intCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if(intCnt > 0) {
@@ -152,7 +152,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSelect, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int intCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if(intCnt > 0) {
@@ -222,7 +222,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sqlSelect, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first matching row is used; no match returns a default struct with id
 				// 0.
@@ -246,7 +246,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sqlSelect, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int intCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if(intCnt > 0) {

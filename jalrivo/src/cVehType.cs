@@ -80,7 +80,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bAutoConnect, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -117,7 +117,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bAutoConnect, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 Int32 totRecords = pub.sdr_sql.GetDataReaderCount(dr);

@@ -76,7 +76,7 @@ namespace jalrivo.dll
                 pub.sdr_sql.OpenCnn(cnn, ref status, Web);
                 // CommandTimeout is in seconds, so queries may run for up to 1000 seconds before
                 // failing.
-                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = 1000 };
+                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = cJalriVo.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -112,7 +112,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref status, Web);
-                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = 1000 };
+                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = cJalriVo.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -149,7 +149,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref status, Web);
-                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = 1000 };
+                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = cJalriVo.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int count = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -218,7 +218,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref status, Web);
-                OleDbCommand cmd = new OleDbCommand(qry, cnnAAIA) { CommandTimeout = 1000 };
+                OleDbCommand cmd = new OleDbCommand(qry, cnnAAIA) { CommandTimeout = cJalriVo.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int count = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -363,7 +363,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref status, Web);
-                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = 1000 };
+                OleDbCommand cmd = new OleDbCommand(qry, cnn) { CommandTimeout = cJalriVo.COMMAND_TIMEOUT };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 bool recordexist = false;
 

@@ -290,7 +290,7 @@ namespace jalrivo.dll
 					OleDbCommand cmdGet = new OleDbCommand(sql, cnn);
 					// Timeout is in seconds. The joins span most of the vehicle tables, so this
 					// query can run long.
-					cmdGet.CommandTimeout = 1000;
+					cmdGet.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 
 					foreach (object sqlParam in sqlParams)
 					{
@@ -372,7 +372,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 				OleDbCommand cmdGet = new OleDbCommand(sql, cnn);
-				cmdGet.CommandTimeout = 1000;
+				cmdGet.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr =  cmdGet.ExecuteReader();
 				int I = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -1195,7 +1195,7 @@ namespace jalrivo.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 				OleDbCommand cmdGet = new OleDbCommand(sql, cnnAAIA);
-				cmdGet.CommandTimeout = 1000;
+				cmdGet.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmdGet.ExecuteReader();
 				int I = pub.sdr_sql.GetDataReaderCount(dr);
 

@@ -50,7 +50,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cJalriVo.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The loop runs at most once. Break keeps only the first row if the ID is ever
                 // duplicated.
@@ -90,7 +90,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cJalriVo.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The first reader is used only to count rows. The array is sized from that count,
                 // so the query runs a second time to fill it.
@@ -139,7 +139,7 @@ namespace jalrivo.dll
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cJalriVo.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int iAdd = pub.sdr_sql.GetDataReaderCount(dr);
                 if (iAdd != 0)

@@ -82,7 +82,7 @@ namespace valvorio.dll
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cValvoRio.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first matching row is read; the break makes the loop act as a single
 				// if.
@@ -132,7 +132,7 @@ namespace valvorio.dll
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cValvoRio.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// The counting pass consumes the reader, so the command is run a second time to
 				// fill the array sized from that count.

@@ -74,7 +74,7 @@ namespace valvorio.dll
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cValvoRio.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
@@ -106,7 +106,7 @@ namespace valvorio.dll
 			{
 				AppServices.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 1000;
+				cmd.CommandTimeout = cValvoRio.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Counting reads the reader to the end, so the query is executed again before
 				// filling the array.

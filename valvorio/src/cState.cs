@@ -151,7 +151,7 @@ namespace valvorio.dll
                 AppServices.melrator_sql.OpenCnn(cnn, ref bClose, Web);
 
                 // Get State
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cValvoRio.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first row is read; StateID is expected to be unique.
@@ -204,7 +204,7 @@ namespace valvorio.dll
                 AppServices.melrator_sql.OpenCnn(cnn, ref bClose, Web);
 
                 // Get States
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cValvoRio.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Counting walks the reader to its end, so the command is executed a second time

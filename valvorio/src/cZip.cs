@@ -134,7 +134,7 @@ namespace valvorio.dll
                 AppServices.melrator_sql.OpenCnn(cnn, ref bClose, Web);
 
                 // Get Zip
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cValvoRio.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -193,7 +193,7 @@ namespace valvorio.dll
                 AppServices.melrator_sql.OpenCnn(cnn, ref bClose, Web);
 
                 // Get Zip
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cValvoRio.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -237,7 +237,7 @@ namespace valvorio.dll
                 AppServices.melrator_sql.OpenCnn(cnn, ref bClose, Web);
 
                 // Get Zips
-                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = 1000};
+                var cmd = new OleDbCommand(sSQL, cnn) {CommandTimeout = cValvoRio.COMMAND_TIMEOUT};
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Counting consumes the reader, so the command is executed again below to read the

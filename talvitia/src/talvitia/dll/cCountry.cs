@@ -51,7 +51,7 @@ namespace talvitia.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(req, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first row is read; the break makes this loop act as a single if.
@@ -84,7 +84,7 @@ namespace talvitia.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strCmd, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Counting consumes the reader, so the command is executed a second time to read
                 // the rows. Rows added between the two reads could overrun the array sized by the
@@ -131,7 +131,7 @@ namespace talvitia.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strCmd, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int x = pub.sdr_sql.GetDataReaderCount(dr);
 

@@ -261,7 +261,7 @@ namespace talvitia.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(SQL, cnn);
-				dc.CommandTimeout = 1000;
+				dc.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 				OleDbDataReader dr = dc.ExecuteReader();
 				// Counting consumes the reader, so the command is run a second time to read the
 				// rows; the array size assumes the row count has not changed between the two runs.
@@ -354,7 +354,7 @@ namespace talvitia.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(_SQL, cnn);
-				dc.CommandTimeout = 1000;
+				dc.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 				OleDbDataReader dr = dc.ExecuteReader();
 				
 				while(dr.Read())
@@ -417,7 +417,7 @@ namespace talvitia.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref OpenConn, Web);
 				OleDbCommand dc = new OleDbCommand(SQL, cnn);
-				dc.CommandTimeout = 1000;
+				dc.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 				OleDbDataReader dr = dc.ExecuteReader();
 				
 				while(dr.Read())

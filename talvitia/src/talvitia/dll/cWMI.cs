@@ -207,7 +207,7 @@ namespace talvitia.dll
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -249,7 +249,7 @@ namespace talvitia.dll
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -306,7 +306,7 @@ namespace talvitia.dll
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -357,7 +357,7 @@ namespace talvitia.dll
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
 
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
 

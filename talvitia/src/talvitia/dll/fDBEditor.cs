@@ -2254,7 +2254,7 @@ namespace talvitia.dll
 
                 var cmd = new OleDbCommand(strSQL, cnn);
                 // The timeout of 1000 seconds allows for reading the whole table.
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cMELRATORVehicle.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
