@@ -67,15 +67,15 @@ namespace jalrivo.dll
             cAAIA.AAIAVehicle[] local = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
-            string str4 = null;
-            string str5 = null;
-            string str6 = null;
-            string str7 = null;
-            string str8 = null;
-            string str9 = null;
-            string str10 = null;
-            string str11 = null;
-            string str12 = null;
+            string doors = null;
+            string bodyType = null;
+            string blockType = null;
+            string cylinders = null;
+            string cc = null;
+            string cid = null;
+            string liters = null;
+            string driveType = null;
+            string submodel = null;
             // The response is logged before parsing. A body that fails to parse past this point
             // still leaves its copy on disk.
             doc.Save(LogPath + "cqFindVehiclesByVINResponse.xml");
@@ -134,48 +134,48 @@ namespace jalrivo.dll
                     }
                     local[local.Length - 1].vehicle.baseVeh.make.Make = (string)element4.Element(pub.cCarQuest.nsVehType + "make");
                     local[local.Length - 1].vehicle.baseVeh.model.Model = (string)element4.Element(pub.cCarQuest.nsVehType + "model");
-                    str4 = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyNumDoors");
-                    str5 = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyType");
+                    doors = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyNumDoors");
+                    bodyType = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyType");
                     // A "Base" submodel is shown as "-". Any other value, or null, passes through
                     // unchanged.
-                    str12 = (string)element4.Element(pub.cCarQuest.nsVehType + "submodel");
-                    if (str12 == "Base")
+                    submodel = (string)element4.Element(pub.cCarQuest.nsVehType + "submodel");
+                    if (submodel == "Base")
                     {
-                        str12 = "-";
+                        submodel = "-";
                     }
-                    str11 = (string)element4.Element(pub.cCarQuest.nsVehType + "driveType");
+                    driveType = (string)element4.Element(pub.cCarQuest.nsVehType + "driveType");
                     // Each engineBase entry is matched by its ebField, and displacement also by
                     // unit. Only the litre value reaches EngineString below.
                     foreach (XElement element5 in element4.Elements(pub.cCarQuest.nsVehType + "engineBase"))
                     {
                         if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "L"))
                         {
-                            str10 = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            liters = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
                         }
                         if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "cc"))
                         {
-                            str8 = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cc = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
                         }
                         if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "cid"))
                         {
-                            str9 = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cid = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
                         }
                         if ((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "cylinders")
                         {
-                            str7 = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cylinders = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
                         }
                         if ((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "blockType")
                         {
-                            str6 = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            blockType = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
                         }
                     }
-                    local[local.Length - 1].vehicle.submodel.Submodel = str12;
+                    local[local.Length - 1].vehicle.submodel.Submodel = submodel;
                     // For example, bodyNumDoors "4" and bodyType "Sedan" give "4D Sedan". When
                     // both are missing the result is "D ".
-                    local[local.Length - 1].vehicle.body.BodyString = str4 + "D " + str5;
+                    local[local.Length - 1].vehicle.body.BodyString = doors + "D " + bodyType;
                     // For example, value "2.4" in L, blockType "I" and cylinders "4" give "2.4L
                     // I4". Block type and cylinders are joined with no separator.
-                    local[local.Length - 1].vehicle.engine.EngineString = str10 + "L " + str6 + str7;
+                    local[local.Length - 1].vehicle.engine.EngineString = liters + "L " + blockType + cylinders;
                 }
             }
             return local;

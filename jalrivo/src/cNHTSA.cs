@@ -75,8 +75,8 @@ namespace jalrivo.dll
         public string DecodeNHTSAVinData(string xml, bool All, ref cAAIA.AAIAVehicle arrAAIAVeh, string DebugPath, bool Web, ref string err)
         {
             string info = null;
-            string Sey = null;
-            string Body = null;
+            string BodyStyle = null;
+            string Doors = null;
             string Displacement = null;
             string Cyl = null;
             string FuelInd1 = null;
@@ -111,38 +111,38 @@ namespace jalrivo.dll
                                     case "5":
                                         // The first match in this order wins, so a value holding
                                         // two of these words takes the earlier label. A value
-                                        // matching none leaves Sey unset.
+                                        // matching none leaves BodyStyle unset.
                                         if (val.IndexOf("Sedan") != -1)
                                         {
-                                            Sey = "Sedan";
+                                            BodyStyle = "Sedan";
                                         }
                                         else if (val.IndexOf("SUV") != -1)
                                         {
-                                            Sey = "Sport Utility";
+                                            BodyStyle = "Sport Utility";
                                         }
                                         else if (val.IndexOf("Hatch") != -1)
                                         {
-                                            Sey = "Hatchback";
+                                            BodyStyle = "Hatchback";
                                         }
                                         else if (val.IndexOf("Conver") != -1)
                                         {
-                                            Sey = "Convertible";
+                                            BodyStyle = "Convertible";
                                         }
                                         else if (val.IndexOf("Coupe") != -1)
                                         {
-                                            Sey = "Coupe";
+                                            BodyStyle = "Coupe";
                                         }
                                         else if (val.IndexOf("Incomplete") != -1)
                                         {
-                                            Sey = "Cab & Chassis";
+                                            BodyStyle = "Cab & Chassis";
                                         }
                                         else if (val.IndexOf("Pickup") != -1)
                                         {
-                                            Sey = "Pickup";
+                                            BodyStyle = "Pickup";
                                         }
                                         else if (val.IndexOf("Van") != -1)
                                         {
-                                            Sey = "Van";
+                                            BodyStyle = "Van";
                                         }
                                         break;
 
@@ -159,7 +159,7 @@ namespace jalrivo.dll
                                         cCode = val;
                                         break;
                                     case "14":
-                                        Body = val;
+                                        Doors = val;
                                         break;
                                     case "15":
                                         FuelInd2 = val;
@@ -211,8 +211,8 @@ namespace jalrivo.dll
 
                 arrAAIAVeh.vehicle.submodel.Submodel=Submodel;
                 // Unset parts join as empty text, so a missing body class still leaves "D ". For
-                // example Body "4" and Sey "Sedan" give "4D Sedan".
-                arrAAIAVeh.vehicle.body.BodyString = Body + "D " + Sey;
+                // example Doors "4" and BodyStyle "Sedan" give "4D Sedan".
+                arrAAIAVeh.vehicle.body.BodyString = Doors + "D " + BodyStyle;
                 // For example cCode "2.488", EngConfig "L" and Cyl "4" give "2.5L L4". Unset parts
                 // drop out, leaving for example "L " when nothing was decoded.
                 arrAAIAVeh.vehicle.engine.EngineString = RoundLiters(cCode) + "L " + EngConfig + Cyl;
