@@ -25,7 +25,7 @@ namespace talvitia.dll
                           In the specified directory
         
         ******************************************************************************************************/
-        public bool ExportVehData(string Source, string Dest, bool Web, ref string err)/***4 CR7628 vehTables remodel***/
+        public bool ExportVehData(string Source, string Dest, bool Web, ref string err)
         {
             // Each flag is filled by OpenCnn and handed back to CloseCnn in the finally block.
             // CloseCnn gets the same flag that OpenCnn set for that connection.
@@ -129,7 +129,6 @@ namespace talvitia.dll
                 pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
-                /*8   CR5691*/
                 pub.fDBExporter.tbStatus.Text = "Deleting Countries";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblCountry";
@@ -550,7 +549,6 @@ namespace talvitia.dll
                 }
                 pub.fDBExporter.pbTotal.Value += 1;
 
-                /*8   CR5691 added 2 lines*/
                 Application.DoEvents();
                 // Countries and WMIs come from cCountry and cWMI without the jalrivo.dll
                 // prefix, unlike the types above.
@@ -560,7 +558,6 @@ namespace talvitia.dll
 
                 Application.DoEvents(); 
 
-                /*8   CR5691*/
                 if (countries != null)
                 {
                     pub.fDBExporter.pbCurrent.Maximum = countries.Length;
