@@ -30,22 +30,22 @@ namespace talvitia.dll
             // Each flag is filled by OpenCnn and handed back to CloseCnn in the finally block.
             // CloseCnn gets the same flag that OpenCnn set for that connection.
             bool bOpen = false;
-            bool leOpen = false;
+            bool destOpen = false;
 
-            cSDRSql.Connection leCnn;
-            leCnn = new cSDRSql.Connection();
+            cSDRSql.Connection destCnn;
+            destCnn = new cSDRSql.Connection();
             // Dest is placed straight after "Data Source=", so it must be the full path of the
             // .mdb file. It is not escaped, so a path containing ";" would split the connection
             // string.
-            leCnn.provider = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=";
-            leCnn.db = Dest;
-            leCnn.user = "";
-            leCnn.pass = ";MS Access;pwd=<DB_PASSWORD>";
+            destCnn.provider = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=";
+            destCnn.db = Dest;
+            destCnn.user = "";
+            destCnn.pass = ";MS Access;pwd=<DB_PASSWORD>";
             // The parts are joined in the order provider, path, user, password. With user empty
             // the result is the provider, then the path, then ";MS Access;pwd=...". Reordering
             // these fields would break the string.
-            leCnn.cnnStr = leCnn.provider + leCnn.db + leCnn.user + leCnn.pass;
-            leCnn.cnn = new OleDbConnection(leCnn.cnnStr);
+            destCnn.cnnStr = destCnn.provider + destCnn.db + destCnn.user + destCnn.pass;
+            destCnn.cnn = new OleDbConnection(destCnn.cnnStr);
 
             try
             {
@@ -54,7 +54,7 @@ namespace talvitia.dll
                 // Both connections are opened before the try body does any work. Any exception
                 // from here on is caught below, and the finally block closes whatever was opened.
                 pub.sdr_sql.OpenCnn(pub.vehCnn.cnn, ref bOpen, Web);
-                pub.sdr_sql.OpenCnn(leCnn.cnn, ref leOpen, Web);
+                pub.sdr_sql.OpenCnn(destCnn.cnn, ref destOpen, Web);
 
                 //-----------------
                 //Purge TSB tables.
@@ -70,19 +70,19 @@ namespace talvitia.dll
                 newSql = "DELETE FROM tblServBul";
                 // The return value and err are not inspected after any call. A failed delete does
                 // not stop the ones after it, and err holds only what the last call left in it.
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting TSB Components";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblComponentT";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting TSB Summaries";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSummary";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 //----------------------
@@ -91,31 +91,31 @@ namespace talvitia.dll
                 pub.fDBExporter.tbStatus.Text = "Deleting Recalls";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblRecall";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Recall Component";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblComponentR";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Recall Manufacturers";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblManufacturer";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Influenced By";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblInfluencedBy";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Manufacturers Responsible";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblManResponsible";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 //---------------
@@ -126,157 +126,157 @@ namespace talvitia.dll
                 // inserts into an empty table rather than one holding rows from an earlier export.
                 Application.DoEvents();
                 newSql = "DELETE FROM tblWMI";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Countries";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblCountry";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Vehicles";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVehicle";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Vehicle Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVehicleConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Transmissions";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblTransmission";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Transmission Bases";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblTransmissionBase";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Submodels";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSubmodel";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Bodies";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBody";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Engines";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblEngine";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Aspirations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblAspiration";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Ignitions";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblIgnition";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Fuels";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblFuel";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Mfrs";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblMfr";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Base Vehicles";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBaseVehicle";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Years";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblModelYear";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Makes";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblMake";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Models";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblModel";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Vehicle Types";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVehicleType";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Bed Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBedConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Brake Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBrakeConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Drive Types";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblDriveType";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Mfr Body Codes";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblMfrBodyCode";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Spring Type Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSpringTypeConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
                 
                 pub.fDBExporter.tbStatus.Text = "Deleting Steering Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSteeringConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
                 
                 pub.fDBExporter.tbStatus.Text = "Deleting WheelBases";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblWheelBase";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting VINs";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVIN";
-                pub.sdr_sql.ExecuteQuery(newSql, leCnn.cnn, false, Web, ref err);
+                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                
@@ -301,7 +301,7 @@ namespace talvitia.dll
                     {
                         // Elements are passed by ref, so whatever the save routine changes in the
                         // array element stays in the array.
-                        pub.cVehType.SaveVehicleType(ref vehTypes[i], leCnn.cnn, Web, ref err);
+                        pub.cVehType.SaveVehicleType(ref vehTypes[i], destCnn.cnn, Web, ref err);
                         // Value is set to i + 1 rather than incremented, so the bar reads 1 of n
                         // after the first row and n of n after the last. For example, 250 types
                         // end at Value 250 with Maximum 250.
@@ -329,7 +329,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = models.Length;
                     for (int i = 0; i <= (models.Length - 1); i++)
                     {
-                        pub.cModel.SaveModel(ref models[i], leCnn.cnn, Web, ref err);
+                        pub.cModel.SaveModel(ref models[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Models (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -348,7 +348,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = makes.Length;
                     for (int i = 0; i <= (makes.Length - 1); i++)
                     {
-                        pub.cMake.SaveMake(ref makes[i], leCnn.cnn, Web, ref err);
+                        pub.cMake.SaveMake(ref makes[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Makes (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -367,7 +367,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = years.Length;
                     for (int i = 0; i <= (years.Length - 1); i++)
                     {
-                        pub.cYear.SaveYear(ref years[i], leCnn.cnn, Web, ref err);
+                        pub.cYear.SaveYear(ref years[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Years (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -386,7 +386,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = baseVehs.Length;
                     for (int i = 0; i <= (baseVehs.Length - 1); i++)
                     {
-                        pub.cBaseVehicle.SaveBaseVehicle(ref baseVehs[i], leCnn.cnn, Web, ref err);
+                        pub.cBaseVehicle.SaveBaseVehicle(ref baseVehs[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Base Vehicles (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -405,7 +405,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = mfrs.Length;
                     for (int i = 0; i <= (mfrs.Length - 1); i++)
                     {
-                        pub.cMfr.SaveMfr(ref mfrs[i], leCnn.cnn, Web, ref err);
+                        pub.cMfr.SaveMfr(ref mfrs[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Mfrs (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -424,7 +424,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = fuels.Length;
                     for (int i = 0; i <= (fuels.Length - 1); i++)
                     {
-                        pub.cFuel.SaveFuel(ref fuels[i], leCnn.cnn, Web, ref err);
+                        pub.cFuel.SaveFuel(ref fuels[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Fuel Types (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -443,7 +443,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = ignitions.Length;
                     for (int i = 0; i <= (ignitions.Length - 1); i++)
                     {
-                        pub.cIgnition.SaveIgnition(ref ignitions[i], leCnn.cnn, Web, ref err);
+                        pub.cIgnition.SaveIgnition(ref ignitions[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Ignition Types (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -462,7 +462,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = aspirations.Length;
                     for (int i = 0; i <= (aspirations.Length - 1); i++)
                     {
-                        pub.cAspiration.SaveAspiration(ref aspirations[i], leCnn.cnn, Web, ref err);
+                        pub.cAspiration.SaveAspiration(ref aspirations[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Aspiration Types (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -481,7 +481,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = engines.Length;
                     for (int i = 0; i <= (engines.Length - 1); i++)
                     {
-                        pub.cEngine.SaveEngine(ref engines[i], leCnn.cnn, Web, ref err);
+                        pub.cEngine.SaveEngine(ref engines[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Engines (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -503,7 +503,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = bodies.Length;
                     for (int i = 0; i <= (bodies.Length - 1); i++)
                     {
-                        pub.cBody.SaveBody(ref bodies[i], leCnn.cnn, Web, ref err);
+                        pub.cBody.SaveBody(ref bodies[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Bodies (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -522,7 +522,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = submods.Length;
                     for (int i = 0; i <= (submods.Length - 1); i++)
                     {
-                        pub.cSubmodel.SaveSubmodel(ref submods[i], leCnn.cnn, Web, ref err);
+                        pub.cSubmodel.SaveSubmodel(ref submods[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Submodels (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -541,7 +541,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = vehs.Length;
                     for (int i = 0; i <= (vehs.Length - 1); i++)
                     {
-                        pub.cVehicle.SaveVehicle(ref vehs[i], leCnn.cnn, Web, ref err);
+                        pub.cVehicle.SaveVehicle(ref vehs[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Vehicles (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -563,7 +563,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = countries.Length;
                     for (int i = 0; i <= (countries.Length - 1); i++)
                     {
-                        pub.cCountry.SaveCountry(ref countries[i], leCnn.cnn, Web, ref err);
+                        pub.cCountry.SaveCountry(ref countries[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Countries (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -584,7 +584,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = wmis.Length;
                     for (int i = 0; i <= (wmis.Length - 1); i++)
                     {
-                        pub.cWMI.SaveWMI(ref wmis[i], leCnn.cnn, Web, ref err);
+                        pub.cWMI.SaveWMI(ref wmis[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing WMIs (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -605,7 +605,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = vins.Length;
                     for (int i = 0; i <= (vins.Length - 1); i++)
                     {
-                        pub.cVIN.SaveVIN(ref vins[i], leCnn.cnn, Web, ref err);
+                        pub.cVIN.SaveVIN(ref vins[i], destCnn.cnn, Web, ref err);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing VINs (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -629,7 +629,7 @@ namespace talvitia.dll
             {
                 // The Access file is closed before the source connection. Each close uses the flag
                 // its own open call set.
-                pub.sdr_sql.CloseCnn(leCnn.cnn, ref leOpen, Web);
+                pub.sdr_sql.CloseCnn(destCnn.cnn, ref destOpen, Web);
                 pub.sdr_sql.CloseCnn(pub.vehCnn.cnn, ref bOpen, Web);
             }
 
