@@ -57,7 +57,7 @@ namespace talvitia.dll
 		}
 
 
-		private void fParseAT_Load(object sender, System.EventArgs e)
+		private void fParseVINData_Load(object sender, System.EventArgs e)
 		{
 			this.webAT.Url = new Uri(this.urlAT);
 		}
@@ -830,7 +830,7 @@ namespace talvitia.dll
 			this.Name = "fParseVINData";
 			this.Text = "Parse VIN Data";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			this.Load += new System.EventHandler(this.fParseAT_Load);
+			this.Load += new System.EventHandler(this.fParseVINData_Load);
 			this.pnlTop.ResumeLayout(false);
 			this.pnlTop.PerformLayout();
 			this.tcMain.ResumeLayout(false);

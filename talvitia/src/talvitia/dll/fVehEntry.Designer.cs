@@ -1245,8 +1245,8 @@ namespace talvitia.dll
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Vehicle Entry";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fVINDecode_FormClosing);
-            this.Load += new System.EventHandler(this.fVINDecode_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fVehEntry_FormClosing);
+            this.Load += new System.EventHandler(this.fVehEntry_Load);
             this.pnlBottom.ResumeLayout(false);
             this.pnlBottom.PerformLayout();
             this.pnlTop.ResumeLayout(false);

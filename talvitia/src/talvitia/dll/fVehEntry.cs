@@ -1579,7 +1579,7 @@ namespace talvitia.dll
             talviTia.aaiaVeh.vehicle.baseVeh.year.YearID = pub.sr.GetNumericValueInt(cbYear.Text);
         }
 
-        private void fVINDecode_FormClosing(object sender, FormClosingEventArgs e)
+        private void fVehEntry_FormClosing(object sender, FormClosingEventArgs e)
         {
             // This blocks the UI thread until a full collection and all pending finalizers have
             // finished.
@@ -1587,7 +1587,7 @@ namespace talvitia.dll
             GC.WaitForPendingFinalizers();
         }
 
-        private void fVINDecode_Load(object sender, EventArgs e)
+        private void fVehEntry_Load(object sender, EventArgs e)
         {
             pub.sdr_forms.SetLabelHeights(this);
             // Program types must be loaded and index 0 selected before PopFields, because

@@ -571,7 +571,7 @@ namespace talvitia.dll
             this.btSave.Enabled = true;
         }
 
-        private void fVehDetail_FormClosing(object sender, FormClosingEventArgs e)
+        private void fVehMaintenance_FormClosing(object sender, FormClosingEventArgs e)
         {
             // btSave.Enabled is the form's only unsaved-changes flag. Every edit handler sets it,
             // and only a completed load or a successful save clears it. Any new editable field
@@ -610,7 +610,7 @@ namespace talvitia.dll
         /// Columns are set up before PopFields because the Pop methods add two-cell rows and the
         /// Format methods find columns by name.
         /// </summary>
-        private void fVehDetail_Load(object sender, EventArgs e)
+        private void fVehMaintenance_Load(object sender, EventArgs e)
         {
             pub.sdr_forms.SetLabelHeights(this);
             this.SetUpAirColumns();
@@ -2761,8 +2761,8 @@ namespace talvitia.dll
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Vehicle Details";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fVehDetail_FormClosing);
-            this.Load += new System.EventHandler(this.fVehDetail_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fVehMaintenance_FormClosing);
+            this.Load += new System.EventHandler(this.fVehMaintenance_Load);
             this.pnlRight.ResumeLayout(false);
             this.pnlMain.ResumeLayout(false);
             this.Tires.ResumeLayout(false);
