@@ -125,7 +125,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bCnn, true);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -310,7 +310,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bCnn, true);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -657,7 +657,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bCnn, true);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -707,7 +707,7 @@ namespace almevan.dll
                         " AND InspectID = " + InspectID;
 
                     OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 1000;
+                    cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {

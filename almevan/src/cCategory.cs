@@ -90,7 +90,7 @@ namespace almevan.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionAtStart, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -136,7 +136,7 @@ namespace almevan.dll
                     SQL = GetCategorySQL(CID, TemplateID);
 
                     OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                    cmd.CommandTimeout = 1000;
+                    cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
@@ -173,7 +173,7 @@ namespace almevan.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionAtStart, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

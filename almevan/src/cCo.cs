@@ -182,7 +182,7 @@ namespace almevan.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@UserName", (object)Username ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@Pass", (object)Password ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@AdminPass", (object)Password ?? DBNull.Value);
@@ -255,7 +255,7 @@ namespace almevan.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -290,7 +290,7 @@ namespace almevan.dll
                     Total = 0;
                     SQL = GetCompanySQL(CID, Sort);
                     OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                    cmd.CommandTimeout = 1000;
+                    cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
@@ -319,7 +319,7 @@ namespace almevan.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref Opened, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@Email", (object)Email ?? DBNull.Value);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())

@@ -119,7 +119,7 @@ namespace almevan.dll
                         SQL = "SELECT * FROM tblComment WHERE CID = " + CID + " AND QuestionID = " + ID + " ORDER BY " + Sort;
                     }
                     OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                    cmd.CommandTimeout = 1000;
+                    cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {

@@ -106,7 +106,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn)
                 {
-                    CommandTimeout = 1000
+                    CommandTimeout = cAlmeVan.COMMAND_TIMEOUT
                 };
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Only the first row is used.
@@ -146,7 +146,7 @@ namespace almevan.dll
                     SQL = GetCorpSQL();
                     OleDbCommand cmd = new OleDbCommand(SQL, cnn)
                     {
-                        CommandTimeout = 1000
+                        CommandTimeout = cAlmeVan.COMMAND_TIMEOUT
                     };
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())

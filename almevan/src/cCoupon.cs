@@ -78,7 +78,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpenHere, true);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -118,7 +118,7 @@ namespace almevan.dll
                     intTotal = 0;
                     SQL = "SELECT * FROM tblCoupon WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " ORDER BY CouponID";
                     OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                    cmd.CommandTimeout = 1000;
+                    cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {

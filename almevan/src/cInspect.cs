@@ -246,7 +246,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref blnMyCnn, true);
 
                 OleDbCommand myCommand = new OleDbCommand(SQL, cnn);
-                myCommand.CommandTimeout = 1000;
+                myCommand.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader myData = myCommand.ExecuteReader();
 
                 while (myData.Read())
@@ -302,7 +302,7 @@ namespace almevan.dll
 
                     SQL = this.GetInspectSQL(CID, CompanyID, Type, VIN, null);
                     OleDbCommand myCommand = new OleDbCommand(SQL, cnn);
-                    myCommand.CommandTimeout = 1000;
+                    myCommand.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader myData = myCommand.ExecuteReader();
 
                     while (myData.Read())
@@ -373,7 +373,7 @@ namespace almevan.dll
                     }
 
                     OleDbCommand myCommand = new OleDbCommand(SQL, cnn);
-                    myCommand.CommandTimeout = 1000;
+                    myCommand.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader myData = myCommand.ExecuteReader();
 
                     while (myData.Read())
@@ -857,7 +857,7 @@ namespace almevan.dll
                 //'get new connection if cnn is null
                 pub.sdr_sql.OpenCnn(cnn, ref blnMyCnn, true);
                 OleDbCommand myCommand = new OleDbCommand(SQL, cnn);
-                myCommand.CommandTimeout = 1000;
+                myCommand.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader myData = myCommand.ExecuteReader();
 
                 while (myData.Read())

@@ -194,7 +194,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionAtStart, true);
 
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -243,7 +243,7 @@ namespace almevan.dll
                 // finally block can leave a caller's open connection alone.
                 pub.sdr_sql.OpenCnn(cnn, ref Active, true );
                 OleDbCommand com = new OleDbCommand(sql, cnn);
-                com.CommandTimeout = 1000;
+                com.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = com.ExecuteReader();
                 // Only the first matching row is read; when no row matches the returned struct
                 // keeps its defaults, zero and null, and err stays unchanged.

@@ -130,7 +130,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Opt1 FROM tblQuestions WHERE CID = " + CID + " AND Opt1 IS NOT NULL ORDER BY " + orderBy;
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -177,7 +177,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Opt2 FROM tblQuestions WHERE CID = " + CID + " AND Opt2 IS NOT NULL ORDER BY " + orderBy;
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -223,7 +223,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Opt3 FROM tblQuestions WHERE CID = " + CID + " AND Opt3 IS NOT NULL ORDER BY " + orderBy;
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -259,7 +259,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                qryRead.CommandTimeout = 1000;
+                qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = qryRead.ExecuteReader();
 
                 while (dr.Read() == true)
@@ -307,7 +307,7 @@ namespace almevan.dll
                     SQLstring = GetQuestionSQL(CID, TemplateID);
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read() == true)
@@ -360,7 +360,7 @@ namespace almevan.dll
                                 " ORDER BY Pos";
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read() == true)
@@ -414,7 +414,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Link FROM tblQuestions WHERE CID = " + CID + " AND Link IS NOT NULL ORDER BY Link";
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())

@@ -85,7 +85,7 @@ namespace almevan.dll
 
                 // Get the existing object from the DB
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -201,7 +201,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, true);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 1000;
+                cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first row is read, because CID and TemplateID are expected to identify
@@ -251,7 +251,7 @@ namespace almevan.dll
                     sql = GetTemplateSQL(CID, HideGlobalTemplates);
 
                     OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 1000;
+                    cmd.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
 
                     while (dr.Read())
