@@ -248,19 +248,18 @@ namespace almevan.dll
         {
             var arrComment = new Comments[6];
             {
-                var withBlock = arrComment;
-                withBlock[0].Title = Resources.comBrakeDiscDamaged;
-                withBlock[0].MapResp = "A";
-                withBlock[1].Title = Resources.comBrakeDiscWarped;
-                withBlock[1].MapResp = "1";
-                withBlock[2].Title = Resources.comBrakePadDamaged;
-                withBlock[2].MapResp = "A";
-                withBlock[3].Title = Resources.comBrakeDrumDamaged;
-                withBlock[3].MapResp = "A";
-                withBlock[4].Title = Resources.comBrakeDrumWarped;
-                withBlock[4].MapResp = "1";
-                withBlock[5].Title = Resources.comBrakeShoeDamaged;
-                withBlock[5].MapResp = "A";
+                arrComment[0].Title = Resources.comBrakeDiscDamaged;
+                arrComment[0].MapResp = "A";
+                arrComment[1].Title = Resources.comBrakeDiscWarped;
+                arrComment[1].MapResp = "1";
+                arrComment[2].Title = Resources.comBrakePadDamaged;
+                arrComment[2].MapResp = "A";
+                arrComment[3].Title = Resources.comBrakeDrumDamaged;
+                arrComment[3].MapResp = "A";
+                arrComment[4].Title = Resources.comBrakeDrumWarped;
+                arrComment[4].MapResp = "1";
+                arrComment[5].Title = Resources.comBrakeShoeDamaged;
+                arrComment[5].MapResp = "A";
             }
 
             return arrComment;
@@ -361,17 +360,16 @@ namespace almevan.dll
         {
             var arrComment = new Comments[5];
             {
-                var withBlock = arrComment;
-                withBlock[0].Title = Resources.comFluidLevelIncorrect;
-                withBlock[0].MapResp = "1";
-                withBlock[1].Title = Resources.comFluidDirty;
-                withBlock[1].MapResp = "1";
-                withBlock[2].Title = Resources.comFluidWrong;
-                withBlock[2].MapResp = "A";
-                withBlock[3].Title = Resources.comFluidContaminated;
-                withBlock[3].MapResp = "A";
-                withBlock[4].Title = Resources.comFluidBurned;
-                withBlock[4].MapResp = "A";
+                arrComment[0].Title = Resources.comFluidLevelIncorrect;
+                arrComment[0].MapResp = "1";
+                arrComment[1].Title = Resources.comFluidDirty;
+                arrComment[1].MapResp = "1";
+                arrComment[2].Title = Resources.comFluidWrong;
+                arrComment[2].MapResp = "A";
+                arrComment[3].Title = Resources.comFluidContaminated;
+                arrComment[3].MapResp = "A";
+                arrComment[4].Title = Resources.comFluidBurned;
+                arrComment[4].MapResp = "A";
             }
 
             return arrComment;
@@ -384,39 +382,38 @@ namespace almevan.dll
         {
             var arrComment = new Comments[32];
             {
-                var withBlock = arrComment;
-                withBlock[0].Title = "1/32"; withBlock[0].MapResp = "A";
-                withBlock[1].Title = "2/32"; withBlock[1].MapResp = "A";
-                withBlock[2].Title = "3/32"; withBlock[2].MapResp = "A";
-                withBlock[3].Title = "4/32"; withBlock[3].MapResp = "1";
-                withBlock[4].Title = "5/32"; withBlock[4].MapResp = "1";
-                withBlock[5].Title = "6/32"; withBlock[5].MapResp = "1";
-                withBlock[6].Title = "7/32";
-                withBlock[7].Title = "8/32";
-                withBlock[8].Title = "9/32";
-                withBlock[9].Title = "10/32";
-                withBlock[10].Title = "11/32";
-                withBlock[11].Title = "12/32";
-                withBlock[12].Title = "13/32";
-                withBlock[13].Title = "14/32";
-                withBlock[14].Title = "15/32";
-                withBlock[15].Title = "16/32";
-                withBlock[16].Title = "17/32";
-                withBlock[17].Title = "18/32";
-                withBlock[18].Title = "19/32";
-                withBlock[19].Title = "20/32";
-                withBlock[20].Title = "21/32";
-                withBlock[21].Title = "22/32";
-                withBlock[22].Title = "23/32";
-                withBlock[23].Title = "24/32";
-                withBlock[24].Title = "25/32";
-                withBlock[25].Title = "26/32";
-                withBlock[26].Title = "27/32";
-                withBlock[27].Title = "28/32";
-                withBlock[28].Title = "29/32";
-                withBlock[29].Title = "30/32";
-                withBlock[30].Title = "31/32";
-                withBlock[31].Title = "32/32";
+                arrComment[0].Title = "1/32"; arrComment[0].MapResp = "A";
+                arrComment[1].Title = "2/32"; arrComment[1].MapResp = "A";
+                arrComment[2].Title = "3/32"; arrComment[2].MapResp = "A";
+                arrComment[3].Title = "4/32"; arrComment[3].MapResp = "1";
+                arrComment[4].Title = "5/32"; arrComment[4].MapResp = "1";
+                arrComment[5].Title = "6/32"; arrComment[5].MapResp = "1";
+                arrComment[6].Title = "7/32";
+                arrComment[7].Title = "8/32";
+                arrComment[8].Title = "9/32";
+                arrComment[9].Title = "10/32";
+                arrComment[10].Title = "11/32";
+                arrComment[11].Title = "12/32";
+                arrComment[12].Title = "13/32";
+                arrComment[13].Title = "14/32";
+                arrComment[14].Title = "15/32";
+                arrComment[15].Title = "16/32";
+                arrComment[16].Title = "17/32";
+                arrComment[17].Title = "18/32";
+                arrComment[18].Title = "19/32";
+                arrComment[19].Title = "20/32";
+                arrComment[20].Title = "21/32";
+                arrComment[21].Title = "22/32";
+                arrComment[22].Title = "23/32";
+                arrComment[23].Title = "24/32";
+                arrComment[24].Title = "25/32";
+                arrComment[25].Title = "26/32";
+                arrComment[26].Title = "27/32";
+                arrComment[27].Title = "28/32";
+                arrComment[28].Title = "29/32";
+                arrComment[29].Title = "30/32";
+                arrComment[30].Title = "31/32";
+                arrComment[31].Title = "32/32";
             }
 
             return arrComment;
@@ -428,20 +425,19 @@ namespace almevan.dll
         {
             var arrComment = new Comments[7];
             {
-                var withBlock = arrComment;
-                withBlock[0].Title = Resources.comTireNormal;
-                withBlock[1].Title = Resources.comTireExtWorn;
-                withBlock[1].MapResp = "A";
-                withBlock[2].Title = Resources.comTireFeather;
-                withBlock[2].MapResp = "1";
-                withBlock[3].Title = Resources.comTireCupping;
-                withBlock[3].MapResp = "1";
-                withBlock[4].Title = Resources.comTireOverInflate;
-                withBlock[4].MapResp = "1";
-                withBlock[5].Title = Resources.comTireOneSideWear;
-                withBlock[5].MapResp = "1";
-                withBlock[6].Title = Resources.comTireSecRibWear;
-                withBlock[6].MapResp = "1";
+                arrComment[0].Title = Resources.comTireNormal;
+                arrComment[1].Title = Resources.comTireExtWorn;
+                arrComment[1].MapResp = "A";
+                arrComment[2].Title = Resources.comTireFeather;
+                arrComment[2].MapResp = "1";
+                arrComment[3].Title = Resources.comTireCupping;
+                arrComment[3].MapResp = "1";
+                arrComment[4].Title = Resources.comTireOverInflate;
+                arrComment[4].MapResp = "1";
+                arrComment[5].Title = Resources.comTireOneSideWear;
+                arrComment[5].MapResp = "1";
+                arrComment[6].Title = Resources.comTireSecRibWear;
+                arrComment[6].MapResp = "1";
             }
 
             return arrComment;
@@ -456,8 +452,8 @@ namespace almevan.dll
             string CommentString = null;
             if (arrComments != null)
             {
-                for (int assessment = 0, loopTo = arrComments.Length - 1; assessment <= loopTo; assessment++)
-                    CommentString = CommentString + arrComments[assessment].Title + "|" + arrComments[assessment].MapResp + "~";
+                for (int i = 0, loopTo = arrComments.Length - 1; i <= loopTo; i++)
+                    CommentString = CommentString + arrComments[i].Title + "|" + arrComments[i].MapResp + "~";
             }
             if (CommentString != null)
             {
