@@ -83,10 +83,10 @@ namespace almevan.dll
                 {
                     int iPos = strPics[i].LastIndexOf("-");
 
-                    string intTemp = strPics[i].Substring(iPos + 1);
-                    intTemp = intTemp.Substring(0, intTemp.Length - 4);
+                    string picNo = strPics[i].Substring(iPos + 1);
+                    picNo = picNo.Substring(0, picNo.Length - 4);
 
-                    int intPicID = Convert.ToInt32(intTemp);
+                    int intPicID = Convert.ToInt32(picNo);
 
                     if (intPicID > intHighestPic)
                     {

@@ -1276,8 +1276,7 @@ namespace belnedex.dll
         {
             LabelDefinition[] CustomLabelDefs = GetLabelDefs(CustomLabels);
             string compressedxml = SharedState.Sdr.EncodeBase64String(CreateLabelRequest(DefLabel, CustomLabelDefs));
-            string strout = SharedState.sdr_web.HttpPost("http://svc.labelservice.example/labels.label", compressedxml, true, ref err);
-            return strout;
+            return SharedState.sdr_web.HttpPost("http://svc.labelservice.example/labels.label", compressedxml, true, ref err);
         }
 
         /// <summary>
@@ -1501,9 +1500,9 @@ namespace belnedex.dll
         public string[] GetFullPageLabelData(string[] data, int Across, int Down)
         {
             string labelData = data[0];
-            int arydata = Across * Down;
-            data = new string[arydata];
-            for (int i = 0; i <= arydata - 1; i++)
+            int labelCount = Across * Down;
+            data = new string[labelCount];
+            for (int i = 0; i <= labelCount - 1; i++)
             {
                 data[i] = labelData;
             }

@@ -1311,13 +1311,13 @@ namespace bririlia.dll
             return true;
         }
         /// <summary>
-        /// Shows the print dialog on pDoc's settings and prints if the user accepts. Despite its
-        /// name, the returned Copies flag means "printed". An exception is reported into the shared
+        /// Shows the print dialog on pDoc's settings and prints if the user accepts. Returns
+        /// whether it printed. An exception is reported into the shared
         /// PrintJobState.err.
         /// </summary>
         private bool PrintWithDialog(Form Owner, PrintDocument pDoc)
         {
-            bool Copies = false;
+            bool Printed = false;
             PrintDialog PrintDlg = new PrintDialog();
 
             PrintDlg.PrinterSettings = new PrinterSettings();
@@ -1340,7 +1340,7 @@ namespace bririlia.dll
                     }
                     pDoc.PrinterSettings = PrintDlg.PrinterSettings;
                     pDoc.Print();
-                    Copies = true;
+                    Printed = true;
                 }
                 PrintDlg.Dispose();
                 PrintDlg = null;
@@ -1349,7 +1349,7 @@ namespace bririlia.dll
             {
                 PrintJobState.SdrEngine.TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref PrintJobState.err);
             }
-            return Copies;
+            return Printed;
         }
         /// <summary>
         /// Returns a new font one point smaller in the same family and style. A font of size 1 or
@@ -1357,8 +1357,7 @@ namespace bririlia.dll
         /// </summary>
         private System.Drawing.Font ReduceFontSize(System.Drawing.Font f)
         {
-            System.Drawing.Font returnValue = new System.Drawing.Font(f.FontFamily, f.Size - 1, f.Style);
-            return returnValue;
+            return new System.Drawing.Font(f.FontFamily, f.Size - 1, f.Style);
         }
         /// <summary>
         /// SepSpace adds a gap between x and the text's end. At 0, the string ends exactly at x.

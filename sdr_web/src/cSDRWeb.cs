@@ -146,28 +146,28 @@ namespace sdr_web.dll
         public string GetMobileVersion(HttpRequest request, string device)
         {
             var ua = request.UserAgent;
-            var twa = ua.Substring(ua.IndexOf(device) + device.Length);
+            var deviceVersion = ua.Substring(ua.IndexOf(device) + device.Length);
  
             //A rather convoluted way to retrieve the version number from the user agent string, which varies by user.
-            var strippedDeviceVersion = (twa.TrimStart());
+            var strippedDeviceVersion = (deviceVersion.TrimStart());
             var validDevice = string.Empty;
             foreach (var strChar in strippedDeviceVersion)
             {
-                var test = false;
+                var isVersionChar = false;
                 var num = 0;
                 if (int.TryParse(strChar.ToString(), out num))
                 {
                     validDevice += strChar.ToString();
-                    test = true;
+                    isVersionChar = true;
                 }
  
                 if ((strChar == '.') || (strChar == '_'))
                 {
                     validDevice += ".";
-                    test = true;
+                    isVersionChar = true;
                 }
  
-                if (!test)
+                if (!isVersionChar)
                     break;
             }
             return validDevice;
@@ -617,8 +617,7 @@ wc.Attributes.Add("onclick", "javascript:" + this.GetBypassModifiedMethodScript(
 /// </summary>
 public string GetBypassModifiedMethodScript()
 {
-string sScript = "needToConfirm = false;";
-return sScript;
+return "needToConfirm = false;";
 }
  
 /// <summary>
