@@ -500,7 +500,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null, Web, ref err);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
 			}
 			return image;
 		}
@@ -558,7 +558,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null, Web, ref err);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
 			}
 		}
 
@@ -590,7 +590,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null, Web, ref err);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
 			}
 		}
 
@@ -634,7 +634,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null);
 			}
 			return result;
 		}
@@ -707,7 +707,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null);
 				return false;
 			}
 		}
@@ -862,7 +862,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null, Web, ref err);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
 				return false;
 			}
 		}
@@ -902,7 +902,7 @@ namespace sdr.dll
 			}
 			catch (Exception ex)
 			{
-				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, (string)null, Web, ref err);
+				TrapError(ex, ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
 				return false;
 			}
 		}
