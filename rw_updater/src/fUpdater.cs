@@ -108,13 +108,13 @@ namespace rw_updater
 			zip.Open(updateFile);
 
 			// Extract all zip files
-			foreach(C1ZipEntry Entry_ in zip.Entries)
+			foreach(C1ZipEntry entry in zip.Entries)
 			{
 				// Get source
-				string source = Entry_.FileName;
+				string source = entry.FileName;
 
 				// Get target
-				string target = exePath + UPDATE_PATH + Entry_.FileName;
+				string target = exePath + UPDATE_PATH + entry.FileName;
 
 				//
 				// First time create update folder
