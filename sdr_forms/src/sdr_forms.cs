@@ -225,9 +225,9 @@ namespace sdr_forms.dll
             // Align is left out, keeps the column's current alignment.
             switch (Align)
             {
-                case 0: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft; break;
-                case 1: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
-                case 2: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight; break;
+                case ColAlign.Left: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft; break;
+                case ColAlign.Center: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
+                case ColAlign.Right: dgv.Columns[Column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight; break;
             }
 
             dgv.Columns[Column].Width = Width;
