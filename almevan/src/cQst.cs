@@ -441,23 +441,19 @@ namespace almevan.dll
 
         private string GetQuestionSQL(int TemplateCID, int TemplateID)
         {
-            string SQLstring = "SELECT tblQuestions.CID AS CID, QuestionID, tblQuestions.TemplateID, tblQuestions.CategoryID, " +
+            return "SELECT tblQuestions.CID AS CID, QuestionID, tblQuestions.TemplateID, tblQuestions.CategoryID, " +
                                "CatPos, tblQuestions.Title, Opt1, Opt2, Opt3, MAP, tblQuestions.Pos, Link " +
                                "FROM tblCategory INNER JOIN tblQuestions ON tblCategory.CID = tblQuestions.CID AND " +
                                "tblCategory.CategoryID = tblQuestions.CategoryID " +
                                "WHERE tblQuestions.CID = " + TemplateCID + " AND tblQuestions.TemplateID = " + TemplateID + 
                                " ORDER BY CatPos, tblQuestions.Pos";
-
-            return SQLstring;
         }
 
         private string GetQuestionCountSQL(int TemplateCID, int TemplateID)
         {
-            string SQLstring = "SELECT COUNT(QuestionID) AS Total FROM tblCategory INNER JOIN tblQuestions ON " +
+            return "SELECT COUNT(QuestionID) AS Total FROM tblCategory INNER JOIN tblQuestions ON " +
                                "tblCategory.CID = tblQuestions.CID AND tblCategory.CategoryID = tblQuestions.CategoryID " +
                                "WHERE tblQuestions.CID = " + TemplateCID + " AND tblQuestions.TemplateID = " + TemplateID;
-
-            return SQLstring;
         }
 
         public bool MoveQuestion(int CID, bool UpDir, int TemplateID, int CatID, int QuestionID, 

@@ -112,7 +112,7 @@ namespace sdr_web.dll
         {
             HttpBrowserCapabilities browser = request.Browser;
  
-            string output = "Browser Capabilities<br />"
+            return "Browser Capabilities<br />"
                             + "Type = " + HttpUtility.HtmlEncode(browser.Type) + "<br />"
                             + "Name = " + HttpUtility.HtmlEncode(browser.Browser) + "<br />"
                             + "Version = " + HttpUtility.HtmlEncode(browser.Version) + "<br />"
@@ -133,7 +133,6 @@ namespace sdr_web.dll
                             + "Supports ActiveX Controls = " + browser.ActiveXControls + "<br />"
                             + "Supports JavaScript Version = " + HttpUtility.HtmlEncode(browser["JavaScriptVersion"]) + "<br />" + "<br />"
                             + "UserAgent String = " + HttpUtility.HtmlEncode(request.UserAgent) + "<br />";
-            return output;
         }
  
         /// <summary>
