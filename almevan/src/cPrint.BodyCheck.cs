@@ -28,7 +28,7 @@ namespace almevan.dll
             y = y + (int)(LineHeight * 1.5);
             // The diagram's top-left corner is (lm + 5, y). All crosses below are placed relative
             // to this y, so y must not change until the marks are done.
-            rectF = new RectangleF((float)lm + 5, (float)y, 136, 92);
+            rectF = new RectangleF(lm + 5, y, 136, 92);
             print.DrawPDFImage(global::almevan.dll.Properties.Resources.car, rectF, ref pdf);
             var pen = new Pen(Color.Red, 1);
             if (objInspection.body.LFWheel)
