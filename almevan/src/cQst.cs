@@ -130,7 +130,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Opt1 FROM tblQuestions WHERE CID = " + CID + " AND Opt1 IS NOT NULL ORDER BY " + orderBy;
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -177,7 +177,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Opt2 FROM tblQuestions WHERE CID = " + CID + " AND Opt2 IS NOT NULL ORDER BY " + orderBy;
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -223,7 +223,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Opt3 FROM tblQuestions WHERE CID = " + CID + " AND Opt3 IS NOT NULL ORDER BY " + orderBy;
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -259,7 +259,7 @@ namespace almevan.dll
                 pub.sdr_sql.OpenCnn(cnn, ref alreadyOpen, true);
 
                 OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                qryRead.CommandTimeout = 1000;
+                qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                 OleDbDataReader dr = qryRead.ExecuteReader();
 
                 while (dr.Read() == true)
@@ -307,7 +307,7 @@ namespace almevan.dll
                     SQLstring = GetQuestionSQL(CID, TemplateID);
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read() == true)
@@ -360,7 +360,7 @@ namespace almevan.dll
                                 " ORDER BY Pos";
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read() == true)
@@ -414,7 +414,7 @@ namespace almevan.dll
                     SQLstring = "SELECT DISTINCT Link FROM tblQuestions WHERE CID = " + CID + " AND Link IS NOT NULL ORDER BY Link";
 
                     OleDbCommand qryRead = new OleDbCommand(SQLstring, cnn);
-                    qryRead.CommandTimeout = 1000;
+                    qryRead.CommandTimeout = cAlmeVan.COMMAND_TIMEOUT;
                     OleDbDataReader dr = qryRead.ExecuteReader();
 
                     while (dr.Read())
@@ -441,23 +441,19 @@ namespace almevan.dll
 
         private string GetQuestionSQL(int TemplateCID, int TemplateID)
         {
-            string SQLstring = "SELECT tblQuestions.CID AS CID, QuestionID, tblQuestions.TemplateID, tblQuestions.CategoryID, " +
+            return "SELECT tblQuestions.CID AS CID, QuestionID, tblQuestions.TemplateID, tblQuestions.CategoryID, " +
                                "CatPos, tblQuestions.Title, Opt1, Opt2, Opt3, MAP, tblQuestions.Pos, Link " +
                                "FROM tblCategory INNER JOIN tblQuestions ON tblCategory.CID = tblQuestions.CID AND " +
                                "tblCategory.CategoryID = tblQuestions.CategoryID " +
                                "WHERE tblQuestions.CID = " + TemplateCID + " AND tblQuestions.TemplateID = " + TemplateID + 
                                " ORDER BY CatPos, tblQuestions.Pos";
-
-            return SQLstring;
         }
 
         private string GetQuestionCountSQL(int TemplateCID, int TemplateID)
         {
-            string SQLstring = "SELECT COUNT(QuestionID) AS Total FROM tblCategory INNER JOIN tblQuestions ON " +
+            return "SELECT COUNT(QuestionID) AS Total FROM tblCategory INNER JOIN tblQuestions ON " +
                                "tblCategory.CID = tblQuestions.CID AND tblCategory.CategoryID = tblQuestions.CategoryID " +
                                "WHERE tblQuestions.CID = " + TemplateCID + " AND tblQuestions.TemplateID = " + TemplateID;
-
-            return SQLstring;
         }
 
         public bool MoveQuestion(int CID, bool UpDir, int TemplateID, int CatID, int QuestionID, 
