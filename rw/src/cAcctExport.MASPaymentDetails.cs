@@ -171,7 +171,7 @@ namespace rw.dll
 					case 1: // MAS
 						// open pay det file.
 						pwriter = File.CreateText(FullFilename);
-						rec = MakeMASPayDetString(pay[0], true, DepositNo, BankCode, MASBatchNo, (decimal) 0, 0, (decimal) 0, acctExpSet.acct);
+						rec = MakeMASPayDetString(pay[0], true, DepositNo, BankCode, MASBatchNo, 0, 0, 0, acctExpSet.acct);
 						rec = rec.Replace("\\t", "\t");
 						pwriter.WriteLine(rec);
 						break;

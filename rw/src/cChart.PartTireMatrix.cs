@@ -222,11 +222,11 @@ namespace rw.dll {
                     // plotted against the 0 to 25 dollar axis.
                     if (matrix.item[i].min <= 50) {
                         if (i == 0) {
-                            chart.Series["Level1"].Points.AddXY(0.01, (double)matrix.item[i].Level1);
-                            chart.Series["Level2"].Points.AddXY(0.01, (double)matrix.item[i].Level2);
-                            chart.Series["Level3"].Points.AddXY(0.01, (double)matrix.item[i].Level3);
-                            chart.Series["Retail"].Points.AddXY(0.01, (double)matrix.item[i].Retail);
-                            chart.Series["List"].Points.AddXY(0.01, (double)matrix.item[i].List);
+                            chart.Series["Level1"].Points.AddXY(0.01, matrix.item[i].Level1);
+                            chart.Series["Level2"].Points.AddXY(0.01, matrix.item[i].Level2);
+                            chart.Series["Level3"].Points.AddXY(0.01, matrix.item[i].Level3);
+                            chart.Series["Retail"].Points.AddXY(0.01, matrix.item[i].Retail);
+                            chart.Series["List"].Points.AddXY(0.01, matrix.item[i].List);
                         } else {
 
                             chart.Series["Level1"].Points.AddXY(matrix.item[i].min, matrix.item[i].Level1);
@@ -297,11 +297,11 @@ namespace rw.dll {
                 for (int i = 0; i <= 9; i++) {
 
                     if (i == 0) {
-                        chart.Series["Level1"].Points.AddXY(0.01, (double)matrix.item[i].Level1);
-                        chart.Series["Level2"].Points.AddXY(0.01, (double)matrix.item[i].Level2);
-                        chart.Series["Level3"].Points.AddXY(0.01, (double)matrix.item[i].Level3);
-                        chart.Series["Retail"].Points.AddXY(0.01, (double)matrix.item[i].Retail);
-                        chart.Series["List"].Points.AddXY(0.01, (double)matrix.item[i].List);
+                        chart.Series["Level1"].Points.AddXY(0.01, matrix.item[i].Level1);
+                        chart.Series["Level2"].Points.AddXY(0.01, matrix.item[i].Level2);
+                        chart.Series["Level3"].Points.AddXY(0.01, matrix.item[i].Level3);
+                        chart.Series["Retail"].Points.AddXY(0.01, matrix.item[i].Retail);
+                        chart.Series["List"].Points.AddXY(0.01, matrix.item[i].List);
                     } else {
 
                         chart.Series["Level1"].Points.AddXY(matrix.item[i].min, matrix.item[i].Level1);
@@ -444,11 +444,11 @@ namespace rw.dll {
                 // other row is drawn at its own min.
                 for (int i = 0; i <= 9; i++) {
                     if (i == 0) {
-                        chart.Series["Level1"].Points.AddXY(0.01, (double)matrix.item[i].Level1);
-                        chart.Series["Level2"].Points.AddXY(0.01, (double)matrix.item[i].Level2);
-                        chart.Series["Level3"].Points.AddXY(0.01, (double)matrix.item[i].Level3);
-                        chart.Series["Retail"].Points.AddXY(0.01, (double)matrix.item[i].Retail);
-                        chart.Series["List"].Points.AddXY(0.01, (double)matrix.item[i].List);
+                        chart.Series["Level1"].Points.AddXY(0.01, matrix.item[i].Level1);
+                        chart.Series["Level2"].Points.AddXY(0.01, matrix.item[i].Level2);
+                        chart.Series["Level3"].Points.AddXY(0.01, matrix.item[i].Level3);
+                        chart.Series["Retail"].Points.AddXY(0.01, matrix.item[i].Retail);
+                        chart.Series["List"].Points.AddXY(0.01, matrix.item[i].List);
                     } else {
 
                         chart.Series["Level1"].Points.AddXY(matrix.item[i].min, matrix.item[i].Level1);

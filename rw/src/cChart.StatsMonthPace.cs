@@ -62,7 +62,7 @@ namespace rw.dll
                     // This takes the point just added, which is the last one in seriesData, and
                     // colours it by where the pace stands against the goal. Only the data bar is
                     // coloured this way; the other two series keep their fixed series colours.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor((float)coStats.storeMoPace[i].CarCount, (float)goals[i].CarCount, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeMoPace[i].CarCount, goals[i].CarCount, coStats.misc);
                     // The axis label is set on the data point only, and it names the store group
                     // for that index position.
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[i].co.CompanyID;
@@ -153,7 +153,7 @@ namespace rw.dll
                     chart.Series["seriesGoals"].Points.AddXY(0, goals[i].HoursCount);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeMoPace[i].HoursCount);
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor((float)coStats.storeMoPace[i].HoursCount, goals[i].HoursCount, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeMoPace[i].HoursCount, goals[i].HoursCount, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[i].co.CompanyID;
                 }
             }
@@ -241,7 +241,7 @@ namespace rw.dll
                     chart.Series["seriesGoals"].Points.AddXY(0, goals[i].SpiffsCount);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeMoPace[i].SpiffsCount);
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeMoPace[i].SpiffsCount, (float)goals[i].SpiffsCount, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeMoPace[i].SpiffsCount, goals[i].SpiffsCount, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[i].co.CompanyID;
                 }
             }
@@ -345,7 +345,7 @@ namespace rw.dll
                     // The cast to float keeps the daily share fractional. For example, 95 cars /
                     // 30 days * 12 finished gives 38.0, where integer division would give 3 * 12 =
                     // 36. This uses this month's DaysInMo, as the sales graph does.
-                    chart.Series["seriesLastYear"].Points.AddXY(0, ((float)coStatsLastYear.storeStats[i].CarCount / coStats.DaysInMo) * coStats.DaysFinishedInMo);
+                    chart.Series["seriesLastYear"].Points.AddXY(0, (coStatsLastYear.storeStats[i].CarCount / coStats.DaysInMo) * coStats.DaysFinishedInMo);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
                     // The goal is prorated the same way as last year. With DaysInMo at zero, the
                     // float division gives infinity or NaN rather than throwing.
@@ -354,7 +354,7 @@ namespace rw.dll
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].CarCount);
                     // The goal is recomputed here with the same arithmetic as line 289, so the
                     // colour matches the plotted goal bar. Keep the two expressions in step.
-                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor((float)coStats.storeStats[i].CarCount, (float)goals[i].CarCount / (float)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
+                    chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[i].CarCount, (float)goals[i].CarCount / (float)coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].AxisLabel = Properties.Resources.sNum + coStats.storeStats[i].co.CompanyID;
                 }
             }

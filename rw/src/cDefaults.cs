@@ -180,7 +180,7 @@ public class cDefaults {
 			ds.Tables[DB_TABLE].Rows[i]["SuppTerms"] = def.Terms;
 			// The Web argument is stored here, not def.Web, so the saved flag shows how the call
 			// was made rather than what was loaded.
-			ds.Tables[DB_TABLE].Rows[i]["Web"] = (bool)Web;
+			ds.Tables[DB_TABLE].Rows[i]["Web"] = Web;
 			ds.Tables[DB_TABLE].Rows[i]["Updated"] = sr.EmptyToDBNull(def.Updated);
 		}
 	}

@@ -745,7 +745,7 @@ namespace rw.dll
 						{
 							pub.fStatus.pbCurrent.Value = count;
 							pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * (float)100).ToString("0") + "%";
+							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 							System.Windows.Forms.Application.DoEvents();
 							System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						}
@@ -959,21 +959,21 @@ namespace rw.dll
 						rdrROLine = null;
 						if (splitAdded)
 						{
-							arrSplit[arrSplit.Length - 1].LaborGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.LaborC, arrSplit[arrSplit.Length - 1].roList.LaborR);
-							arrSplit[arrSplit.Length - 1].PartGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.PartsC, arrSplit[arrSplit.Length - 1].roList.PartsR);
-							arrSplit[arrSplit.Length - 1].TireGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.TiresC, arrSplit[arrSplit.Length - 1].roList.TiresR);
-							arrSplit[arrSplit.Length - 1].TotalGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.Cost, arrSplit[arrSplit.Length - 1].roList.Subtotal);
+							arrSplit[arrSplit.Length - 1].LaborGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.LaborC, arrSplit[arrSplit.Length - 1].roList.LaborR);
+							arrSplit[arrSplit.Length - 1].PartGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.PartsC, arrSplit[arrSplit.Length - 1].roList.PartsR);
+							arrSplit[arrSplit.Length - 1].TireGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.TiresC, arrSplit[arrSplit.Length - 1].roList.TiresR);
+							arrSplit[arrSplit.Length - 1].TotalGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.Cost, arrSplit[arrSplit.Length - 1].roList.Subtotal);
 						}
-						arrRO[Count].LaborGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.LaborC, arrRO[Count].roList.LaborR);
-						arrRO[Count].PartGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.PartsC, arrRO[Count].roList.PartsR);
-						arrRO[Count].TireGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.TiresC, arrRO[Count].roList.TiresR);
-						arrRO[Count].TotalGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.Cost, (arrRO[Count].roList.Subtotal - arrRO[Count].roList.discount.DiscountDollarTotal));
+						arrRO[Count].LaborGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.LaborC, arrRO[Count].roList.LaborR);
+						arrRO[Count].PartGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.PartsC, arrRO[Count].roList.PartsR);
+						arrRO[Count].TireGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.TiresC, arrRO[Count].roList.TiresR);
+						arrRO[Count].TotalGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.Cost, (arrRO[Count].roList.Subtotal - arrRO[Count].roList.discount.DiscountDollarTotal));
 						Count++;
 						if (!Web)
 						{
 							pub.fStatus.pbCurrent.Value = Count;
 							pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * (float)100).ToString("0") + "%";
+							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 							System.Windows.Forms.Application.DoEvents();
 							System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						}
@@ -1088,7 +1088,7 @@ namespace rw.dll
 						{
 							pub.fStatus.pbCurrent.Value = count;
 							pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * (float)100).ToString("0") + "%";
+							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 							System.Windows.Forms.Application.DoEvents();
 							System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						}
@@ -1642,7 +1642,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			if (payrollRpt.Tech)
@@ -1656,7 +1656,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			if (payrollRpt.TC)
@@ -1670,7 +1670,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			if (payrollRpt.Salary)
@@ -1684,7 +1684,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			pub.fStatus.Close();
@@ -1829,13 +1829,13 @@ namespace rw.dll
 					{
 						servWriRpt.servWri[e].TotalCommSales = TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal;
 						servWriRpt.servWri[e].CommRetail = (TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal) * ((decimal)servWri[e].emp.CommInv / 100);
-                        servWriRpt.servWri[e].TotalPayrollDollars = (decimal)servWri[e].SpiffDollar + ((TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal) * ((decimal)servWri[e].emp.CommInv / 100));
+                        servWriRpt.servWri[e].TotalPayrollDollars = servWri[e].SpiffDollar + ((TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal) * ((decimal)servWri[e].emp.CommInv / 100));
 					}
 					else
 					{
 						servWriRpt.servWri[e].TotalCommSales = TotalCommSales;
 						servWriRpt.servWri[e].CommRetail = TotalCommSales * ((decimal)servWri[e].emp.CommInv / 100);
-                        servWriRpt.servWri[e].TotalPayrollDollars = (decimal)servWri[e].SpiffDollar + (TotalCommSales * (decimal)servWri[e].emp.CommInv / 100);
+                        servWriRpt.servWri[e].TotalPayrollDollars = servWri[e].SpiffDollar + (TotalCommSales * (decimal)servWri[e].emp.CommInv / 100);
 					}
                     servWriRpt.empTotals[servWriRpt.empTotals.Length - 1].CommSalesEmp += pub.sr.Round2(servWriRpt.servWri[e].TotalCommSales);
                     servWriRpt.empTotals[servWriRpt.empTotals.Length - 1].CommEmp += pub.sr.Round2(servWriRpt.servWri[e].CommRetail);

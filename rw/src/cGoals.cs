@@ -77,7 +77,7 @@ namespace rw.dll{
 			goals.MiscPartsPercent=((float)(System.Convert.ToDecimal(dr["MiscPartsPercent"])));
 			goals.DiscountPercent=((float)(System.Convert.ToDecimal(dr["DiscountPercent"])));
 			goals.Web=System.Convert.ToBoolean(dr["Web"]);
-			goals.Updated=((string)dr["Updated"].ToString());
+			goals.Updated=dr["Updated"].ToString();
 		}
 
 		private void PopMonthlyGoalsDataSet(

@@ -15,7 +15,7 @@ namespace rw.dll
 			public cRO.RODetail roDet;
 		}
 
-		private string LogPath = (string)null;
+		private string LogPath = null;
 
 		/// <summary>
 		/// Returns true only when the XML file was written. On failure, err holds the message on

@@ -413,7 +413,7 @@ namespace rw.dll
 			}
 			catch (Exception ex)
 			{
-				pub.sr.TrapError(ex, CID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, (string)null, true, ref err);
+				pub.sr.TrapError(ex, CID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, true, ref err);
 			}
 			finally
 			{
@@ -1936,7 +1936,7 @@ namespace rw.dll
 											part.stat[0].Stocked = inv.order[i].Stocked;
 										}
 										pub.cPart.UpdatePartSuppHx(ref part, inv.order[i]);
-										pub.cPart.SavePart(CID, CompanyID, ref part, false, (cCompany.Company[])null, UseMargins, cnn, Web, ref err);
+										pub.cPart.SavePart(CID, CompanyID, ref part, false, null, UseMargins, cnn, Web, ref err);
 									}
 									break;
 								case 4:
@@ -1984,7 +1984,7 @@ namespace rw.dll
 											fluid.stat[0].Stocked = inv.order[i].Stocked;
 										}
 										pub.cFluid.UpdateFluidSuppHx(ref fluid, inv.order[i]);
-										pub.cFluid.SaveFluid(CID, CompanyID, ref fluid, false, (cCompany.Company[])null, UseMargins, cnn, Web, ref err);
+										pub.cFluid.SaveFluid(CID, CompanyID, ref fluid, false, null, UseMargins, cnn, Web, ref err);
 									}
 									break;
 								case 6:
@@ -2034,7 +2034,7 @@ namespace rw.dll
 											tire.stat[0].Stocked = inv.order[i].Stocked;
 										}
 										pub.cTire.UpdateTireSuppHx(ref tire, inv.order[i]);
-										pub.cTire.SaveTire(CID, CompanyID, ref tire, false, (cCompany.Company[])null, UseMargins, cnn, Web, ref err);
+										pub.cTire.SaveTire(CID, CompanyID, ref tire, false, null, UseMargins, cnn, Web, ref err);
 									}
 									break;
 							}

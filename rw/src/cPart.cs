@@ -1392,11 +1392,11 @@ namespace rw.dll
                     while (dr.Read())
                     {
                         GetPartStatDataSet(ref stat[RecCount], dr);
-                        stat[RecCount].Level1MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level1, UseMargins);
-                        stat[RecCount].Level2MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level2, UseMargins);
-                        stat[RecCount].Level3MU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level3, UseMargins);
-                        stat[RecCount].RetailMU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Retail, UseMargins);
-                        stat[RecCount].ListMU = (float)pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].List, UseMargins);
+                        stat[RecCount].Level1MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level1, UseMargins);
+                        stat[RecCount].Level2MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level2, UseMargins);
+                        stat[RecCount].Level3MU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Level3, UseMargins);
+                        stat[RecCount].RetailMU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].Retail, UseMargins);
+                        stat[RecCount].ListMU = pub.cRW.CalcMarkup(stat[RecCount].Cost, stat[RecCount].List, UseMargins);
                         RecCount++;
                     }
                     dr.Close();

@@ -424,9 +424,9 @@ namespace rw.dll
             }
 
             //AR
-            var ar = (decimal) (PartsR + LaborR + SubletR + FluidsR + MiscPartsR + HazWasteR + Var1R + Var2R +
+            var ar = PartsR + LaborR + SubletR + FluidsR + MiscPartsR + HazWasteR + Var1R + Var2R +
                               Var3R + Var4R + Var5R + TiresR + RdHazR + StDispR + DispFeeR + FETR + TireVarR - Discount +
-                              SalesTax);
+                              SalesTax;
 
             if (ar != 0)
             {

@@ -35,16 +35,16 @@ namespace rw.dll
 
                 // The deposit account is the payment method's own account number, converted by
                 // ParseAcctNo into the form the configured software expects.
-                addReqPayment.DepositToAccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)pay.payMethod.AcctNo) );
+                addReqPayment.DepositToAccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, pay.payMethod.AcctNo) );
 
-                addReqPayment.PaymentMethodRef.FullName.SetValue((string)pay.payMethod.Title);
+                addReqPayment.PaymentMethodRef.FullName.SetValue(pay.payMethod.Title);
                 // A payment method with its own offset account overrides the shop-wide receivables
                 // account. Both null and empty mean that no override is set.
                 if ((pay.payMethod.AcctNoOffset != null) && (pay.payMethod.AcctNoOffset != "")) {
-                    addReqPayment.ARAccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)pay.payMethod.AcctNoOffset) );
+                    addReqPayment.ARAccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, pay.payMethod.AcctNoOffset) );
                 }
                 else {
-                    addReqPayment.ARAccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)acctExpSet.acct.AR) );
+                    addReqPayment.ARAccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.AR) );
                 }
 
                 addReqPayment.CustomerRef.FullName.SetValue(rw.dll.pub.cCust.GetCustString(pay.cust, acctExpSet.FirstLast) );
@@ -219,7 +219,7 @@ namespace rw.dll
                     for (int i = 0; i <= (acctExportValues.payMethods.Length - 1); i++) {
 
                         var Expenses = JournalAdd.ORJournalLineList.Append().JournalDebitLine;
-                        Expenses.AccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)acctExportValues.payMethods[i].payMethod.AcctNo)
+                        Expenses.AccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExportValues.payMethods[i].payMethod.AcctNo)
                             );
                         Expenses.Amount.SetValue(Convert.ToDouble(acctExportValues.payMethods[i].Amount.ToString("f")));
                         Expenses.Memo.SetValue(rw.dll.Properties.Resources.sRW + " " + acctExportValues.payMethods[i].payMethod.Title + " " + rw.dll.pub.sr.FormatDate2(acctExportValues.Date)
@@ -237,7 +237,7 @@ namespace rw.dll
                     if ((lCount != 0)) {
                         // Add Income amt
                         var Income = JournalAdd.ORJournalLineList.Append().JournalCreditLine;
-                        Income.AccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)acctExpSet.acct.ARJournal));
+                        Income.AccountRef.FullName.SetValue(rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.ARJournal));
                         // The total is rounded again to two decimals, so that any float drift from
                         // the additions does not show in the amount.
                         Income.Amount.SetValue(Convert.ToDouble(ARAccTotal.ToString("f")));
@@ -324,7 +324,7 @@ namespace rw.dll
                         detail.PostingType = Intuit.Ipp.Data.PostingTypeEnum.Debit;
                         // The account number is first converted by ParseAcctNo for the configured
                         // software and then mapped to the online account ID.
-                        detail.AccountRef = new Intuit.Ipp.Data.ReferenceType() { Value = GetAccountID(accts, rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)acctExportValues.payMethods[i].payMethod.AcctNo)).ToString() };
+                        detail.AccountRef = new Intuit.Ipp.Data.ReferenceType() { Value = GetAccountID(accts, rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExportValues.payMethods[i].payMethod.AcctNo)).ToString() };
                         Expenses.AnyIntuitObject = detail;
 
                         newJournal.Line[lCount] = Expenses;
@@ -348,7 +348,7 @@ namespace rw.dll
                         var Detail2 = new Intuit.Ipp.Data.JournalEntryLineDetail();
                         Detail2.PostingTypeSpecified = true;
                         Detail2.PostingType = Intuit.Ipp.Data.PostingTypeEnum.Credit;
-                        Detail2.AccountRef = new Intuit.Ipp.Data.ReferenceType() { Value = GetAccountID(accts, rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, (string)acctExpSet.acct.ARJournal)).ToString() };
+                        Detail2.AccountRef = new Intuit.Ipp.Data.ReferenceType() { Value = GetAccountID(accts, rw.dll.pub.cAcctExport.ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.ARJournal)).ToString() };
                         Income.AnyIntuitObject = Detail2;
 
                         newJournal.Line[lCount] = Income;
@@ -655,96 +655,96 @@ namespace rw.dll
             try {
                 // The display name follows the first-last or last-first choice, and the same text
                 // is reused as the first line of the address.
-                custAdd.Name.SetValue((string)TrimData(rw.dll.pub.cCust.GetCustString(cust, FirstLast), (41)));
+                custAdd.Name.SetValue(TrimData(rw.dll.pub.cCust.GetCustString(cust, FirstLast), 41));
                 if ((cust.First != "")) {
-                    custAdd.FirstName.SetValue((string)TrimData(cust.First, (25)));
+                    custAdd.FirstName.SetValue(TrimData(cust.First, 25));
                 }
                 if ((cust.Mid != "")) {
-                    custAdd.MiddleName.SetValue((string)TrimData(cust.Mid, (5)));
+                    custAdd.MiddleName.SetValue(TrimData(cust.Mid, 5));
                 }
                 if ((cust.Last != "")) {
-                    custAdd.LastName.SetValue((string)TrimData(cust.Last, (25)));
+                    custAdd.LastName.SetValue(TrimData(cust.Last, 25));
                 }
                 if ((cust.Co != "")) {
-                    custAdd.CompanyName.SetValue((string)TrimData(cust.Co, (41)));
+                    custAdd.CompanyName.SetValue(TrimData(cust.Co, 41));
                 }
 
-                custAdd.BillAddress.Addr1.SetValue((string)TrimData((string)rw.dll.pub.cCust.GetCustString(cust, FirstLast), (41)));
+                custAdd.BillAddress.Addr1.SetValue(TrimData(rw.dll.pub.cCust.GetCustString(cust, FirstLast), 41));
                 if ((cust.Add1 != "")) {
-                    custAdd.BillAddress.Addr2.SetValue((string)TrimData(cust.Add1, (41)));
+                    custAdd.BillAddress.Addr2.SetValue(TrimData(cust.Add1, 41));
                 }
                 if ((cust.Add2 != "")) {
-                    custAdd.BillAddress.Addr3.SetValue((string)TrimData(cust.Add2, (41)));
+                    custAdd.BillAddress.Addr3.SetValue(TrimData(cust.Add2, 41));
                 }
 
                 if ((cust.City != "")) {
-                    custAdd.BillAddress.City.SetValue((string)TrimData(cust.City, (31)));
+                    custAdd.BillAddress.City.SetValue(TrimData(cust.City, 31));
                 }
 
                 if ((cust.State != "")) {
-                    custAdd.BillAddress.State.SetValue((string)TrimData(cust.State, (21)));
+                    custAdd.BillAddress.State.SetValue(TrimData(cust.State, 21));
                 }
 
                 if ((cust.Zip != "")) {
-                    custAdd.BillAddress.PostalCode.SetValue((string)TrimData(cust.Zip, (13)));
+                    custAdd.BillAddress.PostalCode.SetValue(TrimData(cust.Zip, 13));
                 }
 
                 if ((cust.Country != "")) {
-                    custAdd.BillAddress.Country.SetValue((string)TrimData(cust.Country, (29)));
+                    custAdd.BillAddress.Country.SetValue(TrimData(cust.Country, 29));
                 }
 
                 // When shipping is the same as billing, the billing fields are copied into the
                 // shipping address under the same length limits.
                 if (cust.ShipSameAs) {
-                    custAdd.ShipAddress.Addr1.SetValue((string)TrimData((string)rw.dll.pub.cCust.GetCustString(cust, FirstLast), (41)));
+                    custAdd.ShipAddress.Addr1.SetValue(TrimData(rw.dll.pub.cCust.GetCustString(cust, FirstLast), 41));
                     if ((cust.Add1 != "")) {
-                        custAdd.ShipAddress.Addr2.SetValue((string)TrimData(cust.Add1, (41)));
+                        custAdd.ShipAddress.Addr2.SetValue(TrimData(cust.Add1, 41));
                     }
                     if ((cust.Add2 != "")) {
-                        custAdd.ShipAddress.Addr3.SetValue((string)TrimData(cust.Add2, (41)));
+                        custAdd.ShipAddress.Addr3.SetValue(TrimData(cust.Add2, 41));
                     }
                     if ((cust.City != "")) {
-                        custAdd.ShipAddress.City.SetValue((string)TrimData(cust.City, (31)));
+                        custAdd.ShipAddress.City.SetValue(TrimData(cust.City, 31));
                     }
 
                     if ((cust.State != "")) {
-                        custAdd.ShipAddress.State.SetValue((string)TrimData(cust.State, (21)));
+                        custAdd.ShipAddress.State.SetValue(TrimData(cust.State, 21));
                     }
 
                     if ((cust.Zip != "")) {
-                        custAdd.ShipAddress.PostalCode.SetValue((string)TrimData(cust.Zip, (13)));
+                        custAdd.ShipAddress.PostalCode.SetValue(TrimData(cust.Zip, 13));
                     }
 
                     if ((cust.Country != "")) {
-                        custAdd.ShipAddress.Country.SetValue((string)TrimData(cust.Country, (29)));
+                        custAdd.ShipAddress.Country.SetValue(TrimData(cust.Country, 29));
                     }
                 }
 
                 else {
                     // Otherwise the separate shipping fields are used, with the ship name placed
                     // in the first address line.
-                    custAdd.ShipAddress.Addr1.SetValue((string)TrimData(cust.ShipName, (41)));
+                    custAdd.ShipAddress.Addr1.SetValue(TrimData(cust.ShipName, 41));
                     if ((cust.ShipAdd1 != "")) {
-                        custAdd.ShipAddress.Addr2.SetValue((string)TrimData(cust.ShipAdd1, (41)));
+                        custAdd.ShipAddress.Addr2.SetValue(TrimData(cust.ShipAdd1, 41));
                     }
                     if ((cust.ShipAdd2 != "")) {
-                        custAdd.ShipAddress.Addr3.SetValue((string)TrimData(cust.ShipAdd2, (41)));
+                        custAdd.ShipAddress.Addr3.SetValue(TrimData(cust.ShipAdd2, 41));
                     }
 
                     if ((cust.ShipCity != "")) {
-                        custAdd.ShipAddress.City.SetValue((string)TrimData(cust.ShipCity, (31)));
+                        custAdd.ShipAddress.City.SetValue(TrimData(cust.ShipCity, 31));
                     }
 
                     if ((cust.ShipState != "")) {
-                        custAdd.ShipAddress.State.SetValue((string)TrimData(cust.ShipState, (21)));
+                        custAdd.ShipAddress.State.SetValue(TrimData(cust.ShipState, 21));
                     }
 
                     if ((cust.ShipZip != "")) {
-                        custAdd.ShipAddress.PostalCode.SetValue((string)TrimData(cust.ShipZip, (13)));
+                        custAdd.ShipAddress.PostalCode.SetValue(TrimData(cust.ShipZip, 13));
                     }
 
                     if ((cust.ShipCountry != "")) {
-                        custAdd.ShipAddress.Country.SetValue((string)TrimData(cust.ShipCountry, (29)));
+                        custAdd.ShipAddress.Country.SetValue(TrimData(cust.ShipCountry, 29));
                     }
 
                 }
@@ -755,19 +755,19 @@ namespace rw.dll
                 // it is non-empty.
                 GetQBCustPhone(cust, ref phone, ref phone2);
                 if ((phone != "")) {
-                    custAdd.Phone.SetValue((string)TrimData(phone, (21)));
+                    custAdd.Phone.SetValue(TrimData(phone, 21));
                 }
                 if ((phone2 != "")) {
-                    custAdd.AltPhone.SetValue((string)TrimData(phone2, (21)));
+                    custAdd.AltPhone.SetValue(TrimData(phone2, 21));
                 }
 
                 if ((cust.Notes != "")) {
-                    custAdd.Notes.SetValue((string)TrimData(cust.Notes, (255)));
+                    custAdd.Notes.SetValue(TrimData(cust.Notes, 255));
                 }
 
                 custAdd.IsActive.SetValue(cust.Active);
                 if ((cust.Email != "")) {
-                    custAdd.Email.SetValue((string)TrimData(cust.Email, (255)));
+                    custAdd.Email.SetValue(TrimData(cust.Email, 255));
                 }
 
 

@@ -402,11 +402,11 @@ namespace rw.dll
                     // Receivable credit is the sum of every revenue and fee amount plus tax, minus
                     // the discount. Example: parts 100.00, labor 50.00, tax 12.00, discount 10.00
                     // gives 152.00. The sum stays decimal, so large totals keep their cents.
-                    decimal amountValue = (decimal)(acctExportValues.PartsR + acctExportValues.LaborR + acctExportValues.SubletR + acctExportValues.FluidsR 
+                    decimal amountValue = acctExportValues.PartsR + acctExportValues.LaborR + acctExportValues.SubletR + acctExportValues.FluidsR
                         + acctExportValues.MiscPartsR + acctExportValues.HazWasteR + acctExportValues.Var1R + acctExportValues.Var2R + acctExportValues.Var3R
                         + acctExportValues.Var4R + acctExportValues.Var5R
                         + acctExportValues.TiresR + acctExportValues.RdHazR + acctExportValues.StDispR + acctExportValues.DispFeeR + acctExportValues.FETR
-                        + acctExportValues.TireVarR - acctExportValues.Discount + acctExportValues.SalesTax);
+                        + acctExportValues.TireVarR - acctExportValues.Discount + acctExportValues.SalesTax;
 
                     // Zero-total guard: when every amount is zero or the revenue, tax and discount
                     // amounts cancel out, no credit line is built and the last array slot stays

@@ -1358,7 +1358,7 @@ namespace rw.dll
 
                         // Online entity IDs are strings. Convert.ToInt32 throws on a non-numeric
                         // or out-of-range ID, and the catch then logs the error and returns false.
-                        accts[accts.Length - 1].ID = Convert.ToInt32(((IntuitEntity)accountList[i]).Id);
+                        accts[accts.Length - 1].ID = Convert.ToInt32(accountList[i].Id);
                         accts[accts.Length - 1].Title = accountList[i].Name;
                     }
                 }

@@ -194,7 +194,7 @@ namespace rw.dll
                 // debit, or the entry will not balance; every category credited above must also
                 // appear here. Example: parts 100, labor 50, tax 12, discount 10 gives a debit of
                 // 152.
-                decimal Total = (decimal)(acctExportValues.PartsR + acctExportValues.LaborR + acctExportValues.SubletR + acctExportValues.FluidsR + acctExportValues.MiscPartsR + acctExportValues.HazWasteR + acctExportValues.Var1R + acctExportValues.Var2R + acctExportValues.Var3R + acctExportValues.Var4R + acctExportValues.Var5R + acctExportValues.TiresR + acctExportValues.RdHazR + acctExportValues.StDispR + acctExportValues.DispFeeR + acctExportValues.FETR + acctExportValues.TireVarR - acctExportValues.Discount + acctExportValues.SalesTax);
+                decimal Total = acctExportValues.PartsR + acctExportValues.LaborR + acctExportValues.SubletR + acctExportValues.FluidsR + acctExportValues.MiscPartsR + acctExportValues.HazWasteR + acctExportValues.Var1R + acctExportValues.Var2R + acctExportValues.Var3R + acctExportValues.Var4R + acctExportValues.Var5R + acctExportValues.TiresR + acctExportValues.RdHazR + acctExportValues.StDispR + acctExportValues.DispFeeR + acctExportValues.FETR + acctExportValues.TireVarR - acctExportValues.Discount + acctExportValues.SalesTax;
 
 
                 // When every amount nets to zero, a journal entry still needs at least one debit
