@@ -415,9 +415,7 @@ namespace rw.dll
 		#endregion
 		public string GetNextDepNo()
 		{
-			string FinalDepNo;
-			FinalDepNo = null;
-			return FinalDepNo;
+			return null;
 		}
 
 

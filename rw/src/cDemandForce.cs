@@ -1140,8 +1140,7 @@ namespace rw.dll
             // -5 hours gives -500, which prints as "-05:00". A half-hour zone such as 5.5 gives 550
             // and prints "+05:50", not "+05:30". Because the difference comes from the current
             // clock, daylight saving time is included in the result.
-            string s = (tsVal.TotalHours * 100).ToString("+00:00;-00:00");
-            return s; //I know this is horrible, but it's the only way to get the DST properly
+            return (tsVal.TotalHours * 100).ToString("+00:00;-00:00"); //I know this is horrible, but it's the only way to get the DST properly
         }
 
         #endregion XML Creation Methods

@@ -385,8 +385,7 @@ namespace rw.dll
         public Image ByteArrayToImage(byte[] ByteArray)
         {
             MemoryStream ms = new MemoryStream(ByteArray);
-            Image img = System.Drawing.Image.FromStream(ms);
-            return img;
+            return System.Drawing.Image.FromStream(ms);
         }
 
         /// <summary>
@@ -416,9 +415,7 @@ namespace rw.dll
         /// </summary>
         public string GetImageFileName(Imaging img)
         {
-            string strRetVal = null;
-            strRetVal = img.CID + "-" + img.CompanyID + "-" + img.ImagingID + ".png";
-            return strRetVal;
+            return img.CID + "-" + img.CompanyID + "-" + img.ImagingID + ".png";
         }
 
         /// <summary>

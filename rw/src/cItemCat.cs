@@ -193,8 +193,7 @@ namespace rw.dll {
   // Get Item Category SQL
   //-------------------------------
   private string GetItemCatSQL(int CID) {
-   string strSQL = "SELECT ItemCatID, Title, Locked FROM tbl_ItemCat WHERE CID = " + CID + " ORDER BY Title";
-   return strSQL;
+   return "SELECT ItemCatID, Title, Locked FROM tbl_ItemCat WHERE CID = " + CID + " ORDER BY Title";
   }// GetItemCatSQL
 
   //-----------------------------------

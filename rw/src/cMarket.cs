@@ -372,8 +372,7 @@ namespace rw.dll
 
             }
 
-            string sql = "SELECT MarketingID, Title, StartDate, EndDate, Cost, Active, Stores FROM tbl_Marketing " + where;
-            return sql;
+            return "SELECT MarketingID, Title, StartDate, EndDate, Cost, Active, Stores FROM tbl_Marketing " + where;
         }
 
 

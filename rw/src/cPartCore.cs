@@ -424,7 +424,6 @@ namespace rw.dll
 
 		private string GetPartCoreSQL(int CID, int CompanyID, int SupplierID, bool All, string Start, string End, bool AllLoc, bool hx, string SelCrit, OleDbConnection cnn)
 		{
-			string sql = null;
 			string where = null;
 			if (hx)
 			{
@@ -448,9 +447,7 @@ namespace rw.dll
 
 			where += " AND tblPartCore.CID = " + CID + " ";
 
-			sql = "SELECT PartCoreID, CompanyID, tblPartCore.SupplierID, Complete, RecDate, RetDate, Qty, PartNo, Description, Core, CoName FROM tblPartCore LEFT OUTER JOIN tblSupplier ON (tblPartCore.SupplierID = tblSupplier.SupplierID) AND (tblPartCore.CID = tblSupplier.CID) " + where;
-
-			return sql;
+			return "SELECT PartCoreID, CompanyID, tblPartCore.SupplierID, Complete, RecDate, RetDate, Qty, PartNo, Description, Core, CoName FROM tblPartCore LEFT OUTER JOIN tblSupplier ON (tblPartCore.SupplierID = tblSupplier.SupplierID) AND (tblPartCore.CID = tblSupplier.CID) " + where;
 		}
 
 		public void GetRetPartCoreReportSQL(int CID, int CompanyID, ref string where, ref string order, string Start, string End, bool StartsWith, string SelCrit, bool SelCrit1, bool SelCrit2, ref string desc, bool AllLoc, int[] AllLocCoIDs, OleDbConnection cnn, bool Web, ref string err)

@@ -368,8 +368,7 @@ namespace rw.dll
 			}
 
 			//Create the message set request object to hold our request
-			IMsgSetRequest requestMsgSet = sessionManager.CreateMsgSetRequest("US", majorVer, minorVer);
-			return requestMsgSet;
+			return sessionManager.CreateMsgSetRequest("US", majorVer, minorVer);
 		}
 		//=================================================================================================================
 		public void GetQBCustPhone( cCust.Customer cust, ref string s1, ref string s2)

@@ -386,8 +386,7 @@ namespace rw.dll
 		/// </summary>
 		private string GetServRemLaborSQL(int CID, int CompanyID, int VehicleID) 
 		{
-			string SQL = "SELECT ServRemLaborID, CompanyID, LaborID, Title, LSD, LSM, NSD, NSM FROM tblServRemLabor WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND VehicleID = " + VehicleID;
-			return SQL;
+			return "SELECT ServRemLaborID, CompanyID, LaborID, Title, LSD, LSM, NSD, NSM FROM tblServRemLabor WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND VehicleID = " + VehicleID;
 		}
 		
 		public bool PopServRemLaborDGV(int CID, int CompanyID, int VehicleID, ref DataSet ds, ref DataView dv, OleDbConnection cnn) 
