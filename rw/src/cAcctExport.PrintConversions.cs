@@ -376,21 +376,21 @@ namespace rw.dll
                 arrInvoices[OrigInvCount + NewRows] = inv[x];
 
                 decimal fluid = 0;
-                decimal lubes = 0;
+                decimal tires = 0;
                 decimal parts;
-                decimal tires;
+                decimal sublet;
                 decimal tax;
 
                 parts = 0;
                 fluid = 0;
-                lubes = 0;
                 tires = 0;
+                sublet = 0;
                 tax = 0;
 
                 bool bP = false;
                 bool bF = false;
-                bool bL = false;
                 bool bT = false;
+                bool bS = false;
 
                 // Copy the Invoice
                 //
@@ -425,16 +425,16 @@ namespace rw.dll
                                 bP = true;
                                 break;
                             case 3:
-                                tires += arrInvoices[OrigInvCount + NewRows].order[i].Cost;
-                                bT = true;
+                                sublet += arrInvoices[OrigInvCount + NewRows].order[i].Cost;
+                                bS = true;
                                 break;
                             case 4:
                                 fluid += (decimal)arrInvoices[OrigInvCount + NewRows].order[i].QtyRec * arrInvoices[OrigInvCount + NewRows].order[i].Cost;
                                 bF = true;
                                 break;
                             case 6:
-                                lubes += (decimal)arrInvoices[OrigInvCount + NewRows].order[i].QtyRec * arrInvoices[OrigInvCount + NewRows].order[i].Cost;
-                                bL = true;
+                                tires += (decimal)arrInvoices[OrigInvCount + NewRows].order[i].QtyRec * arrInvoices[OrigInvCount + NewRows].order[i].Cost;
+                                bT = true;
                                 break;
                         }
                     }
@@ -526,7 +526,7 @@ namespace rw.dll
                         }
                         NewRows++;
                     }
-                    if ( bL )
+                    if ( bT )
                     {
                         if ( arrInvoices == null ) arrInvoices = new cInvoice.SupplierInvoice[1];
                         else Array.Resize( ref arrInvoices, arrInvoices.Length + 1 );
@@ -535,7 +535,7 @@ namespace rw.dll
                         arrInvoices[OrigInvCount + NewRows + 1].InvDate = arrInvoices[OrigInvCount + NewRows].InvDate;
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].ROListID = arrInvoices[OrigInvCount + NewRows].order[0].ROListID;
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
-                        arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = lubes;
+                        arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = tires;
                         arrInvoices[OrigInvCount + NewRows + 1].Total = 0;
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = 6;
 
@@ -561,7 +561,7 @@ namespace rw.dll
                     }
                     // Worked example: an invoice with parts and tires and Tax 5 gives four rows:
                     // invoice, parts, charges 5, tires. That is three new rows.
-                    if ( bT )
+                    if ( bS )
                     {
                         if ( arrInvoices == null ) arrInvoices = new cInvoice.SupplierInvoice[1];
                         else Array.Resize( ref arrInvoices, arrInvoices.Length + 1 );
@@ -570,7 +570,7 @@ namespace rw.dll
                         arrInvoices[OrigInvCount + NewRows + 1].InvDate = arrInvoices[OrigInvCount + NewRows].InvDate;
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].ROListID = arrInvoices[OrigInvCount + NewRows].order[0].ROListID;
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
-                        arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = tires;
+                        arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = sublet;
                         arrInvoices[OrigInvCount + NewRows + 1].Total = 0;
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = 3;
 
