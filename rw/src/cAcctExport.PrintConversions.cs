@@ -420,19 +420,19 @@ namespace rw.dll
                     {
                         switch( arrInvoices[OrigInvCount + NewRows].order[i].ItemTypeID )
                         {
-                            case 2:
+                            case cPart.PartType:
                                 parts += (decimal)arrInvoices[OrigInvCount + NewRows].order[i].QtyRec * arrInvoices[OrigInvCount + NewRows].order[i].Cost;
                                 bP = true;
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 sublet += arrInvoices[OrigInvCount + NewRows].order[i].Cost;
                                 bS = true;
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 fluid += (decimal)arrInvoices[OrigInvCount + NewRows].order[i].QtyRec * arrInvoices[OrigInvCount + NewRows].order[i].Cost;
                                 bF = true;
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 tires += (decimal)arrInvoices[OrigInvCount + NewRows].order[i].QtyRec * arrInvoices[OrigInvCount + NewRows].order[i].Cost;
                                 bT = true;
                                 break;
@@ -458,7 +458,7 @@ namespace rw.dll
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                         arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = parts;
                         arrInvoices[OrigInvCount + NewRows + 1].Total = 0;
-                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = 2;
+                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = cPart.PartType;
 
                         // The charges row is skipped only when Other, Shipping and Tax are all
                         // zero and either Core is zero or a charges row was already added.
@@ -480,7 +480,7 @@ namespace rw.dll
                             arrInvoices[OrigInvCount + NewRows + 2].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                             arrInvoices[OrigInvCount + NewRows + 2].ItemTotal = ( arrInvoices[OrigInvCount + NewRows].Core + arrInvoices[OrigInvCount + NewRows].Other + arrInvoices[OrigInvCount + NewRows].Shipping + arrInvoices[OrigInvCount + NewRows].Tax );
                             arrInvoices[OrigInvCount + NewRows + 2].Total = 0;
-                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = 2;
+                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = cPart.PartType;
 
                             bAllocatedTaxes = true;
 
@@ -501,7 +501,7 @@ namespace rw.dll
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                         arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = fluid;
                         arrInvoices[OrigInvCount + NewRows + 1].Total = 0;
-                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = 4;
+                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = cFluid.FluidType;
 
                         // Same charges rule as for parts. This is tested against the row at
                         // OrigInvCount + NewRows, which has already moved past the original
@@ -518,7 +518,7 @@ namespace rw.dll
                             arrInvoices[OrigInvCount + NewRows + 2].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                             arrInvoices[OrigInvCount + NewRows + 2].ItemTotal = ( arrInvoices[OrigInvCount + NewRows].Core + arrInvoices[OrigInvCount + NewRows].Other + arrInvoices[OrigInvCount + NewRows].Shipping + arrInvoices[OrigInvCount + NewRows].Tax );
                             arrInvoices[OrigInvCount + NewRows + 2].Total = 0;
-                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = 4;
+                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = cFluid.FluidType;
 
                             bAllocatedTaxes = true;
 
@@ -537,7 +537,7 @@ namespace rw.dll
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                         arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = tires;
                         arrInvoices[OrigInvCount + NewRows + 1].Total = 0;
-                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = 6;
+                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = cTire.TireType;
 
                         if ( ( bAllocatedTaxes || arrInvoices[OrigInvCount + NewRows].Core == 0 ) && arrInvoices[OrigInvCount + NewRows].Other == 0 && arrInvoices[OrigInvCount + NewRows].Shipping == 0 && arrInvoices[OrigInvCount + NewRows].Tax == 0 ) {
                         }
@@ -551,7 +551,7 @@ namespace rw.dll
                             arrInvoices[OrigInvCount + NewRows + 2].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                             arrInvoices[OrigInvCount + NewRows + 2].ItemTotal = ( arrInvoices[OrigInvCount + NewRows].Core + arrInvoices[OrigInvCount + NewRows].Other + arrInvoices[OrigInvCount + NewRows].Shipping + arrInvoices[OrigInvCount + NewRows].Tax );
                             arrInvoices[OrigInvCount + NewRows + 2].Total = 0;
-                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = 6;
+                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = cTire.TireType;
 
                             bAllocatedTaxes = true;
 
@@ -572,7 +572,7 @@ namespace rw.dll
                         arrInvoices[OrigInvCount + NewRows + 1].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                         arrInvoices[OrigInvCount + NewRows + 1].ItemTotal = sublet;
                         arrInvoices[OrigInvCount + NewRows + 1].Total = 0;
-                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = 3;
+                        arrInvoices[OrigInvCount + NewRows + 1].order[0].ItemTypeID = cSublet.SubletType;
 
                         if ( ( bAllocatedTaxes || arrInvoices[OrigInvCount + NewRows].Core == 0 ) && arrInvoices[OrigInvCount + NewRows].Other == 0 && arrInvoices[OrigInvCount + NewRows].Shipping == 0 && arrInvoices[OrigInvCount + NewRows].Tax == 0 ) {
                         }
@@ -586,7 +586,7 @@ namespace rw.dll
                             arrInvoices[OrigInvCount + NewRows + 2].order[0].StockQty = arrInvoices[OrigInvCount + NewRows].order[0].StockQty;
                             arrInvoices[OrigInvCount + NewRows + 2].ItemTotal = ( arrInvoices[OrigInvCount + NewRows].Core + arrInvoices[OrigInvCount + NewRows].Other + arrInvoices[OrigInvCount + NewRows].Shipping + arrInvoices[OrigInvCount + NewRows].Tax );
                             arrInvoices[OrigInvCount + NewRows + 2].Total = 0;
-                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = 3;
+                            arrInvoices[OrigInvCount + NewRows + 2].order[0].ItemTypeID = cSublet.SubletType;
 
                             bAllocatedTaxes = true;
 
@@ -645,22 +645,22 @@ namespace rw.dll
                 {
                     switch( arrCredits[OrigCreditCount + NewRows].ItemTypeID )
                     {
-                        case 1:
+                        case cLabor.LaborType:
                             labor += arrCredits[OrigCreditCount + NewRows].Amount;
                             break;
-                        case 2:
+                        case cPart.PartType:
                             part += arrCredits[OrigCreditCount + NewRows].Amount;
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             sublet += arrCredits[OrigCreditCount + NewRows].Amount;
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             fluids += arrCredits[OrigCreditCount + NewRows].Amount;
                             break;
-                        case 5:
+                        case cMiscPart.MiscPartType:
                             misc += arrCredits[OrigCreditCount + NewRows].Amount;
                             break;
-                        case 6:
+                        case cTire.TireType:
                             tires += arrCredits[OrigCreditCount + NewRows].Amount;
                             break;
                     }
@@ -678,22 +678,22 @@ namespace rw.dll
                     // and type 4.
                     switch( arrCredits[OrigCreditCount + NewRows].ItemTypeID )
                     {
-                        case 1:
+                        case cLabor.LaborType:
                             arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = labor;
                             break;
-                        case 2:
+                        case cPart.PartType:
                             arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = part;
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = sublet;
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = fluids;
                             break;
-                        case 5:
+                        case cMiscPart.MiscPartType:
                             arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = misc;
                             break;
-                        case 6:
+                        case cTire.TireType:
                             arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = tires;
                             break;
                     }
@@ -714,19 +714,19 @@ namespace rw.dll
                     {
                         switch( arrCredits[OrigCreditCount + NewRows].order[j].ItemTypeID )
                         {
-                            case 2:
+                            case cPart.PartType:
                                 part += (decimal)arrCredits[OrigCreditCount + NewRows].order[j].QtyRec * arrCredits[OrigCreditCount + NewRows].order[j].Cost;
                                 bPart = true;
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 sublet += arrCredits[OrigCreditCount + NewRows].order[j].Cost;
                                 bSublet = true;
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 fluids += (decimal)arrCredits[OrigCreditCount + NewRows].order[j].QtyRec * arrCredits[OrigCreditCount + NewRows].order[j].Cost;
                                 bFluids = true;
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 tires += (decimal)arrCredits[OrigCreditCount + NewRows].order[j].QtyRec * arrCredits[OrigCreditCount + NewRows].order[j].Cost;
                                 bTires = true;
                                 break;
@@ -745,7 +745,7 @@ namespace rw.dll
                         arrCredits[OrigCreditCount + NewRows + 1].order[0].StockQty = arrCredits[OrigCreditCount + NewRows].order[0].StockQty;
                         arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = part;
                         arrCredits[OrigCreditCount + NewRows + 1].Amount = 0;
-                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = 2;
+                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = cPart.PartType;
                         NewRows++;
                     }
                     if ( bTires )
@@ -759,7 +759,7 @@ namespace rw.dll
                         arrCredits[OrigCreditCount + NewRows + 1].order[0].StockQty = arrCredits[OrigCreditCount + NewRows].order[0].StockQty;
                         arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = tires;
                         arrCredits[OrigCreditCount + NewRows + 1].Amount = 0;
-                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = 6;
+                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = cTire.TireType;
                         NewRows++;
                     }
                     if ( bSublet )
@@ -773,7 +773,7 @@ namespace rw.dll
                         arrCredits[OrigCreditCount + NewRows + 1].order[0].StockQty = arrCredits[OrigCreditCount + NewRows].order[0].StockQty;
                         arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = sublet;
                         arrCredits[OrigCreditCount + NewRows + 1].Amount = 0;
-                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = 3;
+                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = cSublet.SubletType;
                         NewRows++;
                     }
                     if ( bFluids )
@@ -786,7 +786,7 @@ namespace rw.dll
                         arrCredits[OrigCreditCount + NewRows + 1].order[0].StockQty = arrCredits[OrigCreditCount + NewRows].order[0].StockQty;
                         arrCredits[OrigCreditCount + NewRows + 1].ItemTotal = fluids;
                         arrCredits[OrigCreditCount + NewRows + 1].Amount = 0;
-                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = 4;
+                        arrCredits[OrigCreditCount + NewRows + 1].order[0].ItemTypeID = cFluid.FluidType;
                         NewRows++;
                     }
                 }
@@ -836,7 +836,7 @@ namespace rw.dll
                 {
                     switch( inv.order[z].ItemTypeID )
                     {
-                        case 2:
+                        case cPart.PartType:
                             ae.PartCount++;
                             // Part cost and core are each multiplied by quantity received and
                             // rounded separately before being added. Example: cost 10.005 and core
@@ -844,23 +844,23 @@ namespace rw.dll
                             ae.PartTotal += pub.sr.Round2( ( inv.order[z].Cost * (decimal)inv.order[z].QtyRec ) ); 
                             ae.PartTotal += pub.sr.Round2( ( inv.order[z].Core * (decimal)inv.order[z].QtyRec ) );
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             ae.SubletCount++;
                             // Sublet uses cost alone with no quantity. It is cut to two decimals
                             // by formatting with "f" and parsing back, which relies on the current
                             // culture for both steps.
                             ae.SubletTotal += Convert.ToDecimal( inv.order[z].Cost.ToString("f") );
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             ae.FluidCount++;
                             ae.FluidTotal += pub.sr.Round2( ( inv.order[z].Cost * (decimal)inv.order[z].QtyRec ) );
                             break;
-                        case 5:
+                        case cMiscPart.MiscPartType:
                             // Misc part lines found among the orders add to the count only.
                             // MPTotal is only set when the invoice has no orders.
                             ae.MPCount++;
                             break;
-                        case 6:
+                        case cTire.TireType:
                             ae.TireCount++;
                             ae.TireTotal += pub.sr.Round2( ( inv.order[z].Cost * (decimal)inv.order[z].QtyRec ) );
                             break;
@@ -898,27 +898,27 @@ namespace rw.dll
             {
                 switch( credit.ItemTypeID )
                 {
-                    case 1:
+                    case cLabor.LaborType:
                         ae.LaborCount = 1;
                         ae.LaborTotal = Convert.ToDecimal( credit.Amount );
                         break;
-                    case 2:
+                    case cPart.PartType:
                         ae.PartCount = 1;
                         ae.PartTotal = Convert.ToDecimal( credit.Amount );
                         break;
-                    case 3:
+                    case cSublet.SubletType:
                         ae.SubletCount = 1;
                         ae.SubletTotal = Convert.ToDecimal( credit.Amount );
                         break;
-                    case 4:
+                    case cFluid.FluidType:
                         ae.FluidCount = 1;
                         ae.FluidTotal = Convert.ToDecimal( credit.Amount );
                         break;
-                    case 5:
+                    case cMiscPart.MiscPartType:
                         ae.MPCount = 1;
                         ae.MPTotal = Convert.ToDecimal( credit.Amount );
                         break;
-                    case 6:
+                    case cTire.TireType:
                         ae.TireCount = 1;
                         ae.TireTotal = Convert.ToDecimal( credit.Amount );
                         break;
@@ -932,25 +932,25 @@ namespace rw.dll
                     {
                         // Labor and misc lines in the order array add to the counts only, with no
                         // total.
-                        case 1:
+                        case cLabor.LaborType:
                             ae.LaborCount++;
                             break;
-                        case 2:
+                        case cPart.PartType:
                             ae.PartCount++;
                             ae.PartTotal += pub.sr.Round2( ( credit.order[z].Cost * (decimal)credit.order[z].QtyRec ) );
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             ae.SubletCount++;
                             ae.SubletTotal += pub.sr.Round2( ( credit.order[z].Cost * (decimal)credit.order[z].QtyRec ) );
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             ae.FluidCount++;
                             ae.FluidTotal += pub.sr.Round2( ( credit.order[z].Cost * (decimal)credit.order[z].QtyRec ) );
                             break;
-                        case 5:
+                        case cMiscPart.MiscPartType:
                             ae.MPCount++;
                             break;
-                        case 6:
+                        case cTire.TireType:
                             ae.TireCount++;
                             // Tires are valued at Retail times quantity, while the other
                             // categories use Cost.

@@ -134,24 +134,24 @@ namespace rw.dll
                     {
                         switch (Supp[k].order[i].ItemTypeID)
                         {
-                            case 2:
+                            case cPart.PartType:
                                 // Each line is rounded to cents before it is added, so the
                                 // category total is the sum of the rounded line amounts. Example:
                                 // QtyRec 2 at Cost 10.50 adds 21.00 to PartsTotal.
                                 PartsTotal += pub.sr.Round2((decimal)Supp[k].order[i].QtyRec * Supp[k].order[i].Cost);
                                 hasRecordForPart = true;
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 // Sublet adds Cost alone, with no quantity factor, unlike parts,
                                 // fluids and tires.
                                 SubletTotal += Supp[k].order[i].Cost;
                                 hasRecordForSublet = true;
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 FluidsTotal += pub.sr.Round2((decimal)Supp[k].order[i].QtyRec * Supp[k].order[i].Cost);
                                 hasRecordForFluids = true;
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 TiresTotal += pub.sr.Round2((decimal)Supp[k].order[i].QtyRec * Supp[k].order[i].Cost);
                                 hasRecordForTires = true;
                                 break;
@@ -175,7 +175,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = PartsTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 2;
+                        Supp[k + 1].order[0].ItemTypeID = cPart.PartType;
 
                         // A second row can follow the category row. It carries Core + Other +
                         // Shipping + Tax as one amount under the same item type. Example: Core 10,
@@ -192,7 +192,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 2;
+                            Supp[k + 2].order[0].ItemTypeID = cPart.PartType;
                             miscSet = true;
                             k++;
                         }
@@ -216,7 +216,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = FluidsTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 4;
+                        Supp[k + 1].order[0].ItemTypeID = cFluid.FluidType;
 
                         if (((!miscSet) && Supp[k].Core != 0 || Supp[k].Other != 0 || Supp[k].Shipping != 0) || Supp[k].Tax != 0)
                         {
@@ -229,7 +229,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 4;
+                            Supp[k + 2].order[0].ItemTypeID = cFluid.FluidType;
                             miscSet = true;
                             k++;
                         }
@@ -253,7 +253,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = TiresTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 6;
+                        Supp[k + 1].order[0].ItemTypeID = cTire.TireType;
 
                         if (((!miscSet) && Supp[k].Core != 0 || Supp[k].Other != 0 || Supp[k].Shipping != 0) || Supp[k].Tax != 0)
                         {
@@ -266,7 +266,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 6;
+                            Supp[k + 2].order[0].ItemTypeID = cTire.TireType;
                             miscSet = true;
                             k++;
                         }
@@ -290,7 +290,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = SubletTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 3;
+                        Supp[k + 1].order[0].ItemTypeID = cSublet.SubletType;
 
                         if (((!miscSet) && Supp[k].Core != 0 || Supp[k].Other != 0 || Supp[k].Shipping != 0) || Supp[k].Tax != 0)
                         {
@@ -303,7 +303,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 3;
+                            Supp[k + 2].order[0].ItemTypeID = cSublet.SubletType;
                             miscSet = true;
                             k++;
                         }
@@ -339,19 +339,19 @@ namespace rw.dll
                         {
                             switch (Supp[i].order[0].ItemTypeID)
                             {
-                                case 2:
+                                case cPart.PartType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.PartsC);
                                     objectDesc = Properties.Resources.sParts;
                                     break;
-                                    case 3:
+                                    case cSublet.SubletType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.SubletC);
                                     objectDesc = Properties.Resources.sSublet;
                                     break;
-                                case 4:
+                                case cFluid.FluidType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.FluidsC);
                                     objectDesc = Properties.Resources.sFluids;
                                     break;
-                                case 6:
+                                case cTire.TireType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.TiresC);
                                     objectDesc = Properties.Resources.sTires;
                                     break;

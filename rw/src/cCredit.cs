@@ -614,16 +614,16 @@ namespace rw.dll
                     float Qty = pub.sr.Round3(credit.order[i].QtyRet);
                     switch (credit.order[i].ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             report.TotalCost += pub.sr.Round2(Cost * (decimal)Qty);
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             report.TotalCost += pub.sr.Round2(Cost);
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             report.TotalCost += pub.sr.Round2(Cost * (decimal)Qty);
                             break;
-                        case 6:
+                        case cTire.TireType:
                             report.TotalCost += pub.sr.Round2(Cost * (decimal)Qty);
                             break;
                     }

@@ -182,14 +182,14 @@ namespace rw.dll
             // The meaning of a column depends on the item type. For type 1, FromStock sets Fixed
             // and Qty becomes hours billed. For type 3, Desc2 is stored as LaborTitle. Every other
             // type keeps Desc2, Retail and Qty as they are.
-            if (roLine.ItemTypeID == 1)
+            if (roLine.ItemTypeID == cLabor.LaborType)
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Fixed = Convert.ToBoolean(dr["FromStock"]);
                 roLine.Rate = Convert.ToDecimal(dr["Retail"]);
                 roLine.HrsBilled = (float)Convert.ToDecimal(dr["Qty"]);
             }
-            else if (roLine.ItemTypeID == 3)
+            else if (roLine.ItemTypeID == cSublet.SubletType)
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Retail = Convert.ToDecimal(dr["Retail"]);
@@ -973,7 +973,7 @@ namespace rw.dll
 
             int type = 1;
 
-            if (tx.ItemTypeID == 1 || tx.ItemTypeID == 3)
+            if (tx.ItemTypeID == cLabor.LaborType || tx.ItemTypeID == cSublet.SubletType)
             {
                 type = 1;
             }
@@ -1357,7 +1357,7 @@ namespace rw.dll
                             // Lines that are not linked to a labor or tire parent become their own
                             // transaction only for item types 2, 3 and 4. Every other type is
                             // dropped.
-                            if (dfRO.roLine[i].ItemTypeID == 2 || dfRO.roLine[i].ItemTypeID == 3 || dfRO.roLine[i].ItemTypeID == 4)
+                            if (dfRO.roLine[i].ItemTypeID == cPart.PartType || dfRO.roLine[i].ItemTypeID == cSublet.SubletType || dfRO.roLine[i].ItemTypeID == cFluid.FluidType)
                             {
                                 if (theArray == null)
                                 {
@@ -1372,17 +1372,17 @@ namespace rw.dll
                                 theArray[theArray.Length - 1].ItemTypeID = dfRO.roLine[i].ItemTypeID;
                                 switch (dfRO.roLine[i].ItemTypeID)
                                 {
-                                    case 2:
+                                    case cPart.PartType:
                                         theArray[theArray.Length - 1].Total += (decimal)dfRO.roLine[i].Qty * dfRO.roLine[i].Retail;
                                         theArray[theArray.Length - 1].Desc += dfRO.roLine[i].Desc1 + " " + dfRO.roLine[i].Desc2 + "\r\n";
                                         break;
-                                    case 3:
+                                    case cSublet.SubletType:
                                         // Type 3 adds Retail alone, without Qty. That matches
                                         // GetDFROLineDataSet, which does not read Qty for type 3.
                                         theArray[theArray.Length - 1].Total += dfRO.roLine[i].Retail;
                                         theArray[theArray.Length - 1].Desc += dfRO.roLine[i].LaborTitle + "\r\n";
                                         break;
-                                    case 4:
+                                    case cFluid.FluidType:
                                         theArray[theArray.Length - 1].Total += (decimal)dfRO.roLine[i].Qty * dfRO.roLine[i].Retail;
                                         theArray[theArray.Length - 1].Desc += dfRO.roLine[i].Desc2 + "\r\n";
                                         break;

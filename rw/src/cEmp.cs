@@ -860,7 +860,7 @@ namespace rw.dll
 								decimal R = 0;
 								switch (Convert.ToInt32(rdrROLine["ItemTypeID"])) // ItemTypeID
 								{
-									case 1:
+									case cLabor.LaborType:
 										arrRO[Count].SplitL = true;
 										arrSplit[arrSplit.Length - 1].SplitL = true;
 										C = Convert.ToDecimal(rdrROLine["TechAmount1"]) * Convert.ToDecimal(rdrROLine["TechRate1"]) + Convert.ToDecimal(rdrROLine["TechAmount2"]) * Convert.ToDecimal(rdrROLine["TechRate2"]) +
@@ -878,7 +878,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.LaborC += C;
 										arrSplit[arrSplit.Length - 1].roList.LaborR += R;
 										break;
-									case 2:
+									case cPart.PartType:
 										arrRO[Count].SplitP = true;
 										arrSplit[arrSplit.Length - 1].SplitP = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]) * Convert.ToDecimal(rdrROLine["Qty"]);
@@ -888,7 +888,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.PartsC += C;
 										arrSplit[arrSplit.Length - 1].roList.PartsR += R;
 										break;
-									case 3:
+									case cSublet.SubletType:
 										arrRO[Count].SplitS = true;
 										arrSplit[arrSplit.Length - 1].SplitS = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]);
@@ -898,7 +898,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.SubletC += C;
 										arrSplit[arrSplit.Length - 1].roList.SubletR += R;
 										break;
-									case 4:
+									case cFluid.FluidType:
 										arrRO[Count].SplitF = true;
 										arrSplit[arrSplit.Length - 1].SplitF = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]) * Convert.ToDecimal(rdrROLine["Qty"]);
@@ -908,7 +908,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.FluidsC += C;
 										arrSplit[arrSplit.Length - 1].roList.FluidsR += R;
 										break;
-									case 6:
+									case cTire.TireType:
 										arrRO[Count].SplitT = true;
 										arrSplit[arrSplit.Length - 1].SplitT = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]) * Convert.ToDecimal(rdrROLine["Qty"]);
@@ -928,7 +928,7 @@ namespace rw.dll
 							{
 								switch (Convert.ToInt32(rdrROLine["ItemTypeID"])) // ItemTypeID
 								{
-									case 1:
+									case cLabor.LaborType:
 										arrRO[Count].LaborCount++;
 										arrRO[Count].SpiffDollar += Convert.ToDecimal(rdrROLine["CommSW"]);
 										if (((float)Convert.ToDecimal(rdrROLine["CommSW"]) != 0))
@@ -936,7 +936,7 @@ namespace rw.dll
 											arrRO[Count].SpiffCount++;
 										}
 										break;
-									case 2:
+									case cPart.PartType:
 										arrRO[Count].PartCount += (int)(1 * Convert.ToDecimal(rdrROLine["Qty"]));
 										arrRO[Count].SpiffDollar += Convert.ToDecimal(rdrROLine["CommSW"]) * Convert.ToDecimal(rdrROLine["Qty"]);
 										if (((float)Convert.ToDecimal(rdrROLine["CommSW"]) != 0))
@@ -944,7 +944,7 @@ namespace rw.dll
 											arrRO[Count].SpiffCount += (int)(1 * Convert.ToDecimal(rdrROLine["Qty"]));
 										}
 										break;
-									case 6:
+									case cTire.TireType:
 										arrRO[Count].TireCount += (int)(1 * Convert.ToDecimal(rdrROLine["Qty"]));
 										arrRO[Count].SpiffDollar += Convert.ToDecimal(rdrROLine["CommSW"]) * Convert.ToDecimal(rdrROLine["Qty"]);
 										if (((float)Convert.ToDecimal(rdrROLine["CommSW"]) != 0))
@@ -1940,7 +1940,7 @@ namespace rw.dll
 						techRpt.empTotals[techRpt.empTotals.Length - 1].EmpID = tech[e].emp.EmpID;
 						curEmp = tech[e].emp.EmpID;
 					}
-					if (ItemTypeID == 1)
+					if (ItemTypeID == cLabor.LaborType)
 					{
 						blnQty = false;
 						if (LaborCostCalcFrom == 0 && tech[e].Amount != 0 && tech[e].HrsBilled != 0 && tech[e].Amount != tech[e].HrsBilled)

@@ -373,22 +373,22 @@ namespace rw.dll{
 		public float GetGPFromItem(cGoals.MonthlyGoals goals, int ItemTypeID){
 			float GP=0;
 			switch(ItemTypeID){
-				case 1:		//labor
+				case cLabor.LaborType:
 					GP=goals.GPLabor;
 					break;
-				case 2:		//parts
+				case cPart.PartType:
 					GP=goals.GPParts;
 					break;
-				case 3:		//sublet
+				case cSublet.SubletType:
 					GP=goals.GPSublet;
 					break;
-				case 4:		//fluids
+				case cFluid.FluidType:
 					GP=goals.GPFluids;
 					break;
-				case 5:		//misc parts
+				case cMiscPart.MiscPartType:
 					GP=goals.GPMiscParts;
 					break;
-				case 6:		//tires
+				case cTire.TireType:
 					GP=goals.GPTires;
 					break;
 			}

@@ -557,19 +557,19 @@ namespace rw.dll
 
                     switch (inv.order[i].ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost * Convert.ToDecimal(OrderQty));
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail * Convert.ToDecimal(OrderQty));
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost);
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail);
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost * Convert.ToDecimal(OrderQty));
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail * Convert.ToDecimal(OrderQty));
                             break;
-                        case 6:
+                        case cTire.TireType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost * Convert.ToDecimal(OrderQty));
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail * Convert.ToDecimal(OrderQty));
                             break;

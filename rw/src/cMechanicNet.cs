@@ -712,7 +712,7 @@ namespace rw.dll
                         // columns in the same order and leaves the unused ones empty.
                         switch (arrMechNet[i].roDet.roLine[z].ItemTypeID)
                         {
-                            case 1:
+                            case cLabor.LaborType:
                                 el = x.CreateElement("ITEMTYPE");
                                 el.InnerText = Properties.Resources.sLabor;
                                 LineItem.AppendChild(el);
@@ -770,7 +770,7 @@ namespace rw.dll
                                 LineItem.AppendChild(el);
 
                                 break;
-                            case 2:
+                            case cPart.PartType:
                                 el = x.CreateElement("ITEMTYPE");
                                 el.InnerText = Properties.Resources.sPart;
                                 LineItem.AppendChild(el);
@@ -825,7 +825,7 @@ namespace rw.dll
                                 LineItem.AppendChild(el);
 
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 el = x.CreateElement("ITEMTYPE");
                                 el.InnerText = Properties.Resources.sSublet;
                                 LineItem.AppendChild(el);
@@ -877,7 +877,7 @@ namespace rw.dll
                                 LineItem.AppendChild(el);
 
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 el = x.CreateElement("ITEMTYPE");
                                 el.InnerText = Properties.Resources.sFluid;
                                 LineItem.AppendChild(el);
@@ -924,7 +924,7 @@ namespace rw.dll
                                 LineItem.AppendChild(el);
 
                                 break;
-                            case 5:
+                            case cMiscPart.MiscPartType:
                                 el = x.CreateElement("ITEMTYPE");
                                 el.InnerText = Properties.Resources.sMiscPart;
                                 LineItem.AppendChild(el);
@@ -970,7 +970,7 @@ namespace rw.dll
                                 LineItem.AppendChild(el);
 
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 el = x.CreateElement("ITEMTYPE");
                                 el.InnerText = Properties.Resources.sTire;
                                 LineItem.AppendChild(el);

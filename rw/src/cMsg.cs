@@ -574,19 +574,19 @@ namespace rw.dll
             {
                 switch (ItemTypeID)
                 {
-                    case 1:  // labor
+                    case cLabor.LaborType:
                         strCompleted = Resources.msgComplete;
                         break;
-                    case 2: // parts
+                    case cPart.PartType:
                         strCompleted = Resources.msgInstalled;
                         break;
-                    case 3: // sublines
+                    case cSublet.SubletType:
                         strCompleted = Resources.msgComplete;
                         break;
-                    case 4: // materials
+                    case cFluid.FluidType:
                         strCompleted = Resources.msgInstalled;
                         break;
-                    case 6: // external labor
+                    case cTire.TireType:
                         strCompleted = Resources.msgInstalled;
                         break;
                 }

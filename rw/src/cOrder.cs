@@ -953,16 +953,16 @@ namespace rw.dll
 
 			switch (order.ItemTypeID)
 			{
-				case 2:
+				case cPart.PartType:
 					Title = order.Desc1.ToUpper() + " / " + order.Desc2.ToUpper();
 					break;
-				case 3:
+				case cSublet.SubletType:
 					Title = order.Desc2.ToUpper();
 					break;
-				case 4:
+				case cFluid.FluidType:
 					Title = order.Desc2.ToUpper();
 					break;
-				case 6:
+				case cTire.TireType:
 					Title = order.Desc1.ToUpper() + " " + order.Desc2.ToUpper() + " " + order.Desc3.ToUpper();
 					break;
 			}
@@ -1101,7 +1101,7 @@ namespace rw.dll
 			order.CompanyID = CompanyID;
 			order.POID = po.POID;
 			order.supp = po.supp;
-			order.ItemTypeID = 4;
+			order.ItemTypeID = cFluid.FluidType;
 			order.ItemID = fluid.FluidID;
 			order.OrderDate = System.DateTime.Now.ToShortDateString();
 			order.DateNeeded = System.DateTime.Now.ToShortDateString();
@@ -1136,7 +1136,7 @@ namespace rw.dll
 			order.CompanyID = CompanyID;
 			order.POID = po.POID;
 			order.supp = po.supp;
-			order.ItemTypeID = 2;
+			order.ItemTypeID = cPart.PartType;
 			order.ItemID = part.PartID;
 			order.OrderDate = System.DateTime.Now.ToShortDateString();
 			order.DateNeeded = System.DateTime.Now.ToShortDateString();
@@ -1207,7 +1207,7 @@ namespace rw.dll
 				CompanyID = CompanyID,
 				POID = po.POID,
 				supp = po.supp,
-				ItemTypeID = 3,
+				ItemTypeID = cSublet.SubletType,
 				ItemID = sublet.SubletID,
 				OrderDate = System.DateTime.Now.ToShortDateString(),
 				DateNeeded = System.DateTime.Now.ToShortDateString(),
@@ -1227,7 +1227,7 @@ namespace rw.dll
 			order.CompanyID = CompanyID;
 			order.POID = po.POID;
 			order.supp = po.supp;
-			order.ItemTypeID = 6;
+			order.ItemTypeID = cTire.TireType;
 			order.ItemID = tire.TireID;
 			order.OrderDate = System.DateTime.Now.ToShortDateString();
 			order.DateNeeded = System.DateTime.Now.ToShortDateString();
@@ -1418,19 +1418,19 @@ namespace rw.dll
 			}
 			switch (order.ItemTypeID)
 			{
-				case 2:
+				case cPart.PartType:
 					if (order.ItemID != 0)
 					{
 						pub.cPart.UpdatePartQtyOnOrder(CID, CompanyID, order.ItemID, (int)(order.StockQty + order.CustQty), cnn, Web, ref err);
 					}
 					break;
-				case 4:
+				case cFluid.FluidType:
 					if (order.ItemID != 0)
 					{
 						pub.cFluid.UpdateFluidQtyOnOrder(CID, CompanyID, order.ItemID, (int)(order.StockQty + order.CustQty), cnn, Web, ref err);
 					}
 					break;
-				case 6:
+				case cTire.TireType:
 					if (order.ItemID != 0)
 					{
 						pub.cTire.UpdateTireQtyOnOrder(CID, CompanyID, order.ItemID, (int)(order.StockQty + order.CustQty), cnn, Web, ref err);
@@ -1458,7 +1458,7 @@ namespace rw.dll
 					roLine.order.supp = order.supp;
 					roLine.Notified = order.Notified;
 					roLine.StatusID = 2;
-					if (roLine.ItemTypeID == 2)
+					if (roLine.ItemTypeID == cPart.PartType)
 					{
 						if (roLine.PartCoreID != 0)
 						{
@@ -1742,7 +1742,7 @@ namespace rw.dll
 					{
 						switch (eOrder.arrEOrderLine[i].ItemTypeID)
 						{
-							case 1: // Labor
+							case cLabor.LaborType:
 								cLabor.Labor labor = pub.cLabor.ConvertEOrderItemToLabor(eOrder.arrEOrderLine[i]);
 
 								if (roList.ROListID != 0 || ROReviseID == -1)
@@ -1753,7 +1753,7 @@ namespace rw.dll
 									pub.cROLine.ChargeLabor(CID, CompanyID, labor, ref roList, ROReviseID, roTech, 0, ref ROLineID, default(cMarket.Marketing), roList.cust.PriceLevelID, 0, ML, tax, cnn, cnnHx, Web, ref err);
 								}
 								break;
-							case 2: // Part
+							case cPart.PartType:
 								cPart.Part part = pub.cPart.ConvertEOrderItemToPart(eOrder.arrEOrderLine[i]);
 
 								if (roList.ROListID == 0 && !(ROReviseID == -1))
@@ -1816,7 +1816,7 @@ namespace rw.dll
 									}
 								}
 								break;
-							case 4: // Fluid
+							case cFluid.FluidType:
 								if (pub.sr.IsNumeric(eOrder.arrEOrderLine[i].PartNo))
 								{
 									cFluid.Fluid fluid = pub.cFluid.GetFluid(CID, CompanyID, Convert.ToInt32(eOrder.arrEOrderLine[i].PartNo), false, cnn, Web, ref err);
@@ -1836,7 +1836,7 @@ namespace rw.dll
 									}
 								}
 								break;
-							case 6: // Tire
+							case cTire.TireType:
 								break;
 						}
 					}
@@ -1891,7 +1891,7 @@ namespace rw.dll
 							bool bExist = false;
 							switch (inv.order[i].ItemTypeID)
 							{
-								case 2:
+								case cPart.PartType:
 									cPart.Part part = new cPart.Part();
 									if (inv.order[i].ItemID != 0)
 									{
@@ -1939,7 +1939,7 @@ namespace rw.dll
 										pub.cPart.SavePart(CID, CompanyID, ref part, false, null, UseMargins, cnn, Web, ref err);
 									}
 									break;
-								case 4:
+								case cFluid.FluidType:
 									cFluid.Fluid fluid = new cFluid.Fluid();
 									if (inv.order[i].ItemID != 0)
 									{
@@ -1987,7 +1987,7 @@ namespace rw.dll
 										pub.cFluid.SaveFluid(CID, CompanyID, ref fluid, false, null, UseMargins, cnn, Web, ref err);
 									}
 									break;
-								case 6:
+								case cTire.TireType:
 									cTire.Tire tire = new cTire.Tire();
 									if (inv.order[i].ItemID != 0)
 									{
@@ -2046,7 +2046,7 @@ namespace rw.dll
 								roLine.order.InvNo = inv.InvNo;
 								switch (inv.order[i].ItemTypeID)
 								{
-									case 2:
+									case cPart.PartType:
 										roLine.Desc1 = inv.order[i].Desc1;
 										roLine.Cost = inv.order[i].Cost;
 										roLine.StatusID = 3;
@@ -2065,17 +2065,17 @@ namespace rw.dll
 											inv.order[i].PrintPartCore = true;
 										}
 										break;
-									case 3:
+									case cSublet.SubletType:
 										roLine.Cost = inv.order[i].Cost;
 										roLine.Complete = true;
 										roLine.StatusID = 3;
 										break;
-									case 4:
+									case cFluid.FluidType:
 										roLine.Desc1 = inv.order[i].Desc1;
 										roLine.Cost = inv.order[i].Cost;
 										roLine.StatusID = 3;
 										break;
-									case 6:
+									case cTire.TireType:
 										roLine.Desc1 = inv.order[i].Desc1;
 										roLine.Cost = inv.order[i].Cost;
 										roLine.StatusID = 3;

@@ -393,13 +393,13 @@ namespace rw.dll {
                 // Type 3 lines add one unit's cost and retail regardless of qty; types 2, 4 and 6
                 // multiply by qty, and any other type adds nothing to the totals.
                 switch (po.order[I].ItemTypeID){
-                   case 2: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost * (decimal)nQty);
+                   case cPart.PartType: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost * (decimal)nQty);
                       report.TotalRetail = report.TotalRetail + pub.sr.Round2(nRetail * (decimal)nQty); break;
-                   case 3: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost);
+                   case cSublet.SubletType: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost);
                       report.TotalRetail = report.TotalRetail + pub.sr.Round2(nRetail); break;
-                   case 4: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost * (decimal)nQty);
+                   case cFluid.FluidType: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost * (decimal)nQty);
                       report.TotalRetail = report.TotalRetail + pub.sr.Round2(nRetail * (decimal)nQty); break;
-                   case 6: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost * (decimal)nQty);
+                   case cTire.TireType: report.TotalCost = report.TotalCost + pub.sr.Round2(nCost * (decimal)nQty);
                       report.TotalRetail = report.TotalRetail + pub.sr.Round2(nRetail * (decimal)nQty); break;
                 }
                 // If the estimate is stock, then we don't need to fetch any cust or veh, just a service request (which will have zeroes)

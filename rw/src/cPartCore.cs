@@ -124,7 +124,7 @@ namespace rw.dll
 					ro.Desc1 = roLine.Desc1;
 					ro.Desc2 = roLine.Desc2;
 					ro.ROLineID = 0;
-					ro.ItemTypeID = 2;
+					ro.ItemTypeID = cPart.PartType;
 					ro.OGROLineID = roLine.ROLineID;
 					ro.PartCoreID = roLine.PartCoreID;
 					ro.StatusID = 6;
@@ -501,7 +501,7 @@ namespace rw.dll
 			//  Post amount of core to credits
 			credit.Amount = credit.Amount + ((decimal)core.roLine.Qty * core.roLine.Core);
 			credit.Comments += rw.dll.Properties.Resources.sCoreReturn + core.roLine.Desc1 + " / " + core.roLine.Desc2;
-			credit.ItemTypeID = 2;
+			credit.ItemTypeID = cPart.PartType;
 			credit.supp = core.roLine.order.supp;
 			credit.Created = core.RetDate;
 			credit.Updated = DateTime.Now.ToString();

@@ -176,7 +176,7 @@ namespace rw.dll
         	string SQL = null;
             switch(ItemTypeID)
             {
-                case 1:
+                case cLabor.LaborType:
                     SQL = "SELECT * FROM tblPartKitLabor WHERE CID = " + CID + " AND LaborID = " + ItemID;
                     break;
                 default:
@@ -440,7 +440,7 @@ namespace rw.dll
 		                }
                         pkp.CID         = CID;
 		                pkp.ItemID      = roLine[i].ItemID;
-		                pkp.ItemTypeID  = 4;
+		                pkp.ItemTypeID  = cFluid.FluidType;
 		                if (roLine[i].Retail != roLine[i].OGRetail)
 		                {
 		                	pkp.Retail = roLine[i].Retail;
@@ -519,7 +519,7 @@ namespace rw.dll
 		                }
                         pkp.CID             = CID;
 		                pkp.ItemID          = roLine[i].ItemID;
-		                pkp.ItemTypeID      = 5;
+		                pkp.ItemTypeID      = cMiscPart.MiscPartType;
 		                if (roLine[i].Retail != roLine[i].OGRetail)
 		                {
 		                	pkp.Retail = roLine[i].Retail;
@@ -559,7 +559,7 @@ namespace rw.dll
         {
             PartKitPart pkp = new PartKitPart();
             pkp.ItemID	= part.PartID;
-            pkp.ItemTypeID = 2;
+            pkp.ItemTypeID = cPart.PartType;
             pkp.pk		= pk;
             pkp.part	= part;
             pkp.Qty		= Qty;
@@ -574,7 +574,7 @@ namespace rw.dll
         {
             PartKitPart pkp = new PartKitPart();
             pkp.ItemID		= sublet.SubletID;
-            pkp.ItemTypeID	= 3;
+            pkp.ItemTypeID	= cSublet.SubletType;
             pkp.pk			= pk;
             pkp.sublet		= sublet;
             pkp.Updated     = DateTime.Now.ToString();
@@ -588,7 +588,7 @@ namespace rw.dll
         {
             PartKitPart pkp = new PartKitPart();
             pkp.ItemID	    = tire.TireID;
-            pkp.ItemTypeID	= 6;
+            pkp.ItemTypeID	= cTire.TireType;
             pkp.pk		    = pk;
             pkp.tire		= tire;
             pkp.Qty		    = Qty;
@@ -629,19 +629,19 @@ namespace rw.dll
                     this.GetPartKitPartDataSet(ref pkp, dr);
                     switch (pkp.ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             pkp.part = pub.cPart.GetPart(CID, CompanyID, pkp.ItemID, UseMargins, cnn, Web, ref err);
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             pkp.sublet = pub.cSublet.GetSublet(CID, CompanyID, pkp.ItemID, UseMargins, cnn, Web, ref err);
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             pkp.fluid = pub.cFluid.GetFluid(CID, CompanyID, pkp.ItemID, UseMargins, cnn, Web, ref err);
                             break;
-                        case 5:
+                        case cMiscPart.MiscPartType:
                             pkp.mp = pub.cMiscPart.GetMiscPart(CID, pkp.ItemID, UseMargins, cnn, Web, ref err);
                             break;
-                        case 6:
+                        case cTire.TireType:
                             pkp.tire = pub.cTire.GetTire(CID, CompanyID, pkp.ItemID, UseMargins, cnn, Web, ref err);
                             break;
                     }
@@ -688,7 +688,7 @@ namespace rw.dll
                         pkp[i].AddLine = true;
                         switch (pkp[i].ItemTypeID)
                         {
-                            case 2:
+                            case cPart.PartType:
                                 pkp[i].part = pub.cPart.GetPart (CID, CompanyID, pkp[i].ItemID, UseMargins, cnn, Web, ref err);
                                 if (ML == true)
                                 {	// Get stats
@@ -703,7 +703,7 @@ namespace rw.dll
                                     }
                                 }
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 pkp[i].sublet = pub.cSublet.GetSublet (CID, CompanyID, pkp[i].ItemID, UseMargins, cnn, Web, ref err);
                                 if (pkp[i].sublet.stat == null)
                                 {
@@ -715,7 +715,7 @@ namespace rw.dll
                                     }
                                 }
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 pkp[i].fluid = pub.cFluid.GetFluid (CID, CompanyID, pkp[i].ItemID, UseMargins, cnn, Web, ref err);
                                 if (pkp[i].fluid.stat == null)
                                 {
@@ -727,10 +727,10 @@ namespace rw.dll
                                     }
                                 }
                                 break;
-                            case 5:
+                            case cMiscPart.MiscPartType:
                                 pkp[i].mp = pub.cMiscPart.GetMiscPart (CID, pkp[i].ItemID, UseMargins, cnn, Web, ref err);
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 pkp[i].tire = pub.cTire.GetTire (CID, CompanyID, pkp[i].ItemID, UseMargins, cnn, Web, ref err);
                                 if (pkp[i].tire.stat == null)
                                 {
@@ -1415,7 +1415,7 @@ namespace rw.dll
                 {
                     if (pkp[i].Retail != 0)
                     {
-                        if (pkp[i].ItemTypeID == 3 || pkp[i].ItemTypeID == 5)
+                        if (pkp[i].ItemTypeID == cSublet.SubletType || pkp[i].ItemTypeID == cMiscPart.MiscPartType)
                         {
                             Price = pkp[i].Retail;
                         }
@@ -1426,23 +1426,23 @@ namespace rw.dll
                     }
                     else
                     {
-                        if (pkp[i].ItemTypeID == 2)
+                        if (pkp[i].ItemTypeID == cPart.PartType)
                         {
                             Price = pub.cPart.CalcPFTTotal(pkp[i].part.stat[0], pkp[i].Qty, PriceLevel, 0);
                         }
-                        if (pkp[i].ItemTypeID == 3)
+                        if (pkp[i].ItemTypeID == cSublet.SubletType)
                         {
                             Price = pkp[i].sublet.stat[0].Retail;
                         }
-                        if (pkp[i].ItemTypeID == 4)
+                        if (pkp[i].ItemTypeID == cFluid.FluidType)
                         {
                             Price = pub.cPart.CalcPFTTotal(pkp[i].fluid.stat[0], pkp[i].Qty, PriceLevel, 0);
                         }
-                        if (pkp[i].ItemTypeID == 5)
+                        if (pkp[i].ItemTypeID == cMiscPart.MiscPartType)
                         {
                             Price = pkp[i].mp.Retail;
                         }
-                        if (pkp[i].ItemTypeID == 6)
+                        if (pkp[i].ItemTypeID == cTire.TireType)
                         {
                             Price = pub.cPart.CalcPFTTotal(pkp[i].tire.stat[0], pkp[i].Qty, PriceLevel, 0);
                         }

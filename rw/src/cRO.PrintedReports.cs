@@ -449,22 +449,22 @@ namespace rw.dll
 				{
 					switch (roDet.roLine[i].ItemTypeID)
 					{
-						case 1:
+						case cLabor.LaborType:
 							roDet.laborCount = roDet.laborCount + 1;
 							break;
-						case 2:
+						case cPart.PartType:
 							roDet.partCount = roDet.partCount + 1;
 							break;
-						case 3:
+						case cSublet.SubletType:
 							roDet.subletCount = roDet.subletCount + 1;
 							break;
-						case 4:
+						case cFluid.FluidType:
 							roDet.fluidCount = roDet.fluidCount + 1;
 							break;
-						case 5:
+						case cMiscPart.MiscPartType:
 							roDet.mpCount = roDet.mpCount + 1;
 							break;
-						case 6:
+						case cTire.TireType:
 							roDet.tireCount = roDet.tireCount + 1;
 							break;
 					}
@@ -506,32 +506,32 @@ namespace rw.dll
 					switch (roDet.roLine[j].ItemTypeID)
 					{
 						//labor
-						case 1:
+						case cLabor.LaborType:
 							roLabor[laborCtr] = roDet.roLine[j];
 							laborCtr = laborCtr + 1;
 							break;
 						//part
-						case 2:
+						case cPart.PartType:
 							roPart[partCtr] = roDet.roLine[j];
 							partCtr = partCtr + 1;
 							break;
 						//sub
-						case 3:
+						case cSublet.SubletType:
 							roSublet[subCtr] = roDet.roLine[j];
 							subCtr = subCtr + 1;
 							break;
 						//fluid
-						case 4:
+						case cFluid.FluidType:
 							roFluid[fluidCtr] = roDet.roLine[j];
 							fluidCtr = fluidCtr + 1;
 							break;
 						//misc
-						case 5:
+						case cMiscPart.MiscPartType:
 							roMP[mpCtr] = roDet.roLine[j];
 							mpCtr = mpCtr + 1;
 							break;
 						//tire
-						case 6:
+						case cTire.TireType:
 							roTire[tireCtr] = roDet.roLine[j];
 							tireCtr = tireCtr + 1;
 							break;

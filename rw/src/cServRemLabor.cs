@@ -498,7 +498,7 @@ namespace rw.dll
 			{
 				for (int i = 0; (i <= roLine.Length - 1); i += 1)
 				{
-					if (roLine[i].ItemTypeID == 1)
+					if (roLine[i].ItemTypeID == cLabor.LaborType)
 					{
 						// Only labour lines (ItemTypeID 1) are taken. A line needs either a months
 						// or miles interval, or a nonzero ROReviseID.
