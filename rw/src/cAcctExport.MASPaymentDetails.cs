@@ -36,7 +36,7 @@ namespace rw.dll
             // create files.
 			switch(acctExpSet.acct.Software)
 			{
-				case 1: // MAS
+				case (int)cGlobalData.accountingProgram.MAS90:
 					if (acctExpSet.acct.UseCoGLID)
 					{
 						//add GLID
@@ -143,7 +143,7 @@ namespace rw.dll
 					}
 					CusFilename = CusFilename + ".txt";
 					break;
-				case 2: // QuickBooks
+				case (int)cGlobalData.accountingProgram.QuickBooks:
 					return false;
 
 			}
@@ -168,7 +168,7 @@ namespace rw.dll
 				pub.fStatus.pbCurrent.Maximum = dgv.Rows.Count - 1;
 				switch(acctExpSet.acct.Software)
 				{
-					case 1: // MAS
+					case (int)cGlobalData.accountingProgram.MAS90:
 						// open pay det file.
 						pwriter = File.CreateText(FullFilename);
 						rec = MakeMASPayDetString(pay[0], true, DepositNo, BankCode, MASBatchNo, 0, 0, 0, acctExpSet.acct);
@@ -364,12 +364,12 @@ namespace rw.dll
 				#region destroy files
 				switch(acctExpSet.acct.Software)
 				{
-					case 1: // MAS
+					case (int)cGlobalData.accountingProgram.MAS90:
 						pwriter.Close();
 						pwriter.Dispose();
 						pwriter = null;
 						break;
-					case 2: // QB
+					case (int)cGlobalData.accountingProgram.QuickBooks:
 						break;
 				}
 				#endregion

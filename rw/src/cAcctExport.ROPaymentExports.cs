@@ -71,12 +71,12 @@ namespace rw.dll
                     {
                         // ARType 0 (accounts receivable) and other types only differ in the
                         // boolean passed for the detail file name.
-                        masFile = pub.cMAS.GetMASFilename(2, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), true, acctExpSet);
+                        masFile = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.ROMain, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), true, acctExpSet);
                     }
                     // if invoice export type is the one thats selected...
                     else
                     {
-                        masFile = pub.cMAS.GetMASFilename(2, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), false, acctExpSet);
+                        masFile = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.ROMain, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), false, acctExpSet);
                     }
 
                     swMASRODet = System.IO.File.CreateText(masFile);
@@ -90,7 +90,7 @@ namespace rw.dll
                     {
                         // Only the accounts receivable type writes a customer file. Other types
                         // leave swMASCust null, and the close below also checks ARType.
-                        String masFilename = pub.cMAS.GetMASFilename(1, null, null, false, acctExpSet);
+                        String masFilename = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Customer, null, null, false, acctExpSet);
                         swMASCust = System.IO.File.CreateText(masFilename);
                         strMASCust = pub.cMAS.MakeMASCustString(0, new cCust.Customer(), true, acctExpSet);
                         swMASCust.WriteLine(strMASCust);
@@ -323,12 +323,12 @@ namespace rw.dll
                     {
                         // MAS files are created only when there are customers; otherwise no
                         // customer or first detail file is made.
-                        masFile = pub.cMAS.GetMASFilename(1, null, null, false, acctExpSet);
+                        masFile = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Customer, null, null, false, acctExpSet);
                         swMASCust = System.IO.File.CreateText(masFile);
                         strMASCust = pub.cMAS.MakeMASCustString(0, new cCust.Customer(), true, acctExpSet);
                         swMASCust.WriteLine(strMASCust);
 
-                        masFile = pub.cMAS.GetMASFilename(2, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), true, acctExpSet);
+                        masFile = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.ROMain, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), true, acctExpSet);
                         swMASRODet = System.IO.File.CreateText(masFile);
                         strMASCust = pub.cMAS.MakeMASRODetailString(new cRO.ROList(), true, acctExpSet);
                         swMASRODet.WriteLine(strMASCust);
@@ -356,7 +356,7 @@ namespace rw.dll
                     // and closed, so both branches end with the same file.
                     if (acctExpSet.acct.ARType == 4)
                     {
-                        masFile = pub.cMAS.GetMASFilename(2, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), false, acctExpSet);
+                        masFile = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.ROMain, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), false, acctExpSet);
                         swMASRODetShipped = System.IO.File.CreateText(masFile);
                         strMASCust = pub.cMAS.MakeMASRODetailString(new cRO.ROList(), true, acctExpSet);
                         swMASRODetShipped.WriteLine(strMASCust);
@@ -375,7 +375,7 @@ namespace rw.dll
                 {
                     if (Software == 1)
                     {
-                        masFile = pub.cMAS.GetMASFilename(2, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), false, acctExpSet);
+                        masFile = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.ROMain, dStartDate.ToString("yyyy-MM-dd"), dEndDate.ToString("yyyy-MM-dd"), false, acctExpSet);
                         swMASRODetShipped = System.IO.File.CreateText(masFile);
                         strMASCust = pub.cMAS.MakeMASRODetailString(new cRO.ROList(), true, acctExpSet);
                         swMASRODetShipped.WriteLine(strMASCust);
@@ -779,7 +779,7 @@ namespace rw.dll
 
                     if (ARType == 0)
                     {
-                        String masFilename2 = pub.cMAS.GetMASFilename(1, null, null, false, acctExpSet);
+                        String masFilename2 = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Customer, null, null, false, acctExpSet);
                         swCustomer = System.IO.File.CreateText(masFilename2);
                         strCust = pub.cMAS.MakeMASCustString(0, new cCust.Customer(), true, acctExpSet);
                         swCustomer.WriteLine(strCust);
@@ -932,7 +932,7 @@ namespace rw.dll
                 {
                     string masFilename = null;
                     // This is the customer file type (1), as in the other customer exports.
-                    masFilename = pub.cMAS.GetMASFilename(1, null, null, false, acctExpSet);
+                    masFilename = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Customer, null, null, false, acctExpSet);
                     swMASCust = System.IO.File.CreateText(masFilename);
                     swMASCust.WriteLine(pub.cMAS.MakeMASCustString(0, new cCust.Customer(), true, acctExpSet));
                 }

@@ -38,7 +38,7 @@ namespace rw.dll
 
             switch (acctExpSet.acct.Software)
             {
-                case 1: // MAS
+                case (int)cGlobalData.accountingProgram.MAS90:
                     if (acctExpSet.acct.UseCoGLID)
                     {
                         // The file name uses a 12-hour clock ("hh") and is only as fine as
@@ -63,7 +63,7 @@ namespace rw.dll
                     }
                     strFilename = strFilename + ".txt";
                     break;
-                case 2: // QB
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     // The QuickBooks connection is made before the database work. If it fails, the
                     // method returns false, and nothing is read or marked.
                     if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
@@ -316,7 +316,7 @@ namespace rw.dll
                 bool Append = false;				// if object is invoice, then append to the list
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         // The MAS file is created only once all rows are built, so a failure while
                         // building the rows leaves no file behind.
                         sw = File.CreateText(strFilename);
@@ -371,7 +371,7 @@ namespace rw.dll
                     }
                     switch (acctExpSet.acct.Software)
                     {
-                        case 1: // MAS
+                        case (int)cGlobalData.accountingProgram.MAS90:
                             if (Supp[i].InvoiceID != 0)
                             {
                                 // The due date is the invoice date plus the supplier's Terms in
@@ -423,7 +423,7 @@ namespace rw.dll
                             strBillLine = strBillLine.Replace("\\t", "\t");
                             sw.WriteLine(strBillLine);
                             break;
-                        case 2: // QB
+                        case (int)cGlobalData.accountingProgram.QuickBooks:
                             if (Supp[i].InvoiceID != 0)
                             {
                                 // A header row starts a new bill. If a bill from an earlier header
@@ -476,12 +476,12 @@ namespace rw.dll
                 }
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS90/200
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS90/200
                         sw.Close();
                         sw.Dispose();
                         sw = null;
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         // The last pending bill is sent here, because the loop only sends a bill
                         // when the next header row arrives.
                         pub.cQB.responseMsgSet = pub.cQB.sessionManager.DoRequests(pub.cQB.requestMsgSet);
@@ -548,7 +548,7 @@ namespace rw.dll
 
             switch (acctExpSet.acct.Software)
             {
-                case 1: // MAS
+                case (int)cGlobalData.accountingProgram.MAS90:
                     if (acctExpSet.acct.UseCoGLID)
                     {
                         strFilename = acctExpSet.acct.ExportPath + acctExpSet.acct.GLID + @"\AR\" + "RW5_Pay_Export_" + pay.PaymentID + "_" + System.DateTime.Now.ToString("yyyy-MM-dd");
@@ -571,7 +571,7 @@ namespace rw.dll
                     }
                     strFilename = strFilename + ".txt";
                     break;
-                case 2: // QB
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
@@ -655,7 +655,7 @@ namespace rw.dll
                 }
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw = File.CreateText(strFilename);
                         txtFile = pub.cMAS.MakeMASPayHeaderString(acctExpSet);
                         // The header may also use the two-character text \t as its delimiter,
@@ -668,12 +668,12 @@ namespace rw.dll
                 #region "write the payment string"
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         txtFile = pub.cMAS.MakeMASPayDetString(pay, false, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
                         sw.WriteLine(txtFile);
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.ResetQBMsgSetDesktop();
                         QBFC13Lib.IJournalEntryAdd JESAdd;
                         JESAdd = pub.cQB.requestMsgSet.AppendJournalEntryAddRq();
@@ -703,7 +703,7 @@ namespace rw.dll
                 ChangePaymentExport(CID, pay.CompanyID, pay.PaymentID, 1, MaxBatchID, cnn, Web, ref err);
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw.Close();
                         sw.Dispose();
                         sw = null;
@@ -712,7 +712,7 @@ namespace rw.dll
                 success = true;
                 switch (acctExpSet.acct.Software)
                 {
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.sessionManager.EndSession();
                         pub.cQB.sessionManager.CloseConnection();
                         break;
@@ -758,7 +758,7 @@ namespace rw.dll
 
             switch (acctExpSet.acct.Software)
             {
-                case 1: // MAS
+                case (int)cGlobalData.accountingProgram.MAS90:
                     if (acctExpSet.acct.UseCoGLID)
                     {
                         strFilename = acctExpSet.acct.ExportPath + acctExpSet.acct.GLID + @"\AR\" + "RW5_Pay_Export_" + pay.PaymentID + "_" + System.DateTime.Now.ToString("yyyy-MM-dd");
@@ -780,7 +780,7 @@ namespace rw.dll
                     }
                     strFilename = strFilename + ".txt";
                     break;
-                case 2: // QB
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
@@ -802,7 +802,7 @@ namespace rw.dll
                 #region "write the payment string"
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw = File.CreateText(strFilename);
                         txtFile = pub.cMAS.MakeMASPayDetString(pay, true, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
@@ -818,7 +818,7 @@ namespace rw.dll
                 #region "write the payment string for each payment detail"
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         txtFile = pub.cMAS.MakeMASPayDetString(pay, false, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
                         sw.WriteLine(txtFile);
@@ -826,7 +826,7 @@ namespace rw.dll
                         // written.
                         ChangePaymentExport(CID, pay.CompanyID, pay.PaymentID, 1, MaxBatchID, cnn, Web, ref err);
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.ResetQBMsgSetDesktop();
                         QBFC13Lib.IReceivePaymentAdd ReceivePaymentAdd;
                         ReceivePaymentAdd = pub.cQB.requestMsgSet.AppendReceivePaymentAddRq();
@@ -858,12 +858,12 @@ namespace rw.dll
                 success = true;
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw.Close();
                         sw.Dispose();
                         sw = null;
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.sessionManager.EndSession();
                         pub.cQB.sessionManager.CloseConnection();
                         break;

@@ -277,14 +277,14 @@ namespace rw.dll
                         "AcctBatchNo", 0, 0, cnn, Web, ref err) + 1;
                 switch (Software)
                 {
-                    case 1: // MAS 500
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS 500
                         bool First = false;
                         // With no writer from the caller, this call opens its own file, writes the
                         // header line and closes the file after the one record. A writer passed in
                         // is only appended to and stays open for the caller.
                         if (sw == null)
                         {
-                            string filename = pub.cMAS.GetMASFilename(1,
+                            string filename = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Customer,
                                 null, null, false, acctExpSet);
                             sw = File.CreateText(filename);
                             string cstring = pub.cMAS.MakeMASCustString(cust.CompanyID, cust,
@@ -307,7 +307,7 @@ namespace rw.dll
                             BatchNo, cnn, Web, ref err);
                         cust.AcctExportStatus = Properties.Resources.acctExportCustMASSuccess;
                         break;
-                    case 2: // QB Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         bool Open = false;
                         // The Desktop session is opened here only when the caller has none. Open
                         // records that, so only a session made here is ended and closed below.
@@ -351,7 +351,7 @@ namespace rw.dll
                             sessionManager.CloseConnection();
                         }
                         break;
-                    case 3: // Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         bool Connected = false;
                         if (service == null)
                         {
@@ -416,8 +416,8 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
                 switch (Software)
                 {
-                    case 1: // MAS 500
-                        string filename = pub.cMAS.GetMASFilename(1,
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS 500
+                        string filename = pub.cMAS.GetMASFilename((int)cGlobalData.masExportType.Customer,
                             null, null, false, acctExpSet);
                         sw = File.CreateText(filename);
                         // The header line is built from an empty customer with company 0, because
@@ -425,11 +425,11 @@ namespace rw.dll
                         string cstring = pub.cMAS.MakeMASCustString(0, new cCust.Customer(), true, acctExpSet);
                         sw.WriteLine(cstring);
                         break;
-                    case 2: // QB Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!pub.cQB.ConnectToQuickBooksDesktop(ref sessionManager))
                             return false;
                         break;
-                    case 3: // QB Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!pub.cQB.ConnectToQuickBooksOnline(ref service,
                             acctExpSet.acct.qbConnect, Web, ref err))
                             return false;
@@ -480,12 +480,12 @@ namespace rw.dll
                 // finally.
                 switch (Software)
                 {
-                    case 1: // MAS 500
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS 500
                         sw.Close();
                         sw.Dispose();
                         sw = null;
                         break;
-                    case 2: // QB Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (sessionManager != null)
                         {
                             sessionManager.EndSession();
@@ -493,7 +493,7 @@ namespace rw.dll
                             sessionManager = null;
                         }
                         break;
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         service = null;
                         break;
                 }
@@ -548,7 +548,7 @@ namespace rw.dll
                         "AcctBatchNo", 0, 0, cnn, Web, ref err) + 1;
                 switch (Software)
                 {
-                    case 1: // MAS 500
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS 500
                         bool First = false;
                         if (sw == null)
                         {
@@ -574,7 +574,7 @@ namespace rw.dll
                             BatchNo, cnn, Web, ref err);
                         supp.stat[0].AcctExportStatus = Properties.Resources.acctExportSuppMASSuccess;
                         break;
-                    case 2: // QB Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         bool Open = false;
                         if (sessionManager == null)
                         {
@@ -618,7 +618,7 @@ namespace rw.dll
                             sessionManager.CloseConnection();
                         }
                         break;
-                    case 3: // Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         bool Connected = false;
                         if (service == null)
                         {
@@ -679,7 +679,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
                 switch (Software)
                 {
-                    case 1: // MAS 500
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS 500
                         string filename = pub.cMAS.GetMASFilename(4,
                             null, null, false, acctExpSet);
                         sw = File.CreateText(filename);
@@ -687,11 +687,11 @@ namespace rw.dll
                         string sstring = pub.cMAS.MakeMASSuppString(new cSupplier.Supplier(), true, acctExpSet);
                         sw.WriteLine(sstring);
                         break;
-                    case 2: // QB Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!pub.cQB.ConnectToQuickBooksDesktop(ref sessionManager))
                             return false;
                         break;
-                    case 3: // QB Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!pub.cQB.ConnectToQuickBooksOnline(ref service,
                             acctExpSet.acct.qbConnect, Web, ref err))
                             return false;
@@ -736,19 +736,19 @@ namespace rw.dll
                 }
                 switch (Software)
                 {
-                    case 1: // MAS 500
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS 500
                         sw.Close();
                         sw.Dispose();
                         sw = null;
                         break;
-                    case 2: // QB Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (sessionManager != null)
                         {
                             sessionManager.EndSession();
                             sessionManager.CloseConnection();
                         }
                         break;
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         service = null;
                         break;
                 }

@@ -56,7 +56,7 @@ namespace rw.dll
             {
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         // Connect failure closes the status window here. The fetch failures below
                         // close the session and the window through EndQBRequirements.
                         if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
@@ -75,7 +75,7 @@ namespace rw.dll
                         this.ResetQBMsgSetDesktop(ref sessionManager);
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.ConnectToQuickBooksOnline(ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
                             if (!Web)
@@ -104,7 +104,7 @@ namespace rw.dll
                 // create it.
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetItemsDesktop(ref items, ref sessionManager))
                         {
                             this.EndQBRequirements(flag, ref sessionManager, Web);
@@ -112,7 +112,7 @@ namespace rw.dll
                         }
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetItemsOnline(ref items, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
                             this.EndQBRequirements(flag, ref sessionManager, Web);
@@ -129,7 +129,7 @@ namespace rw.dll
                 }
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetPayMethodsDesktop(ref qbpayMethods, ref sessionManager))
                         {
                             this.EndQBRequirements(flag, ref sessionManager, Web);
@@ -137,7 +137,7 @@ namespace rw.dll
                         }
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetPayMethodsOnline(ref qbpayMethods, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
                             this.EndQBRequirements(flag, ref sessionManager, Web);
@@ -154,7 +154,7 @@ namespace rw.dll
                 }
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetAccountsDesktop(ref accts, ref sessionManager))
                         {
                             this.EndQBRequirements(flag, ref sessionManager, Web);
@@ -162,7 +162,7 @@ namespace rw.dll
                         }
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
                             this.EndQBRequirements(flag, ref sessionManager, Web);
@@ -199,7 +199,7 @@ namespace rw.dll
                 // reference it.
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                     {
                         // Desktop resets requestMsgSet before appending, so only this customer
                         // add goes out here.
@@ -216,7 +216,7 @@ namespace rw.dll
                         this.responseMsgSet = sessionManager.DoRequests(this.requestMsgSet);
                         break;
                     }
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         // A failure here is trapped and reported through err, and setup carries on
                         // to create the items.
                         try
@@ -356,7 +356,7 @@ namespace rw.dll
             bool flag3 = false;
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
                     {
                         return false;
@@ -365,7 +365,7 @@ namespace rw.dll
                     this.ResetQBMsgSetDesktop(ref sessionManager);
                     break;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     if (!this.ConnectToQuickBooksOnline(ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                     {
                         return false;
@@ -412,7 +412,7 @@ namespace rw.dll
                 {
                     switch (Software)
                     {
-                        case 2:
+                        case (int)cGlobalData.accountingProgram.QuickBooks:
                         {
                             this.ResetQBMsgSetDesktop(ref sessionManager);
                             IItemOtherChargeAdd add = this.requestMsgSet.AppendItemOtherChargeAddRq();
@@ -449,7 +449,7 @@ namespace rw.dll
                             }
                             break;
                         }
-                        case 3:
+                        case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         {
                             Intuit.Ipp.Data.Item entity = new Intuit.Ipp.Data.Item {
                                 Name = Title,
@@ -515,11 +515,11 @@ namespace rw.dll
         {
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     pub.cQB.GetItemsDesktop(ref items, ref this.sessionManager);
                     return;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     pub.cQB.GetItemsOnline(ref items, ref this.service, qbConnect, Web, ref err);
                     return;
             }
@@ -684,7 +684,7 @@ namespace rw.dll
             bool flag3 = false;
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
                     {
                         return false;
@@ -693,7 +693,7 @@ namespace rw.dll
                     this.ResetQBMsgSetDesktop(ref sessionManager);
                     break;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     if (!this.ConnectToQuickBooksOnline(ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                     {
                         return false;
@@ -735,7 +735,7 @@ namespace rw.dll
                 {
                     switch (Software)
                     {
-                        case 2:
+                        case (int)cGlobalData.accountingProgram.QuickBooks:
                         {
                             this.ResetQBMsgSetDesktop(ref sessionManager);
                             IPaymentMethodAdd add = this.requestMsgSet.AppendPaymentMethodAddRq();
@@ -762,7 +762,7 @@ namespace rw.dll
                             }
                             break;
                         }
-                        case 3:
+                        case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         {
                             Intuit.Ipp.Data.PaymentMethod entity = new Intuit.Ipp.Data.PaymentMethod {
                                 Name = Title
@@ -824,11 +824,11 @@ namespace rw.dll
         {
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     pub.cQB.GetPayMethodsDesktop(ref payMethods, ref this.sessionManager);
                     return;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     pub.cQB.GetPayMethodsOnline(ref payMethods, ref this.service, qbConnect, Web, ref err);
                     return;
             }

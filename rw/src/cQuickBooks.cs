@@ -199,13 +199,13 @@ namespace rw.dll
             // a null session and service.
             switch (Software)
             {
-                case 2: // QuickBooks Desktop
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!ConnectToQuickBooksDesktop(ref sessionManager))
                         return false;
                     D = true;
                     ResetQBMsgSetDesktop(ref sessionManager);
                     break;
-                case 3: // QuickBooks Online
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     if (!ConnectToQuickBooksOnline(ref service,
                         acctExpSet.acct.qbConnect,
                         Web,
@@ -278,7 +278,7 @@ namespace rw.dll
             {
                 switch (Software)
                 {
-                    case 2: // QuickBooks Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         // Resets the message set so the previous account's add request is not sent
                         // again in this DoRequests.
                         ResetQBMsgSetDesktop(ref sessionManager);
@@ -301,7 +301,7 @@ namespace rw.dll
                         else AcctCreate = true;
 
                         break;
-                    case 3: // QuickBooks Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         var newAcct = new Account
                         {
                             Name = Title,
@@ -415,7 +415,7 @@ namespace rw.dll
             {
                 switch (Software)
                 {
-                    case 2: // QuickBooks Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!ConnectToQuickBooksDesktop(ref sessionManager))
                         {
                             if (!Web)
@@ -431,7 +431,7 @@ namespace rw.dll
                         D = true;
                         ResetQBMsgSetDesktop(ref sessionManager);
                         break;
-                    case 3: // QuickBooks Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!ConnectToQuickBooksOnline(ref service,
                             acctExpSet.acct.qbConnect,
                             Web,
@@ -463,7 +463,7 @@ namespace rw.dll
                 // service to be the one that gets read.
                 switch (acctExpSet.acct.Software)
                 {
-                    case 2: // QuickBooks Desktop
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         // The open session is passed in, so GetAccountsDesktop reuses it and
                         // leaves it open for the adds below.
                         if (!GetAccountsDesktop(ref accts,
@@ -485,7 +485,7 @@ namespace rw.dll
                             return false;
                         }
                         break;
-                    case 3: // QuickBooks Online
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!GetAccountsOnline(ref accts,
                         ref service,
                         acctExpSet.acct.qbConnect,
@@ -1214,10 +1214,10 @@ namespace rw.dll
         {
             switch (Software)
             {
-                case 2: // QuickBooks Desktop
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     pub.cQB.GetAccountsDesktop(ref accts, ref this.sessionManager);
                     break;
-                case 3: // QuickBooks Online
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     pub.cQB.GetAccountsOnline(ref accts,
                         ref service,
                         qbConnect,
