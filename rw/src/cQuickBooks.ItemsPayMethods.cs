@@ -29,8 +29,8 @@ namespace rw.dll
             QBItems[] items = null;
             QBPaymentMethods[] qbpayMethods = null;
             QBAccounts[] accts = null;
-            bool flag = false;
-            bool flag2 = false;
+            bool desktopOpen = false;
+            bool onlineOpen = false;
             if (!Web)
             {
                 pub.fStatus = new fStatus(true) {
@@ -69,7 +69,7 @@ namespace rw.dll
                             }
                             return false;
                         }
-                        flag = true;
+                        desktopOpen = true;
                         // Clears any request left on the shared requestMsgSet, so the first append
                         // below starts a fresh batch.
                         this.ResetQBMsgSetDesktop(ref sessionManager);
@@ -86,7 +86,7 @@ namespace rw.dll
                             }
                             return false;
                         }
-                        flag2 = true;
+                        onlineOpen = true;
                         break;
                 }
                 // One tick per finished phase. These increments, plus one per payment method and
@@ -107,7 +107,7 @@ namespace rw.dll
                     case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetItemsDesktop(ref items, ref sessionManager))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -115,7 +115,7 @@ namespace rw.dll
                     case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetItemsOnline(ref items, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -132,7 +132,7 @@ namespace rw.dll
                     case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetPayMethodsDesktop(ref qbpayMethods, ref sessionManager))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -140,7 +140,7 @@ namespace rw.dll
                     case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetPayMethodsOnline(ref qbpayMethods, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -157,7 +157,7 @@ namespace rw.dll
                     case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetAccountsDesktop(ref accts, ref sessionManager))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -165,7 +165,7 @@ namespace rw.dll
                     case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -183,14 +183,14 @@ namespace rw.dll
                 {
                     if (acctExpSet.arrPayMethod[i].PayType > 0)
                     {
-                        bool flag4 = false;
+                        bool creditCard = false;
                         // PayType 3 and 4 are treated as credit cards. Only the online path uses
                         // this, to set the method type.
                         if ((acctExpSet.arrPayMethod[i].PayType == 3) || (acctExpSet.arrPayMethod[i].PayType == 4))
                         {
-                            flag4 = true;
+                            creditCard = true;
                         }
-                        this.CreatePayMethod(Software, true, acctExpSet.arrPayMethod[i].Title, flag4, ref sessionManager, ref dataservice, acctExpSet, qbpayMethods, Web, ref err);
+                        this.CreatePayMethod(Software, true, acctExpSet.arrPayMethod[i].Title, creditCard, ref sessionManager, ref dataservice, acctExpSet, qbpayMethods, Web, ref err);
                     }
                 }
                 // The daily-sales customer is added every time this runs, with no existence check.
@@ -276,16 +276,16 @@ namespace rw.dll
                 this.CreateItem(Software, true, rw.dll.Properties.Resources.sZeroTicket, acctExpSet.acct.LaborR, ref sessionManager, ref dataservice, items, accts, Web, ref err);
                 // Only a connection opened at the top of this method is closed here. If an
                 // exception is thrown earlier, these cleanup steps are skipped.
-                if (flag)
+                if (desktopOpen)
                 {
-                    flag = false;
+                    desktopOpen = false;
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
                     sessionManager = null;
                 }
-                if (flag2)
+                if (onlineOpen)
                 {
-                    flag2 = false;
+                    onlineOpen = false;
                     dataservice = null;
                 }
                 if (!Web)
@@ -327,19 +327,19 @@ namespace rw.dll
         /// </summary>
         private bool CheckItemExists(QBItems[] items, string Title)
         {
-            bool flag = false;
+            bool exists = false;
             if (items != null)
             {
                 for (int i = 0; i <= (items.Length - 1); i++)
                 {
                     if (Title == items[i].Title)
                     {
-                        flag = true;
+                        exists = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return exists;
         }
 
         /// <summary>
@@ -349,11 +349,11 @@ namespace rw.dll
         /// </summary>
         public bool CreateItem(int Software, string Title, string AcctNo, cAcctExport.AccountExportSettings acctExpSet, bool Web, ref string err)
         {
-            bool flag = false;
+            bool created = false;
             QBSessionManager sessionManager = null;
             DataService dataservice = null;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool desktopOpen = false;
+            bool onlineOpen = false;
             switch (Software)
             {
                 case (int)cGlobalData.accountingProgram.QuickBooks:
@@ -361,7 +361,7 @@ namespace rw.dll
                     {
                         return false;
                     }
-                    flag2 = true;
+                    desktopOpen = true;
                     this.ResetQBMsgSetDesktop(ref sessionManager);
                     break;
 
@@ -370,7 +370,7 @@ namespace rw.dll
                     {
                         return false;
                     }
-                    flag3 = true;
+                    onlineOpen = true;
                     break;
             }
             QBAccounts[] accts = null;
@@ -378,20 +378,20 @@ namespace rw.dll
             // dataservice it connects online using qbConnect. Only the online create uses accts,
             // to resolve the income account ID.
             this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err);
-            flag = this.CreateItem(Software, false, Title, AcctNo, ref sessionManager, ref dataservice, null, accts, Web, ref err);
-            if (flag2)
+            created = this.CreateItem(Software, false, Title, AcctNo, ref sessionManager, ref dataservice, null, accts, Web, ref err);
+            if (desktopOpen)
             {
-                flag2 = false;
+                desktopOpen = false;
                 sessionManager.EndSession();
                 sessionManager.CloseConnection();
                 sessionManager = null;
             }
-            if (flag3)
+            if (onlineOpen)
             {
-                flag3 = false;
+                onlineOpen = false;
                 dataservice = null;
             }
-            return flag;
+            return created;
         }
 
         /// <summary>
@@ -403,8 +403,8 @@ namespace rw.dll
         /// </summary>
         public bool CreateItem(int Software, bool AllAtOnce, string Title, string AcctNo, ref QBSessionManager sessionManager, ref DataService service, QBItems[] items, QBAccounts[] accts, bool Web, ref string err)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool desktopOpen = false;
+            bool created = false;
             // Title is checked for null before its length. AcctNo has no null check.
             if ((((object) Title != null) && (Title.Length > 0)) && (AcctNo.Length > 0) && !this.CheckItemExists(items, Title))
             {
@@ -437,11 +437,11 @@ namespace rw.dll
                             }
                             else
                             {
-                                flag2 = true;
+                                created = true;
                             }
-                            // flag is never set in this method, so the caller's session is never
+                            // desktopOpen is never set in this method, so the caller's session is never
                             // closed here. The caller owns the session.
-                            if (flag)
+                            if (desktopOpen)
                             {
                                 sessionManager.EndSession();
                                 sessionManager.CloseConnection();
@@ -463,8 +463,8 @@ namespace rw.dll
                             // Online needs the income account by ID. GetAccountID looks the parsed
                             // account up in accts, so accts must hold the online account list.
                             entity.IncomeAccountRef.Value = this.GetAccountID(accts, pub.cAcctExport.ParseAcctNo(Software, AcctNo)).ToString();
-                            Intuit.Ipp.Data.Item item2 = service.Add<Intuit.Ipp.Data.Item>(entity);
-                            flag2 = true;
+                            service.Add<Intuit.Ipp.Data.Item>(entity);
+                            created = true;
                             break;
                         }
                     }
@@ -483,7 +483,7 @@ namespace rw.dll
                 pub.fStatus.lblCurrentPercent.Text = (((float) pub.fStatus.pbCurrent.Value) / ((float) pub.fStatus.pbCurrent.Maximum) * 100f).ToString("0") + "%";
                 Application.DoEvents();
             }
-            return flag2;
+            return created;
         }
 
         /// <summary>
@@ -492,19 +492,19 @@ namespace rw.dll
         /// </summary>
         private int GetItemID(QBItems[] items, string Title)
         {
-            int num = 0;
+            int id = 0;
             if (items != null)
             {
                 for (int i = 0; i <= (items.Length - 1); i++)
                 {
                     if (Title == items[i].Title)
                     {
-                        num = items[i].ID;
+                        id = items[i].ID;
                         break;
                     }
                 }
             }
-            return num;
+            return id;
         }
 
         /// <summary>
@@ -533,8 +533,8 @@ namespace rw.dll
         /// </summary>
         public bool GetItemsDesktop(ref QBItems[] items, ref QBSessionManager sessionManager)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool openedHere = false;
+            bool succeeded = false;
             string err = null;
             items = null;
             if (sessionManager == null)
@@ -543,7 +543,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -561,7 +561,7 @@ namespace rw.dll
                 }
                 else
                 {
-                    flag2 = true;
+                    succeeded = true;
                 }
                 // The array grows by one for each record, which copies it every time; this is fine
                 // for small lists. Only sID, the ListID, is filled here, so ID stays 0 for desktop
@@ -583,7 +583,7 @@ namespace rw.dll
                         items[items.Length - 1].Title = ret2.Name.GetValue();
                     }
                 }
-                if (flag)
+                if (openedHere)
                 {
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
@@ -594,7 +594,7 @@ namespace rw.dll
             {
                 pub.sr.TrapError(exception, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
             }
-            return flag2;
+            return succeeded;
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace rw.dll
         /// </summary>
         public bool GetItemsOnline(ref QBItems[] items, ref DataService service, cQuickBooks.QBConnectInfo qbConnect, bool Web, ref string err)
         {
-            bool flag = false;
+            bool openedHere = false;
             items = null;
             if (service == null)
             {
@@ -612,7 +612,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -636,7 +636,7 @@ namespace rw.dll
                 }
                 // A service created here is dropped on the way out; one passed in is left for the
                 // caller.
-                if (flag)
+                if (openedHere)
                 {
                     service = null;
                 }
@@ -655,19 +655,19 @@ namespace rw.dll
         /// </summary>
         private bool CheckPayMethodExists(QBPaymentMethods[] payMethods, string Title)
         {
-            bool flag = false;
+            bool exists = false;
             if (payMethods != null)
             {
                 for (int i = 0; i <= (payMethods.Length - 1); i++)
                 {
                     if (Title == payMethods[i].Title)
                     {
-                        flag = true;
+                        exists = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return exists;
         }
 
         /// <summary>
@@ -677,11 +677,11 @@ namespace rw.dll
         /// </summary>
         public bool CreatePayMethod(int Software, string Title, bool CreditCard, cAcctExport.AccountExportSettings acctExpSet, bool Web, ref string err)
         {
-            bool flag = false;
+            bool created = false;
             QBSessionManager sessionManager = null;
             DataService dataservice = null;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool desktopOpen = false;
+            bool onlineOpen = false;
             switch (Software)
             {
                 case (int)cGlobalData.accountingProgram.QuickBooks:
@@ -689,7 +689,7 @@ namespace rw.dll
                     {
                         return false;
                     }
-                    flag2 = true;
+                    desktopOpen = true;
                     this.ResetQBMsgSetDesktop(ref sessionManager);
                     break;
 
@@ -698,25 +698,25 @@ namespace rw.dll
                     {
                         return false;
                     }
-                    flag3 = true;
+                    onlineOpen = true;
                     break;
             }
             QBAccounts[] accts = null;
             this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err);
-            flag = this.CreatePayMethod(Software, false, Title, CreditCard, ref sessionManager, ref dataservice, acctExpSet, null, Web, ref err);
-            if (flag2)
+            created = this.CreatePayMethod(Software, false, Title, CreditCard, ref sessionManager, ref dataservice, acctExpSet, null, Web, ref err);
+            if (desktopOpen)
             {
-                flag2 = false;
+                desktopOpen = false;
                 sessionManager.EndSession();
                 sessionManager.CloseConnection();
                 sessionManager = null;
             }
-            if (flag3)
+            if (onlineOpen)
             {
-                flag3 = false;
+                onlineOpen = false;
                 dataservice = null;
             }
-            return flag;
+            return created;
         }
 
         /// <summary>
@@ -727,8 +727,8 @@ namespace rw.dll
         /// </summary>
         public bool CreatePayMethod(int Software, bool AllAtOnce, string Title, bool CreditCard, ref QBSessionManager sessionManager, ref DataService service, cAcctExport.AccountExportSettings acctExpSet, QBPaymentMethods[] payMethods, bool Web, ref string err)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool desktopOpen = false;
+            bool created = false;
             if ((acctExpSet.ML || ((Title != rw.dll.Properties.Resources.sIntraCompany) && (Title != rw.dll.Properties.Resources.sInterCompany))) && !this.CheckPayMethodExists(payMethods, Title))
             {
                 try
@@ -752,9 +752,9 @@ namespace rw.dll
                             }
                             else
                             {
-                                flag2 = true;
+                                created = true;
                             }
-                            if (flag)
+                            if (desktopOpen)
                             {
                                 sessionManager.EndSession();
                                 sessionManager.CloseConnection();
@@ -776,7 +776,7 @@ namespace rw.dll
                             entity.ActiveSpecified = true;
                             entity.Active = true;
                             service.Add<Intuit.Ipp.Data.PaymentMethod>(entity);
-                            flag2 = true;
+                            created = true;
                             break;
                         }
                     }
@@ -793,7 +793,7 @@ namespace rw.dll
                 pub.fStatus.lblCurrentPercent.Text = (((float) pub.fStatus.pbCurrent.Value) / ((float) pub.fStatus.pbCurrent.Maximum) * 100f).ToString("0") + "%";
                 Application.DoEvents();
             }
-            return flag2;
+            return created;
         }
 
         /// <summary>
@@ -801,19 +801,19 @@ namespace rw.dll
         /// </summary>
         private int GetPayMethodID(QBPaymentMethods[] payMethods, string Title)
         {
-            int num = 0;
+            int id = 0;
             if (payMethods != null)
             {
                 for (int i = 0; i <= (payMethods.Length - 1); i++)
                 {
                     if (Title == payMethods[i].Title)
                     {
-                        num = payMethods[i].ID;
+                        id = payMethods[i].ID;
                         break;
                     }
                 }
             }
-            return num;
+            return id;
         }
 
         /// <summary>
@@ -841,8 +841,8 @@ namespace rw.dll
         /// </summary>
         public bool GetPayMethodsDesktop(ref QBPaymentMethods[] payMethods, ref QBSessionManager sessionManager)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool openedHere = false;
+            bool succeeded = false;
             string err = null;
             payMethods = null;
             if (sessionManager == null)
@@ -851,7 +851,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -869,7 +869,7 @@ namespace rw.dll
                 }
                 else
                 {
-                    flag2 = true;
+                    succeeded = true;
                 }
                 if ((detail != null) && (detail.Count != 0))
                 {
@@ -888,7 +888,7 @@ namespace rw.dll
                         payMethods[payMethods.Length - 1].Title = ret2.Name.GetValue();
                     }
                 }
-                if (flag)
+                if (openedHere)
                 {
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
@@ -899,7 +899,7 @@ namespace rw.dll
             {
                 pub.sr.TrapError(exception, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
             }
-            return flag2;
+            return succeeded;
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace rw.dll
         /// </summary>
         public bool GetPayMethodsOnline(ref QBPaymentMethods[] payMethods, ref DataService service, cQuickBooks.QBConnectInfo qbConnect, bool Web, ref string err)
         {
-            bool flag = false;
+            bool openedHere = false;
             payMethods = null;
             if (service == null)
             {
@@ -917,7 +917,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -939,7 +939,7 @@ namespace rw.dll
                         payMethods[payMethods.Length - 1].Title = list[i].Name;
                     }
                 }
-                if (flag)
+                if (openedHere)
                 {
                     service = null;
                 }
