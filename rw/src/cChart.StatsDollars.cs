@@ -51,9 +51,9 @@ namespace rw.dll {
                     // storeStats GP is a fraction. For example, $10,000 at 0.50 GP with a 60 goal
                     // gives 10,000 × 0.60 / 0.50 = $12,000. An actual GP of zero gives a goal of
                     // zero.
-                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPLabor) == 0 ? 0 : coStats.storeStats[i].LaborDollar * (Convert.ToDecimal(goals[i].GPLabor) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPLabor);
+                    decimal dollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPLabor) == 0 ? 0 : coStats.storeStats[i].LaborDollar * (Convert.ToDecimal(goals[i].GPLabor) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPLabor);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
-                    chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
+                    chart.Series["seriesGoals"].Points.AddXY(0, dollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
                     // Every point uses X = 0, so the chart spaces bars by their index rather than
                     // by X. AxisLabel below then names each store.
@@ -141,9 +141,9 @@ namespace rw.dll {
                     // Goal dollars are PartsDollar × (goal % / 100) / actual GP fraction. For
                     // example, $8,000 at 0.40 with a 50 goal gives $10,000. An actual GPParts
                     // of zero gives a goal of zero.
-                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPParts) == 0 ? 0 : coStats.storeStats[i].PartsDollar * (Convert.ToDecimal(goals[i].GPParts) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPParts);
+                    decimal dollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPParts) == 0 ? 0 : coStats.storeStats[i].PartsDollar * (Convert.ToDecimal(goals[i].GPParts) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPParts);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
-                    chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
+                    chart.Series["seriesGoals"].Points.AddXY(0, dollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].PartsDollar);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[i].GPParts * 100, goals[i].GPParts, coStats.misc);
@@ -221,9 +221,9 @@ namespace rw.dll {
                     chart.Series["seriesLastYear"].Points.AddXY(0, coStatsLastYear.storeStats[i].SubletDollar / coStats.DaysInMo * coStats.DaysFinishedInMo);
                     // The dollar goal comes from the ratio of goal GP to actual GP. An actual
                     // GPSublet of zero gives a goal of zero.
-                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPSublet) == 0 ? 0 : coStats.storeStats[i].SubletDollar * (Convert.ToDecimal(goals[i].GPSublet) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPSublet);
+                    decimal dollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPSublet) == 0 ? 0 : coStats.storeStats[i].SubletDollar * (Convert.ToDecimal(goals[i].GPSublet) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPSublet);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
-                    chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
+                    chart.Series["seriesGoals"].Points.AddXY(0, dollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].SubletDollar);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[i].GPSublet * 100, goals[i].GPSublet, coStats.misc);
@@ -301,9 +301,9 @@ namespace rw.dll {
                     chart.Series["seriesLastYear"].Points.AddXY(0, coStatsLastYear.storeStats[i].FluidsDollar / coStats.DaysInMo * coStats.DaysFinishedInMo);
                     // Goal dollars are FluidsDollar × (goal % / 100) / actual GP fraction. An
                     // actual GPFluids of zero gives a goal of zero.
-                    decimal laberDollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPFluids) == 0 ? 0 : coStats.storeStats[i].FluidsDollar * (Convert.ToDecimal(goals[i].GPFluids) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPFluids);
+                    decimal dollarGoal = Convert.ToDecimal(coStats.storeStats[i].GPFluids) == 0 ? 0 : coStats.storeStats[i].FluidsDollar * (Convert.ToDecimal(goals[i].GPFluids) / Convert.ToDecimal(100)) / Convert.ToDecimal(coStats.storeStats[i].GPFluids);
                     chart.Series["seriesGoals"].Font = pub.print.FONT_9_BOLD;
-                    chart.Series["seriesGoals"].Points.AddXY(0, laberDollarGoal);
+                    chart.Series["seriesGoals"].Points.AddXY(0, dollarGoal);
                     chart.Series["seriesData"].Font = pub.print.FONT_9_BOLD;
                     chart.Series["seriesData"].Points.AddXY(0, coStats.storeStats[i].FluidsDollar);
                     chart.Series["seriesData"].Points[chart.Series["seriesData"].Points.Count - 1].Color = pub.cStats.GetColor(coStats.storeStats[i].GPFluids * 100, goals[i].GPFluids, coStats.misc);

@@ -356,10 +356,10 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, false); // no-web
 
-                int CurgirdRow = 0;
-                while (!(CurgirdRow > dgv.Rows.Count - 1))
+                int CurGridRow = 0;
+                while (!(CurGridRow > dgv.Rows.Count - 1))
                 {
-                    if (!(Convert.ToInt32(dgv.Rows[CurgirdRow].Cells["GroupID"].Value) == -2)) // old Forms used -2 groups
+                    if (!(Convert.ToInt32(dgv.Rows[CurGridRow].Cells["GroupID"].Value) == -2)) // old Forms used -2 groups
                     {
                         if (groups == null)
                         {
@@ -369,9 +369,9 @@ namespace rw.dll
                         {
                             Array.Resize<Group>(ref groups, groups.Length + 1);
                         }
-                        groups[groups.Length - 1] = GetGroup(CID, Convert.ToInt32(dgv.Rows[CurgirdRow].Cells["GroupID"].Value), cnn, false, ref err);
+                        groups[groups.Length - 1] = GetGroup(CID, Convert.ToInt32(dgv.Rows[CurGridRow].Cells["GroupID"].Value), cnn, false, ref err);
                     }
-                    CurgirdRow += 1;
+                    CurGridRow += 1;
                 }
             }
             catch (Exception ex)
@@ -403,11 +403,11 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, true); // web
 
-                int CurgirdCol = 0;
-                while (!(CurgirdCol > gv.Columns.Count - 1))
+                int CurGridCol = 0;
+                while (!(CurGridCol > gv.Columns.Count - 1))
                 {
-                    gv.Columns[CurgirdCol].Visible = true;
-                    CurgirdCol += 1;
+                    gv.Columns[CurGridCol].Visible = true;
+                    CurGridCol += 1;
                 }
 
                 gv.AllowPaging = false;

@@ -25,8 +25,8 @@ namespace rw.dll
             public bool Show;
         }
 
-        public const string METCHANT_PIN = "YOUR_MERCHANT_PIN";
-        public const string METCHANT_PIN_DEV = "1234567890";
+        public const string MERCHANT_PIN = "YOUR_MERCHANT_PIN";
+        public const string MERCHANT_PIN_DEV = "1234567890";
 
         public string GetShowConfigInit(int CID, int CompanyID, string DebugPath, bool Web, ref string err)
         {
@@ -798,11 +798,11 @@ namespace rw.dll
             init += "/ATSID:" + CCID;
             if (pub.dev)
             {
-                init += "/MerchantPIN:" + METCHANT_PIN_DEV;
+                init += "/MerchantPIN:" + MERCHANT_PIN_DEV;
             }
             else
             {
-                init += "/MerchantPIN:" + METCHANT_PIN;
+                init += "/MerchantPIN:" + MERCHANT_PIN;
             }
             if (CCSubID != null && CCSubID != "")
             {
@@ -816,7 +816,7 @@ namespace rw.dll
         private string HidePin(string init)
         {
             if (init == null) { return null; }
-            return init.Replace("/MerchantPIN:" + METCHANT_PIN, "/MerchantPIN:****").Replace("/MerchantPIN:" + METCHANT_PIN_DEV, "/MerchantPIN:****");
+            return init.Replace("/MerchantPIN:" + MERCHANT_PIN, "/MerchantPIN:****").Replace("/MerchantPIN:" + MERCHANT_PIN_DEV, "/MerchantPIN:****");
         }
 
         public int CheckCreditApp( ref string DefCode, cMisc.Miscellaneous misc)

@@ -1251,7 +1251,7 @@ namespace rw.dll
 
 			    var myData = new DataSet();
 			    var myAdapter = new OleDbDataAdapter(sql, cnn);
-			    var MyCommanBulider = new OleDbCommandBuilder(myAdapter);
+			    var MyCommandBuilder = new OleDbCommandBuilder(myAdapter);
 			    // Rows are loaded under the table's own name because the Pop methods look the
 			    // table up by DB_TABLE.
 			    myAdapter.Fill(myData, DB_TABLE);
@@ -1277,7 +1277,7 @@ namespace rw.dll
 			    // to that table's SELECT.
 			    myData = new DataSet();
 			    myAdapter = new OleDbDataAdapter(sql, cnn);
-			    MyCommanBulider = new OleDbCommandBuilder(myAdapter);
+			    MyCommandBuilder = new OleDbCommandBuilder(myAdapter);
 			    myAdapter.Fill(myData, DB_TABLE_RO);
 
 			    PopOptionsRODataSet(ref myData, opt, Web);
@@ -1296,7 +1296,7 @@ namespace rw.dll
 
 			    myData = new DataSet();
 			    myAdapter = new OleDbDataAdapter(sql, cnn);
-			    MyCommanBulider = new OleDbCommandBuilder(myAdapter);
+			    MyCommandBuilder = new OleDbCommandBuilder(myAdapter);
 			    myAdapter.Fill(myData, DB_TABLE_SI);
 
 			    PopOptionsSIDataSet(ref myData, opt, Web);
@@ -1305,7 +1305,7 @@ namespace rw.dll
 
 			    // Receives only the last adapter, builder and DataSet. The earlier ones are
 			    // replaced by reassignment.
-			    pub.sdr_sql.CloseSave(myAdapter, MyCommanBulider, myData);
+			    pub.sdr_sql.CloseSave(myAdapter, MyCommandBuilder, myData);
 			    return true;
 
 		    }

@@ -49,7 +49,7 @@ namespace rw.dll
         public struct PartKitReport
         {
             public cPartKit.PartKit pk;
-            public string PriceCpation;
+            public string PriceCaption;
             public decimal TotalCost;
             public decimal TotalRetail;
             public float GP;
@@ -1130,19 +1130,19 @@ namespace rw.dll
             switch (PriceLevelID)
             {
                 case 1:
-                    pkr.PriceCpation = price.Level1 + " " + rw.dll.Properties.ResourcesPrint.pDollarSign;
+                    pkr.PriceCaption = price.Level1 + " " + rw.dll.Properties.ResourcesPrint.pDollarSign;
                     break;
                 case 2:
-                    pkr.PriceCpation = price.Level2 + " " + rw.dll.Properties.ResourcesPrint.pDollarSign;
+                    pkr.PriceCaption = price.Level2 + " " + rw.dll.Properties.ResourcesPrint.pDollarSign;
                     break;
                 case 3:
-                    pkr.PriceCpation = price.Level3 + " " + rw.dll.Properties.ResourcesPrint.pDollarSign;
+                    pkr.PriceCaption = price.Level3 + " " + rw.dll.Properties.ResourcesPrint.pDollarSign;
                     break;
                 case 4:
-                    pkr.PriceCpation = rw.dll.Properties.ResourcesPrint.pRetailD;
+                    pkr.PriceCaption = rw.dll.Properties.ResourcesPrint.pRetailD;
                     break;
                 case 5:
-                    pkr.PriceCpation = rw.dll.Properties.ResourcesPrint.pMfgListD;
+                    pkr.PriceCaption = rw.dll.Properties.ResourcesPrint.pMfgListD;
                     break;
             }
             // --------------------------------------------

@@ -114,7 +114,7 @@ namespace rw.dll
                     pub.print.DrawStringL(ResourcesPrint.pType, pub.print.FONT_10_BOLD, w, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     pub.print.DrawStringL(ResourcesPrint.pItem, pub.print.FONT_10_BOLD, w + 90, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     pub.print.DrawStringR(ResourcesPrint.pQty, pub.print.FONT_10_BOLD, h - 200, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    pub.print.DrawStringR(pkRpt.PriceCpation, pub.print.FONT_10_BOLD, h - 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(pkRpt.PriceCaption, pub.print.FONT_10_BOLD, h - 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     pub.print.DrawStringR(ResourcesPrint.pTotal, pub.print.FONT_10_BOLD, h, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     xpos = xpos + inc;
                     pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(w, pDocSet.PDF, 7), xpos, h, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
