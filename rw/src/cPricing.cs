@@ -331,16 +331,16 @@ namespace rw.dll
         sql = "SELECT HrRate FROM tbl_Emp WHERE Tech <> 0 AND HrRate <> 0 AND CID = " + CID;
       else
       {
-        string str2;
+        string storeFilter;
         // Stores holds a pipe-delimited list of company IDs, so the ID is searched for with pipes
         // around it. On SQLOLEDB, a technician with no store list ('0', '', '|' or NULL) also
         // counts for every location. The INSTR branch counts only technicians whose list names
         // this company.
         if (cnn.ConnectionString.IndexOf("SQLOLEDB") != -1)
-          str2 = " AND (CHARINDEX('|" + CompanyID + "|', Stores) <> 0 OR Stores = '0' OR Stores IS NULL OR Stores = '' OR Stores = '|')";
+          storeFilter = " AND (CHARINDEX('|" + CompanyID + "|', Stores) <> 0 OR Stores = '0' OR Stores IS NULL OR Stores = '' OR Stores = '|')";
         else
-          str2 = " AND INSTR(Stores, '|" + CompanyID + "|') <> 0";
-        sql = "SELECT HrRate FROM tbl_Emp WHERE CID = " + CID + " AND Tech <> 0 AND HrRate <> 0 " + str2;
+          storeFilter = " AND INSTR(Stores, '|" + CompanyID + "|') <> 0";
+        sql = "SELECT HrRate FROM tbl_Emp WHERE CID = " + CID + " AND Tech <> 0 AND HrRate <> 0 " + storeFilter;
       }
       try
       {
@@ -530,11 +530,11 @@ namespace rw.dll
       ref string err)
     {
       string sql = null;
-      string str2 = " WHERE CID = " + CID + " AND Fixed = 0 ";
+      string whereClause = " WHERE CID = " + CID + " AND Fixed = 0 ";
       if (cnn.ConnectionString.IndexOf("SQLOLEDB") != -1)
-        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1.ToString(CultureInfo.InvariantCulture) + ", RateLevel2 = " + Level2.ToString(CultureInfo.InvariantCulture) + ", RateLevel3 = " + Level3.ToString(CultureInfo.InvariantCulture) + ", RateRetail = " + Retail.ToString(CultureInfo.InvariantCulture) + ", RateList = " + List.ToString(CultureInfo.InvariantCulture) + ", Updated = CONVERT(DATETIME, '" + DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')" + str2;
+        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1.ToString(CultureInfo.InvariantCulture) + ", RateLevel2 = " + Level2.ToString(CultureInfo.InvariantCulture) + ", RateLevel3 = " + Level3.ToString(CultureInfo.InvariantCulture) + ", RateRetail = " + Retail.ToString(CultureInfo.InvariantCulture) + ", RateList = " + List.ToString(CultureInfo.InvariantCulture) + ", Updated = CONVERT(DATETIME, '" + DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')" + whereClause;
       else
-        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1.ToString(CultureInfo.InvariantCulture) + ", RateLevel2 = " + Level2.ToString(CultureInfo.InvariantCulture) + ", RateLevel3 = " + Level3.ToString(CultureInfo.InvariantCulture) + ", RateRetail = " + Retail.ToString(CultureInfo.InvariantCulture) + ", RateList = " + List.ToString(CultureInfo.InvariantCulture) + ", Updated = #" + DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "#" + str2;
+        sql = "UPDATE tblLabor SET RateLevel1 = " + Level1.ToString(CultureInfo.InvariantCulture) + ", RateLevel2 = " + Level2.ToString(CultureInfo.InvariantCulture) + ", RateLevel3 = " + Level3.ToString(CultureInfo.InvariantCulture) + ", RateRetail = " + Retail.ToString(CultureInfo.InvariantCulture) + ", RateList = " + List.ToString(CultureInfo.InvariantCulture) + ", Updated = #" + DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "#" + whereClause;
       pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
       return true;
     }

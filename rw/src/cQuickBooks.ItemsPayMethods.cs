@@ -297,9 +297,9 @@ namespace rw.dll
                 }
                 return true;
             }
-            catch (System.Exception exception2)
+            catch (System.Exception exception)
             {
-                pub.sr.TrapError(exception2, this.ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                pub.sr.TrapError(exception, this.ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
             }
             return false;
         }
@@ -578,9 +578,9 @@ namespace rw.dll
                         {
                             Array.Resize<QBItems>(ref items, items.Length + 1);
                         }
-                        IItemOtherChargeRet ret2 = detail.GetAt(i);
-                        items[items.Length - 1].sID = ret2.ListID.GetValue();
-                        items[items.Length - 1].Title = ret2.Name.GetValue();
+                        IItemOtherChargeRet ret = detail.GetAt(i);
+                        items[items.Length - 1].sID = ret.ListID.GetValue();
+                        items[items.Length - 1].Title = ret.Name.GetValue();
                     }
                 }
                 if (openedHere)
@@ -883,9 +883,9 @@ namespace rw.dll
                         {
                             Array.Resize<QBPaymentMethods>(ref payMethods, payMethods.Length + 1);
                         }
-                        IPaymentMethodRet ret2 = detail.GetAt(i);
-                        payMethods[payMethods.Length - 1].sID = ret2.ListID.GetValue();
-                        payMethods[payMethods.Length - 1].Title = ret2.Name.GetValue();
+                        IPaymentMethodRet ret = detail.GetAt(i);
+                        payMethods[payMethods.Length - 1].sID = ret.ListID.GetValue();
+                        payMethods[payMethods.Length - 1].Title = ret.Name.GetValue();
                     }
                 }
                 if (openedHere)

@@ -373,51 +373,51 @@ namespace rw.dll
 		//=================================================================================================================
 		public void GetQBCustPhone( cCust.Customer cust, ref string s1, ref string s2)
 		{
-			// num counts the slots already filled, 0 to 2. A later number lands in s1 only when
+			// filled counts the slots already filled, 0 to 2. A later number lands in s1 only when
 			// nothing has filled it yet.
-			int num = 0;
+			int filled = 0;
 			if ( cust.Home.Length != 0 )
 			{
 				s1 = cust.Home + "\t";
-				num = 1;
+				filled = 1;
 			}
 
 			if ( cust.Work.Length != 0 )
 			{
-				if ( num == 0 )
+				if ( filled == 0 )
 				{
 					s1 = pub.cCust.CombineWorkExt( cust.Work, cust.Ext);
 					s1 =  s1 + "\t";
-					num = 1;
+					filled = 1;
 				}
 				else
 				{
 					s2 = pub.cCust.CombineWorkExt( cust.Work, cust.Ext);
 					s2 =  s2 + "\t";
-					num = 2;
+					filled = 2;
 				}
 			}
 
 			// Once both slots are filled, cell and alternate are ignored. Slots that are never
 			// filled keep whatever value the caller passed in.
-			if ( num != 2 && cust.Cell != "" )
+			if ( filled != 2 && cust.Cell != "" )
 			{
-				if ( num == 0 )
+				if ( filled == 0 )
 				{
 					s1 = cust.Cell + "\t";
-					num = 1;
+					filled = 1;
 				}
 				else
 				{
 					s2 = cust.Cell + "\t";
-					num = 2;
+					filled = 2;
 				}
 			}
 
-			// The alternate number is the last candidate, so num does not need updating after it.
-			if ( num != 2 && cust.Alt != "" )
+			// The alternate number is the last candidate, so filled does not need updating after it.
+			if ( filled != 2 && cust.Alt != "" )
 			{
-				if ( num == 0 ) s1 = cust.Alt + "\t";
+				if ( filled == 0 ) s1 = cust.Alt + "\t";
 				else s2 = cust.Alt + "\t";
 			}
 		}
