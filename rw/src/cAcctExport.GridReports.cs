@@ -98,7 +98,7 @@ namespace rw.dll
 					// nothing to that bucket's total or to the GrandTotal. For example, rows of
 					// 10.005 (flag 0) and 5.00 (flag 2) for one supplier give a total of
 					// Round2(10.005) only.
-					if(arrAcctExpInv[x1].AcctExport != 2)
+					if(arrAcctExpInv[x1].AcctExport != (int)cGlobalData.acctExport.NoExport)
 					{
 						decimal val = pub.sr.Round2(arrAcctExpInv[x1].Total);
 						rpt.suppTotals[rpt.suppTotals.Length - 1].Total += val;
@@ -138,7 +138,7 @@ namespace rw.dll
 					}
 					// Memos whose AcctExport is 2 keep their supplier bucket but add nothing to it
 					// or to the GrandTotal.
-					if(arrAcctExpCredit[x1].AcctExport != 2)
+					if(arrAcctExpCredit[x1].AcctExport != (int)cGlobalData.acctExport.NoExport)
 					{
 						decimal val = pub.sr.Round2(arrAcctExpCredit[x1].Total);
 						rpt.suppTotals[rpt.suppTotals.Length - 1].Total += val;

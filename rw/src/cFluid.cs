@@ -769,9 +769,9 @@ namespace rw.dll
 
             switch (StockedType)
             {
-                case 0:
+                case (int)pub.ReportStockType.Stocked:
                     where = where + " AND Stocked <> 0"; break;
-                case 1:
+                case (int)pub.ReportStockType.NotStocked:
                     where = where + " AND Stocked = 0"; break;
             }
 
