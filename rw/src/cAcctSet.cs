@@ -104,7 +104,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CNNWasClosed, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // Timeout is in seconds.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -160,7 +160,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref CNNWasClosed, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // get the record count
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

@@ -354,7 +354,7 @@ namespace rw.dll
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
                 // 120 seconds, compared with the OLE DB default of 30, leaves room for the query
                 // on a slow link.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Only the first matching row is used. The break stops the loop after one row even
                 // if the key pair matches more than one.
@@ -404,7 +404,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The array is sized from this count before any row is copied. The rows are then
                 // read through a new reader from a second execution of the same command.

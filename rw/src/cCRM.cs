@@ -70,7 +70,7 @@ namespace rw.dll {
 			try {
 				sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read()) {
 					GetCRMDataSet(ref crm, dr);
@@ -105,7 +105,7 @@ namespace rw.dll {
 			try {
 				sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Counting consumes the reader, so the command is re-executed to fill an array of
 				// exactly c items.

@@ -87,7 +87,7 @@ namespace rw.dll
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -110,7 +110,7 @@ namespace rw.dll
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int c = pub.sdr_sql.GetDataReaderCount(dr);
                 if (c != 0)
@@ -185,7 +185,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int c = pub.sdr_sql.GetDataReaderCount(dr);
                 if (c != 0)
@@ -238,7 +238,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref CloseCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -157,7 +157,7 @@ namespace rw.dll
                 sdr_sql.OpenCnn(cnn, ref CnnLocal, Web);
 
                 //Create the Cmd
-                OleDbCommand SqlCmd = new OleDbCommand(SqlStr, cnn) { CommandTimeout = 120 };
+                OleDbCommand SqlCmd = new OleDbCommand(SqlStr, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = SqlCmd.ExecuteReader();
 
                 while (dr.Read())
@@ -211,7 +211,7 @@ namespace rw.dll
                 sdr_sql.OpenCnn(cnn, ref CnnLocal, Web);
 
                 //Create the Cmd
-                OleDbCommand SqlCmd = new OleDbCommand(sqlstr, cnn) { CommandTimeout = 120 };
+                OleDbCommand SqlCmd = new OleDbCommand(sqlstr, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
                 OleDbDataReader dr = SqlCmd.ExecuteReader();
 
                 // The array is sized from this count, so it must come from the same query that

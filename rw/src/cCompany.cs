@@ -279,7 +279,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
 
                 var cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -327,7 +327,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
 
                 var cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 var DrCount = pub.sdr_sql.GetDataReaderCount(dr);

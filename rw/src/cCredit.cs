@@ -156,7 +156,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 if (Comments != null && Comments != "")
                 {
                     cmd.Parameters.AddWithValue("@Comments", Comments);
@@ -204,7 +204,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // populate the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -264,7 +264,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // create the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -342,7 +342,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // create the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -449,7 +449,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // create the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();

@@ -183,7 +183,7 @@ namespace rw.dll
         private OleDbCommand GetCommand(string strSQL, OleDbConnection cnn, params object[] values)
         {
             OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-            cmd.CommandTimeout = 120;
+            cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
             for (int i = 0; i <= values.Length - 1; i++)
             { cmd.Parameters.AddWithValue("?", values[i]); }
             return cmd;

@@ -197,7 +197,7 @@ namespace rw.dll
                         "AND (tblROList.CompanyID = tblROLine.CompanyID) AND (tblROList.CID = tblROLine.CID) WHERE tblROList.CID = ? AND tblROList.CompanyID = ? " +
                         "AND tblROLine.ItemTypeID = ? AND tblROLine.ItemID <> 0 AND tblROLine.ROReviseID = 0 AND tblROList.Void = 0 AND tblROList.DatePosted >= ?" + ROComplete;
                     OleDbCommand cmd = new OleDbCommand(sql, cnnHx);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     cmd.Parameters.AddWithValue("?", CID);
                     cmd.Parameters.AddWithValue("?", CompanyID);
                     cmd.Parameters.AddWithValue("?", Convert.ToInt32(items[i, 2]));
@@ -265,7 +265,7 @@ namespace rw.dll
         private void ExecuteQuery(string sql, OleDbConnection cnn, List<object> values)
         {
             OleDbCommand cmd = new OleDbCommand(sql, cnn);
-            cmd.CommandTimeout = 120;
+            cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
             foreach (object value in values) cmd.Parameters.AddWithValue("?", value);
             cmd.ExecuteNonQuery();
             cmd.Dispose();
@@ -388,7 +388,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("?", Log ? 1 : 0);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())

@@ -144,7 +144,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bConnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first row is read, because the break stops the loop after one row. If
@@ -199,7 +199,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bConnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The count uses up the first reader, so the query runs a second time to fill an

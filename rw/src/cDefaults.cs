@@ -299,7 +299,7 @@ public class cDefaults {
 		{
 			sdr_sql.OpenCnn(cnn, ref cnnWasClosed, Web);
 			OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-			cmd.CommandTimeout = 120;
+			cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			OleDbDataReader dr = cmd.ExecuteReader();
 
 			// Only the first matching row is read. If none match, or the query fails, the returned
@@ -353,7 +353,7 @@ public class cDefaults {
 		{
 			sdr_sql.OpenCnn(cnn, ref cnnWasClosed, Web);
 			OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-			cmd.CommandTimeout = 120;
+			cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			OleDbDataReader dr = cmd.ExecuteReader();
 
 			// The reader is counted first so the array can be sized exactly. Counting moves the

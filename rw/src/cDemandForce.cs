@@ -477,7 +477,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
                 OleDbCommand theCommand = new OleDbCommand(strSQL, cnn);
-                theCommand.CommandTimeout = 120;
+                theCommand.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = theCommand.ExecuteReader();
                 int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)

@@ -462,7 +462,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				while (rdr.Read())
 				{
@@ -499,7 +499,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -544,7 +544,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -714,7 +714,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader   rdr  = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -785,7 +785,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (Count != 0)
@@ -820,7 +820,7 @@ namespace rw.dll
 						SQL = "SELECT ItemTypeID, CommSW, ServWri, Cost, Retail, Qty, FromStock, TechAmount1, TechRate1, TechAmount2, TechRate2, TechAmount3, TechRate3, TechAmount4, TechRate4 FROM tblROLine " +
 							"WHERE ROReviseID = 0 AND CreditMemoID = 0 AND ROListID = " + arrRO[Count].roList.ROListID + " AND CompanyID = " + arrRO[Count].roList.CompanyID;
 						OleDbCommand cmd2 = new OleDbCommand(SQL, cnn);
-						cmd2.CommandTimeout = 120;
+						cmd2.CommandTimeout = pub.COMMAND_TIMEOUT;
 						OleDbDataReader rdrROLine = cmd2.ExecuteReader();
 						while(rdrROLine.Read())
 						{
@@ -1015,7 +1015,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -1282,7 +1282,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				while (rdr.Read())
 				{

@@ -341,7 +341,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -415,7 +415,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -475,7 +475,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -581,7 +581,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -629,7 +629,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -676,7 +676,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -1049,7 +1049,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -1150,7 +1150,7 @@ namespace rw.dll
 
                 // Command
                 OleDbCommand cmd = new OleDbCommand(strQry, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // Data Reader
                 OleDbDataReader dr = cmd.ExecuteReader();

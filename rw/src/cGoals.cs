@@ -145,7 +145,7 @@ namespace rw.dll{
                 
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand objCommand = new OleDbCommand(sql, cnn);
-				objCommand.CommandTimeout=120;
+				objCommand.CommandTimeout=pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr=objCommand.ExecuteReader();
 				int count=pub.sdr_sql.GetDataReaderCount(dr);
 

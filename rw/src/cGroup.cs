@@ -155,7 +155,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 cmd.Parameters.AddWithValue("@Title", Title ?? "");
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -240,7 +240,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -309,7 +309,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref OpenedHere, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)

@@ -153,7 +153,7 @@ namespace rw.dll
                          "OR (OGCustID = " + CustID + " AND OGCustCoID = " + CompanyID + "))";
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -170,7 +170,7 @@ namespace rw.dll
                     "AND NOT PaymentID = 0 AND Void = 0";
 
                 cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -229,7 +229,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // Only the first matching row is used.
@@ -278,7 +278,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The reader is consumed by counting and then executed again to fill the array.
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
@@ -329,7 +329,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -380,7 +380,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -437,7 +437,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Counting reads through the reader, so the command is executed a second time
                 // below to fill the array that was sized from the count.
@@ -877,7 +877,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int Count = pub.sdr_sql.GetDataReaderCount(dr);
 

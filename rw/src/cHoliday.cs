@@ -125,7 +125,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionCreated, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -175,7 +175,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionCreated, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 // The second execution below relies on this count. If rows are added in between,
@@ -227,7 +227,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionCreated, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int Limit = pub.sdr_sql.GetDataReaderCount(dr);

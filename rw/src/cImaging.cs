@@ -132,7 +132,7 @@ namespace rw.dll
                 sdr_sql.OpenCnn(cnn, ref blnOpenedCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Only the first matching row is used; the break stops after one.
                 while (dr.Read())
@@ -212,7 +212,7 @@ namespace rw.dll
                 sdr_sql.OpenCnn(cnn, ref blnOpenedCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // Counting consumes this reader, so the command is run again to read the rows.
                 int intItemCount = sdr_sql.GetDataReaderCount(dr);

@@ -140,7 +140,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -199,7 +199,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -242,7 +242,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -349,7 +349,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -389,7 +389,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

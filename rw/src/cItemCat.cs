@@ -86,7 +86,7 @@ namespace rw.dll {
       // closes only a connection it opened, so a caller's open connection survives.
       pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
       OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-      cmd.CommandTimeout = 120;
+      cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
       OleDbDataReader dr = cmd.ExecuteReader();
       while (dr.Read()) {
        GetItemCatDataSet(ref itemCat, dr);
@@ -118,7 +118,7 @@ namespace rw.dll {
     try {
       pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
       OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-      cmd.CommandTimeout = 120;
+      cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
       OleDbDataReader dr = cmd.ExecuteReader();
       // GetDataReaderCount consumes the first reader to size the array. The command is executed
       // again below to read the rows. If rows are inserted between the two runs, the index would

@@ -157,7 +157,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -189,7 +189,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -226,7 +226,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref cnnOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)

@@ -130,7 +130,7 @@ namespace rw.dll
                 {
                     pub.sdr_sql.OpenCnn(cnn, ref CloseConnection, Web);
                     OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
@@ -172,7 +172,7 @@ namespace rw.dll
                 {
                     pub.sdr_sql.OpenCnn(cnn, ref CloseConnection, Web);
                     OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     int i = pub.sdr_sql.GetDataReaderCount(dr);
                     if ((i != 0))
@@ -319,7 +319,7 @@ namespace rw.dll
                 {
                     pub.sdr_sql.OpenCnn(cnn, ref CloseConnection, true);
                     OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                    cmd.CommandTimeout = 120;
+                    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                     OleDbDataReader dr = cmd.ExecuteReader();
                     int i = pub.sdr_sql.GetDataReaderCount(dr);
                     if ((i != 0))

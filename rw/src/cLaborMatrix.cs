@@ -128,7 +128,7 @@ namespace rw.dll
 			try
 			{
 				sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
-                OleDbCommand cmd = new OleDbCommand(SQL, cnn) { CommandTimeout = 120 };
+                OleDbCommand cmd = new OleDbCommand(SQL, cnn) { CommandTimeout = pub.COMMAND_TIMEOUT };
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// The count is taken with one pass over the reader, and the command is then run
 				// again to read the rows. The array size depends on both runs returning the same

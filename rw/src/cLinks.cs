@@ -116,7 +116,7 @@ namespace rw.dll
 			{
 				sdr_sql.OpenCnn(cnn, ref flag, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
@@ -167,7 +167,7 @@ namespace rw.dll
 			{
 				sdr_sql.OpenCnn(cnn, ref flag, Web);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 
 				int intIndex = 0;

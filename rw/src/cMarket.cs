@@ -167,7 +167,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpenedLocally, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -231,7 +231,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bCnnOpenedLocally, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int inC = pub.sdr_sql.GetDataReaderCount(dr);
 

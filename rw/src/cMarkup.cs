@@ -335,7 +335,7 @@ namespace rw.dll
 				pub.sdr_sql.OpenCnn(cnn, ref connected, Web);
 				OleDbCommand cmdobj	= new OleDbCommand(cmd, cnn);
 				// The timeout is in seconds.
-				cmdobj.CommandTimeout = 120;
+				cmdobj.CommandTimeout = pub.COMMAND_TIMEOUT;
 				dr = cmdobj.ExecuteReader();
 
 				while (dr.Read())
@@ -393,7 +393,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref connected, Web);
 				OleDbCommand cmdobj	= new OleDbCommand(cmd, cnn);
-				cmdobj.CommandTimeout = 120;
+				cmdobj.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmdobj.ExecuteReader();
 
 				// how many rows did this return?

@@ -1141,7 +1141,7 @@ namespace rw.dll
                 // match the two '?' markers: Start, then End.
                 cmd.Parameters.AddWithValue("@Start", Start);
                 cmd.Parameters.AddWithValue("@End", End);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader reader = cmd.ExecuteReader();
 
                 int cnt = pub.sdr_sql.GetDataReaderCount(reader);

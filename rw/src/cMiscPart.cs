@@ -134,7 +134,7 @@ namespace rw.dll
             {
                 sdr_sql.OpenCnn(cnn, ref Open, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int RecCount = sdr_sql.GetDataReaderCount(dr);
@@ -182,7 +182,7 @@ namespace rw.dll
             {
                 sdr_sql.OpenCnn(cnn, ref Open, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -228,7 +228,7 @@ namespace rw.dll
             {
                 sdr_sql.OpenCnn(cnn, ref Open, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int RecCount = sdr_sql.GetDataReaderCount(dr);

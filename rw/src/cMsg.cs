@@ -165,7 +165,7 @@ namespace rw.dll
 
                 // set up the OleDB Command object
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 // get the data
                 OleDbDataReader dr = cmd.ExecuteReader();
 
@@ -234,7 +234,7 @@ namespace rw.dll
 
                 // set up the Oledb command object
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 // execute it
                 OleDbDataReader dr = cmd.ExecuteReader();
 

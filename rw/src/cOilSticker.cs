@@ -98,7 +98,7 @@ namespace rw.dll {
    try {
     pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
     OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-    cmd.CommandTimeout = 120;
+    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
     OleDbDataReader dr = cmd.ExecuteReader();
     while (dr.Read()) {
       GetOilStickerDataSet(ref oil, dr);
@@ -133,7 +133,7 @@ namespace rw.dll {
     try {
       pub.sdr_sql.OpenCnn(cnn, ref FromMethod, Web);
       OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-      cmd.CommandTimeout = 120;
+      cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
       OleDbDataReader dr = cmd.ExecuteReader();
       int Count = pub.sdr_sql.GetDataReaderCount(dr);
       if (Count != 0) {

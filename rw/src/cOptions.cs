@@ -976,7 +976,7 @@ namespace rw.dll
 			    var cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    var rdr = cmd.ExecuteReader();
 
 			    while (rdr.Read())
@@ -996,7 +996,7 @@ namespace rw.dll
 			    cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    rdr = cmd.ExecuteReader();
 
 			    while (rdr.Read())
@@ -1014,7 +1014,7 @@ namespace rw.dll
 			    cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    rdr = cmd.ExecuteReader();
 
 			    while (rdr.Read())
@@ -1089,7 +1089,7 @@ namespace rw.dll
 			    var cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    var rdr = cmd.ExecuteReader();
 			    // With no rows in the main table, the RO and SI tables are not read at all, and
 			    // the method returns null rather than an empty array.
@@ -1147,7 +1147,7 @@ namespace rw.dll
 				    cmd = new OleDbCommand(sql, cnn);
 
 				    /// Here we are computing data for the Datareader
-				    cmd.CommandTimeout = 120;
+				    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				    rdr = cmd.ExecuteReader();
 
 				    /// ' Looping all over Rows and saving records into Array object.
@@ -1189,7 +1189,7 @@ namespace rw.dll
 				    cmd = new OleDbCommand(sql, cnn);
 
 				    /// Here we are computing data for the Datareader
-				    cmd.CommandTimeout = 120;
+				    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				    rdr = cmd.ExecuteReader();
 
 				    while (rdr.Read())

@@ -204,7 +204,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{
@@ -236,7 +236,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
@@ -256,7 +256,7 @@ namespace rw.dll
 
 				pub.sdr_sql.OpenCnn(cnnHx, ref bCnnHxOpen, Web);
 				cmd = new OleDbCommand(SQL, cnnHx);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				dr = cmd.ExecuteReader();
 				int recCntHx = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCntHx != 0)
@@ -328,7 +328,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
@@ -433,7 +433,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
@@ -762,7 +762,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int recCnt = pub.sdr_sql.GetDataReaderCount(dr);
 				if (recCnt != 0)
@@ -1373,7 +1373,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnnOpen, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while (dr.Read())
 				{

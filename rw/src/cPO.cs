@@ -146,7 +146,7 @@ namespace rw.dll {
           try {
              pub.sdr_sql.OpenCnn(cnn, ref blnCnnMade, Web);
              OleDbCommand oCommand = new OleDbCommand(strSQL, cnn);
-             oCommand.CommandTimeout = 120;
+             oCommand.CommandTimeout = pub.COMMAND_TIMEOUT;
              oCommand.Parameters.AddWithValue("@Info", (object)Info ?? "");
              OleDbDataReader oDataReader = oCommand.ExecuteReader();
              // Only the first matching row is used; if several open POs share the same Info, which
@@ -179,7 +179,7 @@ namespace rw.dll {
           try {
              pub.sdr_sql.OpenCnn(cnn, ref blnCnnMade, Web);
              OleDbCommand oCommand = new OleDbCommand(strSQL, cnn);
-             oCommand.CommandTimeout = 120;
+             oCommand.CommandTimeout = pub.COMMAND_TIMEOUT;
              OleDbDataReader oDataReader = oCommand.ExecuteReader();
              while (oDataReader.Read())
              {
@@ -222,7 +222,7 @@ namespace rw.dll {
           try {
              pub.sdr_sql.OpenCnn(cnn, ref blnCnnMade, Web);
              OleDbCommand oCommand = new OleDbCommand(strSQL, cnn);
-             oCommand.CommandTimeout = 120;
+             oCommand.CommandTimeout = pub.COMMAND_TIMEOUT;
              OleDbDataReader oDataReader = oCommand.ExecuteReader();
              // The reader is counted first and the command run again to fill the array, so rows
              // added between the two reads are not expected; the array is sized from the first

@@ -95,7 +95,7 @@ namespace rw.dll
                 sdr_sql.OpenCnn(cnn, ref blnOpenedCnn, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

@@ -476,7 +476,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -535,7 +535,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)
@@ -618,7 +618,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, false);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -654,7 +654,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -702,7 +702,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -1032,7 +1032,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)
@@ -1241,7 +1241,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -1301,7 +1301,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)
@@ -1381,7 +1381,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 var cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int RecCount = pub.sdr_sql.GetDataReaderCount(dr);
                 if (RecCount != 0)
@@ -2128,7 +2128,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref StartConn, Web);
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {

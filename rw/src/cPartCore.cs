@@ -178,7 +178,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnn, Web);
 				OleDbCommand cmdSr = new OleDbCommand(sqlSr, cnn);
-				cmdSr.CommandTimeout = 120;
+				cmdSr.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drSr = cmdSr.ExecuteReader();
 				while (drSr.Read())
 				{
@@ -217,7 +217,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnn, Web);
 				OleDbCommand cmdSr = new OleDbCommand(sqlSr, cnn);
-				cmdSr.CommandTimeout = 120;
+				cmdSr.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drSr = cmdSr.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(drSr);
 				if (i != 0)
@@ -315,7 +315,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnn, Web);
 				OleDbCommand cmdSr = new OleDbCommand(sqlSr, cnn);
-				cmdSr.CommandTimeout = 120;
+				cmdSr.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drSr = cmdSr.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(drSr);
 				if (i != 0)

@@ -208,7 +208,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read() == true)
@@ -249,7 +249,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -621,7 +621,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read() == true)
@@ -669,7 +669,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -777,7 +777,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -921,7 +921,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -977,7 +977,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
@@ -1018,7 +1018,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpen, Web);
                 OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int i = pub.sdr_sql.GetDataReaderCount(dr);

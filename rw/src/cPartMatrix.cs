@@ -275,7 +275,7 @@ namespace rw.dll
 				sdr_sql.OpenCnn(cnn, ref existing, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first row is read because of the break. If nothing matches, the
 				// returned matrix has ten zeroed brackets rather than being null, and every zero
@@ -360,7 +360,7 @@ namespace rw.dll
 				sdr_sql.OpenCnn(cnn, ref existing, Web);
 
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Counting the rows uses up this reader, so the query is run again before the rows
 				// are read into the array. Rows added between the two runs would run past the

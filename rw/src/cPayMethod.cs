@@ -140,7 +140,7 @@ namespace rw.dll
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
                 // The timeout is in seconds.
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr;
 
                 dr = cmd.ExecuteReader();
@@ -185,7 +185,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseConnection, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
 
                 OleDbDataReader dr;
@@ -239,7 +239,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref CloseConnection, Web);
 
                 OleDbCommand cmd = new OleDbCommand(sql, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
 
                 OleDbDataReader dr;

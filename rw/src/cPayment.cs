@@ -181,7 +181,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int a = pub.sdr_sql.GetDataReaderCount(dr);
@@ -227,7 +227,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -272,7 +272,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int a = pub.sdr_sql.GetDataReaderCount(dr);
@@ -317,7 +317,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int a = pub.sdr_sql.GetDataReaderCount(dr);
@@ -357,7 +357,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref blnOpened, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
 
                 int a = pub.sdr_sql.GetDataReaderCount(dr);

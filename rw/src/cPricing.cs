@@ -347,7 +347,7 @@ namespace rw.dll
         pub.sdr_sql.OpenCnn(cnn, ref wasopen, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn)
         {
-          CommandTimeout = 120
+          CommandTimeout = pub.COMMAND_TIMEOUT
         };
         OleDbDataReader dr = cmd.ExecuteReader();
         while (dr.Read())
@@ -389,7 +389,7 @@ namespace rw.dll
         pub.sdr_sql.OpenCnn(cnn, ref wasopen, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn)
         {
-          CommandTimeout = 120
+          CommandTimeout = pub.COMMAND_TIMEOUT
         };
         OleDbDataReader dr = cmd.ExecuteReader();
         while (dr.Read())
@@ -436,7 +436,7 @@ namespace rw.dll
         pub.sdr_sql.OpenCnn(cnn, ref wasopen, Web);
         OleDbCommand cmd = new OleDbCommand(sql, cnn)
         {
-          CommandTimeout = 120
+          CommandTimeout = pub.COMMAND_TIMEOUT
         };
         OleDbDataReader dr = cmd.ExecuteReader();
         int count = pub.sdr_sql.GetDataReaderCount(dr);
@@ -570,7 +570,7 @@ namespace rw.dll
           matrix = pub.cPartMatrix.GetPartMatrix(CID, CompanyID, cnn, false, Web, ref err);
         OleDbCommand cmd = new OleDbCommand(sql, cnn)
         {
-          CommandTimeout = 120
+          CommandTimeout = pub.COMMAND_TIMEOUT
         };
         OleDbDataReader dr = cmd.ExecuteReader();
         while (dr.Read())

@@ -410,7 +410,7 @@ namespace rw.dll
                 //--Setup the command and datareader objects
                 OleDbCommand cmdGeneric = new OleDbCommand( sSQL, cnn );
                 // Two-minute timeout, the same as the other queries in this class.
-                cmdGeneric.CommandTimeout = 120;
+                cmdGeneric.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmdGeneric.ExecuteReader();
 
                 //--Load the dataset using the reader
@@ -468,7 +468,7 @@ namespace rw.dll
 
                 //--Setup the command and datareader objects
                 OleDbCommand cmdGeneric = new OleDbCommand( sSQL, cnn );
-                cmdGeneric.CommandTimeout = 120;
+                cmdGeneric.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmdGeneric.ExecuteReader();
 
                 // Counting consumes the reader, so the query is run a second time below to read

@@ -611,7 +611,7 @@ namespace rw.dll
 
 				cROLine.ROLine[] roLine = pub.cROLine.GetROLineArraySalesHxSumm(CID, where, type, cnn, false, ref pub.err);
 				OleDbCommand cmd = new OleDbCommand(sql, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rst = cmd.ExecuteReader();
 				int recCount = 0;
 

@@ -153,7 +153,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpenBeforeTransaction, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// Only the first row is used. Rows are ordered newest DateOut first, so the row
 				// taken is the latest visit. When nothing matches, Mileage and Date
@@ -186,7 +186,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpenBeforeTransaction, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while ((dr.Read()))
 				{
@@ -232,7 +232,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpenBeforeTransaction, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				// The array is sized from a counting pass, so the command is executed a second
 				// time to read the rows. The result stays null when no rows match.
@@ -271,7 +271,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpenBeforeTransaction, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				int idx = pub.sdr_sql.GetDataReaderCount(dr);
 				if (! (idx == 0))
@@ -331,7 +331,7 @@ namespace rw.dll
 				pub.sdr_sql.OpenCnn(cnn, ref ConnectionOpenBeforeTransaction, Web);
 				SQL = "SELECT * FROM tblServRemLabor WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND VehicleID = " + servRemLabor.veh.VehicleID + " AND ROLineID = " + servRemLabor.ROLineID;
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr = cmd.ExecuteReader();
 				while ((dr.Read()))
 				{
@@ -345,7 +345,7 @@ namespace rw.dll
 				{
 					SQL = "SELECT * FROM tblServRemLabor WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND VehicleID = " + servRemLabor.veh.VehicleID + " AND LaborID = " + servRemLabor.labor.LaborID;
 					cmd = new OleDbCommand(SQL, cnn);
-					cmd.CommandTimeout = 120;
+					cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 					dr = cmd.ExecuteReader();
 					while ((dr.Read()))
 					{
@@ -358,7 +358,7 @@ namespace rw.dll
 				{
 					SQL = "SELECT * FROM tblServRemLabor WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND VehicleID = " + servRemLabor.veh.VehicleID + " AND Title = ?";
 					cmd = new OleDbCommand(SQL, cnn);
-					cmd.CommandTimeout = 120;
+					cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 					cmd.Parameters.AddWithValue("@Title", servRemLabor.labor.Title ?? "");
 					dr = cmd.ExecuteReader();
 					while ((dr.Read()))
