@@ -147,7 +147,7 @@ namespace rw.dll {
              pub.sdr_sql.OpenCnn(cnn, ref blnCnnMade, Web);
              OleDbCommand oCommand = new OleDbCommand(strSQL, cnn);
              oCommand.CommandTimeout = pub.COMMAND_TIMEOUT;
-             oCommand.Parameters.AddWithValue("@Info", (object)Info ?? "");
+             oCommand.Parameters.AddWithValue("@Info", Info ?? "");
              OleDbDataReader oDataReader = oCommand.ExecuteReader();
              // Only the first matching row is used; if several open POs share the same Info, which
              // one is returned depends on the database order.

@@ -406,7 +406,7 @@ namespace rw.dll
             bool desktopOpen = false;
             bool created = false;
             // Title is checked for null before its length. AcctNo has no null check.
-            if ((((object) Title != null) && (Title.Length > 0)) && (AcctNo.Length > 0) && !this.CheckItemExists(items, Title))
+            if (((Title != null) && (Title.Length > 0)) && (AcctNo.Length > 0) && !this.CheckItemExists(items, Title))
             {
                 try
                 {
