@@ -156,7 +156,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 if (Comments != null && Comments != "")
                 {
                     cmd.Parameters.AddWithValue("@Comments", Comments);
@@ -204,7 +204,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // populate the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -264,7 +264,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // create the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -342,7 +342,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // create the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -449,7 +449,7 @@ namespace rw.dll
 
                 // create the command
                 OleDbCommand cmd = new OleDbCommand(SQLString, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 
                 // create the datareader
                 OleDbDataReader dr = cmd.ExecuteReader();
@@ -614,16 +614,16 @@ namespace rw.dll
                     float Qty = pub.sr.Round3(credit.order[i].QtyRet);
                     switch (credit.order[i].ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             report.TotalCost += pub.sr.Round2(Cost * (decimal)Qty);
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             report.TotalCost += pub.sr.Round2(Cost);
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             report.TotalCost += pub.sr.Round2(Cost * (decimal)Qty);
                             break;
-                        case 6:
+                        case cTire.TireType:
                             report.TotalCost += pub.sr.Round2(Cost * (decimal)Qty);
                             break;
                     }

@@ -180,7 +180,7 @@ public class cDefaults {
 			ds.Tables[DB_TABLE].Rows[i]["SuppTerms"] = def.Terms;
 			// The Web argument is stored here, not def.Web, so the saved flag shows how the call
 			// was made rather than what was loaded.
-			ds.Tables[DB_TABLE].Rows[i]["Web"] = (bool)Web;
+			ds.Tables[DB_TABLE].Rows[i]["Web"] = Web;
 			ds.Tables[DB_TABLE].Rows[i]["Updated"] = sr.EmptyToDBNull(def.Updated);
 		}
 	}
@@ -299,7 +299,7 @@ public class cDefaults {
 		{
 			sdr_sql.OpenCnn(cnn, ref cnnWasClosed, Web);
 			OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-			cmd.CommandTimeout = 120;
+			cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			OleDbDataReader dr = cmd.ExecuteReader();
 
 			// Only the first matching row is read. If none match, or the query fails, the returned
@@ -353,7 +353,7 @@ public class cDefaults {
 		{
 			sdr_sql.OpenCnn(cnn, ref cnnWasClosed, Web);
 			OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-			cmd.CommandTimeout = 120;
+			cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			OleDbDataReader dr = cmd.ExecuteReader();
 
 			// The reader is counted first so the array can be sized exactly. Counting moves the

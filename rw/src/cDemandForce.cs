@@ -182,14 +182,14 @@ namespace rw.dll
             // The meaning of a column depends on the item type. For type 1, FromStock sets Fixed
             // and Qty becomes hours billed. For type 3, Desc2 is stored as LaborTitle. Every other
             // type keeps Desc2, Retail and Qty as they are.
-            if (roLine.ItemTypeID == 1)
+            if (roLine.ItemTypeID == cLabor.LaborType)
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Fixed = Convert.ToBoolean(dr["FromStock"]);
                 roLine.Rate = Convert.ToDecimal(dr["Retail"]);
                 roLine.HrsBilled = (float)Convert.ToDecimal(dr["Qty"]);
             }
-            else if (roLine.ItemTypeID == 3)
+            else if (roLine.ItemTypeID == cSublet.SubletType)
             {
                 roLine.LaborTitle = dr["Desc2"].ToString();
                 roLine.Retail = Convert.ToDecimal(dr["Retail"]);
@@ -477,7 +477,7 @@ namespace rw.dll
             {
                 pub.sdr_sql.OpenCnn(cnn, ref WasOpen, Web);
                 OleDbCommand theCommand = new OleDbCommand(strSQL, cnn);
-                theCommand.CommandTimeout = 120;
+                theCommand.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = theCommand.ExecuteReader();
                 int count = pub.sdr_sql.GetDataReaderCount(dr);
                 if (count != 0)
@@ -973,7 +973,7 @@ namespace rw.dll
 
             int type = 1;
 
-            if (tx.ItemTypeID == 1 || tx.ItemTypeID == 3)
+            if (tx.ItemTypeID == cLabor.LaborType || tx.ItemTypeID == cSublet.SubletType)
             {
                 type = 1;
             }
@@ -1140,8 +1140,7 @@ namespace rw.dll
             // -5 hours gives -500, which prints as "-05:00". A half-hour zone such as 5.5 gives 550
             // and prints "+05:50", not "+05:30". Because the difference comes from the current
             // clock, daylight saving time is included in the result.
-            string s = (tsVal.TotalHours * 100).ToString("+00:00;-00:00");
-            return s; //I know this is horrible, but it's the only way to get the DST properly
+            return (tsVal.TotalHours * 100).ToString("+00:00;-00:00"); //I know this is horrible, but it's the only way to get the DST properly
         }
 
         #endregion XML Creation Methods
@@ -1358,7 +1357,7 @@ namespace rw.dll
                             // Lines that are not linked to a labor or tire parent become their own
                             // transaction only for item types 2, 3 and 4. Every other type is
                             // dropped.
-                            if (dfRO.roLine[i].ItemTypeID == 2 || dfRO.roLine[i].ItemTypeID == 3 || dfRO.roLine[i].ItemTypeID == 4)
+                            if (dfRO.roLine[i].ItemTypeID == cPart.PartType || dfRO.roLine[i].ItemTypeID == cSublet.SubletType || dfRO.roLine[i].ItemTypeID == cFluid.FluidType)
                             {
                                 if (theArray == null)
                                 {
@@ -1373,17 +1372,17 @@ namespace rw.dll
                                 theArray[theArray.Length - 1].ItemTypeID = dfRO.roLine[i].ItemTypeID;
                                 switch (dfRO.roLine[i].ItemTypeID)
                                 {
-                                    case 2:
+                                    case cPart.PartType:
                                         theArray[theArray.Length - 1].Total += (decimal)dfRO.roLine[i].Qty * dfRO.roLine[i].Retail;
                                         theArray[theArray.Length - 1].Desc += dfRO.roLine[i].Desc1 + " " + dfRO.roLine[i].Desc2 + "\r\n";
                                         break;
-                                    case 3:
+                                    case cSublet.SubletType:
                                         // Type 3 adds Retail alone, without Qty. That matches
                                         // GetDFROLineDataSet, which does not read Qty for type 3.
                                         theArray[theArray.Length - 1].Total += dfRO.roLine[i].Retail;
                                         theArray[theArray.Length - 1].Desc += dfRO.roLine[i].LaborTitle + "\r\n";
                                         break;
-                                    case 4:
+                                    case cFluid.FluidType:
                                         theArray[theArray.Length - 1].Total += (decimal)dfRO.roLine[i].Qty * dfRO.roLine[i].Retail;
                                         theArray[theArray.Length - 1].Desc += dfRO.roLine[i].Desc2 + "\r\n";
                                         break;

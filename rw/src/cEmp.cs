@@ -462,7 +462,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				while (rdr.Read())
 				{
@@ -499,7 +499,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -544,7 +544,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -714,7 +714,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader   rdr  = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -745,7 +745,7 @@ namespace rw.dll
 						{
 							pub.fStatus.pbCurrent.Value = count;
 							pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * (float)100).ToString("0") + "%";
+							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 							System.Windows.Forms.Application.DoEvents();
 							System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						}
@@ -785,7 +785,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int Count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (Count != 0)
@@ -820,7 +820,7 @@ namespace rw.dll
 						SQL = "SELECT ItemTypeID, CommSW, ServWri, Cost, Retail, Qty, FromStock, TechAmount1, TechRate1, TechAmount2, TechRate2, TechAmount3, TechRate3, TechAmount4, TechRate4 FROM tblROLine " +
 							"WHERE ROReviseID = 0 AND CreditMemoID = 0 AND ROListID = " + arrRO[Count].roList.ROListID + " AND CompanyID = " + arrRO[Count].roList.CompanyID;
 						OleDbCommand cmd2 = new OleDbCommand(SQL, cnn);
-						cmd2.CommandTimeout = 120;
+						cmd2.CommandTimeout = pub.COMMAND_TIMEOUT;
 						OleDbDataReader rdrROLine = cmd2.ExecuteReader();
 						while(rdrROLine.Read())
 						{
@@ -860,7 +860,7 @@ namespace rw.dll
 								decimal R = 0;
 								switch (Convert.ToInt32(rdrROLine["ItemTypeID"])) // ItemTypeID
 								{
-									case 1:
+									case cLabor.LaborType:
 										arrRO[Count].SplitL = true;
 										arrSplit[arrSplit.Length - 1].SplitL = true;
 										C = Convert.ToDecimal(rdrROLine["TechAmount1"]) * Convert.ToDecimal(rdrROLine["TechRate1"]) + Convert.ToDecimal(rdrROLine["TechAmount2"]) * Convert.ToDecimal(rdrROLine["TechRate2"]) +
@@ -878,7 +878,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.LaborC += C;
 										arrSplit[arrSplit.Length - 1].roList.LaborR += R;
 										break;
-									case 2:
+									case cPart.PartType:
 										arrRO[Count].SplitP = true;
 										arrSplit[arrSplit.Length - 1].SplitP = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]) * Convert.ToDecimal(rdrROLine["Qty"]);
@@ -888,7 +888,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.PartsC += C;
 										arrSplit[arrSplit.Length - 1].roList.PartsR += R;
 										break;
-									case 3:
+									case cSublet.SubletType:
 										arrRO[Count].SplitS = true;
 										arrSplit[arrSplit.Length - 1].SplitS = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]);
@@ -898,7 +898,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.SubletC += C;
 										arrSplit[arrSplit.Length - 1].roList.SubletR += R;
 										break;
-									case 4:
+									case cFluid.FluidType:
 										arrRO[Count].SplitF = true;
 										arrSplit[arrSplit.Length - 1].SplitF = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]) * Convert.ToDecimal(rdrROLine["Qty"]);
@@ -908,7 +908,7 @@ namespace rw.dll
 										arrSplit[arrSplit.Length - 1].roList.FluidsC += C;
 										arrSplit[arrSplit.Length - 1].roList.FluidsR += R;
 										break;
-									case 6:
+									case cTire.TireType:
 										arrRO[Count].SplitT = true;
 										arrSplit[arrSplit.Length - 1].SplitT = true;
 										C = Convert.ToDecimal(rdrROLine["Cost"]) * Convert.ToDecimal(rdrROLine["Qty"]);
@@ -928,7 +928,7 @@ namespace rw.dll
 							{
 								switch (Convert.ToInt32(rdrROLine["ItemTypeID"])) // ItemTypeID
 								{
-									case 1:
+									case cLabor.LaborType:
 										arrRO[Count].LaborCount++;
 										arrRO[Count].SpiffDollar += Convert.ToDecimal(rdrROLine["CommSW"]);
 										if (((float)Convert.ToDecimal(rdrROLine["CommSW"]) != 0))
@@ -936,7 +936,7 @@ namespace rw.dll
 											arrRO[Count].SpiffCount++;
 										}
 										break;
-									case 2:
+									case cPart.PartType:
 										arrRO[Count].PartCount += (int)(1 * Convert.ToDecimal(rdrROLine["Qty"]));
 										arrRO[Count].SpiffDollar += Convert.ToDecimal(rdrROLine["CommSW"]) * Convert.ToDecimal(rdrROLine["Qty"]);
 										if (((float)Convert.ToDecimal(rdrROLine["CommSW"]) != 0))
@@ -944,7 +944,7 @@ namespace rw.dll
 											arrRO[Count].SpiffCount += (int)(1 * Convert.ToDecimal(rdrROLine["Qty"]));
 										}
 										break;
-									case 6:
+									case cTire.TireType:
 										arrRO[Count].TireCount += (int)(1 * Convert.ToDecimal(rdrROLine["Qty"]));
 										arrRO[Count].SpiffDollar += Convert.ToDecimal(rdrROLine["CommSW"]) * Convert.ToDecimal(rdrROLine["Qty"]);
 										if (((float)Convert.ToDecimal(rdrROLine["CommSW"]) != 0))
@@ -959,21 +959,21 @@ namespace rw.dll
 						rdrROLine = null;
 						if (splitAdded)
 						{
-							arrSplit[arrSplit.Length - 1].LaborGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.LaborC, arrSplit[arrSplit.Length - 1].roList.LaborR);
-							arrSplit[arrSplit.Length - 1].PartGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.PartsC, arrSplit[arrSplit.Length - 1].roList.PartsR);
-							arrSplit[arrSplit.Length - 1].TireGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.TiresC, arrSplit[arrSplit.Length - 1].roList.TiresR);
-							arrSplit[arrSplit.Length - 1].TotalGP = (float)pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.Cost, arrSplit[arrSplit.Length - 1].roList.Subtotal);
+							arrSplit[arrSplit.Length - 1].LaborGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.LaborC, arrSplit[arrSplit.Length - 1].roList.LaborR);
+							arrSplit[arrSplit.Length - 1].PartGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.PartsC, arrSplit[arrSplit.Length - 1].roList.PartsR);
+							arrSplit[arrSplit.Length - 1].TireGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.TiresC, arrSplit[arrSplit.Length - 1].roList.TiresR);
+							arrSplit[arrSplit.Length - 1].TotalGP = pub.cRW.CalcGrossProfit(arrSplit[arrSplit.Length - 1].roList.Cost, arrSplit[arrSplit.Length - 1].roList.Subtotal);
 						}
-						arrRO[Count].LaborGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.LaborC, arrRO[Count].roList.LaborR);
-						arrRO[Count].PartGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.PartsC, arrRO[Count].roList.PartsR);
-						arrRO[Count].TireGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.TiresC, arrRO[Count].roList.TiresR);
-						arrRO[Count].TotalGP = (float)pub.cRW.CalcGrossProfit(arrRO[Count].roList.Cost, (arrRO[Count].roList.Subtotal - arrRO[Count].roList.discount.DiscountDollarTotal));
+						arrRO[Count].LaborGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.LaborC, arrRO[Count].roList.LaborR);
+						arrRO[Count].PartGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.PartsC, arrRO[Count].roList.PartsR);
+						arrRO[Count].TireGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.TiresC, arrRO[Count].roList.TiresR);
+						arrRO[Count].TotalGP = pub.cRW.CalcGrossProfit(arrRO[Count].roList.Cost, (arrRO[Count].roList.Subtotal - arrRO[Count].roList.discount.DiscountDollarTotal));
 						Count++;
 						if (!Web)
 						{
 							pub.fStatus.pbCurrent.Value = Count;
 							pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * (float)100).ToString("0") + "%";
+							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 							System.Windows.Forms.Application.DoEvents();
 							System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						}
@@ -1015,7 +1015,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				int count = pub.sdr_sql.GetDataReaderCount(rdr);
 				if (count != 0)
@@ -1088,7 +1088,7 @@ namespace rw.dll
 						{
 							pub.fStatus.pbCurrent.Value = count;
 							pub.fStatus.tbCurrent.Text = pub.fStatus.pbCurrent.Value.ToString();
-							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * (float)100).ToString("0") + "%";
+							pub.fStatus.lblCurrentPercent.Text = ((float)pub.fStatus.pbCurrent.Value / (float)pub.fStatus.pbCurrent.Maximum * 100).ToString("0") + "%";
 							System.Windows.Forms.Application.DoEvents();
 							System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 						}
@@ -1282,7 +1282,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref CnnCreated, Web);
 				OleDbCommand   cmd = new OleDbCommand(SQL, cnn);
-				cmd.CommandTimeout = 120;
+				cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader rdr = cmd.ExecuteReader();
 				while (rdr.Read())
 				{
@@ -1642,7 +1642,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			if (payrollRpt.Tech)
@@ -1656,7 +1656,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			if (payrollRpt.TC)
@@ -1670,7 +1670,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			if (payrollRpt.Salary)
@@ -1684,7 +1684,7 @@ namespace rw.dll
 				}
 				pub.fStatus.pbTotal.Value = pub.fStatus.pbTotal.Value + 1;
 				pub.fStatus.pbTotal.Text = pub.fStatus.pbTotal.Value.ToString();
-				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * (float)100).ToString("0") + "%";
+				pub.fStatus.lblTotalPercent.Text = ((float)pub.fStatus.pbTotal.Value / (float)pub.fStatus.pbTotal.Maximum * 100).ToString("0") + "%";
 				System.Windows.Forms.Application.DoEvents();
 			}
 			pub.fStatus.Close();
@@ -1829,13 +1829,13 @@ namespace rw.dll
 					{
 						servWriRpt.servWri[e].TotalCommSales = TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal;
 						servWriRpt.servWri[e].CommRetail = (TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal) * ((decimal)servWri[e].emp.CommInv / 100);
-                        servWriRpt.servWri[e].TotalPayrollDollars = (decimal)servWri[e].SpiffDollar + ((TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal) * ((decimal)servWri[e].emp.CommInv / 100));
+                        servWriRpt.servWri[e].TotalPayrollDollars = servWri[e].SpiffDollar + ((TotalCommSales - servWri[e].roList.discount.DiscountDollarTotal) * ((decimal)servWri[e].emp.CommInv / 100));
 					}
 					else
 					{
 						servWriRpt.servWri[e].TotalCommSales = TotalCommSales;
 						servWriRpt.servWri[e].CommRetail = TotalCommSales * ((decimal)servWri[e].emp.CommInv / 100);
-                        servWriRpt.servWri[e].TotalPayrollDollars = (decimal)servWri[e].SpiffDollar + (TotalCommSales * (decimal)servWri[e].emp.CommInv / 100);
+                        servWriRpt.servWri[e].TotalPayrollDollars = servWri[e].SpiffDollar + (TotalCommSales * (decimal)servWri[e].emp.CommInv / 100);
 					}
                     servWriRpt.empTotals[servWriRpt.empTotals.Length - 1].CommSalesEmp += pub.sr.Round2(servWriRpt.servWri[e].TotalCommSales);
                     servWriRpt.empTotals[servWriRpt.empTotals.Length - 1].CommEmp += pub.sr.Round2(servWriRpt.servWri[e].CommRetail);
@@ -1940,7 +1940,7 @@ namespace rw.dll
 						techRpt.empTotals[techRpt.empTotals.Length - 1].EmpID = tech[e].emp.EmpID;
 						curEmp = tech[e].emp.EmpID;
 					}
-					if (ItemTypeID == 1)
+					if (ItemTypeID == cLabor.LaborType)
 					{
 						blnQty = false;
 						if (LaborCostCalcFrom == 0 && tech[e].Amount != 0 && tech[e].HrsBilled != 0 && tech[e].Amount != tech[e].HrsBilled)

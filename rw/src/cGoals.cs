@@ -77,7 +77,7 @@ namespace rw.dll{
 			goals.MiscPartsPercent=((float)(System.Convert.ToDecimal(dr["MiscPartsPercent"])));
 			goals.DiscountPercent=((float)(System.Convert.ToDecimal(dr["DiscountPercent"])));
 			goals.Web=System.Convert.ToBoolean(dr["Web"]);
-			goals.Updated=((string)dr["Updated"].ToString());
+			goals.Updated=dr["Updated"].ToString();
 		}
 
 		private void PopMonthlyGoalsDataSet(
@@ -145,7 +145,7 @@ namespace rw.dll{
                 
 				pub.sdr_sql.OpenCnn(cnn, ref bOpened, Web);
 				OleDbCommand objCommand = new OleDbCommand(sql, cnn);
-				objCommand.CommandTimeout=120;
+				objCommand.CommandTimeout=pub.COMMAND_TIMEOUT;
 				OleDbDataReader dr=objCommand.ExecuteReader();
 				int count=pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -373,22 +373,22 @@ namespace rw.dll{
 		public float GetGPFromItem(cGoals.MonthlyGoals goals, int ItemTypeID){
 			float GP=0;
 			switch(ItemTypeID){
-				case 1:		//labor
+				case cLabor.LaborType:
 					GP=goals.GPLabor;
 					break;
-				case 2:		//parts
+				case cPart.PartType:
 					GP=goals.GPParts;
 					break;
-				case 3:		//sublet
+				case cSublet.SubletType:
 					GP=goals.GPSublet;
 					break;
-				case 4:		//fluids
+				case cFluid.FluidType:
 					GP=goals.GPFluids;
 					break;
-				case 5:		//misc parts
+				case cMiscPart.MiscPartType:
 					GP=goals.GPMiscParts;
 					break;
-				case 6:		//tires
+				case cTire.TireType:
 					GP=goals.GPTires;
 					break;
 			}

@@ -976,7 +976,7 @@ namespace rw.dll
 			    var cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    var rdr = cmd.ExecuteReader();
 
 			    while (rdr.Read())
@@ -996,7 +996,7 @@ namespace rw.dll
 			    cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    rdr = cmd.ExecuteReader();
 
 			    while (rdr.Read())
@@ -1014,7 +1014,7 @@ namespace rw.dll
 			    cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    rdr = cmd.ExecuteReader();
 
 			    while (rdr.Read())
@@ -1089,7 +1089,7 @@ namespace rw.dll
 			    var cmd = new OleDbCommand(sql, cnn);
 
 			    /// Here we are computing data for the Datareader
-			    cmd.CommandTimeout = 120;
+			    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 			    var rdr = cmd.ExecuteReader();
 			    // With no rows in the main table, the RO and SI tables are not read at all, and
 			    // the method returns null rather than an empty array.
@@ -1147,7 +1147,7 @@ namespace rw.dll
 				    cmd = new OleDbCommand(sql, cnn);
 
 				    /// Here we are computing data for the Datareader
-				    cmd.CommandTimeout = 120;
+				    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				    rdr = cmd.ExecuteReader();
 
 				    /// ' Looping all over Rows and saving records into Array object.
@@ -1189,7 +1189,7 @@ namespace rw.dll
 				    cmd = new OleDbCommand(sql, cnn);
 
 				    /// Here we are computing data for the Datareader
-				    cmd.CommandTimeout = 120;
+				    cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
 				    rdr = cmd.ExecuteReader();
 
 				    while (rdr.Read())
@@ -1251,7 +1251,7 @@ namespace rw.dll
 
 			    var myData = new DataSet();
 			    var myAdapter = new OleDbDataAdapter(sql, cnn);
-			    var MyCommanBulider = new OleDbCommandBuilder(myAdapter);
+			    var MyCommandBuilder = new OleDbCommandBuilder(myAdapter);
 			    // Rows are loaded under the table's own name because the Pop methods look the
 			    // table up by DB_TABLE.
 			    myAdapter.Fill(myData, DB_TABLE);
@@ -1277,7 +1277,7 @@ namespace rw.dll
 			    // to that table's SELECT.
 			    myData = new DataSet();
 			    myAdapter = new OleDbDataAdapter(sql, cnn);
-			    MyCommanBulider = new OleDbCommandBuilder(myAdapter);
+			    MyCommandBuilder = new OleDbCommandBuilder(myAdapter);
 			    myAdapter.Fill(myData, DB_TABLE_RO);
 
 			    PopOptionsRODataSet(ref myData, opt, Web);
@@ -1296,7 +1296,7 @@ namespace rw.dll
 
 			    myData = new DataSet();
 			    myAdapter = new OleDbDataAdapter(sql, cnn);
-			    MyCommanBulider = new OleDbCommandBuilder(myAdapter);
+			    MyCommandBuilder = new OleDbCommandBuilder(myAdapter);
 			    myAdapter.Fill(myData, DB_TABLE_SI);
 
 			    PopOptionsSIDataSet(ref myData, opt, Web);
@@ -1305,7 +1305,7 @@ namespace rw.dll
 
 			    // Receives only the last adapter, builder and DataSet. The earlier ones are
 			    // replaced by reassignment.
-			    pub.sdr_sql.CloseSave(myAdapter, MyCommanBulider, myData);
+			    pub.sdr_sql.CloseSave(myAdapter, MyCommandBuilder, myData);
 			    return true;
 
 		    }

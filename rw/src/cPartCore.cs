@@ -124,7 +124,7 @@ namespace rw.dll
 					ro.Desc1 = roLine.Desc1;
 					ro.Desc2 = roLine.Desc2;
 					ro.ROLineID = 0;
-					ro.ItemTypeID = 2;
+					ro.ItemTypeID = cPart.PartType;
 					ro.OGROLineID = roLine.ROLineID;
 					ro.PartCoreID = roLine.PartCoreID;
 					ro.StatusID = 6;
@@ -178,7 +178,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnn, Web);
 				OleDbCommand cmdSr = new OleDbCommand(sqlSr, cnn);
-				cmdSr.CommandTimeout = 120;
+				cmdSr.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drSr = cmdSr.ExecuteReader();
 				while (drSr.Read())
 				{
@@ -217,7 +217,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnn, Web);
 				OleDbCommand cmdSr = new OleDbCommand(sqlSr, cnn);
-				cmdSr.CommandTimeout = 120;
+				cmdSr.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drSr = cmdSr.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(drSr);
 				if (i != 0)
@@ -315,7 +315,7 @@ namespace rw.dll
 			{
 				pub.sdr_sql.OpenCnn(cnn, ref bCnn, Web);
 				OleDbCommand cmdSr = new OleDbCommand(sqlSr, cnn);
-				cmdSr.CommandTimeout = 120;
+				cmdSr.CommandTimeout = pub.COMMAND_TIMEOUT;
 				OleDbDataReader drSr = cmdSr.ExecuteReader();
 				int i = pub.sdr_sql.GetDataReaderCount(drSr);
 				if (i != 0)
@@ -424,7 +424,6 @@ namespace rw.dll
 
 		private string GetPartCoreSQL(int CID, int CompanyID, int SupplierID, bool All, string Start, string End, bool AllLoc, bool hx, string SelCrit, OleDbConnection cnn)
 		{
-			string sql = null;
 			string where = null;
 			if (hx)
 			{
@@ -448,9 +447,7 @@ namespace rw.dll
 
 			where += " AND tblPartCore.CID = " + CID + " ";
 
-			sql = "SELECT PartCoreID, CompanyID, tblPartCore.SupplierID, Complete, RecDate, RetDate, Qty, PartNo, Description, Core, CoName FROM tblPartCore LEFT OUTER JOIN tblSupplier ON (tblPartCore.SupplierID = tblSupplier.SupplierID) AND (tblPartCore.CID = tblSupplier.CID) " + where;
-
-			return sql;
+			return "SELECT PartCoreID, CompanyID, tblPartCore.SupplierID, Complete, RecDate, RetDate, Qty, PartNo, Description, Core, CoName FROM tblPartCore LEFT OUTER JOIN tblSupplier ON (tblPartCore.SupplierID = tblSupplier.SupplierID) AND (tblPartCore.CID = tblSupplier.CID) " + where;
 		}
 
 		public void GetRetPartCoreReportSQL(int CID, int CompanyID, ref string where, ref string order, string Start, string End, bool StartsWith, string SelCrit, bool SelCrit1, bool SelCrit2, ref string desc, bool AllLoc, int[] AllLocCoIDs, OleDbConnection cnn, bool Web, ref string err)
@@ -504,7 +501,7 @@ namespace rw.dll
 			//  Post amount of core to credits
 			credit.Amount = credit.Amount + ((decimal)core.roLine.Qty * core.roLine.Core);
 			credit.Comments += rw.dll.Properties.Resources.sCoreReturn + core.roLine.Desc1 + " / " + core.roLine.Desc2;
-			credit.ItemTypeID = 2;
+			credit.ItemTypeID = cPart.PartType;
 			credit.supp = core.roLine.order.supp;
 			credit.Created = core.RetDate;
 			credit.Updated = DateTime.Now.ToString();

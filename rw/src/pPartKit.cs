@@ -114,7 +114,7 @@ namespace rw.dll
                     pub.print.DrawStringL(ResourcesPrint.pType, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     pub.print.DrawStringL(ResourcesPrint.pItem, pub.print.FONT_10_BOLD, left + 90, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     pub.print.DrawStringR(ResourcesPrint.pQty, pub.print.FONT_10_BOLD, right - 200, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                    pub.print.DrawStringR(pkRpt.PriceCpation, pub.print.FONT_10_BOLD, right - 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(pkRpt.PriceCaption, pub.print.FONT_10_BOLD, right - 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     pub.print.DrawStringR(ResourcesPrint.pTotal, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                     y = y + inc;
                     pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);

@@ -140,7 +140,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -199,7 +199,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -242,7 +242,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
 
@@ -349,7 +349,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 int i = pub.sdr_sql.GetDataReaderCount(dr);
                 if (i != 0)
@@ -389,7 +389,7 @@ namespace rw.dll
                 pub.sdr_sql.OpenCnn(cnn, ref Open, Web);
 
                 OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
-                cmd.CommandTimeout = 120;
+                cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -557,19 +557,19 @@ namespace rw.dll
 
                     switch (inv.order[i].ItemTypeID)
                     {
-                        case 2:
+                        case cPart.PartType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost * Convert.ToDecimal(OrderQty));
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail * Convert.ToDecimal(OrderQty));
                             break;
-                        case 3:
+                        case cSublet.SubletType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost);
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail);
                             break;
-                        case 4:
+                        case cFluid.FluidType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost * Convert.ToDecimal(OrderQty));
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail * Convert.ToDecimal(OrderQty));
                             break;
-                        case 6:
+                        case cTire.TireType:
                             inva.TotalCost = inva.TotalCost + pub.sr.Round2(Cost * Convert.ToDecimal(OrderQty));
                             inva.TotalRetail = inva.TotalRetail + pub.sr.Round2(Retail * Convert.ToDecimal(OrderQty));
                             break;

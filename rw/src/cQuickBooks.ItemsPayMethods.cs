@@ -29,8 +29,8 @@ namespace rw.dll
             QBItems[] items = null;
             QBPaymentMethods[] qbpayMethods = null;
             QBAccounts[] accts = null;
-            bool flag = false;
-            bool flag2 = false;
+            bool desktopOpen = false;
+            bool onlineOpen = false;
             if (!Web)
             {
                 pub.fStatus = new fStatus(true) {
@@ -56,7 +56,7 @@ namespace rw.dll
             {
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         // Connect failure closes the status window here. The fetch failures below
                         // close the session and the window through EndQBRequirements.
                         if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
@@ -69,13 +69,13 @@ namespace rw.dll
                             }
                             return false;
                         }
-                        flag = true;
+                        desktopOpen = true;
                         // Clears any request left on the shared requestMsgSet, so the first append
                         // below starts a fresh batch.
                         this.ResetQBMsgSetDesktop(ref sessionManager);
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.ConnectToQuickBooksOnline(ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
                             if (!Web)
@@ -86,7 +86,7 @@ namespace rw.dll
                             }
                             return false;
                         }
-                        flag2 = true;
+                        onlineOpen = true;
                         break;
                 }
                 // One tick per finished phase. These increments, plus one per payment method and
@@ -104,18 +104,18 @@ namespace rw.dll
                 // create it.
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetItemsDesktop(ref items, ref sessionManager))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetItemsOnline(ref items, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -129,18 +129,18 @@ namespace rw.dll
                 }
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetPayMethodsDesktop(ref qbpayMethods, ref sessionManager))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetPayMethodsOnline(ref qbpayMethods, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -154,18 +154,18 @@ namespace rw.dll
                 }
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         if (!this.GetAccountsDesktop(ref accts, ref sessionManager))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
 
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         if (!this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                         {
-                            this.EndQBRequirements(flag, ref sessionManager, Web);
+                            this.EndQBRequirements(desktopOpen, ref sessionManager, Web);
                             return false;
                         }
                         break;
@@ -183,14 +183,14 @@ namespace rw.dll
                 {
                     if (acctExpSet.arrPayMethod[i].PayType > 0)
                     {
-                        bool flag4 = false;
+                        bool creditCard = false;
                         // PayType 3 and 4 are treated as credit cards. Only the online path uses
                         // this, to set the method type.
                         if ((acctExpSet.arrPayMethod[i].PayType == 3) || (acctExpSet.arrPayMethod[i].PayType == 4))
                         {
-                            flag4 = true;
+                            creditCard = true;
                         }
-                        this.CreatePayMethod(Software, true, acctExpSet.arrPayMethod[i].Title, flag4, ref sessionManager, ref dataservice, acctExpSet, qbpayMethods, Web, ref err);
+                        this.CreatePayMethod(Software, true, acctExpSet.arrPayMethod[i].Title, creditCard, ref sessionManager, ref dataservice, acctExpSet, qbpayMethods, Web, ref err);
                     }
                 }
                 // The daily-sales customer is added every time this runs, with no existence check.
@@ -199,7 +199,7 @@ namespace rw.dll
                 // reference it.
                 switch (Software)
                 {
-                    case 2:
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                     {
                         // Desktop resets requestMsgSet before appending, so only this customer
                         // add goes out here.
@@ -216,7 +216,7 @@ namespace rw.dll
                         this.responseMsgSet = sessionManager.DoRequests(this.requestMsgSet);
                         break;
                     }
-                    case 3:
+                    case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         // A failure here is trapped and reported through err, and setup carries on
                         // to create the items.
                         try
@@ -276,16 +276,16 @@ namespace rw.dll
                 this.CreateItem(Software, true, rw.dll.Properties.Resources.sZeroTicket, acctExpSet.acct.LaborR, ref sessionManager, ref dataservice, items, accts, Web, ref err);
                 // Only a connection opened at the top of this method is closed here. If an
                 // exception is thrown earlier, these cleanup steps are skipped.
-                if (flag)
+                if (desktopOpen)
                 {
-                    flag = false;
+                    desktopOpen = false;
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
                     sessionManager = null;
                 }
-                if (flag2)
+                if (onlineOpen)
                 {
-                    flag2 = false;
+                    onlineOpen = false;
                     dataservice = null;
                 }
                 if (!Web)
@@ -297,9 +297,9 @@ namespace rw.dll
                 }
                 return true;
             }
-            catch (System.Exception exception2)
+            catch (System.Exception exception)
             {
-                pub.sr.TrapError(exception2, this.ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
+                pub.sr.TrapError(exception, this.ToString(), MethodBase.GetCurrentMethod().Name, null, Web, ref err);
             }
             return false;
         }
@@ -327,19 +327,19 @@ namespace rw.dll
         /// </summary>
         private bool CheckItemExists(QBItems[] items, string Title)
         {
-            bool flag = false;
+            bool exists = false;
             if (items != null)
             {
                 for (int i = 0; i <= (items.Length - 1); i++)
                 {
                     if (Title == items[i].Title)
                     {
-                        flag = true;
+                        exists = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return exists;
         }
 
         /// <summary>
@@ -349,28 +349,28 @@ namespace rw.dll
         /// </summary>
         public bool CreateItem(int Software, string Title, string AcctNo, cAcctExport.AccountExportSettings acctExpSet, bool Web, ref string err)
         {
-            bool flag = false;
+            bool created = false;
             QBSessionManager sessionManager = null;
             DataService dataservice = null;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool desktopOpen = false;
+            bool onlineOpen = false;
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
                     {
                         return false;
                     }
-                    flag2 = true;
+                    desktopOpen = true;
                     this.ResetQBMsgSetDesktop(ref sessionManager);
                     break;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     if (!this.ConnectToQuickBooksOnline(ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                     {
                         return false;
                     }
-                    flag3 = true;
+                    onlineOpen = true;
                     break;
             }
             QBAccounts[] accts = null;
@@ -378,20 +378,20 @@ namespace rw.dll
             // dataservice it connects online using qbConnect. Only the online create uses accts,
             // to resolve the income account ID.
             this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err);
-            flag = this.CreateItem(Software, false, Title, AcctNo, ref sessionManager, ref dataservice, null, accts, Web, ref err);
-            if (flag2)
+            created = this.CreateItem(Software, false, Title, AcctNo, ref sessionManager, ref dataservice, null, accts, Web, ref err);
+            if (desktopOpen)
             {
-                flag2 = false;
+                desktopOpen = false;
                 sessionManager.EndSession();
                 sessionManager.CloseConnection();
                 sessionManager = null;
             }
-            if (flag3)
+            if (onlineOpen)
             {
-                flag3 = false;
+                onlineOpen = false;
                 dataservice = null;
             }
-            return flag;
+            return created;
         }
 
         /// <summary>
@@ -403,16 +403,16 @@ namespace rw.dll
         /// </summary>
         public bool CreateItem(int Software, bool AllAtOnce, string Title, string AcctNo, ref QBSessionManager sessionManager, ref DataService service, QBItems[] items, QBAccounts[] accts, bool Web, ref string err)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool desktopOpen = false;
+            bool created = false;
             // Title is checked for null before its length. AcctNo has no null check.
-            if ((((object) Title != null) && (Title.Length > 0)) && (AcctNo.Length > 0) && !this.CheckItemExists(items, Title))
+            if (((Title != null) && (Title.Length > 0)) && (AcctNo.Length > 0) && !this.CheckItemExists(items, Title))
             {
                 try
                 {
                     switch (Software)
                     {
-                        case 2:
+                        case (int)cGlobalData.accountingProgram.QuickBooks:
                         {
                             this.ResetQBMsgSetDesktop(ref sessionManager);
                             IItemOtherChargeAdd add = this.requestMsgSet.AppendItemOtherChargeAddRq();
@@ -437,11 +437,11 @@ namespace rw.dll
                             }
                             else
                             {
-                                flag2 = true;
+                                created = true;
                             }
-                            // flag is never set in this method, so the caller's session is never
+                            // desktopOpen is never set in this method, so the caller's session is never
                             // closed here. The caller owns the session.
-                            if (flag)
+                            if (desktopOpen)
                             {
                                 sessionManager.EndSession();
                                 sessionManager.CloseConnection();
@@ -449,7 +449,7 @@ namespace rw.dll
                             }
                             break;
                         }
-                        case 3:
+                        case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         {
                             Intuit.Ipp.Data.Item entity = new Intuit.Ipp.Data.Item {
                                 Name = Title,
@@ -463,8 +463,8 @@ namespace rw.dll
                             // Online needs the income account by ID. GetAccountID looks the parsed
                             // account up in accts, so accts must hold the online account list.
                             entity.IncomeAccountRef.Value = this.GetAccountID(accts, pub.cAcctExport.ParseAcctNo(Software, AcctNo)).ToString();
-                            Intuit.Ipp.Data.Item item2 = service.Add<Intuit.Ipp.Data.Item>(entity);
-                            flag2 = true;
+                            service.Add<Intuit.Ipp.Data.Item>(entity);
+                            created = true;
                             break;
                         }
                     }
@@ -483,7 +483,7 @@ namespace rw.dll
                 pub.fStatus.lblCurrentPercent.Text = (((float) pub.fStatus.pbCurrent.Value) / ((float) pub.fStatus.pbCurrent.Maximum) * 100f).ToString("0") + "%";
                 Application.DoEvents();
             }
-            return flag2;
+            return created;
         }
 
         /// <summary>
@@ -492,19 +492,19 @@ namespace rw.dll
         /// </summary>
         private int GetItemID(QBItems[] items, string Title)
         {
-            int num = 0;
+            int id = 0;
             if (items != null)
             {
                 for (int i = 0; i <= (items.Length - 1); i++)
                 {
                     if (Title == items[i].Title)
                     {
-                        num = items[i].ID;
+                        id = items[i].ID;
                         break;
                     }
                 }
             }
-            return num;
+            return id;
         }
 
         /// <summary>
@@ -515,11 +515,11 @@ namespace rw.dll
         {
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     pub.cQB.GetItemsDesktop(ref items, ref this.sessionManager);
                     return;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     pub.cQB.GetItemsOnline(ref items, ref this.service, qbConnect, Web, ref err);
                     return;
             }
@@ -533,8 +533,8 @@ namespace rw.dll
         /// </summary>
         public bool GetItemsDesktop(ref QBItems[] items, ref QBSessionManager sessionManager)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool openedHere = false;
+            bool succeeded = false;
             string err = null;
             items = null;
             if (sessionManager == null)
@@ -543,7 +543,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -561,7 +561,7 @@ namespace rw.dll
                 }
                 else
                 {
-                    flag2 = true;
+                    succeeded = true;
                 }
                 // The array grows by one for each record, which copies it every time; this is fine
                 // for small lists. Only sID, the ListID, is filled here, so ID stays 0 for desktop
@@ -578,12 +578,12 @@ namespace rw.dll
                         {
                             Array.Resize<QBItems>(ref items, items.Length + 1);
                         }
-                        IItemOtherChargeRet ret2 = detail.GetAt(i);
-                        items[items.Length - 1].sID = ret2.ListID.GetValue();
-                        items[items.Length - 1].Title = ret2.Name.GetValue();
+                        IItemOtherChargeRet ret = detail.GetAt(i);
+                        items[items.Length - 1].sID = ret.ListID.GetValue();
+                        items[items.Length - 1].Title = ret.Name.GetValue();
                     }
                 }
-                if (flag)
+                if (openedHere)
                 {
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
@@ -594,7 +594,7 @@ namespace rw.dll
             {
                 pub.sr.TrapError(exception, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
             }
-            return flag2;
+            return succeeded;
         }
 
         /// <summary>
@@ -604,7 +604,7 @@ namespace rw.dll
         /// </summary>
         public bool GetItemsOnline(ref QBItems[] items, ref DataService service, cQuickBooks.QBConnectInfo qbConnect, bool Web, ref string err)
         {
-            bool flag = false;
+            bool openedHere = false;
             items = null;
             if (service == null)
             {
@@ -612,7 +612,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -636,7 +636,7 @@ namespace rw.dll
                 }
                 // A service created here is dropped on the way out; one passed in is left for the
                 // caller.
-                if (flag)
+                if (openedHere)
                 {
                     service = null;
                 }
@@ -655,19 +655,19 @@ namespace rw.dll
         /// </summary>
         private bool CheckPayMethodExists(QBPaymentMethods[] payMethods, string Title)
         {
-            bool flag = false;
+            bool exists = false;
             if (payMethods != null)
             {
                 for (int i = 0; i <= (payMethods.Length - 1); i++)
                 {
                     if (Title == payMethods[i].Title)
                     {
-                        flag = true;
+                        exists = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return exists;
         }
 
         /// <summary>
@@ -677,46 +677,46 @@ namespace rw.dll
         /// </summary>
         public bool CreatePayMethod(int Software, string Title, bool CreditCard, cAcctExport.AccountExportSettings acctExpSet, bool Web, ref string err)
         {
-            bool flag = false;
+            bool created = false;
             QBSessionManager sessionManager = null;
             DataService dataservice = null;
-            bool flag2 = false;
-            bool flag3 = false;
+            bool desktopOpen = false;
+            bool onlineOpen = false;
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!this.ConnectToQuickBooksDesktop(ref sessionManager))
                     {
                         return false;
                     }
-                    flag2 = true;
+                    desktopOpen = true;
                     this.ResetQBMsgSetDesktop(ref sessionManager);
                     break;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     if (!this.ConnectToQuickBooksOnline(ref dataservice, acctExpSet.acct.qbConnect, Web, ref err))
                     {
                         return false;
                     }
-                    flag3 = true;
+                    onlineOpen = true;
                     break;
             }
             QBAccounts[] accts = null;
             this.GetAccountsOnline(ref accts, ref dataservice, acctExpSet.acct.qbConnect, Web, ref err);
-            flag = this.CreatePayMethod(Software, false, Title, CreditCard, ref sessionManager, ref dataservice, acctExpSet, null, Web, ref err);
-            if (flag2)
+            created = this.CreatePayMethod(Software, false, Title, CreditCard, ref sessionManager, ref dataservice, acctExpSet, null, Web, ref err);
+            if (desktopOpen)
             {
-                flag2 = false;
+                desktopOpen = false;
                 sessionManager.EndSession();
                 sessionManager.CloseConnection();
                 sessionManager = null;
             }
-            if (flag3)
+            if (onlineOpen)
             {
-                flag3 = false;
+                onlineOpen = false;
                 dataservice = null;
             }
-            return flag;
+            return created;
         }
 
         /// <summary>
@@ -727,15 +727,15 @@ namespace rw.dll
         /// </summary>
         public bool CreatePayMethod(int Software, bool AllAtOnce, string Title, bool CreditCard, ref QBSessionManager sessionManager, ref DataService service, cAcctExport.AccountExportSettings acctExpSet, QBPaymentMethods[] payMethods, bool Web, ref string err)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool desktopOpen = false;
+            bool created = false;
             if ((acctExpSet.ML || ((Title != rw.dll.Properties.Resources.sIntraCompany) && (Title != rw.dll.Properties.Resources.sInterCompany))) && !this.CheckPayMethodExists(payMethods, Title))
             {
                 try
                 {
                     switch (Software)
                     {
-                        case 2:
+                        case (int)cGlobalData.accountingProgram.QuickBooks:
                         {
                             this.ResetQBMsgSetDesktop(ref sessionManager);
                             IPaymentMethodAdd add = this.requestMsgSet.AppendPaymentMethodAddRq();
@@ -752,9 +752,9 @@ namespace rw.dll
                             }
                             else
                             {
-                                flag2 = true;
+                                created = true;
                             }
-                            if (flag)
+                            if (desktopOpen)
                             {
                                 sessionManager.EndSession();
                                 sessionManager.CloseConnection();
@@ -762,7 +762,7 @@ namespace rw.dll
                             }
                             break;
                         }
-                        case 3:
+                        case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                         {
                             Intuit.Ipp.Data.PaymentMethod entity = new Intuit.Ipp.Data.PaymentMethod {
                                 Name = Title
@@ -776,7 +776,7 @@ namespace rw.dll
                             entity.ActiveSpecified = true;
                             entity.Active = true;
                             service.Add<Intuit.Ipp.Data.PaymentMethod>(entity);
-                            flag2 = true;
+                            created = true;
                             break;
                         }
                     }
@@ -793,7 +793,7 @@ namespace rw.dll
                 pub.fStatus.lblCurrentPercent.Text = (((float) pub.fStatus.pbCurrent.Value) / ((float) pub.fStatus.pbCurrent.Maximum) * 100f).ToString("0") + "%";
                 Application.DoEvents();
             }
-            return flag2;
+            return created;
         }
 
         /// <summary>
@@ -801,19 +801,19 @@ namespace rw.dll
         /// </summary>
         private int GetPayMethodID(QBPaymentMethods[] payMethods, string Title)
         {
-            int num = 0;
+            int id = 0;
             if (payMethods != null)
             {
                 for (int i = 0; i <= (payMethods.Length - 1); i++)
                 {
                     if (Title == payMethods[i].Title)
                     {
-                        num = payMethods[i].ID;
+                        id = payMethods[i].ID;
                         break;
                     }
                 }
             }
-            return num;
+            return id;
         }
 
         /// <summary>
@@ -824,11 +824,11 @@ namespace rw.dll
         {
             switch (Software)
             {
-                case 2:
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     pub.cQB.GetPayMethodsDesktop(ref payMethods, ref this.sessionManager);
                     return;
 
-                case 3:
+                case (int)cGlobalData.accountingProgram.QuickBooksOnline:
                     pub.cQB.GetPayMethodsOnline(ref payMethods, ref this.service, qbConnect, Web, ref err);
                     return;
             }
@@ -841,8 +841,8 @@ namespace rw.dll
         /// </summary>
         public bool GetPayMethodsDesktop(ref QBPaymentMethods[] payMethods, ref QBSessionManager sessionManager)
         {
-            bool flag = false;
-            bool flag2 = false;
+            bool openedHere = false;
+            bool succeeded = false;
             string err = null;
             payMethods = null;
             if (sessionManager == null)
@@ -851,7 +851,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -869,7 +869,7 @@ namespace rw.dll
                 }
                 else
                 {
-                    flag2 = true;
+                    succeeded = true;
                 }
                 if ((detail != null) && (detail.Count != 0))
                 {
@@ -883,12 +883,12 @@ namespace rw.dll
                         {
                             Array.Resize<QBPaymentMethods>(ref payMethods, payMethods.Length + 1);
                         }
-                        IPaymentMethodRet ret2 = detail.GetAt(i);
-                        payMethods[payMethods.Length - 1].sID = ret2.ListID.GetValue();
-                        payMethods[payMethods.Length - 1].Title = ret2.Name.GetValue();
+                        IPaymentMethodRet ret = detail.GetAt(i);
+                        payMethods[payMethods.Length - 1].sID = ret.ListID.GetValue();
+                        payMethods[payMethods.Length - 1].Title = ret.Name.GetValue();
                     }
                 }
-                if (flag)
+                if (openedHere)
                 {
                     sessionManager.EndSession();
                     sessionManager.CloseConnection();
@@ -899,7 +899,7 @@ namespace rw.dll
             {
                 pub.sr.TrapError(exception, this.ToString(), MethodBase.GetCurrentMethod().Name, null, false, ref err);
             }
-            return flag2;
+            return succeeded;
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace rw.dll
         /// </summary>
         public bool GetPayMethodsOnline(ref QBPaymentMethods[] payMethods, ref DataService service, cQuickBooks.QBConnectInfo qbConnect, bool Web, ref string err)
         {
-            bool flag = false;
+            bool openedHere = false;
             payMethods = null;
             if (service == null)
             {
@@ -917,7 +917,7 @@ namespace rw.dll
                 {
                     return false;
                 }
-                flag = true;
+                openedHere = true;
             }
             try
             {
@@ -939,7 +939,7 @@ namespace rw.dll
                         payMethods[payMethods.Length - 1].Title = list[i].Name;
                     }
                 }
-                if (flag)
+                if (openedHere)
                 {
                     service = null;
                 }

@@ -38,7 +38,7 @@ namespace rw.dll
 
             switch (acctExpSet.acct.Software)
             {
-                case 1: // MAS
+                case (int)cGlobalData.accountingProgram.MAS90:
                     if (acctExpSet.acct.UseCoGLID)
                     {
                         // The file name uses a 12-hour clock ("hh") and is only as fine as
@@ -63,7 +63,7 @@ namespace rw.dll
                     }
                     strFilename = strFilename + ".txt";
                     break;
-                case 2: // QB
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     // The QuickBooks connection is made before the database work. If it fails, the
                     // method returns false, and nothing is read or marked.
                     if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
@@ -134,24 +134,24 @@ namespace rw.dll
                     {
                         switch (Supp[k].order[i].ItemTypeID)
                         {
-                            case 2:
+                            case cPart.PartType:
                                 // Each line is rounded to cents before it is added, so the
                                 // category total is the sum of the rounded line amounts. Example:
                                 // QtyRec 2 at Cost 10.50 adds 21.00 to PartsTotal.
                                 PartsTotal += pub.sr.Round2((decimal)Supp[k].order[i].QtyRec * Supp[k].order[i].Cost);
                                 hasRecordForPart = true;
                                 break;
-                            case 3:
+                            case cSublet.SubletType:
                                 // Sublet adds Cost alone, with no quantity factor, unlike parts,
                                 // fluids and tires.
                                 SubletTotal += Supp[k].order[i].Cost;
                                 hasRecordForSublet = true;
                                 break;
-                            case 4:
+                            case cFluid.FluidType:
                                 FluidsTotal += pub.sr.Round2((decimal)Supp[k].order[i].QtyRec * Supp[k].order[i].Cost);
                                 hasRecordForFluids = true;
                                 break;
-                            case 6:
+                            case cTire.TireType:
                                 TiresTotal += pub.sr.Round2((decimal)Supp[k].order[i].QtyRec * Supp[k].order[i].Cost);
                                 hasRecordForTires = true;
                                 break;
@@ -175,7 +175,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = PartsTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 2;
+                        Supp[k + 1].order[0].ItemTypeID = cPart.PartType;
 
                         // A second row can follow the category row. It carries Core + Other +
                         // Shipping + Tax as one amount under the same item type. Example: Core 10,
@@ -192,7 +192,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 2;
+                            Supp[k + 2].order[0].ItemTypeID = cPart.PartType;
                             miscSet = true;
                             k++;
                         }
@@ -216,7 +216,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = FluidsTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 4;
+                        Supp[k + 1].order[0].ItemTypeID = cFluid.FluidType;
 
                         if (((!miscSet) && Supp[k].Core != 0 || Supp[k].Other != 0 || Supp[k].Shipping != 0) || Supp[k].Tax != 0)
                         {
@@ -229,7 +229,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 4;
+                            Supp[k + 2].order[0].ItemTypeID = cFluid.FluidType;
                             miscSet = true;
                             k++;
                         }
@@ -253,7 +253,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = TiresTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 6;
+                        Supp[k + 1].order[0].ItemTypeID = cTire.TireType;
 
                         if (((!miscSet) && Supp[k].Core != 0 || Supp[k].Other != 0 || Supp[k].Shipping != 0) || Supp[k].Tax != 0)
                         {
@@ -266,7 +266,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 6;
+                            Supp[k + 2].order[0].ItemTypeID = cTire.TireType;
                             miscSet = true;
                             k++;
                         }
@@ -290,7 +290,7 @@ namespace rw.dll
                         Supp[k + 1].order[0].StockQty = Supp[k].order[0].StockQty;
                         Supp[k + 1].ItemTotal = SubletTotal;
                         Supp[k + 1].Total = 0;
-                        Supp[k + 1].order[0].ItemTypeID = 3;
+                        Supp[k + 1].order[0].ItemTypeID = cSublet.SubletType;
 
                         if (((!miscSet) && Supp[k].Core != 0 || Supp[k].Other != 0 || Supp[k].Shipping != 0) || Supp[k].Tax != 0)
                         {
@@ -303,7 +303,7 @@ namespace rw.dll
                             Supp[k + 2].order[0].StockQty = Supp[k].order[0].StockQty;
                             Supp[k + 2].ItemTotal = Supp[k].Core + Supp[k].Other + Supp[k].Shipping + Supp[k].Tax;
                             Supp[k + 2].Total = 0;
-                            Supp[k + 2].order[0].ItemTypeID = 3;
+                            Supp[k + 2].order[0].ItemTypeID = cSublet.SubletType;
                             miscSet = true;
                             k++;
                         }
@@ -316,7 +316,7 @@ namespace rw.dll
                 bool Append = false;				// if object is invoice, then append to the list
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         // The MAS file is created only once all rows are built, so a failure while
                         // building the rows leaves no file behind.
                         sw = File.CreateText(strFilename);
@@ -339,19 +339,19 @@ namespace rw.dll
                         {
                             switch (Supp[i].order[0].ItemTypeID)
                             {
-                                case 2:
+                                case cPart.PartType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.PartsC);
                                     objectDesc = Properties.Resources.sParts;
                                     break;
-                                    case 3:
+                                    case cSublet.SubletType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.SubletC);
                                     objectDesc = Properties.Resources.sSublet;
                                     break;
-                                case 4:
+                                case cFluid.FluidType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.FluidsC);
                                     objectDesc = Properties.Resources.sFluids;
                                     break;
-                                case 6:
+                                case cTire.TireType:
                                     line = ParseAcctNo(acctExpSet.acct.Software, acctExpSet.acct.TiresC);
                                     objectDesc = Properties.Resources.sTires;
                                     break;
@@ -371,7 +371,7 @@ namespace rw.dll
                     }
                     switch (acctExpSet.acct.Software)
                     {
-                        case 1: // MAS
+                        case (int)cGlobalData.accountingProgram.MAS90:
                             if (Supp[i].InvoiceID != 0)
                             {
                                 // The due date is the invoice date plus the supplier's Terms in
@@ -423,7 +423,7 @@ namespace rw.dll
                             strBillLine = strBillLine.Replace("\\t", "\t");
                             sw.WriteLine(strBillLine);
                             break;
-                        case 2: // QB
+                        case (int)cGlobalData.accountingProgram.QuickBooks:
                             if (Supp[i].InvoiceID != 0)
                             {
                                 // A header row starts a new bill. If a bill from an earlier header
@@ -476,12 +476,12 @@ namespace rw.dll
                 }
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS90/200
+                    case (int)cGlobalData.accountingProgram.MAS90: // MAS90/200
                         sw.Close();
                         sw.Dispose();
                         sw = null;
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         // The last pending bill is sent here, because the loop only sends a bill
                         // when the next header row arrives.
                         pub.cQB.responseMsgSet = pub.cQB.sessionManager.DoRequests(pub.cQB.requestMsgSet);
@@ -548,7 +548,7 @@ namespace rw.dll
 
             switch (acctExpSet.acct.Software)
             {
-                case 1: // MAS
+                case (int)cGlobalData.accountingProgram.MAS90:
                     if (acctExpSet.acct.UseCoGLID)
                     {
                         strFilename = acctExpSet.acct.ExportPath + acctExpSet.acct.GLID + @"\AR\" + "RW5_Pay_Export_" + pay.PaymentID + "_" + System.DateTime.Now.ToString("yyyy-MM-dd");
@@ -571,7 +571,7 @@ namespace rw.dll
                     }
                     strFilename = strFilename + ".txt";
                     break;
-                case 2: // QB
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
@@ -655,7 +655,7 @@ namespace rw.dll
                 }
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw = File.CreateText(strFilename);
                         txtFile = pub.cMAS.MakeMASPayHeaderString(acctExpSet);
                         // The header may also use the two-character text \t as its delimiter,
@@ -668,12 +668,12 @@ namespace rw.dll
                 #region "write the payment string"
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         txtFile = pub.cMAS.MakeMASPayDetString(pay, false, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
                         sw.WriteLine(txtFile);
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.ResetQBMsgSetDesktop();
                         QBFC13Lib.IJournalEntryAdd JESAdd;
                         JESAdd = pub.cQB.requestMsgSet.AppendJournalEntryAddRq();
@@ -703,7 +703,7 @@ namespace rw.dll
                 ChangePaymentExport(CID, pay.CompanyID, pay.PaymentID, 1, MaxBatchID, cnn, Web, ref err);
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw.Close();
                         sw.Dispose();
                         sw = null;
@@ -712,7 +712,7 @@ namespace rw.dll
                 success = true;
                 switch (acctExpSet.acct.Software)
                 {
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.sessionManager.EndSession();
                         pub.cQB.sessionManager.CloseConnection();
                         break;
@@ -758,7 +758,7 @@ namespace rw.dll
 
             switch (acctExpSet.acct.Software)
             {
-                case 1: // MAS
+                case (int)cGlobalData.accountingProgram.MAS90:
                     if (acctExpSet.acct.UseCoGLID)
                     {
                         strFilename = acctExpSet.acct.ExportPath + acctExpSet.acct.GLID + @"\AR\" + "RW5_Pay_Export_" + pay.PaymentID + "_" + System.DateTime.Now.ToString("yyyy-MM-dd");
@@ -780,7 +780,7 @@ namespace rw.dll
                     }
                     strFilename = strFilename + ".txt";
                     break;
-                case 2: // QB
+                case (int)cGlobalData.accountingProgram.QuickBooks:
                     if (!pub.cQB.ConnectToQuickBooksDesktop(ref pub.cQB.sessionManager))
                     {
                         return false;
@@ -802,7 +802,7 @@ namespace rw.dll
                 #region "write the payment string"
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw = File.CreateText(strFilename);
                         txtFile = pub.cMAS.MakeMASPayDetString(pay, true, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
@@ -818,7 +818,7 @@ namespace rw.dll
                 #region "write the payment string for each payment detail"
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         txtFile = pub.cMAS.MakeMASPayDetString(pay, false, acctExpSet);
                         txtFile = txtFile.Replace("\\t", "\t");
                         sw.WriteLine(txtFile);
@@ -826,7 +826,7 @@ namespace rw.dll
                         // written.
                         ChangePaymentExport(CID, pay.CompanyID, pay.PaymentID, 1, MaxBatchID, cnn, Web, ref err);
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.ResetQBMsgSetDesktop();
                         QBFC13Lib.IReceivePaymentAdd ReceivePaymentAdd;
                         ReceivePaymentAdd = pub.cQB.requestMsgSet.AppendReceivePaymentAddRq();
@@ -858,12 +858,12 @@ namespace rw.dll
                 success = true;
                 switch (acctExpSet.acct.Software)
                 {
-                    case 1: // MAS
+                    case (int)cGlobalData.accountingProgram.MAS90:
                         sw.Close();
                         sw.Dispose();
                         sw = null;
                         break;
-                    case 2: // QB
+                    case (int)cGlobalData.accountingProgram.QuickBooks:
                         pub.cQB.sessionManager.EndSession();
                         pub.cQB.sessionManager.CloseConnection();
                         break;
