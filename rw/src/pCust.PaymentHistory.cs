@@ -13,7 +13,7 @@ namespace rw.dll
 			// pDocSet and SaveMethodID rather than in locals.
 			try
 			{			
-				int tmpH = 0;
+				int y = 0;
 				int tmpH2 = 0;
 				int lineH = 17;
 				string tmp = null;
@@ -27,23 +27,23 @@ namespace rw.dll
 					RecCount = payRpt.pay.Length - 1;
 				}
 
-				int printLeft = 0;
+				int printTop = 0;
 				int printRight = 0;
-                int printTop = 0;
+                int printLeft = 0;
                 int printBottom = 0;
-				// SetMargins fills all four bounds and lineH by ref. Note the argument order:
-				// left, bottom, top, right.
-				pub.pPrint.SetMargins(pDocSet, ref printLeft, ref printBottom, ref printTop, ref printRight, ref lineH, e);
+				// SetMargins fills all four bounds and lineH by ref, in the order top, bottom, left,
+				// right.
+				pub.pPrint.SetMargins(pDocSet, ref printTop, ref printBottom, ref printLeft, ref printRight, ref lineH, e);
 
-				tmpH = printLeft;
-				pub.pPrint.PrintReturnLink(pDocSet.BackURL, printTop, tmpH, e);
+				y = printTop;
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, printLeft, y, e);
 
 				//Report Title
 				if (payRpt.DR)
 				{
 					tmp = Properties.ResourcesPrint.pDailyReport + pDocSet.description;
-					pub.print.DrawStringC(tmp, pub.print.FONT_14_BOLD, printTop, printRight, tmpH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-					tmpH += lineH + 5;
+					pub.print.DrawStringC(tmp, pub.print.FONT_14_BOLD, printLeft, printRight, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					y += lineH + 5;
 					tmp = Properties.ResourcesPrint.pDailyCollections;
 				}
 				else
@@ -68,25 +68,25 @@ namespace rw.dll
 					}
 				}
 				pDocSet.title = tmp;
-				pub.pPrint.PrintReportHeader(ref pDocSet, printTop, printRight, ref tmpH, lineH, e);
-				tmpH += lineH;
+				pub.pPrint.PrintReportHeader(ref pDocSet, printLeft, printRight, ref y, lineH, e);
+				y += lineH;
 				
 				if (pDocSet.FirstPage)
 				{
 					//Summary Section
 					tmp = Properties.ResourcesPrint.pCashAndCheckTotal;
-					pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printTop + pub.print.pdf(50,  pDocSet.PDF, 7), printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-					pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(50,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printLeft + pub.print.pdf(50,  pDocSet.PDF, 7), printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(50,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					tmp = Properties.ResourcesPrint.pCCAndATMTotal;
-					pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printTop + pub.print.pdf(275,  pDocSet.PDF, 7), printTop + pub.print.pdf(525,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-					pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(275,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(525,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printLeft + pub.print.pdf(275,  pDocSet.PDF, 7), printLeft + pub.print.pdf(525,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(275,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(525,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					tmp = Properties.ResourcesPrint.pOther;
-					pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printTop + pub.print.pdf(575,  pDocSet.PDF, 7), printTop + pub.print.pdf(800,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-					pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(575,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(800,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-					tmpH += lineH;
+					pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printLeft + pub.print.pdf(575,  pDocSet.PDF, 7), printLeft + pub.print.pdf(800,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(575,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(800,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					y += lineH;
 					// Remember the row just under the three group headings. The card and other
 					// columns reset to it, so all three columns start level.
-					tmpH2 = tmpH;
+					tmpH2 = y;
 					int tmpCountC;
 					int tmpCountD;
 					if (payRpt.paySumm.CashCheckCount > 0)
@@ -99,63 +99,63 @@ namespace rw.dll
 								if (!(payRpt.paySumm.arrPayMethod[i].Total == 0))
 								{
 									tmp = payRpt.paySumm.arrPayMethod[i].Title + " " + Properties.ResourcesPrint.pDollarColon;
-									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 50, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 50, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									tmp = payRpt.paySumm.arrPayMethod[i].Total.ToString("f");
-									pub.print.DrawStringR(tmp, pub.print.FONT_10, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringR(tmp, pub.print.FONT_10, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									if (payRpt.DR)
 									{
 										// On the daily report, a short blank line beside each
 										// amount leaves room for a hand check mark.
-										pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(230,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(250,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(230,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(250,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									}
-									tmpH += lineH;
+									y += lineH;
 								}
 							}
 						}
-						pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(150,  pDocSet.PDF, 7), tmpH, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(150,  pDocSet.PDF, 7), y, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						tmp = Properties.ResourcesPrint.pDollarSign + " " + payRpt.paySumm.TotalCashCheck.ToString("f");
-						pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printTop + pub.print.pdf(225, pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printLeft + pub.print.pdf(225, pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						if (payRpt.DR)
 						{
-							pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(230,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(250,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+							pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(230,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(250,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						}
 					}
 					else
 					{
 						//No Payments
 						tmp = Properties.ResourcesPrint.pNone;
-						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 50, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 50, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					if (payRpt.DR)
 					{
 						//Pay Outs
-						tmpH += lineH * 2;
+						y += lineH * 2;
 						tmp = Properties.ResourcesPrint.pPayouts + " " + Properties.ResourcesPrint.pDollarSign + ":";
-						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 50, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 50, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						// With no payouts, a blank line is drawn to write in. Otherwise the payout
 						// total is printed.
 						if (payRpt.paySumm.TotalPettyCash == 0)
 						{
-							pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(125,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+							pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(125,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						}
 						else
 						{
 							tmp = payRpt.paySumm.TotalPettyCash.ToString("f");
-							pub.print.DrawStringR(tmp, pub.print.FONT_10, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+							pub.print.DrawStringR(tmp, pub.print.FONT_10, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						}
-						tmpH += lineH;
+						y += lineH;
 						tmp = Properties.ResourcesPrint.pDeposit + " " + Properties.ResourcesPrint.pDollarSign + ":";
-						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 50, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(125,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-						tmpH += lineH;
+						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 50, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(125,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						y += lineH;
 						tmp = Properties.ResourcesPrint.pEmp;
-						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 50, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(125,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(225,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 50, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(125,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(225,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 
 					// Reset to the shared start row so the card column prints beside cash and
 					// check instead of below it.
-					tmpH = tmpH2;
+					y = tmpH2;
 					if (payRpt.paySumm.CCCount > 0)
 					{
 						for (int i = 0; i <= payRpt.paySumm.arrPayMethod.Length - 1; i++)
@@ -165,33 +165,33 @@ namespace rw.dll
 								if (!(payRpt.paySumm.arrPayMethod[i].Total == 0))
 								{
 									tmp = payRpt.paySumm.arrPayMethod[i].Title + " " + Properties.ResourcesPrint.pDollarColon;
-									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 275, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 275, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									tmp = payRpt.paySumm.arrPayMethod[i].Total.ToString("f");
-									pub.print.DrawStringR(tmp, pub.print.FONT_10, printTop + pub.print.pdf(525,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringR(tmp, pub.print.FONT_10, printLeft + pub.print.pdf(525,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									if (payRpt.DR)
 									{
-										pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(530,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(550,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(530,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(550,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									}
-									tmpH += lineH;
+									y += lineH;
 								}
 							}
 						}
-						pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(450,  pDocSet.PDF, 7), tmpH, printTop + pub.print.pdf(525,  pDocSet.PDF, 7), tmpH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(450,  pDocSet.PDF, 7), y, printLeft + pub.print.pdf(525,  pDocSet.PDF, 7), y,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						tmp = Properties.ResourcesPrint.pDollarSign + " " + payRpt.paySumm.TotalCC.ToString("f");
-						pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printTop + pub.print.pdf(525,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printLeft + pub.print.pdf(525,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						if (payRpt.DR)
 						{
-							pub.print.DrawLine(pub.print.DrawPen, printTop + pub.print.pdf(530,  pDocSet.PDF, 7), tmpH + lineH, printTop + pub.print.pdf(550,  pDocSet.PDF, 7), tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+							pub.print.DrawLine(pub.print.DrawPen, printLeft + pub.print.pdf(530,  pDocSet.PDF, 7), y + lineH, printLeft + pub.print.pdf(550,  pDocSet.PDF, 7), y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						}
 					}
 					else
 					{
 						//No Payments
 						tmp = Properties.ResourcesPrint.pNone;
-						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 275, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 275, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					// Reset again for the "other" column.
-					tmpH = tmpH2;
+					y = tmpH2;
 					if (payRpt.paySumm.OtherCount > 0)
 					{
 						for (int i = 0; i <= payRpt.paySumm.arrPayMethod.Length - 1; i++)
@@ -201,40 +201,40 @@ namespace rw.dll
 								if (!(payRpt.paySumm.arrPayMethod[i].Total == 0))
 								{
 									tmp = payRpt.paySumm.arrPayMethod[i].Title + " " + Properties.ResourcesPrint.pDollarColon;
-									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 575, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 575, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									tmp = payRpt.paySumm.arrPayMethod[i].Total.ToString("f");
-									pub.print.DrawStringR(tmp, pub.print.FONT_10, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-									tmpH += lineH;
+									pub.print.DrawStringR(tmp, pub.print.FONT_10, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									y += lineH;
 								}
 							}
 						}
-						pub.print.DrawLine(pub.print.DrawPen, printRight - pub.print.pdf(75,  pDocSet.PDF, 7), tmpH, printRight, tmpH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, printRight - pub.print.pdf(75,  pDocSet.PDF, 7), y, printRight, y,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 						tmp = Properties.ResourcesPrint.pDollarSign + " " + payRpt.paySumm.TotalOther.ToString("f");
-						pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					else
 					{
 						//No Payments
 						tmp = Properties.ResourcesPrint.pNone;
-						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 575, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 575, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 
 					//Total Income
-					tmpH += lineH * 2;
+					y += lineH * 2;
 					tmp = Properties.ResourcesPrint.pTotalIncomeDC;
-					pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 575, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 575, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					tmp = payRpt.paySumm.TotalIncome.ToString("f");
-					pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 					//Grand Total
-					tmpH += lineH;
+					y += lineH;
 					tmp = Properties.ResourcesPrint.pGrandTotalDC;
-					pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 575, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 575, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					tmp = payRpt.paySumm.GrandTotal.ToString("f");
-					pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// The three columns end at different heights. The code restarts from the
 					// shared row and moves down by the row count of the tallest column.
-					tmpH = tmpH2;
+					y = tmpH2;
 
 					// On the daily report, the cash and check column also carries the payout,
 					// deposit and employee lines and their gaps. The extra rows are added to its
@@ -253,18 +253,18 @@ namespace rw.dll
 					}
 					if (tmpCountC >= payRpt.paySumm.CCCount && tmpCountC >= tmpCountD)
 					{
-						tmpH += lineH * tmpCountC;
+						y += lineH * tmpCountC;
 					}
 					else if (payRpt.paySumm.CCCount >= tmpCountC && payRpt.paySumm.CCCount >= tmpCountD)
 					{
-						tmpH += lineH * payRpt.paySumm.CCCount;
+						y += lineH * payRpt.paySumm.CCCount;
 					}
 					else if (tmpCountD >= tmpCountC && tmpCountD >= payRpt.paySumm.CCCount)
 					{
-						tmpH += lineH * tmpCountD;
+						y += lineH * tmpCountD;
 					}
 
-					tmpH += lineH * 2;
+					y += lineH * 2;
 
 					// Cleared so the summary prints only on the first page. Later pages go
 					// straight to the detail list.
@@ -273,20 +273,20 @@ namespace rw.dll
 				if (!(payRpt.Summary))
 				{
 					tmp = Properties.ResourcesPrint.pCountC + (RecCount + 1);
-					pub.print.DrawStringL(tmp, pub.print.FONT_10, printTop, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-					tmpH += lineH * 2;
+					pub.print.DrawStringL(tmp, pub.print.FONT_10, printLeft, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					y += lineH * 2;
 
 					//-----Payments section
 
 					int tmpTopOffSet = 0;
-					PrintPayDetailHeader(lineH, printTop, printRight, ref tmpH, tmpTopOffSet, e);
+					PrintPayDetailHeader(lineH, printLeft, printRight, ref y, tmpTopOffSet, e);
 
 					// With no payments, a single "no collections" line replaces the detail list.
 					if (RecCount == -1)
 					{
-						tmpH += lineH;
+						y += lineH;
 						tmp = Properties.ResourcesPrint.pNoCollections;
-						pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printTop, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringC(tmp, pub.print.FONT_10_BOLD, printLeft, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
 					else
 					{
@@ -307,22 +307,22 @@ namespace rw.dll
 							{
 								if (!(pDocSet.iRec == 0))
 								{
-									pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(printTop,  pDocSet.PDF, 7), tmpH, printRight, tmpH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(printLeft,  pDocSet.PDF, 7), y, printRight, y,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 								}
 								SaveMethodID = payRpt.pay[pDocSet.iRec].payMethod.PayMethodID;
 							}
 
-							PrintPayHxDetail(lineH, printTop, printRight, ref tmpH, tmpTopOffSet, payRpt.pay, pDocSet.iRec, payRpt.FirstLast, payRpt.ROComplete, e);
+							PrintPayHxDetail(lineH, printLeft, printRight, ref y, tmpTopOffSet, payRpt.pay, pDocSet.iRec, payRpt.FirstLast, payRpt.ROComplete, e);
 
 							// Each detail row takes a line plus 3 units of spacing.
-							tmpH += lineH + 3;
+							y += lineH + 3;
 
 							// Break the page once within two lines of the bottom. The last record
 							// never forces a break, so the closing totals always print on the same
 							// page as it.
-							if (tmpH >= printBottom - lineH * 2 && !(pDocSet.iRec == RecCount))
+							if (y >= printBottom - lineH * 2 && !(pDocSet.iRec == RecCount))
 							{
-								pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bNextPage, printTop, printRight, ref tmpH, lineH, e);
+								pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bNextPage, printLeft, printRight, ref y, lineH, e);
 							}
 							else
 							{
@@ -337,37 +337,37 @@ namespace rw.dll
 							}
 							else
 							{
-								pub.pPrint.FinishPrint(ref pDocSet, ref bFinish, true, printTop, printRight, tmpH, e);
+								pub.pPrint.FinishPrint(ref pDocSet, ref bFinish, true, printLeft, printRight, y, e);
 								// Sales and receivables are printed only for the plain payment
 								// history (Type 0).
 								if (payRpt.Type == 0)
 								{
 									tmp = Properties.ResourcesPrint.pTotalSalesDC + " " + payRpt.TotalSales.ToString("f");
-									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 									// Receivables are derived as total sales minus everything
 									// collected. For example, 500.00 sales with 320.00 collected
 									// prints 180.00.
 									tmp = Properties.ResourcesPrint.pTotalARDC + " " + (payRpt.TotalSales - payRpt.paySumm.GrandTotal).ToString("f");
-									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printTop + 320, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringL(tmp, pub.print.FONT_10_BOLD, printLeft + 320, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 								}
 								tmp = Properties.ResourcesPrint.pTotalCollectedDC + " " + payRpt.paySumm.GrandTotal.ToString("f");
 								// On the daily report, the collected total is moved left to leave
 								// a short blank line for a check mark.
 								if (payRpt.DR)
 								{
-									pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight - pub.print.pdf(25,  pDocSet.PDF, 7), tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
-									pub.print.DrawLine(pub.print.DrawPen, printRight - pub.print.pdf(25,  pDocSet.PDF, 7), tmpH + lineH, printRight, tmpH + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight - pub.print.pdf(25,  pDocSet.PDF, 7), y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawLine(pub.print.DrawPen, printRight - pub.print.pdf(25,  pDocSet.PDF, 7), y + lineH, printRight, y + lineH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 								}
 								else
 								{
-									pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringR(tmp, pub.print.FONT_10_BOLD, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 								}
 								// Reset so the next print run starts without a rule above its
 								// first record.
 								SaveMethodID = 0;
-								tmpH += lineH * 2;
+								y += lineH * 2;
 								tmp = Properties.ResourcesPrint.pPartialPayment;
-								pub.print.DrawStringR(tmp, pub.print.FONT_8, printRight, tmpH, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+								pub.print.DrawStringR(tmp, pub.print.FONT_8, printRight, y, pub.print.BB,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 							}
 						}
 						// bFinish tells SetNextPage whether this was the last page.
@@ -378,7 +378,7 @@ namespace rw.dll
 				{
 					// For summary-only output, a single rule closes the first-page summary. No
 					// detail list is printed.
-					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(printTop,  pDocSet.PDF, 7), tmpH, printRight, tmpH,  pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(printLeft,  pDocSet.PDF, 7), y, printRight, y,  pDocSet.PDF, ref e, ref pDocSet.pdf);
 				}
 			}
 			catch (Exception ex)
