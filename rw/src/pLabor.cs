@@ -318,64 +318,60 @@ namespace rw.dll
         {
             try
             {
-                int xpos = 0;
+                int y = 0;
                 int yPage1 = 0;
                 int inc = 17;
                 string s = null;
 
-                int xAdj = 0;
-                int w = 0;
-                int x = 0;
-                int y = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
-                // In this handler the third and fourth SetMargins results are named x and y and
-                // serve as the left edge and right edge. The kit and history handlers name the
-                // same slots w and h.
-                pub.pPrint.SetMargins(pDocSet, ref xAdj, ref w, ref x, ref y, ref inc, e);
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref inc, e);
 
-                xpos = xAdj;
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, x, xpos, e);
+                y = top;
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 // Title is cleared so the report header prints no title line; the labor title is
                 // drawn separately below.
                 pDocSet.title = null;
-                pub.pPrint.PrintReportHeader(ref pDocSet, x, y, ref xpos, inc, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, inc, e);
 
                 s = laborRpt.labor.Title;
-                pub.print.DrawStringC(s, pub.print.FONT_16_BOLD, x, y, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_16_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                // xpos is the vertical position on the page despite its name; it moves down by inc
-                // (17 here) per line.
-                xpos = xpos + (inc * 2);
+                // y moves down by inc (17 here) per line.
+                y = y + (inc * 2);
 
                 if (laborRpt.labor.grp.GroupID != 0)
                 {
                     s = ResourcesPrint.pLaborGroup;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = laborRpt.labor.grp.Title;
-                    pub.print.DrawStringL(s, pub.print.FONT_10, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
                 if (laborRpt.labor.Updated != null && laborRpt.labor.Updated != "")
                 {
                     s = ResourcesPrint.pUpdatedC + pub.sr.FormatDate(laborRpt.labor.Updated);
-                    pub.print.DrawStringR(s, pub.print.FONT_10, y, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
                 // One blank line pair is added only when the group line or the updated date was
                 // drawn, so the layout stays tight when neither is present.
                 if (laborRpt.labor.grp.GroupID != 0 || (laborRpt.labor.Updated != null && laborRpt.labor.Updated != ""))
                 {
-                    xpos = xpos + (inc * 2);
+                    y = y + (inc * 2);
                 }
 
                 s = ResourcesPrint.pDescC;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 int l;
-                // The description wraps into the width between the column start (x + 100) and 50
+                // The description wraps into the width between the column start (left + 100) and 50
                 // short of the right edge. A count of 0 leaves arrDesc null and prints nothing.
-                l = pub.print.GetMultiLineCount(e, xpos, laborRpt.labor.Desc, pub.print.FONT_10, x + 100, y - 50, pDocSet.Web, ref pDocSet.err);
+                l = pub.print.GetMultiLineCount(e, y, laborRpt.labor.Desc, pub.print.FONT_10, left + 100, right - 50, pDocSet.Web, ref pDocSet.err);
 
                 if (l == 0)
                 {
@@ -384,7 +380,7 @@ namespace rw.dll
                 else
                 {
                     pDocSet.arrDesc = pub.print.GetMultiLineArray(e,
-                        xpos, laborRpt.labor.Desc, pub.print.FONT_10, x + 100, y - 50, l, pDocSet.Web, ref pDocSet.err);
+                        y, laborRpt.labor.Desc, pub.print.FONT_10, left + 100, right - 50, l, pDocSet.Web, ref pDocSet.err);
 
                 }
 
@@ -393,42 +389,42 @@ namespace rw.dll
                     for (var i = 0; i <= pDocSet.arrDesc.Length - 1; i++)
                     {
                         s = pDocSet.arrDesc[i];
-                        pub.print.DrawStringL(s, pub.print.FONT_10, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                        xpos = xpos + inc;
+                        y = y + inc;
                     }
 
                 }
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 s = ResourcesPrint.pNSMonths;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 if (laborRpt.labor.NSMonths != 0)
                 {
                     s = laborRpt.labor.NSMonths.ToString();
-                    pub.print.DrawStringL(s, pub.print.FONT_10, x + 240, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10, left + 240, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
                 s = ResourcesPrint.pSkillLevel;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 320, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 320, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = laborRpt.labor.SkillLevel;
-                pub.print.DrawStringL(s, pub.print.FONT_10, x + 420, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 420, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 s = ResourcesPrint.pNSMiles;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 if (laborRpt.labor.NSMiles != 0)
                 {
                     s = laborRpt.labor.NSMiles.ToString();
-                    pub.print.DrawStringL(s, pub.print.FONT_10, x + 240, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10, left + 240, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 }
 
-                xpos = xpos + (inc * 2);
+                y = y + (inc * 2);
 
                 if (laborRpt.labor.Fixed)
                 {
@@ -436,13 +432,13 @@ namespace rw.dll
                 }
                 else s = ResourcesPrint.pHoursBilled;
 
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = laborRpt.labor.HrsBilled.ToString();
-                pub.print.DrawStringL(s, pub.print.FONT_10, x + 220, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 220, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pRateD;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 320, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 320, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // PriceLevelID 1 to 5 selects level 1, 2, 3, retail or list. Any other value
                 // leaves s holding the previous text, the hours-billed figure.
@@ -472,7 +468,7 @@ namespace rw.dll
                     s = s + ResourcesPrint.pFixedParens;
                 }
 
-                pub.print.DrawStringL(s, pub.print.FONT_10, x + 370, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 370, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 switch (laborRpt.PriceLevelID)
                 {
@@ -493,29 +489,29 @@ namespace rw.dll
                         break;
                 }
 
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, x + pub.print.pdf(575, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = pub.cLabor.CalcLaborTotal(laborRpt.labor, laborRpt.PriceLevelID, 0).ToString("f");
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(650, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + (inc);
+                y = y + (inc);
                 // The pdf helper adjusts coordinates when the output is PDF; the rule runs from
                 // the left edge to the right edge.
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(x, pDocSet.PDF, 7), xpos, y, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 // Remembers the top of the parts/estimate block so the rate-tier table can be
                 // drawn beside it in a second column.
-                var xposL = xpos;
+                var blockTop = y;
 
                 s = ResourcesPrint.pParts;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, x + pub.print.pdf(275, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, left + pub.print.pdf(275, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pTotal;
-                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
 
                 // Only the first part kit prices the parts line. When this labor has no kits, pk
@@ -525,7 +521,7 @@ namespace rw.dll
                     pk = laborRpt.labor.pk[0];
 
                     s = ResourcesPrint.pPartKitParts;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = pub.cPartKit.CalcPartKitPrice(pk.pkp, laborRpt.PriceLevelID).ToString("f"); ;
                 }
@@ -534,42 +530,42 @@ namespace rw.dll
                     pk = new cPartKit.PartKit();
 
                     s = ResourcesPrint.pEstParts;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = laborRpt.labor.EstParts.ToString("f");
                 }
 
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(275, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(275, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = pub.cLabor.CalcLaborPKTotal(laborRpt.labor,
                     pk,
                     laborRpt.PriceLevelID, 0, 0).ToString("f");
 
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 s = ResourcesPrint.pEstOther;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = laborRpt.labor.EstOther.ToString("f");
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 s = ResourcesPrint.pLaborTax;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = laborRpt.labor.TaxRate.ToString("f");
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = ResourcesPrint.pPercentSign;
-                pub.print.DrawStringL(s, pub.print.FONT_10, x + 353, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, left + 353, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 s = ResourcesPrint.pEstTax;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The tax estimate uses the report's price-level tax settings and the same pk as
                 // the parts line, so both lines agree on which kit is counted.
@@ -582,12 +578,12 @@ namespace rw.dll
                     laborRpt.PriceLevelID,
                     1, 0, 0).ToString("f");
 
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 s = ResourcesPrint.pEstTotal;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = pub.cLabor.CalcLaborGrandTotal(laborRpt.labor,
                     pk,
@@ -599,111 +595,111 @@ namespace rw.dll
                     laborRpt.CalcEstOther,
                     laborRpt.price).ToString("f");
 
-                pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(350, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                xpos = xpos + inc;
+                y = y + inc;
 
                 // The tier table lists every price level's rate and labor total, whatever level is
-                // selected. It starts back at xposL, and the numbers restart one line below the
+                // selected. It starts back at blockTop, and the numbers restart one line below the
                 // labels, with both columns aligned row for row.
                 if (laborRpt.PrintTiers)
                 {
-                    xpos = xposL;
+                    y = blockTop;
 
                     s = ResourcesPrint.pRate;
-                    pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, left + pub.print.pdf(550, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = ResourcesPrint.pTotal;
-                    pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10_BOLD_UNDER, left + pub.print.pdf(625, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.price.Level1 + " " + ResourcesPrint.pDollarSign + ":";
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 400, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.price.Level2 + " " + ResourcesPrint.pDollarSign + ":";
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 400, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.price.Level3 + " " + ResourcesPrint.pDollarSign + ":";
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 400, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = ResourcesPrint.pRetailD + ":";
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 400, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = ResourcesPrint.pMfgListD + ":";
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x + 400, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xposL;
+                    y = blockTop;
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.labor.RateLevel1.ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 1, 0).ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.labor.RateLevel2.ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 2, 0).ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.labor.RateLevel3.ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 3, 0).ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.labor.RateRetail.ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 4, 0).ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                     s = laborRpt.labor.RateList.ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(550, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     s = pub.cLabor.CalcLaborTotal(laborRpt.labor, 5, 0).ToString("f");
-                    pub.print.DrawStringR(s, pub.print.FONT_10, x + pub.print.pdf(625, pDocSet.PDF, 7), xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(s, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                    // xpos ends below the tier table, not the estimate block. Since the tier table
+                    // y ends below the tier table, not the estimate block. Since the tier table
                     // has more rows, the next rule falls below both blocks.
-                    xpos = xpos + inc;
+                    y = y + inc;
 
                 }
 
-                xpos = xpos + inc;
-                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(x, pDocSet.PDF, 7), xpos, y, xpos, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                y = y + inc;
+                pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 if (laborRpt.labor.pk != null)
                 {
                     s = ResourcesPrint.pPartKits;
-                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, x, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                     // print each pk
                     for (var i = 0; i <= laborRpt.labor.pk.Length - 1; i++)
                     {
                         s = laborRpt.labor.pk[i].Title;
-                        pub.print.DrawStringL(s, pub.print.FONT_10, x + 100, xpos, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        pub.print.DrawStringL(s, pub.print.FONT_10, left + 100, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                        xpos = xpos + inc;
+                        y = y + inc;
                     }
                 }
             }
