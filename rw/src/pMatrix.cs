@@ -179,29 +179,28 @@ namespace rw.dll
 
         /// <summary>
         /// Draws one page of the labour matrix for lmRpt.PriceLevelID. Rows are whole hours, and
-        /// the ten columns are tenths of an hour from 0 to 0.9. In this layout x is the vertical
-        /// position and hpos the horizontal one.
+        /// the ten columns are tenths of an hour from 0 to 0.9.
         /// </summary>
         private void pDocLaborMatrix_PrintPage(object sender, PrintPageEventArgs e)
         {
             try
             {
-                int x = 0;
+                int y = 0;
                 // The default row height is 17. SetMargins receives it by ref and can change it.
                 int Xpitch = 17;
                 string st = null;
 
-                int left = 0;
                 int top = 0;
-                int hpos = 0;
-                int vpos = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref left, ref top, ref hpos, ref vpos, ref Xpitch, e);
-                // Drawing starts at the top margin. x grows by Xpitch for each printed row.
-                x = left;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref Xpitch, e);
+                // Drawing starts at the top margin. y grows by Xpitch for each printed row.
+                y = top;
 
                 // PrintReturnLink is given BackURL. It is called for printer output too.
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, hpos, x, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 // IDs 1 to 3 use the level names from price. 4 is retail and 5 is list. Any other
                 // ID leaves st null, so the title is null.
@@ -231,8 +230,8 @@ namespace rw.dll
                 // The title must be set before PrintReportHeader, which reads it from pDocSet.
                 pDocSet.title = st;
 
-                // PrintReportHeader moves x below the header through ref.
-                pub.pPrint.PrintReportHeader(ref pDocSet, hpos, vpos, ref x, Xpitch, e);
+                // PrintReportHeader moves y below the header through ref.
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, Xpitch, e);
 
                 // The labour rate follows the same ID mapping as the title. "c" formats it as
                 // currency in the current culture.
@@ -259,69 +258,69 @@ namespace rw.dll
                         break;
                 }
 
-                pub.print.DrawStringL(st, pub.print.FONT_10, hpos, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(st, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The rate line is followed by two rows of space before the grid.
-                x = x + (Xpitch * 2);
+                y = y + (Xpitch * 2);
 
-                // This is the left edge of the grid. It spans from one to 22 pitches below x, or
+                // This is the left edge of the grid. It spans from one to 22 pitches below y, or
                 // 21 rows deep. With Xpitch 17 that is 357 units.
-                pub.print.DrawLine(pub.print.DrawPen, hpos, x + Xpitch, hpos, x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, y + Xpitch, left, y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = ResourcesPrint.pHours;
                 // Each horizontal position goes through pub.print.pdf with the PDF flag, so
                 // printer output and PDF output each have their own value. The same column
                 // positions, 100 to 775, must be used for headings, cells and divider lines, or
                 // the columns will not line up.
-                pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(hpos, pDocSet.PDF, 18), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(25, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(25, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(left, pDocSet.PDF, 18), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(25, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(25, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0";
                 // The column headings are tenths of an hour. Each heading is right-aligned at the
                 // same position as the divider line drawn after it.
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(100, pDocSet.PDF, 6.8f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(100, pDocSet.PDF, 6.8f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(100, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.1";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(175, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(175, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(175, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(175, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(175, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(175, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.2";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(250, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(250, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(250, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(250, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(250, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(250, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.3";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(325, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(325, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(325, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(325, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(325, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(325, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.4";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(400, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(400, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(400, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(400, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(400, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(400, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.5";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(475, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(475, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(475, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(475, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(475, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(475, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.6";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(550, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(550, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(550, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(550, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(550, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(550, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.7";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(625, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(625, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(625, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(625, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(625, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(625, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.8";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(700, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(700, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(700, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(700, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(700, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(700, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = "0.9";
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(775, pDocSet.PDF, 6.98f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x + Xpitch, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(775, pDocSet.PDF, 6.98f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(775, pDocSet.PDF, 7), y + Xpitch, left + pub.print.pdf(775, pDocSet.PDF, 7), y + (Xpitch * 22), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
                 // This line separates the heading row from the data rows. It runs across to the
                 // last column position.
-                pub.print.DrawLine(pub.print.DrawPen, hpos, x, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(775, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The five cases differ only in which matrix they read. A layout change has to be
                 // repeated in all five.
@@ -337,44 +336,44 @@ namespace rw.dll
                             // The row label is the hour count, 0 for the first row. For example,
                             // row 1 with column 0.3 holds the charge for 1.3 hours.
                             st = i.ToString();
-                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(hpos, pDocSet.PDF, 18), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(left, pDocSet.PDF, 18), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             // "f" gives fixed-point with the culture's default number of decimals,
                             // usually two, and no currency symbol.
                             st = lmRpt.matrix.Level1.y[i].x[0].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 6.8f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 6.8f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[1].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(175, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(175, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[2].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(250, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(250, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[3].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(325, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(325, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[4].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(400, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(400, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[5].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(475, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(475, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[6].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(550, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[7].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(625, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level1.y[i].x[8].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(700, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(700, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             
                             st = lmRpt.matrix.Level1.y[i].x[9].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(775, pDocSet.PDF, 6.98f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(775, pDocSet.PDF, 6.98f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             // The row rule goes below each row. Rows are not checked against the
                             // page height, and PrintPage never sets HasMorePages.
-                            x += Xpitch;
-                            pub.print.DrawLine(pub.print.DrawPen, hpos, x, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            y += Xpitch;
+                            pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(775, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         break;
 
@@ -384,40 +383,40 @@ namespace rw.dll
                         for (int i = 0; i <= lmRpt.matrix.Level2.y.Length - 1; i++)
                         {
                             st = i.ToString();
-                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(hpos, pDocSet.PDF, 18), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(left, pDocSet.PDF, 18), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[0].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 6.8f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 6.8f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[1].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(175, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(175, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[2].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(250, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(250, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[3].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(325, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(325, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[4].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(400, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(400, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[5].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(475, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(475, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[6].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(550, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[7].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(625, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level2.y[i].x[8].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(700, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(700, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             
                             st = lmRpt.matrix.Level2.y[i].x[9].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(775, pDocSet.PDF, 6.98f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(775, pDocSet.PDF, 6.98f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                            x += Xpitch;
-                            pub.print.DrawLine(pub.print.DrawPen, hpos, x, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            y += Xpitch;
+                            pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(775, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         break;
 
@@ -426,40 +425,40 @@ namespace rw.dll
                         for (int i = 0; i <= lmRpt.matrix.Level3.y.Length - 1; i++)
                         {
                             st = i.ToString();
-                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(hpos, pDocSet.PDF, 18), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(left, pDocSet.PDF, 18), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[0].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 6.8f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 6.8f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[1].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(175, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(175, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[2].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(250, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(250, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[3].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(325, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(325, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[4].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(400, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(400, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[5].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(475, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(475, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[6].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(550, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[7].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(625, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Level3.y[i].x[8].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(700, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(700, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             
                             st = lmRpt.matrix.Level3.y[i].x[9].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(775, pDocSet.PDF, 6.98f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(775, pDocSet.PDF, 6.98f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                            x += Xpitch;
-                            pub.print.DrawLine(pub.print.DrawPen, hpos, x, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            y += Xpitch;
+                            pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(775, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         break;
 
@@ -468,40 +467,40 @@ namespace rw.dll
                         for (int i = 0; i <= lmRpt.matrix.Retail.y.Length - 1; i++)
                         {
                             st = i.ToString();
-                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(hpos, pDocSet.PDF, 18), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(left, pDocSet.PDF, 18), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[0].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 6.8f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 6.8f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[1].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(175, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(175, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[2].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(250, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(250, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[3].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(325, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(325, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[4].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(400, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(400, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[5].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(475, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(475, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[6].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(550, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[7].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(625, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.Retail.y[i].x[8].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(700, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(700, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             
                             st = lmRpt.matrix.Retail.y[i].x[9].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(775, pDocSet.PDF, 6.98f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(775, pDocSet.PDF, 6.98f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                            x += Xpitch;
-                            pub.print.DrawLine(pub.print.DrawPen, hpos, x, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            y += Xpitch;
+                            pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(775, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         break;
 
@@ -510,40 +509,40 @@ namespace rw.dll
                         for (int i = 0; i <= lmRpt.matrix.List.y.Length - 1; i++)
                         {
                             st = i.ToString();
-                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(hpos, pDocSet.PDF, 18), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, pub.print.pdf(left, pDocSet.PDF, 18), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[0].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 6.8f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 6.8f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[1].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(175, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(175, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[2].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(250, pDocSet.PDF, 6.9f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(250, pDocSet.PDF, 6.9f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[3].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(325, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(325, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[4].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(400, pDocSet.PDF, 6.93f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(400, pDocSet.PDF, 6.93f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[5].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(475, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(475, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[6].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(550, pDocSet.PDF, 6.96f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(550, pDocSet.PDF, 6.96f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[7].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(625, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(625, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                             st = lmRpt.matrix.List.y[i].x[8].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(700, pDocSet.PDF, 6.97f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(700, pDocSet.PDF, 6.97f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                             
                             st = lmRpt.matrix.List.y[i].x[9].ToString("f");
-                            pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(775, pDocSet.PDF, 6.98f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(775, pDocSet.PDF, 6.98f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                            x += Xpitch;
-                            pub.print.DrawLine(pub.print.DrawPen, hpos, x, hpos + pub.print.pdf(775, pDocSet.PDF, 7), x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            y += Xpitch;
+                            pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(775, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         break;
                 }
@@ -565,20 +564,20 @@ namespace rw.dll
         {
             try
             {
-                int x = 0;
+                int y = 0;
                 int Xpitch = 17;
 
                 string st = null;
 
-                int left = 0;
                 int top = 0;
-                int hpos = 0;
-                int vpos = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
-                pub.pPrint.SetMargins(pDocSet, ref left, ref top, ref hpos, ref vpos, ref Xpitch, e);
-                x = left;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref Xpitch, e);
+                y = top;
 
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, hpos, x, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                 // Tire only changes the title. The table layout is the same for both.
                 if (pmRpt.Tire)
@@ -592,22 +591,22 @@ namespace rw.dll
 
                 pDocSet.title = st;
 
-                // The header sets x to the first free line through ref.
-                pub.pPrint.PrintReportHeader(ref pDocSet, hpos, vpos, ref x, Xpitch, e);
+                // The header sets y to the first free line through ref.
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, Xpitch, e);
 
-                x += Xpitch;
+                y += Xpitch;
                 // The whole table is shifted 30 units to the right of the margin. Later positions,
-                // including the heading at hpos + 449 and the outer lines up to vpos - 30, depend
+                // including the heading at left + 449 and the outer lines up to right - 30, depend
                 // on this offset.
-                hpos = hpos + 30;
+                left = left + 30;
                 st = ResourcesPrint.pCost;
                 // Cost is centred over the Min and Max columns using short rules drawn on each
                 // side of it.
-                pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(92, pDocSet.PDF, 11.5f), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(92, pDocSet.PDF, 11.5f), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // horizontal lines
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(20, pDocSet.PDF, 7), x + (int)(Xpitch * .5), hpos + pub.print.pdf(87, pDocSet.PDF, 7), x + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(128, pDocSet.PDF, 7), x + (int)(Xpitch * .5), hpos + pub.print.pdf(200, pDocSet.PDF, 7), x + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(20, pDocSet.PDF, 7), y + (int)(Xpitch * .5), left + pub.print.pdf(87, pDocSet.PDF, 7), y + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(128, pDocSet.PDF, 7), y + (int)(Xpitch * .5), left + pub.print.pdf(200, pDocSet.PDF, 7), y + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // UseMargins only changes the group heading. The values below print the same
                 // either way.
@@ -622,284 +621,284 @@ namespace rw.dll
 
                 // This position does not go through pub.print.pdf, unlike the others. It is the
                 // same in printer and PDF output.
-                pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, hpos + 449, x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(300, pDocSet.PDF, 7), x + (int)(Xpitch * .5), hpos + pub.print.pdf(445, pDocSet.PDF, 7), x + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(503, pDocSet.PDF, 7), x + (int)(Xpitch * .5), hpos + pub.print.pdf(648, pDocSet.PDF, 7), x + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(st, pub.print.FONT_10_BOLD, left + 449, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(300, pDocSet.PDF, 7), y + (int)(Xpitch * .5), left + pub.print.pdf(445, pDocSet.PDF, 7), y + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(503, pDocSet.PDF, 7), y + (int)(Xpitch * .5), left + pub.print.pdf(648, pDocSet.PDF, 7), y + (int)(Xpitch * .5), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The column headings sit two rows below the group headings.
-                x = x + (Xpitch * 2);
+                y = y + (Xpitch * 2);
 
                 st = ResourcesPrint.pMinD;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = ResourcesPrint.pMaxD;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The level headings are the level names from price followed by a percent sign, at
                 // columns 350, 425 and 500.
                 st = pmRpt.price.Level1 + " " + ResourcesPrint.pPercentSign;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.price.Level2 + " " + ResourcesPrint.pPercentSign;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.price.Level3 + " " + ResourcesPrint.pPercentSign;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = ResourcesPrint.pRetailP;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = ResourcesPrint.pListP;
-                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10_BOLD, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 // These two short rules are under the retail column area, at about 525 and 575.
                 // Each is ten rows tall.
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(525, pDocSet.PDF, 7), x, hpos + pub.print.pdf(525, pDocSet.PDF, 7), x + (Xpitch * 10), pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, hpos + pub.print.pdf(575, pDocSet.PDF, 7.05f), x, hpos + pub.print.pdf(575, pDocSet.PDF, 7.05f), x + (Xpitch * 10), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(525, pDocSet.PDF, 7), y, left + pub.print.pdf(525, pDocSet.PDF, 7), y + (Xpitch * 10), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(575, pDocSet.PDF, 7.05f), y, left + pub.print.pdf(575, pDocSet.PDF, 7.05f), y + (Xpitch * 10), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                // The first outer rule spans the full width, stopping 30 units short of vpos.
-                pub.print.DrawLine(pub.print.DrawPen, hpos, x, vpos - 30, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                // The first outer rule spans the full width, stopping 30 units short of right.
+                pub.print.DrawLine(pub.print.DrawPen, left, y, right - 30, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // There are exactly ten bands, item[0] to item[9], each on its own row.
                 // matrix.item must hold at least ten entries, or the index throws and the rest of
                 // the page is skipped.
                 st = pmRpt.matrix.item[0].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[0].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // st is set even when Secure hides the value, so the hidden column is simply left
                 // blank.
                 st = pmRpt.matrix.item[0].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[0].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[0].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // Retail prints whether or not Secure is set. Only the three levels and List are
                 // hidden.
                 st = pmRpt.matrix.item[0].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[0].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // Each band moves down one row.
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[1].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[1].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[1].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[1].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[1].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[1].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[1].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[2].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[2].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[2].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[2].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[2].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[2].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[2].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[3].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[3].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[3].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[3].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[3].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[3].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[3].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[4].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[4].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[4].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[4].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[4].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[4].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[4].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[5].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[5].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[5].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[5].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[5].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[5].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[5].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[6].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[6].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[6].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[6].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[6].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[6].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[6].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[7].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[7].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[7].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[7].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[7].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[7].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[7].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 st = pmRpt.matrix.item[8].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[8].max.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[8].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[8].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[8].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[8].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[8].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
 
                 // The last band shows its min and an infinity sign instead of item[9].max. This
                 // shows it covers every cost above the min, whatever max holds.
                 st = pmRpt.matrix.item[9].min.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(100, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(100, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = ResourcesPrint.pInfinity;
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(200, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(200, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[9].Level1.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(350, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[9].Level2.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(425, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[9].Level3.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(500, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(500, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 st = pmRpt.matrix.item[9].Retail.ToString("f");
-                pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(575, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(575, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 st = pmRpt.matrix.item[9].List.ToString("f");
                 if (!pmRpt.Secure)
-                    pub.print.DrawStringR(st, pub.print.FONT_10, hpos + pub.print.pdf(650, pDocSet.PDF, 7), x, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                    pub.print.DrawStringR(st, pub.print.FONT_10, left + pub.print.pdf(650, pDocSet.PDF, 7), y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                x = x + Xpitch;
+                y = y + Xpitch;
                 // The closing rule goes under the tenth band. It matches the width of the rule
                 // above the first band.
-                pub.print.DrawLine(pub.print.DrawPen, hpos, x, vpos - 30, x, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, y, right - 30, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
             }
             catch (Exception ex)
             {
