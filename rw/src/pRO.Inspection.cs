@@ -26,42 +26,42 @@ namespace rw.dll
 				int rH = 17;
                 string s;
 
-				int lM = 0;
-				int rM = 0;
-				int lX = 0;
-				int rX = 0;
+				int top = 0;
+				int bottom = 0;
+				int left = 0;
+				int right = 0;
 
-				pub.pPrint.SetMargins(pDocSet, ref lM, ref rM, ref lX, ref rX, ref rH, e);
-				pY = lM;
+				pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref rH, e);
+				pY = top;
 
-				pub.pPrint.PrintReturnLink(pDocSet.BackURL, lX, pY, e);
-				pub.pRO.PrintCoHeader(pDocSet, rH, lX, rX, ref pY, e);
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, pY, e);
+				pub.pRO.PrintCoHeader(pDocSet, rH, left, right, ref pY, e);
 
 
 				// The title carries the estimate ID from roList, framed by asterisks and centered
 				// across the full margin width.
 				s = "**** " + rw.dll.Properties.ResourcesPrint.pInspection + inspectRpt.roList.EstID + " ****";
-                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX, rX, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left, right, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// The date on the form is the day it is printed, not a date stored with the
 				// estimate.
 				s = DateTime.Now.ToShortDateString();
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// The page counter is drawn from PageNo and MaxPage in pDocSet.
 				s = rw.dll.Properties.ResourcesPrint.pPage + pDocSet.PageNo.ToString() + rw.dll.Properties.ResourcesPrint.pOf + pDocSet.MaxPage.ToString();
-				pub.print.DrawStringR(s, pub.print.FONT_10, rX, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(s, pub.print.FONT_10, right, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// Two rows of gap follow the title line before the customer and vehicle block.
 				pY = pY + rH*2;
 
-				PrintCustVehHeader(inspectRpt.roList, inspectRpt.roDet, false, inspectRpt.FirstLast, rH, lX, rX, ref pY, e);
+				PrintCustVehHeader(inspectRpt.roList, inspectRpt.roDet, false, inspectRpt.FirstLast, rH, left, right, ref pY, e);
 
                 y2 = pY;
-                // lX is recomputed so the 750-unit block is centered between the margins. Every
+                // left is recomputed so the 750-unit block is centered between the margins. Every
                 // later x offset, from 50 up to 750, is measured from this new left edge. The
                 // value is the spare width between the margins, halved.
-                lX = ((rX - lX) - pub.print.pdf(750, pDocSet.PDF, 7)) / 2;
+                left = ((right - left) - pub.print.pdf(750, pDocSet.PDF, 7)) / 2;
 
                 var rSection1 = new SolidBrush(Color.FromArgb(255, 128, 128));
                 var rSection2 = new SolidBrush(Color.FromArgb(255, 255, 192));
@@ -80,108 +80,108 @@ namespace rw.dll
                 // group draws three nested L-shaped bars: red for the outermost, then yellow
                 // stepped 15 in, then green. Each bar's vertical strip continues down beside its
                 // column of questions.
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY , pub.print.pdf(200, pDocSet.PDF, 7), rH*2, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(50, pDocSet.PDF, 7), pY , pub.print.pdf(200, pDocSet.PDF, 7), rH*2, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // Strip height rH*4 + spacer runs from the red header row to the bottom of the
                 // grid. The yellow strip uses rH*2 + spacer and the green strip uses rH + spacer,
                 // because each starts lower and they all end at the same line.
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(235, pDocSet.PDF, 7), pY , pub.print.pdf(15, pDocSet.PDF, 7), rH*4+spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(235, pDocSet.PDF, 7), pY , pub.print.pdf(15, pDocSet.PDF, 7), rH*4+spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY, pub.print.pdf(200, pDocSet.PDF, 7), rH * 2, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(485, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(300, pDocSet.PDF, 7), pY, pub.print.pdf(200, pDocSet.PDF, 7), rH * 2, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(485, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY, pub.print.pdf(200, pDocSet.PDF, 7), rH * 2, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(550, pDocSet.PDF, 7), pY, pub.print.pdf(200, pDocSet.PDF, 7), rH * 2, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(735, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 // The yellow and green tiers start one and two rows lower than the red one and are
                 // 15 and 30 narrower. For the first group, the red strip sits at 235, yellow at
                 // 220 and green at 205. These match the vertical rules drawn on the question grid
                 // below.
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH *2, pub.print.pdf(185, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(220, pDocSet.PDF, 7), pY + rH *2, pub.print.pdf(15, pDocSet.PDF, 7), rH*2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH *2, pub.print.pdf(185, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(220, pDocSet.PDF, 7), pY + rH *2, pub.print.pdf(15, pDocSet.PDF, 7), rH*2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(185, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(470, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(15, pDocSet.PDF, 7), rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(300, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(185, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(470, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(15, pDocSet.PDF, 7), rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(185, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(15, pDocSet.PDF, 7), rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(185, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(720, pDocSet.PDF, 7), pY + rH * 2, pub.print.pdf(15, pDocSet.PDF, 7), rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(170, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(205, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(15, pDocSet.PDF, 7), rH + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(170, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(205, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(15, pDocSet.PDF, 7), rH + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(170, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(455, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(15, pDocSet.PDF, 7), rH + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(300, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(170, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(455, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(15, pDocSet.PDF, 7), rH + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(170, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(705, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(15, pDocSet.PDF, 7), rH + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(170, pDocSet.PDF, 7), rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(705, pDocSet.PDF, 7), pY + rH * 3, pub.print.pdf(15, pDocSet.PDF, 7), rH + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspImmediate1;
-                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX + pub.print.pdf(50, pDocSet.PDF, 7), lX +pub.print.pdf(250, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY, lX + pub.print.pdf(250, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH*4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left + pub.print.pdf(50, pDocSet.PDF, 7), left +pub.print.pdf(250, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(50, pDocSet.PDF, 7), pY, left + pub.print.pdf(250, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(50, pDocSet.PDF, 7), pY, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH*4, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // The long right-hand rule matches the red strip's height, so the box outline
                 // lines up with the color fill. The left rule stops after 4 rows, where the grid
                 // rectangle takes over.
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(250, pDocSet.PDF, 7), pY, lX + pub.print.pdf(250, pDocSet.PDF, 7), pY + rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(250, pDocSet.PDF, 7), pY, left + pub.print.pdf(250, pDocSet.PDF, 7), pY + rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspImmediate1;
-                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX + pub.print.pdf(300, pDocSet.PDF, 7), lX + pub.print.pdf(500, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY, lX + pub.print.pdf(500, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(500, pDocSet.PDF, 7), pY, lX + pub.print.pdf(500, pDocSet.PDF, 7), pY + rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left + pub.print.pdf(300, pDocSet.PDF, 7), left + pub.print.pdf(500, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(300, pDocSet.PDF, 7), pY, left + pub.print.pdf(500, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(300, pDocSet.PDF, 7), pY, left + pub.print.pdf(300, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(500, pDocSet.PDF, 7), pY, left + pub.print.pdf(500, pDocSet.PDF, 7), pY + rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspImmediate1;
-                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX + pub.print.pdf(550, pDocSet.PDF, 7), lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY + rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left + pub.print.pdf(550, pDocSet.PDF, 7), left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(550, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(550, pDocSet.PDF, 7), pY, left + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY + rH * 4 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 // The header rows advance pY one row at a time. They must stay in step with the
                 // fill heights above: red covers 2 rows, and yellow and green each cover 1.
                 pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspImmediate2;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(50, pDocSet.PDF, 7), lX + pub.print.pdf(250, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(50, pDocSet.PDF, 7), left + pub.print.pdf(250, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspImmediate2;
-				pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(300, pDocSet.PDF, 7), lX + pub.print.pdf(500, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(300, pDocSet.PDF, 7), left + pub.print.pdf(500, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspImmediate2;
-				pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(550, pDocSet.PDF, 7), lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(550, pDocSet.PDF, 7), left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 pY = pY + rH;
                 s = rw.dll.Properties.ResourcesPrint.pInspFuture;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(50, pDocSet.PDF, 7), lX + pub.print.pdf(235, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY, lX + pub.print.pdf(235, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(235, pDocSet.PDF, 7), pY, lX + pub.print.pdf(235, pDocSet.PDF, 7), pY + rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(50, pDocSet.PDF, 7), left + pub.print.pdf(235, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(50, pDocSet.PDF, 7), pY, left + pub.print.pdf(235, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(235, pDocSet.PDF, 7), pY, left + pub.print.pdf(235, pDocSet.PDF, 7), pY + rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspFuture;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(300, pDocSet.PDF, 7), lX + pub.print.pdf(485, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY, lX + pub.print.pdf(485, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(485, pDocSet.PDF, 7), pY, lX + pub.print.pdf(485, pDocSet.PDF, 7), pY + rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(300, pDocSet.PDF, 7), left + pub.print.pdf(485, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(300, pDocSet.PDF, 7), pY, left + pub.print.pdf(485, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(485, pDocSet.PDF, 7), pY, left + pub.print.pdf(485, pDocSet.PDF, 7), pY + rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspFuture;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(550, pDocSet.PDF, 7), lX + pub.print.pdf(735, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY + rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(550, pDocSet.PDF, 7), left + pub.print.pdf(735, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(550, pDocSet.PDF, 7), pY, left + pub.print.pdf(735, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(735, pDocSet.PDF, 7), pY, left + pub.print.pdf(735, pDocSet.PDF, 7), pY + rH * 2 + spacer, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 pY = pY + rH;
                 s = rw.dll.Properties.ResourcesPrint.pInspCheckedOK;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(50, pDocSet.PDF, 7), lX + pub.print.pdf(220, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY, lX + pub.print.pdf(220, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(220, pDocSet.PDF, 7), pY, lX + pub.print.pdf(220, pDocSet.PDF, 7), pY + (rH + spacer), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(50, pDocSet.PDF, 7), left + pub.print.pdf(220, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(50, pDocSet.PDF, 7), pY, left + pub.print.pdf(220, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(220, pDocSet.PDF, 7), pY, left + pub.print.pdf(220, pDocSet.PDF, 7), pY + (rH + spacer), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspCheckedOK;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(300, pDocSet.PDF, 7), lX + pub.print.pdf(470, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(300, pDocSet.PDF, 7), pY, lX + pub.print.pdf(470, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(470, pDocSet.PDF, 7), pY, lX + pub.print.pdf(470, pDocSet.PDF, 7), pY + (rH + spacer), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(300, pDocSet.PDF, 7), left + pub.print.pdf(470, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(300, pDocSet.PDF, 7), pY, left + pub.print.pdf(470, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(470, pDocSet.PDF, 7), pY, left + pub.print.pdf(470, pDocSet.PDF, 7), pY + (rH + spacer), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspCheckedOK;
-                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(550, pDocSet.PDF, 7), lX + pub.print.pdf(720, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY + (rH + spacer), pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(550, pDocSet.PDF, 7), left + pub.print.pdf(720, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(550, pDocSet.PDF, 7), pY, left + pub.print.pdf(720, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(720, pDocSet.PDF, 7), pY, left + pub.print.pdf(720, pDocSet.PDF, 7), pY + (rH + spacer), pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
 
@@ -197,12 +197,12 @@ namespace rw.dll
                     rH = 15;
                 }
 
-                pub.print.DrawRectangle(pub.print.DrawPen, lX, pY, pub.print.pdf(750, pDocSet.PDF, 7), rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawRectangle(pub.print.DrawPen, left, pY, pub.print.pdf(750, pDocSet.PDF, 7), rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // These verticals sit at 205, 455 and 705, the left edges of the green strips.
                 // Each question column therefore has its checkbox strips inside the grid.
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(205, pDocSet.PDF, 7), pY, lX + pub.print.pdf(205, pDocSet.PDF, 7), pY + rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(455, pDocSet.PDF, 7), pY, lX + pub.print.pdf(455, pDocSet.PDF, 7), pY + rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(705, pDocSet.PDF, 7), pY, lX + pub.print.pdf(705, pDocSet.PDF, 7), pY + rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(205, pDocSet.PDF, 7), pY, left + pub.print.pdf(205, pDocSet.PDF, 7), pY + rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(455, pDocSet.PDF, 7), pY, left + pub.print.pdf(455, pDocSet.PDF, 7), pY + rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(705, pDocSet.PDF, 7), pY, left + pub.print.pdf(705, pDocSet.PDF, 7), pY + rH * 20, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // y2 now marks the top of the question grid. The question printing loop returns
                 // here for each new column.
@@ -210,49 +210,49 @@ namespace rw.dll
                 // This draws 19 inner row lines. Together with the rectangle edges they give the
                 // 20 rows. Adding a line without changing rH * 20 would break the alignment.
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 // The text inset uses a PDF factor of 18, unlike the factor of 7 used for the grid
                 // lines. This offset comes from how the two outputs scale, not from the grid
                 // geometry.
-                int xStart = lX + pub.print.pdf(10, pDocSet.PDF, 18);
+                int xStart = left + pub.print.pdf(10, pDocSet.PDF, 18);
                 int yStart = pY;
                 // The question text is written from the top of the grid, saved in y2. yStart
                 // remembers the bottom of the grid so the tire section can be placed below it
@@ -354,153 +354,153 @@ namespace rw.dll
                 y2 = pY;
 
                 s = rw.dll.Properties.ResourcesPrint.pInspTireCheck;
-                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
                 s = rw.dll.Properties.ResourcesPrint.pInsp32nds;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(50, pDocSet.PDF, 13), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(50, pDocSet.PDF, 13), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = rw.dll.Properties.ResourcesPrint.pInspPSI;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(100, pDocSet.PDF, 11.5f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(100, pDocSet.PDF, 11.5f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = rw.dll.Properties.ResourcesPrint.pInspWear;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(150, pDocSet.PDF, 10.5f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(150, pDocSet.PDF, 10.5f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // These are three 15-wide urgency strips at 355, 370 and 385, colored green,
                 // yellow and red. They span the five wheel rows starting one row below the column
                 // captions.
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The outline is 6 rows tall so it also encloses the comments row. The inner
                 // verticals stop at 5 rows, which leaves that last row open across its full width.
-                pub.print.DrawRectangle(pub.print.DrawPen, lX, pY + rH, pub.print.pdf(400, pDocSet.PDF, 7), rH * 6, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(150, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(150, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawRectangle(pub.print.DrawPen, left, pY + rH, pub.print.pdf(400, pDocSet.PDF, 7), rH * 6, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(150, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(150, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspLF;
 				// pY += rH inside the argument moves the cursor before the row is drawn. Each
 				// wheel row therefore takes exactly one row height. The separator line drawn right
 				// after uses the updated pY.
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pInsp32;
 				// The small caption is placed half a row down, next to the diagonal stroke drawn
 				// below. Together they form a fraction-style cell in the 50–100 column.
-				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, lX + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, left + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // The diagonal runs from the top right toward the bottom left of the 70–100 area.
                 // It is a quarter row down at its top end and reaches the next row line.
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), lX + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), left + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
 
 
                 s = rw.dll.Properties.ResourcesPrint.pInspRF;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pInsp32;
-				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, lX + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, left + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), lX + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), left + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 s = rw.dll.Properties.ResourcesPrint.pInspLR;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pInsp32;
-				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, lX + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, left + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), lX + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), left + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspRR;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pInsp32;
-				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, lX + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, left + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH*0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), lX + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), left + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 s = rw.dll.Properties.ResourcesPrint.pInspSpare;
-                pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = rw.dll.Properties.ResourcesPrint.pInsp32;
-                pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, lX + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH * 0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_6_BOLD, left + pub.print.pdf(88, pDocSet.PDF, 11), pY + (int)(rH * 0.5), pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), lX + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(100, pDocSet.PDF, 7), pY + (int)(rH * 0.25), left + pub.print.pdf(70, pDocSet.PDF, 7), pY + rH, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
                 s = rw.dll.Properties.ResourcesPrint.pInspComments;
-                pub.print.DrawStringL(s, pub.print.FONT_10, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // This leaves two rows of gap before the brake block.
                 pY = pY + rH*2;
 
                 // BRAKE CHECK
 				s = rw.dll.Properties.ResourcesPrint.pInspBrakeCheck;
-				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspPadShoe;
-				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(50, pDocSet.PDF, 13), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(50, pDocSet.PDF, 13), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pInspRotorDrum;
-				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(125, pDocSet.PDF, 11), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(125, pDocSet.PDF, 11), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 s = rw.dll.Properties.ResourcesPrint.pInspNotes;
-                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(200, pDocSet.PDF, 11f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(200, pDocSet.PDF, 11f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
 
                 // Brake rows are 4 tall, the 4 wheels with no spare row, so the strips are rH*4
                 // instead of rH*5.
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, pub.print.pdf(15, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawRectangle(pub.print.DrawPen, lX, pY + rH, pub.print.pdf(400, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(125, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(125, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(200, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(200, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, lX + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawRectangle(pub.print.DrawPen, left, pY + rH, pub.print.pdf(400, pDocSet.PDF, 7), rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(50, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(125, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(125, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(200, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(200, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(355, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(370, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH, left + pub.print.pdf(385, pDocSet.PDF, 7), pY + rH * 4, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pInspLF;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspRF;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspLR;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 s = rw.dll.Properties.ResourcesPrint.pInspRR;
-				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY += rH, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // The comment lines are drawn under the brake grid. The first one starts at 110 to
                 // leave room for the caption text printed on that row.
                 pY = pY + rH * 2;
                 s = rw.dll.Properties.ResourcesPrint.pComments;
-                pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(lX, pDocSet.PDF, 16), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, pub.print.pdf(left, pDocSet.PDF, 16), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(110, pDocSet.PDF, 7), pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(110, pDocSet.PDF, 7), pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX, pY, lX + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left, pY, left + pub.print.pdf(400, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
 
@@ -512,21 +512,21 @@ namespace rw.dll
 
                 // FLUIDS CHECK
 				s = rw.dll.Properties.ResourcesPrint.pInspFluidsCheck;
-				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX + pub.print.pdf(425, pDocSet.PDF, 7), lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left + pub.print.pdf(425, pDocSet.PDF, 7), left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspLevel;
-				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(525, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(525, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pInspNotes;
-				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(625, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(625, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				pY = pY + rH;
 				// The two level cells share one 100-wide span at 525–625. Their gradients run
 				// green to yellow, then yellow to red, so the fill shades smoothly across the full
 				// range. Each brush is bound to its own rectangle, so these rectangles must match
 				// the fill calls.
-				var rFluid = new Rectangle(lX + pub.print.pdf(525, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7);
-                var rFluid2 = new Rectangle(lX + pub.print.pdf(575, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7);
+				var rFluid = new Rectangle(left + pub.print.pdf(525, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7);
+                var rFluid2 = new Rectangle(left + pub.print.pdf(575, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7);
 
                 // Without an explicit blend, a LinearGradientBrush tiles past the edge of its
                 // rectangle. The fill rectangle here equals the brush rectangle, so each gradient
@@ -534,109 +534,109 @@ namespace rw.dll
                 var rFluidSection3 = new System.Drawing.Drawing2D.LinearGradientBrush(rFluid, Color.FromArgb(192, 255, 192), Color.FromArgb(255, 255, 192), System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
                 var rFluidSection2 = new System.Drawing.Drawing2D.LinearGradientBrush(rFluid2, Color.FromArgb(255, 255, 192), Color.FromArgb(255, 128, 128), System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
 
-                pub.print.FillRectangle(rFluidSection3, lX + pub.print.pdf(525, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rFluidSection2, lX + pub.print.pdf(575, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rFluidSection3, left + pub.print.pdf(525, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rFluidSection2, left + pub.print.pdf(575, pDocSet.PDF, 7), pY, pub.print.pdf(50, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.FillRectangle(rSection3, lX + pub.print.pdf(705, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection2, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.FillRectangle(rSection1, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection3, left + pub.print.pdf(705, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection2, left + pub.print.pdf(720, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.FillRectangle(rSection1, left + pub.print.pdf(735, pDocSet.PDF, 7), pY, pub.print.pdf(15, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawRectangle(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, pub.print.pdf(325, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawRectangle(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, pub.print.pdf(325, pDocSet.PDF, 7), rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // The rule at 525 is drawn twice with the same coordinates.
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(525, pDocSet.PDF, 7), pY, lX + pub.print.pdf(525, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(525, pDocSet.PDF, 7), pY, lX + pub.print.pdf(525, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY, lX + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(575, pDocSet.PDF, 7), pY, lX + pub.print.pdf(575, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(600, pDocSet.PDF, 7), pY, lX + pub.print.pdf(600, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(625, pDocSet.PDF, 7), pY, lX + pub.print.pdf(625, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(525, pDocSet.PDF, 7), pY, left + pub.print.pdf(525, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(525, pDocSet.PDF, 7), pY, left + pub.print.pdf(525, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(550, pDocSet.PDF, 7), pY, left + pub.print.pdf(550, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(575, pDocSet.PDF, 7), pY, left + pub.print.pdf(575, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(600, pDocSet.PDF, 7), pY, left + pub.print.pdf(600, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(625, pDocSet.PDF, 7), pY, left + pub.print.pdf(625, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(705, pDocSet.PDF, 7), pY, lX + pub.print.pdf(705, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY, lX + pub.print.pdf(720, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY, lX + pub.print.pdf(735, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(705, pDocSet.PDF, 7), pY, left + pub.print.pdf(705, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(720, pDocSet.PDF, 7), pY, left + pub.print.pdf(720, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(735, pDocSet.PDF, 7), pY, left + pub.print.pdf(735, pDocSet.PDF, 7), pY + rH * 7, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 
 				// The seven fluid rows match the chart height of rH * 7. Adding a row means
 				// changing every rH * 7 above.
 				s = rw.dll.Properties.ResourcesPrint.pInspOil;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspCoolant;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspBrake;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspPwrSteer;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspTrans;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspWiper;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspDiff;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(425, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 10.2f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(425, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// The scale labels sit under the level cells. One is at 525, the start of the
 				// green end, and the other at 600, near the red end.
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pFull;
-				pub.print.DrawStringL(s, pub.print.FONT_7, lX + pub.print.pdf(525, pDocSet.PDF, 10), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_7, left + pub.print.pdf(525, pDocSet.PDF, 10), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pEmpty;
-				pub.print.DrawStringL(s, pub.print.FONT_7, lX + pub.print.pdf(600, pDocSet.PDF, 9.9f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_7, left + pub.print.pdf(600, pDocSet.PDF, 9.9f), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                 // BODY DAMAGE
 				pY = pY + rH*2;
 				s = rw.dll.Properties.ResourcesPrint.pInspBodyDamage;
-				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, lX + pub.print.pdf(425, pDocSet.PDF, 7), rX, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left + pub.print.pdf(425, pDocSet.PDF, 7), right, pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				// The car image is 136 by 92 units at offset 450. The notes lines start at 610,
 				// just to its right, so the two do not overlap.
 				pY = pY + (int)(rH*1.5);
-				var r = new RectangleF(lX + pub.print.pdf(450, pDocSet.PDF, 7), pY, pub.print.pdf(136, pDocSet.PDF, 7), pub.print.pdf(92, pDocSet.PDF, 7));
+				var r = new RectangleF(left + pub.print.pdf(450, pDocSet.PDF, 7), pY, pub.print.pdf(136, pDocSet.PDF, 7), pub.print.pdf(92, pDocSet.PDF, 7));
 				pub.print.DrawImage(rw.dll.Properties.ResourcesPrint.car, r, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				s = rw.dll.Properties.ResourcesPrint.pNotes;
-				pub.print.DrawStringL(s, pub.print.FONT_10, lX + pub.print.pdf(610, pDocSet.PDF, 10), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left + pub.print.pdf(610, pDocSet.PDF, 10), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
                 // The first notes line starts at 650 to clear the label printed at 610 on the row
                 // above. The following lines use the full width from 610.
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(650, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(650, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(610, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(610, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(610, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(610, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(610, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(610, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(610, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(610, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				pY = pY + rH;
 				s = "X___________________________________";
-				pub.print.DrawStringC(s, pub.print.FONT_10, lX + pub.print.pdf(425, pDocSet.PDF, 7), lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_10, left + pub.print.pdf(425, pDocSet.PDF, 7), left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 
 				s = rw.dll.Properties.ResourcesPrint.pInspCustAckBodyDamage;
-				pub.print.DrawStringC(s, pub.print.FONT_6, lX + pub.print.pdf(425, pDocSet.PDF, 7), lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_6, left + pub.print.pdf(425, pDocSet.PDF, 7), left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
 				s = rw.dll.Properties.ResourcesPrint.pInspBy;
-				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, lX + pub.print.pdf(425, pDocSet.PDF, 10), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + pub.print.pdf(425, pDocSet.PDF, 10), pY, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				pY = pY + rH;
-                pub.print.DrawLine(pub.print.DrawPen, lX + pub.print.pdf(515, pDocSet.PDF, 7), pY, lX + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(515, pDocSet.PDF, 7), pY, left + pub.print.pdf(750, pDocSet.PDF, 7), pY, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
 				pY = pY + rH;
 
 				// The footer is positioned from the current pY. It uses the fluids-column row
 				// height, which is still the tire-section value.
-				pub.pRO.PrintEmailURLFooter(rH, lX, rX, ref pY, e);
+				pub.pRO.PrintEmailURLFooter(rH, left, right, ref pY, e);
 
 				// Everything fits on one page, so printing stops here whatever PageNo and MaxPage
 				// say.

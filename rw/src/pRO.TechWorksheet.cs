@@ -27,99 +27,98 @@ namespace rw.dll
 				bool bEnd = false;
 				bool bEndPage = false;
 				RectangleF RR = new RectangleF();
-				int L = 0;
-				int R = 0;
-				int T = 0;
-				int B = 0;
-				// SetMargins fills L, R, T and B by reference. Below, L is used as the top y, R as
-				// the bottom y, T as the left x and B as the right x.
-				pub.pPrint.SetMargins(pDocSet, ref L, ref R, ref T, ref B, ref h, e);
-				y = L;
-				pub.pPrint.PrintReturnLink(pDocSet.BackURL, T, y, e);
+				int top = 0;
+				int bottom = 0;
+				int left = 0;
+				int right = 0;
+				// SetMargins fills top, bottom, left and right by reference.
+				pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref h, e);
+				y = top;
+				pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 				s = rw.dll.Properties.ResourcesPrint.pTechWorksheet;
-				pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, T, B, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				// The cast truncates the half step: with h = 17 this moves down 25, not 25.5.
 				y = y + (int)(h * 1.5);
 				s = "**** " + rw.dll.Properties.ResourcesPrint.pEstimateNoC + roRpt.roList.EstID + " ****";
-				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, T, B, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringC(s, pub.print.FONT_12_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				// This uses a 12-hour clock with AM/PM. Without "tt" morning and evening times
 				// would look the same.
 				s = System.DateTime.Now.ToString("MM/dd/yyyy hh:mm tt");
-				pub.print.DrawStringL(s, pub.print.FONT_10, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				s = rw.dll.Properties.ResourcesPrint.pPage + pDocSet.PageNo.ToString() + rw.dll.Properties.ResourcesPrint.pOf + pDocSet.MaxPage.ToString();
-				pub.print.DrawStringR(s, pub.print.FONT_10, B, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+				pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 				y = y + (h * 2);
-				PrintTechCustVehHeader(h, T, B, ref y, e);
+				PrintTechCustVehHeader(h, left, right, ref y, e);
 				// The service record block only prints on the first page. Later pages start the
 				// list straight after the customer and vehicle header.
 				if (pDocSet.FirstPage)
-					PrintServRecDown(h, T, B, ref y, e);
-				// From here the order matters. L now keeps where the list will start, and y jumps
-				// to the bottom edge R. The first-page boxes are then drawn upward from the
+					PrintServRecDown(h, left, right, ref y, e);
+				// From here the order matters. top now keeps where the list will start, and y jumps
+				// to the bottom edge. The first-page boxes are then drawn upward from the
 				// bottom.
 				x = y - h;
-				L = y;
-				y = R;
+				top = y;
+				y = bottom;
 				if (pDocSet.FirstPage)
 				{
 					// These are four full-width write-in lines and a shorter fifth line with room
 					// for a label. They stack upward one row apart.
-					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
 					// The line starts 70 units in so the Comments label drawn on the next row up
 					// has room.
-					pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(70, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(70, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
 					s = rw.dll.Properties.ResourcesPrint.pComments;
-					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// x remembers the top edge of the fluids and shop supplies boxes, so the
 					// second box can start at the same height.
 					y = y - (h * 2);
 					x = y;
 					// The fluids box is five rows high and 350 wide. It is drawn from y - 5h so
 					// that it ends at the current y.
-					pub.print.DrawRectangle(pub.print.DrawPen, T, y - (h * 5), pub.print.pdf(350, pDocSet.PDF, 7), h * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawRectangle(pub.print.DrawPen, left, y - (h * 5), pub.print.pdf(350, pDocSet.PDF, 7), h * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T, y, T + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T, y, T + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T, y, T + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T, y, T + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left, y, left + pub.print.pdf(350, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
 					// This vertical divider at 275 splits the fluid name from the quantity column.
-					// The Qty caption below is placed at T + 275 to sit over it.
-					pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(275, pDocSet.PDF, 7), y, T + pub.print.pdf(275, pDocSet.PDF, 7), y + (h * 5), pDocSet.PDF, ref e, ref pDocSet.pdf);
+					// The Qty caption below is placed at left + 275 to sit over it.
+					pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(275, pDocSet.PDF, 7), y, left + pub.print.pdf(275, pDocSet.PDF, 7), y + (h * 5), pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
 					s = rw.dll.Properties.ResourcesPrint.pFluidsCap;
-					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					s = rw.dll.Properties.ResourcesPrint.pQtyCap;
-					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 275, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 275, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					// Going back to x makes the shop supplies box line up with the fluids box.
 					y = x;
-					pub.print.DrawRectangle(pub.print.DrawPen, T + pub.print.pdf(400, pDocSet.PDF, 7), y - (h * 5), B - T - pub.print.pdf(400, pDocSet.PDF, 7), h * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawRectangle(pub.print.DrawPen, left + pub.print.pdf(400, pDocSet.PDF, 7), y - (h * 5), right - left - pub.print.pdf(400, pDocSet.PDF, 7), h * 5, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(400, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(400, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(400, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(400, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(400, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(400, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(400, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(400, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
-					// This splits the shop supplies box in half between its left edge (T + 400)
-					// and B. Example: T = 50, B = 800 gives 50 + 400 + 350 / 2 = 625.
-					pub.print.DrawLine(pub.print.DrawPen, T + 400 + (B - (T + 400)) / 2, y, T + 400 + (B - (T + 400)) / 2, y + (h * 5), pDocSet.PDF, ref e, ref pDocSet.pdf);
+					// This splits the shop supplies box in half between its left edge (left + 400)
+					// and right. Example: left = 50, right = 800 gives 50 + 400 + 350 / 2 = 625.
+					pub.print.DrawLine(pub.print.DrawPen, left + 400 + (right - (left + 400)) / 2, y, left + 400 + (right - (left + 400)) / 2, y + (h * 5), pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
 					s = rw.dll.Properties.ResourcesPrint.pShopSupp;
-					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+					pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 400, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					y = y - h;
 					// The tire pressure block only prints when roRpt.TireCheck is set. Otherwise
 					// the list may run down to just above the shop supplies caption.
@@ -133,107 +132,107 @@ namespace rw.dll
 						x = y;
 						// The box reaches from two rows below y to two rows above it plus 10. That
 						// gives room for the checkbox row drawn at y + h + 5.
-						pub.print.DrawRectangle(pub.print.DrawPen, T, y - (h * 2), B - T, h * 4 + 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureNotCompleted, pub.print.FONT_10_BOLD, T + 20, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawRectangle(pub.print.DrawPen, left, y - (h * 2), right - left, h * 4 + 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureNotCompleted, pub.print.FONT_10_BOLD, left + 20, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						// These are 10x10 checkboxes placed 2 units below their text row so they
 						// sit level with the 10-point captions.
-						pub.print.DrawRectangle(pub.print.DrawPen, T + 125, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureGVWR, pub.print.FONT_10, T + 140, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawRectangle(pub.print.DrawPen, T + 300, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureNitrogen, pub.print.FONT_10, T + 315, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawRectangle(pub.print.DrawPen, T + 450, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureDeclined, pub.print.FONT_10, T + 465, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawRectangle(pub.print.DrawPen, T + 600, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureUnsafe, pub.print.FONT_10, T + 615, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawRectangle(pub.print.DrawPen, left + 125, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureGVWR, pub.print.FONT_10, left + 140, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawRectangle(pub.print.DrawPen, left + 300, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureNitrogen, pub.print.FONT_10, left + 315, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawRectangle(pub.print.DrawPen, left + 450, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureDeclined, pub.print.FONT_10, left + 465, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawRectangle(pub.print.DrawPen, left + 600, y + h + 7, 10, 10, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureUnsafe, pub.print.FONT_10, left + 615, y + h + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pTirePressureTires2;
-						// The Tires labels sit at T + xx - 65, which is T itself for the first
+						// The Tires labels sit at left + xx - 65, which is left itself for the first
 						// column only. They are not repeated in the other columns.
-						pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + xx - 65, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + xx - 65, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pInspLF;
-						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, T + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, left + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pTirePressureTires1;
-						pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + xx - 65, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + xx - 65, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						// Each new column resets y to the block's top row, so all five tire
 						// columns share the same three rows.
 						y = x;
 						xx = 215;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pInspRF;
-						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, T + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, left + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = x;
 						xx = 365;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pInspRR;
-						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, T + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, left + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = x;
 						xx = 515;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pInspLR;
-						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, T + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, left + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = x;
 						xx = 665;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureAdjTo, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureSpec, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						y = y - h;
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, T + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawLine(pub.print.DrawPen, T + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, T + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, T + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressureIn, pub.print.FONT_10, left + xx + 30, y + 3, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, left + pub.print.pdf(xx + 70, pDocSet.PDF, 7), y + h, left + pub.print.pdf(xx + 110, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(rw.dll.Properties.ResourcesPrint.pTirePressurePSI, pub.print.FONT_8, left + xx + 115, y + 5, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						s = rw.dll.Properties.ResourcesPrint.pInspSpare;
-						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, T + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawStringL(s, pub.print.FONT_12_BOLD, left + xx, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 					}
-					// R is moved up to the top of the drawn boxes. The list's page-break test then
+					// bottom is moved up to the top of the drawn boxes. The list's page-break test then
 					// stops rows before they reach the boxes. This only happens on the first page,
 					// so later pages keep the full bottom margin.
-					R = y;
+					bottom = y;
 				}
-				// The list starts just below the header blocks that were saved in L.
-				y = L;
+				// The list starts just below the header blocks that were saved in top.
+				y = top;
 				while (!bEnd)
 				{
 					// bEndPage is set only once the end section has run. The loop then stops
@@ -257,18 +256,18 @@ namespace rw.dll
 									if (PrintHeaders == 1)
 									{
 										s = rw.dll.Properties.ResourcesPrint.pSubletLaborCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pSupplierCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 350, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 350, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pSuppPhone;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y + h, B, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y + h, right, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									}
 									PrintHeaders = 0;
 									y = y + h;
 									x = y;
 								}
-								RR.X = T;
+								RR.X = left;
 								RR.Y = y;
 								RR.Width = 395;
 								RR.Height = h;
@@ -280,7 +279,7 @@ namespace rw.dll
 									pub.print.DrawStringL(s, pub.print.FONT_10, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								else
 									pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-								RR.X = T + 350;
+								RR.X = left + 350;
 								RR.Y = y;
 								RR.Width = 295;
 								RR.Height = h;
@@ -295,9 +294,9 @@ namespace rw.dll
 								{
 									s = roSublet[iSubletCount].order.supp.stat[0].Phone;
 									if (roSublet[iSubletCount].order.CreditMemoID == 0)
-										pub.print.DrawStringL(s, pub.print.FONT_10, T + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10, left + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									else
-										pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, T + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, left + 650, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								}
 								pDocSet.NextRecord = true;
 								iSubletCount = iSubletCount + 1;
@@ -309,7 +308,7 @@ namespace rw.dll
 									y = y + h;
 									Pen DashedPen = new Pen(Color.Black, 0);
 									DashedPen.DashStyle = DashStyle.Dot;
-									pub.print.DrawLine(DashedPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawLine(DashedPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									y = y + h;
 								}
 							}
@@ -324,14 +323,14 @@ namespace rw.dll
 									if (PrintHeaders == 1)
 									{
 										s = rw.dll.Properties.ResourcesPrint.pQtyCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pArtNoCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pTireSizeCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 150, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 150, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pTypeCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 270, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y + h, B, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 270, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y + h, right, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									}
 									PrintHeaders = 0;
 									y = y + h;
@@ -339,10 +338,10 @@ namespace rw.dll
 								}
 								s = "___" + roTire[iTireCount].Qty;
 								if (roTire[iTireCount].order.CreditMemoID == 0)
-									pub.print.DrawStringL(s, pub.print.FONT_10, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								else
-									pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-								RR.X = T + 50;
+									pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+								RR.X = left + 50;
 								RR.Y = y;
 								RR.Width = 100;
 								RR.Height = h;
@@ -351,7 +350,7 @@ namespace rw.dll
 									pub.print.DrawStringL(s, pub.print.FONT_10, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								else
 									pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-								RR.X = T + 150;
+								RR.X = left + 150;
 								RR.Y = y;
 								RR.Width = 120;
 								RR.Height = h;
@@ -360,7 +359,7 @@ namespace rw.dll
 									pub.print.DrawStringL(s, pub.print.FONT_10, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 								else
 									pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-								RR.X = T + 270;
+								RR.X = left + 270;
 								RR.Y = y;
 								RR.Width = 180;
 								RR.Height = h;
@@ -377,7 +376,7 @@ namespace rw.dll
 									y = y + h;
 									Pen DashedPen = new Pen(Color.Black, 0);
 									DashedPen.DashStyle = DashStyle.Dot;
-									pub.print.DrawLine(DashedPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+									pub.print.DrawLine(DashedPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									y = y + h;
 								}
 							}
@@ -385,7 +384,7 @@ namespace rw.dll
 						case 2: // Parts and Labor
 							// Labor and parts share rows. A labor block and a part can print side
 							// by side on the same line, with parts in the left columns and labor
-							// from T + 350.
+							// from left + 350.
 							if (roLabor != null || roPart != null)
 							{
 								if (PrintHeaders > 0)
@@ -399,16 +398,16 @@ namespace rw.dll
 									if (PrintHeaders == 1)
 									{
 										s = rw.dll.Properties.ResourcesPrint.pQtyCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pPartNoCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 50, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pDescCap;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 180, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 180, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pEstProblem;
-										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 350, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 350, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = rw.dll.Properties.ResourcesPrint.pHrsWorkedCap;
-										pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, B, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y + h, B, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y + h, right, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									}
 									PrintHeaders = 0;
 									y = y + h;
@@ -428,7 +427,7 @@ namespace rw.dll
 										if (pDocSet.arrDesc != null)
 										{
 											s = pDocSet.arrDesc[pDocSet.iDescCount];
-											pub.print.DrawStringL(s, pub.print.FONT_10, T + 370, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawStringL(s, pub.print.FONT_10, left + 370, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 											if (pDocSet.iDescCount == pDocSet.arrDesc.Length - 1)
 											{
 												TechEntry = 1;
@@ -455,24 +454,24 @@ namespace rw.dll
 										if (TechEntry == 1)
 										{
 											s = rw.dll.Properties.ResourcesPrint.pTechnician;
-											pub.print.DrawStringL(s, pub.print.FONT_10, T + 350, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawStringL(s, pub.print.FONT_10, left + 350, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 											s = rw.dll.Properties.ResourcesPrint.pStartTime;
-											pub.print.DrawStringL(s, pub.print.FONT_10, T + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawStringL(s, pub.print.FONT_10, left + 500, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 											s = rw.dll.Properties.ResourcesPrint.pEndTime;
-											pub.print.DrawStringL(s, pub.print.FONT_10, T + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawStringL(s, pub.print.FONT_10, left + 600, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 											s = rw.dll.Properties.ResourcesPrint.pHrsWorked;
-											pub.print.DrawStringL(s, pub.print.FONT_10, T + 700, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawStringL(s, pub.print.FONT_10, left + 700, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 											TechEntry = TechEntry + 1;
 										}
 										else if (TechEntry == 2 || TechEntry == 3)
 										{
-											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 350, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
-											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 350, pDocSet.PDF, 7), y + h, B, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 350, pDocSet.PDF, 7), y, pub.print.pdf(T + 350, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 500, pDocSet.PDF, 7), y, pub.print.pdf(T + 500, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 600, pDocSet.PDF, 7), y, pub.print.pdf(T + 600, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 700, pDocSet.PDF, 7), y, pub.print.pdf(T + 700, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-											pub.print.DrawLine(pub.print.DrawPen, B, y, B, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 350, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 350, pDocSet.PDF, 7), y + h, right, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 350, pDocSet.PDF, 7), y, pub.print.pdf(left + 350, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 500, pDocSet.PDF, 7), y, pub.print.pdf(left + 500, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 600, pDocSet.PDF, 7), y, pub.print.pdf(left + 600, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 700, pDocSet.PDF, 7), y, pub.print.pdf(left + 700, pDocSet.PDF, 7), y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+											pub.print.DrawLine(pub.print.DrawPen, right, y, right, y + h, pDocSet.PDF, ref e, ref pDocSet.pdf);
 											// A technician's code and amount are only filled in
 											// when EmpCode is not null or empty. The boxed row is
 											// still drawn so it can be filled in by hand.
@@ -481,9 +480,9 @@ namespace rw.dll
 												if (TechEntry == 2)
 												{
 													s = roLabor[iLaborCount - 1].roTech.Tech1.EmpCode;
-													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 355, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 355, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 													s = roLabor[iLaborCount - 1].roTech.TechAmount1.ToString("f");
-													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 705, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 705, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 												}
 											}
 											if (roLabor[iLaborCount - 1].roTech.Tech2.EmpCode != null && roLabor[iLaborCount - 1].roTech.Tech2.EmpCode != "")
@@ -491,9 +490,9 @@ namespace rw.dll
 												if (TechEntry == 3)
 												{
 													s = roLabor[iLaborCount - 1].roTech.Tech2.EmpCode;
-													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 355, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 355, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 													s = roLabor[iLaborCount - 1].roTech.TechAmount2.ToString("f");
-													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, T + 705, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+													pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, left + 705, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 												}
 											}
 											TechEntry = TechEntry + 1;
@@ -505,25 +504,25 @@ namespace rw.dll
 									}
 									else
 									{
-										// The description is wrapped to the width from T + 370 to
-										// B. A count of 0 leaves arrDesc null, which the
+										// The description is wrapped to the width from left + 370 to
+										// right. A count of 0 leaves arrDesc null, which the
 										// description branch treats as having no lines.
 										int z = pub.print.GetMultiLineCount(e, y, roLabor[iLaborCount].Desc, pub.print.FONT_10,
-											T + pub.print.pdf(370, pDocSet.PDF, 5), B, pDocSet.Web, ref pDocSet.err);
+											left + pub.print.pdf(370, pDocSet.PDF, 5), right, pDocSet.Web, ref pDocSet.err);
 										if (z == 0)
 											pDocSet.arrDesc = null;
 										else
 											pDocSet.arrDesc = pub.print.GetMultiLineArray(e, y, roLabor[iLaborCount].Desc, pub.print.FONT_10,
-												T + pub.print.pdf(370, pDocSet.PDF, 5), B, z, pDocSet.Web, ref pDocSet.err);
+												left + pub.print.pdf(370, pDocSet.PDF, 5), right, z, pDocSet.Web, ref pDocSet.err);
 										pDocSet.iDescCount = 0;
-										RR.X = T + 350;
+										RR.X = left + 350;
 										RR.Y = y;
-										RR.Width = B - RR.X;
+										RR.Width = right - RR.X;
 										RR.Height = h;
 										s = roLabor[iLaborCount].LaborTitle;
 										pub.print.DrawStringL(s, pub.print.FONT_10_BOLD, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										s = roLabor[iLaborCount].HrsWorked.ToString("f");
-										pub.print.DrawStringR(s, pub.print.FONT_10, B, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringR(s, pub.print.FONT_10, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 										// The title row starts the description phase. NextRecord
 										// is false so the main record index does not advance while
 										// this job's extra rows print.
@@ -543,10 +542,10 @@ namespace rw.dll
 									else
 										s = "___" + roPart[iRecP].Qty.ToString("f");
 									if (roPart[iRecP].order.CreditMemoID == 0)
-										pub.print.DrawStringL(s, pub.print.FONT_10, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawStringL(s, pub.print.FONT_10, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									else
-										pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, T, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-									RR.X = T + 50;
+										pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, left, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+									RR.X = left + 50;
 									RR.Y = y;
 									RR.Width = 130;
 									RR.Height = h;
@@ -555,7 +554,7 @@ namespace rw.dll
 										pub.print.DrawStringL(s, pub.print.FONT_10, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									else
 										pub.print.DrawStringL(s, pub.print.FONT_10_STRIKE, RR, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-									RR.X = T + 180;
+									RR.X = left + 180;
 									RR.Y = y;
 									RR.Width = 165;
 									RR.Height = h;
@@ -571,15 +570,15 @@ namespace rw.dll
 							}
 							break;
 					}
-					// The page breaks when fewer than two rows remain above R. The column divider
+					// The page breaks when fewer than two rows remain above bottom. The column divider
 					// is closed from the section start x down to the current y before the continue
 					// note is drawn.
-					if (y >= R - (h * 2))
+					if (y >= bottom - (h * 2))
 					{
-						pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 						if (type == 2)
-							pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 345, pDocSet.PDF, 7), x, pub.print.pdf(T + 345, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
-						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bEnd, T, B, ref y, h, e);
+							pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 345, pDocSet.PDF, 7), x, pub.print.pdf(left + 345, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+						pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref bEnd, left, right, ref y, h, e);
 					}
 					else
 						bEnd = false;
@@ -608,14 +607,14 @@ namespace rw.dll
 							pDocSet.iDescCount = 0;
 							switch (type)
 							{
-								// In the end state, the divider at T + 345 is closed, and type,
+								// In the end state, the divider at left + 345 is closed, and type,
 								// FirstPage and PageNo are reset so the next print starts from
 								// page one with the sublets.
 								case -1: // End
                                     if (roRpt.roDet.roLine != null)
 									{
-										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T, pDocSet.PDF, 7), y, B, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
-										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(T + 345, pDocSet.PDF, 7), x, pub.print.pdf(T + 345, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+										pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left + 345, pDocSet.PDF, 7), x, pub.print.pdf(left + 345, pDocSet.PDF, 7), y, pDocSet.PDF, ref e, ref pDocSet.pdf);
 									}
 									type = 0;
 									TechEntry = 0;
