@@ -33,18 +33,18 @@ namespace rw.dll
                 System.Drawing.Brush rtColor = null;
 
                 //top margin
-                int xLeft = 0;
-                int xRight = 0;
-                int xTop = 0;
-                int xBot = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
 
                 // The margins and the row height h are filled in by reference here. Every later
                 // coordinate is measured from these values.
-                pub.pPrint.SetMargins(this.pDocSet, ref xLeft, ref xRight, ref xTop, ref xBot, ref h, e);
+                pub.pPrint.SetMargins(this.pDocSet, ref top, ref bottom, ref left, ref right, ref h, e);
 
-                rTop = xLeft;
+                rTop = top;
                 // The return link is drawn before the header, at the top margin.
-                pub.pPrint.PrintReturnLink(this.pDocSet.BackURL, xTop, rTop, e);
+                pub.pPrint.PrintReturnLink(this.pDocSet.BackURL, left, rTop, e);
 
                 // The report title follows the display mode, so the printed header states whether
                 // the values are amounts or percentages.
@@ -58,93 +58,93 @@ namespace rw.dll
                 }
                 pDocSet.title = cText;
                 // The header advances rTop by reference past whatever it draws.
-                pub.pPrint.PrintReportHeader(ref this.pDocSet, xTop, xBot, ref rTop, h, e);
+                pub.pPrint.PrintReportHeader(ref this.pDocSet, left, right, ref rTop, h, e);
                 // Two row heights are skipped so the upper line of the two-line column captions,
                 // drawn at rTop - h, falls below the report header.
                 rTop += (h * 2);
 
 
                 cText = rw.dll.Properties.ResourcesPrint.pStore;
-                print.DrawStringL(cText, print.FONT_8_BOLD, xTop, rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringL(cText, print.FONT_8_BOLD, left, rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pSales;
                 // Each caption's x offset goes through print.pdf together with the PDF flag, the
                 // same way as the cells, so captions line up with their columns in both paper and
                 // PDF output.
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pCarCount;
                 // Car count captions follow the alignment of their values: right-aligned in
                 // percent mode and centered across the cell in amount mode.
                 if (DeviationPercent)
                 {
-                    print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                    print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 }
                 else
                 {
-                    print.DrawStringC(cText, print.FONT_8_BOLD, xTop + print.pdf(130, this.pDocSet.PDF, 7), xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                    print.DrawStringC(cText, print.FONT_8_BOLD, left + print.pdf(130, this.pDocSet.PDF, 7), left + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 }
                 cText = rw.dll.Properties.ResourcesPrint.pAvg;
                 // Two-line captions put their first word one row above the main caption row.
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(240, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pTicket;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pHours;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pHrsSRO;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pSpiffs;
                 // The spiffs caption follows the same percent/amount alignment rule as car count.
                 if (DeviationPercent)
                 {
-                    print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                    print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 }
                 else
                 {
-                    print.DrawStringC(cText, print.FONT_8_BOLD, xTop + print.pdf(340, this.pDocSet.PDF, 7), xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                    print.DrawStringC(cText, print.FONT_8_BOLD, left + print.pdf(340, this.pDocSet.PDF, 7), left + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 }
                 cText = rw.dll.Properties.ResourcesPrint.pELR;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pATR;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pLP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pNGP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pGP;
                 // Each margin column shares the same upper caption line, with the cost category on
                 // the lower line.
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(640, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pLabor;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pGP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(690, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pParts;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pGP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(740, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pSublet;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pGP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(790, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pFluids;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 cText = rw.dll.Properties.ResourcesPrint.pGP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(840, this.pDocSet.PDF, 7), rTop - h, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pTires;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pShopP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pHazP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 cText = rw.dll.Properties.ResourcesPrint.pDiscP;
-                print.DrawStringR(cText, print.FONT_8_BOLD, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawStringR(cText, print.FONT_8_BOLD, left + print.pdf(990, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                 // The first data row starts one row below the captions, directly under the header
                 // rule.
@@ -155,7 +155,7 @@ namespace rw.dll
                 // rBot marks the top of the grid body on this page, and each vertical column line
                 // starts there.
                 rBot = rTop;
-                print.DrawLine(print.DrawPen, xTop, rTop, xTop + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                print.DrawLine(print.DrawPen, left, rTop, left + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                 while (!blnExit)
                 {
                     // Once the final record has been handled, this stops the loop before it reads
@@ -180,7 +180,7 @@ namespace rw.dll
                         }
                         // The store name is printed unshaded in the left column. Shaded cells
                         // start at offset 70.
-                        print.DrawStringL(cText, print.FONT_9_BOLD, xTop, rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringL(cText, print.FONT_9_BOLD, left, rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col: 1 sales
                         if (DeviationPercent)
@@ -199,8 +199,8 @@ namespace rw.dll
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].Sales, goals[this.pDocSet.iRec].Sales / coStats.DaysInMo * coStats.DaysFinishedInMo, coStats.misc);
                         // The cell is shaded before its text is drawn, so the text stays visible
                         // on top of the fill.
-                        print.FillRectangle(rtColor, xTop + print.pdf(70, this.pDocSet.PDF, 7), rTop, print.pdf(60, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(70, this.pDocSet.PDF, 7), rTop, print.pdf(60, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col2: car count
                         if (DeviationPercent)
@@ -210,8 +210,8 @@ namespace rw.dll
                             // spread over the month is not truncated to zero. For example, 90 cars
                             // over 30 days with 12 days finished gives 90 / 30 * 12 = 36.
                             rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].CarCount, (goals[this.pDocSet.iRec].CarCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
-                            print.FillRectangle(rtColor, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                            print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.FillRectangle(rtColor, left + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.DrawStringR(cText, print.FONT_9, left + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
                         else
                         {
@@ -219,8 +219,8 @@ namespace rw.dll
                             // cell rather than right-aligned.
                             cText = coStats.storeDev[this.pDocSet.iRec].CarCount.ToString();
                             rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].CarCount, ((float)goals[this.pDocSet.iRec].CarCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
-                            print.FillRectangle(rtColor, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                            print.DrawStringC(cText, print.FONT_9, xTop + print.pdf(130, this.pDocSet.PDF, 7), xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.FillRectangle(rtColor, left + print.pdf(130, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.DrawStringC(cText, print.FONT_9, left + print.pdf(130, this.pDocSet.PDF, 7), left + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
 
                         //col3: avg tick
@@ -235,8 +235,8 @@ namespace rw.dll
                         // Average ticket is a per-order ratio, so its goal is compared unprorated.
                         // The same holds for hours per RO, ELR and ATR.
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].AvgTicket, (goals[this.pDocSet.iRec].AvgTicket), coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.pdf(60, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(180, this.pDocSet.PDF, 7), rTop, print.pdf(60, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col4: hours
                         if (DeviationPercent)
@@ -250,8 +250,8 @@ namespace rw.dll
                         // The hours goal is prorated the same way as sales, using the month length
                         // and the days finished.
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].HoursCount, (goals[this.pDocSet.iRec].HoursCount / coStats.DaysInMo) * coStats.DaysFinishedInMo, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(240, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col5: hours per RO
                         if (DeviationPercent)
@@ -264,16 +264,16 @@ namespace rw.dll
                         }
                         // Hours per RO is compared directly with its goal, with no day proration.
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].HrsPerRO, goals[this.pDocSet.iRec].HrsPerRO, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(290, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col6: Spiffs
                         if (DeviationPercent)
                         {
                             cText = coStats.storeDevPercent[this.pDocSet.iRec].SpiffsCount.ToString("p1");
                             rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].SpiffsCount, ((float)goals[this.pDocSet.iRec].SpiffsCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
-                            print.FillRectangle(rtColor, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                            print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.FillRectangle(rtColor, left + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.DrawStringR(cText, print.FONT_9, left + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
                         else
                         {
@@ -281,8 +281,8 @@ namespace rw.dll
                             // percent mode right-aligns it.
                             cText = coStats.storeDev[this.pDocSet.iRec].SpiffsCount.ToString();
                             rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].SpiffsCount, ((float)goals[this.pDocSet.iRec].SpiffsCount / (float)coStats.DaysInMo) * (float)coStats.DaysFinishedInMo, coStats.misc);
-                            print.FillRectangle(rtColor, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                            print.DrawStringC(cText, print.FONT_9, xTop + print.pdf(340, this.pDocSet.PDF, 7), xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.FillRectangle(rtColor, left + print.pdf(340, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                            print.DrawStringC(cText, print.FONT_9, left + print.pdf(340, this.pDocSet.PDF, 7), left + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         }
 
                         //col7: ELR
@@ -295,8 +295,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].ELR.ToString("c");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].ELR, goals[this.pDocSet.iRec].ELR, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(390, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col8: ATR
                         if (DeviationPercent)
@@ -308,8 +308,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].ATR.ToString("c");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].ATR, goals[this.pDocSet.iRec].ATR, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(440, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col9: LP
                         if (DeviationPercent)
@@ -326,8 +326,8 @@ namespace rw.dll
                         // the goal. For example, a stored 0.42 becomes 42 and is compared with a
                         // goal of 42.
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].LP * 100, goals[this.pDocSet.iRec].LP, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(490, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col10: NGP
                         if (DeviationPercent)
@@ -341,8 +341,8 @@ namespace rw.dll
                         // Net GP follows the same 0-to-1 versus whole-percent scaling as the other
                         // margins.
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].NetGP * 100, goals[this.pDocSet.iRec].NetGP, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(540, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col11: GP Labor
                         if (DeviationPercent)
@@ -354,8 +354,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].GPLabor.ToString("p1");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPLabor * 100, goals[this.pDocSet.iRec].GPLabor, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(590, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col12: GP Parts
                         if (DeviationPercent)
@@ -367,8 +367,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].GPParts.ToString("p1");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPParts * 100, goals[this.pDocSet.iRec].GPParts, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(640, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col13: GP Sublet
                         if (DeviationPercent)
@@ -380,8 +380,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].GPSublet.ToString("p1");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPSublet * 100, goals[this.pDocSet.iRec].GPSublet, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(690, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col14: GP Fluids
                         if (DeviationPercent)
@@ -393,8 +393,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].GPFluids.ToString("p1");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPFluids * 100, goals[this.pDocSet.iRec].GPFluids, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(740, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col15: GP Tires
                         if (DeviationPercent)
@@ -406,8 +406,8 @@ namespace rw.dll
                             cText = coStats.storeDev[this.pDocSet.iRec].GPTires.ToString("p1");
                         }
                         rtColor = pub.cStats.GetBrush(coStats.storeStats[this.pDocSet.iRec].GPTires * 100, goals[this.pDocSet.iRec].GPTires, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(790, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col16: Shop Parts
                         if (DeviationPercent)
@@ -421,8 +421,8 @@ namespace rw.dll
                         // Unlike the columns before it, the goal is passed first and the scaled
                         // actual second. The same order is used for hazardous waste and discount.
                         rtColor = pub.cStats.GetBrush(goals[this.pDocSet.iRec].MiscPartsPercent, coStats.storeStats[this.pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(840, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col17: Haz Waste
                         if (DeviationPercent)
@@ -435,8 +435,8 @@ namespace rw.dll
                         }
                         // Goal first and actual second, matching the shop parts column above.
                         rtColor = pub.cStats.GetBrush(goals[this.pDocSet.iRec].HazWastePercent, coStats.storeStats[this.pDocSet.iRec].HazWastePercent * 100, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(890, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //col18: Discount
                         if (DeviationPercent)
@@ -449,10 +449,10 @@ namespace rw.dll
                         }
                         // Goal first and actual second, matching the two columns above.
                         rtColor = pub.cStats.GetBrush(goals[this.pDocSet.iRec].DiscountPercent, coStats.storeStats[this.pDocSet.iRec].DiscountPercent * 100, coStats.misc);
-                        print.FillRectangle(rtColor, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawStringR(cText, print.FONT_9, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.FillRectangle(rtColor, left + print.pdf(940, this.pDocSet.PDF, 7), rTop, print.pdf(50, this.pDocSet.PDF, 7), h, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawStringR(cText, print.FONT_9, left + print.pdf(990, this.pDocSet.PDF, 7), rTop, print.BB, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
-                        print.DrawLine(print.DrawPen, print.pdf(xTop, this.pDocSet.PDF, 7), rTop, xTop + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, print.pdf(left, this.pDocSet.PDF, 7), rTop, left + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         // rTop only moves when a row was actually drawn, so filtered-out records
                         // leave no gap.
                         rTop += h;
@@ -461,37 +461,37 @@ namespace rw.dll
                     // A page break is taken once the next row would come within two row heights of
                     // the bottom margin. It is skipped for the last record, so the final row never
                     // triggers a "continued" page with nothing left to print.
-                    if ((rTop >= xBot - (h * 2)) && (!(this.pDocSet.iRec == iLast)))
+                    if ((rTop >= right - (h * 2)) && (!(this.pDocSet.iRec == iLast)))
                     {
                         // At a page break the grid is closed off on this page. This draws a bottom
                         // rule and then a vertical line at every column edge, from rBot (just
                         // under the header) down to the current row.
-                        print.DrawLine(print.DrawPen, print.pdf(xTop, this.pDocSet.PDF, 7), rTop, xTop + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, print.pdf(left, this.pDocSet.PDF, 7), rTop, left + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         // The vertical rules must use the same x offsets as the header and the
                         // cells. If a column moves, all three places have to change together.
-                        print.DrawLine(print.DrawPen, print.pdf(xTop, this.pDocSet.PDF, 7), rBot, print.pdf(xTop, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(70, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(70, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(130, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(180, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(240, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(290, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(340, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(390, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(440, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(490, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(540, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(590, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(640, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(690, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(740, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(790, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(840, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(890, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(940, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(990, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, print.pdf(left, this.pDocSet.PDF, 7), rBot, print.pdf(left, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(70, this.pDocSet.PDF, 7), rBot, left + print.pdf(70, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(130, this.pDocSet.PDF, 7), rBot, left + print.pdf(130, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(180, this.pDocSet.PDF, 7), rBot, left + print.pdf(180, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(240, this.pDocSet.PDF, 7), rBot, left + print.pdf(240, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(290, this.pDocSet.PDF, 7), rBot, left + print.pdf(290, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(340, this.pDocSet.PDF, 7), rBot, left + print.pdf(340, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(390, this.pDocSet.PDF, 7), rBot, left + print.pdf(390, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(440, this.pDocSet.PDF, 7), rBot, left + print.pdf(440, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(490, this.pDocSet.PDF, 7), rBot, left + print.pdf(490, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(540, this.pDocSet.PDF, 7), rBot, left + print.pdf(540, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(590, this.pDocSet.PDF, 7), rBot, left + print.pdf(590, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(640, this.pDocSet.PDF, 7), rBot, left + print.pdf(640, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(690, this.pDocSet.PDF, 7), rBot, left + print.pdf(690, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(740, this.pDocSet.PDF, 7), rBot, left + print.pdf(740, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(790, this.pDocSet.PDF, 7), rBot, left + print.pdf(790, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(840, this.pDocSet.PDF, 7), rBot, left + print.pdf(840, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(890, this.pDocSet.PDF, 7), rBot, left + print.pdf(890, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(940, this.pDocSet.PDF, 7), rBot, left + print.pdf(940, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(990, this.pDocSet.PDF, 7), rBot, left + print.pdf(990, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
 
                         //reached page end - setup to continue on new page
-                        pub.pPrint.PrintContOnNext(ref this.pDocSet.PageNo, ref blnExit, xTop, xBot, ref rTop, h, e);
+                        pub.pPrint.PrintContOnNext(ref this.pDocSet.PageNo, ref blnExit, left, right, ref rTop, h, e);
                     }
                     else
                     {
@@ -511,30 +511,30 @@ namespace rw.dll
                     {
                         // After the last record, the bottom rule and the column lines are drawn
                         // once more to close the grid on the final page.
-                        print.DrawLine(print.DrawPen, print.pdf(xTop, this.pDocSet.PDF, 7), rTop, xTop + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, print.pdf(xTop, this.pDocSet.PDF, 7), rBot, print.pdf(xTop, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(70, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(70, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(130, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(130, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(180, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(180, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(240, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(240, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(290, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(290, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(340, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(340, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(390, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(390, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(440, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(440, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(490, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(490, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(540, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(540, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(590, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(590, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(640, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(640, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(690, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(690, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(740, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(740, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(790, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(790, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(840, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(840, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(890, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(890, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(940, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(940, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
-                        print.DrawLine(print.DrawPen, xTop + print.pdf(990, this.pDocSet.PDF, 7), rBot, xTop + print.pdf(990, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, print.pdf(left, this.pDocSet.PDF, 7), rTop, left + print.pdf(Right, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, print.pdf(left, this.pDocSet.PDF, 7), rBot, print.pdf(left, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(70, this.pDocSet.PDF, 7), rBot, left + print.pdf(70, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(130, this.pDocSet.PDF, 7), rBot, left + print.pdf(130, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(180, this.pDocSet.PDF, 7), rBot, left + print.pdf(180, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(240, this.pDocSet.PDF, 7), rBot, left + print.pdf(240, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(290, this.pDocSet.PDF, 7), rBot, left + print.pdf(290, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(340, this.pDocSet.PDF, 7), rBot, left + print.pdf(340, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(390, this.pDocSet.PDF, 7), rBot, left + print.pdf(390, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(440, this.pDocSet.PDF, 7), rBot, left + print.pdf(440, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(490, this.pDocSet.PDF, 7), rBot, left + print.pdf(490, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(540, this.pDocSet.PDF, 7), rBot, left + print.pdf(540, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(590, this.pDocSet.PDF, 7), rBot, left + print.pdf(590, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(640, this.pDocSet.PDF, 7), rBot, left + print.pdf(640, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(690, this.pDocSet.PDF, 7), rBot, left + print.pdf(690, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(740, this.pDocSet.PDF, 7), rBot, left + print.pdf(740, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(790, this.pDocSet.PDF, 7), rBot, left + print.pdf(790, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(840, this.pDocSet.PDF, 7), rBot, left + print.pdf(840, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(890, this.pDocSet.PDF, 7), rBot, left + print.pdf(890, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(940, this.pDocSet.PDF, 7), rBot, left + print.pdf(940, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, left + print.pdf(990, this.pDocSet.PDF, 7), rBot, left + print.pdf(990, this.pDocSet.PDF, 7), rTop, this.pDocSet.PDF, ref e, ref this.pDocSet.pdf);
                         // This sets FinishedPrint. The loop top then breaks on it, and SetNextPage
                         // below receives it.
-                        pub.pPrint.FinishPrint(ref this.pDocSet, ref FinishedPrint, false, xTop, xBot, rTop, e);
+                        pub.pPrint.FinishPrint(ref this.pDocSet, ref FinishedPrint, false, left, right, rTop, e);
                     }
 
                 }

@@ -20,18 +20,18 @@ namespace rw.dll {
         String s = null;
         Boolean loop = false;
         Boolean printed = false;
-        Int32 xLeft = 0;
-        Int32 xRight = 0;
-        Int32 xmax = 0;
-        Int32 ymax = 0;
+        Int32 top = 0;
+        Int32 bottom = 0;
+        Int32 left = 0;
+        Int32 right = 0;
 
         // Fills the margins and page limits by ref. It may also change Ystart2, the row height
         // used from here on.
         pub.pPrint.SetMargins(pDocSet,
-          ref xLeft, ref xRight, ref xmax, ref ymax, ref Ystart2, e);
+          ref top, ref bottom, ref left, ref right, ref Ystart2, e);
 
-        Ycalc = xLeft;
-        pub.pPrint.PrintReturnLink(pDocSet.BackURL, xmax,
+        Ycalc = top;
+        pub.pPrint.PrintReturnLink(pDocSet.BackURL, left,
           Ycalc, e);
 
         #region print title information block
@@ -54,7 +54,7 @@ namespace rw.dll {
 
         pDocSet.title = s;
         pub.pPrint.PrintReportHeader(ref pDocSet,
-          xmax, ymax, ref  Ycalc,
+          left, right, ref  Ycalc,
           Ystart2, e);
         #endregion
 
@@ -71,14 +71,14 @@ namespace rw.dll {
         // Dates
         s = rw.dll.Properties.ResourcesPrint.pDate;
         pub.print.DrawStringL(s, pub.print.FONT_10_BOLD,
-          xmax + FWW, Ycalc, pub.print.BB, pDocSet.PDF,
+          left + FWW, Ycalc, pub.print.BB, pDocSet.PDF,
           ref e, ref pDocSet.pdf);
 
         // Totals
         FWW = FW;
         s = rw.dll.Properties.ResourcesPrint.pTotalD;
         pub.print.DrawStringR(s, pub.print.FONT_10_BOLD,
-          xmax + FWW, Ycalc, pub.print.BB, pDocSet.PDF,
+          left + FWW, Ycalc, pub.print.BB, pDocSet.PDF,
           ref e, ref pDocSet.pdf);
         FWW += FWWW;
         // stores
@@ -89,7 +89,7 @@ namespace rw.dll {
             s= rw.dll.Properties.ResourcesPrint.pNum
                    + arrCo[i].CompanyID.ToString();
             pub.print.DrawStringR(s, pub.print.FONT_10_BOLD,
-              xmax + FWW, Ycalc, pub.print.BB, pDocSet.PDF,
+              left + FWW, Ycalc, pub.print.BB, pDocSet.PDF,
               ref e, ref pDocSet.pdf);
             FWW = FWW + FWWW;
           }
@@ -101,7 +101,7 @@ namespace rw.dll {
         // Data rows start with the date column, then move to the total column at FW, matching the
         // header offsets.
         FWW = FW;
-        pub.print.DrawLine(pub.print.DrawPen, xmax, Ycalc, xmax + wTotal,
+        pub.print.DrawLine(pub.print.DrawPen, left, Ycalc, left + wTotal,
           Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
         // Vertical grid lines on this page run from here down to the final row.
         Ystart1 = Ycalc; // reset printing top for vertical lines
@@ -123,13 +123,13 @@ namespace rw.dll {
               case 0:
                 s = pub.sr.FormatDate(coStats.trendsD[pDocSet.iRec].Date);
                 pub.print.DrawStringL(s, pub.print.FONT_10,
-                  xmax + FWW, Ycalc,
+                  left + FWW, Ycalc,
                   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 FWW += FW;
                 s = coStats.trendsD[pDocSet.iRec].Date;
                 s = coStats.trendsD[pDocSet.iRec].Total.ToString("#,###");
                 pub.print.DrawStringR(s, pub.print.FONT_10,
-                  xmax + FWW, Ycalc,
+                  left + FWW, Ycalc,
                   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 FWW += FWWW;
                 for (Int32 i = 0; i <= arrCo.Length - 1; i++) {
@@ -142,12 +142,12 @@ namespace rw.dll {
                       // within the Store array.
                       s = coStats.trendsD[pDocSet.iRec].Store[arrCo[i].CompanyID - 1].ToString("#,###");
                       pub.print.DrawStringR(s, pub.print.FONT_10,
-                        xmax + FWW, Ycalc,
+                        left + FWW, Ycalc,
                         pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       // This horizontal line is drawn once per shown store at the same Ycalc. The
                       // repeats overdraw one line.
-                      pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(xmax, pDocSet.PDF), Ycalc,
-                        xmax + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                      pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF), Ycalc,
+                        left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       FWW += FWWW;
                     }
                   }
@@ -159,13 +159,13 @@ namespace rw.dll {
               case 1:
                 s = coStats.trendsW[pDocSet.iRec].Date;
                 pub.print.DrawStringL(s, pub.print.FONT_10,
-                  xmax + FWW, Ycalc,
+                  left + FWW, Ycalc,
                   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 FWW += FW;
                 s = coStats.trendsW[pDocSet.iRec].Date;
                 s = coStats.trendsW[pDocSet.iRec].Total.ToString("#,###");
                 pub.print.DrawStringR(s, pub.print.FONT_10,
-                  xmax + FWW, Ycalc,
+                  left + FWW, Ycalc,
                   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 FWW += FWWW;
                 for (Int32 i = 0; i <= arrCo.Length - 1; i++) {
@@ -173,10 +173,10 @@ namespace rw.dll {
                     if (pDocSet.AllLoc || arrCo[i].CompanyID == pDocSet.co.CompanyID) {
                       s = coStats.trendsW[pDocSet.iRec].Store[arrCo[i].CompanyID - 1].ToString("#,###");
                       pub.print.DrawStringR(s, pub.print.FONT_10,
-                        xmax + FWW, Ycalc,
+                        left + FWW, Ycalc,
                         pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                      pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(xmax, pDocSet.PDF), Ycalc,
-                        xmax + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                      pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF), Ycalc,
+                        left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       FWW += FWWW;
                     }
                   }
@@ -188,13 +188,13 @@ namespace rw.dll {
               case 2:
                 s = coStats.trendsM[pDocSet.iRec].Date;
                 pub.print.DrawStringL(s, pub.print.FONT_10,
-                  xmax + FWW, Ycalc,
+                  left + FWW, Ycalc,
                   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 FWW += FW;
                 s = coStats.trendsM[pDocSet.iRec].Date;
                 s = coStats.trendsM[pDocSet.iRec].Total.ToString("#,###");
                 pub.print.DrawStringR(s, pub.print.FONT_10,
-                  xmax + FWW, Ycalc,
+                  left + FWW, Ycalc,
                   pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 FWW += FWWW;
                 for (Int32 i = 0; i <= arrCo.Length - 1; i++) {
@@ -202,10 +202,10 @@ namespace rw.dll {
                     if (pDocSet.AllLoc || arrCo[i].CompanyID == pDocSet.co.CompanyID) {
                       s = coStats.trendsM[pDocSet.iRec].Store[arrCo[i].CompanyID - 1].ToString("#,###");
                       pub.print.DrawStringR(s, pub.print.FONT_10,
-                        xmax + FWW, Ycalc,
+                        left + FWW, Ycalc,
                         pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                      pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(xmax, pDocSet.PDF),
-                        Ycalc, xmax + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                      pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF),
+                        Ycalc, left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       FWW += FWWW;
                     }
                   }
@@ -221,44 +221,44 @@ namespace rw.dll {
             // The last check is to insure the last record is printed after the break
             Ycalc = Ycalc + Ystart2;
             // Breaks the page when the next row would cross the bottom limit, two row heights
-            // short of xRight, unless this is the last record, so the last row is printed here
+            // short of bottom, unless this is the last record, so the last row is printed here
             // rather than carried over alone.
-            if (Ycalc >= (xRight - Ystart2 * 2) && !(pDocSet.iRec == SalesHxTimeLoopMax)) {
+            if (Ycalc >= (bottom - Ystart2 * 2) && !(pDocSet.iRec == SalesHxTimeLoopMax)) {
               // print finishing first line
-              pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(xmax, pDocSet.PDF), Ycalc,
-                  xmax + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF), Ycalc,
+                  left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               // print finishing first vertical
               FWW = 0;
-              pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(xmax, pDocSet.PDF) + FWW, Ystart1,
-                      pub.print.pdf(xmax, pDocSet.PDF) + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF) + FWW, Ystart1,
+                      pub.print.pdf(left, pDocSet.PDF) + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               // print seperator between 1st and 2nd "column"
               FWW = pub.print.pdf(80, pDocSet.PDF);
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               // print seperator 2nd and 3rd "column"
               FWW = FW;
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               // store vertical lines 
               for (Int32 i = 0; i <= arrCo.Length - 1; i++) {
                 if (!arrCo[i].Closed && arrCo[i].ShowStats) {
                   s = arrCo[i].CompanyID.ToString();
-                  pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                    xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                  pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                    left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
                   FWW = FWW + FWWW;
                 }
               }
               // print final line
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               pub.pPrint.PrintContOnNext(
-                ref pDocSet.PageNo, ref loop, xmax,
-                ymax, ref Ycalc, Ystart2, e);
+                ref pDocSet.PageNo, ref loop, left,
+                right, ref Ycalc, Ystart2, e);
             } else {
               loop = false;
             }
@@ -269,39 +269,39 @@ namespace rw.dll {
               pDocSet.iRec += 1;
             else {
               // print finishing first line
-              pub.print.DrawLine(pub.print.DrawPen, xmax, Ycalc, xmax + wTotal,
+              pub.print.DrawLine(pub.print.DrawPen, left, Ycalc, left + wTotal,
                 Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               // print finishing first vertical
               FWW = 0;
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                      xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                      left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               // Here 80 is used unscaled, unlike the page-break block, so in PDF output the last
               // page's separator may differ in position.
               FWW = 80;
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               FWW = FW;
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
               for (Int32 i = 0; i <= arrCo.Length - 1; i++) {
                 if (!arrCo[i].Closed && arrCo[i].ShowStats) {
                   s = arrCo[i].CompanyID.ToString();
-                  pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                    xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                  pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                    left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
                   FWW = FWW + FWWW;
                 }
               }
 
               // print final line
-              pub.print.DrawLine(pub.print.DrawPen, xmax + FWW, Ystart1,
-                xmax + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
+              pub.print.DrawLine(pub.print.DrawPen, left + FWW, Ystart1,
+                left + FWW, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
               // Sets printed, which ends the loop. SetNextPage then uses it to decide whether more
               // pages follow.
-              pub.pPrint.FinishPrint(ref pDocSet, ref printed, false, xmax, ymax, Ycalc, e);
+              pub.pPrint.FinishPrint(ref pDocSet, ref printed, false, left, right, Ycalc, e);
 
             }
           } // end while loop

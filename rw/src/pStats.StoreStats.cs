@@ -29,16 +29,16 @@ namespace rw.dll {
                 bool cont = false;
                 bool print_done = false;
                 Brush fill = null;
-                int margin_y = 0;
-                int margin_y2 = 0;
-                int margin_x = 0;
-                int margin_x2 = 0;
+                int bottom = 0;
+                int right = 0;
+                int top = 0;
+                int left = 0;
                 // SetMargins may change h, so every row height below follows whatever it sets.
-                pub.pPrint.SetMargins(pDocSet, ref margin_x, ref margin_y, ref margin_x2, ref margin_y2, ref h, e);
-                // The starting y is taken from margin_x, as returned by SetMargins.
-                y = margin_x;
+                pub.pPrint.SetMargins(pDocSet, ref top, ref bottom, ref left, ref right, ref h, e);
+                // The starting y is taken from top, as returned by SetMargins.
+                y = top;
                 // The return link is drawn before the header, at the top margin.
-                pub.pPrint.PrintReturnLink(pDocSet.BackURL, margin_x2, y, e);
+                pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
                 // page header
                 if(ServWri) {
                     header = ResourcesPrint.pStatsSWStats;
@@ -48,10 +48,10 @@ namespace rw.dll {
                 // The title is stored on pDocSet so PrintReportHeader can read it. The header then
                 // advances y by reference.
                 pDocSet.title = header;
-                pub.pPrint.PrintReportHeader(ref pDocSet, margin_x2, margin_y2, ref y, h, e);
+                pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, h, e);
                 y += h;
                 // draw line at top
-                print.DrawLine(print.DrawPen, print.pdf(margin_x2, pDocSet.PDF, 7), y, margin_y2, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                print.DrawLine(print.DrawPen, print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                 // The loop ends when PrintContOnNext sets cont, which ends this page, or when
                 // FinishPrint sets print_done after the last record. Otherwise it keeps drawing
                 // entries down the same page.
@@ -75,35 +75,35 @@ namespace rw.dll {
                         // Sales sits at a different right edge in each mode. Store mode has an
                         // extra last-year column at 195, so sales moves left to 135.
                         if(ServWri) {
-                            print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         } else {
-                            print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(135, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(135, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         // The last-year column exists only in store mode.
                         if(!ServWri) {
                             header = ResourcesPrint.pLastYear;
-                            print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         header = ResourcesPrint.pCarCount;
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), (margin_x2 + print.pdf(245, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(195, pDocSet.PDF, 7)), (left + print.pdf(245, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pAvgTicket;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(305, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(305, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pHours;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(365, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(365, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pHrsSRO;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(425, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(425, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pSpiffs;
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(425, pDocSet.PDF, 7)), (margin_x2 + print.pdf(470, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(425, pDocSet.PDF, 7)), (left + print.pdf(470, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pELR;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(530, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(530, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pATR;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(590, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(590, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pLP;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(650, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(650, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pDicount;
-                        print.DrawStringR(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(710, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_8_BOLD, (left + print.pdf(710, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         header = ResourcesPrint.pTireCount;
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(710, pDocSet.PDF, 7)), (margin_x2 + print.pdf(760, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(710, pDocSet.PDF, 7)), (left + print.pdf(760, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // Labor category headers use the configured titles, or the resource
                         // default when a title is null or empty. itemCat must hold at least six
                         // entries, otherwise the indexing throws.
@@ -112,66 +112,66 @@ namespace rw.dll {
                         } else {
                             header = coStats.misc.itemCat[0].Title;
                         }                        
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(760, pDocSet.PDF, 7)), (margin_x2 + print.pdf(805, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(760, pDocSet.PDF, 7)), (left + print.pdf(805, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(coStats.misc.itemCat[1].Title == null || coStats.misc.itemCat[1].Title == "") {
                             header = ResourcesPrint.pLaborType2;
                         } else {
                             header = coStats.misc.itemCat[1].Title;
                         }                        
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(805, pDocSet.PDF, 7)), (margin_x2 + print.pdf(850, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(805, pDocSet.PDF, 7)), (left + print.pdf(850, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(coStats.misc.itemCat[2].Title == null || coStats.misc.itemCat[2].Title == "") {
                             header = ResourcesPrint.pLaborType3;
                         } else {
                             header = coStats.misc.itemCat[2].Title;
                         }                        
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(850, pDocSet.PDF, 7)), (margin_x2 + print.pdf(895, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(850, pDocSet.PDF, 7)), (left + print.pdf(895, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(coStats.misc.itemCat[3].Title == null || coStats.misc.itemCat[3].Title == "") {
                             header = ResourcesPrint.pLaborType4;
                         } else {
                             header = coStats.misc.itemCat[3].Title;
                         }                        
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(895, pDocSet.PDF, 7)), (margin_x2 + print.pdf(940, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(895, pDocSet.PDF, 7)), (left + print.pdf(940, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(coStats.misc.itemCat[4].Title == null || coStats.misc.itemCat[4].Title == "") {
                             header = ResourcesPrint.pLaborType5;
                         } else {
                             header = coStats.misc.itemCat[4].Title;
                         }                        
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(940, pDocSet.PDF, 7)), (margin_x2 + print.pdf(985, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(940, pDocSet.PDF, 7)), (left + print.pdf(985, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(coStats.misc.itemCat[5].Title == null || coStats.misc.itemCat[5].Title == "") {
                             header = ResourcesPrint.pLaborType6;
                         } else {
                             header = coStats.misc.itemCat[5].Title;
                         }                        
-                        print.DrawStringC(header, print.FONT_8_BOLD, (margin_x2 + print.pdf(985, pDocSet.PDF, 7)), (margin_x2 + print.pdf(1030, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_8_BOLD, (left + print.pdf(985, pDocSet.PDF, 7)), (left + print.pdf(1030, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         y += h;
                         // The entry label is "#" plus the company id and employee code for a
                         // writer, or the store name for a store. Writer labels are indented 10
                         // units.
                         if(ServWri) {
                             header = ResourcesPrint.pNum + coStats.servWriStats[pDocSet.iRec].co.CompanyID.ToString() + " " + coStats.servWriStats[pDocSet.iRec].emp.EmpCode;
-                            print.DrawStringL(header, print.FONT_10_BOLD, (margin_x2 + 10), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringL(header, print.FONT_10_BOLD, (left + 10), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].co.StoreName;
-                            print.DrawStringL(header, print.FONT_9_BOLD, margin_x2, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringL(header, print.FONT_9_BOLD, left, y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         // stats
                         if(ServWri) {                            
                             // Writer sales are printed without shading, because the writer goal
                             // set has no sales goal used here.
                             header = coStats.servWriStats[pDocSet.iRec].Sales.ToString("c0");
-                            print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringR(header, print.FONT_9, (left + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].Sales.ToString("c0");
                             // Store cells are shaded by comparing the actual value (first) against
                             // the goal (second). Goal arrays are indexed by iRec, so a shorter
                             // goals array throws here and the page goes to TrapError.
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].Sales, goals[pDocSet.iRec].Sales, coStats.misc);
-                            print.FillRectangle(fill, margin_x2 + print.pdf(70, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                            print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(135, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.FillRectangle(fill, left + print.pdf(70, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringR(header, print.FONT_9, (left + print.pdf(135, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         if(!ServWri) {
                             header = coStats.storeStats[pDocSet.iRec].LastYear.ToString("c0");
-                            print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.DrawStringR(header, print.FONT_9, (left + print.pdf(195, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
                         // Car counts are shaded only in store mode. In writer mode the text is
                         // drawn without a fill.
@@ -182,9 +182,9 @@ namespace rw.dll {
                             // Store car count goals are cast to float to match the actual value
                             // type expected by GetBrush.
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].CarCount, goals[pDocSet.iRec].CarCount, coStats.misc);
-                            print.FillRectangle(fill, margin_x2 + print.pdf(195, pDocSet.PDF, 7), y, print.pdf(50, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.FillRectangle(fill, left + print.pdf(195, pDocSet.PDF, 7), y, print.pdf(50, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(195, pDocSet.PDF, 7)), (margin_x2 + print.pdf(245, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(195, pDocSet.PDF, 7)), (left + print.pdf(245, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {                            
                             header = coStats.servWriStats[pDocSet.iRec].AvgTicket.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].AvgTicket, monthly_goal.AvgTicket, coStats.misc);
@@ -192,17 +192,17 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].AvgTicket.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].AvgTicket, goals[pDocSet.iRec].AvgTicket, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(245, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(305, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(245, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(305, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // Hours are shaded only for stores, against the store's hours goal.
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].HoursCount.ToString("f");
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].HoursCount.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].HoursCount, goals[pDocSet.iRec].HoursCount, coStats.misc);
-                            print.FillRectangle(fill, margin_x2 + print.pdf(305, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                            print.FillRectangle(fill, left + print.pdf(305, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         }
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(365, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(365, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {                            
                             header = coStats.servWriStats[pDocSet.iRec].HrsPerRO.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].HrsPerRO, monthly_goal.HrsPerRO, coStats.misc);
@@ -210,8 +210,8 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].HrsPerRO.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].HrsPerRO, goals[pDocSet.iRec].HrsPerRO, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(365, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(425, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(365, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(425, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].SpiffsCount.ToString();
                             // Spiff counts are integers. Both sides are cast to float to match the
@@ -221,8 +221,8 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].SpiffsCount.ToString();
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].SpiffsCount, goals[pDocSet.iRec].SpiffsCount, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(425, pDocSet.PDF, 7), y, print.pdf(45, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(425, pDocSet.PDF, 7)), (margin_x2 + print.pdf(470, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(425, pDocSet.PDF, 7), y, print.pdf(45, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(425, pDocSet.PDF, 7)), (left + print.pdf(470, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].ELR.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].ELR, monthly_goal.ELR, coStats.misc);
@@ -230,8 +230,8 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].ELR.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].ELR, goals[pDocSet.iRec].ELR, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(470, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(530, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(470, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(530, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].ATR.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].ATR, monthly_goal.ATR, coStats.misc);
@@ -239,8 +239,8 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].ATR.ToString("f");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].ATR, goals[pDocSet.iRec].ATR, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(530, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(590, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(530, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(590, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LP.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].LP * 100, monthly_goal.LP, coStats.misc);
@@ -252,8 +252,8 @@ namespace rw.dll {
                             // and is compared as 42.5.
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].LP * 100, goals[pDocSet.iRec].LP, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(590, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(650, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(590, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(650, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].DiscountDollar.ToString("c0");
                             // Here the goal is passed first and the actual percentage second, the
@@ -265,8 +265,8 @@ namespace rw.dll {
                             header = coStats.storeStats[pDocSet.iRec].DiscountDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].DiscountPercent, coStats.storeStats[pDocSet.iRec].DiscountPercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, margin_x2 + print.pdf(650, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringR(header, print.FONT_9, (margin_x2 + print.pdf(710, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, left + print.pdf(650, pDocSet.PDF, 7), y, print.pdf(60, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9, (left + print.pdf(710, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // Tire and labor category counts are printed plainly, with no goal
                         // shading.
                         if(ServWri) {
@@ -274,43 +274,43 @@ namespace rw.dll {
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].TiresCount.ToString();
                         }
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(710, pDocSet.PDF, 7)), (margin_x2 + print.pdf(760, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(710, pDocSet.PDF, 7)), (left + print.pdf(760, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LaborType1Count.ToString();
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LaborType1Count.ToString();
                         }                        
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(760, pDocSet.PDF, 7)), (margin_x2 + print.pdf(805, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(760, pDocSet.PDF, 7)), (left + print.pdf(805, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LaborType2Count.ToString();
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LaborType2Count.ToString();
                         }                        
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(805, pDocSet.PDF, 7)), (margin_x2 + print.pdf(850, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(805, pDocSet.PDF, 7)), (left + print.pdf(850, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LaborType3Count.ToString();
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LaborType3Count.ToString();
                         }                        
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(850, pDocSet.PDF, 7)), (margin_x2 + print.pdf(895, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(850, pDocSet.PDF, 7)), (left + print.pdf(895, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LaborType4Count.ToString();
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LaborType4Count.ToString();
                         }                        
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(895, pDocSet.PDF, 7)), (margin_x2 + print.pdf(940, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(895, pDocSet.PDF, 7)), (left + print.pdf(940, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LaborType5Count.ToString();
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LaborType5Count.ToString();
                         }                        
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(940, pDocSet.PDF, 7)), (margin_x2 + print.pdf(985, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(940, pDocSet.PDF, 7)), (left + print.pdf(985, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = coStats.servWriStats[pDocSet.iRec].LaborType6Count.ToString();
                         } else {
                             header = coStats.storeStats[pDocSet.iRec].LaborType6Count.ToString();
                         }                        
-                        print.DrawStringC(header, print.FONT_9, (margin_x2 + print.pdf(985, pDocSet.PDF, 7)), (margin_x2 + print.pdf(1030, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringC(header, print.FONT_9, (left + print.pdf(985, pDocSet.PDF, 7)), (left + print.pdf(1030, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // Two rows are skipped so a blank gap separates the value row from the
                         // gross-profit rows.
                         y += (h * 2);
@@ -405,7 +405,7 @@ namespace rw.dll {
                         // Gross-profit percentage row. Each cell is the category prefix plus the
                         // fraction formatted with "p1".
                         header = ResourcesPrint.pGPP;
-                        print.DrawStringR(header, print.FONT_9_BOLD, (margin_x2 + print.pdf(75, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9_BOLD, (left + print.pdf(75, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pTotalCS + coStats.servWriStats[pDocSet.iRec].NetGP.ToString("p1");
                             // Gross-profit figures are fractions, but goals are whole percentages.
@@ -416,11 +416,11 @@ namespace rw.dll {
                             header = ResourcesPrint.pTotalCS + coStats.storeStats[pDocSet.iRec].NetGP.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].NetGP * 100, goals[pDocSet.iRec].NetGP, coStats.misc);
                         }
-                        // Here the fill rectangle's x is the scaled sum pdf(margin_x2 + 90), while
-                        // the text beside it uses margin_x2 + 90 unscaled. In PDF output the two
+                        // Here the fill rectangle's x is the scaled sum pdf(left + 90), while
+                        // the text beside it uses left + 90 unscaled. In PDF output the two
                         // can therefore differ. Keep both forms together if the offsets change.
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 90, pDocSet.PDF, 7), y, print.pdf(85, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 90), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 90, pDocSet.PDF, 7), y, print.pdf(85, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 90), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pLCS + coStats.servWriStats[pDocSet.iRec].GPLabor.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPLabor * 100, monthly_goal.GPLabor, coStats.misc);
@@ -430,8 +430,8 @@ namespace rw.dll {
                         }
                         // Fill rectangle x and text x follow the same scaled and unscaled pairing
                         // as the total cell.
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 175, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 175), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 175, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 175), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pPCS + coStats.servWriStats[pDocSet.iRec].GPParts.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPParts * 100, monthly_goal.GPParts, coStats.misc);
@@ -439,8 +439,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pPCS + coStats.storeStats[pDocSet.iRec].GPParts.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPParts * 100, goals[pDocSet.iRec].GPParts, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 240, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 240), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 240, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 240), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pSCS + coStats.servWriStats[pDocSet.iRec].GPSublet.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPSublet * 100, monthly_goal.GPSublet, coStats.misc);
@@ -448,8 +448,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pSCS + coStats.storeStats[pDocSet.iRec].GPSublet.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPSublet * 100, goals[pDocSet.iRec].GPSublet, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 305, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 305), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 305, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 305), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pFCS + coStats.servWriStats[pDocSet.iRec].GPFluids.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPFluids * 100, monthly_goal.GPFluids, coStats.misc);
@@ -457,8 +457,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pFCS + coStats.storeStats[pDocSet.iRec].GPFluids.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPFluids * 100, goals[pDocSet.iRec].GPFluids, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 370, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 370), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 370, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 370), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pTCS + coStats.servWriStats[pDocSet.iRec].GPTires.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPTires * 100, monthly_goal.GPTires, coStats.misc);
@@ -466,8 +466,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pTCS + coStats.storeStats[pDocSet.iRec].GPTires.ToString("p1");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPTires * 100, goals[pDocSet.iRec].GPTires, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 435, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 435), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 435, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 435), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The misc parts cell shows GPMiscParts, but its shading comes from
                         // MiscPartsPercent, with the goal passed first.
                         if(ServWri) {
@@ -477,8 +477,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pMCS + coStats.storeStats[pDocSet.iRec].GPMiscParts.ToString("p1");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].MiscPartsPercent, coStats.storeStats[pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 500, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 500), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 500, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 500), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The haz waste cell shows GPHazWaste, but its shading comes from
                         // HazWastePercent, with the goal passed first.
                         if(ServWri) {
@@ -488,8 +488,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pHCS + coStats.storeStats[pDocSet.iRec].GPHazWaste.ToString("p1");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].HazWastePercent, coStats.storeStats[pDocSet.iRec].HazWastePercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 565, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 565), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 565, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 565), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The five custom categories and "other" have no goals, so they are drawn
                         // without a fill.
                         if(ServWri) {
@@ -497,43 +497,43 @@ namespace rw.dll {
                         } else {
                             header = gppvar1 + coStats.storeStats[pDocSet.iRec].GPVar1.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 630), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 630), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar2 + coStats.servWriStats[pDocSet.iRec].GPVar2.ToString("p1");
                         } else {
                             header = gppvar2 + coStats.storeStats[pDocSet.iRec].GPVar2.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 695), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 695), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar3 + coStats.servWriStats[pDocSet.iRec].GPVar3.ToString("p1");
                         } else {
                             header = gppvar3 + coStats.storeStats[pDocSet.iRec].GPVar3.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 760), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 760), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar4 + coStats.servWriStats[pDocSet.iRec].GPVar4.ToString("p1");
                         } else {
                             header = gppvar4 + coStats.storeStats[pDocSet.iRec].GPVar4.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 825), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 825), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar5 + coStats.servWriStats[pDocSet.iRec].GPVar5.ToString("p1");
                         } else {
                             header = gppvar5 + coStats.storeStats[pDocSet.iRec].GPVar5.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 890), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 890), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pOtrCS + coStats.servWriStats[pDocSet.iRec].GPOther.ToString("p1");
                         } else {
                             header = ResourcesPrint.pOtrCS + coStats.storeStats[pDocSet.iRec].GPOther.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 955), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 955), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         // Dollar row. Cells reuse the gross-profit percentage shading from the row
                         // above, so the colours in both rows match.
                         y += (h);
                         header = ResourcesPrint.pDollars;
-                        print.DrawStringR(header, print.FONT_9_BOLD, (margin_x2 + print.pdf(75, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9_BOLD, (left + print.pdf(75, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             // Total dollars are shown as sales minus cost, computed here instead
                             // of read from a stored field.
@@ -543,8 +543,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pTotalCS + (coStats.storeStats[pDocSet.iRec].Sales - coStats.storeStats[pDocSet.iRec].Cost).ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].NetGP * 100, goals[pDocSet.iRec].NetGP, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 90, pDocSet.PDF, 7), y, print.pdf(85, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 90), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 90, pDocSet.PDF, 7), y, print.pdf(85, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 90), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pLCS + coStats.servWriStats[pDocSet.iRec].LaborDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPLabor * 100, monthly_goal.GPLabor, coStats.misc);
@@ -552,8 +552,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pLCS + coStats.storeStats[pDocSet.iRec].LaborDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPLabor * 100, goals[pDocSet.iRec].GPLabor, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 175, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 175), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 175, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 175), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pPCS + coStats.servWriStats[pDocSet.iRec].PartsDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPParts * 100, monthly_goal.GPParts, coStats.misc);
@@ -561,8 +561,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pPCS + coStats.storeStats[pDocSet.iRec].PartsDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPParts * 100, goals[pDocSet.iRec].GPParts, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 240, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 240), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 240, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 240), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pSCS + coStats.servWriStats[pDocSet.iRec].SubletDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPSublet * 100, monthly_goal.GPSublet, coStats.misc);
@@ -570,8 +570,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pSCS + coStats.storeStats[pDocSet.iRec].SubletDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPSublet * 100, goals[pDocSet.iRec].GPSublet, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 305, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 305), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 305, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 305), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pFCS + coStats.servWriStats[pDocSet.iRec].FluidsDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPFluids * 100, monthly_goal.GPFluids, coStats.misc);
@@ -579,8 +579,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pFCS + coStats.storeStats[pDocSet.iRec].FluidsDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPFluids * 100, goals[pDocSet.iRec].GPFluids, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 370, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 370), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 370, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 370), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pTCS + coStats.servWriStats[pDocSet.iRec].TiresDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.servWriStats[pDocSet.iRec].GPTires * 100, monthly_goal.GPTires, coStats.misc);
@@ -588,8 +588,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pTCS + coStats.storeStats[pDocSet.iRec].TiresDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(coStats.storeStats[pDocSet.iRec].GPTires * 100, goals[pDocSet.iRec].GPTires, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 435, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 435), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 435, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 435), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // Dollar cells for misc parts and haz waste reuse the reversed percentage
                         // shading from their percent cells.
                         if(ServWri) {
@@ -599,8 +599,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pMCS + coStats.storeStats[pDocSet.iRec].MiscPartsDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].MiscPartsPercent, coStats.storeStats[pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 500, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 500), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 500, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 500), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pHCS + coStats.servWriStats[pDocSet.iRec].HazWasteDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(monthly_goal.HazWastePercent, coStats.servWriStats[pDocSet.iRec].HazWastePercent * 100, coStats.misc);
@@ -608,50 +608,50 @@ namespace rw.dll {
                             header = ResourcesPrint.pHCS + coStats.storeStats[pDocSet.iRec].HazWasteDollar.ToString("c0");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].HazWastePercent, coStats.storeStats[pDocSet.iRec].HazWastePercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 565, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 565), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 565, pDocSet.PDF, 7), y, print.pdf(65, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 565), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar1 + coStats.servWriStats[pDocSet.iRec].Var1Dollar.ToString("c0");
                         } else {
                             header = gppvar1 + coStats.storeStats[pDocSet.iRec].Var1Dollar.ToString("c0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 630), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 630), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar2 + coStats.servWriStats[pDocSet.iRec].Var2Dollar.ToString("c0");
                         } else {
                             header = gppvar2 + coStats.storeStats[pDocSet.iRec].Var2Dollar.ToString("c0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 695), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 695), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar3 + coStats.servWriStats[pDocSet.iRec].Var3Dollar.ToString("c0");
                         } else {
                             header = gppvar3 + coStats.storeStats[pDocSet.iRec].Var3Dollar.ToString("c0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 760), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 760), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar4 + coStats.servWriStats[pDocSet.iRec].Var4Dollar.ToString("c0");
                         } else {
                             header = gppvar4 + coStats.storeStats[pDocSet.iRec].Var4Dollar.ToString("c0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 825), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 825), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = gppvar5 + coStats.servWriStats[pDocSet.iRec].Var5Dollar.ToString("c0");
                         } else {
                             header = gppvar5 + coStats.storeStats[pDocSet.iRec].Var5Dollar.ToString("c0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 890), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 890), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pOtrCS + coStats.servWriStats[pDocSet.iRec].OtherDollar.ToString("c0");
                         } else {
                             header = ResourcesPrint.pOtrCS + coStats.storeStats[pDocSet.iRec].OtherDollar.ToString("c0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 955), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 955), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         // Misc row. These shares are fractions multiplied by 100 and printed as
                         // "0.0" with no percent sign. For example, 0.034 prints as 3.4.
                         y += (h);
                         header = ResourcesPrint.pMisc;
-                        print.DrawStringR(header, print.FONT_9_BOLD, (margin_x2 + print.pdf(75, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringR(header, print.FONT_9_BOLD, (left + print.pdf(75, pDocSet.PDF, 7)), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The discount share is shaded with the goal first and the actual second,
                         // matching the discount dollar cell above.
                         if(ServWri) {                            
@@ -661,8 +661,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pDiscountP + (coStats.storeStats[pDocSet.iRec].DiscountPercent * 100).ToString("0.0");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].DiscountPercent, coStats.storeStats[pDocSet.iRec].DiscountPercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 90, pDocSet.PDF, 7), y, print.pdf(100, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 90), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 90, pDocSet.PDF, 7), y, print.pdf(100, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 90), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pMPP + (coStats.servWriStats[pDocSet.iRec].MiscPartsPercent * 100).ToString("0.0");
                             fill = pub.cStats.GetBrush(monthly_goal.MiscPartsPercent, coStats.servWriStats[pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
@@ -670,8 +670,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pMPP + (coStats.storeStats[pDocSet.iRec].MiscPartsPercent * 100).ToString("0.0");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].MiscPartsPercent, coStats.storeStats[pDocSet.iRec].MiscPartsPercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 190, pDocSet.PDF, 7), y, print.pdf(90, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 190), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 190, pDocSet.PDF, 7), y, print.pdf(90, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 190), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pHazPC + (coStats.servWriStats[pDocSet.iRec].HazWastePercent * 100).ToString("0.0");
                             fill = pub.cStats.GetBrush(monthly_goal.HazWastePercent, coStats.servWriStats[pDocSet.iRec].HazWastePercent * 100, coStats.misc);
@@ -679,8 +679,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pHazPC + (coStats.storeStats[pDocSet.iRec].HazWastePercent * 100).ToString("0.0");
                             fill = pub.cStats.GetBrush(goals[pDocSet.iRec].HazWastePercent, coStats.storeStats[pDocSet.iRec].HazWastePercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 280, pDocSet.PDF, 7), y, print.pdf(80, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 280), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);                        
+                        print.FillRectangle(fill, pub.print.pdf(left + 280, pDocSet.PDF, 7), y, print.pdf(80, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 280), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);                        
                         float hazmpp = 0;
                         if(ServWri) {
                             // The combined goal is the plain mean of the misc parts and haz waste
@@ -695,8 +695,8 @@ namespace rw.dll {
                             header = ResourcesPrint.pHazMPP + (coStats.storeStats[pDocSet.iRec].HazShopPercent * 100).ToString("0.0");
                             fill = pub.cStats.GetBrush(hazmpp, coStats.storeStats[pDocSet.iRec].HazShopPercent * 100, coStats.misc);
                         }
-                        print.FillRectangle(fill, pub.print.pdf(margin_x2 + 360, pDocSet.PDF, 7), y, print.pdf(100, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 360), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.FillRectangle(fill, pub.print.pdf(left + 360, pDocSet.PDF, 7), y, print.pdf(100, pDocSet.PDF, 7), h, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 360), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         // The sublet/tire share and the "GP minus" figures have no goals and are
                         // drawn without shading.
                         if(ServWri) {                            
@@ -704,40 +704,40 @@ namespace rw.dll {
                         } else {
                             header = ResourcesPrint.pSubletTireP + (coStats.storeStats[pDocSet.iRec].STPercent * 100).ToString("0.0");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 460), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 460), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pGPMinusTires + coStats.servWriStats[pDocSet.iRec].GPMinusTires.ToString("p1");
                         } else {
                             header = ResourcesPrint.pGPMinusTires + coStats.storeStats[pDocSet.iRec].GPMinusTires.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 540), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 540), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pGPMinusSublet + coStats.servWriStats[pDocSet.iRec].GPMinusSublet.ToString("p1");
                         } else {
                             header = ResourcesPrint.pGPMinusSublet + coStats.storeStats[pDocSet.iRec].GPMinusSublet.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 630), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawStringL(header, print.FONT_8, (left + 630), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         if(ServWri) {
                             header = ResourcesPrint.pGPMinusSubletTire + coStats.servWriStats[pDocSet.iRec].GPMinusST.ToString("p1");
                         } else {
                             header = ResourcesPrint.pGPMinusSubletTire + coStats.storeStats[pDocSet.iRec].GPMinusST.ToString("p1");
                         }
-                        print.DrawStringL(header, print.FONT_8, (margin_x2 + 720), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);                        
+                        print.DrawStringL(header, print.FONT_8, (left + 720), y, print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);                        
                         // A rule closes each entry, with one row of space before it and one after.
                         y += h;
-                        print.DrawLine(print.DrawPen, print.pdf(margin_x2, pDocSet.PDF, 7), y, margin_y2, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
+                        print.DrawLine(print.DrawPen, print.pdf(left, pDocSet.PDF, 7), y, right, y, pDocSet.PDF, ref e, ref pDocSet.pdf);
                         y += h;
                     }
-                    // Page break check: once y is within six rows of margin_y, the page ends
+                    // Page break check: once y is within six rows of bottom, the page ends
                     // early. An entry advances y by seven rows in all (one for headers, two after
                     // the values, one each for the percent, dollar and misc rows, and one on each
                     // side of the rule), so with h at 17 that is 119 units. The check is skipped
                     // on the last record, which lets the final entry and the finish footer print
                     // on the current page. y is pulled back one row first so the continuation
                     // notice sits directly under the last rule.
-                    if(y >= (margin_y - (h * 6)) && pDocSet.iRec != last) {
+                    if(y >= (bottom - (h * 6)) && pDocSet.iRec != last) {
                         y -= h;
-                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref cont, margin_x2, margin_y2, ref y, h, e);
+                        pub.pPrint.PrintContOnNext(ref pDocSet.PageNo, ref cont, left, right, ref y, h, e);
                     } else {
                         cont = false;
                     }
@@ -747,7 +747,7 @@ namespace rw.dll {
                     if(pDocSet.iRec != last) {
                         pDocSet.iRec += 1;
                     } else {
-                        pub.pPrint.FinishPrint(ref pDocSet, ref print_done, false, margin_x2, margin_y2, y, e);
+                        pub.pPrint.FinishPrint(ref pDocSet, ref print_done, false, left, right, y, e);
                     }
                 }
                 // Runs once the loop ends, whether the page ended early or the report is done. It
