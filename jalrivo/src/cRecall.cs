@@ -1399,50 +1399,50 @@ namespace jalrivo.dll
                 Boolean flgContinue = false;
                 Boolean flgEndPrint = false;
                 System.Drawing.Brush ptBrush = System.Drawing.Brushes.Black;
-                int iLeft = 0;
-                int iRight = 0;
-                int p5 = 0;
-                int p6 = 0;
+                int top = 0;
+                int bottom = 0;
+                int left = 0;
+                int right = 0;
                 // Sets the margins. PDF output uses a 25-point margin inside the C1Pdf page
-                // rectangle. Paper output starts 50 units down, and p6 is the right edge, which is
-                // the page width minus 50. For example, on a page 850 wide p6 is 800.
+                // rectangle. Paper output starts 50 units down, and right is the right edge, which is
+                // the page width minus 50. For example, on a page 850 wide right is 800.
                 if (PDF)
                 {
-                    iLeft = 25;
-                    iRight = 25;
-                    p5 = 25;
-                    p6 = 25;
-                    iRight = (int)(pdf.PageRectangle.Height - iRight);
-                    p6 = (int)(pdf.PageRectangle.Width - p6);
+                    top = 25;
+                    bottom = 25;
+                    left = 25;
+                    right = 25;
+                    bottom = (int)(pdf.PageRectangle.Height - bottom);
+                    right = (int)(pdf.PageRectangle.Width - right);
                 }
                 else
                 {
-                    iLeft = 50;
-                    iRight = 0;
-                    p5 = 0;
-                    p6 = 50;
-                    iRight = e.PageBounds.Size.Height - iRight;
-                    p6 = e.PageBounds.Size.Width - p6;
+                    top = 50;
+                    bottom = 0;
+                    left = 0;
+                    right = 50;
+                    bottom = e.PageBounds.Size.Height - bottom;
+                    right = e.PageBounds.Size.Width - right;
                 }
 
-                iTop = iLeft;
+                iTop = top;
                 sLine = System.DateTime.Now.ToShortDateString();
-                pub.print.DrawStringL(sLine, pub.print.FONT_10, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                pub.print.DrawStringL(sLine, pub.print.FONT_10, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                 sLine = Properties.Resources.pPage + PageNo.ToString() + Properties.Resources.pOf + MaxPage.ToString();
-                pub.print.DrawStringR(sLine, pub.print.FONT_10, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                pub.print.DrawStringR(sLine, pub.print.FONT_10, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
                 // iNext (18) is the line height, so this step adds a blank line: 36 units in
                 // total.
                 iTop += iNext * 2;
                 sLine = Properties.Resources.pRecallTitle;
-                pub.print.DrawStringC(sLine, pub.print.FONT_12_BOLD_UNDER, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                pub.print.DrawStringC(sLine, pub.print.FONT_12_BOLD_UNDER, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
                 iTop += iNext * 2;
                 // The heading always comes from the first record, which assumes every recall in
                 // the array shares the same year, make and model, as GetRecallArray returns them.
                 sLine = arrRecall[0].Year + " " + arrRecall[0].make.Make + " " + arrRecall[0].model.Model;
-                pub.print.DrawStringC(sLine, pub.print.FONT_12_BOLD_UNDER, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                pub.print.DrawStringC(sLine, pub.print.FONT_12_BOLD_UNDER, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
                 iTop += iNext;
                 sLine = Properties.Resources.pRecallCount + TotalCount.ToString();
-                pub.print.DrawStringL(sLine, pub.print.FONT_10, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                pub.print.DrawStringL(sLine, pub.print.FONT_10, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                 iTop += iNext * 2;
                 // The loop finishes after one recall. flgContinue or flgEndPrint is always set
                 // before the next iteration, so this loop never draws a second recall on the same
@@ -1456,185 +1456,185 @@ namespace jalrivo.dll
 
                     // 1
                     sLine = Properties.Resources.pRecordID;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].RecordID.ToString();
                     // Values sit in a second column 150 units right of the labels. Part number and
                     // FMVSS share one line, at offsets 210 and 460.
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 2
                     sLine = Properties.Resources.pNHTSACampNo;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].NHTSACampNo;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 3
                     sLine = Properties.Resources.pBegDate;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = pub.sr.FormatDate(arrRecall[iRec].BegDate);
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 4
                     sLine = Properties.Resources.pEndDate;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = pub.sr.FormatDate(arrRecall[iRec].EndDate);
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 5
                     sLine = Properties.Resources.pRecallDate;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = pub.sr.FormatDate(arrRecall[iRec].RecallDate);
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 6
                     sLine = Properties.Resources.pNotified;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = pub.sr.FormatDate(arrRecall[iRec].DateNotified);
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 7
                     sLine = Properties.Resources.pDateAdded;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = pub.sr.FormatDate(arrRecall[iRec].DateAdded);
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 8         
                     sLine = Properties.Resources.pAffected;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].AffectedNo.ToString();
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 9
                     sLine = Properties.Resources.pRecallType;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].RecallType;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 10            
                     sLine = Properties.Resources.pInfluencedBy;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].InfluencedBy;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 11
                     sLine = Properties.Resources.pMan;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].man.Mfr;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 12
                     sLine = Properties.Resources.pManResp;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].manResp.Mfr;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 13
                     sLine = Properties.Resources.pManCampNo;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].ManCampNo;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
                     // 14
                     sLine = Properties.Resources.pRegPartNo;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].PartNo;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = Properties.Resources.pFMVSS;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5 + 210, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left + 210, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].FMVSS;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 460, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 460, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
                     
-                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(p5, PDF), iTop, p6, iTop, PDF, ref e, ref pdf);
+                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, PDF), iTop, right, iTop, PDF, ref e, ref pdf);
 
                     // 15
                     sLine = Properties.Resources.pComponent;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     sLine = arrRecall[iRec].Comp;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     iTop += iNext;
 
-                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(p5, PDF), iTop, p6, iTop, PDF, ref e, ref pdf);
+                    pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, PDF), iTop, right, iTop, PDF, ref e, ref pdf);
 
                     // 16
                     string[] arrLine = null;
                     sLine = Properties.Resources.pDefect;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
-                    // Long text is wrapped to the width between p5 + 150 and p6. A count of 0 (for
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    // Long text is wrapped to the width between left + 150 and right. A count of 0 (for
                     // empty text) skips the text, the extra blank line and the separator rule.
-                    int iCnt = pub.print.GetMultiLineCount(e, iTop, arrRecall[iRec].Defect, pub.print.FONT_10, p5 + 150, p6, Web, ref err);
+                    int iCnt = pub.print.GetMultiLineCount(e, iTop, arrRecall[iRec].Defect, pub.print.FONT_10, left + 150, right, Web, ref err);
                     if (iCnt != 0)
                     {
-                        arrLine = pub.print.GetMultiLineArray(e, iTop, arrRecall[iRec].Defect, pub.print.FONT_10, p5 + 150, p6, iCnt, Web, ref err);
+                        arrLine = pub.print.GetMultiLineArray(e, iTop, arrRecall[iRec].Defect, pub.print.FONT_10, left + 150, right, iCnt, Web, ref err);
                         for (int c = 0; c <= iCnt - 1; c++)
                         {
-                            pub.print.DrawStringL(arrLine[c], pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                            pub.print.DrawStringL(arrLine[c], pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                             iTop += iNext;
                         }
                         iTop += iNext;
-                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(p5, PDF), iTop, p6, iTop, PDF, ref e, ref pdf);
+                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, PDF), iTop, right, iTop, PDF, ref e, ref pdf);
                     }
 
                     // 17   
                     sLine = Properties.Resources.pConsequence;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
-                    iCnt = pub.print.GetMultiLineCount(e, iTop, arrRecall[iRec].Consequence, pub.print.FONT_10, p5 + 150, p6, Web, ref err);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    iCnt = pub.print.GetMultiLineCount(e, iTop, arrRecall[iRec].Consequence, pub.print.FONT_10, left + 150, right, Web, ref err);
                     if (iCnt != 0)
                     {
-                        arrLine = pub.print.GetMultiLineArray(e, iTop, arrRecall[iRec].Consequence, pub.print.FONT_10, p5 + 150, p6, iCnt, Web, ref err);
+                        arrLine = pub.print.GetMultiLineArray(e, iTop, arrRecall[iRec].Consequence, pub.print.FONT_10, left + 150, right, iCnt, Web, ref err);
                         for (int c = 0; c <= iCnt - 1; c++)
                         {
-                            pub.print.DrawStringL(arrLine[c], pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                            pub.print.DrawStringL(arrLine[c], pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                             iTop += iNext;
                         }
                         iTop += iNext;
-                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(p5, PDF), iTop, p6, iTop, PDF, ref e, ref pdf);
+                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, PDF), iTop, right, iTop, PDF, ref e, ref pdf);
                     }
 
                     // 18
                     sLine = Properties.Resources.pCorrectiveAction;
-                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, p5, iTop, pub.print.BB, PDF, ref e, ref pdf);
-                    iCnt = pub.print.GetMultiLineCount(e, iTop, arrRecall[iRec].CorrectiveAction, pub.print.FONT_10, p5 + 150, p6, Web, ref err);
+                    pub.print.DrawStringL(sLine, pub.print.FONT_10_BOLD, left, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    iCnt = pub.print.GetMultiLineCount(e, iTop, arrRecall[iRec].CorrectiveAction, pub.print.FONT_10, left + 150, right, Web, ref err);
                     if (iCnt != 0)
                     {
-                        arrLine = pub.print.GetMultiLineArray(e, iTop, arrRecall[iRec].CorrectiveAction, pub.print.FONT_10, p5 + 150, p6, iCnt, Web, ref err);
+                        arrLine = pub.print.GetMultiLineArray(e, iTop, arrRecall[iRec].CorrectiveAction, pub.print.FONT_10, left + 150, right, iCnt, Web, ref err);
                         for (int c = 0; c <= iCnt - 1; c++)
                         {
-                            pub.print.DrawStringL(arrLine[c], pub.print.FONT_10, p5 + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                            pub.print.DrawStringL(arrLine[c], pub.print.FONT_10, left + 150, iTop, pub.print.BB, PDF, ref e, ref pdf);
                             iTop += iNext;
                         }
                         iTop += iNext;
-                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(p5, PDF), iTop, p6, iTop, PDF, ref e, ref pdf);
+                        pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, PDF), iTop, right, iTop, PDF, ref e, ref pdf);
                     }
 
                     // DISCLAIMER
                     sLine = Properties.Resources.pDisclaimer1;
-                    pub.print.DrawStringC(sLine, pub.print.FONT_8, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringC(sLine, pub.print.FONT_8, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
                     // Moves down 70% of a line for the 8-point disclaimer: (int)(18 * 0.7) = 12
                     // units.
                     iTop += (int)(iNext * 0.7);
                     sLine = Properties.Resources.pDisclaimer2;
-                    pub.print.DrawStringC(sLine, pub.print.FONT_8, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                    pub.print.DrawStringC(sLine, pub.print.FONT_8, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
 
                     // End of Page
                     if (iRec != iLastRecord)
                     {
                         iTop += iNext * 2;
                         sLine = Properties.Resources.pContOnNext;
-                        pub.print.DrawStringC(sLine, pub.print.FONT_10_BOLD, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                        pub.print.DrawStringC(sLine, pub.print.FONT_10_BOLD, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
                         flgContinue = true;
                         // MaxPage grows only while pages are being counted. On the real pass it
                         // stays fixed, so the "page X of Y" header is correct from the first page
@@ -1658,10 +1658,10 @@ namespace jalrivo.dll
                     else
                     {
                         sLine = Properties.Resources.pDisclaimer1;
-                        pub.print.DrawStringC(sLine, pub.print.FONT_8, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                        pub.print.DrawStringC(sLine, pub.print.FONT_8, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
                         iTop += (int)(iNext * 0.7);
                         sLine = Properties.Resources.pDisclaimer2;
-                        pub.print.DrawStringC(sLine, pub.print.FONT_8, p5, p6, iTop, pub.print.BB, PDF, ref e, ref pdf);
+                        pub.print.DrawStringC(sLine, pub.print.FONT_8, left, right, iTop, pub.print.BB, PDF, ref e, ref pdf);
 
                         iRec = 0;
                         flgEndPrint = true;
