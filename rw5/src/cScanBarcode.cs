@@ -68,7 +68,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoPartToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid,
@@ -119,7 +119,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoSubletToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid,
@@ -171,7 +171,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoFluidToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid, 
@@ -223,7 +223,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoMiscPartToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid, 
@@ -274,7 +274,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoTireToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid, 
@@ -324,7 +324,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoPartKitToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid, 
@@ -395,7 +395,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoLaborKitToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid, 
@@ -462,7 +462,7 @@ namespace rw5
                                                       pub.set.av.EnableSpeech);
                     return;
                 }
-                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH)
+                else if (ScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoMarketToMarket,
                                                       rw.dll.Properties.Resources.barcodeInvalid, 
@@ -906,7 +906,7 @@ namespace rw5
                         Update = true;
                         break;
                     
-                    case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH:
+                    case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket:
                         if (CheckLaborOnMarket(market, labor.LaborID))
                         {
                             // The Marketing screen reuses the schedule wording for its duplicate
@@ -1946,7 +1946,7 @@ namespace rw5
                         pub.fSchedEdit.PopLaborList();
                         break;
 
-                    case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanQOH:
+                    case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket:
                         pub.fMarketEdit.PopLaborList();
                         break;
 

@@ -68,7 +68,7 @@ namespace rw5
 			/// What fScanBarcode scans for (its ScanType); from SCAN_ScanStart on, the scan charges a
 			/// screen other than a repair order.
 			/// </summary>
-			public enum BarcodeParts { SCAN_VIN = 0, SCAN_RO = 1, SCAN_Revise = 2, SCAN_QuickEst = 3, SCAN_ScanStart = 4, SCAN_ScanSched = 5, SCAN_ScanQOH = 6, SCAN_ScanPK = 7, SCAN_ScanLK = 8, SCAN_VehServLabor = 9 }
+			public enum BarcodeParts { SCAN_VIN = 0, SCAN_RO = 1, SCAN_Revise = 2, SCAN_QuickEst = 3, SCAN_ScanStart = 4, SCAN_ScanSched = 5, SCAN_ScanMarket = 6, SCAN_ScanPK = 7, SCAN_ScanLK = 8, SCAN_VehServLabor = 9 }
 			/// <summary>
 			/// tblROLine.ItemTypeID of each line type.
 			/// </summary>
