@@ -95,7 +95,7 @@ namespace rw5 {
             sched = Schedule;
             // Scan types 5 to 8 are fixed by these constructors. The same number picks the label
             // in SetUpForm and is passed on to pub.cBarcode.ScanBarcode.
-            iScanType = 5;    //Schedule scan
+            iScanType = (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanSched;    //Schedule scan
             SetUpForm();
         }
         /// <summary>
@@ -105,7 +105,7 @@ namespace rw5 {
         public fScanBarcode(rw.dll.cMarket.Marketing Marketing) {
             InitializeComponent();
             market = Marketing;
-            iScanType = 6;    //Marketing scan
+            iScanType = (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket;    //Marketing scan
             SetUpForm();
         }
         /// <summary>
@@ -115,7 +115,7 @@ namespace rw5 {
         public fScanBarcode(rw.dll.cPartKit.PartKit PK) {
             InitializeComponent();
             pk = PK;
-            iScanType = 7;    //PK scan
+            iScanType = (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanPK;    //PK scan
             SetUpForm();
         }
         /// <summary>
@@ -125,7 +125,7 @@ namespace rw5 {
         public fScanBarcode(rw.dll.cLaborKit.LaborKit LK) {
             InitializeComponent();
             lk = LK;
-            iScanType = 8;    //LK scan
+            iScanType = (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanLK;    //LK scan
             SetUpForm();
         }
         /// <summary>
@@ -186,34 +186,34 @@ namespace rw5 {
             // Types 3, 4 and 9 reach here only through the ScanType arguments. Any number outside
             // 0 to 9 keeps the designer text "Scan Barcode(s) Now".
             switch (iScanType){
-            case 0: //VIN/StockNo
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_VIN: //VIN/StockNo
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanVIN;
                 break;
-            case 1: //RO#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_RO: //RO#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanRO;
                 break;
-            case 2: //Revision#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_Revise: //Revision#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanRev;
                 break;
-            case 3: //QuickEstimate#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_QuickEst: //QuickEstimate#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanQuickEst;
                 break;
-            case 4: //Start
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanStart: //Start
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanStart;
                 break;
-            case 5: //Sched#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanSched: //Sched#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanSched;
                 break;
-            case 6: //Market#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanMarket: //Market#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanMarket;
                 break;
-            case 7: //PartKit#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanPK: //PartKit#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanPK;
                 break;
-            case 8: //LaborKit#
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_ScanLK: //LaborKit#
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanLK;
                 break;
-            case 9: //Service REM
+            case (int)pub.vbGlobalCls.BarcodeParts.SCAN_VehServLabor: //Service REM
                 lblScan.Text = rw.dll.Properties.Resources.barcodeScanServRemLabor;
                 break;
             }
@@ -225,7 +225,7 @@ namespace rw5 {
             // With AcceptsReturn and Multiline, Return has already put "\r\n" into the text by the
             // time KeyUp fires, so the tests below look for it.
             if (e.KeyCode == Keys.Return) {
-                if (iScanType == 0) {   //VIN
+                if (iScanType == (int)pub.vbGlobalCls.BarcodeParts.SCAN_VIN) {   //VIN
                     if (tbBarcode.Text.Length >= 17 && //VIN is 17 characters
                         tbBarcode.Text.IndexOf("\r\n") != -1) {
                         string sTB = tbBarcode.Text.Replace("\r\n", "");
