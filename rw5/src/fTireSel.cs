@@ -243,7 +243,7 @@ namespace rw5
                     ChargeItem(TireID);
                     break;
                 case MODE_RET:
-                    cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), tire, 4);
+                    cOrder.Order order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, new cPO.PurchaseOrder(), tire, (int)cVariables.PriceCode.Retail);
                     // to the supplier the tire was last bought from
                     order.supp = pub.cSupp.GetSupplierFromID(pub.arrSupp, tire.stat[0].suppHx1.supp.SupplierID);
                     order.QtyRet = 1;
@@ -262,7 +262,7 @@ namespace rw5
                     FindRecord();
                     break;
                 case MODE_ORDER:
-                    pub.roLine.order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, po, tire, 4);
+                    pub.roLine.order = pub.cOrder.GetOrderDefaults(pub.CID, pub.co.CompanyID, po, tire, (int)cVariables.PriceCode.Retail);
                     fromEdit = true;
                     Visible = false;
                     pub.fOrderEdit = new fOrderEdit(pub.roLine.order, false, false);
