@@ -395,7 +395,7 @@ namespace rw5 {
 			SetGridFormat();
 		}
 
-		private void fAccount_Load(object sender, EventArgs e) {
+		private void fAcctSet_Load(object sender, EventArgs e) {
 			pub.cMain.SetFont(this);
 			SetUpColumns();
 			PopFields();
@@ -411,7 +411,7 @@ namespace rw5 {
 			SetToolTips();
 		}
 
-		private void fAccount_FormClosing(object sender, FormClosingEventArgs e) {
+		private void fAcctSet_FormClosing(object sender, FormClosingEventArgs e) {
 			if (btSave.Enabled) {
 				switch (pub.sdr_forms.avMessageBox(this, rw.dll.Properties.Resources.msgSave, rw.dll.Properties.Resources.msgSaveCap, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, pub.set.av.EnableSpeech)) {
 					case DialogResult.Yes:

@@ -1724,8 +1724,8 @@ namespace rw5
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Accounting Export Setup";
             Activated += new EventHandler(fAcctSet_Activated);
-            FormClosing += new FormClosingEventHandler(fAccount_FormClosing);
-            Load += new EventHandler(fAccount_Load);
+            FormClosing += new FormClosingEventHandler(fAcctSet_FormClosing);
+            Load += new EventHandler(fAcctSet_Load);
             pnlBottom.ResumeLayout(false);
             pnlBottom.PerformLayout();
             pnlTop.ResumeLayout(false);
