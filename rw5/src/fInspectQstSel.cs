@@ -308,7 +308,7 @@ namespace rw5
 			}
 		}
 
-		private void fInspectQuestionSel_Activated(object sender, System.EventArgs e)
+		private void fInspectQstSel_Activated(object sender, System.EventArgs e)
 		{
 			if (fActivate)
 			{
@@ -347,7 +347,7 @@ namespace rw5
 		
 		}
 
-		private void fInspectQuestionSel_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void fInspectQstSel_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// Teardown runs only when CheckSave allows the close; then the category list is shown
 			// again.
@@ -364,7 +364,7 @@ namespace rw5
 			}
 		}
 
-		private void fInspectQuestionSel_Load(object sender, System.EventArgs e)
+		private void fInspectQstSel_Load(object sender, System.EventArgs e)
 		{
 			pub.cMain.SetFont(this);
 			// Columns must be named before PopGrid and FormatGrid address them by name.
@@ -1242,9 +1242,9 @@ namespace rw5
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Select Inspection Question";
-			this.Activated += new System.EventHandler(this.fInspectQuestionSel_Activated);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fInspectQuestionSel_FormClosing);
-			this.Load += new System.EventHandler(this.fInspectQuestionSel_Load);
+			this.Activated += new System.EventHandler(this.fInspectQstSel_Activated);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fInspectQstSel_FormClosing);
+			this.Load += new System.EventHandler(this.fInspectQstSel_Load);
 			this.pnlBottom.ResumeLayout(false);
 			this.pnlTop.ResumeLayout(false);
 			this.pnlTop.PerformLayout();
