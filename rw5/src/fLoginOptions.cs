@@ -350,14 +350,14 @@ namespace rw5
 			}
 		}
 
-		private void fLogonOptions_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void fLoginOptions_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// Forces a full collection and runs pending finalizers each time the dialog closes.
 			System.GC.Collect();
 			System.GC.WaitForPendingFinalizers();	
 		}
 
-		private void fLogonOptions_Load(object sender, System.EventArgs e)
+		private void fLoginOptions_Load(object sender, System.EventArgs e)
 		{
             pub.cMain.SetFont(this);
 			skip = true;
@@ -1006,8 +1006,8 @@ namespace rw5
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Login Options";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fLogonOptions_FormClosing);
-			this.Load += new System.EventHandler(this.fLogonOptions_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fLoginOptions_FormClosing);
+			this.Load += new System.EventHandler(this.fLoginOptions_Load);
 			this.pnlBottom.ResumeLayout(false);
 			this.pnlLogonOptions.ResumeLayout(false);
 			this.gbCo.ResumeLayout(false);
