@@ -421,7 +421,7 @@ namespace rw5
         /// This handler is wired to FormClosing in InitializeComponent. It disposes the form while
         /// the close is still in progress.
         /// </summary>
-        private void fMainMenu_FormClosing(object sender, FormClosingEventArgs e)
+        private void fNav_FormClosing(object sender, FormClosingEventArgs e)
         {
             Dispose();
 
@@ -1066,7 +1066,7 @@ namespace rw5
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Navigation";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fMainMenu_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fNav_FormClosing);
             this.pnlMain.ResumeLayout(false);
             this.panel6.ResumeLayout(false);
             this.pnlReports.ResumeLayout(false);
