@@ -89,7 +89,7 @@ namespace rw5 {
         /// <summary>
         /// Form is closing - clean up
         /// </summary>
-        private void fReportSelLoc_FormClosing(object sender,
+        private void fSelLoc_FormClosing(object sender,
             FormClosingEventArgs e) {
             district = null;
             // Makes sure garbage collection is performed.
@@ -99,7 +99,7 @@ namespace rw5 {
         /// <summary>
         /// Takes care of checking out some stuff when the form is loaded.
         /// </summary>
-        private void fReportSelLoc_Load(object sender, System.EventArgs e) {
+        private void fSelLoc_Load(object sender, System.EventArgs e) {
             pub.cMain.SetFont(this);    //set font to standard
             // district must be filled before PopLocCombo and before the Select All and Clear All
             // links, which read it in District mode.
@@ -478,8 +478,8 @@ namespace rw5 {
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select Locations";
-            this.Load += new System.EventHandler(this.fReportSelLoc_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fReportSelLoc_FormClosing);
+            this.Load += new System.EventHandler(this.fSelLoc_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fSelLoc_FormClosing);
             this.pnlBottom.ResumeLayout(false);
             this.pnlRight.ResumeLayout(false);
             this.pnlLoc.ResumeLayout(false);
