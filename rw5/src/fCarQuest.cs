@@ -178,22 +178,22 @@ namespace rw5
 
 			if (cqJob.part != null) // Parts
 			{
-				string[] str = new string[13];
-				str[0] = "mh";
-				str[2] = rw.dll.Properties.Resources.carQuestJobParts;
-				dgvJob.Rows.Add(str);
+				string[] sectionRow = new string[13];
+				sectionRow[0] = "mh";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestJobParts;
+				dgvJob.Rows.Add(sectionRow);
 
-				str = new string[13];
-				str[0] = "ch";
-				str[2] = rw.dll.Properties.Resources.carQuestDescription;
-				str[3] = rw.dll.Properties.Resources.carQuestLine;
-				str[4] = rw.dll.Properties.Resources.sCostD;
-				str[5] = rw.dll.Properties.Resources.sRetailD;
-				str[6] = rw.dll.Properties.Resources.sCoreD;
-				str[7] = rw.dll.Properties.Resources.carQuestStore;
-				str[8] = rw.dll.Properties.Resources.carQuestNetwork;
-				str[9] = rw.dll.Properties.Resources.carQuestDC;
-				dgvJob.Rows.Add(str);
+				sectionRow = new string[13];
+				sectionRow[0] = "ch";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestDescription;
+				sectionRow[3] = rw.dll.Properties.Resources.carQuestLine;
+				sectionRow[4] = rw.dll.Properties.Resources.sCostD;
+				sectionRow[5] = rw.dll.Properties.Resources.sRetailD;
+				sectionRow[6] = rw.dll.Properties.Resources.sCoreD;
+				sectionRow[7] = rw.dll.Properties.Resources.carQuestStore;
+				sectionRow[8] = rw.dll.Properties.Resources.carQuestNetwork;
+				sectionRow[9] = rw.dll.Properties.Resources.carQuestDC;
+				dgvJob.Rows.Add(sectionRow);
 
 				for (int i = 0; i <= cqJob.part.Length - 1; i++)
 				{
@@ -228,26 +228,26 @@ namespace rw5
 					dgvJob.Rows[dgvJob.Rows.Count - 1].Cells["DC"].ToolTipText = cqJob.part[i].DC.Title;
 				}
 
-				str = new string[13];
-				dgvJob.Rows.Add(str);
+				sectionRow = new string[13];
+				dgvJob.Rows.Add(sectionRow);
 				isEmpty = false;
 			}
 
 			if (cqJob.labor != null) // Labor
 			{
-				string[] str1 = new string[13];
-				str1[0] = "mh";
-				str1[2] = rw.dll.Properties.Resources.carQuestJobLabor;
-				dgvJob.Rows.Add(str1);
+				string[] sectionRow = new string[13];
+				sectionRow[0] = "mh";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestJobLabor;
+				dgvJob.Rows.Add(sectionRow);
 
-				str1 = new string[13];
-				str1[0] = "ch";
-				str1[2] = rw.dll.Properties.Resources.carQuestDescription;
-				str1[3] = rw.dll.Properties.Resources.carQuestSkillLevel;
-				str1[4] = rw.dll.Properties.Resources.carQuestWarranty;
-				str1[5] = rw.dll.Properties.Resources.sHours;
-				str1[6] = rw.dll.Properties.Resources.sTotalD;
-				dgvJob.Rows.Add(str1);
+				sectionRow = new string[13];
+				sectionRow[0] = "ch";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestDescription;
+				sectionRow[3] = rw.dll.Properties.Resources.carQuestSkillLevel;
+				sectionRow[4] = rw.dll.Properties.Resources.carQuestWarranty;
+				sectionRow[5] = rw.dll.Properties.Resources.sHours;
+				sectionRow[6] = rw.dll.Properties.Resources.sTotalD;
+				dgvJob.Rows.Add(sectionRow);
 
 				for (int i = 0; i <= cqJob.labor.Length - 1; i++)
 				{
@@ -338,17 +338,17 @@ namespace rw5
 					}
 				}
 
-				str1 = new string[13];
-				dgvJob.Rows.Add(str1);
+				sectionRow = new string[13];
+				dgvJob.Rows.Add(sectionRow);
 				isEmpty = false;
 			}
 
 			if (cqJob.diagram != null) // Diagrams
 			{
-				string[] str2 = new string[13];
-				str2[0] = "mh";
-				str2[2] = rw.dll.Properties.Resources.carQuestJobDiagrams;
-				dgvJob.Rows.Add(str2);
+				string[] sectionRow = new string[13];
+				sectionRow[0] = "mh";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestJobDiagrams;
+				dgvJob.Rows.Add(sectionRow);
 
 				for (int i = 0; i <= cqJob.diagram.Length - 1; i++)
 				{
@@ -361,23 +361,23 @@ namespace rw5
 					dgvJob.Rows.Add(dias);
 				}
 
-				str2 = new string[13];
-				dgvJob.Rows.Add(str2);
+				sectionRow = new string[13];
+				dgvJob.Rows.Add(sectionRow);
 				isEmpty = false;
 			}
 
 			if (cqJob.fluid != null) // Fluids
 			{
-				string[] str4 = new string[13];
-				str4[0] = "mh";
-				str4[2] = rw.dll.Properties.Resources.carQuestJobFluids;
-				dgvJob.Rows.Add(str4);
+				string[] sectionRow = new string[13];
+				sectionRow[0] = "mh";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestJobFluids;
+				dgvJob.Rows.Add(sectionRow);
 
-				str4 = new string[13];
-				str4[0] = "ch";
-				str4[2] = rw.dll.Properties.Resources.carQuestSpec;
-				str4[3] = rw.dll.Properties.Resources.carQuestMeasure;
-				dgvJob.Rows.Add(str4);
+				sectionRow = new string[13];
+				sectionRow[0] = "ch";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestSpec;
+				sectionRow[3] = rw.dll.Properties.Resources.carQuestMeasure;
+				dgvJob.Rows.Add(sectionRow);
 
 				for (int i = 0; i <= cqJob.fluid.Length - 1; i++)
 				{
@@ -416,29 +416,29 @@ namespace rw5
 					}
 				}
 
-				str4 = new string[13];
-				dgvJob.Rows.Add(str4);
+				sectionRow = new string[13];
+				dgvJob.Rows.Add(sectionRow);
 				isEmpty = false;
 			}
 
 			if (cqJob.tire != null) // Tires
 			{
-				string[] str6 = new string[13];
-				str6[0] = "mh";
-				str6[2] = rw.dll.Properties.Resources.carQuestJobTires;
-				dgvJob.Rows.Add(str6);
+				string[] sectionRow = new string[13];
+				sectionRow[0] = "mh";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestJobTires;
+				dgvJob.Rows.Add(sectionRow);
 
-				str6 = new string[13];
-				str6[0] = "ch";
-				str6[2] = rw.dll.Properties.Resources.carQuestDescription;
-				str6[3] = rw.dll.Properties.Resources.carQuestFrontPSI;
-				str6[4] = rw.dll.Properties.Resources.carQuestRearPSI;
-				str6[5] = rw.dll.Properties.Resources.carQuestTorque;
-				str6[6] = rw.dll.Properties.Resources.carQuestLoad;
-				str6[7] = rw.dll.Properties.Resources.carQuestSpeed;
-				str6[8] = rw.dll.Properties.Resources.carQuestNotes;
+				sectionRow = new string[13];
+				sectionRow[0] = "ch";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestDescription;
+				sectionRow[3] = rw.dll.Properties.Resources.carQuestFrontPSI;
+				sectionRow[4] = rw.dll.Properties.Resources.carQuestRearPSI;
+				sectionRow[5] = rw.dll.Properties.Resources.carQuestTorque;
+				sectionRow[6] = rw.dll.Properties.Resources.carQuestLoad;
+				sectionRow[7] = rw.dll.Properties.Resources.carQuestSpeed;
+				sectionRow[8] = rw.dll.Properties.Resources.carQuestNotes;
 
-				dgvJob.Rows.Add(str6);
+				dgvJob.Rows.Add(sectionRow);
 
 				for (int i = 0; i <= cqJob.tire.Length - 1; i++)
 				{
@@ -455,29 +455,29 @@ namespace rw5
 					dgvJob.Rows.Add(tire);
 				}
 
-				str6 = new string[13];
-				dgvJob.Rows.Add(str6);
+				sectionRow = new string[13];
+				dgvJob.Rows.Add(sectionRow);
 				isEmpty = false;
 			}	
 			
 			if (cqJob.naPart != null) // Parts
 			{
-				string[] str1 = new string[13];
-				str1[0] = "mh";
-				str1[2] = rw.dll.Properties.Resources.carQuestJobParts;
-				dgvJob.Rows.Add(str1);
+				string[] sectionRow = new string[13];
+				sectionRow[0] = "mh";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestJobParts;
+				dgvJob.Rows.Add(sectionRow);
 
-				str1 = new string[13];
-				str1[0] = "ch";
-				str1[2] = rw.dll.Properties.Resources.carQuestDescription;
-				str1[3] = rw.dll.Properties.Resources.carQuestLine;
-				str1[4] = rw.dll.Properties.Resources.sCostD;
-				str1[5] = rw.dll.Properties.Resources.sRetailD;
-				str1[6] = rw.dll.Properties.Resources.sCoreD;
-				str1[7] = rw.dll.Properties.Resources.carQuestStore;
-				str1[8] = rw.dll.Properties.Resources.carQuestNetwork;
-				str1[9] = rw.dll.Properties.Resources.carQuestDC;
-				dgvJob.Rows.Add(str1);
+				sectionRow = new string[13];
+				sectionRow[0] = "ch";
+				sectionRow[2] = rw.dll.Properties.Resources.carQuestDescription;
+				sectionRow[3] = rw.dll.Properties.Resources.carQuestLine;
+				sectionRow[4] = rw.dll.Properties.Resources.sCostD;
+				sectionRow[5] = rw.dll.Properties.Resources.sRetailD;
+				sectionRow[6] = rw.dll.Properties.Resources.sCoreD;
+				sectionRow[7] = rw.dll.Properties.Resources.carQuestStore;
+				sectionRow[8] = rw.dll.Properties.Resources.carQuestNetwork;
+				sectionRow[9] = rw.dll.Properties.Resources.carQuestDC;
+				dgvJob.Rows.Add(sectionRow);
 
 				for (int i = 0; i <= cqJob.naPart.Length - 1; i++)
 				{
@@ -512,8 +512,8 @@ namespace rw5
 					dgvJob.Rows[dgvJob.Rows.Count - 1].Cells["DC"].ToolTipText = cqJob.naPart[i].DC.Title;
 				}
 
-				str1 = new string[13];
-				dgvJob.Rows.Add(str1);
+				sectionRow = new string[13];
+				dgvJob.Rows.Add(sectionRow);
 				isEmpty = false;
 			}
 
