@@ -275,11 +275,11 @@ namespace rw5
 							// The text is split at the first "/" into phone and extension. For
 							// example, "555-1234 / 12" gives main "555-1234" and extension "12".
 							// Focus is not moved in this branch.
-							int num = pub.fSuppSel.tbSearch.Text.IndexOf("/");
-							if (num != -1)
+							int slash = pub.fSuppSel.tbSearch.Text.IndexOf("/");
+							if (slash != -1)
 							{
-								tbExt.Text = pub.fSuppSel.tbSearch.Text.Substring(num + 1, pub.fSuppSel.tbSearch.Text.Length - (num + 1)).Trim();
-								mtbMain.Text = pub.fSuppSel.tbSearch.Text.Substring(0, num).Trim();
+								tbExt.Text = pub.fSuppSel.tbSearch.Text.Substring(slash + 1, pub.fSuppSel.tbSearch.Text.Length - (slash + 1)).Trim();
+								mtbMain.Text = pub.fSuppSel.tbSearch.Text.Substring(0, slash).Trim();
 							}
 							else if (pub.fSuppSel.tbSearch.Text != "")
 							{
@@ -298,8 +298,8 @@ namespace rw5
 						// company name.
 						if (pub.sr.IsNumeric(pub.fSuppSel.tbSearch.Text))
 						{
-							float num2 = (float)Convert.ToDecimal(pub.fSuppSel.tbSearch.Text);
-							tbBalance.Text = num2.ToString("f");
+							float balance = (float)Convert.ToDecimal(pub.fSuppSel.tbSearch.Text);
+							tbBalance.Text = balance.ToString("f");
 						}
 						else if (pub.fSuppSel.tbSearch.Text == "")
 						{
