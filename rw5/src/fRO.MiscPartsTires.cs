@@ -304,7 +304,7 @@ namespace rw5
                     // Item type 5 marks a miscellaneous part line.
                     if (this.roDet.roLine[i].ItemTypeID == pub.ORD_MISC)
                     {
-                        object[] row0 = new object[]
+                        object[] miscPart = new object[]
                         {
                             this.roDet.roLine[i].CompanyID.ToString(),
                             this.roDet.roLine[i].ROLineID.ToString(),
@@ -328,22 +328,22 @@ namespace rw5
                             Discount = (decimal)this.roDet.roLine[i].roLineDisc.Value;
                         }
 
-                        row0[3] = (this.roDet.roLine[i].Retail - Discount).ToString("f");
+                        miscPart[3] = (this.roDet.roLine[i].Retail - Discount).ToString("f");
 
                         if (this.roDet.roLine[i].roLineDisc.DiscountType == 0)
                         {
                             // Percent 12.5 shows as 12.5 %; a fixed amount shows as currency.
-                            row0[5] = (this.roDet.roLine[i].roLineDisc.Value / 100f).ToString("p1");
+                            miscPart[5] = (this.roDet.roLine[i].roLineDisc.Value / 100f).ToString("p1");
                         }
                         else
                         {
-                            row0[5] = this.roDet.roLine[i].roLineDisc.Value.ToString("c");
+                            miscPart[5] = this.roDet.roLine[i].roLineDisc.Value.ToString("c");
                         }
 
                         // TaxRate is stored as a percent: 8.25 shows as 8.250 %.
-                        row0[6] = (this.roDet.roLine[i].TaxRate / 100f).ToString("P3");
+                        miscPart[6] = (this.roDet.roLine[i].TaxRate / 100f).ToString("P3");
 
-                        this.dgvMP.Rows.Add(row0);
+                        this.dgvMP.Rows.Add(miscPart);
                         MPRowCount++;
                         this.pnlNoDataMP.Visible = false;
                     }
