@@ -201,18 +201,18 @@ namespace rw5
                         this.dgvStats1.Rows.Add(row);
 					}
                     this.dgvStats1.Rows.Add(new string[] { "", "", "", "", "", "", "", "", "" });
-					string[] row2 = new string[10];
-					row2[0] = this.coStats.CoSumm.co.CompanyID.ToString();
-					row2[1] = rw.dll.Properties.Resources.statsAllStores;
-					row2[2] = this.coStats.CoSumm.Sales.ToString("p");
-					row2[3] = this.coStats.CoSumm.LastYear.ToString("p");
-					row2[4] = this.coStats.CoSumm.CarCount.ToString("p");
-					row2[5] = this.coStats.CoSumm.AvgTicket.ToString("p");
-					row2[6] = this.coStats.CoSumm.HoursCount.ToString("p");
-					row2[7] = this.coStats.CoSumm.HrsPerRO.ToString("p");
-					row2[8] = this.coStats.CoSumm.SpiffsCount.ToString("p");
-					row2[9] = this.coStats.CoSumm.Score.ToString("p");
-                    this.dgvStats1.Rows.Add(row2);
+					string[] companyRow = new string[10];
+					companyRow[0] = this.coStats.CoSumm.co.CompanyID.ToString();
+					companyRow[1] = rw.dll.Properties.Resources.statsAllStores;
+					companyRow[2] = this.coStats.CoSumm.Sales.ToString("p");
+					companyRow[3] = this.coStats.CoSumm.LastYear.ToString("p");
+					companyRow[4] = this.coStats.CoSumm.CarCount.ToString("p");
+					companyRow[5] = this.coStats.CoSumm.AvgTicket.ToString("p");
+					companyRow[6] = this.coStats.CoSumm.HoursCount.ToString("p");
+					companyRow[7] = this.coStats.CoSumm.HrsPerRO.ToString("p");
+					companyRow[8] = this.coStats.CoSumm.SpiffsCount.ToString("p");
+					companyRow[9] = this.coStats.CoSumm.Score.ToString("p");
+                    this.dgvStats1.Rows.Add(companyRow);
 				}
 				this.FormatSummGrid();
 				this.pnlNoData.Visible = false;
@@ -286,45 +286,45 @@ namespace rw5
                     dgvStats1.Rows.Add(row);
                 }
                 dgvStats1.Rows.Add(new string[] { "", "", "", "", "", "", "", "", "" });
-                string[] row2 = new string[11];
-                row2[0] = this.coStats.TotalsCoPace.co.CompanyID.ToString();
-                row2[1] = this.coStats.TotalsCoPace.co.District + rw.dll.Properties.Resources.statsTotalSales;
-                row2[2] = this.coStats.TotalsCoPace.Sales.ToString("c0");
-                row2[3] = this.coStats.TotalsCoPace.LastYear.ToString("c0");
-                row2[4] = this.coStats.TotalsCoPace.CarCount.ToString("0");
+                string[] companyRow = new string[11];
+                companyRow[0] = this.coStats.TotalsCoPace.co.CompanyID.ToString();
+                companyRow[1] = this.coStats.TotalsCoPace.co.District + rw.dll.Properties.Resources.statsTotalSales;
+                companyRow[2] = this.coStats.TotalsCoPace.Sales.ToString("c0");
+                companyRow[3] = this.coStats.TotalsCoPace.LastYear.ToString("c0");
+                companyRow[4] = this.coStats.TotalsCoPace.CarCount.ToString("0");
                 if (this.coStats.TotalsCoPace.CarCount != 0.0F) {
-                    row2[5] = (this.coStats.TotalsCoPace.Sales / ((decimal)(this.coStats.TotalsCoPace.CarCount))).ToString("c");
+                    companyRow[5] = (this.coStats.TotalsCoPace.Sales / ((decimal)(this.coStats.TotalsCoPace.CarCount))).ToString("c");
                 } else {
-                    row2[5] = (0).ToString("c");
+                    companyRow[5] = (0).ToString("c");
                 }
-                row2[6] = this.coStats.TotalsCoPace.HoursCount.ToString("f");
-                row2[7] = this.coStats.TotalsCoPace.HrsPerRO.ToString("f");
-                row2[8] = this.coStats.TotalsCoPace.SpiffsCount.ToString("0");
-                row2[9] = this.coStats.TotalsCoPace.NetIncomePercent.ToString("p1");
-                row2[10] = this.coStats.TotalsCoPace.NetIncomeDollar.ToString("c0");
-                dgvStats1.Rows.Add(row2);
-                row2 = new string[11];
-                row2[0] = this.coStats.TotalsCoGoals.co.CompanyID.ToString();
-                row2[1] = this.coStats.TotalsCoGoals.co.District + rw.dll.Properties.Resources.statsTotalGoals;
-                row2[2] = this.coStats.TotalsCoGoals.Sales.ToString("c0");
+                companyRow[6] = this.coStats.TotalsCoPace.HoursCount.ToString("f");
+                companyRow[7] = this.coStats.TotalsCoPace.HrsPerRO.ToString("f");
+                companyRow[8] = this.coStats.TotalsCoPace.SpiffsCount.ToString("0");
+                companyRow[9] = this.coStats.TotalsCoPace.NetIncomePercent.ToString("p1");
+                companyRow[10] = this.coStats.TotalsCoPace.NetIncomeDollar.ToString("c0");
+                dgvStats1.Rows.Add(companyRow);
+                companyRow = new string[11];
+                companyRow[0] = this.coStats.TotalsCoGoals.co.CompanyID.ToString();
+                companyRow[1] = this.coStats.TotalsCoGoals.co.District + rw.dll.Properties.Resources.statsTotalGoals;
+                companyRow[2] = this.coStats.TotalsCoGoals.Sales.ToString("c0");
                 if (this.coStats.TotalsCoGoals.LastYear != 0.0M) {
-                    row2[3] = this.coStats.TotalsCoGoals.LastYear.ToString("c0");
+                    companyRow[3] = this.coStats.TotalsCoGoals.LastYear.ToString("c0");
                 } else {
-                    row2[3] = "";
+                    companyRow[3] = "";
                 }
-                row2[4] = this.coStats.TotalsCoGoals.CarCount.ToString("0");
+                companyRow[4] = this.coStats.TotalsCoGoals.CarCount.ToString("0");
                 if (this.coStats.TotalsCoGoals.CarCount != 0.0F) {
-                    row2[5] = (this.coStats.TotalsCoGoals.Sales / ((decimal)(this.coStats.TotalsCoGoals.CarCount))).ToString("c");
-                    row2[7] = (this.coStats.TotalsCoGoals.HoursCount / this.coStats.TotalsCoGoals.CarCount).ToString("f");
+                    companyRow[5] = (this.coStats.TotalsCoGoals.Sales / ((decimal)(this.coStats.TotalsCoGoals.CarCount))).ToString("c");
+                    companyRow[7] = (this.coStats.TotalsCoGoals.HoursCount / this.coStats.TotalsCoGoals.CarCount).ToString("f");
                 } else {
-                    row2[5] = (0).ToString("c");
-                    row2[7] = (0).ToString("f");
+                    companyRow[5] = (0).ToString("c");
+                    companyRow[7] = (0).ToString("f");
                 }
-                row2[6] = this.coStats.TotalsCoGoals.HoursCount.ToString("f");
-                row2[8] = this.coStats.TotalsCoGoals.SpiffsCount.ToString("0");
-                row2[9] = (pub.set.misc.StatsNI / 100.0F).ToString("p1");
-                row2[10] = "";
-                dgvStats1.Rows.Add(row2);
+                companyRow[6] = this.coStats.TotalsCoGoals.HoursCount.ToString("f");
+                companyRow[8] = this.coStats.TotalsCoGoals.SpiffsCount.ToString("0");
+                companyRow[9] = (pub.set.misc.StatsNI / 100.0F).ToString("p1");
+                companyRow[10] = "";
+                dgvStats1.Rows.Add(companyRow);
                 this.FormatTotalsGrid();
             }
         }
