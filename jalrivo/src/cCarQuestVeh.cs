@@ -190,7 +190,7 @@ namespace jalrivo.dll
         /// </summary>
         public int NeedMoreVehicleInfo(Form Owner, string Username, string Password, string xml, ref cAAIA.AAIAVehicle aaiaVeh, string VIN, string LogPath, OleDbConnection cnn, bool Web, ref string err)
         {
-            int num = 0;
+            int result = 0;
             if (xml.IndexOf("MissingVehicleAttributeException") != -1)
             {
                 // A missing attribute with year, make or model still unknown means the base
@@ -224,11 +224,11 @@ namespace jalrivo.dll
                             // This is set whenever the decode returned vehicles, even if the
                             // chooser was cancelled. In that case aaiaVeh keeps its previous value
                             // and the manual dialog is skipped.
-                            num = 1;
+                            result = 1;
                         }
                     }
                     // Reached when there is no usable VIN or the decode found no vehicles.
-                    if (num == 0)
+                    if (result == 0)
                     {
                         // The dialog gets the current partial vehicle. Its result is read back
                         // from pub.aaiaVeh, not from the form.
@@ -236,11 +236,11 @@ namespace jalrivo.dll
                         if (mm.ShowDialog(Owner) == DialogResult.OK)
                         {
                             aaiaVeh = pub.aaiaVeh;
-                            num = 1;
+                            result = 1;
                         }
                         else
                         {
-                            num = 2;
+                            result = 2;
                         }
                         // Disposed explicitly because ShowDialog does not dispose a modal form on
                         // close.
@@ -253,20 +253,20 @@ namespace jalrivo.dll
                     // Year, make and model are already known here, so only the quick select runs.
                     // Its outcome is not inspected, and 1 is returned regardless.
                     pub.cAAIA.ShowQuickSelect(Owner, ref aaiaVeh, cnn, Web, ref err);
-                    num = 1;
+                    result = 1;
                 }
             }
             else if (xml.IndexOf("InvalidVehicleSpecificationException") != -1)
             {
                 pub.cAAIA.ShowQuickSelect(Owner, ref aaiaVeh, cnn, Web, ref err);
-                num = 1;
+                result = 1;
             }
             else if (xml.IndexOf("AmbiguousVehicleException") != -1)
             {
                 pub.cAAIA.ShowQuickSelect(Owner, ref aaiaVeh, cnn, Web, ref err);
-                num = 1;
+                result = 1;
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -739,19 +739,19 @@ namespace jalrivo.dll
                     foreach (XElement element4 in from el in element3.Elements(pub.cCarQuest.nsVehType + "description")
                                                   select el)
                     {
-                        string str = (string)element4.Element(pub.cCarQuest.nsVehType + "ebField");
-                        string str2 = (string)element4.Element(pub.cCarQuest.nsVehType + "value");
-                        if (((string)element4.Element(pub.cCarQuest.nsVehType + "uom") == "L") && (str == "displacement"))
+                        string ebField = (string)element4.Element(pub.cCarQuest.nsVehType + "ebField");
+                        string value = (string)element4.Element(pub.cCarQuest.nsVehType + "value");
+                        if (((string)element4.Element(pub.cCarQuest.nsVehType + "uom") == "L") && (ebField == "displacement"))
                         {
-                            local[local.Length - 1].Liters = str2;
+                            local[local.Length - 1].Liters = value;
                         }
-                        if (str == "cylinders")
+                        if (ebField == "cylinders")
                         {
-                            local[local.Length - 1].Cylinders = str2;
+                            local[local.Length - 1].Cylinders = value;
                         }
-                        if (str == "blockType")
+                        if (ebField == "blockType")
                         {
-                            local[local.Length - 1].BlockType = str2;
+                            local[local.Length - 1].BlockType = value;
                         }
                         // Rebuilt after every description, so the last pair processed decides the
                         // final string. An entry with no descriptions keeps EngineString unset.
@@ -783,70 +783,70 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             cYear.Years[] xs = ReadGetYearsResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
+            var htm = new HtmlTextWriter(writer);
             // The outer html tag is always written, so an empty or failed lookup yields an html
             // element with no table.
-            writer2.RenderBeginTag("html");
+            htm.RenderBeginTag("html");
             if (xs != null)
             {
                 // The table is opened with WriteBeginTag, so it is not on the RenderBeginTag
                 // stack. That is why it is closed with WriteEndTag after the two RenderEndTag
                 // calls for Td and Tr.
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
                 // AddStyleAttribute applies to the next RenderBeginTag, here the first Td.
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
                 // Ten entries per column. For example, 25 years give three cells holding 10, 10
                 // and 5.
-                int num2 = 10;
+                int perColumn = 10;
                 for (int i = 0; i <= (xs.Length - 1); i++)
                 {
                     // When a column is full, the open Td is closed and a new styled one is
                     // started, while the single Tr stays open.
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
                     // The link target is "ID=" followed by the numeric ID, for example "ID=2005".
                     // The display text is the year itself.
-                    string str3 = "ID=" + xs[i].YearID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
+                    string href = "ID=" + xs[i].YearID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
                     // The anchor is written by hand with WriteBeginTag, so the '>' that closes the
                     // open tag has to be written explicitly.
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(xs[i].YearID);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(xs[i].YearID);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
                     // Two self-closed br tags give each entry a blank line below it inside its
                     // bold block.
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
                     // Closes the B tag opened at the start of this entry.
-                    writer2.RenderEndTag();
-                    num++;
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
                 // These close the last Td and then the Tr. They must run before the table's
                 // WriteEndTag.
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -860,52 +860,52 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrMakes = ReadGetMakesResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrMakes != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrMakes.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
                     // The href carries the make ID, while the link text shows the make name.
-                    string str3 = "ID=" + arrMakes[i].MakeID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(arrMakes[i].Make);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrMakes[i].MakeID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(arrMakes[i].Make);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -919,51 +919,51 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrModels = ReadGetModelsResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrModels != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrModels.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
-                    string str3 = "ID=" + arrModels[i].ModelID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(arrModels[i].Model);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrModels[i].ModelID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(arrModels[i].Model);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -976,51 +976,51 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrSubmodels = ReadGetSubmodelsResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrSubmodels != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrSubmodels.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
-                    string str3 = "ID=" + arrSubmodels[i].SubmodelID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(arrSubmodels[i].Submodel);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrSubmodels[i].SubmodelID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(arrSubmodels[i].Submodel);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -1034,51 +1034,51 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrEngines = ReadGetEngineResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrEngines != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrEngines.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
-                    string str3 = "ID=" + arrEngines[i].EngineBaseID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(pub.cEngine.GetEngineString(arrEngines[i]));
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrEngines[i].EngineBaseID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(pub.cEngine.GetEngineString(arrEngines[i]));
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
     }

@@ -132,33 +132,33 @@ namespace jalrivo.dll
 
         private void FindRecord()
         {
-            object obj2 = null;
+            object sortedValue = null;
             switch (this.dgv.SortedColumn.Name)
             {
                 case "BrakeConfigID":
-                    obj2 = pub.cBrake.brake.BrakeConfigID;
+                    sortedValue = pub.cBrake.brake.BrakeConfigID;
                     break;
 
                 case "FrontBrakeType":
-                    obj2 = pub.cBrake.brake.FrontType;
+                    sortedValue = pub.cBrake.brake.FrontType;
                     break;
 
                 case "RearBrakeType":
-                    obj2 = pub.cBrake.brake.RearType;
+                    sortedValue = pub.cBrake.brake.RearType;
                     break;
 
                 case "BrakeSystem":
-                    obj2 = pub.cBrake.brake.BrakeSystem;
+                    sortedValue = pub.cBrake.brake.BrakeSystem;
                     break;
 
                 case "ABS":
-                    obj2 = pub.cBrake.brake.ABS;
+                    sortedValue = pub.cBrake.brake.ABS;
                     break;
             }
             // DataView.Find needs one key value per sort column. Sort is always
             // "[column],[BrakeConfigID]", so the key is the current record's value in the sorted
             // column followed by its ID.
-            object[] key = new object[] { obj2, pub.cBrake.brake.BrakeConfigID };
+            object[] key = new object[] { sortedValue, pub.cBrake.brake.BrakeConfigID };
             // Null or empty text is looked up as DBNull, and so is a sorted column not listed
             // above.
             if ((key[0] == null) || (key[0].ToString() == ""))
@@ -232,9 +232,9 @@ namespace jalrivo.dll
         {
             // Search gets skip by ref and may change it. The value from before the call decides
             // whether the selection handling below runs.
-            bool flag = this.skip;
+            bool lastSkip = this.skip;
             pub.sdr_forms.Search(this.ds, this.dv, this.dgv, this.tbSearch, ref this.iLen, ref this.Del, ref this.skip);
-            if (!flag)
+            if (!lastSkip)
             {
                 // With no selected row or an empty search box, the current ID is reset to 0 and
                 // Open/Delete are disabled.

@@ -111,9 +111,9 @@ namespace jalrivo.dll
 
         private void tbSearch_TextChanged(object sender, EventArgs e)
         {
-            bool flag = this.skip;
+            bool lastSkip = this.skip;
             pub.sdr_forms.Search(this.ds, this.dv, this.dgv, this.tbSearch, ref this.iLen, ref this.Del, ref this.skip);
-            if (!flag)
+            if (!lastSkip)
             {
                 if ((this.dgv.SelectedRows.Count == 0) || (this.tbSearch.Text.Length == 0))
                 {
