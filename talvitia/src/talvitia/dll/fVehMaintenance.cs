@@ -808,8 +808,8 @@ namespace talvitia.dll
                     if (this.cbAirMan.Items.Count != 0)
                     {
                         bool MatchFound = false;
-                        int num2 = this.cbAirMan.Items.Count - 1;
-                        for (int j = 0; j <= num2; j++)
+                        int lastIndex = this.cbAirMan.Items.Count - 1;
+                        for (int j = 0; j <= lastIndex; j++)
                         {
                             if (this.cbAirMan.Items[j].ToString() == this.AllParts.air[i].Man)
                             {
@@ -843,8 +843,8 @@ namespace talvitia.dll
                     if (this.cbBattMan.Items.Count != 0)
                     {
                         bool MatchFound = false;
-                        int num2 = this.cbBattMan.Items.Count - 1;
-                        for (int j = 0; j <= num2; j++)
+                        int lastIndex = this.cbBattMan.Items.Count - 1;
+                        for (int j = 0; j <= lastIndex; j++)
                         {
                             if (this.cbBattMan.Items[j].ToString() == this.AllParts.batt[i].Man)
                             {
@@ -878,8 +878,8 @@ namespace talvitia.dll
                     if (this.cbBeltMan.Items.Count != 0)
                     {
                         bool MatchFound = false;
-                        int num2 = this.cbBeltMan.Items.Count - 1;
-                        for (int j = 0; j <= num2; j++)
+                        int lastIndex = this.cbBeltMan.Items.Count - 1;
+                        for (int j = 0; j <= lastIndex; j++)
                         {
                             if (this.cbBeltMan.Items[j].ToString() == this.AllParts.belt[i].Man)
                             {
@@ -914,8 +914,8 @@ namespace talvitia.dll
                     if (this.cbCabinMan.Items.Count != 0)
                     {
                         bool MatchFound = false;
-                        int num2 = this.cbCabinMan.Items.Count - 1;
-                        for (int j = 0; j <= num2; j++)
+                        int lastIndex = this.cbCabinMan.Items.Count - 1;
+                        for (int j = 0; j <= lastIndex; j++)
                         {
                             if (this.cbCabinMan.Items[j].ToString() == this.AllParts.cabin[i].Man)
                             {
@@ -950,8 +950,8 @@ namespace talvitia.dll
                     if (this.cbFuelMan.Items.Count != 0)
                     {
                         bool MatchFound = false;
-                        int num2 = this.cbFuelMan.Items.Count - 1;
-                        for (int j = 0; j <= num2; j++)
+                        int lastIndex = this.cbFuelMan.Items.Count - 1;
+                        for (int j = 0; j <= lastIndex; j++)
                         {
                             if (this.cbFuelMan.Items[j].ToString() == this.AllParts.fuel[i].Man)
                             {
@@ -986,8 +986,8 @@ namespace talvitia.dll
                     if (this.cbOilMan.Items.Count != 0)
                     {
                         bool MatchFound = false;
-                        int num2 = this.cbOilMan.Items.Count - 1;
-                        for (int j = 0; j <= num2; j++)
+                        int lastIndex = this.cbOilMan.Items.Count - 1;
+                        for (int j = 0; j <= lastIndex; j++)
                         {
                             if (this.cbOilMan.Items[j].ToString() == this.AllParts.oil[i].Man)
                             {
