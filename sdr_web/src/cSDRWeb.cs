@@ -153,8 +153,8 @@ namespace sdr_web.dll
             foreach (var strChar in strippedDeviceVersion)
             {
                 var isVersionChar = false;
-                var num = 0;
-                if (int.TryParse(strChar.ToString(), out num))
+                var digit = 0;
+                if (int.TryParse(strChar.ToString(), out digit))
                 {
                     validDevice += strChar.ToString();
                     isVersionChar = true;
