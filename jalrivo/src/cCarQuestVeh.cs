@@ -34,25 +34,25 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:veh", pub.cCarQuest.nsVehSvc.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:veh", pub.cCarQuest.nsVehSvc.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehiclesByVIN", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehiclesByVIN", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
             securityElement = document.CreateElement("veh", "vin", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = VIN;
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqFindVehiclesByVINRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -399,34 +399,34 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             // The security header is added after Header is attached to the envelope.
             // securityElement is only used here as a scratch variable and is reused below for
             // other elements.
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
             // "vehicle" carries the known filters. "attribute", its sibling, names the attribute
             // whose choices the service should list.
             securityElement = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "year";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             // Each request type writes to a fixed file name, so every call overwrites the previous
             // log of that kind.
             document.Save(LogPath + "cqYearsRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -438,32 +438,32 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             // The filters go in the vehicle-type namespace, while the attribute element stays in
             // the service namespace. The readers expect the same split in the response.
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = Year.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "make";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqMakesRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -475,33 +475,33 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = YearID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "make", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = MakeID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "model";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqModelsRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -512,36 +512,36 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = YearID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "make", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = MakeID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "model", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = ModelID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "submodel";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqSubmodelsRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -553,39 +553,39 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = YearID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "make", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = MakeID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "model", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = ModelID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "submodel", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = SubmodelID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "engineBase";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqEngineRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
