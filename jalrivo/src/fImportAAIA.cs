@@ -55,7 +55,7 @@ namespace jalrivo.dll
 
         private void btImport_Click(object sender, System.EventArgs e)
         {
-            bool m = false;
+            bool failed = false;
 
             //  If there is no AAIA database, quit.
             if (!File.Exists(tbAAIA.Text))
@@ -88,10 +88,10 @@ namespace jalrivo.dll
             // return marks failure, and the error text comes back in pub.err by reference.
             if (!pub.cAAIA.ImportAAIAData(pub.vehCnn.cnn, aaia.cnn, false, ref pub.err))
             {
-                m = true;
+                failed = true;
             }
 
-            if (m)
+            if (failed)
             {
                 MessageBox.Show(this, Properties.Resources.msgImportError);
             }
