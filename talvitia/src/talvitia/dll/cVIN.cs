@@ -127,7 +127,7 @@ namespace talvitia.dll {
         /// Returns null when no vehicles match the year and make, or when an error occurs.
         /// </summary>
         public VIN[] GetVINArray(int YearID, int MakeID, OleDbConnection cnn, bool Web, ref string err) {
-            VIN[] array = null;
+            VIN[] vins = null;
             var CnnOpen = false;
             var strSQL = "SELECT * " + "FROM   tblVIN INNER JOIN tblBaseVehicle ON tblVIN.BaseVehicleID = tblBaseVehicle.BaseVehicleID " +
                         "INNER JOIN tblMake ON tblBaseVehicle.MakeID = tblMake.MakeID " +
@@ -140,28 +140,28 @@ namespace talvitia.dll {
                 OleDbDataReader dr = cmd.ExecuteReader();
                 // The first execution is used only to count the rows. The command is run a second
                 // time to fill an array of exactly that size.
-                var countFlag = pub.sdr_sql.GetDataReaderCount(dr);
-                if (countFlag != 0) {
-                    array = new VIN[countFlag];
-                    countFlag = 0;
+                var counter = pub.sdr_sql.GetDataReaderCount(dr);
+                if (counter != 0) {
+                    vins = new VIN[counter];
+                    counter = 0;
                     dr = cmd.ExecuteReader();
                     while (dr.Read()) {
-                        array[countFlag].BaseVehicleID = Convert.ToInt32(dr["BaseVehicleID"]);
-                        array[countFlag].ModelID = Convert.ToInt32(dr["ModelID"]);
-                        array[countFlag].SubmodelID = Convert.ToInt32(dr["SubmodelID"]);
-                        array[countFlag].BodyID = Convert.ToInt32(dr["BodyID"]);
-                        array[countFlag].EngineID = Convert.ToInt32(dr["EngineID"]);
-                        array[countFlag].VINCode1 = dr["VINCode1"].ToString();
-                        array[countFlag].VINCode2 = dr["VINCode2"].ToString();
-                        array[countFlag].VINCode3 = dr["VINCode3"].ToString();
-                        array[countFlag].VINCode4 = dr["VINCode4"].ToString();
-                        array[countFlag].VINCode5 = dr["VINCode5"].ToString();
-                        array[countFlag].VINCode6 = dr["VINCode6"].ToString();
-                        array[countFlag].VINCode7 = dr["VINCode7"].ToString();
-                        array[countFlag].VINCode8 = dr["VINCode8"].ToString();
-                        array[countFlag].VINCodeSR = dr["VINCodeSR"].ToString();
-                        array[countFlag].Pattern = dr["Pattern"].ToString();
-                        countFlag++;
+                        vins[counter].BaseVehicleID = Convert.ToInt32(dr["BaseVehicleID"]);
+                        vins[counter].ModelID = Convert.ToInt32(dr["ModelID"]);
+                        vins[counter].SubmodelID = Convert.ToInt32(dr["SubmodelID"]);
+                        vins[counter].BodyID = Convert.ToInt32(dr["BodyID"]);
+                        vins[counter].EngineID = Convert.ToInt32(dr["EngineID"]);
+                        vins[counter].VINCode1 = dr["VINCode1"].ToString();
+                        vins[counter].VINCode2 = dr["VINCode2"].ToString();
+                        vins[counter].VINCode3 = dr["VINCode3"].ToString();
+                        vins[counter].VINCode4 = dr["VINCode4"].ToString();
+                        vins[counter].VINCode5 = dr["VINCode5"].ToString();
+                        vins[counter].VINCode6 = dr["VINCode6"].ToString();
+                        vins[counter].VINCode7 = dr["VINCode7"].ToString();
+                        vins[counter].VINCode8 = dr["VINCode8"].ToString();
+                        vins[counter].VINCodeSR = dr["VINCodeSR"].ToString();
+                        vins[counter].Pattern = dr["Pattern"].ToString();
+                        counter++;
                     }
                     dr.Close();
                 }
@@ -173,7 +173,7 @@ namespace talvitia.dll {
             finally {
                 pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
-            return array;
+            return vins;
         }
 
         /// <summary>
@@ -255,26 +255,26 @@ namespace talvitia.dll {
         /// the table is empty.
         /// </summary>
         public VIN[] GetVINArrayExport(OleDbConnection cnn, bool Web, ref string err) {
-            VIN[] array = null;
+            VIN[] vins = null;
             var CnnOpen = false;
             var strSQL = "SELECT * FROM tblVIN ORDER BY VINID";
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref CnnOpen, Web);
                 var cmd = new OleDbCommand(strSQL, cnn);
                 OleDbDataReader dr = cmd.ExecuteReader();
-                var countFlag = pub.sdr_sql.GetDataReaderCount(dr);
-                if (countFlag != 0) {
-                    array = new VIN[countFlag];
-                    pub.fDBExporter.pbCurrent.Maximum = array.Length;
-                    countFlag = 0;
+                var counter = pub.sdr_sql.GetDataReaderCount(dr);
+                if (counter != 0) {
+                    vins = new VIN[counter];
+                    pub.fDBExporter.pbCurrent.Maximum = vins.Length;
+                    counter = 0;
                     dr = cmd.ExecuteReader();
                     while (dr.Read()) {
-                        GetVINDataSet(ref array[countFlag], dr);
-                        countFlag++;
+                        GetVINDataSet(ref vins[counter], dr);
+                        counter++;
                         // The progress value is set after the increment, so it runs from 1 to
                         // Maximum.
-                        pub.fDBExporter.pbCurrent.Value = countFlag;
-                        pub.fDBExporter.tbStatus.Text = "Reading VIN (" + countFlag + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
+                        pub.fDBExporter.pbCurrent.Value = counter;
+                        pub.fDBExporter.tbStatus.Text = "Reading VIN (" + counter + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
                     }
                     dr.Close();
@@ -293,7 +293,7 @@ namespace talvitia.dll {
             finally {
                 pub.sdr_sql.CloseCnn(cnn, ref CnnOpen, Web);
             }
-            return array;
+            return vins;
         }
 
         /// <summary>
