@@ -400,9 +400,9 @@ namespace valvorio.dll
         {
             // skip is captured before Search can change it. The bookkeeping below runs only when
             // skip was false on entry.
-            var b = skip;
+            var wasSkipped = skip;
             var x = AppServices.sdr_forms.Search(ds, dv, dgv, tbSearch, ref iLen, ref Del, ref skip);
-            if (!b)
+            if (!wasSkipped)
             {
                 if (dgv.SelectedRows.Count == 0 || tbSearch.Text.Length == 0)
                 {

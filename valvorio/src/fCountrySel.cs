@@ -307,10 +307,10 @@ namespace valvorio.dll
         {
             // Search may change skip through its ref parameter, so the value from before the call
             // decides whether the selection is updated.
-            bool skip2 = skip;
+            bool wasSkipped = skip;
             int i = AppServices.melrator_forms.Search(ds, dv, dgv, tbSearch, ref iLen, ref Del, ref skip);
 
-            if (skip2 == false)
+            if (wasSkipped == false)
             {
                 // An empty search box or no matching row clears the current country to ID 0 and
                 // disables Open and Delete.

@@ -261,11 +261,11 @@ namespace valvorio.dll
         {
             // Search may change skip through its ref parameter, so the value from before the call
             // is kept and used for the decision below.
-            bool Skip = skip;
+            bool wasSkipped = skip;
 
             int n = AppServices.melrator_forms.Search(ds, dv, ZipGrid, tbSearch, ref iLen, ref Del, ref skip);
 
-            if (!Skip)
+            if (!wasSkipped)
             {
                 if (ZipGrid.SelectedRows.Count == 0 || tbSearch.Text.Length == 0)
                 {
