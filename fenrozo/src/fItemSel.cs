@@ -410,9 +410,9 @@ namespace fenrozo.dll
             SelCrit = null;
             // Search may change skip through its ref, so the value from before the call decides
             // whether this change updates the selection.
-            var s = skip;
+            var wasSkipped = skip;
             var a = AppState.melrator_forms.Search(ds, dv, ItemGrid, tbSearch, ref iLen, ref Del, ref skip);
-            if (!s)
+            if (!wasSkipped)
             {
                 if (ItemGrid.SelectedRows.Count == 0 || tbSearch.Text.Length == 0)
                 {
