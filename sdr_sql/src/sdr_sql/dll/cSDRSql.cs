@@ -1333,20 +1333,20 @@ namespace sdr_sql.dll
         {
             try
             {
-                Server obj = new Server(Instance);
+                Server server = new Server(Instance);
                 if (SQLAuth)
                 {
-                    obj.ConnectionContext.LoginSecure = false;
-                    obj.ConnectionContext.Login = Username;
-                    obj.ConnectionContext.Password = Password;
+                    server.ConnectionContext.LoginSecure = false;
+                    server.ConnectionContext.Login = Username;
+                    server.ConnectionContext.Password = Password;
                 }
 
-                if (obj.Databases[DB] != null)
+                if (server.Databases[DB] != null)
                 {
                     if (MessageBox.Show(Owner, sdr_sql.dll.Properties.Resources.msgAttachDBExist, sdr_sql.dll.Properties.Resources.msgAttachDBExistCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
-                        obj.KillAllProcesses(DB);
-                        obj.Databases[DB].Drop();
+                        server.KillAllProcesses(DB);
+                        server.Databases[DB].Drop();
                     }
                     else
                     {
@@ -1357,8 +1357,8 @@ namespace sdr_sql.dll
                 StringCollection sc = new StringCollection();
                 sc.Add(DBFile);
                 sc.Add(LogFile);
-                obj.AttachDatabase(DB, sc);
-                obj = null;
+                server.AttachDatabase(DB, sc);
+                server = null;
                 return true;
             }
             catch (Exception ex)
@@ -1374,12 +1374,12 @@ namespace sdr_sql.dll
 
             try
             {
-                Server obj = new Server(Instance);
+                Server server = new Server(Instance);
                 if (SQLAuth)
                 {
-                    obj.ConnectionContext.LoginSecure = false;
-                    obj.ConnectionContext.Login = Username;
-                    obj.ConnectionContext.Password = Password;
+                    server.ConnectionContext.LoginSecure = false;
+                    server.ConnectionContext.Login = Username;
+                    server.ConnectionContext.Password = Password;
                 }
 
                 BackupDeviceItem bDItem;
@@ -1396,12 +1396,12 @@ namespace sdr_sql.dll
                 bkp.Incremental = false;
                 bkp.Initialize = true;
                 bkp.LogTruncation = BackupTruncateLogType.TruncateOnly;
-                bkp.SqlBackup(obj);
+                bkp.SqlBackup(server);
 
                 bkp.Devices.Remove(bDItem);
 
                 bkp = null;
-                obj = null;
+                server = null;
                 return true;
             }
             catch (Exception ex)
@@ -1415,20 +1415,20 @@ namespace sdr_sql.dll
         {
             try
             {
-                Server obj = new Server(Instance);
+                Server server = new Server(Instance);
                 if (SQLAuth)
                 {
-                    obj.ConnectionContext.LoginSecure = false;
-                    obj.ConnectionContext.Login = Username;
-                    obj.ConnectionContext.Password = Password;
+                    server.ConnectionContext.LoginSecure = false;
+                    server.ConnectionContext.Login = Username;
+                    server.ConnectionContext.Password = Password;
                 }
 
-                if (obj.Databases[DB] != null)
+                if (server.Databases[DB] != null)
                 {
-                    obj.KillAllProcesses(DB);
-                    obj.DetachDatabase(DB, false);
+                    server.KillAllProcesses(DB);
+                    server.DetachDatabase(DB, false);
                 }
-                obj = null;
+                server = null;
                 return true;
             }
             catch (Exception ex)
@@ -1463,23 +1463,23 @@ namespace sdr_sql.dll
 
             try
             {
-                Server obj = new Server();
+                Server server = new Server();
                 if (SQLAuth)
                 {
                     ServerConnection conn = new ServerConnection(Instance, Username, Password);
-                    obj = new Server(conn);
+                    server = new Server(conn);
                 }
                 else
                 {
-                    obj = new Server(Instance);
+                    server = new Server(Instance);
                 }
 
-                if (obj.Databases[DB] != null)
+                if (server.Databases[DB] != null)
                 {
                     if (MessageBox.Show(Owner, sdr_sql.dll.Properties.Resources.msgAttachDBExist, sdr_sql.dll.Properties.Resources.msgAttachDBExistCap, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
-                        obj.KillAllProcesses(DB);
-                        obj.Databases[DB].Drop();
+                        server.KillAllProcesses(DB);
+                        server.Databases[DB].Drop();
                     }
                     else
                     {
@@ -1496,18 +1496,18 @@ namespace sdr_sql.dll
                 string MDF = path + DB + ".mdf";
                 string LDF = path + DB + "_log.ldf";
 
-                DataTable dt = res.ReadFileList(obj);
+                DataTable dt = res.ReadFileList(server);
                 string LogicalData = dt.Rows[0][0].ToString();
                 string LogicalLog = dt.Rows[1][0].ToString();
 
                 res.RelocateFiles.Add(new RelocateFile(LogicalData, MDF));
                 res.RelocateFiles.Add(new RelocateFile(LogicalLog, LDF));
-                res.SqlRestore(obj);
+                res.SqlRestore(server);
 
                 res.Devices.Remove(bDItem);
 
                 res = null;
-                obj = null;
+                server = null;
                 return true;
             }
             catch (Exception ex)
@@ -1522,14 +1522,14 @@ namespace sdr_sql.dll
             ServerConnection conn;
             try
             {
-                Server obj = new Server(Instance);
+                Server server = new Server(Instance);
                 if (SQLAuth)
                 {
                     conn = new ServerConnection(Instance, Username, Password);
-                    obj = new Server(conn);
+                    server = new Server(conn);
                 }
 
-                Database odb = obj.Databases[DB];
+                Database odb = server.Databases[DB];
                 odb.RecoveryModel = RecoveryModel.Simple;
                 odb.Alter();
                 odb.LogFiles[0].Shrink(0, ShrinkMethod.TruncateOnly);
