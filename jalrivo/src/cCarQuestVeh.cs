@@ -64,7 +64,7 @@ namespace jalrivo.dll
         /// </summary>
         public cAAIA.AAIAVehicle[] ReadFindVehiclesByVINResponse(string xml, string LogPath)
         {
-            cAAIA.AAIAVehicle[] local = null;
+            cAAIA.AAIAVehicle[] arrVeh = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             string doors = null;
@@ -81,104 +81,104 @@ namespace jalrivo.dll
             doc.Save(LogPath + "cqFindVehiclesByVINResponse.xml");
             // A missing Body element makes this chain throw, not return null. A response that is
             // not a findVehiclesByVINResponse yields no entries and a null result.
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehiclesByVINResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehiclesByVINResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
                 // The array grows by one per return. Every assignment below targets the last slot,
-                // local[local.Length - 1].
-                if (local == null)
+                // arrVeh[arrVeh.Length - 1].
+                if (arrVeh == null)
                 {
-                    local = new cAAIA.AAIAVehicle[1];
+                    arrVeh = new cAAIA.AAIAVehicle[1];
                 }
                 else
                 {
-                    Array.Resize(ref local, local.Length + 1);
+                    Array.Resize(ref arrVeh, arrVeh.Length + 1);
                 }
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehSvc + "vehicle")
+                foreach (XElement vehicleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehSvc + "vehicle")
                                               select el)
                 {
                     // The year is copied only when it is numeric, so a missing or non-numeric year
                     // leaves YearID at 0. The other IDs below have no such guard. A missing
                     // element casts to null and Convert.ToInt32 turns null into 0, but non-numeric
                     // text throws FormatException.
-                    if (pub.sr.IsNumeric((string)element3.Element(pub.cCarQuest.nsVehType + "year")))
+                    if (pub.sr.IsNumeric((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "year")))
                     {
-                        local[local.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "year"));
+                        arrVeh[arrVeh.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "year"));
                     }
-                    local[local.Length - 1].vehicle.baseVeh.make.MakeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "make"));
-                    local[local.Length - 1].vehicle.baseVeh.model.ModelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "model"));
-                    local[local.Length - 1].vehicle.submodel.SubmodelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "submodel"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.bedConfig.BedConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "bedConfig"));
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.make.MakeID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "make"));
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.model.ModelID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "model"));
+                    arrVeh[arrVeh.Length - 1].vehicle.submodel.SubmodelID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "submodel"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.bedConfig.BedConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "bedConfig"));
                     // bodyStyleConfig is stored as the body ID. CreateVehicleXML sends it back
                     // under the same element name.
-                    local[local.Length - 1].vehicle.body.BodyID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "bodyStyleConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.driveType.DriveTypeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "driveType"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.mfrBodyCode.MfrBodyCodeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "mfrBodyCode"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.wheelBase.WheelBaseID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "wheelBase"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.brakeConfig.BrakeConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "brakeConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.springTypeConfig.SpringTypeConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "springTypeConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.steeringConfig.SteeringConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "steeringConfig"));
+                    arrVeh[arrVeh.Length - 1].vehicle.body.BodyID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "bodyStyleConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.driveType.DriveTypeID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "driveType"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.mfrBodyCode.MfrBodyCodeID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "mfrBodyCode"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.wheelBase.WheelBaseID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "wheelBase"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.brakeConfig.BrakeConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "brakeConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.springTypeConfig.SpringTypeConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "springTypeConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.steeringConfig.SteeringConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "steeringConfig"));
                     // engineConfig is stored as EngineID, not EngineBaseID. CreateVehicleXML sends
                     // EngineID as engineConfig, so the pair round-trips.
-                    local[local.Length - 1].vehicle.engine.EngineID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "engineConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.trans.TransmissionID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "transmission"));
+                    arrVeh[arrVeh.Length - 1].vehicle.engine.EngineID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "engineConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.trans.TransmissionID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "transmission"));
                 }
-                foreach (XElement element4 in from el in element2.Elements(pub.cCarQuest.nsVehSvc + "description")
+                foreach (XElement descriptionEl in from el in returnEl.Elements(pub.cCarQuest.nsVehSvc + "description")
                                               select el)
                 {
                     // The description year wins over the vehicle year when both are numeric,
                     // because this loop runs second.
-                    if (pub.sr.IsNumeric((string)element4.Element(pub.cCarQuest.nsVehType + "year")))
+                    if (pub.sr.IsNumeric((string)descriptionEl.Element(pub.cCarQuest.nsVehType + "year")))
                     {
-                        local[local.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)element4.Element(pub.cCarQuest.nsVehType + "year"));
+                        arrVeh[arrVeh.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)descriptionEl.Element(pub.cCarQuest.nsVehType + "year"));
                     }
-                    local[local.Length - 1].vehicle.baseVeh.make.Make = (string)element4.Element(pub.cCarQuest.nsVehType + "make");
-                    local[local.Length - 1].vehicle.baseVeh.model.Model = (string)element4.Element(pub.cCarQuest.nsVehType + "model");
-                    doors = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyNumDoors");
-                    bodyType = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyType");
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.make.Make = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "make");
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.model.Model = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "model");
+                    doors = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "bodyNumDoors");
+                    bodyType = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "bodyType");
                     // A "Base" submodel is shown as "-". Any other value, or null, passes through
                     // unchanged.
-                    submodel = (string)element4.Element(pub.cCarQuest.nsVehType + "submodel");
+                    submodel = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "submodel");
                     if (submodel == "Base")
                     {
                         submodel = "-";
                     }
-                    driveType = (string)element4.Element(pub.cCarQuest.nsVehType + "driveType");
+                    driveType = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "driveType");
                     // Each engineBase entry is matched by its ebField, and displacement also by
                     // unit. Only the litre value reaches EngineString below.
-                    foreach (XElement element5 in element4.Elements(pub.cCarQuest.nsVehType + "engineBase"))
+                    foreach (XElement engineBaseEl in descriptionEl.Elements(pub.cCarQuest.nsVehType + "engineBase"))
                     {
-                        if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "L"))
+                        if (((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "uom") == "L"))
                         {
-                            liters = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            liters = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "cc"))
+                        if (((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "uom") == "cc"))
                         {
-                            cc = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cc = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "cid"))
+                        if (((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "uom") == "cid"))
                         {
-                            cid = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cid = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if ((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "cylinders")
+                        if ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "cylinders")
                         {
-                            cylinders = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cylinders = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if ((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "blockType")
+                        if ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "blockType")
                         {
-                            blockType = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            blockType = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
                     }
-                    local[local.Length - 1].vehicle.submodel.Submodel = submodel;
+                    arrVeh[arrVeh.Length - 1].vehicle.submodel.Submodel = submodel;
                     // For example, bodyNumDoors "4" and bodyType "Sedan" give "4D Sedan". When
                     // both are missing the result is "D ".
-                    local[local.Length - 1].vehicle.body.BodyString = doors + "D " + bodyType;
+                    arrVeh[arrVeh.Length - 1].vehicle.body.BodyString = doors + "D " + bodyType;
                     // For example, value "2.4" in L, blockType "I" and cylinders "4" give "2.4L
                     // I4". Block type and cylinders are joined with no separator.
-                    local[local.Length - 1].vehicle.engine.EngineString = liters + "L " + blockType + cylinders;
+                    arrVeh[arrVeh.Length - 1].vehicle.engine.EngineString = liters + "L " + blockType + cylinders;
                 }
             }
-            return local;
+            return arrVeh;
         }
 
         /// <summary>
@@ -280,11 +280,11 @@ namespace jalrivo.dll
             TextReader textReader = new StringReader(xml);
             var document = XDocument.Load(textReader);
             document.Save(LogPath + "cqAmbiguousVehicleExceptionResponse.xml");
-            foreach (var xelement in document.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsSoap + "Fault").Elements("detail"))
+            foreach (var detailEl in document.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsSoap + "Fault").Elements("detail"))
             {
-                foreach (var xelement2 in xelement.Elements(pub.cCarQuest.nsPartSvc + "AmbiguousVehicleException"))
+                foreach (var exceptionEl in detailEl.Elements(pub.cCarQuest.nsPartSvc + "AmbiguousVehicleException"))
                 {
-                    item = (string)xelement2.Element(pub.cCarQuest.nsFaults + "acesAttribute");
+                    item = (string)exceptionEl.Element(pub.cCarQuest.nsFaults + "acesAttribute");
                     return item;
                 }
             }
@@ -595,30 +595,30 @@ namespace jalrivo.dll
         /// </summary>
         public cYear.Years[] ReadGetYearsResponse(string xml, string LogPath)
         {
-                cYear.Years[] local = null;
+                cYear.Years[] arrYears = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetYearsResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrYears == null)
                     {
-                        local = new cYear.Years[1];
+                        arrYears = new cYear.Years[1];
                     }
                     else
                     {
                         // The array grows by one per entry. This keeps the response order, which
                         // is also the display order in the HTML.
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrYears, arrYears.Length + 1);
                     }
-                    local[local.Length - 1].YearID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrYears[arrYears.Length - 1].YearID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
                 }
             }
-            return local;
+            return arrYears;
         }
 
         /// <summary>
@@ -626,29 +626,29 @@ namespace jalrivo.dll
         /// </summary>
         public cMake.Makes[] ReadGetMakesResponse(string xml, string LogPath)
         {
-                cMake.Makes[] local = null;
+                cMake.Makes[] arrMakes = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetMakesResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrMakes == null)
                     {
-                        local = new cMake.Makes[1];
+                        arrMakes = new cMake.Makes[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrMakes, arrMakes.Length + 1);
                     }
-                    local[local.Length - 1].MakeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    local[local.Length - 1].Make = (string)element3.Element(pub.cCarQuest.nsVehType + "description");
+                    arrMakes[arrMakes.Length - 1].MakeID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrMakes[arrMakes.Length - 1].Make = (string)simpleEl.Element(pub.cCarQuest.nsVehType + "description");
                 }
             }
-            return local;
+            return arrMakes;
         }
 
         /// <summary>
@@ -656,29 +656,29 @@ namespace jalrivo.dll
         /// </summary>
         public cModel.Models[] ReadGetModelsResponse(string xml, string LogPath)
         {
-                        cModel.Models[] local = null;
+                        cModel.Models[] arrModels = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetModelsResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrModels == null)
                     {
-                        local = new cModel.Models[1];
+                        arrModels = new cModel.Models[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrModels, arrModels.Length + 1);
                     }
-                    local[local.Length - 1].ModelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    local[local.Length - 1].Model = (string)element3.Element(pub.cCarQuest.nsVehType + "description");
+                    arrModels[arrModels.Length - 1].ModelID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrModels[arrModels.Length - 1].Model = (string)simpleEl.Element(pub.cCarQuest.nsVehType + "description");
                 }
             }
-            return local;
+            return arrModels;
         }
 
         /// <summary>
@@ -686,29 +686,29 @@ namespace jalrivo.dll
         /// </summary>
         public cSubmodel.Submodels[] ReadGetSubmodelsResponse(string xml, string LogPath)
         {
-                        cSubmodel.Submodels[] local = null;
+                        cSubmodel.Submodels[] arrSubmodels = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetSubmodelsResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrSubmodels == null)
                     {
-                        local = new cSubmodel.Submodels[1];
+                        arrSubmodels = new cSubmodel.Submodels[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrSubmodels, arrSubmodels.Length + 1);
                     }
-                    local[local.Length - 1].SubmodelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    local[local.Length - 1].Submodel = (string)element3.Element(pub.cCarQuest.nsVehType + "description");
+                    arrSubmodels[arrSubmodels.Length - 1].SubmodelID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrSubmodels[arrSubmodels.Length - 1].Submodel = (string)simpleEl.Element(pub.cCarQuest.nsVehType + "description");
                 }
             }
-            return local;
+            return arrSubmodels;
         }
 
         /// <summary>
@@ -717,60 +717,60 @@ namespace jalrivo.dll
         /// </summary>
         public cEngine.Engines[] ReadGetEngineResponse(string xml, string LogPath)
         {
-                        cEngine.Engines[] local = null;
+                        cEngine.Engines[] arrEngines = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetEnginesResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "compound")
+                foreach (XElement compoundEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "compound")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrEngines == null)
                     {
-                        local = new cEngine.Engines[1];
+                        arrEngines = new cEngine.Engines[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrEngines, arrEngines.Length + 1);
                     }
-                    local[local.Length - 1].EngineBaseID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    foreach (XElement element4 in from el in element3.Elements(pub.cCarQuest.nsVehType + "description")
+                    arrEngines[arrEngines.Length - 1].EngineBaseID = Convert.ToInt32((string)compoundEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    foreach (XElement descriptionEl in from el in compoundEl.Elements(pub.cCarQuest.nsVehType + "description")
                                                   select el)
                     {
-                        string ebField = (string)element4.Element(pub.cCarQuest.nsVehType + "ebField");
-                        string value = (string)element4.Element(pub.cCarQuest.nsVehType + "value");
-                        if (((string)element4.Element(pub.cCarQuest.nsVehType + "uom") == "L") && (ebField == "displacement"))
+                        string ebField = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "ebField");
+                        string value = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "value");
+                        if (((string)descriptionEl.Element(pub.cCarQuest.nsVehType + "uom") == "L") && (ebField == "displacement"))
                         {
-                            local[local.Length - 1].Liters = value;
+                            arrEngines[arrEngines.Length - 1].Liters = value;
                         }
                         if (ebField == "cylinders")
                         {
-                            local[local.Length - 1].Cylinders = value;
+                            arrEngines[arrEngines.Length - 1].Cylinders = value;
                         }
                         if (ebField == "blockType")
                         {
-                            local[local.Length - 1].BlockType = value;
+                            arrEngines[arrEngines.Length - 1].BlockType = value;
                         }
                         // Rebuilt after every description, so the last pair processed decides the
                         // final string. An entry with no descriptions keeps EngineString unset.
-                        local[local.Length - 1].EngineString = pub.cEngine.GetEngineString(local[local.Length - 1]);
+                        arrEngines[arrEngines.Length - 1].EngineString = pub.cEngine.GetEngineString(arrEngines[arrEngines.Length - 1]);
                     }
                 }
             }
             // A "vehicle" element next to the returns can supply the engine base ID. It is used
             // only to fill the last engine when that engine parsed with ID 0, and ignored when
             // there are no engines.
-            foreach (XElement element5 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "vehicle")
+            foreach (XElement vehicleEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "vehicle")
                                           select el)
             {
-                if (local != null && local[local.Length - 1].EngineBaseID == 0)
+                if (arrEngines != null && arrEngines[arrEngines.Length - 1].EngineBaseID == 0)
                 {
-                    local[local.Length - 1].EngineBaseID = Convert.ToInt32((string)element5.Element(pub.cCarQuest.nsVehType + "engineBase"));
+                    arrEngines[arrEngines.Length - 1].EngineBaseID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "engineBase"));
                 }
             }
-            return local;
+            return arrEngines;
         }
 
         /// <summary>
