@@ -34,25 +34,25 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:veh", pub.cCarQuest.nsVehSvc.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:veh", pub.cCarQuest.nsVehSvc.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehiclesByVIN", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehiclesByVIN", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
             securityElement = document.CreateElement("veh", "vin", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = VIN;
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqFindVehiclesByVINRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -64,7 +64,7 @@ namespace jalrivo.dll
         /// </summary>
         public cAAIA.AAIAVehicle[] ReadFindVehiclesByVINResponse(string xml, string LogPath)
         {
-            cAAIA.AAIAVehicle[] local = null;
+            cAAIA.AAIAVehicle[] arrVeh = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             string doors = null;
@@ -81,104 +81,104 @@ namespace jalrivo.dll
             doc.Save(LogPath + "cqFindVehiclesByVINResponse.xml");
             // A missing Body element makes this chain throw, not return null. A response that is
             // not a findVehiclesByVINResponse yields no entries and a null result.
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehiclesByVINResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehiclesByVINResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
                 // The array grows by one per return. Every assignment below targets the last slot,
-                // local[local.Length - 1].
-                if (local == null)
+                // arrVeh[arrVeh.Length - 1].
+                if (arrVeh == null)
                 {
-                    local = new cAAIA.AAIAVehicle[1];
+                    arrVeh = new cAAIA.AAIAVehicle[1];
                 }
                 else
                 {
-                    Array.Resize(ref local, local.Length + 1);
+                    Array.Resize(ref arrVeh, arrVeh.Length + 1);
                 }
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehSvc + "vehicle")
+                foreach (XElement vehicleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehSvc + "vehicle")
                                               select el)
                 {
                     // The year is copied only when it is numeric, so a missing or non-numeric year
                     // leaves YearID at 0. The other IDs below have no such guard. A missing
                     // element casts to null and Convert.ToInt32 turns null into 0, but non-numeric
                     // text throws FormatException.
-                    if (pub.sr.IsNumeric((string)element3.Element(pub.cCarQuest.nsVehType + "year")))
+                    if (pub.sr.IsNumeric((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "year")))
                     {
-                        local[local.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "year"));
+                        arrVeh[arrVeh.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "year"));
                     }
-                    local[local.Length - 1].vehicle.baseVeh.make.MakeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "make"));
-                    local[local.Length - 1].vehicle.baseVeh.model.ModelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "model"));
-                    local[local.Length - 1].vehicle.submodel.SubmodelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "submodel"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.bedConfig.BedConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "bedConfig"));
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.make.MakeID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "make"));
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.model.ModelID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "model"));
+                    arrVeh[arrVeh.Length - 1].vehicle.submodel.SubmodelID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "submodel"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.bedConfig.BedConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "bedConfig"));
                     // bodyStyleConfig is stored as the body ID. CreateVehicleXML sends it back
                     // under the same element name.
-                    local[local.Length - 1].vehicle.body.BodyID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "bodyStyleConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.driveType.DriveTypeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "driveType"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.mfrBodyCode.MfrBodyCodeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "mfrBodyCode"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.wheelBase.WheelBaseID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "wheelBase"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.brakeConfig.BrakeConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "brakeConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.springTypeConfig.SpringTypeConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "springTypeConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.steeringConfig.SteeringConfigID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "steeringConfig"));
+                    arrVeh[arrVeh.Length - 1].vehicle.body.BodyID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "bodyStyleConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.driveType.DriveTypeID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "driveType"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.mfrBodyCode.MfrBodyCodeID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "mfrBodyCode"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.wheelBase.WheelBaseID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "wheelBase"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.brakeConfig.BrakeConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "brakeConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.springTypeConfig.SpringTypeConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "springTypeConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.steeringConfig.SteeringConfigID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "steeringConfig"));
                     // engineConfig is stored as EngineID, not EngineBaseID. CreateVehicleXML sends
                     // EngineID as engineConfig, so the pair round-trips.
-                    local[local.Length - 1].vehicle.engine.EngineID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "engineConfig"));
-                    local[local.Length - 1].legacyAAIA.vehConfig.trans.TransmissionID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "transmission"));
+                    arrVeh[arrVeh.Length - 1].vehicle.engine.EngineID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "engineConfig"));
+                    arrVeh[arrVeh.Length - 1].legacyAAIA.vehConfig.trans.TransmissionID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "transmission"));
                 }
-                foreach (XElement element4 in from el in element2.Elements(pub.cCarQuest.nsVehSvc + "description")
+                foreach (XElement descriptionEl in from el in returnEl.Elements(pub.cCarQuest.nsVehSvc + "description")
                                               select el)
                 {
                     // The description year wins over the vehicle year when both are numeric,
                     // because this loop runs second.
-                    if (pub.sr.IsNumeric((string)element4.Element(pub.cCarQuest.nsVehType + "year")))
+                    if (pub.sr.IsNumeric((string)descriptionEl.Element(pub.cCarQuest.nsVehType + "year")))
                     {
-                        local[local.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)element4.Element(pub.cCarQuest.nsVehType + "year"));
+                        arrVeh[arrVeh.Length - 1].vehicle.baseVeh.year.YearID = Convert.ToInt32((string)descriptionEl.Element(pub.cCarQuest.nsVehType + "year"));
                     }
-                    local[local.Length - 1].vehicle.baseVeh.make.Make = (string)element4.Element(pub.cCarQuest.nsVehType + "make");
-                    local[local.Length - 1].vehicle.baseVeh.model.Model = (string)element4.Element(pub.cCarQuest.nsVehType + "model");
-                    doors = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyNumDoors");
-                    bodyType = (string)element4.Element(pub.cCarQuest.nsVehType + "bodyType");
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.make.Make = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "make");
+                    arrVeh[arrVeh.Length - 1].vehicle.baseVeh.model.Model = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "model");
+                    doors = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "bodyNumDoors");
+                    bodyType = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "bodyType");
                     // A "Base" submodel is shown as "-". Any other value, or null, passes through
                     // unchanged.
-                    submodel = (string)element4.Element(pub.cCarQuest.nsVehType + "submodel");
+                    submodel = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "submodel");
                     if (submodel == "Base")
                     {
                         submodel = "-";
                     }
-                    driveType = (string)element4.Element(pub.cCarQuest.nsVehType + "driveType");
+                    driveType = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "driveType");
                     // Each engineBase entry is matched by its ebField, and displacement also by
                     // unit. Only the litre value reaches EngineString below.
-                    foreach (XElement element5 in element4.Elements(pub.cCarQuest.nsVehType + "engineBase"))
+                    foreach (XElement engineBaseEl in descriptionEl.Elements(pub.cCarQuest.nsVehType + "engineBase"))
                     {
-                        if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "L"))
+                        if (((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "uom") == "L"))
                         {
-                            liters = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            liters = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "cc"))
+                        if (((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "uom") == "cc"))
                         {
-                            cc = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cc = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if (((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)element5.Element(pub.cCarQuest.nsVehType + "uom") == "cid"))
+                        if (((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "displacement") && ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "uom") == "cid"))
                         {
-                            cid = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cid = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if ((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "cylinders")
+                        if ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "cylinders")
                         {
-                            cylinders = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            cylinders = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
-                        if ((string)element5.Element(pub.cCarQuest.nsVehType + "ebField") == "blockType")
+                        if ((string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "ebField") == "blockType")
                         {
-                            blockType = (string)element5.Element(pub.cCarQuest.nsVehType + "value");
+                            blockType = (string)engineBaseEl.Element(pub.cCarQuest.nsVehType + "value");
                         }
                     }
-                    local[local.Length - 1].vehicle.submodel.Submodel = submodel;
+                    arrVeh[arrVeh.Length - 1].vehicle.submodel.Submodel = submodel;
                     // For example, bodyNumDoors "4" and bodyType "Sedan" give "4D Sedan". When
                     // both are missing the result is "D ".
-                    local[local.Length - 1].vehicle.body.BodyString = doors + "D " + bodyType;
+                    arrVeh[arrVeh.Length - 1].vehicle.body.BodyString = doors + "D " + bodyType;
                     // For example, value "2.4" in L, blockType "I" and cylinders "4" give "2.4L
                     // I4". Block type and cylinders are joined with no separator.
-                    local[local.Length - 1].vehicle.engine.EngineString = liters + "L " + blockType + cylinders;
+                    arrVeh[arrVeh.Length - 1].vehicle.engine.EngineString = liters + "L " + blockType + cylinders;
                 }
             }
-            return local;
+            return arrVeh;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace jalrivo.dll
         /// </summary>
         public int NeedMoreVehicleInfo(Form Owner, string Username, string Password, string xml, ref cAAIA.AAIAVehicle aaiaVeh, string VIN, string LogPath, OleDbConnection cnn, bool Web, ref string err)
         {
-            int num = 0;
+            int result = 0;
             if (xml.IndexOf("MissingVehicleAttributeException") != -1)
             {
                 // A missing attribute with year, make or model still unknown means the base
@@ -224,11 +224,11 @@ namespace jalrivo.dll
                             // This is set whenever the decode returned vehicles, even if the
                             // chooser was cancelled. In that case aaiaVeh keeps its previous value
                             // and the manual dialog is skipped.
-                            num = 1;
+                            result = 1;
                         }
                     }
                     // Reached when there is no usable VIN or the decode found no vehicles.
-                    if (num == 0)
+                    if (result == 0)
                     {
                         // The dialog gets the current partial vehicle. Its result is read back
                         // from pub.aaiaVeh, not from the form.
@@ -236,11 +236,11 @@ namespace jalrivo.dll
                         if (mm.ShowDialog(Owner) == DialogResult.OK)
                         {
                             aaiaVeh = pub.aaiaVeh;
-                            num = 1;
+                            result = 1;
                         }
                         else
                         {
-                            num = 2;
+                            result = 2;
                         }
                         // Disposed explicitly because ShowDialog does not dispose a modal form on
                         // close.
@@ -253,20 +253,20 @@ namespace jalrivo.dll
                     // Year, make and model are already known here, so only the quick select runs.
                     // Its outcome is not inspected, and 1 is returned regardless.
                     pub.cAAIA.ShowQuickSelect(Owner, ref aaiaVeh, cnn, Web, ref err);
-                    num = 1;
+                    result = 1;
                 }
             }
             else if (xml.IndexOf("InvalidVehicleSpecificationException") != -1)
             {
                 pub.cAAIA.ShowQuickSelect(Owner, ref aaiaVeh, cnn, Web, ref err);
-                num = 1;
+                result = 1;
             }
             else if (xml.IndexOf("AmbiguousVehicleException") != -1)
             {
                 pub.cAAIA.ShowQuickSelect(Owner, ref aaiaVeh, cnn, Web, ref err);
-                num = 1;
+                result = 1;
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -280,11 +280,11 @@ namespace jalrivo.dll
             TextReader textReader = new StringReader(xml);
             var document = XDocument.Load(textReader);
             document.Save(LogPath + "cqAmbiguousVehicleExceptionResponse.xml");
-            foreach (var xelement in document.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsSoap + "Fault").Elements("detail"))
+            foreach (var detailEl in document.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsSoap + "Fault").Elements("detail"))
             {
-                foreach (var xelement2 in xelement.Elements(pub.cCarQuest.nsPartSvc + "AmbiguousVehicleException"))
+                foreach (var exceptionEl in detailEl.Elements(pub.cCarQuest.nsPartSvc + "AmbiguousVehicleException"))
                 {
-                    item = (string)xelement2.Element(pub.cCarQuest.nsFaults + "acesAttribute");
+                    item = (string)exceptionEl.Element(pub.cCarQuest.nsFaults + "acesAttribute");
                     return item;
                 }
             }
@@ -399,34 +399,34 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             // The security header is added after Header is attached to the envelope.
             // securityElement is only used here as a scratch variable and is reused below for
             // other elements.
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
             // "vehicle" carries the known filters. "attribute", its sibling, names the attribute
             // whose choices the service should list.
             securityElement = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "year";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             // Each request type writes to a fixed file name, so every call overwrites the previous
             // log of that kind.
             document.Save(LogPath + "cqYearsRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -438,32 +438,32 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             // The filters go in the vehicle-type namespace, while the attribute element stays in
             // the service namespace. The readers expect the same split in the response.
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = Year.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "make";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqMakesRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -475,33 +475,33 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = YearID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "make", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = MakeID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "model";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqModelsRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -512,36 +512,36 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = YearID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "make", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = MakeID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "model", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = ModelID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "submodel";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqSubmodelsRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -553,39 +553,39 @@ namespace jalrivo.dll
         {
             var document = new XmlDocument();
             XmlElement securityElement = null;
-            XmlElement element = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
-            element.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
-            element.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
-            document.AppendChild(element);
+            XmlElement envelope = document.CreateElement("soapenv", "Envelope", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:soapenv", pub.cCarQuest.nsSoap.ToString());
+            envelope.SetAttribute("xmlns:wsse", pub.cCarQuest.nsSecExt.ToString());
+            envelope.SetAttribute("xmlns:wsu", pub.cCarQuest.nsSecUtil.ToString());
+            document.AppendChild(envelope);
             var parentElement = document.CreateElement("soapenv", "Header", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(parentElement);
+            envelope.AppendChild(parentElement);
             pub.cCarQuest.CreateSecurityXML(ref document, ref parentElement, ref securityElement, Username, Password);
-            var element3 = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
-            element.AppendChild(element3);
-            var element4 = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element3.AppendChild(element4);
-            var element5 = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
-            element4.AppendChild(element5);
+            var body = document.CreateElement("soapenv", "Body", pub.cCarQuest.nsSoap.ToString());
+            envelope.AppendChild(body);
+            var request = document.CreateElement("veh", "findVehicle", pub.cCarQuest.nsVehSvc.ToString());
+            body.AppendChild(request);
+            var vehicle = document.CreateElement("veh", "vehicle", pub.cCarQuest.nsVehSvc.ToString());
+            request.AppendChild(vehicle);
             securityElement = document.CreateElement("vehType", "year", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = YearID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "make", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = MakeID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "model", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = ModelID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("vehType", "submodel", pub.cCarQuest.nsVehType.ToString());
             securityElement.InnerText = SubmodelID.ToString();
-            element5.AppendChild(securityElement);
+            vehicle.AppendChild(securityElement);
             securityElement = document.CreateElement("veh", "attribute", pub.cCarQuest.nsVehSvc.ToString());
             securityElement.InnerText = "engineBase";
-            element4.AppendChild(securityElement);
+            request.AppendChild(securityElement);
             document.Save(LogPath + "cqEngineRequest.xml");
             var writer = new StringWriter();
-            var writer2 = new XmlTextWriter(writer);
-            document.WriteTo(writer2);
+            var xwriter = new XmlTextWriter(writer);
+            document.WriteTo(xwriter);
             return writer.ToString();
         }
 
@@ -595,30 +595,30 @@ namespace jalrivo.dll
         /// </summary>
         public cYear.Years[] ReadGetYearsResponse(string xml, string LogPath)
         {
-                cYear.Years[] local = null;
+                cYear.Years[] arrYears = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetYearsResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrYears == null)
                     {
-                        local = new cYear.Years[1];
+                        arrYears = new cYear.Years[1];
                     }
                     else
                     {
                         // The array grows by one per entry. This keeps the response order, which
                         // is also the display order in the HTML.
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrYears, arrYears.Length + 1);
                     }
-                    local[local.Length - 1].YearID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrYears[arrYears.Length - 1].YearID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
                 }
             }
-            return local;
+            return arrYears;
         }
 
         /// <summary>
@@ -626,29 +626,29 @@ namespace jalrivo.dll
         /// </summary>
         public cMake.Makes[] ReadGetMakesResponse(string xml, string LogPath)
         {
-                cMake.Makes[] local = null;
+                cMake.Makes[] arrMakes = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetMakesResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrMakes == null)
                     {
-                        local = new cMake.Makes[1];
+                        arrMakes = new cMake.Makes[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrMakes, arrMakes.Length + 1);
                     }
-                    local[local.Length - 1].MakeID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    local[local.Length - 1].Make = (string)element3.Element(pub.cCarQuest.nsVehType + "description");
+                    arrMakes[arrMakes.Length - 1].MakeID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrMakes[arrMakes.Length - 1].Make = (string)simpleEl.Element(pub.cCarQuest.nsVehType + "description");
                 }
             }
-            return local;
+            return arrMakes;
         }
 
         /// <summary>
@@ -656,29 +656,29 @@ namespace jalrivo.dll
         /// </summary>
         public cModel.Models[] ReadGetModelsResponse(string xml, string LogPath)
         {
-                        cModel.Models[] local = null;
+                        cModel.Models[] arrModels = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetModelsResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrModels == null)
                     {
-                        local = new cModel.Models[1];
+                        arrModels = new cModel.Models[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrModels, arrModels.Length + 1);
                     }
-                    local[local.Length - 1].ModelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    local[local.Length - 1].Model = (string)element3.Element(pub.cCarQuest.nsVehType + "description");
+                    arrModels[arrModels.Length - 1].ModelID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrModels[arrModels.Length - 1].Model = (string)simpleEl.Element(pub.cCarQuest.nsVehType + "description");
                 }
             }
-            return local;
+            return arrModels;
         }
 
         /// <summary>
@@ -686,29 +686,29 @@ namespace jalrivo.dll
         /// </summary>
         public cSubmodel.Submodels[] ReadGetSubmodelsResponse(string xml, string LogPath)
         {
-                        cSubmodel.Submodels[] local = null;
+                        cSubmodel.Submodels[] arrSubmodels = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetSubmodelsResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "simple")
+                foreach (XElement simpleEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "simple")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrSubmodels == null)
                     {
-                        local = new cSubmodel.Submodels[1];
+                        arrSubmodels = new cSubmodel.Submodels[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrSubmodels, arrSubmodels.Length + 1);
                     }
-                    local[local.Length - 1].SubmodelID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    local[local.Length - 1].Submodel = (string)element3.Element(pub.cCarQuest.nsVehType + "description");
+                    arrSubmodels[arrSubmodels.Length - 1].SubmodelID = Convert.ToInt32((string)simpleEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    arrSubmodels[arrSubmodels.Length - 1].Submodel = (string)simpleEl.Element(pub.cCarQuest.nsVehType + "description");
                 }
             }
-            return local;
+            return arrSubmodels;
         }
 
         /// <summary>
@@ -717,60 +717,60 @@ namespace jalrivo.dll
         /// </summary>
         public cEngine.Engines[] ReadGetEngineResponse(string xml, string LogPath)
         {
-                        cEngine.Engines[] local = null;
+                        cEngine.Engines[] arrEngines = null;
             TextReader textReader = new StringReader(xml);
             var doc = XDocument.Load(textReader);
             doc.Save(LogPath + "cqGetEnginesResponse.xml");
-            foreach (XElement element2 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
+            foreach (XElement returnEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "return")
                                           select el)
             {
-                foreach (XElement element3 in from el in element2.Elements(pub.cCarQuest.nsVehType + "compound")
+                foreach (XElement compoundEl in from el in returnEl.Elements(pub.cCarQuest.nsVehType + "compound")
                                               select el)
                 {
-                    if (local == null)
+                    if (arrEngines == null)
                     {
-                        local = new cEngine.Engines[1];
+                        arrEngines = new cEngine.Engines[1];
                     }
                     else
                     {
-                        Array.Resize(ref local, local.Length + 1);
+                        Array.Resize(ref arrEngines, arrEngines.Length + 1);
                     }
-                    local[local.Length - 1].EngineBaseID = Convert.ToInt32((string)element3.Element(pub.cCarQuest.nsVehType + "id"));
-                    foreach (XElement element4 in from el in element3.Elements(pub.cCarQuest.nsVehType + "description")
+                    arrEngines[arrEngines.Length - 1].EngineBaseID = Convert.ToInt32((string)compoundEl.Element(pub.cCarQuest.nsVehType + "id"));
+                    foreach (XElement descriptionEl in from el in compoundEl.Elements(pub.cCarQuest.nsVehType + "description")
                                                   select el)
                     {
-                        string str = (string)element4.Element(pub.cCarQuest.nsVehType + "ebField");
-                        string str2 = (string)element4.Element(pub.cCarQuest.nsVehType + "value");
-                        if (((string)element4.Element(pub.cCarQuest.nsVehType + "uom") == "L") && (str == "displacement"))
+                        string ebField = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "ebField");
+                        string value = (string)descriptionEl.Element(pub.cCarQuest.nsVehType + "value");
+                        if (((string)descriptionEl.Element(pub.cCarQuest.nsVehType + "uom") == "L") && (ebField == "displacement"))
                         {
-                            local[local.Length - 1].Liters = str2;
+                            arrEngines[arrEngines.Length - 1].Liters = value;
                         }
-                        if (str == "cylinders")
+                        if (ebField == "cylinders")
                         {
-                            local[local.Length - 1].Cylinders = str2;
+                            arrEngines[arrEngines.Length - 1].Cylinders = value;
                         }
-                        if (str == "blockType")
+                        if (ebField == "blockType")
                         {
-                            local[local.Length - 1].BlockType = str2;
+                            arrEngines[arrEngines.Length - 1].BlockType = value;
                         }
                         // Rebuilt after every description, so the last pair processed decides the
                         // final string. An entry with no descriptions keeps EngineString unset.
-                        local[local.Length - 1].EngineString = pub.cEngine.GetEngineString(local[local.Length - 1]);
+                        arrEngines[arrEngines.Length - 1].EngineString = pub.cEngine.GetEngineString(arrEngines[arrEngines.Length - 1]);
                     }
                 }
             }
             // A "vehicle" element next to the returns can supply the engine base ID. It is used
             // only to fill the last engine when that engine parsed with ID 0, and ignored when
             // there are no engines.
-            foreach (XElement element5 in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "vehicle")
+            foreach (XElement vehicleEl in from el in doc.Root.Element(pub.cCarQuest.nsSoap + "Body").Elements(pub.cCarQuest.nsVehSvc + "findVehicleResponse").Elements(pub.cCarQuest.nsVehSvc + "vehicle")
                                           select el)
             {
-                if (local != null && local[local.Length - 1].EngineBaseID == 0)
+                if (arrEngines != null && arrEngines[arrEngines.Length - 1].EngineBaseID == 0)
                 {
-                    local[local.Length - 1].EngineBaseID = Convert.ToInt32((string)element5.Element(pub.cCarQuest.nsVehType + "engineBase"));
+                    arrEngines[arrEngines.Length - 1].EngineBaseID = Convert.ToInt32((string)vehicleEl.Element(pub.cCarQuest.nsVehType + "engineBase"));
                 }
             }
-            return local;
+            return arrEngines;
         }
 
         /// <summary>
@@ -783,70 +783,70 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             cYear.Years[] xs = ReadGetYearsResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
+            var htm = new HtmlTextWriter(writer);
             // The outer html tag is always written, so an empty or failed lookup yields an html
             // element with no table.
-            writer2.RenderBeginTag("html");
+            htm.RenderBeginTag("html");
             if (xs != null)
             {
                 // The table is opened with WriteBeginTag, so it is not on the RenderBeginTag
                 // stack. That is why it is closed with WriteEndTag after the two RenderEndTag
                 // calls for Td and Tr.
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
                 // AddStyleAttribute applies to the next RenderBeginTag, here the first Td.
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
                 // Ten entries per column. For example, 25 years give three cells holding 10, 10
                 // and 5.
-                int num2 = 10;
+                int perColumn = 10;
                 for (int i = 0; i <= (xs.Length - 1); i++)
                 {
                     // When a column is full, the open Td is closed and a new styled one is
                     // started, while the single Tr stays open.
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
                     // The link target is "ID=" followed by the numeric ID, for example "ID=2005".
                     // The display text is the year itself.
-                    string str3 = "ID=" + xs[i].YearID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
+                    string href = "ID=" + xs[i].YearID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
                     // The anchor is written by hand with WriteBeginTag, so the '>' that closes the
                     // open tag has to be written explicitly.
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(xs[i].YearID);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(xs[i].YearID);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
                     // Two self-closed br tags give each entry a blank line below it inside its
                     // bold block.
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
                     // Closes the B tag opened at the start of this entry.
-                    writer2.RenderEndTag();
-                    num++;
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
                 // These close the last Td and then the Tr. They must run before the table's
                 // WriteEndTag.
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -860,52 +860,52 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrMakes = ReadGetMakesResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrMakes != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrMakes.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
                     // The href carries the make ID, while the link text shows the make name.
-                    string str3 = "ID=" + arrMakes[i].MakeID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(arrMakes[i].Make);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrMakes[i].MakeID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(arrMakes[i].Make);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -919,51 +919,51 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrModels = ReadGetModelsResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrModels != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrModels.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
-                    string str3 = "ID=" + arrModels[i].ModelID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(arrModels[i].Model);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrModels[i].ModelID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(arrModels[i].Model);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -976,51 +976,51 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrSubmodels = ReadGetSubmodelsResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrSubmodels != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrSubmodels.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
-                    string str3 = "ID=" + arrSubmodels[i].SubmodelID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(arrSubmodels[i].Submodel);
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrSubmodels[i].SubmodelID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(arrSubmodels[i].Submodel);
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
 
@@ -1034,51 +1034,51 @@ namespace jalrivo.dll
             string xml = pub.cEOrder.HttpPost(pub.cCarQuest.VehicleHTTPPort, x, Web, ref err);
             arrEngines = ReadGetEngineResponse(xml, LogPath);
             var writer = new StringWriter();
-            var writer2 = new HtmlTextWriter(writer);
-            writer2.RenderBeginTag("html");
+            var htm = new HtmlTextWriter(writer);
+            htm.RenderBeginTag("html");
             if (arrEngines != null)
             {
-                writer2.WriteBeginTag("table");
-                writer2.WriteAttribute("border", "0");
-                writer2.Write('>');
-                writer2.RenderBeginTag(HtmlTextWriterTag.Tr);
-                writer2.AddStyleAttribute("vertical-align", "top");
-                writer2.AddStyleAttribute("font-size", "12pt");
-                writer2.AddStyleAttribute("width", "220px");
-                writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                int num = 0;
-                int num2 = 10;
+                htm.WriteBeginTag("table");
+                htm.WriteAttribute("border", "0");
+                htm.Write('>');
+                htm.RenderBeginTag(HtmlTextWriterTag.Tr);
+                htm.AddStyleAttribute("vertical-align", "top");
+                htm.AddStyleAttribute("font-size", "12pt");
+                htm.AddStyleAttribute("width", "220px");
+                htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                int inColumn = 0;
+                int perColumn = 10;
                 for (int i = 0; i <= (arrEngines.Length - 1); i++)
                 {
-                    if (num == num2)
+                    if (inColumn == perColumn)
                     {
-                        writer2.RenderEndTag();
-                        writer2.AddStyleAttribute("vertical-align", "top");
-                        writer2.AddStyleAttribute("font-size", "12pt");
-                        writer2.AddStyleAttribute("width", "220px");
-                        writer2.RenderBeginTag(HtmlTextWriterTag.Td);
-                        num = 0;
+                        htm.RenderEndTag();
+                        htm.AddStyleAttribute("vertical-align", "top");
+                        htm.AddStyleAttribute("font-size", "12pt");
+                        htm.AddStyleAttribute("width", "220px");
+                        htm.RenderBeginTag(HtmlTextWriterTag.Td);
+                        inColumn = 0;
                     }
-                    string str3 = "ID=" + arrEngines[i].EngineBaseID;
-                    writer2.RenderBeginTag(HtmlTextWriterTag.B);
-                    writer2.WriteBeginTag("a");
-                    writer2.WriteAttribute("href", str3);
-                    writer2.Write('>');
-                    writer2.Write(pub.cEngine.GetEngineString(arrEngines[i]));
-                    writer2.WriteEndTag("a");
-                    writer2.Write("&nbsp;");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.WriteBeginTag("br");
-                    writer2.Write(" />");
-                    writer2.RenderEndTag();
-                    num++;
+                    string href = "ID=" + arrEngines[i].EngineBaseID;
+                    htm.RenderBeginTag(HtmlTextWriterTag.B);
+                    htm.WriteBeginTag("a");
+                    htm.WriteAttribute("href", href);
+                    htm.Write('>');
+                    htm.Write(pub.cEngine.GetEngineString(arrEngines[i]));
+                    htm.WriteEndTag("a");
+                    htm.Write("&nbsp;");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.WriteBeginTag("br");
+                    htm.Write(" />");
+                    htm.RenderEndTag();
+                    inColumn++;
                 }
-                writer2.RenderEndTag();
-                writer2.RenderEndTag();
-                writer2.WriteEndTag("table");
+                htm.RenderEndTag();
+                htm.RenderEndTag();
+                htm.WriteEndTag("table");
             }
-            writer2.RenderEndTag();
+            htm.RenderEndTag();
             return writer.ToString();
         }
     }
