@@ -46,8 +46,7 @@ namespace rw.dll
                 if ((pDocSet.FirstPage))
                 {
                     {
-                        var withBlock = pub.pPrint;
-                        withBlock.PrintReturnLink(pDocSet.BackURL, left, y, e);
+                        pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
                         // Daily reports print a centred heading with the description appended,
                         // then choose a title. Other reports only choose a title, and
@@ -106,7 +105,7 @@ namespace rw.dll
 
                         // This must run after the title is chosen above, since it prints
                         // pDocSet.title and advances y by ref.
-                        withBlock.PrintReportHeader(ref pDocSet, left, right, ref y, nIncrement, e);
+                        pub.pPrint.PrintReportHeader(ref pDocSet, left, right, ref y, nIncrement, e);
                     }
 
                     // print ro counts
