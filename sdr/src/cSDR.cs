@@ -494,7 +494,11 @@ namespace sdr.dll
 			try
 			{
 				System.IO.FileStream stream = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				image = Image.FromStream(stream);
+				// GDI+ reads an image's stream after loading, so it gets a copy in memory left open.
+				System.IO.MemoryStream ms = new System.IO.MemoryStream();
+				stream.CopyTo(ms);
+				ms.Position = 0;
+				image = Image.FromStream(ms);
 				stream.Close();
 				stream.Dispose();
 			}
