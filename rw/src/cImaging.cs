@@ -142,9 +142,9 @@ namespace rw.dll
 
                     // Stream Image
                     FileStream stream = new FileStream(ImagingFolder + img.ImgFile, FileMode.Open, FileAccess.Read);
-                    // The stream is closed right after Image.FromStream, which can leave the image
-                    // unable to redraw or save later, because GDI+ reads it lazily.
-                    img.img = System.Drawing.Image.FromStream(stream);
+                    // A copy is kept, as GDI+ needs the stream of an image it read.
+                    using (Image loaded = Image.FromStream(stream))
+                        img.img = new Bitmap(loaded);
                     stream.Close();
                     stream.Dispose();
                     stream = null;
@@ -232,7 +232,8 @@ namespace rw.dll
 
                         // Stream Image
                         FileStream stream = new FileStream(ImagingFolder + aImg[i].ImgFile, FileMode.Open, FileAccess.Read);
-                        aImg[i].img = System.Drawing.Image.FromStream(stream);
+                        using (Image loaded = Image.FromStream(stream))
+                            aImg[i].img = new Bitmap(loaded);
                         stream.Close();
                         stream.Dispose();
                         stream = null;
