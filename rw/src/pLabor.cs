@@ -965,10 +965,8 @@ namespace rw.dll
                 y = top;
                 pub.pPrint.PrintReturnLink(pDocSet.BackURL, left, y, e);
 
-                // laborRpt is the field filled only by PrintLabor; this history report reads its
-                // DR flag, so the value left over from the last single-labor print decides whether
-                // the daily-report banner appears.
-                if (laborRpt.DR)
+                // The history report's own daily flag decides whether the daily-report banner appears.
+                if (itemsSoldRpt.DailyReport)
                 {
                     s = ResourcesPrint.pDailyReport + pDocSet.description;
                     pub.print.DrawStringC(s, pub.print.FONT_14_BOLD, left, right, y, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);

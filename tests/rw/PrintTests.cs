@@ -115,6 +115,31 @@ namespace Tests.Rw
 			}
 		}
 
+		// The labor completed list by date (fReports), printed after a labor item whose report carried the daily flag.
+		[Fact]
+		public void LaborHistoryTitleFollowsItsOwnReport()
+		{
+			using (var shop = new Shop())
+			{
+				var printer = new pLabor();
+				shop.printSettings.PreviewPDF = true;
+				pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, shop.app.TmpPath + "labor.pdf", null, null, false, shop.printSettings, false);
+				pds.PDF = true;
+				pds.Email = true;
+				var labor = new cLabor.Labor { Title = "Oil change", Fixed = true, RateRetail = 80m };
+				printer.PrintLabor(pub.cLabor.GetLaborReport(labor, false, shop.price, true, 4, false, false), ref pds, false, ref shop.err);
+				string file = shop.app.TmpPath + "laborhx.pdf";
+				pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+				pds.PDF = true;
+				pds.Email = true;
+				printer.PrintROLaborHx(pub.cROLine.GetItemsSoldRpt(null, null, 1, false, 0, false, false, false), ref pds, false, ref shop.err);
+
+				string text = PdfText(file);
+				Assert.Contains("Labor comp date", text);
+				Assert.DoesNotContain("Daily report", text);
+			}
+		}
+
 		// A shop with no sublets prints its sublet list as fSubletSel does: the headings and a count of 0.
 		[Fact]
 		public void EmptySubletListPrintsItsHeadings()
