@@ -724,7 +724,7 @@ namespace rw.dll
 
                         MoveYDown(ref sm, LineHeight);
 
-                        s = salesHxRpt.TotStDispC.ToString("f");
+                        s = salesHxRpt.TotDispFeeC.ToString("f");
                         pub.print.DrawStringR(s, pub.print.FONT_10_BOLD, lm + pub.print.pdf(x, pDocSet.PDF), y + sm, pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
 
                         x += DefWidth;

@@ -30,6 +30,33 @@ namespace Tests.Rw
 			}
 		}
 
+		// The sales history detail (fReports) with the tire program and cost/GP: the fee cost totals under their columns.
+		[Fact]
+		public void SalesHistoryCostTotalsShowTheDisposalFeeCost()
+		{
+			using (var shop = new Shop())
+			{
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				o.list.StDispR = 6m;
+				o.list.StDispC = 4.44m;
+				o.list.DispFeeR = 5m;
+				o.list.DispFeeC = 3.33m;
+				string file = shop.app.TmpPath + "saleshx.pdf";
+				shop.printSettings.PreviewPDF = true;
+				pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+				pds.PDF = true;
+				pds.Email = true;
+				cRO.SalesHistoryReport rpt = pub.cRO.GetSalesHxReport(new[] { o.list }, 0, true, shop.opt.FirstLast, true, null, false, false, false, shop.var, true, null, shop.misc.ROComplete);
+				pub.pRO.PrintSalesHx(rpt, ref pds, false, ref shop.err);
+
+				// each cost once on the order's row and once in the totals
+				string text = PrintTests.PdfText(file);
+				Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"\b3\.33\b").Count);
+				Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"\b4\.44\b").Count);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 		[Fact]
 		public void StatementListsTheFinishedOrderAndTheBalance()
 		{
