@@ -134,9 +134,8 @@ namespace rw.dll {
                 FWW += FWWW;
                 for (Int32 i = 0; i <= arrCo.Length - 1; i++) {
                   if (!arrCo[i].Closed && arrCo[i].ShowStats) {
-                    // When AllLoc is off, only the selected store's column gets a value. FWW then
-                    // moves only for that store, so its value prints under the first store header
-                    // rather than its own.
+                    // When AllLoc is off, only the selected store's column gets a value; FWW still
+                    // moves for every shown store, so the value prints under its own header.
                     if (pDocSet.AllLoc || arrCo[i].CompanyID == pDocSet.co.CompanyID) {
                       // Store totals are indexed by CompanyID - 1, so IDs must start at 1 and stay
                       // within the Store array.
@@ -148,8 +147,8 @@ namespace rw.dll {
                       // repeats overdraw one line.
                       pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF), Ycalc,
                         left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                      FWW += FWWW;
                     }
+                    FWW += FWWW;
                   }
                 }
                 break;
@@ -177,8 +176,8 @@ namespace rw.dll {
                         pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF), Ycalc,
                         left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                      FWW += FWWW;
                     }
+                    FWW += FWWW;
                   }
                 }
                 break;
@@ -206,8 +205,8 @@ namespace rw.dll {
                         pub.print.BB, pDocSet.PDF, ref e, ref pDocSet.pdf);
                       pub.print.DrawLine(pub.print.DrawPen, pub.print.pdf(left, pDocSet.PDF),
                         Ycalc, left + wTotal, Ycalc, pDocSet.PDF, ref e, ref pDocSet.pdf);
-                      FWW += FWWW;
                     }
+                    FWW += FWWW;
                   }
                 }
                 break;

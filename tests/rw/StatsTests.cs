@@ -1,6 +1,7 @@
 // The month's figures as fStats computes them (cGoals, cStats.GetCoStats) from the posted repair orders. (The charts
 // fChart builds from them through cChart can't be made under Mono: its DataVisualization.Charting is not implemented.)
 using System;
+using System.Linq;
 using rw.dll;
 using Xunit;
 
@@ -48,6 +49,30 @@ namespace Tests.Rw
 				var saved = pub.cStats.GetCoStats(Shop.CID, arrCoAll, start, end, 1, now.Month, now.Year, " AND (Finished <> 0) ", arrGoals, goals, holiday,
 					shop.misc, shop.var, false, shop.opt.ClosedSat, shop.opt.ClosedSun, null, false, false, shop.cnn, shop.cnnHx, false, ref shop.err);
 				Assert.Equal(370m, saved.storeStats[0].Sales);
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
+		// fStats' sales history by month printed for the second of two stores, all locations off: its figure under its own column
+		[Fact]
+		public void StoreSalesHistoryPrintsTheStoreUnderItsColumn()
+		{
+			using (var shop = new Shop())
+			{
+				var coStats = new cStats.CompanyStats { Type = pStats.DType.StoreSalesHx, SalesHxType = 2,
+					arrCo = new[] { new cCompany.Company { CompanyID = 1, ShowStats = true }, new cCompany.Company { CompanyID = 2, ShowStats = true } },
+					trendsM = new[] { new cStats.StoreSalesHx { Date = "Jan 2026", Total = 3000m, Store = new[] { 1000m, 2000m } } } };
+				string file = shop.app.TmpPath + "storehx.pdf";
+				shop.printSettings.PreviewPDF = true;
+				pPrint.PrintDocSettings pds = pub.pPrint.GetPDocSettings(shop.co, null, null, null, false, false, file, null, null, false, shop.printSettings, false);
+				pds.co.CompanyID = 2;
+				pds.PDF = true;
+				pds.Email = true;
+				new pStats().PrintStats(coStats, ref pds, false, ref shop.err);
+
+				string[] lines = PrintTests.PdfText(file).Split('\n');
+				string head = lines.First(l => l.Contains("#2")), row = lines.First(l => l.Contains("Jan 2026"));
+				Assert.Equal(head.IndexOf("#2") + 2, row.IndexOf("2,000") + 5);
 				Assert.Equal("", shop.Errors());
 			}
 		}
