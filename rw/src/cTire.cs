@@ -966,6 +966,7 @@ namespace rw.dll
             stat.CommSW = Convert.ToDecimal(dr["CommSW"]);
             stat.CommTech = Convert.ToDecimal(dr["CommTech"]);
             // sales history
+            stat.salesHx.ThisMonth = Convert.ToInt32(dr["ThisMonth"]);
             stat.salesHx.Jan = Convert.ToInt32(dr["January"]);
             stat.salesHx.Feb = Convert.ToInt32(dr["February"]);
             stat.salesHx.Mar = Convert.ToInt32(dr["March"]);

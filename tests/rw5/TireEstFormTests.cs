@@ -48,6 +48,29 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Tire Estimate ▸ Open: the tire edited in fTireEdit and saved keeps its sales count of this month.
+		[Fact]
+		public void TireOpenedFromTheEstimateAndSavedKeepsThisMonthsSales()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var tire = new cTire.Tire { ArtNo = "P-7", Size = "205/55R16", Type = "All season", Man = "Acme",
+					stat = new[] { new cPart.PFTStat { Cost = 60, Retail = 100, Stocked = true, QOH = 8 } } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Assert.True(pub.cTire.UpdateTireSalesHx(Shop.CID, 1, tire.TireID, 4, pub.rwCnn.cnn, false, ref s.shop.err));
+
+				fTireEst est = s.Open(pub.fTireEst = new fTireEst());
+				Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+				Call(est, "btOpen_Click");
+				Set(pub.fTireEdit, "tbCost", "65");
+				Call(pub.fTireEdit, "btSave_Click");
+				cPart.PFTStat stat = pub.cTire.GetTire(Shop.CID, 1, tire.TireID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0];
+				Assert.Equal(65m, stat.Cost);
+				Assert.Equal(4f, stat.salesHx.ThisMonth);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Tire Estimate opened on an order whose customer pays the second tax rates (Taxable 2): its tires are taxed at them.
 		[Fact]
 		public void TireEstimateOnAnOrderTaxesAtTheCustomersRates()
