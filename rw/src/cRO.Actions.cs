@@ -77,7 +77,7 @@ namespace rw.dll
             ds.Tables[DB_TABLE_DET].Rows[0]["Updated"] = pub.sr.EmptyToDBNull(roDet.Updated);
         }
 
-        public bool ChargeQuickEst(int CID, int CompanyID, rw.dll.cRO.RODetail quickEstDet, rw.dll.cRO.ROList roList, rw.dll.cPricing.Pricing price, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref String err)
+        public bool ChargeQuickEst(int CID, int CompanyID, rw.dll.cRO.RODetail quickEstDet, rw.dll.cRO.ROList quickEst, rw.dll.cRO.ROList roList, rw.dll.cPricing.Pricing price, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref String err)
         {
             int ROLineIDTire;
 
@@ -110,19 +110,19 @@ namespace rw.dll
                 }
             }
 
-            roList.RdHazR += roList.RdHazR;
+            roList.RdHazR += quickEst.RdHazR;
             roList.RdHazC = pub.cRW.CalcCost(price.markup.RdHaz.Percentage, roList.RdHazR, price.UseMargins);
             roList.RdHazTaxRate = price.tax.RdHaz;
-            roList.StDispR += roList.StDispR;
+            roList.StDispR += quickEst.StDispR;
             roList.StDispC = pub.cRW.CalcCost(price.markup.StDisp.Percentage, roList.StDispR, price.UseMargins);
             roList.StDispTaxRate = price.tax.StDisp;
-            roList.DispFeeR += roList.DispFeeR;
+            roList.DispFeeR += quickEst.DispFeeR;
             roList.DispFeeC = pub.cRW.CalcCost(price.markup.DispFee.Percentage, roList.DispFeeR, price.UseMargins);
             roList.DispFeeTaxRate = price.tax.DispFee;
-            roList.FETR += roList.FETR;
+            roList.FETR += quickEst.FETR;
             roList.FETC = pub.cRW.CalcCost(price.markup.FET.Percentage, roList.FETR, price.UseMargins);
             roList.FETTaxRate = price.tax.FET;
-            roList.TireVarR += roList.TireVarR;
+            roList.TireVarR += quickEst.TireVarR;
             roList.TireVarC = pub.cRW.CalcCost(price.markup.TireVar.Percentage, roList.TireVarR, price.UseMargins);
             roList.TireVarTaxRate = price.tax.TireVar;
 

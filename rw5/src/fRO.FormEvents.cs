@@ -670,7 +670,7 @@ namespace rw5
             {
                 return;
             }
-            if (pub.cRO.ChargeQuickEst(pub.CID, pub.co.CompanyID, pub.quickEstDet, roList, pub.set.price, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
+            if (pub.cRO.ChargeQuickEst(pub.CID, pub.co.CompanyID, pub.quickEstDet, pub.quickEst, roList, pub.set.price, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
             {
                 pub.quickEstDet.roLine = null;
                 pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
