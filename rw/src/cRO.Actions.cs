@@ -77,7 +77,7 @@ namespace rw.dll
             ds.Tables[DB_TABLE_DET].Rows[0]["Updated"] = pub.sr.EmptyToDBNull(roDet.Updated);
         }
 
-        public bool ChargeQuickEst(int CID, int CompanyID, rw.dll.cRO.RODetail quickEstDet, rw.dll.cRO.ROList quickEst, rw.dll.cRO.ROList roList, rw.dll.cPricing.Pricing price, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref String err)
+        public bool ChargeQuickEst(int CID, int CompanyID, rw.dll.cRO.RODetail quickEstDet, rw.dll.cRO.ROList quickEst, ref rw.dll.cRO.ROList roList, rw.dll.cPricing.Pricing price, OleDbConnection cnn, OleDbConnection cnnHx, bool Web, ref String err)
         {
             int ROLineIDTire;
 

@@ -670,9 +670,10 @@ namespace rw5
             {
                 return;
             }
-            if (pub.cRO.ChargeQuickEst(pub.CID, pub.co.CompanyID, pub.quickEstDet, pub.quickEst, roList, pub.set.price, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
+            if (pub.cRO.ChargeQuickEst(pub.CID, pub.co.CompanyID, pub.quickEstDet, pub.quickEst, ref roList, pub.set.price, pub.rwCnn.cnn, pub.rwCnnHx.cnn, false, ref pub.err))
             {
                 pub.quickEstDet.roLine = null;
+                pub.quickEst.RdHazR = pub.quickEst.StDispR = pub.quickEst.DispFeeR = pub.quickEst.FETR = pub.quickEst.TireVarR = 0;
                 pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
                 roDet.roLine = pub.cROLine.GetROLineArray(pub.CID, roList.CompanyID, roList.ROListID, 0, -1, false, true, pub.arrSupp, pub.rwCnn.cnn, false, ref pub.err);
                 ReCalcAll(true, pub.sr.Opposite(llEditHx.Visible));

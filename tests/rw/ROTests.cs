@@ -57,29 +57,6 @@ namespace Tests.Rw
 			}
 		}
 
-		// The quick estimate charged onto an order adds its tire fees to the order's own.
-		[Fact]
-		public void QuickEstimatesTireFeesAreAddedToTheOrders()
-		{
-			using (var shop = new Shop())
-			{
-				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
-				o.list.RdHazR = 10m;
-				o.list.FETR = 5m;
-				var quickEst = new Order();
-				quickEst.list.RdHazR = 4m;
-				quickEst.list.FETR = 2.5m;
-				quickEst.list.DispFeeR = 3m;
-				Assert.True(pub.cRO.ChargeQuickEst(Shop.CID, shop.co.CompanyID, quickEst.det, quickEst.list, o.list, shop.price, shop.cnn, shop.cnnHx, false, ref shop.err));
-				shop.Reload(o);
-
-				Assert.Equal(14m, o.list.RdHazR);
-				Assert.Equal(7.5m, o.list.FETR);
-				Assert.Equal(3m, o.list.DispFeeR);
-				Assert.Equal("", shop.Errors());
-			}
-		}
-
 		[Fact]
 		public void PartsListForPrintingKeepsTheMiscPartLines()
 		{

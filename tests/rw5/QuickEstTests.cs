@@ -1,6 +1,6 @@
 // A quick estimate as Invoice ▸ Quick Estimate makes it (fMain → fQuickEst): New Labor (fChargeLabor) and New Part
 // (fChargePart) charge a line each onto the estimate kept in memory, and its grid and totals show both; an order's
-// Quick Estimate link (fRO) then charges both lines onto the order.
+// Quick Estimate link (fRO) then charges both lines, and the estimate's road hazard fee, onto the order.
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -48,16 +48,21 @@ namespace Tests.Rw5
 				Assert.Equal("58.00", Get<TextBox>(qe, "tbTotal").Text);
 
 				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				o.list.RdHazR = 10m;
+				pub.quickEst.RdHazR = 4m;
 				pub.cMain.ShowRO(0, o.list, o.det, false, false);
 				Call(pub.fRO, "llQuickEst_LinkClicked");
 				Assert.Null(pub.quickEstDet.roLine);
+				Assert.Equal(0m, pub.quickEst.RdHazR);
 				var labor = Get<DataGridView>(pub.fRO, "dgvLabor").Rows;
 				var parts = Get<DataGridView>(pub.fRO, "dgvPart").Rows;
 				Assert.Equal(2, labor.Count);
 				Assert.Contains(labor.Cast<DataGridViewRow>(), r => (string)r.Cells["Title"].Value == "Oil change");
 				Assert.Equal(2, parts.Count);
 				Assert.Contains(parts.Cast<DataGridViewRow>(), r => (string)r.Cells["Description"].Value == "Oil filter");
-				Assert.Equal((150m + 80m + 58m).ToString("f"), Get<TextBox>(pub.fRO, "tbSubtotal").Text);
+				Assert.Equal((150m + 80m + 58m + 14m).ToString("f"), Get<TextBox>(pub.fRO, "tbSubtotal").Text);
+				s.shop.Reload(o);
+				Assert.Equal(14m, o.list.RdHazR);
 				Assert.Equal("", s.Errors());
 			}
 		}
