@@ -414,9 +414,8 @@ namespace rw.dll
         }
 
         /// <summary>
-        /// Builds a running balance in the order the reader returns rows: charges add and payments
-        /// subtract. For example, a 200 charge followed by a 50 payment gives balances 200 then
-        /// 150.
+        /// Builds a running balance in date order: charges add and payments subtract. For example,
+        /// a 200 charge followed by a 50 payment gives balances 200 then 150.
         /// </summary>
         public cHistoryList.HistoryListBalance[] GetHistoryListBalances(int CID, int CompanyID, int CustID, OleDbConnection cnn, bool Web, ref string err)
         {
@@ -431,7 +430,8 @@ namespace rw.dll
                 "  (Finished <> 0 AND PaymentID = 0) " +
                 " OR " +
                 " (Finished = 0 AND PaymentID <> 0) " +
-                ")";
+                ")" +
+                " ORDER BY TransDate, HistoryListID";
             try
             {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenCnn, Web);
@@ -850,7 +850,7 @@ namespace rw.dll
 
         /// <summary>
         /// Date bounds are inclusive at both ends and void rows are excluded. Rows are selected by
-        /// current customer only.
+        /// current customer only, in date order.
         /// </summary>
         public cHistoryList.HistoryList[] GetHistoryListArrayStatements(int CID, int CompanyID, int CustID, string Start, string End, OleDbConnection cnn, bool Web, ref string err)
         {
@@ -870,7 +870,8 @@ namespace rw.dll
                 strDT += " AND Void = 0 AND TransDate >= CONVERT(DATETIME, '" + SqlDateText(Start) + "') AND TransDate <= CONVERT(DATETIME, '" + SqlDateText(End) + "') ";
             }
 
-            strSQL = "SELECT * FROM tblHistoryList WHERE CID = " + CID + " AND CustCoID = " + CompanyID + " AND CustID = " + CustID + strDT;
+            strSQL = "SELECT * FROM tblHistoryList WHERE CID = " + CID + " AND CustCoID = " + CompanyID + " AND CustID = " + CustID + strDT +
+                " ORDER BY TransDate, HistoryListID";
 
             try
             {
