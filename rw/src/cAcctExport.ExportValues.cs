@@ -199,6 +199,7 @@ namespace rw.dll {
 																if (acctExportValues==null) acctExportValues=new AcctExportPayValues[1];
 																else Array.Resize(ref acctExportValues,acctExportValues.Length+1);
 																s=arrPay[i].Date;
+																j=0;
 														}
 														acctExportValues[acctExportValues.Length-1].CompanyID=arrPay[i].CompanyID;
 														acctExportValues[acctExportValues.Length-1].Date=s;

@@ -78,6 +78,59 @@ namespace Tests.Rw
 			}
 		}
 
+		// MAS 90 settings as fAcctSet sets them, with the given AR type (0: detail, 1: daily totals).
+		static cAcctExport.AccountExportSettings MasSettings(Shop shop, int arType, cPayMethod.PaymentMethod[] arrPayMethod)
+		{
+			var acct = pub.cAcctSet.GetAccount(Shop.CID, shop.co.CompanyID, shop.cnn, false, ref shop.err);
+			acct.Software = 1;
+			acct.ARType = arType;
+			acct.ExportPath = shop.app.DataPath;
+			acct.FileDelim = ",";
+			return pub.cAcctExport.GetAcctExportSettings(acct, shop.opt.FirstLast, false, false, arrPayMethod, shop.var, null);
+		}
+
+		// A payment as fCashier's Save makes it, read back as fAcctExport's Send Payments reads it (cPayment.GetPayment).
+		static cPayment.Payment Pay(Shop shop, cCust.Customer cust, cRO.ROList roList, string date, string method, decimal amount, cPayMethod.PaymentMethod[] arrPayMethod)
+		{
+			var pay = new cPayment.Payment();
+			pay.cust = cust;
+			pay.roList = roList;
+			pay.Date = date;
+			pay.payMethod = pub.cPayMethod.GetPayMethodFromTitle(arrPayMethod, method);
+			pay.Amount = amount;
+			pub.cPayment.SavePayment(Shop.CID, shop.co.CompanyID, ref pay, arrPayMethod, shop.cnnHx, false, ref shop.err);
+			return pub.cPayment.GetPayment(Shop.CID, shop.co.CompanyID, pay.PaymentID, arrPayMethod, shop.cnnHx, false, ref shop.err);
+		}
+
+		// Send Payments split over two days, each day's order paid in cash on the day it was posted: the totals of the
+		// second day start their own cash entry.
+		[Fact]
+		public void PaymentSplitsTotalEachDaysCash()
+		{
+			using (var shop = new Shop())
+			{
+				var arrPayMethod = pub.cPayMethod.GetPayMethodArray(Shop.CID, shop.co.CompanyID, true, false, false, shop.cnn, false, ref shop.err);
+				var cust = shop.NewCust("Ada", "Lovelace");
+				var arrPay = new cPayment.Payment[2];
+				for (int i = 0; i < 2; i++)
+				{
+					Order o = shop.NewRO(cust, 1.5f, 100m, 2, 40m);
+					shop.Finish(o);
+					shop.Reload(o, true);
+					o.list.DatePosted = DateTime.Today.AddDays(i - 1).ToShortDateString();
+					pub.cRO.UpdateROList(Shop.CID, o.list.CompanyID, o.list, shop.cnnHx, false, ref shop.err);
+					arrPay[i] = Pay(shop, cust, o.list, o.list.DatePosted, "Cash", o.list.Total, arrPayMethod);
+				}
+				cAcctExport.AcctExportPayValues[] vals = null;
+				cPayment.Payment[] split = null;
+				pub.cAcctExport.GetPayValuesSplit(Shop.CID, arrPay, ref vals, ref split, null, null, arrPayMethod, shop.cnnHx, false, ref shop.err);
+
+				Assert.Null(split);
+				Assert.Equal(new[] { "Cash 230.00", "Cash 230.00" }, pub.cAcctExport.ConvertAcctExportValuesToPayment(vals).Select(p => p.payMethod.Title + " " + p.Amount.ToString("f")));
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 		// The RO detail file opens with its column header, and the order's row lines up under it: each amount under its name.
 		[Fact]
 		public void MasRODetailRowLinesUpUnderItsHeader()
