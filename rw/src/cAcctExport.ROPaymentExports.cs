@@ -568,11 +568,13 @@ namespace rw.dll
                             swPay.WriteLine(strPay);
                             break;
                         case 1: // Invoice Export Type
-                            // Invoice type writes every row of acctExportValues on each call, not
-                            // only this payment. ConvertAcctExportValuesToPayment must return at
-                            // least as many entries as acctExportValues.Length.
+                            // Invoice type writes the daily totals of every pay method in
+                            // acctExportValues, not only this payment, so they are written once:
+                            // on the call for the first payment in acctExportValues.
+                            if (pay.PaymentID != acctExportValues[0].arrPay[0].PaymentID || pay.CompanyID != acctExportValues[0].arrPay[0].CompanyID)
+                                break;
                             cPayment.Payment[] payments = ConvertAcctExportValuesToPayment(acctExportValues);
-                            for (int x = 0; x < acctExportValues.Length; x++)
+                            for (int x = 0; x < payments.Length; x++)
                             {
                                 strPay = pub.cMAS.MakeMASPayDetData(payments[x], false, acctExpSet);
                                 swPay.WriteLine(strPay);
