@@ -15,18 +15,19 @@ namespace rw.dll {
 				public AcctExportPayValues[] GetPayValues(cPayment.Payment[] arrPay,String StartDate,String EndDate) {
 						AcctExportPayValues[] arr=null;
 						String s=null;
-						int j=0;
+						int j=-1;
 						if (arrPay!=null){
 								for (int i = 0;i<=arrPay.Length-1;i++) {
 										if (arrPay[i].PaymentID!=0) {
-												// A new day resets j, so the first payment of each
+												// A new day resets j to -1, which no PayType has (a
+												// charge-off's is 0), so the first payment of each
 												// day opens a fresh pay-method entry even when its
 												// PayType equals the previous day's last one.
 												if (arrPay[i].Date!=s) {
 														if (arr==null) arr=new AcctExportPayValues[1];
 														else Array.Resize(ref arr,arr.Length+1);
 														s=arrPay[i].Date;
-														j=0;
+														j=-1;
 												}
 												arr[arr.Length-1].CompanyID=arrPay[i].CompanyID;
 												arr[arr.Length-1].Date=s;

@@ -102,7 +102,8 @@ namespace Tests.Rw
 			return pub.cPayment.GetPayment(Shop.CID, shop.co.CompanyID, pay.PaymentID, arrPayMethod, shop.cnnHx, false, ref shop.err);
 		}
 
-		// Send Payments to MAS 90 as daily totals: the file holds one row for each pay method of each day, once.
+		// Send Payments to MAS 90 as daily totals: the file holds one row for each pay method of each day, once, also for a
+		// day whose only payment is a charge-off.
 		[Fact]
 		public void MasDailyPaymentTotalsHoldEachPayMethodOnce()
 		{
@@ -111,14 +112,14 @@ namespace Tests.Rw
 				var arrPayMethod = pub.cPayMethod.GetPayMethodArray(Shop.CID, shop.co.CompanyID, true, false, false, shop.cnn, false, ref shop.err);
 				var cust = shop.NewCust("Ada", "Lovelace");
 				string yesterday = DateTime.Today.AddDays(-1).ToShortDateString(), today = DateTime.Now.ToShortDateString();
-				var arrPay = new[] { Pay(shop, cust, new cRO.ROList(), yesterday, "Check", 20m, arrPayMethod), Pay(shop, cust, new cRO.ROList(), today, "Cash", 100m, arrPayMethod),
+				var arrPay = new[] { Pay(shop, cust, new cRO.ROList(), yesterday, "Charge Off", 20m, arrPayMethod), Pay(shop, cust, new cRO.ROList(), today, "Cash", 100m, arrPayMethod),
 					Pay(shop, cust, new cRO.ROList(), today, "Cash", 30m, arrPayMethod), Pay(shop, cust, new cRO.ROList(), today, "Check", 50m, arrPayMethod) };
 				cAcctExport.AcctExportPayValues[] vals = null;
 				pub.cAcctExport.ExportPaymentDetails(Shop.CID, shop.co.CompanyID, 1, arrPay, ref vals, yesterday, today, 1, MasSettings(shop, 1, arrPayMethod), shop.cnnHx, false, ref shop.err);
 
 				string[] lines = File.ReadAllLines(Directory.GetFiles(shop.app.DataPath + "MAS Export").Single());
 				// under the header: CID,CompanyID,Date,PayMethodID,PayMethodTitle,Amount,...
-				Assert.Equal(new[] { "Check 20.00", "Cash 130.00", "Check 50.00" }, lines.Skip(1).Select(l => l.Split(',')).Select(f => f[4] + " " + f[5]));
+				Assert.Equal(new[] { "Charge Off 20.00", "Cash 130.00", "Check 50.00" }, lines.Skip(1).Select(l => l.Split(',')).Select(f => f[4] + " " + f[5]));
 				Assert.Equal("", shop.Errors());
 			}
 		}
