@@ -370,9 +370,10 @@ namespace rw5
 			// back to pub.set.modules.
 			PopFields();
 			pub.cCo.PopCompanyCombo(cbCo,pub.arrCoAll);
-			// The box starts unchecked, so this fires chkAdmin_CheckedChanged and sets
-			// pub.login.Admin true on every load, whether or not developer mode is on.
-			chkAdmin.Checked = true;
+			// In developer mode the box starts checked, which fires chkAdmin_CheckedChanged and
+			// sets pub.login.Admin; otherwise the box is hidden and pub.login.Admin is left to
+			// fLogin (or to SetProgramType when the company uses no passwords).
+			chkAdmin.Checked = pub.dev;
 			// Guarantees at least one entry, so a company can always be selected.
 			if(cbCo.Items.Count == 0)
 			{

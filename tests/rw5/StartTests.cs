@@ -107,5 +107,22 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		[Fact]
+		public void LoginOptionsWithoutDevModeLeaveAdminToTheLogin()
+		{
+			// Shown without dev mode to a multi-location licence's admin user: only the company is chosen.
+			using (var s = new Rw5Shop())
+			using (var f = new fLoginOptions(false))
+			{
+				f.Show();
+				Assert.False(Rw5Shop.Get<GroupBox>(f, "gbOptions").Visible);
+				Rw5Shop.Get<ComboBox>(f, "cbCo").SelectedIndex = 0;
+				Rw5Shop.Get<Button>(f, "btLogon").PerformClick();
+				Assert.Equal("My Shop", pub.co.CoName);
+				Assert.False(pub.login.Admin);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
