@@ -133,6 +133,12 @@ namespace rw5
 
 		private void Update_Completed(object sender, AsyncCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message, rw.dll.Properties.Resources.sUpdateFailed, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				Close();
+				return;
+			}
 			C1ZipFile zip = new C1ZipFile();
 			zip.Open(downloadedFile);
 			foreach (C1ZipEntry item in zip.Entries)
