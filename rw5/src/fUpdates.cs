@@ -155,6 +155,12 @@ namespace rw5
 
     private void Content_Completed(object sender, AsyncCompletedEventArgs e)
     {
+      if (e.Error != null)
+      {
+        MessageBox.Show(e.Error.Message, rw.dll.Properties.Resources.sUpdateFailed, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        return;
+      }
+
       C1ZipFile ZipFile = new C1ZipFile();
       ZipFile.Open(pub.app.ExePath + UPDATE_CONTENT_FILE);
 
@@ -197,6 +203,12 @@ namespace rw5
 
     private void Program_Completed(object sender, AsyncCompletedEventArgs e)
     {
+      if (e.Error != null)
+      {
+        MessageBox.Show(e.Error.Message, rw.dll.Properties.Resources.sUpdateFailed, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        return;
+      }
+
       C1ZipFile ZipFile = new C1ZipFile();
       ZipFile.Open(pub.app.ExePath + UPDATE_FILE);
 

@@ -144,5 +144,42 @@ namespace Tests.Rw5
 				Assert.Equal(notes, File.ReadAllBytes(prog + "whatsnew.txt"));
 			}
 		}
+
+		[Fact]
+		public void ADownloadThatFailsIsReportedAndTheStartGoesOn()
+		{
+			// The site names a newer version but has no rw5_update.zip (404).
+			var files = new Dictionary<string, byte[]> { ["/downloads.aspx"] = Encoding.ASCII.GetBytes("<td>RW5UpdateVer&nbsp;5.0.0.11</td>") };
+			string failed = "message box: " + rw.dll.Properties.Resources.sUpdateFailed + "\n";
+			using (var s = new Rw5Shop())
+			using (var site = new UpdateSite(files))
+			{
+				pub.sr.SetIniSetting(pub.app.IniFileName, "UpdateServer", site.Url);
+				pub.CurrentProgVer = pub.cMain.GetVersionInfo(true); // as fMain's constructor sets it
+				// The start's splash: the update is offered and accepted, the download fails.
+				using (var f = new fSplash(true))
+				{
+					s.Answer(rw.dll.Properties.Resources.sUpdateAvailableCap, "Yes");
+					f.Show(s.owner);
+					PumpUntil(s, () => !f.Visible || s.Errors() != "");
+					Assert.Equal(failed, s.Errors());
+					Assert.False(f.Visible);
+					Assert.False(pub.ForceExit); // no updater started: the start goes on
+				}
+				// Help/Updates: reported, and the form stays open.
+				using (var f = new fUpdates())
+				{
+					f.Show(s.owner);
+					var tmrMain = Rw5Shop.Get<Timer>(f, "tmrMain");
+					tmrMain.Interval = 10;
+					PumpUntil(s, () => !tmrMain.Enabled);
+					Rw5Shop.Call(f, "btDownload_Click");
+					PumpUntil(s, () => s.Errors() != failed);
+					Assert.Equal(failed + failed, s.Errors());
+					Assert.True(f.Visible);
+				}
+				Assert.False(Directory.Exists(pub.app.ExePath + "Update"));
+			}
+		}
 	}
 }
