@@ -4,6 +4,7 @@ namespace almevan.dll
     using System.IO;
     using System.Net.Mail;
     using System.Reflection;
+    using System.Web;
     using System.Web.UI.WebControls;
     using System.Xml.Linq;
 
@@ -225,27 +226,27 @@ namespace almevan.dll
                 Tech = "RWTech";
             }
 
-            s += "http://" + URL + "/login.aspx?username=" + User + "&pass=" + Pass;
+            s += "http://" + URL + "/login.aspx?username=" + HttpUtility.UrlEncode(User) + "&pass=" + HttpUtility.UrlEncode(Pass);
             s += "&loginType=1";
 
             s += "&rw5=" + RW5.ToString();
             s += "&templateID=" + TemplateID;
 
-            s += "&tech=" + Tech;
-            s += "&cust=" + Cust;
-            s += "&msgphone=" + MsgPhone;
-            s += "&email=" + Email;
-            s += "&vin=" + talviTia.VIN;
-            s += "&soc=" + talviTia.SOC;
-            s += "&license=" + talviTia.License;
-            s += "&mileage=" + Mileage;
-            s += "&color=" + Color;
+            s += "&tech=" + HttpUtility.UrlEncode(Tech);
+            s += "&cust=" + HttpUtility.UrlEncode(Cust);
+            s += "&msgphone=" + HttpUtility.UrlEncode(MsgPhone);
+            s += "&email=" + HttpUtility.UrlEncode(Email);
+            s += "&vin=" + HttpUtility.UrlEncode(talviTia.VIN);
+            s += "&soc=" + HttpUtility.UrlEncode(talviTia.SOC);
+            s += "&license=" + HttpUtility.UrlEncode(talviTia.License);
+            s += "&mileage=" + HttpUtility.UrlEncode(Mileage);
+            s += "&color=" + HttpUtility.UrlEncode(Color);
             s += "&year=" + talviTia.aaiaVeh.vehicle.baseVeh.year.YearID;
-            s += "&make=" + talviTia.aaiaVeh.vehicle.baseVeh.make.Make;
-            s += "&model=" + talviTia.aaiaVeh.vehicle.baseVeh.model.Model;
-            s += "&submodel=" + talviTia.aaiaVeh.vehicle.submodel.Submodel;
-            s += "&body=" + talviTia.aaiaVeh.vehicle.body.BodyString;
-            s += "&engine=" + talviTia.aaiaVeh.vehicle.engine.EngineString;
+            s += "&make=" + HttpUtility.UrlEncode(talviTia.aaiaVeh.vehicle.baseVeh.make.Make);
+            s += "&model=" + HttpUtility.UrlEncode(talviTia.aaiaVeh.vehicle.baseVeh.model.Model);
+            s += "&submodel=" + HttpUtility.UrlEncode(talviTia.aaiaVeh.vehicle.submodel.Submodel);
+            s += "&body=" + HttpUtility.UrlEncode(talviTia.aaiaVeh.vehicle.body.BodyString);
+            s += "&engine=" + HttpUtility.UrlEncode(talviTia.aaiaVeh.vehicle.engine.EngineString);
             s += "&roListCID=" + CID;
             s += "&roListCoID=" + CompanyID;
             s += "&roListID=" + ROlistID;
@@ -259,23 +260,23 @@ namespace almevan.dll
         {
             string s = null;
 
-            s += "http://" + URL + "/login.aspx?username=" + User + "&pass=" + Pass;
+            s += "http://" + URL + "/login.aspx?username=" + HttpUtility.UrlEncode(User) + "&pass=" + HttpUtility.UrlEncode(Pass);
             s += "&rw5=" + RW5.ToString();
             s += "&inspectID=" + inspect.InspectID;
             s += "&templateID=" + inspect.TemplateID;
-            s += "&email=" + inspect.CustEmail;
-            s += "&msgphone=" + inspect.MsgPhone;
-            s += "&vin=" + inspect.veh.VIN;
-            s += "&soc=" + inspect.veh.SOC;
-            s += "&license=" + inspect.veh.License;
+            s += "&email=" + HttpUtility.UrlEncode(inspect.CustEmail);
+            s += "&msgphone=" + HttpUtility.UrlEncode(inspect.MsgPhone);
+            s += "&vin=" + HttpUtility.UrlEncode(inspect.veh.VIN);
+            s += "&soc=" + HttpUtility.UrlEncode(inspect.veh.SOC);
+            s += "&license=" + HttpUtility.UrlEncode(inspect.veh.License);
             s += "&mileage=" + inspect.veh.Mileage;
-            s += "&color=" + inspect.veh.Color;
-            s += "&year=" + inspect.veh.Year;
-            s += "&make=" + inspect.veh.Make;
-            s += "&model=" + inspect.veh.Model;
-            s += "&submodel=" + inspect.veh.Submodel;
-            s += "&body=" + inspect.veh.Body;
-            s += "&engine=" + inspect.veh.Engine;
+            s += "&color=" + HttpUtility.UrlEncode(inspect.veh.Color);
+            s += "&year=" + HttpUtility.UrlEncode(inspect.veh.Year);
+            s += "&make=" + HttpUtility.UrlEncode(inspect.veh.Make);
+            s += "&model=" + HttpUtility.UrlEncode(inspect.veh.Model);
+            s += "&submodel=" + HttpUtility.UrlEncode(inspect.veh.Submodel);
+            s += "&body=" + HttpUtility.UrlEncode(inspect.veh.Body);
+            s += "&engine=" + HttpUtility.UrlEncode(inspect.veh.Engine);
             s += "&loginType=" + LoginType;
             s += "&roListCID=" + CID;
             s += "&roListCoID=" + CompanyID;

@@ -35,6 +35,19 @@ namespace Tests.Almevan
             return inspect;
         }
 
+        // The inspection link carries each value whole, whatever characters a password or a name holds.
+        [Fact]
+        public void InspectionLinkCarriesValuesWithAmpersandsWhole()
+        {
+            cInspect.Inspection inspect = NewInspection("1HGCM82633A004352");
+            inspect.veh.Model = "Civic #2";
+            var query = System.Web.HttpUtility.ParseQueryString(new Uri(new cAlmeVan().GetConnectionString("Smith & Sons", "p&ss+1", true, 1, 2, 30, 0, inspect, 1)).Query);
+            Assert.Equal("Smith & Sons", query["username"]);
+            Assert.Equal("p&ss+1", query["pass"]);
+            Assert.Equal("Civic #2", query["model"]);
+            Assert.Equal("30", query["roListID"]);
+        }
+
         [Fact]
         public void InspectionWithTiresIsSavedAndReadBack()
         {
