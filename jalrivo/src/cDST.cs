@@ -105,7 +105,7 @@ namespace jalrivo.dll
             el.InnerText = SessionKey;
             RequestHeader.AppendChild(el);
             el = xmlDoc.CreateElement("timeStamp");
-            el.InnerText = DateTime.Now.ToString("yyyy-MM-ddThh:mm:ss");
+            el.InnerText = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
             RequestHeader.AppendChild(el);
             xmlDoc.Save(LogPath + "dstCartRequest.xml");
             StringWriter sw = new StringWriter();
@@ -259,7 +259,7 @@ namespace jalrivo.dll
             el.SetAttribute("value", "Dealer");
             LastMCLVersionNode.AppendChild(el);
             el = xmlDoc.CreateElement("TimeStamp");
-            el.InnerText = DateTime.Now.ToString("yyyy.MM.dd hh:mm:ss");
+            el.InnerText = DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss");
             LastMCLVersionNode.AppendChild(el);
             el = xmlDoc.CreateElement("FileSize");
             el.InnerText = "0";
@@ -482,7 +482,7 @@ namespace jalrivo.dll
             el.SetAttribute("value", "Dealer");
             LastMCLVersionNode.AppendChild(el);
             el = xmlDoc.CreateElement("TimeStamp");
-            el.InnerText = DateTime.Now.ToString("yyyy.MM.dd hh:mm:ss");
+            el.InnerText = DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss");
             LastMCLVersionNode.AppendChild(el);
             el = xmlDoc.CreateElement("FileSize");
             el.InnerText = "0";
