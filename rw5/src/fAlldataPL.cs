@@ -128,7 +128,7 @@ namespace rw5 {
             // Clearing the part grid keeps ChargeItems from seeing a part selection alongside
             // labor rows.
             dgvP.ClearSelection();
-         } else {
+         } else if (dgvP.SelectedRows.Count == 0) {
             btCharge.Enabled = false;
          }
 
@@ -143,7 +143,7 @@ namespace rw5 {
          if (dgvP.SelectedRows.Count != 0) {
             btCharge.Enabled = true;
             dgvL.ClearSelection();
-         } else {
+         } else if (dgvL.SelectedRows.Count == 0) {
             btCharge.Enabled = false;
          }
       }
