@@ -80,7 +80,7 @@ namespace rw5
                     break;
 
                 case Keys.Up:
-                    if (dv.Count != 0 && DTFocus == false && pub.cRO.Record != -1)
+                    if (dv.Count != 0 && DTFocus == false && (Payment ? pub.cPayment.Record : pub.cRO.Record) != -1)
                     {
                         if(Payment == true)
                         {
@@ -650,14 +650,15 @@ namespace rw5
             // and order. For ROs that is the sorted column, then CompanyID, then ROListID, as
             // SaveSettings and llReset build it. The result is a row index in the sorted view, or
             // -1 when nothing matches.
-            pub.cRO.Record = dv.Find(vals);
+            int Record = dv.Find(vals);
+            if (Payment == true) { pub.cPayment.Record = Record; } else { pub.cRO.Record = Record; }
 
-            if (pub.cRO.Record != -1)
+            if (Record != -1)
             {
                 // Mono's grid leaves the row selected before (a sort keeps its position) selected too,
                 // though MultiSelect is off.
                 dgv.ClearSelection();
-                dgv.Rows[pub.cRO.Record].Selected = true;
+                dgv.Rows[Record].Selected = true;
                 
                 if(Payment == true)
                 {

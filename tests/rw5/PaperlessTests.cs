@@ -1,7 +1,8 @@
 // The paperless archive as Invoice ▸ Paperless opens it (fMain → fPaperless) in a shop with the Paperless module: a repair
 // order finished through fRO and fFinish leaves its PDF in the paperless folder, the archive lists it, and Open hands the
 // stored PDF to the PDF viewer the local settings name; opened again, it has that order selected and a header click
-// sorts the list and keeps it; opened again on a range without documents, it lists none.
+// sorts the list and keeps it; opened again on a range without documents, it lists none. Its payment list keeps the
+// payment record.
 using System;
 using System.IO;
 using System.Linq;
@@ -78,6 +79,48 @@ namespace Tests.Rw5
 				Call(s.main, "tsmiPaperless_Click");
 				archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
 				Assert.Empty(Get<DataGridView>(archive, "dgv").Rows);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// The archive's payment list: a payment clicked, then the list sorted on Amount (the clicked payment is not found
+		// again, so nothing is selected): the payment record is cleared, and Down selects the first payment.
+		[Fact]
+		public void PaymentListSortedKeepsItsOwnRecord()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				pub.set.modules.Paperless = true;
+				pub.set.misc.EnablePaperless = true;
+				var cust = s.shop.NewCust("Ada", "Lovelace");
+				foreach (decimal amount in new[] { 100m, 130m })
+				{
+					var pay = new rw.dll.cPayment.Payment();
+					pay.cust = cust;
+					pay.Date = DateTime.Now.ToShortDateString();
+					pay.payMethod = pub.cPayMethod.GetPayMethodFromTitle(pub.set.arrPayMethod, "Cash");
+					pay.Amount = amount;
+					pay.emp = pub.login.emp;
+					pay.Paperless = true;
+					pub.cPayment.SavePayment(pub.CID, pub.co.CompanyID, ref pay, pub.set.arrPayMethodAll, s.shop.cnnHx, false, ref s.shop.err);
+				}
+				Call(s.main, "tsmiPaperless_Click");
+				var archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
+				Get<CheckBox>(archive, "chkAll").Checked = true;
+				Get<RadioButton>(archive, "rbPay").Checked = true;
+				DataGridView dgv = Get<DataGridView>(archive, "dgv");
+				Assert.Equal(2, dgv.Rows.Count);
+				var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+				dgv.Rows[0].Selected = true;
+				typeof(DataGridView).GetMethod("OnCellClick", flags).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns["Amt"].Index, 0) });
+				Assert.Equal(0, pub.cPayment.Record);
+				typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", flags).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Amt"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+				Application.DoEvents();
+				Assert.Empty(dgv.SelectedRows);
+				Assert.Equal(-1, pub.cPayment.Record);
+				var msg = new Message();
+				Assert.True((bool)typeof(fPaperless).GetMethod("ProcessCmdKey", flags).Invoke(archive, new object[] { msg, Keys.Down }));
+				Assert.Equal(0, Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>()).Index);
 				Assert.Equal("", s.Errors());
 			}
 		}
