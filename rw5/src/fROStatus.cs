@@ -480,24 +480,10 @@ namespace rw5
 			// dialog must stay open.
 			this.DialogResult = DialogResult.OK;
 
-			// Manage Inventory
-			if (!hx) {
-				// Statuses 0 and 7 hold no stock. Moving from either into any other status pulls
-				// the lines' parts from inventory. Moving back returns them. Moves between 0 and
-				// 7, or between two other statuses, leave inventory alone. For example, 7 to 3
-				// pulls, 3 to 0 returns, and 0 to 7 does neither.
-				if ((PrevStat==0 || PrevStat==7) && roList.StatusID!=0 && roList.StatusID!=7) {		// Leaving SavedEst or Estimate, going into RO
-					pub.cRO.GetItemsFromInventory(pub.CID, pub.co.CompanyID, PrevStat, arrROLine, pub.rwCnn.cnn, false, ref pub.err);
-				}
-				if (PrevStat!=0 && PrevStat!=7 && (roList.StatusID==0 || roList.StatusID==7)) {		// Leaving RO, going into SavedEst or Estimate
-					pub.cRO.ReturnItemsToInventory(pub.CID, pub.co.CompanyID, PrevStat, arrROLine, pub.rwCnn.cnn, false, ref pub.err);
-				}
-			}
-
 			// Ask about searching for vehicle
 			if ((PrevStat==10) && roList.StatusID!=10) {
 				// None keeps the dialog open unless the search succeeds, which restores OK and
-				// closes it.
+				// closes it. Without a vehicle nothing is saved.
 				this.DialogResult = DialogResult.None;
 				fSearch fs = new fSearch(roList);
 				if (fs.ShowDialog(this)==DialogResult.OK) {
@@ -513,6 +499,7 @@ namespace rw5
 				}
 				fs.Dispose();
 				fs = null;
+				if (this.DialogResult == DialogResult.None) return;
 			}
 
 			// Ask about erasing vehicle
@@ -525,6 +512,20 @@ namespace rw5
 				} else {
 					this.DialogResult = DialogResult.None;
 					return;
+				}
+			}
+
+			// Manage Inventory
+			if (!hx) {
+				// Statuses 0 and 7 hold no stock. Moving from either into any other status pulls
+				// the lines' parts from inventory. Moving back returns them. Moves between 0 and
+				// 7, or between two other statuses, leave inventory alone. For example, 7 to 3
+				// pulls, 3 to 0 returns, and 0 to 7 does neither.
+				if ((PrevStat==0 || PrevStat==7) && roList.StatusID!=0 && roList.StatusID!=7) {		// Leaving SavedEst or Estimate, going into RO
+					pub.cRO.GetItemsFromInventory(pub.CID, pub.co.CompanyID, roList.StatusID, arrROLine, pub.rwCnn.cnn, false, ref pub.err);
+				}
+				if (PrevStat!=0 && PrevStat!=7 && (roList.StatusID==0 || roList.StatusID==7)) {		// Leaving RO, going into SavedEst or Estimate
+					pub.cRO.ReturnItemsToInventory(pub.CID, pub.co.CompanyID, PrevStat, arrROLine, pub.rwCnn.cnn, false, ref pub.err);
 				}
 			}
 

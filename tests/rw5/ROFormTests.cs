@@ -206,6 +206,59 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Status (fROStatus) on an estimate with a part from stock: counter ticket with No to erasing the vehicle, Change
+		// pressed twice, saves nothing and takes no stock; R.O. New takes the part from stock; counter ticket (Yes), then
+		// estimate with the vehicle search closed, saves nothing and gives no stock back.
+		[Fact]
+		public void StatusChangeMovesStockOnlyWhenSaved()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var part = new cPart.Part { PartNo = "OF-7", Desc = "Oil filter", stat = new[] { new cPart.PFTStat { Cost = 4, Retail = 9, Stocked = true, QOH = 10 } } };
+				Assert.True(pub.cPart.SavePart(pub.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				o.list.StatusID = (int)cROLine.StatusEnum.Estimate;
+				Assert.True(pub.cRO.UpdateROList(Shop.CID, 1, o.list, pub.rwCnn.cnn, false, ref s.shop.err));
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Get<TabControl>(ro, "tcRO").SelectedIndex = 2;	// Parts
+				Get<Button>(ro, "btAddPart").PerformClick();
+				Set(pub.fPartSel, "tbSearch", "OF-7");
+				s.OnDialog<fQty>(f => { Set(f, "tbQty", "2"); Get<Button>(f, "btOK").PerformClick(); });
+				Get<Button>(pub.fPartSel, "btOpen").PerformClick();
+				Get<Button>(pub.fPartSel, "btClose").PerformClick();
+				System.Func<float> qoh = () => pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH;
+				System.Func<int> status = () => { s.shop.Reload(o); return o.list.StatusID; };
+				Assert.Equal(10f, qoh());
+
+				// the status picked, Change pressed (again while the dialog stays open), then Close
+				System.Action<string> change = choice =>
+				{
+					s.OnDialog<fROStatus>(f =>
+					{
+						Get<RadioButton>(f, choice).Checked = true;
+						for (int i = 0; i < 2 && f.DialogResult != DialogResult.OK; i++)
+							Get<Button>(f, "btChange").PerformClick();
+						if (f.DialogResult != DialogResult.OK)
+							Get<Button>(f, "btClose").PerformClick();
+					});
+					Get<Button>(ro, "btStatus").PerformClick();
+				};
+				s.Answer(rw.dll.Properties.Resources.statusChangeToCTCap, "No");
+				change("rbCT");
+				Assert.Equal(new[] { 10f, 0f }, new[] { qoh(), status() });
+				change("rbNotStarted");
+				Assert.Equal(new[] { 8f, 1f }, new[] { qoh(), status() });
+				s.Answer(rw.dll.Properties.Resources.statusChangeToCTCap, "Yes");
+				change("rbCT");
+				Assert.Equal(new[] { 8f, 10f }, new[] { qoh(), status() });
+				s.OnDialog<fSearch>(f => Get<Button>(f, "btClose").PerformClick());
+				change("rbEst");
+				Assert.Equal(new[] { 8f, 10f }, new[] { qoh(), status() });
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Details page (Tires removed without the tire program): a line selected and transferred to a new revision leaves
 		// the order's lines and names the revision (the tab switches took fixed positions for the current index).
 		[Fact]
