@@ -128,16 +128,18 @@ namespace rw5
 
 
         /// <summary>
-        /// whereClause and parameters stay null when they are passed to the RO list query, so the
-        /// query is not built from the range the user picked. Start and End only show up in the
-        /// export label.
+        /// The history orders posted in the range the user picked, of this location or of all
+        /// (AllLoc), are exported with the range as their label.
         /// </summary>
         private bool PrintROExport(bool AllLoc)
         {
             string whereClause = null;
             string parameters = null;
+            string PDocDateRange = null;
             if (pub.cMain.ShowDateRange(this, ref Start, ref End))
             {
+                pub.cRO.GetROHistoryReportSQL(pub.CID, pub.co.CompanyID, ref whereClause, ref parameters, ref PDocDateRange, 0, false, true, 0, false, Start, End, 0, 0,
+                    pub.set.ROComplete, false, AllLoc, pub.AllLocCoIDs, 0, 0, cnnHx);
                 cRO.ROList[] Rep = pub.cRO.GetROListArrayReport(pub.app.Owner, pub.CID, pub.co.CompanyID, whereClause, parameters, 0, false, cnnHx, false, ref pub.err);
                 // A null list returns false before the tooltips are refreshed. An empty list still
                 // goes on to the export.

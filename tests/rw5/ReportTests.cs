@@ -1,8 +1,11 @@
 // A sales history report run through fReports for a date range over finished repair orders: the report is chosen in
 // its grid and printed with preview; the preview's PDF button writes the report's PDF, whose rows and totals are read.
 // A report of the Miscellaneous tab (Company > Reports) prints the title the report list gives it; the first tab, Daily
-// Reports, shows its date.
+// Reports, shows its date. The RO export of a date range writes the orders of the range.
 using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Tests.Rw;
 using Xunit;
@@ -44,6 +47,59 @@ namespace Tests.Rw5
 				Assert.Matches(@"\s2\s+2\s+100\.00 40\.00 .* 140\.00\s+0\.00 0\.00 140\.00", text);
 				Assert.Matches(@"Totals retail \(\$\):\s+120\.00 .* 370\.00", text);
 				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Financial > RO Export for a date range: the file saved holds the totals of the orders posted in the range only.
+		[Fact]
+		public void RoExportHoldsTheOrdersOfTheRange()
+		{
+			using (var s = new Rw5Shop())
+			{
+				s.shop.Finish(s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m));
+				Order old = s.shop.NewRO(s.shop.NewCust("Alan", "Turing"), 1f, 100m, 1, 40m);
+				s.shop.Finish(old);
+				// the second order was posted ten days ago
+				var cmd = new OleDbCommand("UPDATE tblROList SET DatePosted = ? WHERE ROListID = ?", s.shop.cnnHx);
+				cmd.Parameters.AddWithValue("DatePosted", DateTime.Today.AddDays(-10));
+				cmd.Parameters.AddWithValue("ROListID", old.list.ROListID);
+				s.shop.cnnHx.Open();
+				Assert.Equal(1, cmd.ExecuteNonQuery());
+				s.shop.cnnHx.Close();
+
+				var reports = s.Open(pub.fReports = new rw5.fReports(0));
+				Get<TabControl>(reports, "tcReports").SelectedIndex = 1;	// Financial
+				foreach (DataGridViewRow r in Get<DataGridView>(reports, "dgvReport").Rows)
+					r.Selected = Convert.ToInt32(r.Cells["Code"].Value) == 9016;	// RO Export
+				s.OnDialog<rw5.fDateRange>(f =>
+				{
+					Get<DateTimePicker>(f, "dtStart").Value = DateTime.Today;
+					Get<DateTimePicker>(f, "dtEnd").Value = DateTime.Today;
+					Get<Button>(f, "btOK").PerformClick();
+				});
+				// the save dialog (Mono's own form) gets the file's name and Save
+				string file = pub.app.TmpPath + "roexport.txt";
+				var save = new Timer { Interval = 300 };
+				save.Tick += (o, e) =>
+				{
+					Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().DeclaringType == typeof(CommonDialog));
+					if (f == null) return;
+					save.Stop();
+					var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+					object sfd = f.GetType().GetField("owner", flags).GetValue(f);
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(sfd)).Text = file;
+					((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(sfd)).PerformClick();
+				};
+				save.Start();
+				// the export then shows the file's folder, which fails here (cut at the last backslash, which a Linux path
+				// lacks; no file manager): the file is written by then
+				Record.Exception(() => Get<Button>(reports, "btPrint").PerformClick());
+				save.Dispose();
+
+				string[] lines = File.ReadAllLines(file);
+				Assert.Equal(4, lines.Length);
+				Assert.EndsWith("\t230.00", lines[3]);
+				Assert.Equal("", s.shop.Errors());
 			}
 		}
 
