@@ -977,7 +977,7 @@ namespace rw.dll
                     }
                     else
                     {
-                        part.stat[0].CompanyID = arrCo[i].CompanyID;
+                        part.stat[0].CompanyID = New ? arrCo[i].CompanyID : CompanyID;
                         if (New || CheckPartStatExists(curStats, arrCo[i].CompanyID))
                         {
                             part.stat[0].QOH = SaveQOH;
@@ -985,7 +985,7 @@ namespace rw.dll
                             {
                                 part.stat[0].QOH = 0;
                             }
-                            SavePartStat(CID, part.stat[0].CompanyID, ref part.stat[0], New, cnn, Web, ref err);
+                            SavePartStat(CID, arrCo[i].CompanyID, ref part.stat[0], New, cnn, Web, ref err);
                         }
                     }
                 }

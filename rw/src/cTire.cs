@@ -781,7 +781,7 @@ namespace rw.dll
                     }
                     else                    // many locations
                     {
-                        tire.stat[0].CompanyID = arrCo[i].CompanyID;
+                        tire.stat[0].CompanyID = New == true ? arrCo[i].CompanyID : CompanyID;
                         if (New == true || CheckTireStatExists(stat, arrCo[i].CompanyID) == true)
                         {
                             tire.stat[0].QOH = SaveQOH;
@@ -789,7 +789,7 @@ namespace rw.dll
                             {
                                 tire.stat[0].QOH = 0;
                             }
-                            SaveTireStat(CID, tire.stat[0].CompanyID, ref tire.stat[0], New, cnn, Web, ref err);
+                            SaveTireStat(CID, arrCo[i].CompanyID, ref tire.stat[0], New, cnn, Web, ref err);
                         }
                     }
                 }
