@@ -1843,12 +1843,16 @@ namespace rw.dll
             {
                 case (int) cCat.Type.Part:
                     stat.PartID = Convert.ToInt32(dgv.Rows[i].Cells["PartID"].Value);
+                    stat.SerialNo = dgv.Rows[i].Cells["SerialNo"].Value.ToString();
+                    stat.Core = Convert.ToDecimal(dgv.Rows[i].Cells["Core"].Value);
                     break;
                 case (int) cCat.Type.Fluid:
                     stat.FluidID = Convert.ToInt32(dgv.Rows[i].Cells["FluidID"].Value);
                     break;
                 case (int) cCat.Type.Tire:
                     stat.TireID = Convert.ToInt32(dgv.Rows[i].Cells["TireID"].Value);
+                    stat.Warranty = dgv.Rows[i].Cells["Warranty"].Value.ToString();
+                    stat.FET = Convert.ToDecimal(dgv.Rows[i].Cells["FET"].Value);
                     break;
             }
             stat.Cost = Convert.ToDecimal(dgv.Rows[i].Cells["Cost"].Value);
@@ -1889,22 +1893,27 @@ namespace rw.dll
             stat.suppHx1.Date = dgv.Rows[i].Cells["TransDate1"].Value.ToString();
             stat.suppHx1.Cost = Convert.ToDecimal(dgv.Rows[i].Cells["Cost1"].Value);
             stat.suppHx1.Best = Convert.ToDecimal(dgv.Rows[i].Cells["Best1"].Value);
+            stat.suppHx1.Qty = Convert.ToInt32(dgv.Rows[i].Cells["Qty1"].Value);
             stat.suppHx2.supp.SupplierID = pub.cSupp.GetSupplierFromID(arrSupp, Convert.ToInt32(dgv.Rows[i].Cells["SupplierID2"].Value)).SupplierID;
             stat.suppHx2.Date = dgv.Rows[i].Cells["TransDate2"].Value.ToString();
             stat.suppHx2.Cost = Convert.ToDecimal(dgv.Rows[i].Cells["Cost2"].Value);
             stat.suppHx2.Best = Convert.ToDecimal(dgv.Rows[i].Cells["Best2"].Value);
+            stat.suppHx2.Qty = Convert.ToInt32(dgv.Rows[i].Cells["Qty2"].Value);
             stat.suppHx3.supp.SupplierID = pub.cSupp.GetSupplierFromID(arrSupp, Convert.ToInt32(dgv.Rows[i].Cells["SupplierID3"].Value)).SupplierID;
             stat.suppHx3.Date = dgv.Rows[i].Cells["TransDate3"].Value.ToString();
             stat.suppHx3.Cost = Convert.ToDecimal(dgv.Rows[i].Cells["Cost3"].Value);
             stat.suppHx3.Best = Convert.ToDecimal(dgv.Rows[i].Cells["Best3"].Value);
+            stat.suppHx3.Qty = Convert.ToInt32(dgv.Rows[i].Cells["Qty3"].Value);
             stat.suppHx4.supp.SupplierID = pub.cSupp.GetSupplierFromID(arrSupp, Convert.ToInt32(dgv.Rows[i].Cells["SupplierID4"].Value)).SupplierID;
             stat.suppHx4.Date = dgv.Rows[i].Cells["TransDate4"].Value.ToString();
             stat.suppHx4.Cost = Convert.ToDecimal(dgv.Rows[i].Cells["Cost4"].Value);
             stat.suppHx4.Best = Convert.ToDecimal(dgv.Rows[i].Cells["Best4"].Value);
+            stat.suppHx4.Qty = Convert.ToInt32(dgv.Rows[i].Cells["Qty4"].Value);
             stat.suppHx5.supp.SupplierID = pub.cSupp.GetSupplierFromID(arrSupp, Convert.ToInt32(dgv.Rows[i].Cells["SupplierID5"].Value)).SupplierID;
             stat.suppHx5.Date = dgv.Rows[i].Cells["TransDate5"].Value.ToString();
             stat.suppHx5.Cost = Convert.ToDecimal(dgv.Rows[i].Cells["Cost5"].Value);
             stat.suppHx5.Best = Convert.ToDecimal(dgv.Rows[i].Cells["Best5"].Value);
+            stat.suppHx5.Qty = Convert.ToInt32(dgv.Rows[i].Cells["Qty5"].Value);
             stat.Updated = DateTime.Now.ToShortDateString();
             return stat;
         }
