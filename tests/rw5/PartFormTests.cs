@@ -46,5 +46,54 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// A part and a tire stocked by two stores, a new price saved for all locations from the first store's edit form:
+		// the second store takes the price and keeps its own stock count and shelf; the stores' grid saved then keeps the
+		// second store's serial number, core charge and bought quantity (and the tire's warranty and excise tax).
+		[Fact]
+		public void PriceSavedForAllLocationsKeepsTheOtherStoresStock()
+		{
+			using (var s = new Rw5Shop())
+			{
+				pub.set.modules.ML = true;
+				pub.login.Admin = true;
+				cCompany.Company store2 = pub.arrCo[0];
+				store2.CompanyID = 2;
+				pub.arrCo = new[] { pub.arrCo[0], store2 };
+				s.Answer(rw.dll.Properties.Resources.sAllLoc, "Yes");
+				cPart.PFTStat Stat(int qoh) => new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Stocked = true, Cost = 3, Retail = 8, Core = 2.5m, FET = 1.25m, Warranty = "50000 mi", QOH = qoh, Location = "A" + qoh };
+
+				var part = new cPart.Part { PartNo = "OF-22", Desc = "Oil filter", stat = new[] { Stat(5) } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				cPart.PFTStat other = Stat(7);
+				other.CompanyID = 2;
+				other.PartID = part.PartID;
+				other.SerialNo = "SN-7";
+				other.suppHx1.Qty = 4;
+				Assert.True(pub.cPart.SavePartStat(Shop.CID, 2, ref other, true, pub.rwCnn.cnn, false, ref s.shop.err));
+				fPartEdit edit = s.Open(pub.fPartEdit = new fPartEdit(pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()));
+				Set(edit, "tbRetail1", "9.50");
+				Get<Button>(edit, "btSave").PerformClick();
+				cPart.PFTStat saved = pub.cPart.GetPartStat(Shop.CID, 2, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err)[0];
+				Assert.Equal((9.5m, 7, "A7"), (saved.Retail, saved.QOH, saved.Location));
+				Call(edit, "llSave_LinkClicked");
+				saved = pub.cPart.GetPartStat(Shop.CID, 2, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err)[0];
+				Assert.Equal(("SN-7", 2.5m, 4), (saved.SerialNo, saved.Core, saved.suppHx1.Qty));
+
+				var tire = new cTire.Tire { ArtNo = "T-205", Size = "205/55R16", stat = new[] { Stat(5) } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				other.TireID = tire.TireID;
+				Assert.True(pub.cTire.SaveTireStat(Shop.CID, 2, ref other, true, pub.rwCnn.cnn, false, ref s.shop.err));
+				fTireEdit tireEdit = s.Open(pub.fTireEdit = new fTireEdit(pub.cTire.GetTire(Shop.CID, 1, tire.TireID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()));
+				Set(tireEdit, "tbRetail1", "9.50");
+				Get<Button>(tireEdit, "btSave").PerformClick();
+				saved = pub.cTire.GetTireStat(Shop.CID, 2, tire.TireID, false, pub.rwCnn.cnn, false, ref s.shop.err)[0];
+				Assert.Equal((9.5m, 7, "A7"), (saved.Retail, saved.QOH, saved.Location));
+				Call(tireEdit, "llSave_LinkClicked");
+				saved = pub.cTire.GetTireStat(Shop.CID, 2, tire.TireID, false, pub.rwCnn.cnn, false, ref s.shop.err)[0];
+				Assert.Equal(("50000 mi", 1.25m, 4), (saved.Warranty, saved.FET, saved.suppHx1.Qty));
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
