@@ -61,13 +61,13 @@ namespace jalrivo.dll {
 
 
         /// <summary>
-        /// Only the tire at index 1 of the "tires" array is taken; an array with fewer than two
-        /// entries throws here, and a null array leaves the caller's Tire unchanged.
+        /// Only the first tire of the "tires" array is taken; a null array leaves the caller's
+        /// Tire unchanged.
         /// </summary>
         public void ParseJSONData(string json, ref Tire tire) {
             TireConnectJsonRoot root = JsonConvert.DeserializeObject<TireConnectJsonRoot>(json);
             if (root.tires != null)
-                tire = (Tire)root.tires[1];  //the index for this never changes
+                tire = (Tire)root.tires[0];  //the index for this never changes
         }
         
     }
