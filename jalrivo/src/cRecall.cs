@@ -1313,8 +1313,8 @@ namespace jalrivo.dll
             try
             {
                 System.Drawing.Printing.PrintDocument pd = null;
-                // Each record goes through the inner loop at least twice. The first pass only
-                // counts pages to set MaxPage, and a later pass produces the output.
+                // The inner loop runs at least twice. The first pass only counts pages to set
+                // MaxPage, and a later pass produces the output.
                 for (int iRecord = 0; iRecord <= arrRecall.Length - 1; iRecord++)
                 {
                     MaxPage = 1;
@@ -1364,6 +1364,8 @@ namespace jalrivo.dll
                             }
                         }
                     }
+                    // The page handler prints every record of arrRecall, so one run prints them all.
+                    break;
                 }
                 // Only the last PrintDocument created is disposed here.
                 pd.Dispose();

@@ -112,6 +112,39 @@ namespace Tests
 			Assert.Null(err);
 		}
 
+		// Print All on the recall screen hands over the whole array (-1): the vehicle's recalls
+		// print as one report, a recall a page, sent to the printer once.
+		[Fact]
+		public void PrintAllRecallsPrintsTheReportOnce()
+		{
+			var recalls = new cRecall.Recalls[2];
+			for (int i = 0; i < 2; i++)
+			{
+				recalls[i].Year = "2012";
+				recalls[i].make.Make = "Ford";
+				recalls[i].model.Model = "Focus";
+				recalls[i].RecordID = 100 + i;
+				recalls[i].Defect = recalls[i].Consequence = recalls[i].CorrectiveAction = "Text " + i;
+			}
+			int jobs = PrintJobs();
+			string file = null, err = null;
+
+			pub.cRecall.PrintRecall(recalls, -1, false, ref file, null, false, ref err);
+
+			Assert.Null(err);
+			Assert.Equal(jobs + 1, PrintJobs());
+		}
+
+		// The number of the last job that the printer queue took.
+		static int PrintJobs()
+		{
+			var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { UseShellExecute = false, RedirectStandardOutput = true });
+			string lines = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return lines.Split('\n').Select(l => l.Split(' ')[0]).Where(j => j.Contains("-"))
+				.Select(j => int.Parse(j.Substring(j.LastIndexOf('-') + 1))).DefaultIfEmpty(0).Max();
+		}
+
 		// The WHI cart comes back with prices and hours written with a decimal point; a shop whose
 		// Windows uses a comma for decimals gets the same cost, list, core and hours on its lines.
 		[Fact]
