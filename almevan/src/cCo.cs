@@ -227,7 +227,8 @@ namespace almevan.dll
             SQL = "DELETE FROM tblInspect WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
             pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
             SQL = "DELETE FROM tblCompany WHERE CID = " + CID + " AND CompanyID = " + CompanyID;
-            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
+            if (!pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err))
+                return;
             try
             {
                 System.IO.Directory.Delete(CoFolder, true);

@@ -80,15 +80,12 @@ namespace almevan.dll
             return pub.sdr_sql.CheckSQLTrue(SQL, cnn, true, ref err);
         }
         /// <summary>
-        /// The folder is deleted recursively even if the row delete failed, because err is not
-        /// checked first.
+        /// The folder is deleted recursively only once the row is deleted.
         /// </summary>
         public void DeleteCorp(int CID, string CorpFolder, OleDbConnection cnn, ref string err)
         {
             string SQL = "DELETE FROM tblCorp WHERE CID = " + CID;
-            pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err);
-
-            if (Directory.Exists(CorpFolder))
+            if (pub.sdr_sql.ExecuteQuery(SQL, cnn, false, true, ref err) && Directory.Exists(CorpFolder))
             {
                 Directory.Delete(CorpFolder, true);
             }

@@ -100,5 +100,34 @@ namespace Tests.Almevan
             Assert.Equal(2L, Convert.ToInt64(new OleDbCommand("SELECT COUNT(*) FROM tblInspect", cnn).ExecuteScalar()));
             cnn.Close();
         }
+
+        // A row delete that the database refuses (here a trigger standing in for a constraint) leaves the
+        // company's folder and files in place, for the corporation and for the company alike.
+        [Fact]
+        public void FoldersStayWhenTheirRowDeleteFails()
+        {
+            string err = null;
+            var corp = new cCorp.Corporation { CID = -2, Title = "Valley Auto" };
+            Assert.True(new cCorp().SaveCorp(ref corp, cnn, ref err), err);
+            cnn.Open();
+            new OleDbCommand("INSERT INTO tblCompany (CID, CompanyID) VALUES (1, 2)", cnn).ExecuteNonQuery();
+            new OleDbCommand("CREATE TRIGGER keepCorp BEFORE DELETE ON tblCorp BEGIN SELECT RAISE(ABORT, 'in use'); END", cnn).ExecuteNonQuery();
+            new OleDbCommand("CREATE TRIGGER keepCo BEFORE DELETE ON tblCompany BEGIN SELECT RAISE(ABORT, 'in use'); END", cnn).ExecuteNonQuery();
+            cnn.Close();
+            string corpFolder = Directory.CreateDirectory(dir + "corp").FullName;
+            string coFolder = Directory.CreateDirectory(dir + "co").FullName;
+            File.WriteAllText(Path.Combine(corpFolder, "logo.png"), "x");
+            File.WriteAllText(Path.Combine(coFolder, "logo.png"), "x");
+
+            new cCorp().DeleteCorp(corp.CID, corpFolder, cnn, ref err);
+            Assert.NotNull(err);
+            err = null;
+            pub.cCo.DeleteCompany(1, 2, coFolder, cnn, ref err);
+
+            Assert.NotNull(err);
+            Assert.Equal("Valley Auto", new cCorp().GetCorp(corp.CID, cnn, ref err).Title);
+            Assert.True(File.Exists(Path.Combine(corpFolder, "logo.png")));
+            Assert.True(File.Exists(Path.Combine(coFolder, "logo.png")));
+        }
     }
 }
