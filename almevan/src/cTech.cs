@@ -56,9 +56,9 @@ namespace almevan.dll
             ds.Tables[DB_TABLE].Rows[0]["Password"] = tech.Password;
         }
 
-        public void DeleteTech(int CID, int TechID, OleDbConnection cnn, ref string err)
+        public void DeleteTech(int CID, int CompanyID, int TechID, OleDbConnection cnn, ref string err)
         {
-            string sql = "DELETE FROM tblTech WHERE CID = " + CID + " AND TechID = " + TechID;
+            string sql = "DELETE FROM tblTech WHERE CID = " + CID + " AND CompanyID = " + CompanyID + " AND TechID = " + TechID;
 
             pub.sdr_sql.ExecuteQuery(sql, cnn, false, true, ref err);
         }
@@ -130,6 +130,7 @@ namespace almevan.dll
                 da.Fill(ds, DB_TABLE);
 
                 // Update the record’s data
+                tech.CID = CID;
                 PopTechDataSet(ref ds, tech);
 
                 // All done, save it!

@@ -101,6 +101,23 @@ namespace Tests.Almevan
             cnn.Close();
         }
 
+        // Two companies of one client each number their techs from 1, saved under the CID passed in (the struct's is
+        // left 0, as GetTechFromString leaves it): deleting one company's tech keeps the other's.
+        [Fact]
+        public void DeletingATechKeepsTheSameTechIdOfTheClientsOtherCompany()
+        {
+            string err = null;
+            var first = new cTech.Technician { CompanyID = 2, TechName = "Lee", TechCode = "L1" };
+            var second = new cTech.Technician { CompanyID = 3, TechName = "Kim", TechCode = "K1" };
+            Assert.True(new cTech().SaveTech(1, ref first, cnn, ref err), err);
+            Assert.True(new cTech().SaveTech(1, ref second, cnn, ref err), err);
+
+            new cTech().DeleteTech(1, 2, first.TechID, cnn, ref err);
+
+            Assert.Null(new cTech().GetTechArray(1, 2, cnn, ref err));
+            Assert.Equal("Kim", new cTech().GetTechArray(1, 3, cnn, ref err)[0].TechName);
+        }
+
         // A row delete that the database refuses (here a trigger standing in for a constraint) leaves the
         // company's folder and files in place, for the corporation and for the company alike.
         [Fact]
