@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using valvorio.dll;
 using Xunit;
@@ -75,6 +76,33 @@ namespace Tests
 			cCity.City[] cities = AppServices.cCity.GetCityArray(regCnn.cnn, false, ref err);
 			Assert.NotNull(cities);
 			Assert.Equal(new[] { "Fresno", "Sacramento" }, Array.ConvertAll(cities, c => c.Name));
+		}
+
+		// A new zip whose city, then state, then country are picked in that order is saved under that city.
+		[Fact]
+		public void ZipEditorSavesTheCityPickedBeforeItsStateAndCountry()
+		{
+			string err = null;
+			var regCnn = RegCnn();
+			new cValvoRio(default(sdr.dll.cSDR.Application), regCnn);
+			var closer = new Timer { Interval = 500 };
+			closer.Tick += (s, e) =>
+			{
+				foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.GetType().DeclaringType == typeof(MessageBox)).ToList())
+					m.Close();
+			};
+			var f = new fZipEdit(new cZip.ZipCode());
+			f.Show();
+			((TextBox)f.Controls.Find("tbZip", true)[0]).Text = "M5V 1J1";
+			((ComboBox)f.Controls.Find("cbCity", true)[0]).Text = "Toronto";
+			((ComboBox)f.Controls.Find("cbState", true)[0]).Text = "Ontario";
+			((ComboBox)f.Controls.Find("cbCountry", true)[0]).Text = "Canada";
+			closer.Start();
+			((Button)f.Controls.Find("btSave", true)[0]).PerformClick();
+			closer.Dispose();
+
+			Assert.Equal(DialogResult.OK, f.DialogResult);
+			Assert.Equal(5, AppServices.cZip.GetZip(AppServices.cZip.zip.ZipID, regCnn.cnn, false, ref err).city.CityID);
 		}
 	}
 }

@@ -232,11 +232,9 @@ namespace valvorio.dll
         private bool SaveInfo()
         {
             // make sure Country, State, and City Combos are populated
-            zip.city.CityID = AppServices.cCity.GetCityFromName(arrCity, cbCity.Text, zip.state.StateID, zip.country.CountryID).CityID;
-            // The city lookup just above reads the state and country IDs as they stand, before
-            // these two lines refresh them from the combo text.
-            zip.state.StateID = AppServices.cState.GetStateFromName(arrState, cbState.Text, zip.country.CountryID).StateID;
             zip.country.CountryID = AppServices.cCountry.GetCountryFromName(arrCountry, cbCountry.Text).CountryID;
+            zip.state.StateID = AppServices.cState.GetStateFromName(arrState, cbState.Text, zip.country.CountryID).StateID;
+            zip.city.CityID = AppServices.cCity.GetCityFromName(arrCity, cbCity.Text, zip.state.StateID, zip.country.CountryID).CityID;
             // check valid data
             if (CheckValidData())
             {	// save the changes
