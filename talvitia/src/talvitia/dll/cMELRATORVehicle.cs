@@ -342,10 +342,8 @@ namespace talvitia.dll {
             cSDR.Application app,
             OleDbConnection cnn) 
         {
-            // cSDR is built from pub.app before app is replaced on the next line, so it gets
-            // the previously stored application rather than the one passed in.
             pub.sr = new cSDR(
-                pub.app, 
+                app, 
                 pub.debug);
             pub.app = app;
             pub.vehCnn.cnn = cnn;
