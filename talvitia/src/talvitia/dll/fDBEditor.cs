@@ -718,25 +718,6 @@ namespace talvitia.dll
                                 pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
                                 pass += 1;
                             }
-                            // This check sits in the decode branch, so it runs only after a row
-                            // that was actually decoded.
-                            if (i == arrVINData.Length - 1 || arrVINData[i + 1].YearID != intLastYear)
-                            {
-                                // A YearID of 0 gets no tblMake update, but its counters are still
-                                // reset.
-                                if (intLastYear != 0)
-                                {
-                                    Single s = (Single)pass / count;
-                                    String strSQL = "UPDATE tblMake SET yr" + arrVINData[i].YearID + "p = " + (s * (float)100).ToString("f") + " WHERE MakeID = " + MakeID;
-                                    pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
-                                }
-                                if (i != arrVINData.Length - 1)
-                                {
-                                    intLastYear = arrVINData[i + 1].YearID;
-                                }
-                                count = 0;
-                                pass = 0;
-                            }
                             // Shows progress in the title, for example "120 of 800".
                             this.Text = i + 1 + " of " + arrVINData.Length;
                         }
@@ -744,6 +725,25 @@ namespace talvitia.dll
                         {
                             pass += 1;
                         }
+                    }
+                    // This check runs after every row, so a year whose last row was skipped or
+                    // excluded still gets its figure.
+                    if (i == arrVINData.Length - 1 || arrVINData[i + 1].YearID != intLastYear)
+                    {
+                        // A YearID of 0, or a year with no counted row, gets no tblMake update,
+                        // but its counters are still reset.
+                        if (intLastYear != 0 && count != 0)
+                        {
+                            Single s = (Single)pass / count;
+                            String strSQL = "UPDATE tblMake SET yr" + arrVINData[i].YearID + "p = " + (s * (float)100).ToString("f") + " WHERE MakeID = " + MakeID;
+                            pub.sdr_sql.ExecuteQuery(strSQL, pub.vehCnn.cnn, false, false, ref pub.err);
+                        }
+                        if (i != arrVINData.Length - 1)
+                        {
+                            intLastYear = arrVINData[i + 1].YearID;
+                        }
+                        count = 0;
+                        pass = 0;
                     }
                 }
 
