@@ -51,6 +51,9 @@ namespace talvitia.dll
             {
                
 
+                // err is cleared so that it tells the first failed step; a failed step ends the
+                // export with false.
+                err = null;
                 // Both connections are opened before the try body does any work. Any exception
                 // from here on is caught below, and the finally block closes whatever was opened.
                 pub.sdr_sql.OpenCnn(pub.vehCnn.cnn, ref bOpen, Web);
@@ -68,21 +71,20 @@ namespace talvitia.dll
                 // The bulletin and recall tables are cleared but nothing is written back to them
                 // in this method, so they are left empty after the export.
                 newSql = "DELETE FROM tblServBul";
-                // The return value and err are not inspected after any call. A failed delete does
-                // not stop the ones after it, and err holds only what the last call left in it.
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                // A delete of an empty table also returns false, so only err tells a failed one.
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting TSB Components";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblComponentT";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting TSB Summaries";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSummary";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 //----------------------
@@ -91,31 +93,31 @@ namespace talvitia.dll
                 pub.fDBExporter.tbStatus.Text = "Deleting Recalls";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblRecall";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Recall Component";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblComponentR";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Recall Manufacturers";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblManufacturer";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Influenced By";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblInfluencedBy";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Manufacturers Responsible";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblManResponsible";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 //---------------
@@ -126,157 +128,157 @@ namespace talvitia.dll
                 // inserts into an empty table rather than one holding rows from an earlier export.
                 Application.DoEvents();
                 newSql = "DELETE FROM tblWMI";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Countries";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblCountry";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Vehicles";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVehicle";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Vehicle Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVehicleConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Transmissions";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblTransmission";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Transmission Bases";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblTransmissionBase";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Submodels";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSubmodel";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Bodies";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBody";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Engines";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblEngine";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Aspirations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblAspiration";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Ignitions";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblIgnition";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Fuels";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblFuel";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Mfrs";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblMfr";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Base Vehicles";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBaseVehicle";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Years";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblModelYear";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Makes";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblMake";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Models";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblModel";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Vehicle Types";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVehicleType";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Bed Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBedConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Brake Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblBrakeConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Drive Types";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblDriveType";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Mfr Body Codes";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblMfrBodyCode";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting Spring Type Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSpringTypeConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
                 
                 pub.fDBExporter.tbStatus.Text = "Deleting Steering Configurations";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblSteeringConfig";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
                 
                 pub.fDBExporter.tbStatus.Text = "Deleting WheelBases";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblWheelBase";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 pub.fDBExporter.tbStatus.Text = "Deleting VINs";
                 Application.DoEvents();
                 newSql = "DELETE FROM tblVIN";
-                pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err);
+                if (!pub.sdr_sql.ExecuteQuery(newSql, destCnn.cnn, false, Web, ref err) && err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                
@@ -286,6 +288,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cVehType.VehicleType[] vehTypes;
                 vehTypes = pub.cVehType.GetVehicleTypeArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -301,7 +304,7 @@ namespace talvitia.dll
                     {
                         // Elements are passed by ref, so whatever the save routine changes in the
                         // array element stays in the array.
-                        pub.cVehType.SaveVehicleType(ref vehTypes[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cVehType.SaveVehicleType(ref vehTypes[i], destCnn.cnn, Web, ref err)) return (false);
                         // Value is set to i + 1 rather than incremented, so the bar reads 1 of n
                         // after the first row and n of n after the last. For example, 250 types
                         // end at Value 250 with Maximum 250.
@@ -321,6 +324,7 @@ namespace talvitia.dll
                 // vehicles, countries, WMIs, VINs. This is the order the save routines run in
                 // against the emptied file.
                 models = pub.cModel.GetModelArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -329,7 +333,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = models.Length;
                     for (int i = 0; i <= (models.Length - 1); i++)
                     {
-                        pub.cModel.SaveModel(ref models[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cModel.SaveModel(ref models[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Models (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -340,6 +344,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cMake.Makes[] makes;
                 makes = pub.cMake.GetMakeArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -348,7 +353,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = makes.Length;
                     for (int i = 0; i <= (makes.Length - 1); i++)
                     {
-                        pub.cMake.SaveMake(ref makes[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cMake.SaveMake(ref makes[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Makes (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -359,6 +364,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cYear.Years[] years;
                 years = pub.cYear.GetYearArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -367,7 +373,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = years.Length;
                     for (int i = 0; i <= (years.Length - 1); i++)
                     {
-                        pub.cYear.SaveYear(ref years[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cYear.SaveYear(ref years[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Years (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -378,6 +384,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cBaseVehicle.BaseVehicle[] baseVehs;
                 baseVehs = pub.cBaseVehicle.GetBaseVehicleArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -386,7 +393,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = baseVehs.Length;
                     for (int i = 0; i <= (baseVehs.Length - 1); i++)
                     {
-                        pub.cBaseVehicle.SaveBaseVehicle(ref baseVehs[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cBaseVehicle.SaveBaseVehicle(ref baseVehs[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Base Vehicles (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -397,6 +404,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cMfr.Manufacturer[] mfrs;
                 mfrs = pub.cMfr.GetMfrArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -405,7 +413,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = mfrs.Length;
                     for (int i = 0; i <= (mfrs.Length - 1); i++)
                     {
-                        pub.cMfr.SaveMfr(ref mfrs[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cMfr.SaveMfr(ref mfrs[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Mfrs (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -416,6 +424,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cFuel.FuelType[] fuels;
                 fuels = pub.cFuel.GetFuelArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -424,7 +433,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = fuels.Length;
                     for (int i = 0; i <= (fuels.Length - 1); i++)
                     {
-                        pub.cFuel.SaveFuel(ref fuels[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cFuel.SaveFuel(ref fuels[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Fuel Types (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -435,6 +444,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cIgnition.IgnitionSystem[] ignitions;
                 ignitions = pub.cIgnition.GetIgnitionArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -443,7 +453,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = ignitions.Length;
                     for (int i = 0; i <= (ignitions.Length - 1); i++)
                     {
-                        pub.cIgnition.SaveIgnition(ref ignitions[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cIgnition.SaveIgnition(ref ignitions[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Ignition Types (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -454,6 +464,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cAspiration.Aspiration[] aspirations;
                 aspirations = pub.cAspiration.GetAspirationArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -462,7 +473,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = aspirations.Length;
                     for (int i = 0; i <= (aspirations.Length - 1); i++)
                     {
-                        pub.cAspiration.SaveAspiration(ref aspirations[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cAspiration.SaveAspiration(ref aspirations[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Aspiration Types (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -473,6 +484,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cEngine.Engines[] engines;
                 engines = pub.cEngine.GetEngineArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents();
@@ -481,7 +493,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = engines.Length;
                     for (int i = 0; i <= (engines.Length - 1); i++)
                     {
-                        pub.cEngine.SaveEngine(ref engines[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cEngine.SaveEngine(ref engines[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Engines (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -495,6 +507,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cBody.Bodies[] bodies;
                 bodies = pub.cBody.GetBodyArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents(); 
@@ -503,7 +516,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = bodies.Length;
                     for (int i = 0; i <= (bodies.Length - 1); i++)
                     {
-                        pub.cBody.SaveBody(ref bodies[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cBody.SaveBody(ref bodies[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Bodies (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -514,6 +527,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cSubmodel.Submodels[] submods;
                 submods = pub.cSubmodel.GetSubmodelArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents(); 
@@ -522,7 +536,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = submods.Length;
                     for (int i = 0; i <= (submods.Length - 1); i++)
                     {
-                        pub.cSubmodel.SaveSubmodel(ref submods[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cSubmodel.SaveSubmodel(ref submods[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Submodels (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -533,6 +547,7 @@ namespace talvitia.dll
                 Application.DoEvents();
                 jalrivo.dll.cVehicle.Vehicle[] vehs;
                 vehs = pub.cVehicle.GetVehicleArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents(); 
@@ -541,7 +556,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = vehs.Length;
                     for (int i = 0; i <= (vehs.Length - 1); i++)
                     {
-                        pub.cVehicle.SaveVehicle(ref vehs[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cVehicle.SaveVehicle(ref vehs[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Vehicles (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -554,6 +569,7 @@ namespace talvitia.dll
                 // prefix, unlike the types above.
                 cCountry.Countries[] countries;
                 countries = pub.cCountry.GetCountryArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents(); 
@@ -563,7 +579,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = countries.Length;
                     for (int i = 0; i <= (countries.Length - 1); i++)
                     {
-                        pub.cCountry.SaveCountry(ref countries[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cCountry.SaveCountry(ref countries[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing Countries (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -584,7 +600,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = wmis.Length;
                     for (int i = 0; i <= (wmis.Length - 1); i++)
                     {
-                        pub.cWMI.SaveWMI(ref wmis[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cWMI.SaveWMI(ref wmis[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing WMIs (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
@@ -597,6 +613,7 @@ namespace talvitia.dll
                 // VINs are written last, after the WMI rows, so both tables are filled by the time
                 // the method returns true.
                 vins = pub.cVIN.GetVINArrayExport(pub.vehCnn.cnn, Web, ref err);
+                if (err != null) return (false);
                 pub.fDBExporter.pbTotal.Value += 1;
 
                 Application.DoEvents(); 
@@ -605,7 +622,7 @@ namespace talvitia.dll
                     pub.fDBExporter.pbCurrent.Maximum = vins.Length;
                     for (int i = 0; i <= (vins.Length - 1); i++)
                     {
-                        pub.cVIN.SaveVIN(ref vins[i], destCnn.cnn, Web, ref err);
+                        if (!pub.cVIN.SaveVIN(ref vins[i], destCnn.cnn, Web, ref err)) return (false);
                         pub.fDBExporter.pbCurrent.Value = i + 1;
                         pub.fDBExporter.tbStatus.Text = "Writing VINs (" + (i + 1) + " of " + pub.fDBExporter.pbCurrent.Maximum + ")";
                         Application.DoEvents();
