@@ -323,6 +323,114 @@ namespace Tests.Talvitia
             }
         }
 
+        static string NewFolder()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rw5test-" + Guid.NewGuid().ToString("N")) + System.IO.Path.DirectorySeparatorChar;
+            System.IO.Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void VinCoverageShownForAnApplicationLogsItsErrorsThere()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                // a make whose 2003 code is blank, which Save cannot read
+                var cnn = Catalog("talvitiaicle").cnn;
+                cnn.Open();
+                new OleDbCommand("UPDATE tblMake SET yr2003 = NULL WHERE MakeID = 1", cnn).ExecuteNonQuery();
+                cnn.Close();
+
+                // the coverage shown for another application; then its Save, from the menu, fails: the error goes to the log
+                // of the application handed to ShowVINCoverage
+                string before = NewFolder(), given = NewFolder();
+                var vehicle = new cMELRATORVehicle(new sdr.dll.cSDR.Application { ExePath = before }, false, false, Catalog("talvitiaicle"));
+                Assert.Null(Dialogs(() => vehicle.ShowVINCoverage(null, new sdr.dll.cSDR.Application { ExePath = given }, cnn), f => { }));
+                vehicle.ShowMenu();
+                Click(pub.fMenu, "btVINCoverage_Click");
+                Assert.Null(Dialogs(() => Get<Button>(pub.fVINCoverage, "btSave").PerformClick(), f => { }));
+                pub.fVINCoverage.Close();
+                pub.fMenu.Close();
+                Assert.True(System.IO.File.Exists(given + "Error.log"));
+                Assert.False(System.IO.File.Exists(before + "Error.log"));
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
+        public void DecodeMakeSkippingValidatedVinsWritesEachYearsPercent()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                // Honda's recorded VINs: 2003's one already validated, 2012's one that decodes to nothing
+                var cnn = Catalog("talvitiaicle").cnn;
+                cnn.Open();
+                new OleDbCommand("INSERT INTO tblVINData (ID, YearID, MakeID, VIN, Validated) VALUES (1, 2003, 2, '1HGCM82633A004352', 1), (2, 2012, 2, '1HGZZ82633A004352', 0)", cnn).ExecuteNonQuery();
+                cnn.Close();
+
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
+                Click(pub.fMenu, "btEdit_Click");
+                Pick(pub.fDBEditor, "cbMake", "Honda");
+                Get<CheckBox>(pub.fDBEditor, "chkSkip").Checked = true;
+                Assert.Null(Dialogs(() => Get<Button>(pub.fDBEditor, "btDecodeMake").PerformClick(), f => { }));
+                pub.fDBEditor.Close();
+                pub.fMenu.Close();
+
+                cnn.Open();
+                var r = new OleDbCommand("SELECT yr2003p, yr2012p FROM tblMake WHERE MakeID = 2", cnn).ExecuteReader();
+                r.Read();
+                Assert.Equal(new[] { 100m, 0m }, new[] { Convert.ToDecimal(r[0]), Convert.ToDecimal(r[1]) });
+                cnn.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
+        public void ExportToAFileThatRefusesRowsIsNotReportedDone()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                // an older file whose make table lacks a column the export writes
+                string dest = TestData.ContentFile("talvitiaicle.dat");
+                var cnn = new OleDbConnection(TestData.JetCnn(dest));
+                cnn.Open();
+                new OleDbCommand("ALTER TABLE tblMake DROP COLUMN Boat", cnn).ExecuteNonQuery();
+                cnn.Close();
+
+                string status = null;
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
+                Assert.Null(Dialogs(() => Click(pub.fMenu, "btExport_Click"), f =>
+                {
+                    if (f is fDBExporter)
+                    {
+                        Get<TextBox>(f, "tbDest").Text = dest;
+                        Get<Button>(f, "btExport").PerformClick();
+                        status = Get<TextBox>(f, "tbStatus").Text;
+                    }
+                }));
+                pub.fMenu.Close();
+                string done = (string)typeof(fDBExporter).Assembly.GetType("talvitia.dll.Properties.Resources").GetProperty("msgExportSuccess", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+                Assert.NotNull(status);
+                Assert.NotEqual(done, status);
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
         [Fact]
         public void VehicleEntryTellsAWebDecodeThatGetsNoAnswer()
         {
