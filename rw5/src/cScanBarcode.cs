@@ -88,7 +88,7 @@ namespace rw5
                 int id = Convert.ToInt32(barcode.Substring(0, barcode.Length - 2));
                 cPart.Part part = pub.cPart.GetPart(pub.CID, pub.co.CompanyID, id, pub.set.price.UseMargins, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (part.PartID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 
@@ -139,7 +139,7 @@ namespace rw5
                 int id = Convert.ToInt32(barcode.Substring(0, barcode.Length - 2));
                 cSublet.Sublet sublet = pub.cSublet.GetSublet(pub.CID, pub.co.CompanyID, id, pub.set.price.UseMargins, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (sublet.SubletID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 
@@ -191,7 +191,7 @@ namespace rw5
                 int id = Convert.ToInt32(barcode.Substring(0, barcode.Length - 2));
                 cFluid.Fluid fluid = pub.cFluid.GetFluid(pub.CID, pub.co.CompanyID, id, pub.set.price.UseMargins, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (fluid.FluidID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 
@@ -244,7 +244,7 @@ namespace rw5
                 // Misc parts are looked up without the company ID, unlike the other item types.
                 cMiscPart.MiscPart miscpart = pub.cMiscPart.GetMiscPart(pub.CID, id, pub.set.price.UseMargins, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (miscpart.MiscPartID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap,
@@ -294,7 +294,7 @@ namespace rw5
                 int id = Convert.ToInt32(barcode.Substring(0, barcode.Length - 2));
                 cTire.Tire tire = pub.cTire.GetTire(pub.CID, pub.co.CompanyID, id, pub.set.price.UseMargins, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (tire.TireID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 
@@ -352,7 +352,7 @@ namespace rw5
                 int id = Convert.ToInt32(barcode.Substring(0, barcode.Length - 2));
                 cPartKit.PartKit pk = pub.cPartKit.GetPartKit(pub.CID, pub.co.CompanyID, id, pub.set.price.UseMargins, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (pk.PartKitID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 
@@ -423,7 +423,7 @@ namespace rw5
                 int id = Convert.ToInt32(barcode.Substring(0, barcode.Length - 2));
                 cLaborKit.LaborKit lk = pub.cLaborKit.GetLaborKit(pub.CID, pub.co.CompanyID, id, pub.set.price.UseMargins, pub.set.modules.ML, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (lk.LaborKitID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 
@@ -508,7 +508,7 @@ namespace rw5
                 // pricing settings.
                 cMarket.Marketing mb = pub.cMarket.GetMarketing(pub.CID, pub.co.CompanyID, id, true, pub.rwCnn.cnn, false, ref pub.err);
 
-                if (id == 0)
+                if (mb.MarketingID == 0)
                 {
                     pub.sdr_forms.avMessageBox(Owner, rw.dll.Properties.Resources.barcodeNoBarcode,
                                                       rw.dll.Properties.Resources.barcodeNoBarcodeCap, 

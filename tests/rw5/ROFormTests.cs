@@ -391,5 +391,28 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// Order ▸ Scan Barcode, a part barcode whose number is no part of the shop: "no such barcode", and nothing charged.
+		[Fact]
+		public void ScannedBarcodeOfNoPartChargesNothing()
+		{
+			using (var s = new Rw5Shop())
+			{
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				s.Answer(rw.dll.Properties.Resources.barcodeNoBarcodeCap, "OK");
+				s.OnDialog<fQty>(f => Get<Button>(f, "btOK").PerformClick());
+				s.OnDialog<fScanBarcode>(f =>
+				{
+					Set(f, "tbBarcode", "999PA\r\n");
+					Call(f, "tbBarcode_KeyUp", null, new KeyEventArgs(Keys.Return));
+					Get<Button>(f, "btDone").PerformClick();
+				});
+				Call(pub.fRO, "llScanBarcode_LinkClicked");
+				s.shop.Reload(o);
+				Assert.Equal(2, o.det.roLine.Length);
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
