@@ -345,8 +345,8 @@ namespace rw5
 
 						CreditMemo[] arrCredit = pub.cAcctExport.GetCreditMemosFromDGV(pub.CID, pub.co.CompanyID, dgv, pub.rwCnnHx.cnn);
 						AcctExportCredit[] acctExportCredit = null;
-						// Differs from the tab 3 branch of ExportData only in the true passed to
-						// GetAcctExpCreditRpt.
+						// Differs from the tab 3 branch of ExportData only in passing true to
+						// ExportCreditMemos and GetAcctExpCreditRpt, where that branch passes false.
 						if (pub.cAcctExport.ExportCreditMemos(pub.CID, pub.co.CompanyID, acctExpSet.acct.Software, arrCredit, ref acctExportCredit, true, pub.arrSupp, acctExpSet, this.cnn, false, ref pub.err))
 						{
 							PrintDocSettings pDoc = pub.pPrint.GetPDocSettings(pub.co, DocTitle, DocDesc, pub.ReportCoString, false, true, TmpPath, pub.set.printSettings.RptPrinter, null, pub.set.modules.Demo, pub.set.printSettings, false);
@@ -936,7 +936,7 @@ namespace rw5
 						TmpPath = pub.app.TmpPath + PRINT_DOC_CREDIT;
 						CreditMemo[] arrCredit = pub.cAcctExport.GetCreditMemosFromDGV(pub.CID, pub.co.CompanyID, dgv, pub.rwCnnHx.cnn);
 						AcctExportCredit[] acctExportCredit = null;
-						if (pub.cAcctExport.ExportCreditMemos(pub.CID, pub.co.CompanyID, acctExpSet.acct.Software, arrCredit, ref acctExportCredit, true, pub.arrSupp, acctExpSet, this.cnn, false, ref pub.err))
+						if (pub.cAcctExport.ExportCreditMemos(pub.CID, pub.co.CompanyID, acctExpSet.acct.Software, arrCredit, ref acctExportCredit, false, pub.arrSupp, acctExpSet, this.cnn, false, ref pub.err))
 						{
 							PopGrid();
 							PrintDocSettings pDoc = pub.pPrint.GetPDocSettings(pub.co, DocTitle, DocDesc, pub.ReportCoString, false, true, TmpPath, pub.set.printSettings.RptPrinter, null, pub.set.modules.Demo, pub.set.printSettings, false);
@@ -1127,6 +1127,7 @@ namespace rw5
 			// The dates go as short date strings in the current culture's format.
 			pub.cAcctExport.PopAccountDGV(pub.CID, pub.co.CompanyID, ref ds, ref dv, tcExport.SelectedIndex, chkShowExported.Checked, date, dtStart.Value.ToShortDateString(), dtEnd.Value.ToShortDateString(), pub.set.ROComplete, pub.set.arrPayMethodAll, pub.rwCnnHx.cnn);
 
+			dgv.CurrentCell = null;
 			dgv.Columns.Clear();
 			dgv.DataSource = dv;
 

@@ -206,6 +206,35 @@ namespace Tests.Rw
 			}
 		}
 
+		// Company ▸ Export Accounting to MAS 90, the credit memos tab: a memo of Parts Plus marked and exported is written to
+		// the memo file and marked exported.
+		[Fact]
+		public void MasCreditMemoExportFromTheExportWindowMarksTheMemoExported()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				P.set.acct.Software = 1;
+				P.set.acct.ExportPath = P.app.DataPath;
+				P.set.acct.FileDelim = ",";
+				var supp = new cSupplier.Supplier { CoName = "Parts Plus", stat = new cSupplier.SupplierStat[1] };
+				Assert.True(pub.cSupp.SaveSupplier(Shop.CID, 1, ref supp, false, P.arrCo, P.rwCnn.cnn, P.rwCnnHx.cnn, false, ref s.shop.err));
+				P.arrSupp = pub.cSupp.GetSupplierArray(Shop.CID, 1, P.rwCnn.cnn, false, ref s.shop.err);
+				var memo = new cCredit.CreditMemo { CreditMemoID = -1, supp = supp, CreditNo = "CM-5", CreditDate = DateTime.Today.ToShortDateString(), Amount = 25m,
+					Created = DateTime.Today.ToShortDateString(), Updated = DateTime.Now.ToString() };
+				Assert.True(pub.cCredit.SaveCreditMemo(Shop.CID, 1, ref memo, P.rwCnnHx.cnn, false, ref s.shop.err));
+
+				Call(s.main, "tsmiExportAccounting_Click");
+				Get<TabControl>(P.fAcctExport, "tcExport").SelectedIndex = 3;
+				Application.DoEvents();
+				Get<Button>(P.fAcctExport, "btSelectAll").PerformClick();
+				s.OnDialog<bririlia.dll.fPreview>(f => Get<Button>(f, "btClose").PerformClick());
+				Get<Button>(P.fAcctExport, "btExport").PerformClick();
+				Assert.Equal(1, pub.cCredit.GetCreditMemo(Shop.CID, 1, memo.CreditMemoID, P.rwCnnHx.cnn, false, ref s.shop.err).AcctExport);
+				Assert.Contains("CM-5", File.ReadAllText(Directory.GetFiles(P.app.DataPath + "MAS Export").Single()));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Company ▸ Export Accounting, the supplier invoices tab with no invoice: a double-click on the grid (its header) opens
 		// nothing, and the window stays.
 		[Fact]
