@@ -284,8 +284,8 @@ namespace rw5
                                 y++;
                             }
                         }
+                        ok = true;
                     }
-                    ok = true;
                 }
                 catch (Exception ex)
                 {
@@ -296,11 +296,11 @@ namespace rw5
                     pub.sdr_sql.CloseCnn(cnn, ref closeC, false);
                 }
 
-                if (pub.set.av.EnableSpeech)
+                if (ok && pub.set.av.EnableSpeech)
                 {
                     pub.sdr_forms.Speak(rw.dll.Properties.Resources.acctSetSSSavedSuccess);
                 }
-                else
+                else if (ok)
                 {
                     pub.sdr_forms.PlaySound(pub.set.av.sound.Save.Play, pub.set.av.sound.Save.Filename);
                 }

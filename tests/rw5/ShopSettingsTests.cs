@@ -30,6 +30,24 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Settings ▸ Accounting ▸ Save refused by the database: the save is not taken for done, Save stays on.
+		[Fact]
+		public void AccountSettingsRefusedByTheDatabaseStayUnsaved()
+		{
+			using (var s = new Rw5Shop())
+			{
+				fSettings settings = s.Open(pub.fSettings = new fSettings());
+				Call(settings, "llAcct_LinkClicked");
+				fAcctSet acct = pub.fAcctSet;
+				Set(acct, "cbTax", "2200");
+				Assert.True(Get<Button>(acct, "btSave").Enabled);
+				pub.sdr_sql.ExecuteQuery("CREATE TRIGGER refuse BEFORE UPDATE ON tbl_Account BEGIN SELECT RAISE(ABORT, 'refused'); END", pub.rwCnn.cnn, false, false, ref s.shop.err);
+				Get<Button>(acct, "btSave").PerformClick();
+				Assert.True(Get<Button>(acct, "btSave").Enabled);
+				Assert.NotEqual("2200", pub.set.acct.SalesTax);
+			}
+		}
+
 		// Settings ▸ Options ▸ Save on the blank database: the options kept per workstation, read at the next start, keep
 		// the navigation window and tool tips on.
 		[Fact]
