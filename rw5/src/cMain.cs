@@ -2222,7 +2222,7 @@ namespace rw5
 					{
 						pk = tireEst.align.pk[0];
 					}
-					pub.cROLine.AddLaborToROLine(ref tireEst.roBalance, tireEst.balance, roList.cust, roList.cust.PriceLevelID, (int)tireEst.roTire.Qty, pub.set.price.tax);
+					pub.cROLine.AddLaborToROLine(ref tireEst.roAlign, tireEst.align, roList.cust, roList.cust.PriceLevelID, 1, pub.set.price.tax);
 					bool chargeAlign = true;
 					if (pub.cROLine.CheckItemOnRO(pub.roDet.roLine, tireEst.roAlign, 1, ROReviseID).ROLineID != 0)
 					{
