@@ -100,5 +100,51 @@ namespace Tests.Almevan
             Assert.Equal(2L, Convert.ToInt64(new OleDbCommand("SELECT COUNT(*) FROM tblInspect", cnn).ExecuteScalar()));
             cnn.Close();
         }
+
+        // Two companies of one client each number their techs from 1, saved under the CID passed in (the struct's is
+        // left 0, as GetTechFromString leaves it): deleting one company's tech keeps the other's.
+        [Fact]
+        public void DeletingATechKeepsTheSameTechIdOfTheClientsOtherCompany()
+        {
+            string err = null;
+            var first = new cTech.Technician { CompanyID = 2, TechName = "Lee", TechCode = "L1" };
+            var second = new cTech.Technician { CompanyID = 3, TechName = "Kim", TechCode = "K1" };
+            Assert.True(new cTech().SaveTech(1, ref first, cnn, ref err), err);
+            Assert.True(new cTech().SaveTech(1, ref second, cnn, ref err), err);
+
+            new cTech().DeleteTech(1, 2, first.TechID, cnn, ref err);
+
+            Assert.Null(new cTech().GetTechArray(1, 2, cnn, ref err));
+            Assert.Equal("Kim", new cTech().GetTechArray(1, 3, cnn, ref err)[0].TechName);
+        }
+
+        // A row delete that the database refuses (here a trigger standing in for a constraint) leaves the
+        // company's folder and files in place, for the corporation and for the company alike.
+        [Fact]
+        public void FoldersStayWhenTheirRowDeleteFails()
+        {
+            string err = null;
+            var corp = new cCorp.Corporation { CID = -2, Title = "Valley Auto" };
+            Assert.True(new cCorp().SaveCorp(ref corp, cnn, ref err), err);
+            cnn.Open();
+            new OleDbCommand("INSERT INTO tblCompany (CID, CompanyID) VALUES (1, 2)", cnn).ExecuteNonQuery();
+            new OleDbCommand("CREATE TRIGGER keepCorp BEFORE DELETE ON tblCorp BEGIN SELECT RAISE(ABORT, 'in use'); END", cnn).ExecuteNonQuery();
+            new OleDbCommand("CREATE TRIGGER keepCo BEFORE DELETE ON tblCompany BEGIN SELECT RAISE(ABORT, 'in use'); END", cnn).ExecuteNonQuery();
+            cnn.Close();
+            string corpFolder = Directory.CreateDirectory(dir + "corp").FullName;
+            string coFolder = Directory.CreateDirectory(dir + "co").FullName;
+            File.WriteAllText(Path.Combine(corpFolder, "logo.png"), "x");
+            File.WriteAllText(Path.Combine(coFolder, "logo.png"), "x");
+
+            new cCorp().DeleteCorp(corp.CID, corpFolder, cnn, ref err);
+            Assert.NotNull(err);
+            err = null;
+            pub.cCo.DeleteCompany(1, 2, coFolder, cnn, ref err);
+
+            Assert.NotNull(err);
+            Assert.Equal("Valley Auto", new cCorp().GetCorp(corp.CID, cnn, ref err).Title);
+            Assert.True(File.Exists(Path.Combine(corpFolder, "logo.png")));
+            Assert.True(File.Exists(Path.Combine(coFolder, "logo.png")));
+        }
     }
 }
