@@ -114,10 +114,10 @@ namespace rw.dll
                 switch (acctExpSet.acct.Software)
                 {
                     case 1:
-                        // The header text is written a second time, because sOutput still holds
-                        // it.
-                        sOutput = sOutput.Replace(@"\t", "\t");
-                        sw.WriteLine(sOutput);
+                        // The order's totals go under the header, one line an account. The lines
+                        // end with their own line break.
+                        sOutput = pub.cMAS.MakeMASROString(GetROValues(new cRO.ROList[] { roList }, null, null)[0], acctExpSet);
+                        sw.Write(sOutput);
                         break;
                     case 2:
 						
@@ -182,10 +182,13 @@ namespace rw.dll
             }
             catch (System.Exception ex)
             {
-                // The session is ended even when the export was file-based.
+                // The session is ended only when the export went to the desktop session.
                 pub.sr.TrapError(ex, CID, CompanyID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
-                pub.cQB.sessionManager.EndSession();
-                pub.cQB.sessionManager.CloseConnection();
+                if (acctExpSet.acct.Software == 2)
+                {
+                    pub.cQB.sessionManager.EndSession();
+                    pub.cQB.sessionManager.CloseConnection();
+                }
             }
             finally
             {
@@ -340,8 +343,11 @@ namespace rw.dll
             catch (System.Exception ex)
             {
                 pub.sr.TrapError(ex, CID, CompanyID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, Web, ref err);
-                pub.cQB.sessionManager.EndSession();
-                pub.cQB.sessionManager.CloseConnection();
+                if (acctExpSet.acct.Software == 2)
+                {
+                    pub.cQB.sessionManager.EndSession();
+                    pub.cQB.sessionManager.CloseConnection();
+                }
             }
             finally
             {
