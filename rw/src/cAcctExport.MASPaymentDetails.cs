@@ -385,8 +385,9 @@ namespace rw.dll
 				#endregion
 				return Success;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				pub.sr.TrapError(ex, CID, CompanyID, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref err);
 			}
 			finally
 			{
