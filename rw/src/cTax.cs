@@ -387,6 +387,7 @@ namespace rw.dll
             catch (Exception e)
             {
                 pub.sr.TrapError(e, CID, CompanyID, this.ToString(), MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
+                tax = null;
             }
             finally
             {
