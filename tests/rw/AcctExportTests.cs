@@ -176,6 +176,76 @@ namespace Tests.Rw
 			}
 		}
 
+		// One posted order sent to MAS 90 as a summary (SendROToAccounting): its file holds the column header once and under
+		// it the order's journal lines, one an account.
+		[Fact]
+		public void MasSummaryOfAnOrderHoldsItsJournalLines()
+		{
+			using (var shop = new Shop())
+			{
+				shop.price.tax.Parts = 8;
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				shop.Finish(o);
+				shop.Reload(o, true);
+				var acctExpSet = MasSettings(shop, 0, pub.cPayMethod.GetPayMethodArray(Shop.CID, shop.co.CompanyID, true, false, false, shop.cnn, false, ref shop.err));
+				acctExpSet.acct.LaborR = "4000";
+				acctExpSet.acct.PartsR = "4100";
+				acctExpSet.acct.SalesTax = "2200";
+				acctExpSet.acct.AR = "1200";
+				Assert.True(pub.cAcctExport.SendROToAccounting(Shop.CID, shop.co.CompanyID, o.list, acctExpSet, shop.cnnHx, false, ref shop.err));
+
+				string[] lines = File.ReadAllLines(Directory.GetFiles(shop.app.DataPath, "RW5_RO_Export_EST_*").Single());
+				Assert.Equal(1, lines.Count(l => l == "Date,Account,Amount,Description"));
+				var gl = lines.Skip(1).Select(l => l.Split(',')).Where(f => f.Length == 4 && f[1] != "")
+					.ToDictionary(f => f[1], f => decimal.Parse(f[2], System.Globalization.CultureInfo.InvariantCulture));
+				Assert.Equal(new[] { -80m, -150m, -6.40m, 236.40m }, new[] { gl["4100"], gl["4000"], gl["2200"], gl["1200"] });
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
+		// The same summary to an export folder that is gone: the error is shown and false answered.
+		[Fact]
+		public void MasSummaryToAMissingFolderShowsTheError()
+		{
+			using (var shop = new Shop())
+			{
+				Order o = shop.NewRO(shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				shop.Finish(o);
+				shop.Reload(o, true);
+				var acctExpSet = MasSettings(shop, 0, pub.cPayMethod.GetPayMethodArray(Shop.CID, shop.co.CompanyID, true, false, false, shop.cnn, false, ref shop.err));
+				acctExpSet.acct.ExportPath = shop.app.DataPath + "gone" + Path.DirectorySeparatorChar;
+				Assert.False(pub.cAcctExport.SendROToAccounting(Shop.CID, shop.co.CompanyID, o.list, acctExpSet, shop.cnnHx, false, ref shop.err));
+				Assert.Contains("SendROToAccounting", shop.Errors());
+			}
+		}
+
+		// Send Payments to MAS 90 in detail (ExportPaymentDetailsMAS) to an export folder that is gone: the error is shown
+		// and false answered.
+		[Fact]
+		public void MasPaymentDetailsToAMissingFolderShowsTheError()
+		{
+			using (var shop = new Shop())
+			{
+				var arrPayMethod = pub.cPayMethod.GetPayMethodArray(Shop.CID, shop.co.CompanyID, true, false, false, shop.cnn, false, ref shop.err);
+				string today = DateTime.Now.ToShortDateString();
+				Pay(shop, shop.NewCust("Ada", "Lovelace"), new cRO.ROList(), today, "Cash", 100m, arrPayMethod);
+				DataSet ds = null;
+				DataView dv = null;
+				pub.cAcctExport.PopAccountDGV(Shop.CID, shop.co.CompanyID, ref ds, ref dv, 1, false, false, today, today, ROComplete, arrPayMethod, shop.cnnHx);
+				var acctExpSet = MasSettings(shop, 0, arrPayMethod);
+				acctExpSet.acct.ExportPath = shop.app.DataPath + "gone" + Path.DirectorySeparatorChar;
+				using (var f = new Form())
+				{
+					var dgv = new DataGridView { AllowUserToAddRows = false };
+					f.Controls.Add(dgv);
+					f.Show();
+					dgv.DataSource = dv;
+					Assert.False(pub.cAcctExport.ExportPaymentDetailsMAS(Shop.CID, shop.co.CompanyID, dgv, today, today, 0, "1", "100", "0", acctExpSet, arrPayMethod, shop.cnnHx));
+				}
+				Assert.Contains("ExportPaymentDetailsMAS", shop.Errors());
+			}
+		}
+
 		// Company ▸ Export Accounting to MAS 90 (its chart set as fAcctSet sets it) on an order finished through fRO: Export
 		// over today writes the order's files and marks it exported; the customer file holds the card token's stored value.
 		[Fact]

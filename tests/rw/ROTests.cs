@@ -57,6 +57,21 @@ namespace Tests.Rw
 			}
 		}
 
+		// Every location's tax rates (cTax.GetTaxArray, as Copy Data reads them) where a later location's rate is empty (a
+		// column that an older database's update added): no half-read rates come back, only the error.
+		[Fact]
+		public void TaxRatesWithAnEmptyRateComeBackAsNone()
+		{
+			using (var shop = new Shop())
+			{
+				shop.cnn.Open();
+				new OleDbCommand("INSERT INTO tbl_Tax (CID, CompanyID, Parts) VALUES (1000, 2, NULL)", shop.cnn).ExecuteNonQuery();
+				shop.cnn.Close();
+				Assert.Null(pub.cTax.GetTaxArray(Shop.CID, 0, shop.cnn, false, ref shop.err));
+				Assert.Contains("GetTaxArray", shop.Errors());
+			}
+		}
+
 		[Fact]
 		public void PartsListForPrintingKeepsTheMiscPartLines()
 		{
