@@ -1171,6 +1171,7 @@ namespace rw.dll
                                     inter.PartInterchangeID;
                                 PopPartInterchangeDataSet(ref ds, inter, RecCount, Web);
                             }
+                            RecCount = RecCount + 1;
                         }
                     }
                     else
@@ -1221,7 +1222,7 @@ namespace rw.dll
             }
             else
             {
-                if (interPart.Man == "")
+                if (interPart.Man == "" || interPart.Man == null)
                 {
                     sql = "SELECT PartID FROM tblPart " +
                           "WHERE CID = " + CID + " AND " +

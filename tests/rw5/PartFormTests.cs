@@ -95,5 +95,87 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
+
+		// A part given two interchange parts of the inventory (part number and maker typed in the interchange grid,
+		// Search Inv) and saved: each of them links back to it.
+		[Fact]
+		public void InterchangePartsSavedLinkBackToThePart()
+		{
+			using (var s = new Rw5Shop())
+			{
+				cPart.Part Add(string no)
+				{
+					var p = new cPart.Part { PartNo = no, Man = "Acme", Desc = "Oil filter", stat = new[] { new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Cost = 3, Retail = 8 } } };
+					Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref p, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+					return p;
+				}
+				cPart.Part part = Add("OF-22"), first = Add("WX-1"), second = Add("WX-2");
+				fPartEdit edit = s.Open(pub.fPartEdit = new fPartEdit(pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()));
+				Get<TabControl>(edit, "tcPart").SelectedTab = Get<TabPage>(edit, "tpInterchange");
+				DataGridView inter = Get<DataGridView>(edit, "dgvInter");
+				for (int row = 0; row < 2; row++)
+				{
+					inter.Rows[row].Cells["PartNo"].Value = "WX-" + (row + 1);
+					inter.Rows[row].Cells["Man"].Value = "Acme";
+					inter.ClearSelection();
+					inter.Rows[row].Selected = true;
+					Get<Button>(edit, "btSearchInv").PerformClick();
+				}
+				Get<Button>(edit, "btSave").PerformClick();
+				foreach (cPart.Part p in new[] { first, second })
+				{
+					cPart.PartInterchange[] back = pub.cPart.GetPartInterchangeArray(Shop.CID, p.PartID, pub.rwCnn.cnn, false, ref s.shop.err);
+					Assert.Equal(part.PartID, Assert.Single(back ?? new cPart.PartInterchange[0]).interPart.PartID);
+				}
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// A part number typed in an empty interchange row, its maker left blank, and Search Inv: the inventory part of
+		// that number and no maker is found.
+		[Fact]
+		public void InterchangePartTypedWithoutMakerIsFoundInInventory()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var part = new cPart.Part { PartNo = "OF-22", Desc = "Oil filter", stat = new[] { new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Cost = 3 } } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				var other = new cPart.Part { PartNo = "WX-1", Desc = "Oil filter", stat = new[] { new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Cost = 3 } } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref other, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				fPartEdit edit = s.Open(pub.fPartEdit = new fPartEdit(pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()));
+				Get<TabControl>(edit, "tcPart").SelectedTab = Get<TabPage>(edit, "tpInterchange");
+				DataGridView inter = Get<DataGridView>(edit, "dgvInter");
+				inter.Rows[0].Cells["PartNo"].Value = "WX-1";
+				inter.ClearSelection();
+				inter.Rows[0].Selected = true;
+				Get<Button>(edit, "btSearchInv").PerformClick();
+				Assert.Equal(other.PartID.ToString(), inter.Rows[0].Cells["PartID"].Value);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// The stores' grid of the tire, part and fluid editors heads the list price column as such.
+		[Fact]
+		public void StoresGridHeadsTheListPriceColumnList()
+		{
+			using (var s = new Rw5Shop())
+			{
+				pub.set.modules.ML = true;
+				pub.login.Admin = true;
+				cPart.PFTStat[] Stat() => new[] { new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Cost = 3, Retail = 8, List = 10 } };
+				string ListHeader(Form f) => Get<DataGridView>(f, "dgvMLData").Columns["List"].HeaderText;
+
+				var tire = new cTire.Tire { ArtNo = "T-205", Size = "205/55R16", stat = Stat() };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Assert.Equal(rw.dll.Properties.Resources.sListD, ListHeader(s.Open(pub.fTireEdit = new fTireEdit(pub.cTire.GetTire(Shop.CID, 1, tire.TireID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()))));
+				var part = new cPart.Part { PartNo = "OF-22", Desc = "Oil filter", stat = Stat() };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Assert.Equal(rw.dll.Properties.Resources.sListD, ListHeader(s.Open(pub.fPartEdit = new fPartEdit(pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()))));
+				var fluid = new cFluid.Fluid { PartNo = "ATF-1", Title = "Transmission fluid", stat = Stat() };
+				Assert.True(pub.cFluid.SaveFluid(Shop.CID, 1, ref fluid, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Assert.Equal(rw.dll.Properties.Resources.sListD, ListHeader(s.Open(pub.fFluidEdit = new fFluidEdit(pub.cFluid.GetFluid(Shop.CID, 1, fluid.FluidID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()))));
+				Assert.Equal("", s.Errors());
+			}
+		}
 	}
 }
