@@ -83,7 +83,7 @@ namespace rw5
             pub.sdr_forms.SetDGVColumn(dgvMLData, "Level2", pub.set.price.Level2, false, false, false, 80, 2, "f");
             pub.sdr_forms.SetDGVColumn(dgvMLData, "Level3", pub.set.price.Level3, false, false, false, 80, 2, "f");
             pub.sdr_forms.SetDGVColumn(dgvMLData, "Retail", rw.dll.Properties.Resources.sRetailD, false, false, false, 80, 2, "f");
-            pub.sdr_forms.SetDGVColumn(dgvMLData, "List", rw.dll.Properties.Resources.sCostD, false, false, false, 80, 2, "f");
+            pub.sdr_forms.SetDGVColumn(dgvMLData, "List", rw.dll.Properties.Resources.sListD, false, false, false, 80, 2, "f");
             pub.sdr_forms.SetDGVColumn(dgvMLData, "QOH", rw.dll.Properties.Resources.sQOH, false, false, false, 100, 2, "0.000");
             pub.sdr_forms.SetDGVColumn(dgvMLData, "ReorderPt", rw.dll.Properties.Resources.sReorderPt, false, false, false, 100, 2, "0.000");
             pub.sdr_forms.SetDGVColumn(dgvMLData, "StockingLevel", rw.dll.Properties.Resources.sStockingLevel, false, false, false, 100, 2, "0.000");
