@@ -459,7 +459,7 @@ namespace rw5 {
                 // Misc Fields
                 pub.rw.SetCheckBox(chkPrintHrsBilled, roDet.PrintHrsBilled, false, hx, llEditHx.Visible);
                 pub.rw.SetCheckBox(chkMenu, roDet.MenuPricing, false, hx, llEditHx.Visible);
-                pub.rw.SetCheckBox(chkPrintOGEst, roDet.Wholesale, false, hx, llEditHx.Visible);
+                pub.rw.SetCheckBox(chkPrintOGEst, roDet.PrintOGEst, false, hx, llEditHx.Visible);
                 pub.rw.SetCheckBox(chkWholesale, roDet.Wholesale, false, hx, llEditHx.Visible);
                 pub.rw.SetCheckBox(chkPrintROMixed, roDet.PrintROMixed, false, hx, llEditHx.Visible);
                 pub.rw.SetCheckBox(chkHidePartNo, roDet.HidePartNo, false, hx, llEditHx.Visible);
