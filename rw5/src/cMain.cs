@@ -2122,9 +2122,10 @@ namespace rw5
 				ItemOn = rw.dll.Properties.Resources.msgItemOnROWO;
 			}
 
-			// On a revision the per-tire fees go into EstOther and onto the revision record. On a
-			// plain order they are added to the order totals at the end instead. Example: Qty 4
-			// with a fee of 2.50 adds 10.00.
+			// On a revision the per-tire fees go into EstOther and onto the revision record, which
+			// is saved once the tire prompt is passed. On a plain order they are added to the order
+			// totals at the end instead. Example: Qty 4 with a fee of 2.50 adds 10.00.
+			rw.dll.cRevise.Revision rr = new rw.dll.cRevise.Revision();
 			if (ROReviseID > 0)
 			{
 				tireEst.EstOther = tireEst.EstOther + (tireEst.RdHaz * (decimal)tireEst.roTire.Qty);
@@ -2132,13 +2133,12 @@ namespace rw5
 				tireEst.EstOther = tireEst.EstOther + (tireEst.DispFee * (decimal)tireEst.roTire.Qty);
 				tireEst.EstOther = tireEst.EstOther + (tireEst.FET * (decimal)tireEst.roTire.Qty);
 				tireEst.EstOther = tireEst.EstOther + (tireEst.TireVar * (decimal)tireEst.roTire.Qty);
-				rw.dll.cRevise.Revision rr = pub.cRevise.GetRORev(pub.CID, pub.co.CompanyID, ROReviseID, cnn, false, ref pub.err);
+				rr = pub.cRevise.GetRORev(pub.CID, pub.co.CompanyID, ROReviseID, cnn, false, ref pub.err);
 				rr.RdHazR = rr.RdHazR + (tireEst.RdHaz * (decimal)tireEst.roTire.Qty);
 				rr.StDispR = rr.StDispR + (tireEst.StDisp * (decimal)tireEst.roTire.Qty);
 				rr.DispFeeR = rr.DispFeeR + (tireEst.DispFee * (decimal)tireEst.roTire.Qty);
 				rr.FETR = rr.FETR + (tireEst.FET * (decimal)tireEst.roTire.Qty);
 				rr.TireVarR = rr.TireVarR + (tireEst.TireVar * (decimal)tireEst.roTire.Qty);
-				pub.cRevise.SaveRORev(pub.CID, pub.co.CompanyID, ref rr, cnn, cnnHx, false, ref pub.err);
 			}
 
 			int roTopLineID = 0;
@@ -2172,6 +2172,10 @@ namespace rw5
 							return false;
 					}
 				}
+			}
+			if (ROReviseID > 0)
+			{
+				pub.cRevise.SaveRORev(pub.CID, pub.co.CompanyID, ref rr, cnn, cnnHx, false, ref pub.err);
 			}
 
 			//Charge Tire
@@ -2327,7 +2331,7 @@ namespace rw5
 				}
 
 				// Fees for a plain order are added to the order totals here. A revision already
-				// took them at the top.
+				// took them before the tire charge.
 				if (ROReviseID == 0)
 				{
 					// Each fee's cost is recomputed from its new running retail, so cost tracks

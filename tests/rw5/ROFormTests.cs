@@ -331,6 +331,50 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Revisions page: a revision's tire estimate of a tire that the revision already has, cancelled at the duplicate
+		// prompt, leaves the revision's tire fees as they were (four tires with a 3.00 disposal fee: 12.00).
+		[Fact]
+		public void RevisionTireEstimateCancelledAtTheDuplicateKeepsItsFees()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var tire = new cTire.Tire { ArtNo = "P-7", Size = "205/55R16", Type = "All season", Man = "Acme",
+					stat = new[] { new cPart.PFTStat { Cost = 60, Retail = 100, Stocked = true, QOH = 8 } } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				pub.set.tireEstSet.DispFee = 3;
+				pub.set.tireEstSet.DispFeeMax = 5;
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				Call(ro, "btAddRev1_Click");
+				fRevision rev = pub.fRevise;
+				Get<RadioButton>(rev, "rbEstRev").Checked = true;
+				Set(rev, "tbReason", "Tires worn");
+				Get<ComboBox>(rev, "cbMethod").SelectedIndex = 5;	// in person
+				Get<ComboBox>(rev, "cbEmp").SelectedIndex = 0;
+				Call(rev, "btSave_Click");
+				void chargeFourTires()
+				{
+					Call(rev, "btAddTires_Click");
+					fTireEst est = pub.fTireEst;
+					Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+					Set(est, "tbQty", "4");
+					Call(est, "btStart_Click");
+				}
+				chargeFourTires();
+				// the revision opened again with its tire line, and the same tire charged again
+				Get<Button>(rev, "btClose").PerformClick();
+				Get<DataGridView>(ro, "dgvEstRev").Rows[0].Selected = true;
+				Call(ro, "btEditRev1_Click");
+				rev = pub.fRevise;
+				s.Answer(rw.dll.Properties.Resources.msgItemOnROPartCap, "Cancel");
+				chargeFourTires();
+				s.shop.Reload(o);
+				Assert.Equal(12m, Assert.Single(o.det.rev).DispFeeR);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// A new customer takes the shop's default price level, whose labor rate a new labor starts at; the technician
 		// list (Invoice ▸ Technician List) shows the labor with its technician and hours. Tech ▸ Split: OK with hours
 		// left over is refused and keeps the split dialog open.
@@ -441,6 +485,22 @@ namespace Tests.Rw5
 				s.Answer(rw.dll.Properties.Resources.suppNoESuppliersCap, "OK");
 				Call(ro, "btEOrder_Click");
 				Assert.Equal("1HGCM82633A004352", ro.roList.veh.talviTia.VIN);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// An order of a shop that prints the original estimate on its orders, not a wholesale order: its Print Original
+		// Estimate box is ticked.
+		[Fact]
+		public void OrderShowsItsPrintOriginalEstimateFlag()
+		{
+			using (var s = new Rw5Shop())
+			{
+				s.shop.opt.PrintOrigEstOnRO = true;
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				Assert.True(Get<CheckBox>(pub.fRO, "chkPrintOGEst").Checked);
+				Assert.False(Get<CheckBox>(pub.fRO, "chkWholesale").Checked);
 				Assert.Equal("", s.Errors());
 			}
 		}
