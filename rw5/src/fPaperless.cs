@@ -50,15 +50,15 @@ namespace rw5
 
         /// <summary>
         /// Return is always consumed here, so it opens the document from any control while btOpen
-        /// is the AcceptButton. The arrow keys are handled here so the stored record index and IDs
-        /// move with the grid. They are passed on when the list is empty or DTFocus is set.
+        /// is the AcceptButton and enabled. The arrow keys are handled here so the stored record
+        /// index and IDs move with the grid. They are passed on when the list is empty or DTFocus is set.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             switch (keyData)
             {
                 case Keys.Return:
-                    if (AcceptButton == btOpen) { btOpen_Click(null, null); }
+                    if (AcceptButton == btOpen && btOpen.Enabled) { btOpen_Click(null, null); }
                     return true;
 
                 case Keys.Down:
@@ -350,9 +350,9 @@ namespace rw5
 
         private void dgv_DoubleClick(object sender, EventArgs e)
         {
-            // When Open is disabled, a double click goes to Estimate instead. btEst_Click shows a
-            // message if the row has no estimate file.
-            if (btOpen.Enabled) { btOpen_Click(sender, e); } else { btEst_Click(sender, e); }
+            // When Open is disabled, a double click goes to Estimate instead, while that is enabled.
+            // btEst_Click shows a message if the row has no estimate file.
+            if (btOpen.Enabled) { btOpen_Click(sender, e); } else if (btEst.Enabled) { btEst_Click(sender, e); }
         }
 
         private void dgv_Enter(object sender, EventArgs e)
@@ -930,9 +930,9 @@ namespace rw5
 
             if(Payment == true)
             {
-                // Payments break ties on CompanyID, then Title, for example "[Amt]
-                // DESC,[CompanyID],[Title]".
-                sort += ",[CompanyID],[Title]";
+                // Payments break ties on CompanyID, then PaymentID, for example "[Amt]
+                // DESC,[CompanyID],[PaymentID]".
+                sort += ",[CompanyID],[PaymentID]";
                 Properties.Settings.Default.paperlessDVPay = sort;
             }
             else

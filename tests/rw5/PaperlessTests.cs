@@ -1,8 +1,8 @@
 // The paperless archive as Invoice ▸ Paperless opens it (fMain → fPaperless) in a shop with the Paperless module: a repair
 // order finished through fRO and fFinish leaves its PDF in the paperless folder, the archive lists it, and Open hands the
 // stored PDF to the PDF viewer the local settings name; opened again, it has that order selected and a header click
-// sorts the list and keeps it; opened again on a range without documents, it lists none. Its payment list keeps the
-// payment record.
+// sorts the list and keeps it; opened again on a range without documents, it lists none, and Return opens nothing. Its
+// payment list keeps the payment record, and a payment opened from it stays selected when the list is sorted.
 using System;
 using System.IO;
 using System.Linq;
@@ -79,12 +79,15 @@ namespace Tests.Rw5
 				Call(s.main, "tsmiPaperless_Click");
 				archive = s.owner.MdiChildren.OfType<fPaperless>().Single();
 				Assert.Empty(Get<DataGridView>(archive, "dgv").Rows);
+				// Return there opens nothing
+				Assert.True((bool)typeof(fPaperless).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(archive, new object[] { new Message(), Keys.Return }));
 				Assert.Equal("", s.Errors());
 			}
 		}
 
 		// The archive's payment list: a payment clicked, then the list sorted on Amount (the clicked payment is not found
-		// again, so nothing is selected): the payment record is cleared, and Down selects the first payment.
+		// again, so nothing is selected): the payment record is cleared, a double click opens nothing, and Down selects the
+		// first payment; the second payment opened, the list sorted on the pay method keeps it selected.
 		[Fact]
 		public void PaymentListSortedKeepsItsOwnRecord()
 		{
@@ -118,9 +121,20 @@ namespace Tests.Rw5
 				Application.DoEvents();
 				Assert.Empty(dgv.SelectedRows);
 				Assert.Equal(-1, pub.cPayment.Record);
+				// a double click on the list (on its header) with nothing selected opens nothing
+				typeof(DataGridView).GetMethod("OnDoubleClick", flags).Invoke(dgv, new object[] { EventArgs.Empty });
 				var msg = new Message();
 				Assert.True((bool)typeof(fPaperless).GetMethod("ProcessCmdKey", flags).Invoke(archive, new object[] { msg, Keys.Down }));
 				Assert.Equal(0, Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>()).Index);
+				// the second payment (130.00) opened, then the list sorted on the pay method, Cash for both: it stays selected
+				Assert.True((bool)typeof(fPaperless).GetMethod("ProcessCmdKey", flags).Invoke(archive, new object[] { msg, Keys.Down }));
+				pub.set.printSettings.PDFViewer = pub.app.TmpPath + "viewer.sh";
+				File.WriteAllText(pub.set.printSettings.PDFViewer, "#!/bin/sh\n");
+				System.Diagnostics.Process.Start("chmod", "+x " + pub.set.printSettings.PDFViewer).WaitForExit();
+				Get<Button>(archive, "btOpen").PerformClick();
+				typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", flags).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Title"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+				Application.DoEvents();
+				Assert.Equal(130m, Convert.ToDecimal(Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>()).Cells["Amt"].Value));
 				Assert.Equal("", s.Errors());
 			}
 		}
