@@ -314,9 +314,9 @@ namespace jalrivo.dll
 		}
 
 		/// <summary>
-		/// The text must be built exactly as PopBrakeConfigCombo builds it. The compare is
-		/// case-sensitive, so text taken from a combo filled with upper case on matches only if the
-		/// stored values and resources are already upper case. Returns 0 when nothing matches.
+		/// The text must be built as PopBrakeConfigCombo builds it. The compare ignores case, so
+		/// text taken from a combo filled with upper case on still matches. Returns 0 when nothing
+		/// matches.
 		/// </summary>
 		public int GetBrakeConfigID(BrakeConfig[] arrBrakeConfig, string BrakeConfig)
 		{
@@ -327,7 +327,7 @@ namespace jalrivo.dll
 				{
 					// Same layout as the combo text: front and rear joined by a space, the other
 					// parts by " / ".
-					if (BrakeConfig == Properties.Resources.sFront + arrBrakeConfig[i].FrontType + " " + Properties.Resources.sRear + arrBrakeConfig[i].RearType + " / " + Properties.Resources.sSystemC + arrBrakeConfig[i].BrakeSystem + " / " + Properties.Resources.sABS + arrBrakeConfig[i].ABS)
+					if (BrakeConfig.ToUpper() == (Properties.Resources.sFront + arrBrakeConfig[i].FrontType + " " + Properties.Resources.sRear + arrBrakeConfig[i].RearType + " / " + Properties.Resources.sSystemC + arrBrakeConfig[i].BrakeSystem + " / " + Properties.Resources.sABS + arrBrakeConfig[i].ABS).ToUpper())
 					{
 						iBrakeConfigID = arrBrakeConfig[i].BrakeConfigID;
 						break;
@@ -415,8 +415,8 @@ namespace jalrivo.dll
 				for (int i = 0; i <= arrBrakeConfig.Length - 1; i++)
 				{
 					string sDesc = Properties.Resources.sFront + arrBrakeConfig[i].FrontType + " " + Properties.Resources.sRear + arrBrakeConfig[i].RearType + " / " + Properties.Resources.sSystemC + arrBrakeConfig[i].BrakeSystem + " / " + Properties.Resources.sABS + arrBrakeConfig[i].ABS;
-					// The setting changes only the text shown; GetBrakeConfigID(string) needs that
-					// text to match exactly.
+					// The setting changes only the text shown; GetBrakeConfigID(string) matches that
+					// text ignoring case.
 					if (pub.UpperCaseVehicle)
 					{
 						combo.Items.Add(sDesc.ToUpper());
