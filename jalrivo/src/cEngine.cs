@@ -361,12 +361,14 @@ namespace jalrivo.dll {
                         "INNER JOIN tblModel ON tblBaseVehicle.ModelID = tblModel.ModelID " +
                         "INNER JOIN tblModelYear ON tblBaseVehicle.YearID = tblModelYear.YearID " +
                         "INNER JOIN tblBody ON tblVehicle.BodyID = tblBody.BodyID " +
-                        "WHERE tblModelYear.YearID = " + YearID + " AND tblMake.MakeID = " + MakeID + " AND tblModel.ModelID = " + ModelID + "";
+                        "WHERE tblModelYear.YearID = " + YearID + " AND tblMake.MakeID = " + MakeID + " AND tblModel.ModelID = " + ModelID + " AND tblSubmodel.SubmodelID = ? AND tblBody.BodyID = ?";
 
             try {
                 pub.sdr_sql.OpenCnn(cnn, ref bOpenedCnn, Web);
                 OleDbCommand cmd = new OleDbCommand(sSQL, cnn);
                 cmd.CommandTimeout = cJalriVo.COMMAND_TIMEOUT;
+                cmd.Parameters.AddWithValue("@SubmodelID", SubmodelID);
+                cmd.Parameters.AddWithValue("@BodyID", BodyID);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read()) { 
                     // The label is built the same way as the display string, minus the VIN. For

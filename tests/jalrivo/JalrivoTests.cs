@@ -16,6 +16,45 @@ namespace Tests
 			new cJalriVo(new sdr.dll.cSDR.Application(), false);
 		}
 
+		// With upper-case vehicle text on, a brake choice picked from the brake list still gives
+		// its config ID.
+		[Fact]
+		public void UpperCaseBrakeChoiceFindsItsConfig()
+		{
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			string err = null;
+			cBrake.BrakeConfig[] brakes = pub.cBrake.GetBrakeConfigArray(cnn, false, ref err);
+			var combo = new ComboBox();
+			pub.UpperCaseVehicle = true;
+			try
+			{
+				pub.cBrake.PopBrakeConfigCombo(combo, brakes);
+				combo.SelectedIndex = 1;
+				Assert.Equal(2, pub.cBrake.GetBrakeConfigID(brakes, combo.Text));
+			}
+			finally
+			{
+				pub.UpperCaseVehicle = false;
+			}
+		}
+
+		// Importing a vehicle takes the engine of its own submodel and body, even where another
+		// submodel of the model has an engine with the same label.
+		[Fact]
+		public void ImportedEngineIsTheSubmodelsOwn()
+		{
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			cnn.Open();
+			new OleDbCommand("INSERT INTO tblEngine (EngineID, Liters, Cylinders, Block, FuelID) VALUES (7, '2.0', '4', 'L', 3)", cnn).ExecuteNonQuery();
+			new OleDbCommand("INSERT INTO tblVehicle (ID, VehicleID, BaseVehicleID, SubmodelID, BodyID, EngineID, RegionID) VALUES (8, 8, 1, 5, 1, 7, 1)", cnn).ExecuteNonQuery();
+			cnn.Close();
+			string err = null;
+
+			Assert.Equal(7, pub.cEngine.GetEngineIDImport(2012, 1, 1, 5, 1, "2.0L L4", cnn, false, ref err));
+			Assert.Equal(1, pub.cEngine.GetEngineIDImport(2012, 1, 1, 1, 1, "2.0L L4", cnn, false, ref err));
+			Assert.Null(err);
+		}
+
 		// Vehicle entry fills its year, make, model and engine lists from the vehicle database one
 		// choice at a time.
 		[Fact]
