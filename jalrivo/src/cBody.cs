@@ -470,8 +470,8 @@ namespace jalrivo.dll
                 {
                     pBodyString = null;
 
-                    // Builds the same text as GetBodyString but without the upper-case step, so
-                    // with pub.UpperCaseVehicle on a lower-case BodyString never matches here.
+                    // Builds the same text as GetBodyString but without the upper-case step; the
+                    // compare ignores case, so text from a combo filled with upper case on matches.
                     if (pub.sr.IsNumeric(arrBody[i].Doors) == true && arrBody[i].Doors != "0")
                     {
                         pBodyString = arrBody[i].Doors + Properties.Resources.sDS + arrBody[i].Body;
@@ -481,7 +481,7 @@ namespace jalrivo.dll
                         pBodyString = arrBody[i].Body;
                     }
 
-                    if (pBodyString == BodyString)
+                    if (pBodyString?.ToUpper() == BodyString?.ToUpper())
                     {
                         body = arrBody[i];
                         break;

@@ -16,10 +16,10 @@ namespace Tests
 			new cJalriVo(new sdr.dll.cSDR.Application(), false);
 		}
 
-		// With upper-case vehicle text on, a brake choice picked from the brake list still gives
-		// its config ID.
+		// With upper-case vehicle text on, a brake or body choice picked from its list still gives
+		// its ID.
 		[Fact]
-		public void UpperCaseBrakeChoiceFindsItsConfig()
+		public void UpperCaseBrakeAndBodyChoicesFindTheirIDs()
 		{
 			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
 			string err = null;
@@ -31,6 +31,10 @@ namespace Tests
 				pub.cBrake.PopBrakeConfigCombo(combo, brakes);
 				combo.SelectedIndex = 1;
 				Assert.Equal(2, pub.cBrake.GetBrakeConfigID(brakes, combo.Text));
+				cBody.Bodies[] bodies = pub.cBody.GetBodyArray(cnn, false, ref err);
+				pub.cBody.PopBodyCombo(combo, bodies);
+				combo.SelectedIndex = 1;
+				Assert.Equal(2, pub.cBody.GetBodyFromBodyString(bodies, combo.Text).BodyID);
 			}
 			finally
 			{
