@@ -739,7 +739,7 @@ namespace rw.dll
                 // Charge rows are visited newest first, and each one's amount fills the bucket
                 // for its age until the running remainder TotBal is used up. For example, with
                 // EndBal 100, a 60 entry 10 days old and a 70 entry 45 days old, 0-30 gets 60 and
-                // TotBal drops to 40. Then 70 + 0 >= 40, so 31-60 gets 40 and the loop stops.
+                // TotBal drops to 40. Then 70 >= 40, so 31-60 gets 40 and the loop stops.
                 if (stat.hxListBalance != null)
                 {
                     // A zero or credit ending balance leaves all four buckets at 0.
@@ -747,19 +747,20 @@ namespace rw.dll
                     {
                         for (int x = stat.hxListBalance.Length - 1; x >= 0; x--)
                         {
-                            // Only charges are aged; payments are passed over without
+                            // Only charges are aged, and without All only those up to the end
+                            // date; payments and later charges are passed over without
                             // touching TotBal.
-                            if (stat.hxListBalance[x].charge != 0)
+                            if (stat.hxListBalance[x].charge != 0 && (All || Convert.ToDateTime(stat.hxListBalance[x].Date) <= AS_OF))
                             {
                                 // ts.Days is whole days, so a row dated 30 days and some hours
                                 // before AS_OF still falls into 0-30.
                                 TimeSpan ts = AS_OF - Convert.ToDateTime(stat.hxListBalance[x].Date);
                                 if (ts.Days <= 30)
                                 {
-                                    // Once this bucket plus the row would reach the remaining
-                                    // balance, the bucket takes only what remains and ageing ends.
+                                    // Once the row would reach the remaining balance, the
+                                    // bucket takes only what remains and ageing ends.
                                     // The buckets therefore never add up to more than EndBal.
-                                    if (stat.hxListBalance[x].Amount + stat.Age0To30 >= TotBal)
+                                    if (stat.hxListBalance[x].Amount >= TotBal)
                                     {
                                         stat.Age0To30 += TotBal;
                                         break;
@@ -769,7 +770,7 @@ namespace rw.dll
                                 }
                                 if (ts.Days >= 31 && ts.Days <= 60)
                                 {
-                                    if (stat.hxListBalance[x].Amount + stat.Age31To60 >= TotBal)
+                                    if (stat.hxListBalance[x].Amount >= TotBal)
                                     {
                                         stat.Age31To60 += TotBal;
                                         break;
@@ -779,7 +780,7 @@ namespace rw.dll
                                 }
                                 if (ts.Days >= 61 && ts.Days <= 90)
                                 {
-                                    if (stat.hxListBalance[x].Amount + stat.Age61To90 >= TotBal)
+                                    if (stat.hxListBalance[x].Amount >= TotBal)
                                     {
                                         stat.Age61To90 += TotBal;
                                         break;
@@ -789,7 +790,7 @@ namespace rw.dll
                                 }
                                 if (ts.Days > 90)
                                 {
-                                    if (stat.hxListBalance[x].Amount + stat.AgeOver90 >= TotBal)
+                                    if (stat.hxListBalance[x].Amount >= TotBal)
                                     {
                                         stat.AgeOver90 += TotBal;
                                         break;

@@ -139,6 +139,62 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Customer ▸ History: three charges of 30 in the last 30 days and an old one of 10 age as 90 and 10, not all 100 as
+		// the newest bucket.
+		[Fact]
+		public void HistoryAgesTheBalanceByEachChargesDate()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cCust.Customer cust = s.shop.NewCust("Ada", "Lovelace");
+				foreach (var (days, amount) in new[] { (-100, 10m), (-20, 30m), (-10, 30m), (-5, 30m) })
+				{
+					var hx = new cHistoryList.HistoryList { CustID = cust.CustID, CustCoID = cust.CompanyID, OGCustID = cust.CustID, OGCustCoID = cust.CompanyID,
+						Date = System.DateTime.Today.AddDays(days).ToShortDateString(), Amount = amount, Finished = 1 };
+					rw.dll.pub.cHistoryList.SaveHistoryList(Shop.CID, cust.CompanyID, ref hx, s.shop.cnnHx, false, ref s.shop.err);
+				}
+				Call(s.main, "tsmiHistory_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Get<TabControl>(edit, "tcCust").SelectedIndex = 1;
+				Get<CheckBox>(edit, "chkAll").Checked = true;
+				Assert.Equal("100.00", Get<TextBox>(edit, "tbEndBal").Text);
+				Assert.Equal("90.00", Get<TextBox>(edit, "tb0To30").Text);
+				Assert.Equal("10.00", Get<TextBox>(edit, "tbOver90").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// Customer ▸ History for a range that ended a month ago: the balance then is aged as of the range's end, by the
+		// charge made before it, not by a charge made after it.
+		[Fact]
+		public void HistoryForAnEarlierRangeAgesItsBalanceAsOfItsEnd()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				cCust.Customer cust = s.shop.NewCust("Ada", "Lovelace");
+				foreach (var (days, amount) in new[] { (-70, 100m), (-5, 50m) })
+				{
+					var hx = new cHistoryList.HistoryList { CustID = cust.CustID, CustCoID = cust.CompanyID, OGCustID = cust.CustID, OGCustCoID = cust.CompanyID,
+						Date = System.DateTime.Today.AddDays(days).ToShortDateString(), Amount = amount, Finished = 1 };
+					rw.dll.pub.cHistoryList.SaveHistoryList(Shop.CID, cust.CompanyID, ref hx, s.shop.cnnHx, false, ref s.shop.err);
+				}
+				Call(s.main, "tsmiHistory_Click");
+				pub.fCustSel.dgv.Rows[0].Selected = true;
+				Call(pub.fCustSel, "btOpen_Click");
+				fCustEdit edit = pub.fCustEdit;
+				Get<TabControl>(edit, "tcCust").SelectedIndex = 1;
+				Get<DateTimePicker>(edit, "dtStart").Value = System.DateTime.Today.AddDays(-90);
+				Get<DateTimePicker>(edit, "dtEnd").Value = System.DateTime.Today.AddDays(-30);
+				Get<CheckBox>(edit, "chkAll").Checked = false;
+				Assert.Equal("100.00", Get<TextBox>(edit, "tbEndBal").Text);
+				Assert.Equal("0.00", Get<TextBox>(edit, "tb0To30").Text);
+				Assert.Equal("100.00", Get<TextBox>(edit, "tb31To60").Text);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Customer ▸ History ▸ Payments Only: the payments the cashier took, with their amount and pay method.
 		[Fact]
 		public void PaymentsOnlyListsAPaymentsAmount()
