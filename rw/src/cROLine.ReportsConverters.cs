@@ -372,9 +372,8 @@ namespace rw.dll
         }
 
         /// <summary>
-        /// Fills an RO line from a labor item. The base rate uses the PriceLevelID argument, but
-        /// the tire-estimate multiplier below uses cust.PriceLevelID, so the two can choose
-        /// different levels.
+        /// Fills an RO line from a labor item. The base rate and the tire-estimate multiplier
+        /// below both use the PriceLevelID argument.
         /// </summary>
         public void AddLaborToROLine(ref ROLine roLine, cLabor.Labor labor,
             cCust.Customer cust, int PriceLevelID, int TireEstBalanceQty, cTax.Tax tax)
@@ -435,7 +434,7 @@ namespace rw.dll
             {
                 if (labor.Fixed)
                 {
-                    switch (cust.PriceLevelID)
+                    switch (PriceLevelID)
                     {
                         case 1: roLine.Rate = labor.RateLevel1 * TireEstBalanceQty; break;
                         case 2: roLine.Rate = labor.RateLevel2 * TireEstBalanceQty; break;
