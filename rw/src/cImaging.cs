@@ -122,6 +122,9 @@ namespace rw.dll
         {
             Imaging img = new Imaging();
             bool blnOpenedCnn = false;
+            OleDbCommand cmd = null;
+            OleDbDataReader dr = null;
+            FileStream stream = null;
 
             // Build Query String
             string strSQL = "SELECT * FROM " + DB_TABLE + " WHERE CID = " + CID + " AND CompanyID = " + CompanyID +
@@ -131,9 +134,9 @@ namespace rw.dll
             {
                 sdr_sql.OpenCnn(cnn, ref blnOpenedCnn, Web);
 
-                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
+                cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
-                OleDbDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 // Only the first matching row is used; the break stops after one.
                 while (dr.Read())
                 {
@@ -141,7 +144,7 @@ namespace rw.dll
                     GetImagingDataSet(ref img, dr);
 
                     // Stream Image
-                    FileStream stream = new FileStream(ImagingFolder + img.ImgFile, FileMode.Open, FileAccess.Read);
+                    stream = new FileStream(ImagingFolder + img.ImgFile, FileMode.Open, FileAccess.Read);
                     // A copy is kept, as GDI+ needs the stream of an image it read.
                     using (Image loaded = Image.FromStream(stream))
                         img.img = new Bitmap(loaded);
@@ -159,6 +162,10 @@ namespace rw.dll
                 // filled struct is still returned.
                 sr.TrapError(ex, CID, CompanyID, ToString(),
                     MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
+                if (dr != null)
+                    sdr_sql.CloseRead(cmd, dr);	// Close Data Reader
+                if (stream != null)
+                    stream.Close();
             }
             finally
             {
@@ -189,6 +196,9 @@ namespace rw.dll
             bool blnOpenedCnn = false;
             int i;
             string strSQL = null;
+            OleDbCommand cmd = null;
+            OleDbDataReader dr = null;
+            FileStream stream = null;
 
             // Build Query String
             if (CreditMemoID != 0)
@@ -211,9 +221,9 @@ namespace rw.dll
             {
                 sdr_sql.OpenCnn(cnn, ref blnOpenedCnn, Web);
 
-                OleDbCommand cmd = new OleDbCommand(strSQL, cnn);
+                cmd = new OleDbCommand(strSQL, cnn);
                 cmd.CommandTimeout = pub.COMMAND_TIMEOUT;
-                OleDbDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 // Counting consumes this reader, so the command is run again to read the rows.
                 int intItemCount = sdr_sql.GetDataReaderCount(dr);
 
@@ -231,7 +241,7 @@ namespace rw.dll
                         GetImagingDataSet(ref aImg[i], dr);
 
                         // Stream Image
-                        FileStream stream = new FileStream(ImagingFolder + aImg[i].ImgFile, FileMode.Open, FileAccess.Read);
+                        stream = new FileStream(ImagingFolder + aImg[i].ImgFile, FileMode.Open, FileAccess.Read);
                         using (Image loaded = Image.FromStream(stream))
                             aImg[i].img = new Bitmap(loaded);
                         stream.Close();
@@ -250,6 +260,10 @@ namespace rw.dll
             {
                 sr.TrapError(ex, CID, CompanyID, ToString(),
                     MethodBase.GetCurrentMethod().Name, strSQL, Web, ref err);
+                if (dr != null)
+                    sdr_sql.CloseRead(cmd, dr);	// Close Data Reader
+                if (stream != null)
+                    stream.Close();
             }
             finally
             {
