@@ -128,9 +128,7 @@ namespace Tests.Rw5
 				Assert.Equal(0, Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>()).Index);
 				// the second payment (130.00) opened, then the list sorted on the pay method, Cash for both: it stays selected
 				Assert.True((bool)typeof(fPaperless).GetMethod("ProcessCmdKey", flags).Invoke(archive, new object[] { msg, Keys.Down }));
-				pub.set.printSettings.PDFViewer = pub.app.TmpPath + "viewer.sh";
-				File.WriteAllText(pub.set.printSettings.PDFViewer, "#!/bin/sh\n");
-				System.Diagnostics.Process.Start("chmod", "+x " + pub.set.printSettings.PDFViewer).WaitForExit();
+				pub.set.printSettings.PDFViewer = "/bin/true";
 				Get<Button>(archive, "btOpen").PerformClick();
 				typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", flags).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Title"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
 				Application.DoEvents();
