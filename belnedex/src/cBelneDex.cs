@@ -12,6 +12,7 @@ using bririlia.dll;
 using C1.C1Pdf;
 using System.Threading;
 using System.Xml.Linq;
+using System.Globalization;
 using sdr.dll;
 namespace belnedex.dll
 {
@@ -464,12 +465,12 @@ namespace belnedex.dll
                 // LabelDefinition is a struct, so its fields are written straight into the array
                 // slot.
                 LabelDefs[i].Title = strs[0];
-                LabelDefs[i].Top = (float)Convert.ToDecimal(strs[1]);
-                LabelDefs[i].Side = (float)Convert.ToDecimal(strs[2]);
-                LabelDefs[i].Vert = (float)Convert.ToDecimal(strs[3]);
-                LabelDefs[i].Horz = (float)Convert.ToDecimal(strs[4]);
-                LabelDefs[i].Height = (float)Convert.ToDecimal(strs[5]);
-                LabelDefs[i].Width = (float)Convert.ToDecimal(strs[6]);
+                LabelDefs[i].Top = (float)Convert.ToDecimal(strs[1], CultureInfo.InvariantCulture);
+                LabelDefs[i].Side = (float)Convert.ToDecimal(strs[2], CultureInfo.InvariantCulture);
+                LabelDefs[i].Vert = (float)Convert.ToDecimal(strs[3], CultureInfo.InvariantCulture);
+                LabelDefs[i].Horz = (float)Convert.ToDecimal(strs[4], CultureInfo.InvariantCulture);
+                LabelDefs[i].Height = (float)Convert.ToDecimal(strs[5], CultureInfo.InvariantCulture);
+                LabelDefs[i].Width = (float)Convert.ToDecimal(strs[6], CultureInfo.InvariantCulture);
                 // Convert.ToByte limits across and down to 0-255, even though the struct fields
                 // are int.
                 LabelDefs[i].Across = Convert.ToByte(strs[7]);
@@ -1312,35 +1313,35 @@ namespace belnedex.dll
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("TopMargin");
-                    elmt.InnerText = CustomLabelDefs[i].Top.ToString();
+                    elmt.InnerText = CustomLabelDefs[i].Top.ToString(CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("SideMargin");
-                    elmt.InnerText = CustomLabelDefs[i].Side.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Side.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("Height");
-                    elmt.InnerText = CustomLabelDefs[i].Height.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Height.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("Width");
-                    elmt.InnerText = CustomLabelDefs[i].Width.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Width.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("VertPitch");
-                    elmt.InnerText = CustomLabelDefs[i].Vert.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Vert.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("HorzPitch");
-                    elmt.InnerText = CustomLabelDefs[i].Horz.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Horz.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("Across");
-                    elmt.InnerText = CustomLabelDefs[i].Across.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Across.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
 
                     elmt = doc.CreateElement("Down");
-                    elmt.InnerText = CustomLabelDefs[i].Down.ToString("0.000");
+                    elmt.InnerText = CustomLabelDefs[i].Down.ToString("0.000", CultureInfo.InvariantCulture);
                     labelNode.AppendChild(elmt);
                 }
             }
@@ -1363,7 +1364,7 @@ namespace belnedex.dll
                 StreamWriter _sr = new StreamWriter(Folder + "BelneDexs.txt");
                 for (int i = 0; i <= labelDefs.Length - 1; i++)
                 {
-                    string strout = labelDefs[i].Title + '\t' + labelDefs[i].Top + '\t' + labelDefs[i].Side + '\t' + labelDefs[i].Vert + '\t' + labelDefs[i].Horz + '\t' + labelDefs[i].Height + '\t' + labelDefs[i].Width + '\t' + labelDefs[i].Across + '\t' + labelDefs[i].Down + '\t' + "True";
+                    string strout = labelDefs[i].Title + '\t' + labelDefs[i].Top.ToString(CultureInfo.InvariantCulture) + '\t' + labelDefs[i].Side.ToString(CultureInfo.InvariantCulture) + '\t' + labelDefs[i].Vert.ToString(CultureInfo.InvariantCulture) + '\t' + labelDefs[i].Horz.ToString(CultureInfo.InvariantCulture) + '\t' + labelDefs[i].Height.ToString(CultureInfo.InvariantCulture) + '\t' + labelDefs[i].Width.ToString(CultureInfo.InvariantCulture) + '\t' + labelDefs[i].Across + '\t' + labelDefs[i].Down + '\t' + "True";
                     _sr.WriteLine(strout);
                 }
                 _sr.Close();

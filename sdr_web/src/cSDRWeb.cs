@@ -416,8 +416,8 @@ namespace sdr_web.dll
             //Set the method
             r.Method = "POST";
  
-            //Convert the string to an ASCII ecoded byte array.
-            byte[] byte1 = Encoding.ASCII.GetBytes(xml);
+            //Convert the string to a UTF-8 encoded byte array, the encoding XML has when it declares none.
+            byte[] byte1 = Encoding.UTF8.GetBytes(xml);
  
             Stream os = null;
             try

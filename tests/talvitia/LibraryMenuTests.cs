@@ -147,6 +147,41 @@ namespace Tests.Talvitia
         }
 
         [Fact]
+        public void DBEditorMaintenanceReloadsKeepOneSetOfCheckColumnsAndAnEmptyWMIListPaints()
+        {
+            string server = OleDbConnection.SqlServerDataFolder;
+            OleDbConnection.SqlServerDataFolder = TestData.CatalogFolder();
+            try
+            {
+                new cMELRATORVehicle(new sdr.dll.cSDR.Application(), false, false, Catalog("talvitiaicle")).ShowMenu();
+                Click(pub.fMenu, "btEdit_Click");
+
+                // Maintenance mode picked first, then the make, the year and a model, each of the last two loading the
+                // grid: one set of the eight check columns
+                Get<RadioButton>(pub.fDBEditor, "rbMaint").Checked = true;
+                Pick(pub.fDBEditor, "cbMake", "Honda");
+                Pick(pub.fDBEditor, "cbYear", "2003");
+                Pick(pub.fDBEditor, "cbModel", "Accord");
+                DataGridView grid = Get<DataGridView>(pub.fDBEditor, "dgvTalviTia");
+                Assert.Equal(1, grid.Columns.Cast<DataGridViewColumn>().Count(c => c.Name == "Battery"));
+                Assert.Equal(8, grid.Columns.OfType<DataGridViewCheckBoxColumn>().Count());
+
+                // the WMI list, empty and focused, is asked to draw item -1 (as Windows does)
+                ListBox list = Get<ListBox>(pub.fDBEditor, "lbWMI");
+                Assert.Empty(list.Items);
+                using (var bmp = new System.Drawing.Bitmap(50, 20))
+                using (var g = System.Drawing.Graphics.FromImage(bmp))
+                    typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new DrawItemEventArgs(g, list.Font, new System.Drawing.Rectangle(0, 0, 50, 20), -1, DrawItemState.Focus) });
+                pub.fDBEditor.Close();
+                pub.fMenu.Close();
+            }
+            finally
+            {
+                OleDbConnection.SqlServerDataFolder = server;
+            }
+        }
+
+        [Fact]
         public void MakesSortedByAHeaderAddSavesTheMakeUnaskedAndSelectsIt()
         {
             string server = OleDbConnection.SqlServerDataFolder;

@@ -1517,7 +1517,11 @@ namespace talvitia.dll
         {
             // The list is owner-drawn. In WMI mode an item is drawn red when its first three
             // characters are not among this year's known WMIs in arrWMI. In VIN5 mode every item
-            // is black.
+            // is black. An empty list draws item -1, which has no text.
+            if (e.Index < 0)
+            {
+                return;
+            }
             e.DrawBackground();
 
             Graphics g = e.Graphics;
@@ -1810,15 +1814,27 @@ namespace talvitia.dll
         private void PopGridVehMaintenance()
         {
             String VIN = null;
-            // VIN is filled by this call and then passed on to GetVINWithMaintenance.
-            pub.cVehMaintenance.GetVehMaintenance(this.Year, this.Make, this.Model, this.Submodel, ref this.ds, ref this.dv, ref VIN, pub.vehCnn.cnn);
+            // VIN is filled by this call and then passed on to GetVINWithMaintenance. With no year
+            // chosen it loads nothing and returns false, and the grid is left as it is.
+            if (!pub.cVehMaintenance.GetVehMaintenance(this.Year, this.Make, this.Model, this.Submodel, ref this.ds, ref this.dv, ref VIN, pub.vehCnn.cnn))
+            {
+                return;
+            }
             this.dv.Sort = "[Model],[Submodel],[Body],[Engine]";
 
             this.dgvTalviTia.DataSource = this.dv;
             this.vin = pub.cVehMaintenance.GetVINWithMaintenance(this.cbYear.Text, this.cbMake.Text, this.cbModel.Text, VIN, pub.vehCnn.cnn, false, ref pub.err);
 
             // The check columns are added after binding and are not bound to data.
-            // PopDGVMaintenance ticks them from this.vin.
+            // PopDGVMaintenance ticks them from this.vin. Binding keeps unbound columns, so
+            // those of an earlier load are removed first.
+            foreach (String name in new String[] { "Battery", "Belt", "AirFilter", "CabinAirFilter", "FuelFilter", "OilFilter", "Fluids", "Tires" })
+            {
+                if (this.dgvTalviTia.Columns.Contains(name))
+                {
+                    this.dgvTalviTia.Columns.Remove(name);
+                }
+            }
             DataGridViewColumn c = new DataGridViewCheckBoxColumn();
             c.Name = "Battery";
             this.dgvTalviTia.Columns.Add(c);
