@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Web.UI.WebControls;
 using static rw.dll.pub;
 
@@ -334,9 +335,9 @@ namespace rw.dll {
                         String whereQ = " WHERE CompanyID = " + CompanyID + " AND PaymentID = " + PaymentID;
                         // The SQL Server provider needs CONVERT for a date literal, while other
                         // providers get a #-delimited literal. In both cases DateTime.Now is
-                        // written in the current culture's format.
-                        if ((cnn.ConnectionString.IndexOf("SQLOLEDB") != System.Convert.ToDouble(-1))) q = "UPDATE tblSuppPay SET AcctExport = " + Value + ", AcctBatchNo = " + BatchNo + ", AcctExportDate = CONVERT(DATETIME, '" + DateTime.Now + "'), Updated = CONVERT(DATETIME, '" + DateTime.Now + "')" + whereQ;
-                        else q = "UPDATE tblSuppPay SET AcctExport = " + Value + ", AcctBatchNo = " + BatchNo + ", AcctExportDate = #" + DateTime.Now + "#, Updated = #" + DateTime.Now + "#" + whereQ;
+                        // written in an invariant ISO form, which the database reads in any culture.
+                        if ((cnn.ConnectionString.IndexOf("SQLOLEDB") != System.Convert.ToDouble(-1))) q = "UPDATE tblSuppPay SET AcctExport = " + Value + ", AcctBatchNo = " + BatchNo + ", AcctExportDate = CONVERT(DATETIME, '" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'), Updated = CONVERT(DATETIME, '" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "')" + whereQ;
+                        else q = "UPDATE tblSuppPay SET AcctExport = " + Value + ", AcctBatchNo = " + BatchNo + ", AcctExportDate = #" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#, Updated = #" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "#" + whereQ;
                         pub.sdr_sql.ExecuteQuery(CID, CompanyID, q, cnn, false, Web, ref err);
                         // This always returns true. Any failure is reported only through err.
                         return true;

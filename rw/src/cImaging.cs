@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Data.OleDb;
 using System.IO;
 using System.Drawing.Imaging;
+using System.Globalization;
 
 namespace rw.dll
 {
@@ -383,11 +384,11 @@ namespace rw.dll
 
             if (cnn.ConnectionString.IndexOf("SQLOLEDB") != -1)
                 strSQL = "UPDATE " + DB_TABLE + " SET ImgFile = '" + strImgFile + "', " +
-                                "Updated = CONVERT(DATETIME, '" + DateTime.Now + "') " +
+                                "Updated = CONVERT(DATETIME, '" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "') " +
                                 update;
             else
                 strSQL = "UPDATE " + DB_TABLE + " SET ImgFile = '" + strImgFile + "', " +
-                                "Updated = #" + DateTime.Now + "# " +
+                                "Updated = #" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "# " +
                                 update;
 
             sdr_sql.ExecuteQuery(CID, CompanyID, strSQL, cnn, false, Web, ref err);

@@ -127,17 +127,17 @@ namespace sdr.dll
 
 		public decimal GetNumericValueDecimal(string Data)
 		{
-			return IsNumeric(Data) ? Convert.ToDecimal(Data) : decimal.Zero;
+			return IsNumeric(Data) ? decimal.Parse(Data, NumberStyles.Any) : decimal.Zero;
 		}
 
 		public float GetNumericValueFloat(string Data)
 		{
-			return IsNumeric(Data) ? (float)Convert.ToDecimal(Data) : 0f;
+			return IsNumeric(Data) ? (float)decimal.Parse(Data, NumberStyles.Any) : 0f;
 		}
 
 		public int GetNumericValueInt(string Data)
 		{
-			return IsNumeric(Data) ? Convert.ToInt32(Data) : 0;
+			return IsNumeric(Data) ? Convert.ToInt32(decimal.Parse(Data, NumberStyles.Any)) : 0;
 		}
 
 		public bool IntToBool(int i)
