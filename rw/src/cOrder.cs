@@ -1537,11 +1537,11 @@ namespace rw.dll
 			eOrder.OrderType = OrderType;
 			eOrder.CustFirst = roList.cust.First;
 			eOrder.CustLast = roList.cust.Last;
-			eOrder.Add1 = roList.cust.Add1;
-			eOrder.Add2 = roList.cust.Add2;
-			eOrder.City = roList.cust.City;
-			eOrder.State = roList.cust.State;
-			eOrder.Zip = roList.cust.Zip;
+			eOrder.CustAdd1 = roList.cust.Add1;
+			eOrder.CustAdd2 = roList.cust.Add2;
+			eOrder.CustCity = roList.cust.City;
+			eOrder.CustState = roList.cust.State;
+			eOrder.CustZip = roList.cust.Zip;
 			eOrder.CustEmail = roList.cust.Email;
 			eOrder.CustPhone = pub.cCust.GetCustFirstPhone(roList.cust);
 			return eOrder;

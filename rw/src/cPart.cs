@@ -231,7 +231,7 @@ namespace rw.dll
             stat.Retail = Convert.ToDecimal(dr["Retail"]);
             stat.List = Convert.ToDecimal(dr["List"]);
             stat.Core = Convert.ToDecimal(dr["Core"]);
-            stat.QOH = Convert.ToInt32(dr["QOH"]);
+            stat.QOH = (float) Convert.ToDecimal(dr["QOH"]);
             stat.ReorderPt = Convert.ToInt32(dr["ReorderPt"]);
             stat.StockingLevel = Convert.ToInt32(dr["StockingLevel"]);
             stat.QtyOnOrder = Convert.ToInt32(dr["QtyOnOrder"]);
@@ -446,8 +446,8 @@ namespace rw.dll
             pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
             //delete part inter
             sql = "DELETE FROM tblPartInterchange " +
-                  "WHERE CID = " + CID + "AND " +
-                  "PartID = " + PartID + " OR InterchangePartID = " + PartID;
+                  "WHERE CID = " + CID + "AND (" +
+                  "PartID = " + PartID + " OR InterchangePartID = " + PartID + ")";
             pub.sdr_sql.ExecuteQuery(CID, sql, cnn, false, Web, ref err);
             //delete part
             sql = "DELETE FROM tblPart " +
@@ -1116,9 +1116,9 @@ namespace rw.dll
         public void SavePartInterchange(int CID, cPart.Part part, OleDbConnection cnn, bool Web, ref string err)
         {
             string sql = "SELECT * FROM tblPartInterchange " +
-                "WHERE CID = " + CID + " AND " +
+                "WHERE CID = " + CID + " AND (" +
                 "(PartID = " + part.PartID + ") OR " +
-                "(InterchangePartID = " + part.PartID + ")";
+                "(InterchangePartID = " + part.PartID + "))";
             bool StartConn = false;
 
             try

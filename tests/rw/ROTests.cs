@@ -57,6 +57,29 @@ namespace Tests.Rw
 			}
 		}
 
+		// The e-order built for a repair order (as fRO's e-order and TireConnect buttons build it) holds the shop's
+		// address as the shop's and the customer's address as the customer's.
+		[Fact]
+		public void EOrderDefaultsKeepTheShopAddressApartFromTheCustomers()
+		{
+			using (var shop = new Shop())
+			{
+				shop.co.Add1 = "12 Main St";
+				shop.co.City = "Springfield";
+				shop.co.Zip = "12345";
+				var cust = shop.NewCust("Ada", "Lovelace");
+				cust.Add1 = "3 Elm Rd";
+				cust.City = "Shelbyville";
+				cust.Zip = "54321";
+				pub.cCust.SaveCust(Shop.CID, shop.co.CompanyID, ref cust, shop.cnn, shop.cnnHx, false, ref shop.err);
+				Order o = shop.NewRO(cust, 1, 90m, 1, 20m);
+				jalrivo.dll.cEOrder.EOrder e = pub.cOrder.GetEOrderDefaults(shop.co, new cSupplier.Supplier(), o.list, "7", 90m, 0, 0, "", true);
+				Assert.Equal(("12 Main St", "Springfield", "12345"), (e.Add1, e.City, e.Zip));
+				Assert.Equal(("3 Elm Rd", "Shelbyville", "54321"), (e.CustAdd1, e.CustCity, e.CustZip));
+				Assert.Equal("", shop.Errors());
+			}
+		}
+
 		// Every location's tax rates (cTax.GetTaxArray, as Copy Data reads them) where a later location's rate is empty (a
 		// column that an older database's update added): no half-read rates come back, only the error.
 		[Fact]

@@ -154,6 +154,46 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Another company's interchange rows that name the part's id stay as they were when the part's interchanges are
+		// saved and when the part is deleted.
+		[Fact]
+		public void OtherCompanysInterchangesOutliveThePartsSaveAndDelete()
+		{
+			using (var s = new Rw5Shop())
+			{
+				cPart.Part Inter(int id, string no) => new cPart.Part { PartID = id, PartNo = no, stat = new[] { new cPart.PFTStat { Cost = 2 } } };
+				var part = new cPart.Part { PartNo = "OF-22", Desc = "Oil filter", stat = new[] { new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Cost = 3 } } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				var theirs = new cPart.PartInterchange { CID = Shop.CID + 1, PartInterchangeID = 1, PartID = 90, interPart = Inter(part.PartID, "X-9") };
+				Assert.True(pub.cPart.SavePartInterchange(theirs.CID, ref theirs, pub.rwCnn.cnn, false, ref s.shop.err));
+				string Theirs() => Assert.Single(pub.cPart.GetPartInterchangeArray(theirs.CID, 90, pub.rwCnn.cnn, false, ref s.shop.err) ?? new cPart.PartInterchange[0]).interPart.PartNo;
+
+				part.inter = new[] { new cPart.PartInterchange { interPart = Inter(0, "WX-1") } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Assert.Equal("WX-1", Assert.Single(pub.cPart.GetPartInterchangeArray(Shop.CID, part.PartID, pub.rwCnn.cnn, false, ref s.shop.err) ?? new cPart.PartInterchange[0]).interPart.PartNo);
+				Assert.Equal("X-9", Theirs());
+				Assert.True(pub.cPart.DeletePart(Shop.CID, part.PartID, pub.rwCnn.cnn, false, ref s.shop.err));
+				Assert.Equal("X-9", Theirs());
+				Assert.Equal("", s.Errors());
+			}
+		}
+
+		// A stock count with a fraction, saved from the part's edit form and read back, keeps its fraction.
+		[Fact]
+		public void FractionalQuantityOnHandIsKept()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var part = new cPart.Part { PartNo = "HS-8", Desc = "Heater hose", stat = new[] { new cPart.PFTStat { CID = Shop.CID, CompanyID = 1, Stocked = true, Cost = 3, Retail = 8, QOH = 2.5f } } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref part, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				fPartEdit edit = s.Open(pub.fPartEdit = new fPartEdit(pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err), new cPartKit.PartKitPart()));
+				Set(edit, "tbRetail1", "9.50");
+				Get<Button>(edit, "btSave").PerformClick();
+				Assert.Equal(2.5f, pub.cPart.GetPart(Shop.CID, 1, part.PartID, false, pub.rwCnn.cnn, false, ref s.shop.err).stat[0].QOH);
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// The stores' grid of the tire, part and fluid editors heads the list price column as such.
 		[Fact]
 		public void StoresGridHeadsTheListPriceColumnList()
