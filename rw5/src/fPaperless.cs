@@ -981,8 +981,8 @@ namespace rw5
                 {
                     // When the current record is not found: if the grid shows fewer rows than the
                     // table because a filter is active, the first row is selected. If it shows
-                    // every row, the selection is cleared.
-                    if (dv.Table.Rows.Count == dgv.Rows.Count)
+                    // every row, or none, the selection is cleared.
+                    if (dv.Table.Rows.Count == dgv.Rows.Count || dgv.Rows.Count == 0)
                     {
                         dgv.ClearSelection();
                         SetButtons(false);
@@ -998,7 +998,7 @@ namespace rw5
             {
                 if (pub.cRO.Record == -1)
                 {
-                    if (dv.Table.Rows.Count == dgv.Rows.Count)
+                    if (dv.Table.Rows.Count == dgv.Rows.Count || dgv.Rows.Count == 0)
                     {
                         dgv.ClearSelection();
                         SetButtons(false);

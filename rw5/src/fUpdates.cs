@@ -181,6 +181,7 @@ namespace rw5
         catch (Exception ex)
         {
           pub.sr.TrapError(ex, this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, null, false, ref pub.err);
+          return;
         }
       }
 

@@ -87,7 +87,8 @@ namespace Tests.Rw5
 
 		// The archive's payment list: a payment clicked, then the list sorted on Amount (the clicked payment is not found
 		// again, so nothing is selected): the payment record is cleared, a double click opens nothing, and Down selects the
-		// first payment; the second payment opened, the list sorted on the pay method keeps it selected.
+		// first payment; the second payment opened, the list sorted on the pay method keeps it selected; the list filtered
+		// to no payment and shown again selects nothing.
 		[Fact]
 		public void PaymentListSortedKeepsItsOwnRecord()
 		{
@@ -133,6 +134,14 @@ namespace Tests.Rw5
 				typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", flags).Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(dgv.Columns["Title"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
 				Application.DoEvents();
 				Assert.Equal(130m, Convert.ToDecimal(Assert.Single(dgv.SelectedRows.Cast<DataGridViewRow>()).Cells["Amt"].Value));
+				// filtered to no payment, then shown again after another window: nothing is selected and Open stays off
+				Get<CheckBox>(archive, "chkFilter").Checked = true;
+				Set(archive, "tbSearch", "x");
+				Assert.Empty(dgv.Rows);
+				using (s.Open(new Form()))
+					archive.Activate();
+				Assert.False(Get<Button>(archive, "btOpen").Enabled);
+				Get<CheckBox>(archive, "chkFilter").Checked = false;
 				Assert.Equal("", s.Errors());
 			}
 		}

@@ -181,5 +181,38 @@ namespace Tests.Rw5
 				Assert.False(Directory.Exists(pub.app.ExePath + "Update"));
 			}
 		}
+
+		// A content file that another program holds open can't be replaced: the error is shown and the content update is
+		// not reported as complete; the form stays open.
+		[Fact]
+		public void ContentThatCannotBeReplacedIsReportedAsFailed()
+		{
+			var files = new Dictionary<string, byte[]>
+			{
+				["/downloads.aspx"] = Encoding.ASCII.GetBytes("<td>RW5UpdateVer&nbsp;5.0.0.11</td><td>RW5ContentUpdateVer&nbsp;1.0.0.100</td>"),
+				["/downloads/rw5/rw5_content_update.zip"] = Zip(("talvitiaicle.dat", Encoding.ASCII.GetBytes("new content"))),
+			};
+			using (var s = new Rw5Shop())
+			using (var site = new UpdateSite(files))
+			using (var f = new fUpdates())
+			{
+				pub.sr.SetIniSetting(pub.app.IniFileName, "UpdateServer", site.Url);
+				f.Show(s.owner);
+				var tmrMain = Rw5Shop.Get<Timer>(f, "tmrMain");
+				tmrMain.Interval = 10;
+				PumpUntil(s, () => !tmrMain.Enabled);
+				Assert.True(Rw5Shop.Get<CheckBox>(f, "chkUpdateContent").Checked);
+				Rw5Shop.Get<CheckBox>(f, "chkUpdateProg").Checked = false;
+				string dat = pub.app.ExePath + "talvitiaicle.dat";
+				using (new FileStream(dat, FileMode.Open, FileAccess.Read, FileShare.None))
+				{
+					Rw5Shop.Call(f, "btDownload_Click");
+					PumpUntil(s, () => s.Errors() != "");
+				}
+				Assert.Contains("Sharing violation", s.Errors());
+				Assert.DoesNotContain(rw.dll.Properties.Resources.mdiContentUpdateCompleteCap, s.Errors());
+				Assert.True(f.Visible);
+			}
+		}
 	}
 }
