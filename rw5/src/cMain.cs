@@ -986,6 +986,8 @@ namespace rw5
 				if (pub.login.lic.UserName.ToUpper() == "STORE48") pub.co.CompanyID = 48;
 				if (pub.login.lic.UserName.ToUpper() == "STORE49") pub.co.CompanyID = 49;
 				if (pub.login.lic.UserName.ToUpper() == "STORE50") pub.co.CompanyID = 50;
+				pub.co = pub.cCo.GetCompanyFromID(pub.arrCoAll, pub.co.CompanyID);
+				pub.fMain.tscbStore.Text = pub.co.StoreName;
 			}
 			else
 			{
@@ -2277,7 +2279,7 @@ namespace rw5
 					int roDetID = 0;
 					// ChargePart is given the tire quantity three times, so one valve is charged
 					// per tire.
-					if (!pub.cROLine.ChargePart(pub.CID, pub.co.CompanyID, ref roValveLineID, ref tireEst.valve, tireEst.roValve, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, 0, roTopLineID, ref roList, ROReviseID, 0, 0, ref roDetID, false, ref pmdl, pub.set.price.tax, pub.set.opt.NoNewOnZero, pub.set.opt.IncludePartCore, pub.arrEmpAll, new rw.dll.cMarket.Marketing(), cnn, cnn, false, ref pub.err))
+					if (!pub.cROLine.ChargePart(pub.CID, pub.co.CompanyID, ref roValveLineID, ref tireEst.valve, tireEst.roValve, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, 0, roTopLineID, ref roList, ROReviseID, 0, 0, ref roDetID, false, ref pmdl, pub.set.price.tax, pub.set.opt.NoNewOnZero, pub.set.opt.IncludePartCore, pub.arrEmpAll, new rw.dll.cMarket.Marketing(), cnn, cnnHx, false, ref pub.err))
 					{
 						return true;
 					}
@@ -2324,7 +2326,7 @@ namespace rw5
 						}
 					}
 					int roDetID = 0;
-					if (!pub.cROLine.ChargePart(pub.CID, pub.co.CompanyID, ref roValveLineID, ref part, roLine, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, 0, roTopLineID, ref roList, ROReviseID, 0, 0, ref roDetID, false, ref pmdl, pub.set.price.tax, pub.set.opt.NoNewOnZero, pub.set.opt.IncludePartCore, pub.arrEmpAll, new rw.dll.cMarket.Marketing(), cnn, cnn, false, ref pub.err))
+					if (!pub.cROLine.ChargePart(pub.CID, pub.co.CompanyID, ref roValveLineID, ref part, roLine, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, (int)tireEst.roTire.Qty, 0, roTopLineID, ref roList, ROReviseID, 0, 0, ref roDetID, false, ref pmdl, pub.set.price.tax, pub.set.opt.NoNewOnZero, pub.set.opt.IncludePartCore, pub.arrEmpAll, new rw.dll.cMarket.Marketing(), cnn, cnnHx, false, ref pub.err))
 					{
 						return true;
 					}

@@ -108,6 +108,27 @@ namespace Tests.Rw5
 			}
 		}
 
+		// A multi-location licence's terminal user STORE2 (not an admin) started: the program takes the second store's
+		// record (its names on the title bar and the papers), not only its id.
+		[Fact]
+		public void TerminalStoreLoginLoadsThatStoresRecord()
+		{
+			using (var s = new Rw5Shop(true))
+			{
+				rw.dll.cCompany.Company store2 = pub.co;
+				store2.CompanyID = 2;
+				store2.CoName = "Second Shop";
+				store2.StoreName = "North";
+				Assert.True(pub.cCo.SaveCompany(pub.CID, 2, ref store2, false, false, pub.rwCnn.cnn, false, ref pub.err));
+				pub.set.modules.ML = true;
+				pub.login.lic.Terminal = true;
+				pub.login.lic.UserName = "store2";
+				Assert.True(pub.cMain.Initialize(pub.co.CompanyID, s.owner));
+				Assert.Equal((2, "Second Shop", "North"), (pub.co.CompanyID, pub.co.CoName, pub.co.StoreName));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		[Fact]
 		public void LoginOptionsWithoutDevModeLeaveAdminToTheLogin()
 		{

@@ -94,6 +94,46 @@ namespace Tests.Rw5
 			}
 		}
 
+		// Order ▸ Tires ▸ Add, twice: four more of the tire already on the order (No at the duplicate prompt: its line takes
+		// them) with a valve each, after another order was finished into the history database. The new valve line's id
+		// comes after the history's lines, as every new line's does.
+		[Fact]
+		public void ValveLineOfATireEstimateOnAnOrderIsNumberedPastTheHistory()
+		{
+			using (var s = new Rw5Shop())
+			{
+				var tire = new cTire.Tire { ArtNo = "P-7", Size = "205/55R16", Type = "All season", Man = "Acme",
+					stat = new[] { new cPart.PFTStat { Cost = 60, Retail = 100, Stocked = true, QOH = 8 } } };
+				Assert.True(pub.cTire.SaveTire(Shop.CID, 1, ref tire, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				var valve = new cPart.Part { PartNo = "TR-413", Desc = "Valve stem", stat = new[] { new cPart.PFTStat { Cost = 1, Retail = 3, Stocked = true, QOH = 50 } } };
+				Assert.True(pub.cPart.SavePart(Shop.CID, 1, ref valve, false, pub.arrCo, false, pub.rwCnn.cnn, false, ref s.shop.err));
+				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
+				pub.cMain.ShowRO(0, o.list, o.det, false, false);
+				fRO ro = pub.fRO;
+				void addFourTires()
+				{
+					Call(ro, "btAddTire_Click");
+					fTireEst est = pub.fTireEst;
+					Call(est, "dgv_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+					Set(est, "tbQty", "4");
+					Call(est, "btStart_Click");
+				}
+				addFourTires();
+				Order done = s.shop.NewRO(s.shop.NewCust("Grace", "Hopper"), 1f, 80m, 1, 20m);
+				s.shop.Finish(done);
+				s.shop.Reload(done, true);
+				pub.set.tireEstSet.ChargeValves = true;
+				pub.set.tireEstSet.Valve1Title = "Valve stem";
+				pub.set.tireEstSet.valve1.PartID = valve.PartID;
+				s.Answer(rw.dll.Properties.Resources.msgItemOnROPartCap, "No");
+				addFourTires();
+				s.shop.Reload(o);
+				Assert.Equal(8f, o.det.roLine.Single(l => l.ItemTypeID == (int)cPOS.ItemType.Tire).Qty);
+				Assert.True(o.det.roLine.Single(l => l.ItemTypeID == cPart.PartType && l.ItemID == valve.PartID).ROLineID > done.det.roLine.Max(l => l.ROLineID));
+				Assert.Equal("", s.Errors());
+			}
+		}
+
 		// Invoice ▸ Tire Estimate ▸ Start: the estimate's tires and total are on the order started in fStart, which opens on
 		// its tires tab (the tire demo key, as a new user types it).
 		[Fact]
