@@ -596,6 +596,10 @@ namespace jalrivo.dll
                 pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
                 sSQL = "DELETE FROM tblInfluencedBy";
                 pub.sdr_sql.ExecuteQuery(sSQL, cnn, false, Web, ref err);
+                arrComp = null;
+                arrInfluencedBy = null;
+                arrMan = null;
+                arrManResp = null;
 
                 StreamReader sr = new StreamReader(Data);
                 while ((sLine = sr.ReadLine()) != null)

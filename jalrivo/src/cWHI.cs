@@ -564,6 +564,8 @@ namespace jalrivo.dll {
                     }
                 }
             }
+            if (arrLaborPull != null)
+                pub.partners.CreateLaborDataMineXML(pub.Vehicle, arrLaborPull, "NEX");
         }
 
     }

@@ -178,6 +178,27 @@ namespace Tests
 			Assert.Equal(jobs + 1, PrintJobs());
 		}
 
+		// A second recall import on the same instance fills the lookup tables again, so its
+		// recalls are found with their manufacturer, component and influenced-by names.
+		[Fact]
+		public void SecondRecallImportKeepsItsLookups()
+		{
+			var cnn = new OleDbConnection(TestData.JetCnn(TestData.ContentFile("talvitiaicle.dat")));
+			string data = Path.GetTempFileName(), err = null;
+			File.WriteAllText(data, "501\t12V001000\tFord\tFocus\t2012\tF1\tBrakes\tFord Motor Co\t20120101\t20120601\tV\t1200\t20120701\t" +
+				"MFR\tFord Motor Co\t20120801\t20120901\t\t135\tPads wear\tLonger stops\tReplace pads\r\n");
+
+			Assert.True(pub.cRecall.ImportRecallData(data, true, cnn, false, ref err));
+			Assert.True(pub.cRecall.ImportRecallData(data, true, cnn, false, ref err));
+
+			cRecall.Recalls recall = Assert.Single(pub.cRecall.GetRecallArray("2012", "Ford", "Focus", cnn, false, ref err));
+			Assert.Equal(501, recall.RecordID);
+			Assert.Equal("Ford Motor Co", recall.man.Mfr);
+			Assert.Equal("Brakes", recall.Comp);
+			Assert.Equal("MFR", recall.InfluencedBy);
+			Assert.Null(err);
+		}
+
 		// The number of the last job that the printer queue took.
 		static int PrintJobs()
 		{
