@@ -1,6 +1,7 @@
 // A quick estimate as Invoice ▸ Quick Estimate makes it (fMain → fQuickEst): New Labor (fChargeLabor) and New Part
-// (fChargePart) charge a line each onto the estimate kept in memory, and its grid and totals show both; an order's
-// Quick Estimate link (fRO) then charges both lines, and the estimate's road hazard fee, onto the order.
+// (fChargePart, its quantity typed "2.0" and its price as money) charge a line each onto the estimate kept in memory,
+// and its grid and totals show both; an order's Quick Estimate link (fRO) then charges both lines, and the estimate's
+// road hazard fee, onto the order.
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -31,9 +32,9 @@ namespace Tests.Rw5
 				Call(qe, "btPart_Click");
 				Set(pub.fChargePart, "tbPartNo", "OF-22");
 				Set(pub.fChargePart, "tbDesc", "Oil filter");
-				Set(pub.fChargePart, "tbQty", "2");
+				Set(pub.fChargePart, "tbQty", "2.0");
 				Set(pub.fChargePart, "tbCost", "4");
-				Set(pub.fChargePart, "tbRetail", "9");
+				Set(pub.fChargePart, "tbRetail", "$9.00");
 				Call(pub.fChargePart, "btCharge_Click");
 				Assert.Null(pub.fChargePart);
 				Assert.True(qe.Visible);

@@ -527,25 +527,5 @@ namespace Tests.Rw5
 				Assert.Equal("", s.Errors());
 			}
 		}
-
-		// New Part with the quantity typed "2.0" and the price typed as money, "$1,250.00": the total and the line take 2 at 1250.
-		[Fact]
-		public void PartChargedWithTypedMoneyAndDecimalQty()
-		{
-			using (var s = new Rw5Shop())
-			{
-				Order o = s.shop.NewRO(s.shop.NewCust("Ada", "Lovelace"), 1.5f, 100m, 2, 40m);
-				pub.cMain.ShowRO(0, o.list, o.det, false, false);
-				Call(pub.fRO, "btNewPart_Click");
-				Set(pub.fChargePart, "tbDesc", "Alternator");
-				Set(pub.fChargePart, "tbQty", "2.0");
-				Set(pub.fChargePart, "tbRetail", "$1,250.00");
-				Assert.Equal("2500.00", Get<TextBox>(pub.fChargePart, "tbTotal").Text);
-				Get<Button>(pub.fChargePart, "btCharge").PerformClick();
-				Assert.Null(pub.fChargePart);
-				Assert.Equal("2730.00", Get<TextBox>(pub.fRO, "tbSubtotal").Text);
-				Assert.Equal("", s.Errors());
-			}
-		}
 	}
 }
